@@ -1,0 +1,11 @@
+namespace GALRETRA.UI.Net.Broadcast
+{
+    using System;
+
+    public class KeyAttribute : Attribute
+    {
+        public KeyAttribute()
+        {
+        }
+    }
+}

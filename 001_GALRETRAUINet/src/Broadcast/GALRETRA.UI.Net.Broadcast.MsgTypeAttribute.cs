@@ -1,0 +1,14 @@
+namespace GALRETRA.UI.Net.Broadcast
+{
+    using System;
+
+    public class MsgTypeAttribute : Attribute
+    {
+        public MsgTypeAttribute(MsgType msgType)
+        {
+            this.MsgType = msgType;
+        }
+
+        public MsgType MsgType { get; }
+    }
+}

@@ -1,0 +1,342 @@
+ using GALRETRA.UI.Structs;
+using GALRETRA.UI.Utility;
+using MarketDataLib;
+using RestSharp;
+using System;
+using Swifter.Json;
+using GALRETRA.UI.Utility.Cu;
+
+namespace GALRETRA.UI.Net
+{
+    public partial class HttpChannel
+    {
+        /// <summary>
+        /// Every request method here follows the same order: build the key, build a message
+        /// carrying key.Key, log, then send under key.MsgFullName. The log lambda is only evaluated
+        /// if the logger chooses to run it, so serialising for the log costs nothing when that
+        /// level is off.
+        /// </summary>
+        public static void GetDataArchive(DateTime dateTime, string condition = "", string source = "")
+        {
+            // The archive request goes through DataOp.彻底删除 rather than DataOp.查询数据 like every
+            // other request in this file, and the same op is used both for the key and for the
+            // message. The condition is passed to GetKey and to the message, and the date goes in
+            // Content as yyyy-MM-dd.
+            var key = GetKey(condition, DataOp.彻底删除, JsonMsgNames.DataArchive);
+            var msg = new JsonReqMsg<string>(DataOp.彻底删除, key.Key, condition) { Source = source, Content = $"{dateTime:yyyy-MM-dd}" };
+
+            // The message is logged before it is sent, so a request that fails in SendJsonRequest
+            // still appears in the log.
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+
+        }
+
+        public static void GetEodClearingResult(string source = "", bool isShow = true)
+        {
+            // isShow is passed on to GetKey as showLog. The ManageLogger line below still runs
+            // whatever its value.
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EodClearingResult, showLog: isShow);
+            var msg = new JsonReqMsg<EodClearingResult>(DataOp.查询数据, key.Key, null) { Source = source, };
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+        }
+
+        public static void GetEodCollateralOrder(EodClearingResult item, string source = "")
+        {
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EodCollateralOrder, showLog: true);
+            // The filter is built from item.AccountID, so item must not be null. The same text is
+            // used in the account-scoped GetEodOrderProblem and GetEodTransProblem overloads.
+            var msg = new JsonReqMsg<string>(DataOp.查询数据, key.Key, null)
+            { Content = $"[accountID] = {item.AccountID}", Source = source };
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+        }
+
+        public static void GetEodOrderDealRecord(string source = "")
+        {
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EodOrderDealRecord, showLog: true);
+            var msg = new JsonReqMsg<EodOrderDealRecord>(DataOp.查询数据, key.Key, null) { Source = source, };
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+        }
+
+
+        public static void GetEodOrderProblem(string source = "", bool isShow = true)
+        {
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EodOrderProblem, showLog: isShow);
+            var msg = new JsonReqMsg<EodOrderProblem>(DataOp.查询数据, key.Key, null) { Source = source, };
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+
+        }
+
+        /// <summary>
+        /// This overload narrows the query to one account. The parameterless overload above always
+        /// sends without a filter under the same message name.
+        /// </summary>
+        public static void GetEodOrderProblem(EodClearingResult item, string source = "")
+        {
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EodOrderProblem, showLog: true);
+            var msg = new JsonReqMsg<string>(DataOp.查询数据, key.Key, null)
+            { Content = $"[accountID] = {item.AccountID}", Source = source };
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+
+        }
+
+        public static void GetEodTransDealRecord(string source = "")
+        {
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EodTransDealRecord, showLog: true);
+            var msg = new JsonReqMsg<EodTransDealRecord>(DataOp.查询数据, key.Key, null) { Source = source, };
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+
+        }
+
+
+
+        public static void GetEodTransProblem(string source = "", bool isShow = true)
+        {
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EodTransProblem, showLog: isShow);
+            var msg = new JsonReqMsg<EodTransProblem>(DataOp.查询数据, key.Key, null) { Source = source, };
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+
+        }
+
+        public static void GetEodTransProblem(EodClearingResult item, string source = "")
+        {
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EodTransProblem, showLog: true);
+            var msg = new JsonReqMsg<string>(DataOp.查询数据, key.Key, null)
+            { Content = $"[accountID] = {item.AccountID}", Source = source };
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+        }
+
+        public static void GetETFBasket(string source = "")
+        {
+            // Reference-data requests leave showLog at GetKey's default.
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EX_ETFBasket);
+            var msg = new JsonReqMsg<EX_ETFBasket>(DataOp.查询数据, key.Key, null) { Source = source, };
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+
+        }
+
+        public static void GetETFSecurity(string source = "")
+        {
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EX_ETFSecurity);
+            var msg = new JsonReqMsg<EX_ETFSecurity>(DataOp.查询数据, key.Key, null) { Source = source, };
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+
+        }
+
+        public static void GetExchange(string source = "")
+        {
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EX_Exchange);
+            var msg = new JsonReqMsg<EX_Exchange>(DataOp.查询数据, key.Key, null) { Source = source, };
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+
+        }
+
+        public static void GetExDestination(string source = "")
+        {
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EX_Destination);
+            var msg = new JsonReqMsg<EX_Destination>(DataOp.查询数据, key.Key, null) { Source = source, };
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+        }
+
+
+        public static void GetExExchangeRate(string source = "")
+        {
+
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EX_ExchangeRate);
+            var msg = new JsonReqMsg<EX_ExchangeRate>(DataOp.查询数据, key.Key, null) { Source = source, };
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+        }
+
+        public static void GetExFutureType(string source = "")
+        {
+
+            // The message name is EX_FutureTypeD while the payload type is EX_FutureType.
+            // GetFutureType below shares this name but uses a string payload and has the showLog
+            // switch.
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EX_FutureTypeD);
+            var msg = new JsonReqMsg<EX_FutureType>(DataOp.查询数据, key.Key, null) { Source = source, };
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+        }
+
+        public static void GetExMarginSecurity(string source = "")
+        {
+
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EX_MarginSecurity);
+            var msg = new JsonReqMsg<EX_MarginSecurity>(DataOp.查询数据, key.Key, null) { Source = source, };
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+        }
+
+        public static void GetExPriceLimit(string source = "")
+        {
+
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EX_PriceLimit);
+            var msg = new JsonReqMsg<EX_PriceLimit>(DataOp.查询数据, key.Key, null) { Source = source, };
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+
+        }
+
+        public static void GetExSecurityType(string source = "")
+        {
+
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EX_SecurityType);
+            var msg = new JsonReqMsg<EX_SecurityType>(DataOp.查询数据, key.Key, null) { Source = source, };
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+        }
+
+        public static void GetExSessionRule(string source = "")
+        {
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EX_SessionRule);
+            var msg = new JsonReqMsg<EX_SessionRule>(DataOp.查询数据, key.Key, null) { Source = source, };
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+        }
+
+        public static void GetExStock(DateTime dateTime, string source = "")
+        {
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EX_Stock);
+            // Fetches only rows updated strictly after dateTime plus one second, so the row
+            // stamped at dateTime itself is not fetched again. For example, 2024-03-05
+            // 09:30:00.000 becomes the bound 09:30:01.000. The .NET pattern yyyy-MM-dd
+            // HH:mm:ss.fff must stay in step with the server-side format mask YYYY-MM-DD
+            // HH24:MI:SS.ff3, because both are parsed as the same text.
+            var msg = new JsonReqMsg<string>(DataOp.查询数据, key.Key, null) { Source = source, Content = $"[updateTime] > to_timestamp('{dateTime.AddSeconds(1):yyyy-MM-dd HH:mm:ss.fff}', 'YYYY-MM-DD HH24:MI:SS.ff3')" };
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+        }
+
+        public static void GetExStockExtend()
+        {
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EX_StockExtend);
+            // With no Content and no Source, this sends an unfiltered request.
+            var msg = new JsonReqMsg<string>(DataOp.查询数据, key.Key, null);
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+        }
+
+        public static void GetExStockExtend_Main()
+        {
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EX_StockExtend);
+            // The Content is a raw filter, so it reaches the server as written, with no
+            // placeholders. Only rows whose ULCOMPCRDESC is set are requested, while
+            // GetExStockExtend asks for all of them under the same message name.
+            var msg = new JsonReqMsg<string>(DataOp.查询数据, key.Key, null) { Content = "ULCOMPCRDESC IS NOT NULL" };
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+        }
+
+
+
+        public static void GetExTradingDay(string source = "")
+        {
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EX_TradingDay);
+            var msg = new JsonReqMsg<EX_TradingDay>(DataOp.查询数据, key.Key, null) { Source = source, };
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+
+        }
+
+        public static void GetExTradingRule(string source = "")
+        {
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EX_TradingRule);
+            var msg = new JsonReqMsg<EX_TradingRule>(DataOp.查询数据, key.Key, null) { Source = source, };
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+
+        }
+
+        public static void GetFuture(string source = "", bool isShow = true)
+        {
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.Future, showLog: isShow);
+            // The payload is typed as string with no Content, so only Source narrows the request.
+            var msg = new JsonReqMsg<string>(DataOp.查询数据, key.Key, null) { Source = source, };
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+        }
+
+        public static void GetRskCustomizeCondition(int customerID, bool isShow = true)
+        {
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.Rsk_RskCustomizeCondition, showLog: isShow);
+            // customerID is quoted as a string literal here, unlike the unquoted accountID filters
+            // elsewhere in this file. Source is always empty whatever the caller wants.
+            var msg = new JsonReqMsg<string>(DataOp.查询数据, key.Key, null) { Content = $"[customerID]='{customerID}'", Source = "" };
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+        }
+
+        public static void GetRskCustomizeCondition( bool isShow = true)
+        {
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.Rsk_RskCustomizeCondition, showLog: isShow);
+            // With no Content, this overload asks for every customize condition rather than one
+            // customer's.
+            var msg = new JsonReqMsg<string>(DataOp.查询数据, key.Key, null) {  Source = "" };
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+        }
+
+        public static void GetFutureType(string source = "", bool isShow = true)
+        {
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EX_FutureTypeD, showLog: isShow);
+            var msg = new JsonReqMsg<string>(DataOp.查询数据, key.Key, null) { Source = source, };
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+        }
+
+
+        public static void GetHisClientOrder(EodCollateralOrder item, string source = "")
+        {
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.HisClientOrder);
+            var msg = new JsonReqMsg<string>(DataOp.查询数据, key.Key, null)
+            {
+                Content = $"[accountID]={item.AccountID} and [orderID] = {item.OrderId} and [tradingDay] = to_date('{item.TradingDay.Date:yyyy-MM-dd}', 'YYYY-MM-DD')",
+                Source = source,
+            };
+
+            AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
+            Client.SendJsonRequest(key.MsgFullName, msg);
+        }
+    }
+}

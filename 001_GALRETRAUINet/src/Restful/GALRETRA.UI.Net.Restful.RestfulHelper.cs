@@ -1,0 +1,55 @@
+namespace GALRETRA.UI.Net.Restful
+{
+    using GALRETRA.UI.Net.Restful.ReqRes;
+    using GALRETRA.UI.Utility;
+    using Newtonsoft.Json;
+    using RestSharp;
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Runtime.CompilerServices;
+
+    public class QueryCytaTixPerformanceRequest : BaseRequest
+    {
+        public DateTime EndDate { get; set; }
+
+        public DateTime StartDate { get; set; }
+    }
+
+    public class RestfulHelper
+    {
+        public static string BaseUrl { get; set; } = ("http://" + ConfigManagerHelper.GetValue<string>("AlgoQuery", null, false));
+
+        public static Response<List<CytaTixPerformance>> QueryCytaTixPerformanceByFundIdAndDate(QueryCytaTixPerformanceRequest request)
+        {
+            Response<List<CytaTixPerformance>> list = Query<QueryCytaTixPerformanceRequest, Response<List<CytaTixPerformance>>>(request, "QueryCytaTixPerformanceByFundIdAndDate");
+            if (list == null)
+            {
+                return list;
+            }
+            Response<List<CytaTixPerformance>> response = list;
+            List<CytaTixPerformance> data = list.Data;
+            List<CytaTixPerformance> list3 = (data == null) ? null : (from i in data
+                                                                        orderby i.TradingDay, i.EnvName descending
+                                                                        select i).ToList<CytaTixPerformance>();
+            response.Data = list3;
+            return list;
+        }
+
+        private static TResult Query<T, TResult>(T request, [CallerMemberName] string methodName = "") where T: class
+        {
+            RestClient client = new RestClient(BaseUrl + "/" + methodName.FirstLetterToLower()) {
+                Timeout = -1
+            };
+            RestRequest request2 = new RestRequest(Method.POST);
+            request2.AddHeader("Content-Type", "application/json");
+            if (request != null)
+            {
+                string str = JsonHelper.ToJson(request, Formatting.None);
+                AppLog.MarketDataLogger.Info(methodName + str);
+                request2.AddParameter("application/json", str, ParameterType.RequestBody);
+            }
+            return JsonHelper.ToObject<TResult>(client.Execute(request2).Content);
+        }
+    }
+}

@@ -1,0 +1,51 @@
+using System;
+
+namespace GALRETRA.UI.Structs.APIStructs
+{
+    /// <summary>
+    /// Start-end pair; both default to the time of construction.
+    /// </summary>
+    public class TRXPairTime
+    {
+        public DateTime End { get; set; } = DateTime.Now;
+
+        public DateTime Start { get; set; } = DateTime.Now;
+
+        /// <summary>
+        /// Returns null unless the text splits on '-' into exactly two parts. A part that fails to
+        /// parse keeps the construction time rather than failing, e.g. "x-10:00" gives Start = now.
+        /// </summary>
+        public static TRXPairTime Parse(string validDate)
+        {
+            var ss = validDate?.Split('-');
+
+            if (ss != null && ss.Length == 2)
+            {
+                var pan = new TRXPairTime();
+
+                if (DateTime.TryParse(ss[0], out DateTime d1))
+                {
+                    pan.Start = d1;
+                }
+
+                if (DateTime.TryParse(ss[1], out DateTime d2))
+                {
+                    pan.End = d2;
+                }
+
+                return pan;
+            }
+
+            return null;
+        }
+
+        /// <summary>
+        /// Inverse of Parse only when the format contains no '-', or Parse would split into more
+        /// than two parts.
+        /// </summary>
+        public string Convert(string stringformat)
+        {
+            return Start.ToString(stringformat) + '-' + End.ToString(stringformat);
+        }
+    }
+}

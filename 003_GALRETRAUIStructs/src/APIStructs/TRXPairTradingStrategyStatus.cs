@@ -1,0 +1,36 @@
+using com.cytatix.jalratra.common.netcomm.proto;
+using com.galretra.api.impl;
+
+namespace GALRETRA.UI.Structs.APIStructs
+{
+    /// <summary>
+    /// Read-only snapshot of a running strategy, taken from the server.
+    /// </summary>
+    public class TRXPairTradingStrategyStatus
+    {
+        public TRXPairTradingStrategyStatus(PairTradingStrategyStatus strategyStatus)
+        {
+            CurrentBasis = strategyStatus.CurrentBasis;
+            SecondaryPrice = strategyStatus.SecondaryPrice;
+            PrimaryPrice = strategyStatus.PrimaryPrice;
+            ErrorMessage = strategyStatus.ErrorMessage;
+            // Enum mapped from the wire type through Convert.
+            Status = strategyStatus.Status.Convert();
+            TradedQty = strategyStatus.TradedQty;
+            OnMarketQty = strategyStatus.OnMarketQty;
+        }
+        public double CurrentBasis { get; set; }
+
+        public string ErrorMessage { get; set; }
+
+        public int OnMarketQty { get; set; }
+
+        public double PrimaryPrice { get; set; }
+
+        public double SecondaryPrice { get; set; }
+
+        public TRXStrategyStatusType Status { get; set; }
+
+        public int TradedQty { get; set; }
+    }
+}

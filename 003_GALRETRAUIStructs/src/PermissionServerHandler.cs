@@ -1,0 +1,9 @@
+namespace GALRETRA.UI.Structs
+{
+    /// <summary>
+    /// An internal class with no members.
+    /// </summary>
+    class PermissionServerHandler
+    {
+    }
+}

@@ -1,0 +1,98 @@
+using com.galretra.api;
+using com.galretra.api.impl;
+using System.Windows.Media;
+
+
+namespace GALRETRA.UI.Structs
+{
+    /// <summary>
+    /// Status-to-colour mappings for orders, approvals, security repayment and transfers.
+    /// </summary>
+    public static class TRXOrderStatus2Brush
+    {
+        /// <summary>
+        /// Orange for pending states, red for failures, gray for final states, light blue for sent;
+        /// anything else is green.
+        /// </summary>
+        public static Brush ToBrush(this TRXOrderStatus tRXOrderStatus)
+        {
+            switch (tRXOrderStatus)
+            {
+                case TRXOrderStatus.TrxOrderPendingSend:
+                case TRXOrderStatus.TrxOrderPartiallyFilledNoLeaves:
+                case TRXOrderStatus.TrxOrderNoQuoteStockBorrow:
+                    return Brushes.Orange;
+                case TRXOrderStatus.TrxOrderStatusNoDone:
+                case TRXOrderStatus.TrxOrderCreateRejected:
+                    return Brushes.Red;
+                case TRXOrderStatus.TrxOrderCancelReject:
+                case TRXOrderStatus.TrxOrderFilled:
+                    return Brushes.Gray;
+                case TRXOrderStatus.TrxOrderSent:
+                    return Brushes.LightSkyBlue;
+                default:
+                    return Brushes.Green;
+            }
+
+        }
+
+
+        /// <summary>
+        /// NotNeed is transparent, so rows needing no approval show no colour; any unlisted status
+        /// is red.
+        /// </summary>
+        public static Brush ToBrush(this TRXApprovalStatus approvalStatus)
+        {
+            switch (approvalStatus)
+            {
+                case TRXApprovalStatus.NotNeed:
+                    return Brushes.Transparent;
+                case TRXApprovalStatus.Pending:
+                    return Brushes.Orange;
+                case TRXApprovalStatus.Approved:
+                    return Brushes.Green;
+                default:
+                    return Brushes.Red;
+            }
+
+        }
+
+        /// <summary>
+        /// Unlisted repay statuses fall to red, including ones added later.
+        /// </summary>
+        public static Brush ToBrush(this TRXSecurityRepayStatus securityRepayStatus)
+        {
+            switch (securityRepayStatus)
+            {
+                case TRXSecurityRepayStatus.Repaid:
+                    return Brushes.Green;
+                case TRXSecurityRepayStatus.Repaying:
+                    return Brushes.Orange;
+                default:
+                    return Brushes.Red;
+            }
+
+        }
+
+        /// <summary>
+        /// TransferNew and TransferFilled are named only for clarity; they share the green default.
+        /// </summary>
+        public static Brush ToBrush(this TransferStatus transferStatus)
+        {
+            switch (transferStatus)
+            {
+                case TransferStatus.TransferUnknownStatus:
+                    return Brushes.Gray;
+                case TransferStatus.TransferPendingNew:
+                    return Brushes.Orange;
+                case TransferStatus.TransferRejected:
+                    return Brushes.Red;
+                case TransferStatus.TransferNew:
+                case TransferStatus.TransferFilled:
+                default:
+                    return Brushes.Green;
+            }
+
+        }
+    }
+}

@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using GALRETRA.UI.Utility;
+
+namespace GALRETRA.UI.CSS
+{
+    /// <summary>
+    /// Attached flag that turns a Button inside a TextBox template into a clear button for that
+    /// TextBox.
+    /// </summary>
+    public class TextBoxButton
+    {
+        public static readonly DependencyProperty IsClearButtonProperty = DependencyProperty.RegisterAttached("IsClearButton", typeof(bool), typeof(TextBoxButton), new PropertyMetadata(false, OnIsClearButtonPropertyChanged));
+
+        public static bool GetIsClearButton(System.Windows.Controls.Button obj) {
+            return (bool)obj.GetValue( IsClearButtonProperty );
+        }
+
+        public static void SetIsClearButton(System.Windows.Controls.Button obj, bool value) {
+            obj.SetValue( IsClearButtonProperty, value );
+        }
+
+        /// <summary>
+        /// Static lookup from button to the TextBox found when the flag was set; read on each
+        /// click.
+        /// </summary>
+        private static readonly Dictionary<Button, TextBox> TextBoxMap = new Dictionary<Button, TextBox>();
+
+        private static void Button_Click(object sender, RoutedEventArgs e) {
+            var button = sender as Button;
+            if (button == null)
+            {
+                return;
+            }
+            TextBox textbox;
+            if (TextBoxMap.TryGetValue( button, out textbox ))
+            {
+                textbox.Text = String.Empty;
+            }
+        }
+
+        private static void OnIsClearButtonPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
+            var button = d as Button;
+            if (button == null)
+            {
+                return;
+            }
+            bool flag = (bool)e.NewValue;
+            if (flag)
+            {
+                // The TextBox is looked up once, at the moment the flag turns true; if none is
+                // found yet, no handler is attached.
+                var textbox = button.FindParent<TextBox>();
+                if (textbox == null)
+                {
+                    return;
+                }
+                // The first TextBox recorded for a button is kept; later sets do not rebind it.
+                if (!TextBoxMap.ContainsKey( button ))
+                {
+                    TextBoxMap.Add( button, textbox );
+                }
+                // Removing first keeps repeated true values from attaching the handler twice.
+                button.Click -= Button_Click;
+                button.Click += Button_Click;
+            } else
+            {
+                button.Click -= Button_Click;
+            }
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace GALRETRA.UI.Controls
+{
+    /// <summary>
+    /// ArrearsView.xaml 的交互逻辑
+    /// </summary>
+    public partial class ArrearsView : UserControl
+    {
+        /// <summary>
+        /// View only; its data comes from the bound context.
+        /// </summary>
+        public ArrearsView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using GALRETRA.UI.CSS;
+using GALRETRA.UI.Structs;
+
+namespace GALRETRA.UI.Controls
+{
+    public class AutoCancelConfigViewModel: GALRETRA.UI.CSS.NotifyPropertyChanged
+    {
+        AutoCancelConfig autoCancelConfig;
+
+        public AutoCancelConfig AutoCancelConfig
+        {
+            get { return autoCancelConfig; }
+            set { Set(nameof(AutoCancelConfig), ref autoCancelConfig, value); }
+        }
+
+        /// <summary>
+        /// Offered levels are limited to five on each side, matching the choices the combo boxes
+        /// can bind to.
+        /// </summary>
+        public List<AskBidPriceType> AskPriceTypes { get; set; } = new List<AskBidPriceType>() { AskBidPriceType.Ask1, AskBidPriceType.Ask2, AskBidPriceType.Ask3, AskBidPriceType.Ask4, AskBidPriceType.Ask5 };
+
+        public AutoCancelConfigViewModel()
+        {
+            // Field-by-field copy of the current config so edits stay off the shared object until
+            // saved. A new AutoCancelConfig field must be added here too, or it resets to its
+            // default on save. Interval passes through its setter, so a stored value below 2 shows
+            // as 2.
+            this.AutoCancelConfig = new AutoCancelConfig() { AskPriceType = AutoCancelManager.Instance.AutoCancelConfig.AskPriceType, BidPriceType = AutoCancelManager.Instance.AutoCancelConfig.BidPriceType, ID = AutoCancelManager.Instance.AutoCancelConfig.ID, Interval = AutoCancelManager.Instance.AutoCancelConfig.Interval, IsAutoCancel = AutoCancelManager.Instance.AutoCancelConfig.IsAutoCancel, TaskCount = AutoCancelManager.Instance.AutoCancelConfig.TaskCount, SellHeelPlate = AutoCancelManager.Instance.AutoCancelConfig.SellHeelPlate, BuyHeelPlate = AutoCancelManager.Instance.AutoCancelConfig.BuyHeelPlate };
+        }
+
+        public List<AskBidPriceType> BidPriceTypes { get; set; } = new List<AskBidPriceType>() { AskBidPriceType.Bid1, AskBidPriceType.Bid2, AskBidPriceType.Bid3, AskBidPriceType.Bid4, AskBidPriceType.Bid5 };
+    }
+}

@@ -1,0 +1,126 @@
+using com.galretra.api;
+using com.galretra.api.impl;
+using GALRETRA.UI.CSS;
+using GALRETRA.UI.Framework;
+using GALRETRA.UI.Net;
+using GALRETRA.UI.Structs;
+using GALRETRA.UI.Utility;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace GALRETRA.UI.Controls.Component.Trade
+{
+    /// <summary>
+    /// Fund subscription and redemption screen. It starts on the purchase side, and its sides are
+    /// limited to purchase and redeem.
+    /// </summary>
+    public class FundTrade : BaseTrade
+    {
+        public FundTrade() : base()
+        {
+            SelectedSide = TRXSide.TRX_SIDE_PURCHASE;
+        }
+
+        public override List<TRXMarket> Markets => new List<TRXMarket> { TRXMarket.TRX_MARKET_NORMAL, TRXMarket.TRX_MARKET_OTC, TRXMarket.TRX_MARKET_OPTION, TRXMarket.TRX_MARKET_DUMMY };
+
+        public override AccountType[] AccountTypes => new AccountType[] { AccountType.Credit, AccountType.OverNight, AccountType.Backstage, AccountType.Normal };
+
+        public override List<TRXSide> Sides => new List<TRXSide>()
+        {
+            TRXSide.TRX_SIDE_PURCHASE,
+            TRXSide.TRX_SIDE_REDEEM
+        };
+
+        public override string TradeName => "申购/赎回";
+
+        public override TRXExtraTradingRequestType ExtraTradingRequestType => TRXExtraTradingRequestType.TRX_EXTRA_TRADING_REQUEST_TYPE_NONE;
+
+        public override void DoAlgoOrder()
+        {
+        }
+
+        public override void DoOrder()
+        {
+        }
+
+        /// <summary>
+        /// Only securities whose type code contains "FUND" are listed. Matches where the filter
+        /// appears earlier in the symbol come first, then earlier in the pinyin, then by symbol.
+        /// </summary>
+        protected override IList DoStockCallBack(string filter, int pageNum, int pageSize)
+        {
+            var list = DataCoach.Instance.GetData<EX_Stock>()
+                .Where(i => (filter.IsEmpty() || i.MdSymbol.Contains(filter) || i.PinYin.Contains(filter)) && i.SecurityTypeCode.ToString().ToUpper().Contains("FUND"))
+                .OrderBy(i => i.MdSymbol.IndexOf(filter))
+                .ThenBy(i => i.PinYin.IndexOf(filter))
+                .ThenBy(i => i.MdSymbol)
+                .Skip(pageNum * pageSize)
+                .Take(pageSize);
+
+            // If nothing on this page matches but a symbol has been typed, the market becomes
+            // editable and is taken from the symbol itself.
+            if (list.IsEmpty() && !Symbol.IsEmpty())
+            {
+                IsEnableMarket = true;
+
+                var em = this.GetSymbolEM();
+
+                // If the symbol yields no market, Market is set to its default value.
+                Market = em.Item2 ?? default;
+
+                // Price types are narrowed to those whose PriceTypeLimit attribute allows the
+                // market. An SZ exchange, or a symbol with no market, is checked against the SZ
+                // market.
+                PriceTypeList = this.Enums<TRXPriceType>()
+                    .Where(i => i != TRXPriceType.TRX_PRICE_NONE && i.GetAttribute<PriceTypeLimitAttribute>().Types
+                    .Contains(em.Item1 == Exchange.SZ ? TRXMarket.TRX_MARKET_SZ : !em.Item2.HasValue ? TRXMarket.TRX_MARKET_SZ : em.Item2.Value));
+            }
+
+            return list.ToList();
+        }
+    }
+
+    /// <summary>
+    /// Fund split and merge screen. The order always goes out as a limit order with no price set.
+    /// </summary>
+    public class FundCombinationSplitTrade : BaseTrade
+    {
+        public FundCombinationSplitTrade() : base()
+        {
+            SelectedSide = TRXSide.TRX_SIDE_BUY_SPLIT;
+        }
+
+        public override GALRETRA.UI.Structs.AccountType[] AccountTypes => new GALRETRA.UI.Structs.AccountType[] { GALRETRA.UI.Structs.AccountType.Credit, GALRETRA.UI.Structs.AccountType.OverNight, GALRETRA.UI.Structs.AccountType.Backstage, GALRETRA.UI.Structs.AccountType.Normal };
+
+        public override List<TRXMarket> Markets => new List<TRXMarket> { TRXMarket.TRX_MARKET_NORMAL, TRXMarket.TRX_MARKET_OTC, TRXMarket.TRX_MARKET_OPTION, TRXMarket.TRX_MARKET_DUMMY };
+
+        public override List<TRXSide> Sides => new List<TRXSide>() { TRXSide.TRX_SIDE_BUY_SPLIT, TRXSide.TRX_SIDE_BUY_COMBINE };
+
+
+        public override string TradeName => "拆分/合并";
+
+        public override TRXExtraTradingRequestType ExtraTradingRequestType => TRXExtraTradingRequestType.TRX_EXTRA_TRADING_REQUEST_TYPE_NONE;
+
+        /// <summary>
+        /// No order is sent here; only the algo success event is raised.
+        /// </summary>
+        public override void DoAlgoOrder() => RaiseOrderSuccess(TradeType.Algo);
+
+        public override void DoOrder()
+        {
+            HttpChannel.PlaceExtraOrder(new TRXSingleOrderEx()
+            {
+                TradeUnit = TradeUnit,
+                Side = SelectedSide,
+                Market = Market.GetValueOrDefault(),
+                Symbol = Stock.Symbol,
+                Quantity = EntrustQty,
+                PriceType = TRXPriceType.TRX_PRICE_LIMIT
+            });
+
+            RaiseOrderSuccess(TradeType.Normal);
+        }
+    }
+}

@@ -1,0 +1,86 @@
+using System.Collections.Generic;
+using com.galretra.api;
+using GALRETRA.UI.Net;
+using GALRETRA.UI.Structs;
+
+namespace GALRETRA.UI.Controls.Component.Trade
+{
+    public class OptionTrade : BaseTrade
+    {
+        public OptionTrade()
+        {
+            IsOption = true;
+            this.SelectedSide = TRXSide.S_BUY;
+        }
+
+        public override AccountType[] AccountTypes
+        {
+            get
+            {
+                return new AccountType[]
+                {
+                    AccountType.MD
+                };
+            }
+        }
+
+        public override com.galretra.api.impl.TRXExtraTradingRequestType ExtraTradingRequestType
+        {
+            get
+            {
+                return com.galretra.api.impl.TRXExtraTradingRequestType.ETRT_NORMAL;
+            }
+        }
+
+        public override System.Collections.Generic.List<TRXMarket> Markets
+        {
+            get
+            {
+                return new List<TRXMarket>() {
+                    TRXMarket.M_CFFEX,
+                    TRXMarket.M_CZCE,
+                    TRXMarket.M_DCE,
+                    TRXMarket.M_SHFE
+                };
+            }
+        }
+
+        public override System.Collections.Generic.List<TRXSide> Sides
+        {
+            get
+            {
+                return new List<TRXSide>() { TRXSide.S_BUY, TRXSide.S_SELL };
+            }
+        }
+
+        public override string TradeName
+        {
+            get
+            {
+                return "期货交易";
+            }
+        }
+
+        public override void DoAlgoOrder()
+        {
+            RaiseOrderSuccess(TradeType.Algo);
+        }
+
+        public override void DoOrder()
+        {
+            HttpChannel.NormalOrders(new TRXSingleOrder()
+            {
+                TradeUnit = this.TradeUnit,
+                Market = this.Market.GetValueOrDefault(),
+                PriceType = this.PriceType,
+                Price = PriceType == TRXPriceType.PT_LIMIT || PriceType == TRXPriceType.PT_BEST || PriceType == TRXPriceType.PT_FIVELEVEL ? this.EntrustPrice : 0,
+                Quantity = this.EntrustQty,
+                Symbol = Future != null ? Future.Symbol : Symbol,
+                Side = SelectedSide,
+                HedgeFlag = this.HedgeFlag,
+                OpenClose = this.OpenClose,
+                IsCovered = this.IsCovered,
+            });
+        }
+    }
+}

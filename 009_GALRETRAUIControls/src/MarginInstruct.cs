@@ -1,0 +1,134 @@
+using System.Collections.Generic;
+using com.galretra.api;
+using com.galretra.api.impl;
+using GALRETRA.UI.CSS;
+using GALRETRA.UI.Framework;
+using GALRETRA.UI.Net;
+using GALRETRA.UI.Structs;
+
+using static GALRETRA.UI.Structs.Side;
+using static com.galretra.api.TRXSide;
+using static com.galretra.api.TRXMarket;
+
+using GALRETRA;
+
+using GALRETRA.UI.Framework.DataStructs;
+
+using static com.galretra.api.impl.TRXExtraTradingRequestType;
+
+namespace GALRETRA.UI.Controls
+{
+    /// <summary>
+    /// Instruction model for margin accounts. On top of the base fields it sends a credit position
+    /// type and a contract ID.
+    /// </summary>
+    public class MarginInstruct : BaseInstruct
+    {
+        public MarginInstruct()
+        {
+            // The side starts as SecurityTransaction, so the switch in DoOrder keeps ContractCode
+            // unless a repay side is picked.
+            MarginSide = SecurityTransaction;
+        }
+
+        public override AccountType[] AccountTypes => new[] { AccountType.Margin };
+
+        public override TRXExtraTradingRequestType ExtraTradingRequestType
+        {
+            get
+            {
+                return TRXExtraTradingRequestType_Unknown;
+            }
+        }
+
+        public override List<TRXMarket> Markets =>
+            new List<TRXMarket>
+            {
+                TRXMarket_SHSE,
+                TRXMarket_SZSE,
+                TRXMarket_HKSE,
+                TRXMarket_HKFE,
+            };
+
+        public override List<TRXSide> Sides =>
+            new List<TRXSide>
+            {
+                TRXSide_Buy,
+                TRXSide_SellShort,
+                TRXSide_BuyCover,
+                TRXSide_Sell,
+                TRXSide_SellGiveUp,
+                TRXSide_BuyCoverGiveUp,
+            };
+
+        public override string TradeName => "现货指令";
+
+        public override void DoOrder()
+        {
+            var yh = new TRXInstructionOrder
+            {
+                DispatcherId = Dispatcher?.UserID ?? 0,
+                EndTime = new System.DateTime(System.DateTime.Now.Year, System.DateTime.Now.Month, System.DateTime.Now.Day, EndTime.Hours, EndTime.Minutes, EndTime.Seconds),
+                InstructionAmount = EntrustAmount,
+                InstructionPrice = EntrustPrice,
+                InstructionQty = EntrustQty,
+                Market = Stock == null ? (Market ?? TRXMarket.TRXMarket_Unknown) : Stock.Destination ?? TRXMarket.TRXMarket_Unknown,
+                PriceType = InstructionPriceType,
+                QtyType = InstructionQtyType,
+                Side = SelectedSide,
+                StartTime = new System.DateTime(System.DateTime.Now.Year, System.DateTime.Now.Month, System.DateTime.Now.Day, StartTime.Hours, StartTime.Minutes, StartTime.Seconds),
+                Symbol = Stock == null ? Symbol : Stock.Symbol,
+                Text = Description,
+                TraderId = Trade?.UserID ?? 0,
+                TradeUnit = Product.Item2.AccountID,
+            };
+
+            yh.CreditPositionType = PositionType;
+            // ContractCode is the default. The repay sides replace it with the contract code of
+            // the selected liability, which becomes null if no liability is selected.
+            yh.ContractId = ContractCode;
+            switch (MarginSide)
+            {
+                case Side.RepayStock:
+                    yh.ContractId = SecurityLiability?.TRXUISecurityLiability?.ContractCode;
+                    break;
+                case Side.RepayMargin:
+                    yh.ContractId = FinancingLiability?.TRXUIFinancingLiability?.ContractCode;
+                    break;
+                case Side.DirectRepayMargin:
+                    yh.ContractId = FinancingLiability?.TRXUIFinancingLiability?.ContractCode;
+                    // Direct margin repayment is always sent as an amount-type instruction,
+                    // whatever InstructionQtyType holds.
+                    yh.QtyType = TRXInstructionQtyType.TRXInstructionQtyType_Amount;
+                    break;
+                case Side.DirectRepayStock:
+                    yh.ContractId = SecurityLiability?.TRXUISecurityLiability?.ContractCode;
+                    break;
+                default:
+                    break;
+            }
+
+            // A fund-to-collateral transfer keeps only the amount. Market, price type and credit
+            // position type are sent as Unknown, and the quantity as 0.
+            if (SelectedSide == TRXSide_Funds2Collateral)
+            {
+                yh.Market = TRXMarket.TRXMarket_Unknown;
+                yh.InstructionQty = 0;
+                yh.PriceType = TRXInstructionPriceType.TRXInstructionPriceType_Unknown;
+                yh.CreditPositionType = TRXCreditPositionType.TRXCreditPositionType_Unknown;
+            }
+
+            // A collateral-to-fund transfer keeps the quantity. The amount is sent as 0 and the
+            // price type as Unknown.
+            if (SelectedSide == TRXSide_Collateral2Funds)
+            {
+                yh.InstructionAmount = 0d;
+                yh.PriceType = TRXInstructionPriceType.TRXInstructionPriceType_Unknown;
+            }
+
+            HttpChannel.PlaceInstructioneOrder(yh);
+            base.DoOrder();
+            Toast.Show("指令已发出");
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using com.galretra.api.impl;
+
+namespace GALRETRA.UI.Controls.OptionCore
+{
+    public class TraSecProduct
+    {
+    }
+}

@@ -1,0 +1,54 @@
+using System.Collections.Concurrent;
+using System.Linq;
+using com.galretra.api;
+using GALRETRA.UI.CSS;
+using GALRETRA.UI.Framework;
+using GALRETRA.UI.Net;
+using GALRETRA.UI.Structs;
+using GALRETRA.UI.Utility;
+
+namespace GALRETRA.UI.Controls {
+    public partial class OrderManagerViewModel {
+        /// <summary>
+        /// Any filter value not listed, such as "all", passes every order.
+        /// </summary>
+        private bool CheckOrderFilter(TRXOrderReport orderInfo) {
+            var filter = SelectedTabIndex == 0 ? NormalOrderFilterIndex : AlgoOrderFilterIndex;
+            switch (filter) {
+                case OrderFilter.unreported:
+                    return orderInfo.OrderStatus == TRXOrderStatus.reportPending;
+                case OrderFilter.inpipe:
+                    // The inpipe filter matches filled and partially filled orders.
+                    return orderInfo.OrderStatus == TRXOrderStatus.filled || orderInfo.OrderStatus == TRXOrderStatus.partiallyFilled;
+                case OrderFilter.flow:
+                    return orderInfo.OrderStatus == TRXOrderStatus.canceled || orderInfo.OrderStatus == TRXOrderStatus.expired || orderInfo.OrderStatus == TRXOrderStatus.partiallyCanceled || orderInfo.OrderStatus == TRXOrderStatus.rejected;
+                default:
+                    return true;
+            }
+        }
+
+        private void FilterChildOrder() {
+            if (SelectedTraClientOrderAlgo == null) {
+                SelectedTraClientOrderAlgoFilterRes = null;
+
+            } else {
+                // A deep clone is filtered so the original order keeps its full child list for
+                // later filter changes.
+                SelectedTraClientOrderAlgoFilterRes = SelectedTraClientOrderAlgo.DeepClone();
+                SelectedTraClientOrderAlgoFilterRes.Children = SelectedTraClientOrderAlgo.Children.Where(i => {
+                    switch (AlgoOrderChildFilterIndex) {
+
+                        case OrderFilter.unreported:
+                            return i.TRXOrderReport.OrderStatus == TRXOrderStatus.reportPending;
+                        case OrderFilter.inpipe:
+                            return i.TRXOrderReport.OrderStatus == TRXOrderStatus.filled || i.TRXOrderReport.OrderStatus == TRXOrderStatus.partiallyFilled;
+                        case OrderFilter.flow:
+                            return i.TRXOrderReport.OrderStatus == TRXOrderStatus.canceled || i.TRXOrderReport.OrderStatus == TRXOrderStatus.expired || i.TRXOrderReport.OrderStatus == TRXOrderStatus.partiallyCanceled || i.TRXOrderReport.OrderStatus == TRXOrderStatus.rejected;
+                        default:
+                            return true;
+                    }
+                }).OrderByDescending(i => i.TRXOrderReport.OrderTime).ToDispatcherObservableCollection();
+            }
+        }
+    }
+}

@@ -1,0 +1,130 @@
+using GALRETRA.UI.CSS;
+using GALRETRA.UI.Framework;
+using GALRETRA.UI.Net;
+using GALRETRA.UI.Structs;
+using GALRETRA.UI.Utility;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+
+namespace GALRETRA.UI.Controls
+{
+
+    //期货自选股池
+    public partial class RiskFutureCustomTypeVM : BaseRiskCustomType<EX_FutureCommon>
+    {
+        public RiskFutureCustomTypeVM()
+        {
+        }
+
+        public override RiskScope RiskScope => RiskScope.FUTURE;
+
+        public override string Symbol => Target?.Symbol;
+
+        /// <summary>
+        /// Sends the add request only; the pool list changes when the server update arrives in
+        /// OnSingleExSecurityCustomSets.
+        /// </summary>
+        public override void DoAddCustomSets(EX_SecurityCustomSets ex_SecurityCustomSets)
+        {
+            if (Target == null)
+            {
+                Toast.Show("未选中证券");
+                return;
+            }
+            else
+            {
+                // Checks duplicates only in the displayed collection, which holds only the
+                // selected type's entries.
+                if (ExSecCustomSetsCollection.Any(i => i.MdSymbol == Target.MdSymbol))
+                {
+                    Toast.Show("已经添加相同[期货标的],添加失败!");
+                    return;
+                }
+                if (MessageBoxEx.Show($"是否添加期货 [{Target.MdSymbol}]?", MessageBoxButton.YesNo, MessageBoxImage.Asterisk) == MessageBoxResult.Yes)
+                {
+                    ex_SecurityCustomSets.CustomerID = SelectedExSecCustomType.CustomerID;
+                    ex_SecurityCustomSets.MdSymbol = Target.MdSymbol;
+                    ex_SecurityCustomSets.CustomTypeCode = SelectedExSecCustomType.CustomTypeCode;
+                    ex_SecurityCustomSets.ExFuture = Target;
+                    HttpChannel.AddExSecurityCustomSets(ex_SecurityCustomSets);
+                }
+            }
+        }
+
+        public override void DoDelCustomSets(EX_SecurityCustomSets ex_SecurityCustomSets)
+        {
+            // Needs ExFuture set; entries from OnExSecurityCustomSets always have it, since the
+            // ones without it are dropped.
+            if (MessageBoxEx.Show($"是否删除[{ex_SecurityCustomSets.ExFuture.ShortName}]?", MessageBoxButton.YesNo, MessageBoxImage.Asterisk) == MessageBoxResult.Yes)
+            {
+                HttpChannel.DeleteExSecurityCustomSets(ex_SecurityCustomSets);
+            }
+        }
+
+        public override IList DoStockCallBack(string filter, int pageNum, int pageSize)
+        {
+            // Symbols where the filter appears earlier rank first, then alphabetical. Page 2 of
+            // size 20 skips 40.
+            return ExTargetList.Where(i => Utility.LinqExtend.IsEmpty(filter) || i.MdSymbol.Contains( filter)).OrderBy(i => i.MdSymbol.IndexOf(filter)).ThenBy(i=>i.MdSymbol).Skip(pageNum * pageSize).Take(pageSize).ToList();
+        }
+
+        public override void InitSubMsg()
+        {
+            base.InitSubMsg();
+            // Relinks each entry to its future by MdSymbol; an unknown symbol leaves it null.
+            AllExSecurityCustomSets.ForEach(i => i.ExFuture = ExTargetList.FirstOrDefault(j => j.MdSymbol == i.MdSymbol));
+        }
+
+        public override void OnSingleExSecurityCustomSets(EX_SecurityCustomSets arg1, DataOp? arg2)
+        {
+            // A null operation becomes the enum default and runs its case.
+            switch (arg2.GetValueOrDefault())
+            {
+                case DataOp.Edit:
+                // Edit appends like Add without removing the earlier entry for the same key.
+                case DataOp.Add:
+                    arg1.ExFuture = ExTargetList.FirstOrDefault(i => i.MdSymbol == arg1.MdSymbol);
+                    AllExSecurityCustomSets.Add(arg1);
+                    break;
+
+                case DataOp.Delete:
+                    AllExSecurityCustomSets.Remove(AllExSecurityCustomSets.Find(i => i.CustomTypeCode == arg1.CustomTypeCode && i.MdSymbol == arg1.MdSymbol));
+                    break;
+
+                default:
+                    break;
+            }
+            // Assigning the property to itself presumably rebuilds the displayed list from
+            // AllExSecurityCustomSets.
+            SelectedExSecCustomType = SelectedExSecCustomType;
+        }
+
+        internal override void OnExSecurityCustomSets(List<EX_SecurityCustomSets> obj)
+        {
+            AllExSecurityCustomSets.Clear();
+            var types = DataCoach.Instance.GetDataList<EX_SecurityCustomType>();
+            foreach (var item in obj)
+            {
+                var type = types.FirstOrDefault(i => i.CustomTypeCode == item.CustomTypeCode);
+                // Keeps only entries whose type has this view's scope; an unknown type code gives
+                // null and is skipped.
+                if (type?.Scope == RiskScope)
+                {
+                    item.ExFuture = ExTargetList.FirstOrDefault(i => i.MdSymbol == item.MdSymbol);
+                    // Drops entries whose symbol is not in ExTargetList, so every kept entry has a
+                    // future.
+                    if (item.ExFuture != null)
+                        AllExSecurityCustomSets.Add(item);
+                }
+            }
+            if (SelectedExSecCustomType != null)
+            {
+                // Sorted by MdSymbol and created on the dispatcher for binding.
+                ExSecCustomSetsCollection = AllExSecurityCustomSets.Where(i => i.CustomTypeCode == SelectedExSecCustomType.CustomTypeCode).OrderBy(i => i.MdSymbol).ToDispatcherObservableCollection();
+            }
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+
+namespace GALRETRA.UI.Controls
+{
+    /// <summary>
+    /// UcBacketTrade.xaml 的交互逻辑
+    /// </summary>
+    public partial class UcBasketTrade : UserControl
+    {
+        private readonly UcBasketTradeVM vm;
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        public UcBasketTrade()
+        {
+            vm = new UcBasketTradeVM();
+            DataContext = vm;
+            InitializeComponent();
+            // Registered for every FrameworkElement in the application, so a left button release
+            // anywhere closes the market popup.
+            EventManager.RegisterClassHandler(typeof(FrameworkElement), MouseLeftButtonUpEvent,
+                new MouseButtonEventHandler(MouseKeyUp));
+        }
+        private void MouseKeyUp(object sender, MouseButtonEventArgs e)
+        {
+            market.IsOpen = false;
+        }
+        private void Num_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+        {
+            // Runs on the preview release inside num, so the popup is opened by this handler while
+            // the class handler closes it.
+            market.IsOpen = true;
+        }
+
+        private void TextBox_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        {
+            vm?.BasketTemplateVM?.TemplateNameFocus();
+        }
+    }
+}

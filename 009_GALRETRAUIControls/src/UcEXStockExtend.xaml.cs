@@ -1,0 +1,13 @@
+using System.Windows.Controls;
+
+namespace GALRETRA.UI.Controls
+{
+    public partial class UcEXStockExtend : UserControl
+    {
+        public UcEXStockExtend()
+        {
+            InitializeComponent();
+            this.DataContext = new UcEXStockExtendViewModel(datagrid);
+        }
+    }
+}

@@ -1,0 +1,40 @@
+namespace GALRETRA.UI.Controls
+{
+    using CSS;
+    using GALRETRA.UI.Framework;
+    using GALRETRA.UI.Framework.Common;
+    using GALRETRA.UI.Framework.Control;
+    using GALRETRA.UI.Net;
+    using GALRETRA.UI.Structs;
+    using GALRETRA.UI.Utility;
+    using SocketProto;
+    using System.Windows;
+
+    /// <summary>
+    /// Editor for the stock position-cost rule. It is a forward rule set, and validation only asks
+    /// for a name and a template.
+    /// </summary>
+    public class WinBRiskTypeVM : BaseSecurityRiskTypeVM
+    {
+        public WinBRiskTypeVM(RskRule rskRule, WindowBase win, RskRuleEditorType rskRuleEditorType) : base(rskRule, win, rskRuleEditorType)
+        {
+            Title = "证券持仓成本控制";
+        }
+        public override RuleSetType RuleSetType
+        {
+            get { return RuleSetType.正向风控; }
+        }
+
+        /// <summary>
+        /// Returns the first missing field as a prompt, or null when the rule can be saved.
+        /// </summary>
+        public override string CheckData(RskRule rskRule)
+        {
+            if(rskRule.RuleName.IsEmpty())
+                return "请输入[风控名称]";
+            if (rskRule.RskTemplate == null)
+                return "请输入[控制指标]";
+            return null;
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using GALRETRA.UI.CSS;
+using GALRETRA.UI.Structs;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace GALRETRA.UI.Controls
+{
+    /// <summary>
+    /// WinRiskType_B.xaml 的交互逻辑
+    /// </summary>
+    public partial class WinRiskType_B : WindowBase
+    {
+        private readonly WinBRiskTypeVM vm;
+        public WinRiskType_B(RskRule rskRule, RskRuleEditorType rskRuleEditorType)
+        {
+            InitializeComponent();
+            // The window passes itself to the view model, so the view model can close it and set
+            // its result.
+            vm = new WinBRiskTypeVM(rskRule, this, rskRuleEditorType);
+            DataContext = vm;
+        }
+    }
+}

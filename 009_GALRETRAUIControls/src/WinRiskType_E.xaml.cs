@@ -1,0 +1,24 @@
+using GALRETRA.UI.CSS;
+using GALRETRA.UI.Structs;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace GALRETRA.UI.Controls
+{
+    /// <summary>
+    /// WinRiskType_E.xaml 的交互逻辑
+    /// </summary>
+    public partial class WinRiskType_E : WindowBase
+    {
+        private readonly WinERiskTypeVM vm;
+        public WinRiskType_E(RskRule rskRule, RskRuleEditorType rskRuleEditorType)
+        {
+            InitializeComponent();
+            // The window passes itself to the view model, so the view model can close it and set
+            // its result.
+            vm = new WinERiskTypeVM(rskRule, this, rskRuleEditorType);
+            DataContext = vm;
+        }
+
+    }
+}

@@ -1,0 +1,53 @@
+using GALRETRA.UI.Framework;
+using GALRETRA.UI.Framework.Charts;
+using GALRETRA.UI.Framework.HotKey;
+using GALRETRA.UI.Net;
+using GALRETRA.UI.Structs;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+
+namespace GALRETRA.UI.Controls
+{
+    /// <summary>
+    /// ucmargintrade.xaml 的交互逻辑
+    /// </summary>
+    public partial class UcMarginTrade : UserControl
+    {
+        public UcMarginTrade()
+        {
+            DataContext = new UcMarginTradeVM();
+            InitializeComponent();
+            Focus();
+
+            // The manager holds this handler until unsubscribed, which keeps the control alive
+            // after it leaves the visual tree.
+            HotKeyManager.Instance.KeyDownEvent += Instance_KeyDownEvent;
+        }
+
+        /// <summary>
+        /// Every hotkey from the shared manager lands here, so any key other than
+        /// CreditTradeRepayCash switches the panel to the sell side.
+        /// </summary>
+        private void Instance_KeyDownEvent(object sender, HotKeySetting hotKeySetting)
+        {
+            if (hotKeySetting == HotKeySetting.CreditTradeRepayCash)
+            {
+                (DataContext as UcMarginTradeVM).SelectedMarginTradeType = Side.Buy;
+                return;
+            }
+
+            (DataContext as UcMarginTradeVM).SelectedMarginTradeType = Side.Sell;
+        }
+
+        protected override void OnPreviewKeyDown(KeyEventArgs e)
+        {
+            base.OnPreviewKeyDown(e);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+        }
+    }
+}

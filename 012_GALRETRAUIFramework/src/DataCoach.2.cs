@@ -1,0 +1,121 @@
+using com.galretra.api.impl;
+using GALRETRA.UI.CSS;
+using GALRETRA.UI.Net;
+using GALRETRA.UI.Structs;
+using GALRETRA.UI.Utility;
+using System;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows;
+using System.Windows.Threading;
+
+namespace GALRETRA.UI.Framework
+{
+    /// <summary>
+    /// 数据协调员，专用于 数据线程任务获取与界面创建线程之间传递数据和加载数据
+    /// </summary>
+    public partial class DataCoach : BaseViewModel, IDisposable
+    {
+        /// <summary>
+        /// 初始化数据，
+        /// * 查询证券信息及交易所相关基础数据
+        /// * 按用户类型执行登录初始化任务
+        /// * 交易员定时查询监控消息
+        /// </summary>
+        public void Init()
+        {
+            if (System.DesignerHelper.IsInDesignModeStatic) return;
+            HasError = false;
+            if (!InitDatas())
+            {
+                // Branch taken when InitDatas returns false: reload all securities lists and every
+                // exchange table.
+                var ss = GetDataList<EX_Stock>();
+                var time = ss.IsEmpty() ? new DateTime(1970, 1, 1) : ss.Select(i => i.UpdateTime).Max();
+                // Stock query starts seven days before the newest cached UpdateTime to overlap the
+                // last load; with no cache it starts at 1970-01-01 minus seven days.
+                HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.SecuritiesTypeStock, time.AddDays(-7), false);
+                var secu = GetDataList<EX_CollateralSecurity>();
+                time = secu.IsEmpty() ? new DateTime(1970, 1, 1) : secu.Select(i => i.UpdateTime).Max();
+                // Collateral query passes null, so the time computed above is not used.
+                HttpChannel.QueryCollateralSecurity(null);
+                var securit = GetDataList<EX_MarginSecurity>();
+                time = securit.IsEmpty() ? new DateTime(1970, 1, 1) : securit.Max(i => i.UpdateTime);
+                // Only a real cached time is moved back seven days, e.g. 2024-03-10 becomes
+                // 2024-03-03; the 1970 default is sent unchanged.
+                if (time.Year > 1970)
+                    time = time.AddDays(-7);
+                HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.SecuritiesTypeMargin, time, false);
+                var s = GetDataList<EX_ETFSecurity>();
+                time = s.IsEmpty() ? new DateTime(1970, 1, 1) : s.Max(i => i.UpdateTime);
+                if (time.Year > 1970)
+                    time = time.AddDays(-7);
+                HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.SecuritiesTypeETF, time, false);
+                HttpChannel.GetExchange("DataCoach");
+                HttpChannel.GetExDestination("DataCoach");
+                HttpChannel.GetExSessionRule("DataCoach");
+                HttpChannel.GetExTradingDay("DataCoach");
+                HttpChannel.GetExTradingRule("DataCoach");
+                HttpChannel.GetExExchangeRate("DataCoach");
+                HttpChannel.GetExPriceLimit("DataCoach");
+            }
+            else
+            {
+                // Cached data loaded: only ETF and stock lists are refreshed, from seven days
+                // before their newest UpdateTime.
+                var sdss = GetDataList<EX_ETFSecurity>();
+                var dsds = sdss.IsEmpty() ? new DateTime(1970, 1, 1) : sdss.Max(i => i.UpdateTime);
+                if (dsds.Year > 1970)
+                    dsds = dsds.AddDays(-7);
+                HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.SecuritiesTypeETF, dsds, false);
+                var ss = GetDataList<EX_Stock>();
+                var time = ss.IsEmpty() ? new DateTime(1970, 1, 1) : ss.Max(i => i.UpdateTime);
+                if (time.Year > 1970)
+                    time = time.AddDays(-7);
+                HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.SecuritiesTypeStock, time, false);
+            }
+            // An action runs only when every bit of the user's type is set in its mask, so one
+            // action can serve several roles; a throwing action is logged and the rest still run.
+            foreach (var item in initActions.Where(item => (LoginInfo.UserType & item.Value) == LoginInfo.UserType))
+            {
+                try
+                {
+                    item.Key.Invoke();
+                }
+                catch (Exception ex)
+                {
+                    AppLog.ShellLogger.Error(string.Format("执行登录请求错误:{0}----Aciont:{1}", ex.Message, item.Key));
+                }
+            }
+
+            // Runs on a pool thread so the caller is not blocked; non-traders leave at once.
+            Task.Run(() =>
+            {
+                try
+                {
+                    if (LoginInfo.UserType != UserType.USER_TYPE_LOG_TRADER) return;
+                    while (true)
+                    {
+                        // Waits a full minute before the first check, and skips a round while the
+                        // chat state is missing or not connected.
+                        Thread.Sleep(60 * 1000);
+                        if (!NetStates.ContainsKey(ServerType.SERVICE_TYPE_CHAT))
+                            continue;
+                        if (NetStates[ServerType.SERVICE_TYPE_CHAT] == NetState.STATE_CONNECTED)
+                        {
+                            QueryMonitorMessage();
+                        }
+                    }
+                }
+                catch (Exception ex)
+                {
+
+                    // Any exception ends the loop for good.
+                    AppLog.ShellLogger.Error(ex);
+                }
+
+            });
+        }
+    }
+}
