@@ -2,7 +2,6 @@ using com.galretra.api;
 using com.galretra.api.impl;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Structs;
-using GALRETRA.UI.Structs.Interfaces;
 using GALRETRA.UI.Utility;
 using System;
 using System.Collections.Generic;

@@ -85,7 +85,7 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteCsrAccount(CsrAccount csrAccount)
         {
-            KeyGroup key = GetKey(csrAccount, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteCsrAccount, null, isResponse: true, source: "DeleteCsrAccount");
+            KeyGroup key = GetKey(csrAccount, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteCsrAccount, null, isShow: true, methodName: "DeleteCsrAccount");
             JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
             {
                 Content = string.Format("[accountID]={0}", csrAccount.AccountID),
@@ -102,7 +102,7 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteRskCustomizeCondition(RskCustomizeCondition condition)
         {
-            KeyGroup key = GetKey(condition, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteRskCustomizeCondition, null, isResponse: true, source: "DeleteRskCustomizeCondition");
+            KeyGroup key = GetKey(condition, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteRskCustomizeCondition, null, isShow: true, methodName: "DeleteRskCustomizeCondition");
             JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
             {
                 Content = $"[conditionID]={condition.ConditionID}",
@@ -118,7 +118,7 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteCsrCustomer(CsrCustomer csrCustomer)
         {
-            KeyGroup key = GetKey(csrCustomer, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteCsrCustomer, null, isResponse: true, source: "DeleteCsrCustomer");
+            KeyGroup key = GetKey(csrCustomer, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteCsrCustomer, null, isShow: true, methodName: "DeleteCsrCustomer");
             JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
             {
                 Content = string.Format("[customerID]={0}", csrCustomer.CustomerID),
@@ -133,7 +133,7 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteCsrProduct(CsrProduct csrProduct)
         {
-            KeyGroup key = GetKey(csrProduct, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteCsrProduct, null, isResponse: true, source: "DeleteCsrProduct");
+            KeyGroup key = GetKey(csrProduct, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteCsrProduct, null, isShow: true, methodName: "DeleteCsrProduct");
             JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
             {
                 Content = string.Format("[productID]={0}", csrProduct.ProductID),
@@ -149,7 +149,7 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteCsrProductCharge(CsrProductCharge csrProductCharge, string source = "")
         {
-            KeyGroup key = GetKey(csrProductCharge, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteCsrProductCharge, null, isResponse: true, source: "DeleteCsrProductCharge");
+            KeyGroup key = GetKey(csrProductCharge, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteCsrProductCharge, null, isShow: true, methodName: "DeleteCsrProductCharge");
             JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
             {
                 Content = string.Format("[productID]={0} and [destination]='{1}' and [mdSymbol]='{2}'", csrProductCharge.ProductID, EscapeQuotes(csrProductCharge.Destination), EscapeQuotes(csrProductCharge.MDSymbol)),
@@ -166,7 +166,7 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteCsrProductData(CsrProductData csrProductData)
         {
-            KeyGroup key = GetKey(csrProductData, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteCsrProductData, null, isResponse: true, source: "DeleteCsrProductData");
+            KeyGroup key = GetKey(csrProductData, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteCsrProductData, null, isShow: true, methodName: "DeleteCsrProductData");
             JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
             {
                 Content = string.Format("[productID]={0}", csrProductData.ProductID),
@@ -183,7 +183,7 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteCsrShareHolder(CsrShareHolder csrShareHolder, string source = "")
         {
-            KeyGroup key = GetKey(csrShareHolder, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteCsrShareHolder, null, isResponse: true, source: "DeleteCsrShareHolder");
+            KeyGroup key = GetKey(csrShareHolder, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteCsrShareHolder, null, isShow: true, methodName: "DeleteCsrShareHolder");
             JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
             {
                 Content = string.Format("[accountID]={0} and [destination]='{1}'", csrShareHolder.AccountID, EscapeQuotes(csrShareHolder.Destination)),
@@ -199,7 +199,7 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteCsrShareHolder(int accountID, IEnumerable<CsrShareHolder> list, string source = "")
         {
-            KeyGroup key = GetKey(list, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteCsrShareHolder, null, isResponse: true, source: "DeleteCsrShareHolder");
+            KeyGroup key = GetKey(list, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteCsrShareHolder, null, isShow: true, methodName: "DeleteCsrShareHolder");
             JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
             {
                 Content = string.Format("[accountID]={0}", accountID),
@@ -214,7 +214,7 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteExchange(EX_Exchange item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExchange, null, isResponse: true, source: "DeleteExchange");
+            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExchange, null, isShow: true, methodName: "DeleteExchange");
             JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
             {
                 Content = $"[exchange]='{EscapeQuotes(item.Exchange)}'"
@@ -228,7 +228,7 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteExchangeRate(EX_ExchangeRate item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExchangeRate, null, isResponse: true, source: "DeleteExchangeRate");
+            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExchangeRate, null, isShow: true, methodName: "DeleteExchangeRate");
             JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
             {
                 Content = $"[destination]='{EscapeQuotes(item.Destination)}' and [currency]='{EscapeQuotes(item.Currency)}' and [tradingDay]=to_date('{item.TradingDay.Date:yyyy-MM-dd}','YYYY-MM-DD')"
@@ -239,7 +239,7 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteExDestination(EX_Destination item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExDestination, null, isResponse: true, source: "DeleteExDestination");
+            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExDestination, null, isShow: true, methodName: "DeleteExDestination");
             JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
             {
                 Content = $"[destination]='{EscapeQuotes(item.Destination)}'"
@@ -253,7 +253,7 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteExETFBasket(EX_ETFBasket exETFBasket)
         {
-            KeyGroup key = GetKey(exETFBasket, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExETFBasket, null, isResponse: true, source: "DeleteExETFBasket");
+            KeyGroup key = GetKey(exETFBasket, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExETFBasket, null, isShow: true, methodName: "DeleteExETFBasket");
             JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
             {
                 Content = "[mdSymbol]='" + EscapeQuotes(exETFBasket.MdSymbol) + "' and [mdETFSymbol] = '" + EscapeQuotes(exETFBasket.MdETFSymbol) + "'"
@@ -267,7 +267,7 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteExETFSecurity(EX_ETFSecurity exETFSecurity)
         {
-            KeyGroup key = GetKey(exETFSecurity, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExETFSecurity, null, isResponse: true, source: "DeleteExETFSecurity");
+            KeyGroup key = GetKey(exETFSecurity, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExETFSecurity, null, isShow: true, methodName: "DeleteExETFSecurity");
             JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
             {
                 Content = "[mdETFSymbol]='" + EscapeQuotes(exETFSecurity.MdETFSymbol) + "'"
@@ -278,7 +278,7 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteExFutureType(EX_FutureType item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExFutureType, null, isResponse: true, source: "DeleteExFutureType");
+            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExFutureType, null, isShow: true, methodName: "DeleteExFutureType");
             JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
             {
                 Content = "[futureProductID]='" + EscapeQuotes(item.FutureProductID) + "'"
@@ -289,7 +289,7 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteExMarginSecurity(EX_MarginSecurity item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExMarginSecurity, null, isResponse: true, source: "DeleteExMarginSecurity");
+            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExMarginSecurity, null, isShow: true, methodName: "DeleteExMarginSecurity");
             JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
             {
                 Content = "[mdSymbol]='" + EscapeQuotes(item.MdSymbol) + "'"
@@ -304,7 +304,7 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteExPriceLimit(EX_PriceLimit exPriceLimit)
         {
-            KeyGroup key = GetKey(exPriceLimit, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExPriceLimit, null, isResponse: true, source: "DeleteExPriceLimit");
+            KeyGroup key = GetKey(exPriceLimit, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExPriceLimit, null, isShow: true, methodName: "DeleteExPriceLimit");
             JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
             {
                 Content = "[typeCode]='" + EscapeQuotes(exPriceLimit.TypeCode) + "'",
@@ -316,7 +316,7 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteExSecurityType(EX_SecurityType item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExSecurityType, null, isResponse: true, source: "DeleteExSecurityType");
+            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExSecurityType, null, isShow: true, methodName: "DeleteExSecurityType");
             JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
             {
                 Content = $"[securityTypeCode]='{EscapeQuotes(item.SecurityTypeCode)}'"
@@ -327,7 +327,7 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteExSessionRule(EX_SessionRule item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExSessionRule, null, isResponse: true, source: "DeleteExSessionRule");
+            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExSessionRule, null, isShow: true, methodName: "DeleteExSessionRule");
             JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
             {
                 Content = $"[sessionRuleCode]='{EscapeQuotes(item.SessionRuleCode)}'"
@@ -338,7 +338,7 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteExStock(EX_Stock item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExStock, null, isResponse: true, source: "DeleteExStock");
+            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExStock, null, isShow: true, methodName: "DeleteExStock");
             JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
             {
                 Content = "[mdSymbol]='" + EscapeQuotes(item.MdSymbol) + "'"
@@ -353,7 +353,7 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteExTradingDay(EX_TradingDay item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExTradingDay, null, isResponse: true, source: "DeleteExTradingDay");
+            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExTradingDay, null, isShow: true, methodName: "DeleteExTradingDay");
             JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
             {
                 Content = $"[exchange]='{EscapeQuotes(item.Exchange)}'"
@@ -364,7 +364,7 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteExTradingRule(EX_TradingRule item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExTradingRule, null, isResponse: true, source: "DeleteExTradingRule");
+            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExTradingRule, null, isShow: true, methodName: "DeleteExTradingRule");
             JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
             {
                 Content = $"[tradingRuleCode]='{EscapeQuotes(item.TradingRuleCode)}'"
@@ -375,7 +375,7 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteOption(EX_Option item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteOption, null, isResponse: true, source: "DeleteOption");
+            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteOption, null, isShow: true, methodName: "DeleteOption");
             JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
             {
                 Content = "[mdSymbol]='" + EscapeQuotes(item.MdSymbol) + "'"
@@ -386,7 +386,7 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteOptionType(EX_OptionType item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteOptionType, null, isResponse: true, source: "DeleteOptionType");
+            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteOptionType, null, isShow: true, methodName: "DeleteOptionType");
             JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
             {
                 Content = string.Format("[optionTypeCode]='{0}'", EscapeQuotes(item.OptionTypeCode))
@@ -401,7 +401,7 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteSaftyConfigs(EX_SaftyConfigs item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteSaftyConfigs, null, isResponse: true, source: "DeleteSaftyConfigs");
+            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteSaftyConfigs, null, isShow: true, methodName: "DeleteSaftyConfigs");
             JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
             {
                 Content = string.Format("[accountID]='{0}'", EscapeQuotes(item.AccountID))
@@ -415,7 +415,7 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteSysDesk(SysDesk sysDesk)
         {
-            KeyGroup key = GetKey(sysDesk, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteSysDesk, null, isResponse: true, source: "DeleteSysDesk");
+            KeyGroup key = GetKey(sysDesk, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteSysDesk, null, isShow: true, methodName: "DeleteSysDesk");
             JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
             {
                 Content = $"[deskID]='{EscapeQuotes(sysDesk.DeskID)}'"
@@ -429,7 +429,7 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteSysRole(SysRole sysRole)
         {
-            KeyGroup key = GetKey(sysRole, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteSysRole, null, isResponse: true, source: "DeleteSysRole");
+            KeyGroup key = GetKey(sysRole, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteSysRole, null, isShow: true, methodName: "DeleteSysRole");
             JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
             {
                 Content = string.Format("[roleID]={0}", sysRole.RoleID),

@@ -1,16 +1,11 @@
 using System.Runtime.CompilerServices;
-using GALRETRA.UI.GeneratedCode.Messages;
 using GALRETRA.UI.Structs;
-using GALRETRA.UI.Structs.AI;
-using GALRETRA.UI.Structs.DSManage;
-using GALRETRA.UI.Structs.Varieties;
 using GALRETRA.UI.Utility;
 using Newtonsoft.Json;
 using Swifter.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using TD.TraderLib;
 
 namespace GALRETRA.UI.Net
 {

@@ -4,7 +4,6 @@ using MarketDataLib;
 using RestSharp;
 using System;
 using Swifter.Json;
-using GALRETRA.UI.Utility.Cu;
 
 namespace GALRETRA.UI.Net
 {
@@ -34,9 +33,9 @@ namespace GALRETRA.UI.Net
 
         public static void GetEodClearingResult(string source = "", bool isShow = true)
         {
-            // isShow is passed on to GetKey as showLog. The ManageLogger line below still runs
+            // isShow is passed on to GetKey. The ManageLogger line below still runs
             // whatever its value.
-            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EodClearingResult, showLog: isShow);
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EodClearingResult, isShow: isShow);
             var msg = new JsonReqMsg<EodClearingResult>(DataOp.查询数据, key.Key, null) { Source = source, };
 
             AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
@@ -45,7 +44,7 @@ namespace GALRETRA.UI.Net
 
         public static void GetEodCollateralOrder(EodClearingResult item, string source = "")
         {
-            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EodCollateralOrder, showLog: true);
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EodCollateralOrder, isShow: true);
             // The filter is built from item.AccountID, so item must not be null. The same text is
             // used in the account-scoped GetEodOrderProblem and GetEodTransProblem overloads.
             var msg = new JsonReqMsg<string>(DataOp.查询数据, key.Key, null)
@@ -57,7 +56,7 @@ namespace GALRETRA.UI.Net
 
         public static void GetEodOrderDealRecord(string source = "")
         {
-            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EodOrderDealRecord, showLog: true);
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EodOrderDealRecord, isShow: true);
             var msg = new JsonReqMsg<EodOrderDealRecord>(DataOp.查询数据, key.Key, null) { Source = source, };
 
             AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
@@ -67,7 +66,7 @@ namespace GALRETRA.UI.Net
 
         public static void GetEodOrderProblem(string source = "", bool isShow = true)
         {
-            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EodOrderProblem, showLog: isShow);
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EodOrderProblem, isShow: isShow);
             var msg = new JsonReqMsg<EodOrderProblem>(DataOp.查询数据, key.Key, null) { Source = source, };
 
             AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
@@ -81,7 +80,7 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void GetEodOrderProblem(EodClearingResult item, string source = "")
         {
-            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EodOrderProblem, showLog: true);
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EodOrderProblem, isShow: true);
             var msg = new JsonReqMsg<string>(DataOp.查询数据, key.Key, null)
             { Content = $"[accountID] = {item.AccountID}", Source = source };
 
@@ -92,7 +91,7 @@ namespace GALRETRA.UI.Net
 
         public static void GetEodTransDealRecord(string source = "")
         {
-            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EodTransDealRecord, showLog: true);
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EodTransDealRecord, isShow: true);
             var msg = new JsonReqMsg<EodTransDealRecord>(DataOp.查询数据, key.Key, null) { Source = source, };
 
             AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
@@ -104,7 +103,7 @@ namespace GALRETRA.UI.Net
 
         public static void GetEodTransProblem(string source = "", bool isShow = true)
         {
-            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EodTransProblem, showLog: isShow);
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EodTransProblem, isShow: isShow);
             var msg = new JsonReqMsg<EodTransProblem>(DataOp.查询数据, key.Key, null) { Source = source, };
 
             AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });
@@ -114,7 +113,7 @@ namespace GALRETRA.UI.Net
 
         public static void GetEodTransProblem(EodClearingResult item, string source = "")
         {
-            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EodTransProblem, showLog: true);
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EodTransProblem, isShow: true);
             var msg = new JsonReqMsg<string>(DataOp.查询数据, key.Key, null)
             { Content = $"[accountID] = {item.AccountID}", Source = source };
 
@@ -124,7 +123,7 @@ namespace GALRETRA.UI.Net
 
         public static void GetETFBasket(string source = "")
         {
-            // Reference-data requests leave showLog at GetKey's default.
+            // Reference-data requests leave isShow at GetKey's default.
             var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EX_ETFBasket);
             var msg = new JsonReqMsg<EX_ETFBasket>(DataOp.查询数据, key.Key, null) { Source = source, };
 
@@ -177,7 +176,7 @@ namespace GALRETRA.UI.Net
         {
 
             // The message name is EX_FutureTypeD while the payload type is EX_FutureType.
-            // GetFutureType below shares this name but uses a string payload and has the showLog
+            // GetFutureType below shares this name but uses a string payload and has the isShow
             // switch.
             var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EX_FutureTypeD);
             var msg = new JsonReqMsg<EX_FutureType>(DataOp.查询数据, key.Key, null) { Source = source, };
@@ -286,7 +285,7 @@ namespace GALRETRA.UI.Net
 
         public static void GetFuture(string source = "", bool isShow = true)
         {
-            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.Future, showLog: isShow);
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.Future, isShow: isShow);
             // The payload is typed as string with no Content, so only Source narrows the request.
             var msg = new JsonReqMsg<string>(DataOp.查询数据, key.Key, null) { Source = source, };
 
@@ -296,7 +295,7 @@ namespace GALRETRA.UI.Net
 
         public static void GetRskCustomizeCondition(int customerID, bool isShow = true)
         {
-            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.Rsk_RskCustomizeCondition, showLog: isShow);
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.Rsk_RskCustomizeCondition, isShow: isShow);
             // customerID is quoted as a string literal here, unlike the unquoted accountID filters
             // elsewhere in this file. Source is always empty whatever the caller wants.
             var msg = new JsonReqMsg<string>(DataOp.查询数据, key.Key, null) { Content = $"[customerID]='{customerID}'", Source = "" };
@@ -307,7 +306,7 @@ namespace GALRETRA.UI.Net
 
         public static void GetRskCustomizeCondition( bool isShow = true)
         {
-            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.Rsk_RskCustomizeCondition, showLog: isShow);
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.Rsk_RskCustomizeCondition, isShow: isShow);
             // With no Content, this overload asks for every customize condition rather than one
             // customer's.
             var msg = new JsonReqMsg<string>(DataOp.查询数据, key.Key, null) {  Source = "" };
@@ -318,7 +317,7 @@ namespace GALRETRA.UI.Net
 
         public static void GetFutureType(string source = "", bool isShow = true)
         {
-            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EX_FutureTypeD, showLog: isShow);
+            var key = GetKey(null, DataOp.查询数据, JsonMsgNames.EX_FutureTypeD, isShow: isShow);
             var msg = new JsonReqMsg<string>(DataOp.查询数据, key.Key, null) { Source = source, };
 
             AppLog.ManageLogger.Info(() => { return "[Client]:[" + key.MsgFullName + "] " + msg.SwifterToJson(); });

@@ -5,7 +5,6 @@ using MarketDataLib;
 using Newtonsoft.Json;
 using com.dalbevan.galretra.mdapi;
 using com.galretra.api.managing;
-using com.galretra.api.traderapi;
 using RestSharp;
 using System;
 using Swifter.Json;
@@ -15,7 +14,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Windows;
-using MarketDataLib.Contract;
 using Prism.Events;
 
 namespace GALRETRA.UI.Net

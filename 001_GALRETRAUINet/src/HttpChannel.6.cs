@@ -1,7 +1,7 @@
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Structs.APIStructs;
 using GALRETRA.UI.Utility;
-using GALRETRA.UI.Utility.AppLog;
+using static GALRETRA.UI.Utility.AppLog;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -88,6 +88,14 @@ namespace GALRETRA.UI.Net
             // then subscribers to NetData<List<T>> only.
             MessageHub.PubNetMsg<NetDataBase>(netData);
             MessageHub.PubNetMsg<NetData<List<T>>>(netData);
+        }
+
+        /// <summary>
+        /// 发布网络数据（回报）：同上，不带消息类型、操作与来源
+        /// </summary>
+        public static void PubMsg<T>(List<T> value, bool isLast = true, bool isHistory = false)
+        {
+            PubMsg(value, null, null, null, 0, null, null, isLast, isHistory);
         }
 
         /// <summary>

@@ -1,9 +1,7 @@
 using com.dalbevan.galretra.mdapi;
 using com.cytatix.jalratra.common.netcomm.proto;
-using com.cytatix.manager.common.netcmmunication.protobuf;
 using com.galretra.api;
 using com.galretra.api.impl;
-using com.galretra.market.api;
 using Google.Protobuf;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Structs;
@@ -32,7 +30,7 @@ namespace GALRETRA.UI.Net
                 {
                     // The key is taken before the connection check, so a request name is consumed
                     // even when nothing is sent.
-                    var requestKey = GetKey(requestName: "UnSubStock");
+                    var requestKey = GetKey(methodName: "UnSubStock");
                     // When disconnected, the counts are left unchanged and only a toast is shown,
                     // so the same topics can be released again once the connection is back.
                     if (Client.MarketDataApi.IsConnected)
@@ -143,7 +141,7 @@ namespace GALRETRA.UI.Net
         {
             try
             {
-                item.RequestID = GetKey(requestName: "ForceRefreshBankBalance");
+                item.RequestID = GetKey(methodName: "ForceRefreshBankBalance");
                 Client.Connection.ForceRefreshBankBalance(item);
                 AppLog.ManageLogger.Info(() => "[Client][ForceRefreshBankBalance]:" + JsonHelper.SwifterToJson(item, Swifter.Json.JsonFormatterOptions.PrintFields));
             }
@@ -165,7 +163,7 @@ namespace GALRETRA.UI.Net
         {
             try
             {
-                item.RequestID = GetKey(requestName: "ModifyPassword");
+                item.RequestID = GetKey(methodName: "ModifyPassword");
                 Client.Connection.ModifyPassword(item);
                 AppLog.ManageLogger.Info(() => "[Client][TRXModifyPassword]:requestID " + item.RequestID);
             }
@@ -190,7 +188,7 @@ namespace GALRETRA.UI.Net
             long requestID;
             try
             {
-                requestID = GetKey(requestName: "QueryApplyingNewIPOResultRequest");
+                requestID = GetKey(methodName: "QueryApplyingNewIPOResultRequest");
                 // The order here is requestID, tradeUnit, fromTime, endTime, companyID, which is
                 // not the method's own parameter order.
                 Client.Connection.QueryApplyingNewIPOResultRequest(requestID, tradeUnit, fromTime.Date, endTime.Date, companyID);
@@ -215,7 +213,7 @@ namespace GALRETRA.UI.Net
                 var request = new TRXBorrowingSecurityQueryRequest
                 {
                     TradeUnit = AccountID,
-                    RequestID = GetKey(requestName: "QueryAvailableLoaningSecurity")
+                    RequestID = GetKey(methodName: "QueryAvailableLoaningSecurity")
                 };
                 Client.Connection.QueryBorrowingSecurity(request, CompanyID);
                 AppLog.TradeLogger.Info(() => "[QueryAvailableLoaningSecurity]:" + JsonHelper.SwifterToJson(request, Swifter.Json.JsonFormatterOptions.PrintFields));
@@ -239,7 +237,7 @@ namespace GALRETRA.UI.Net
                 var request = new TRXBalanceQueryRequest
                 {
                     TradeUnit = AccountID,
-                    RequestID = GetKey(requestName: "QueryBalance")
+                    RequestID = GetKey(methodName: "QueryBalance")
                 };
                 ((GALRETRAApi)Client.Connection).QueryBalance(request);
                 AppLog.TradeLogger.Info(() => "[TRXBalanceQueryRequest]:" + JsonHelper.SwifterToJson(request, Swifter.Json.JsonFormatterOptions.PrintFields));
@@ -259,7 +257,7 @@ namespace GALRETRA.UI.Net
         {
             try
             {
-                request.RequestID = GetKey(requestName: "QueryBankBalance");
+                request.RequestID = GetKey(methodName: "QueryBankBalance");
                 Client.Connection.QueryBankBalance(request);
                 AppLog.ManageLogger.Info(() => "[TRXBankBalanceQueryRequest]:" + JsonHelper.SwifterToJson(request, Swifter.Json.JsonFormatterOptions.PrintFields));
             }
@@ -282,7 +280,7 @@ namespace GALRETRA.UI.Net
                 var request = new TRXOrderQueryRequest
                 {
                     TradeUnit = AccountID,
-                    RequestID = GetKey(requestName: "QueryCollateralOrder")
+                    RequestID = GetKey(methodName: "QueryCollateralOrder")
                 };
                 // The company argument is always 0 here. This method has no company parameter,
                 // unlike its history counterpart.
@@ -308,7 +306,7 @@ namespace GALRETRA.UI.Net
                 var request = new TRXCollateralQueryRequest
                 {
                     Symbol = symbol,
-                    RequestID = GetKey(requestName: "QueryCollateralSecurity")
+                    RequestID = GetKey(methodName: "QueryCollateralSecurity")
                 };
                 Client.Connection.QueryCollateralSecurity(request);
                 AppLog.TradeLogger.Info(() => "[QueryCollateralSecurity]:" + JsonHelper.SwifterToJson(request, Swifter.Json.JsonFormatterOptions.PrintFields));
@@ -332,7 +330,7 @@ namespace GALRETRA.UI.Net
                 var request = new TRXCreditAssetQueryRequest
                 {
                     TradeUnit = AccountID,
-                    RequestID = GetKey(requestName: "QueryCreditAsset")
+                    RequestID = GetKey(methodName: "QueryCreditAsset")
                 };
                 ((GALRETRAApi)Client.Connection).QueryCreditAsset(request);
                 AppLog.TradeLogger.Info(() => "[QueryCreditAsset]:" + JsonHelper.SwifterToJson(request, Swifter.Json.JsonFormatterOptions.PrintFields));
@@ -355,7 +353,7 @@ namespace GALRETRA.UI.Net
             {
                 var request = new TRXCreditCashQueryRequest
                 {
-                    RequestID = GetKey(requestName: "QueryCreditCashRepay"),
+                    RequestID = GetKey(methodName: "QueryCreditCashRepay"),
                     TradeUnit = accountID
                 };
                 Client.Connection.QueryCreditCashRepay(request, companyID);
@@ -379,7 +377,7 @@ namespace GALRETRA.UI.Net
             {
                 var request = new TRXCreditSecurityQueryRequest
                 {
-                    RequestID = GetKey(requestName: "QueryCreditSecurityRepay"),
+                    RequestID = GetKey(methodName: "QueryCreditSecurityRepay"),
                     TradeUnit = accountID
                 };
                 Client.Connection.QueryCreditSecurityRepay(request, companyID);
@@ -401,7 +399,7 @@ namespace GALRETRA.UI.Net
             long requestID;
             try
             {
-                requestID = GetKey(requestName: "QueryETFCreationRecord");
+                requestID = GetKey(methodName: "QueryETFCreationRecord");
                 Client.Connection.QueryETFCreationRecord(requestID, account, symbol);
                 AppLog.TradeLogger.Info(() => $"[{nameof(HttpChannel.QueryETFCreationRecord)}]:requestID:{requestID} account:{account} symbol:{symbol}");
             }
@@ -418,12 +416,12 @@ namespace GALRETRA.UI.Net
         /// <summary>
         /// QueryETFTradedInfo
         /// </summary>
-        public static bool QueryETFTradedInfo(string symbol = null, TRXMarket market = TRXMarket.TRX_MARKET_HK)
+        public static bool QueryETFTradedInfo(string symbol = null, TRXMarket market = TRXMarket.SH_HK)
         {
             long requestID;
             try
             {
-                requestID = GetKey(requestName: "QueryETFTradedInfo");
+                requestID = GetKey(methodName: "QueryETFTradedInfo");
                 Client.Connection.QueryETFTradedInfo(requestID, symbol, market);
                 AppLog.TradeLogger.Info(() => $"[{nameof(HttpChannel.QueryETFTradedInfo)}]:requestID:{requestID} symbol:{symbol}");
             }
@@ -449,7 +447,7 @@ namespace GALRETRA.UI.Net
                 var request = new TRXFinancingLiabilityQueryRequest
                 {
                     TradeUnit = AccountID,
-                    RequestID = GetKey(requestName: "QueryFinancingLiability")
+                    RequestID = GetKey(methodName: "QueryFinancingLiability")
                 };
 
                 Client.Connection.QueryHistoryFinancingLiability(request, fromTime, endTime, CompanyID);
@@ -474,7 +472,7 @@ namespace GALRETRA.UI.Net
                 var request = new TRXFinancingLiabilityQueryRequest
                 {
                     TradeUnit = AccountID,
-                    RequestID = GetKey(requestName: "QueryFinDebit"),
+                    RequestID = GetKey(methodName: "QueryFinDebit"),
                     Symbol = symbol
                 };
                 ((GALRETRAApi)Client.Connection).QueryFinancingLiability(request);
@@ -498,7 +496,7 @@ namespace GALRETRA.UI.Net
             {
                 var request = new TRXFutureContractQueryRequest
                 {
-                    RequestID = GetKey(requestName: "QueryFuture")
+                    RequestID = GetKey(methodName: "QueryFuture")
                 };
                 ((GALRETRAApi)Client.Connection).QueryFutureContracts(request);
                 AppLog.TradeLogger.Info(() => "[TRXFutureContractQueryRequest]:" + JsonHelper.SwifterToJson(request, Swifter.Json.JsonFormatterOptions.PrintFields));
@@ -524,7 +522,7 @@ namespace GALRETRA.UI.Net
                 var request = new TRXBalanceQueryRequest
                 {
                     TradeUnit = AccountID,
-                    RequestID = GetKey(requestName: "QueryHistoryBalance")
+                    RequestID = GetKey(methodName: "QueryHistoryBalance")
                 };
 
                 Client.Connection.QueryHistoryBalance(request, fromTime, endTime, companyID);
@@ -549,7 +547,7 @@ namespace GALRETRA.UI.Net
                 var request = new TRXOrderQueryRequest
                 {
                     TradeUnit = AccountID,
-                    RequestID = GetKey(requestName: "QueryHistoryCollateralOrderReport")
+                    RequestID = GetKey(methodName: "QueryHistoryCollateralOrderReport")
                 };
                 Client.Connection.QueryHistoryCollateralOrder(request, fromTime, endTime, CompanyID);
                 AppLog.ManageLogger.Info(() => "[Client][QueryHistoryCollateralOrderReport]:" + JsonHelper.SwifterToJson(request, Swifter.Json.JsonFormatterOptions.PrintFields));
@@ -573,7 +571,7 @@ namespace GALRETRA.UI.Net
                 var request = new TRXCreditAssetQueryRequest
                 {
                     TradeUnit = AccountID,
-                    RequestID = GetKey(requestName: "QueryHistoryCreditAsset")
+                    RequestID = GetKey(methodName: "QueryHistoryCreditAsset")
                 };
                 Client.Connection.QueryHistoryCreditAsset(request, fromTime, endTime, CompanyID);
                 AppLog.ManageLogger.Info(() => "[Client][QueryHistoryCreditAsset]:" + JsonHelper.SwifterToJson(request, Swifter.Json.JsonFormatterOptions.PrintFields));
@@ -596,7 +594,7 @@ namespace GALRETRA.UI.Net
             {
                 var request = new TRXCreditCashQueryRequest
                 {
-                    RequestID = GetKey(requestName: "QueryHistoryCreditCashRepay"),
+                    RequestID = GetKey(methodName: "QueryHistoryCreditCashRepay"),
                     TradeUnit = accountID
                 };
                 Client.Connection.QueryHistoryCreditCashRepay(request, fromTime, endTime, companyID);
@@ -621,7 +619,7 @@ namespace GALRETRA.UI.Net
             {
                 var request = new TRXCreditSecurityQueryRequest
                 {
-                    RequestID = GetKey(requestName: "QueryHistoryCreditSecurityRepay"),
+                    RequestID = GetKey(methodName: "QueryHistoryCreditSecurityRepay"),
                     TradeUnit = accountID
                 };
                 Client.Connection.QueryHistoryCreditSecurityRepay(request, fromTime, endTime, companyID);
@@ -643,7 +641,7 @@ namespace GALRETRA.UI.Net
             long requestID;
             try
             {
-                requestID = GetKey(requestName: "QueryHistoryNewStockMatchNORequest");
+                requestID = GetKey(methodName: "QueryHistoryNewStockMatchNORequest");
                 // Unlike the IPO result query, the times are sent without .Date, so the time of
                 // day is kept.
                 Client.Connection.QueryHistoryNewStockMatchNORequest(requestID, tradeUnit, fromTime, endTime, companyID);
@@ -669,7 +667,7 @@ namespace GALRETRA.UI.Net
             long requestId;
             try
             {
-                requestId = GetKey(requestName: "QueryHistoryNonTradeableCashRecord");
+                requestId = GetKey(methodName: "QueryHistoryNonTradeableCashRecord");
                 Client.Connection.QueryHistoryNonTradeableCashRecord(requestId, accountId, startDate, endDate, customerID);
                 AppLog.ManageLogger.Info(()
                     => $"[Client][{nameof(QueryHistoryNonTradeableCashRecord)}]:{JsonHelper.SwifterToJson(new { requestId, accountId, startDate, endDate }, Swifter.Json.JsonFormatterOptions.PrintFields)}");
@@ -691,7 +689,7 @@ namespace GALRETRA.UI.Net
                 var request = new TRXOrderQueryRequest
                 {
                     TradeUnit = AccountID,
-                    RequestID = GetKey(requestName: "QueryHistoryOrders")
+                    RequestID = GetKey(methodName: "QueryHistoryOrders")
                 };
 
                 Client.Connection.QueryHistoryOrders(request, fromTime, endTime, companyID);
@@ -717,7 +715,7 @@ namespace GALRETRA.UI.Net
         {
             try
             {
-                long requestID = GetKey(requestName: "QueryUnusualTrade");
+                long requestID = GetKey(methodName: "QueryUnusualTrade");
                 //@param  requestID  请求ID; tradeUnit  交易单元ID
                 //@param  customerID 客户ID
                 //@param  fromTime  query start time
@@ -744,7 +742,7 @@ namespace GALRETRA.UI.Net
                 var request = new TRXPositionQueryRequest
                 {
                     TradeUnit = AccountID,
-                    RequestID = GetKey(requestName: "QueryHistoryPosition")
+                    RequestID = GetKey(methodName: "QueryHistoryPosition")
                 };
                 Client.Connection.QueryHistoryPosition(request, fromTime, endTime, companyID);
                 AppLog.ManageLogger.Info(() => "[Client][QueryHistoryPosition]:" + JsonHelper.SwifterToJson(request, Swifter.Json.JsonFormatterOptions.PrintFields));
@@ -770,7 +768,7 @@ namespace GALRETRA.UI.Net
             {
                 var requset = new TRXStrategyOrderQueryRequest
                 {
-                    RequestID = GetKey(requestName: "QueryHistoryStrategyOrderReport"),
+                    RequestID = GetKey(methodName: "QueryHistoryStrategyOrderReport"),
                     FromTime = startDate,
                     EndTime = endDate,
                     TradeUnit = tradeUnit,
@@ -799,7 +797,7 @@ namespace GALRETRA.UI.Net
                 var request = new TRXTradeQueryRequest
                 {
                     TradeUnit = AccountID,
-                    RequestID = GetKey(requestName: "QueryHistoryTrade")
+                    RequestID = GetKey(methodName: "QueryHistoryTrade")
                 };
                 Client.Connection.QueryHistoryTrade(request, fromTime, endTime, companyID);
                 AppLog.ManageLogger.Info(() => "[Client][QueryHistoryTrade]:" + JsonHelper.SwifterToJson(request, Swifter.Json.JsonFormatterOptions.PrintFields));
@@ -828,7 +826,7 @@ namespace GALRETRA.UI.Net
                 var request = new TRXQueryRefApplyCompactRequest
                 {
                     TradeUnit = AccountID,
-                    RequestID = GetKey(requestName: "QueryRefApplyCompact"),
+                    RequestID = GetKey(methodName: "QueryRefApplyCompact"),
                     FromTime = fromTime,
                     EndTime = endTime,
                     CustomerID = customerID,
@@ -854,7 +852,7 @@ namespace GALRETRA.UI.Net
         /// </summary>
         /// <param name="userType">用户角色</param>
         /// <param name="queryType">查询类型</param>
-        public static void QueryInstructionOrder(UserType userType, InstructioQueryType queryType)
+        public static void QueryInstructionOrder(com.cytatix.jalratra.common.netcomm.proto.UserType userType, InstructioQueryType queryType)
         {
             try
             {
@@ -862,7 +860,7 @@ namespace GALRETRA.UI.Net
                 // instruction orders.
                 var request = new TRXInstructionQueryRequest()
                 {
-                    RequestID = GetKey(requestName: "QueryInstructionOrder"),
+                    RequestID = GetKey(methodName: "QueryInstructionOrder"),
                     UserType = userType,
                     IsHistory = false,
                     IsFromUI = true,
@@ -890,7 +888,7 @@ namespace GALRETRA.UI.Net
                 // end. Returns 0 on failure.
                 var request = new TRXInstructionQueryRequest()
                 {
-                    RequestID = GetKey(requestName: "QueryInstructionOrderHistory"),
+                    RequestID = GetKey(methodName: "QueryInstructionOrderHistory"),
                     IsHistory = true,
                     IsFromUI = true,
                     QueryType = queryType,

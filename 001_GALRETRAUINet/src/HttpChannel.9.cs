@@ -2,7 +2,7 @@ using com.galretra.api;
 using com.galretra.api.impl;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Utility;
-using GALRETRA.UI.Utility.AppLog;
+using static GALRETRA.UI.Utility.AppLog;
 using Managing.Application;
 using System;
 using System.Collections.Generic;
@@ -600,7 +600,7 @@ namespace GALRETRA.UI.Net
         /// The request ID is not kept, so it does not appear in the log line. customerID is sent
         /// but not logged.
         /// </summary>
-        public static void QuerySettledCashAndSecurityRecordRequest(int account, DateTime beginTime, DateTime endTime, int customerID)
+        public static void QuerySettledCashAndSecurityRecordRequest(int account, DateTime beginTime, DateTime endTime, int customerID = 0)
         {
             try
             {

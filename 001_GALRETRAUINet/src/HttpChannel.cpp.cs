@@ -6,12 +6,6 @@ namespace GALRETRA.UI.Net
 {
     public partial class HttpChannel
     {
-        /// <summary>
-        /// Shared connection used by every static method here; it must be assigned before any call,
-        /// since each one dereferences Client.Connection.
-        /// </summary>
-        public static UIClient Client;
-
         public static void ResumeAlgoOrder(TRXAlgoOrderResumeRequest request)
         {
             try

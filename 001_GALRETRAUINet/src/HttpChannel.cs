@@ -7,7 +7,6 @@ using GALRETRA.UI.Structs;
 using GALRETRA.UI.Structs.APIStructs;
 using GALRETRA.UI.Utility;
 using Swifter.Json;
-using Option = com.dalbevan.galretra.mdapi.Option;
 
 namespace GALRETRA.UI.Net
 {
@@ -74,10 +73,9 @@ namespace GALRETRA.UI.Net
         public static void AddCsrAccount(CsrAccount csrAccount)
         {
             // Every add request follows the same order: build the key group, wrap the payload with
-            // DataOp.Add and the key, log, then send under MsgFullName. notRegisterCallback is
-            // true, so no reply handler is registered here and the method returns without waiting
-            // for the server.
-            var keyGroup = GetKey(csrAccount, DataOp.Add, JsonMsgNames.AddCsrAccount, null, notRegisterCallback: true);
+            // DataOp.Add and the key, log, then send under MsgFullName. isShow is true, so
+            // the reply is shown when it comes; the method returns without waiting for the server.
+            var keyGroup = GetKey(csrAccount, DataOp.Add, JsonMsgNames.AddCsrAccount, null, isShow: true);
             var msg = new JsonReqMsg<CsrAccount>(DataOp.Add, keyGroup.Key, csrAccount);
             // The JSON is produced inside the log lambda, so serialization costs nothing when Info
             // logging is off, but the logged text shows the object as it stands when the logger
@@ -90,7 +88,7 @@ namespace GALRETRA.UI.Net
 
         public static void AddRskCustomizeCondition(RskCustomizeCondition condition)
         {
-            var keyGroup = GetKey(condition, DataOp.Add, JsonMsgNames.AddRskCustomizeCondition, null, notRegisterCallback: true);
+            var keyGroup = GetKey(condition, DataOp.Add, JsonMsgNames.AddRskCustomizeCondition, null, isShow: true);
             var msg = new JsonReqMsg<RskCustomizeCondition>(DataOp.Add, keyGroup.Key, condition);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
@@ -103,7 +101,7 @@ namespace GALRETRA.UI.Net
         public static void AddCsrCustomer(CsrCustomer csrCustomer)
         {
             // This is the only add call that passes a label to GetKey; the others pass null.
-            var keyGroup = GetKey(csrCustomer, DataOp.Add, JsonMsgNames.AddCsrCustomer, "[新增机构]", notRegisterCallback: true);
+            var keyGroup = GetKey(csrCustomer, DataOp.Add, JsonMsgNames.AddCsrCustomer, "[新增机构]", isShow: true);
             var msg = new JsonReqMsg<CsrCustomer>(DataOp.Add, keyGroup.Key, csrCustomer);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
@@ -111,7 +109,7 @@ namespace GALRETRA.UI.Net
 
         public static void AddCsrProduct(CsrProduct csrProduct)
         {
-            var keyGroup = GetKey(csrProduct, DataOp.Add, JsonMsgNames.AddCsrProduct, null, notRegisterCallback: true);
+            var keyGroup = GetKey(csrProduct, DataOp.Add, JsonMsgNames.AddCsrProduct, null, isShow: true);
             var msg = new JsonReqMsg<CsrProduct>(DataOp.Add, keyGroup.Key, csrProduct);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
@@ -125,7 +123,7 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void AddCsrProductCharge(CsrProductCharge csrProductCharge, string source = "")
         {
-            var keyGroup = GetKey(csrProductCharge, DataOp.Add, JsonMsgNames.AddCsrProductCharge, null, notRegisterCallback: true);
+            var keyGroup = GetKey(csrProductCharge, DataOp.Add, JsonMsgNames.AddCsrProductCharge, null, isShow: true);
             // Source is set through the object initializer after the constructor runs, so it
             // overrides any value the constructor may assign.
             var msg = new JsonReqMsg<CsrProductCharge>(DataOp.Add, keyGroup.Key, csrProductCharge) { Source = source };
@@ -140,7 +138,7 @@ namespace GALRETRA.UI.Net
 
         public static void AddCsrProductData(CsrProductData csrProductData)
         {
-            var keyGroup = GetKey(csrProductData, DataOp.Add, JsonMsgNames.AddCsrProductData, null, notRegisterCallback: true);
+            var keyGroup = GetKey(csrProductData, DataOp.Add, JsonMsgNames.AddCsrProductData, null, isShow: true);
             var msg = new JsonReqMsg<CsrProductData>(DataOp.Add, keyGroup.Key, csrProductData);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
@@ -154,7 +152,7 @@ namespace GALRETRA.UI.Net
         /// <param name="csrShareHolder"></param>
         public static void AddCsrShareHolder(CsrShareHolder csrShareHolder)
         {
-            var keyGroup = GetKey(csrShareHolder, DataOp.Add, JsonMsgNames.AddCsrShareHolder, null, notRegisterCallback: true);
+            var keyGroup = GetKey(csrShareHolder, DataOp.Add, JsonMsgNames.AddCsrShareHolder, null, isShow: true);
             var msg = new JsonReqMsg<CsrShareHolder>(DataOp.Add, keyGroup.Key, csrShareHolder);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
@@ -170,7 +168,7 @@ namespace GALRETRA.UI.Net
             // built, so the caller's CsrUser object no longer holds the plain text after this
             // call; calling it twice on the same object encrypts an already encrypted value.
             csrUser.Password = Client.Connection.Encrypt(csrUser.Password);
-            var keyGroup = GetKey(csrUser, DataOp.Add, JsonMsgNames.AddCsrUser, null, notRegisterCallback: true);
+            var keyGroup = GetKey(csrUser, DataOp.Add, JsonMsgNames.AddCsrUser, null, isShow: true);
             var msg = new JsonReqMsg<CsrUser>(DataOp.Add, keyGroup.Key, csrUser);
             // Unlike the other add methods, the message body is not serialized into the log here,
             // so the user record and its password never reach the manage log; only the message
@@ -187,7 +185,7 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void AddExchange(EX_Exchange item)
         {
-            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExchange, null, notRegisterCallback: true);
+            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExchange, null, isShow: true);
             var msg = new JsonReqMsg<EX_Exchange>(DataOp.Add, keyGroup.Key, item);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
@@ -195,7 +193,7 @@ namespace GALRETRA.UI.Net
 
         public static void AddExchangeRate(EX_ExchangeRate item)
         {
-            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExchangeRate, null, notRegisterCallback: true);
+            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExchangeRate, null, isShow: true);
             var msg = new JsonReqMsg<EX_ExchangeRate>(DataOp.Add, keyGroup.Key, item);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
@@ -206,7 +204,7 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void AddExDestination(EX_Destination item)
         {
-            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExDestination, null, notRegisterCallback: true);
+            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExDestination, null, isShow: true);
             var msg = new JsonReqMsg<EX_Destination>(DataOp.Add, keyGroup.Key, item);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
@@ -218,7 +216,7 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void AddExTradingDay(EX_TradingDay item)
         {
-            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExTradingDay, null, notRegisterCallback: true);
+            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExTradingDay, null, isShow: true);
             var msg = new JsonReqMsg<EX_TradingDay>(DataOp.Add, keyGroup.Key, item);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
@@ -230,7 +228,7 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void AddExTradingRule(EX_TradingRule item)
         {
-            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExTradingRule, null, notRegisterCallback: true);
+            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExTradingRule, null, isShow: true);
             var msg = new JsonReqMsg<EX_TradingRule>(DataOp.Add, keyGroup.Key, item);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
@@ -242,7 +240,7 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void AddExSessionRule(EX_SessionRule item)
         {
-            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExSessionRule, null, notRegisterCallback: true);
+            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExSessionRule, null, isShow: true);
             var msg = new JsonReqMsg<EX_SessionRule>(DataOp.Add, keyGroup.Key, item);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
@@ -254,7 +252,7 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void AddExSecurityType(EX_SecurityType item)
         {
-            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExSecurityType, null, notRegisterCallback: true);
+            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExSecurityType, null, isShow: true);
             var msg = new JsonReqMsg<EX_SecurityType>(DataOp.Add, keyGroup.Key, item);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
@@ -266,7 +264,7 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void AddExStock(EX_Stock item)
         {
-            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExStock, null, notRegisterCallback: true);
+            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExStock, null, isShow: true);
             var msg = new JsonReqMsg<EX_Stock>(DataOp.Add, keyGroup.Key, item);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
@@ -277,7 +275,7 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void AddExMarginSecurity(EX_MarginSecurity item)
         {
-            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExMarginSecurity, null, notRegisterCallback: true);
+            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExMarginSecurity, null, isShow: true);
             var msg = new JsonReqMsg<EX_MarginSecurity>(DataOp.Add, keyGroup.Key, item);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
@@ -288,7 +286,7 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void AddExFutureType(EX_FutureType item)
         {
-            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExFutureType, null, notRegisterCallback: true);
+            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExFutureType, null, isShow: true);
             var msg = new JsonReqMsg<EX_FutureType>(DataOp.Add, keyGroup.Key, item);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
@@ -300,7 +298,7 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void AddOPtionType(EX_OptionType item)
         {
-            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddOPtionType, null, notRegisterCallback: true);
+            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddOPtionType, null, isShow: true);
             var msg = new JsonReqMsg<EX_OptionType>(DataOp.Add, keyGroup.Key, item);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
@@ -312,7 +310,7 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void AddOPtion(EX_Option item)
         {
-            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddOPtion, null, notRegisterCallback: true);
+            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddOPtion, null, isShow: true);
             var msg = new JsonReqMsg<EX_Option>(DataOp.Add, keyGroup.Key, item);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
@@ -324,7 +322,7 @@ namespace GALRETRA.UI.Net
         /// <param name="exPriceLimit"></param>
         public static void AddExPriceLimit(EX_PriceLimit exPriceLimit)
         {
-            var keyGroup = GetKey(exPriceLimit, DataOp.Add, JsonMsgNames.AddExPriceLimit, null, notRegisterCallback: true);
+            var keyGroup = GetKey(exPriceLimit, DataOp.Add, JsonMsgNames.AddExPriceLimit, null, isShow: true);
             var msg = new JsonReqMsg<EX_PriceLimit>(DataOp.Add, keyGroup.Key, exPriceLimit);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
@@ -339,7 +337,7 @@ namespace GALRETRA.UI.Net
         /// <param name="exETFBasket"></param>
         public static void AddExETFBasket(EX_ETFBasket exETFBasket)
         {
-            var keyGroup = GetKey(exETFBasket, DataOp.Add, JsonMsgNames.AddExETFBasket, null, notRegisterCallback: true);
+            var keyGroup = GetKey(exETFBasket, DataOp.Add, JsonMsgNames.AddExETFBasket, null, isShow: true);
             var msg = new JsonReqMsg<EX_ETFBasket>(DataOp.Add, keyGroup.Key, exETFBasket);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
@@ -351,7 +349,7 @@ namespace GALRETRA.UI.Net
         /// <param name="exETFSecurity"></param>
         public static void AddExETFSecurity(EX_ETFSecurity exETFSecurity)
         {
-            var keyGroup = GetKey(exETFSecurity, DataOp.Add, JsonMsgNames.AddExETFSecurity, null, notRegisterCallback: true);
+            var keyGroup = GetKey(exETFSecurity, DataOp.Add, JsonMsgNames.AddExETFSecurity, null, isShow: true);
             var msg = new JsonReqMsg<EX_ETFSecurity>(DataOp.Add, keyGroup.Key, exETFSecurity);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
@@ -360,7 +358,7 @@ namespace GALRETRA.UI.Net
 
         public static void AddSaftyConfigs(EX_SaftyConfigs item)
         {
-            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddSaftyConfigs, null, notRegisterCallback: true);
+            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddSaftyConfigs, null, isShow: true);
             var msg = new JsonReqMsg<EX_SaftyConfigs>(DataOp.Add, keyGroup.Key, item);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
@@ -371,7 +369,7 @@ namespace GALRETRA.UI.Net
 
         public static void AddSysDesk(SysDesk sysDesk)
         {
-            var keyGroup = GetKey(sysDesk, DataOp.Add, JsonMsgNames.AddSysDesk, null, notRegisterCallback: true);
+            var keyGroup = GetKey(sysDesk, DataOp.Add, JsonMsgNames.AddSysDesk, null, isShow: true);
             var msg = new JsonReqMsg<SysDesk>(DataOp.Add, keyGroup.Key, sysDesk);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
@@ -383,7 +381,7 @@ namespace GALRETRA.UI.Net
         /// <param name="sysRole"></param>
         public static void AddSysRole(SysRole sysRole)
         {
-            var keyGroup = GetKey(sysRole, DataOp.Add, JsonMsgNames.AddSysRole, null, notRegisterCallback: true);
+            var keyGroup = GetKey(sysRole, DataOp.Add, JsonMsgNames.AddSysRole, null, isShow: true);
             var msg = new JsonReqMsg<SysRole>(DataOp.Add, keyGroup.Key, sysRole);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
@@ -394,7 +392,7 @@ namespace GALRETRA.UI.Net
         /// <param name="sysTradeGroup"></param>
         public static void AddSysTradeGroup(SysTradeGroup sysTradeGroup)
         {
-            var keyGroup = GetKey(sysTradeGroup, DataOp.Add, JsonMsgNames.AddSysTradeGroup, null, notRegisterCallback: true);
+            var keyGroup = GetKey(sysTradeGroup, DataOp.Add, JsonMsgNames.AddSysTradeGroup, null, isShow: true);
             var msg = new JsonReqMsg<SysTradeGroup>(DataOp.Add, keyGroup.Key, sysTradeGroup);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
@@ -406,7 +404,7 @@ namespace GALRETRA.UI.Net
         /// <param name="sysTradeProcess"></param>
         public static void AddSysTradeProcess(SysTradeProcess sysTradeProcess)
         {
-            var keyGroup = GetKey(sysTradeProcess, DataOp.Add, JsonMsgNames.AddSysTradeProcess, null, notRegisterCallback: true);
+            var keyGroup = GetKey(sysTradeProcess, DataOp.Add, JsonMsgNames.AddSysTradeProcess, null, isShow: true);
             var msg = new JsonReqMsg<SysTradeProcess>(DataOp.Add, keyGroup.Key, sysTradeProcess);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
@@ -422,7 +420,7 @@ namespace GALRETRA.UI.Net
             // before sending, so reusing the same object for a second add would encrypt the
             // password twice.
             sysUser.Password = Client.Connection.Encrypt(sysUser.Password);
-            var keyGroup = GetKey(sysUser, DataOp.Add, JsonMsgNames.AddSysUser, null, notRegisterCallback: true);
+            var keyGroup = GetKey(sysUser, DataOp.Add, JsonMsgNames.AddSysUser, null, isShow: true);
             var msg = new JsonReqMsg<SysUser>(DataOp.Add, keyGroup.Key, sysUser);
             // Only the message name is logged for this request so that the user record and its
             // password are kept out of the manage log.

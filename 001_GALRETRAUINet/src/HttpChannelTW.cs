@@ -6,8 +6,6 @@ using Swifter.Json;
 using com.galretra.api.impl;
 using System.Collections.Generic;
 using com.cytatix.jalratra.common.netcomm.proto;
-using GALRETRA.UI.Net.Manage.Jsonchannel.ServiceProvide.Business;
-using GALRETRA.UI.Structs.DataView;
 using System.Windows;
 
 namespace GALRETRA.UI.Net
@@ -43,7 +41,7 @@ namespace GALRETRA.UI.Net
                 DateTime dtend = DateTime.Now;
                 DateTime endTime = new DateTime(dtend.Year, dtend.Month, dtend.Day, 15, 30, 00);
                 long tmpendTime = long.Parse(endTime.ToString("yyyyMMddHHmmssfff"));
-                long requestID = GetKey(QueryStr: QueryStr);
+                long requestID = GetKey(methodName: QueryStr);
 
                 // The window bounds go to the server but are left out of the log entry below.
                 Client.Connection.TwoMarketAccountCashBalanceInstrument(requestID, account, tmpstartTime, tmpendTime, diffShreshold, interval,
@@ -79,7 +77,7 @@ namespace GALRETRA.UI.Net
         {
             try
             {
-                long requestID = GetKey(QueryStr: "QueryTwoMarketAccountCashBalanceTaskRequest");
+                long requestID = GetKey(methodName: "QueryTwoMarketAccountCashBalanceTaskRequest");
                 Client.Connection.QueryTwoMarketAccountCashBalanceTaskRequest(requestID, account);
 
                 AppLog.ManageLogger.Info(() => "[Client][QueryTwoMarketAccountCashBalanceTaskRequest]:" + JsonHelper.SwifterToJson(new
@@ -104,7 +102,7 @@ namespace GALRETRA.UI.Net
         {
             try
             {
-                long requestID = GetKey(QueryStr: "QueryTransferCashRecord");
+                long requestID = GetKey(methodName: "QueryTransferCashRecord");
 
                 //加入客户号
                 Client.Connection.QueryNonTradeableCashRecord(requestID, accountID, customerID);
@@ -141,7 +139,7 @@ namespace GALRETRA.UI.Net
                 TRXUnderlyingAccountCashQueryRequest request = new TRXUnderlyingAccountCashQueryRequest()
                 {
                     TradeUnit = accountID,
-                    RequestID = GetKey(QueryStr: "QueryUnderlyingAccountCash"),
+                    RequestID = GetKey(methodName: "QueryUnderlyingAccountCash"),
                 };
                 Client.Connection.QueryUnderlyingAccountCash(request);
 
@@ -160,14 +158,14 @@ namespace GALRETRA.UI.Net
         /// 查询未完成指令
         /// </summary>
         /// <returns></returns>
-        public static bool QueryUnfinishedOrder(int companyID = 0, int AccountID = 0, TRXBusinessType businessType = TRXBusinessType.UnKnown)
+        public static bool QueryUnfinishedOrder(int companyID = 0, int AccountID = 0, TRXBusinessType businessType = TRXBusinessType.UnknownBusinessType)
         {
             try
             {
                 TRXUnfinishedOrderQueryRequest request = new TRXUnfinishedOrderQueryRequest()
                 {
                     TradeUnit = AccountID,
-                    RequestID = GetKey(QueryStr: "QueryUnfinishedOrder"),
+                    RequestID = GetKey(methodName: "QueryUnfinishedOrder"),
                     BusinessType = businessType
                 };
                 // companyID goes as a separate argument, not inside the request. The defaults of 0
@@ -194,7 +192,7 @@ namespace GALRETRA.UI.Net
             {
                 TRXStrategyInstructionQueryRequest request = new TRXStrategyInstructionQueryRequest()
                 {
-                    RequestID = GetKey(QueryStr: "QueryStrategy")
+                    RequestID = GetKey(methodName: "QueryStrategy")
                 };
                 // Only RequestID is logged, and the entry is written before sending. A logged
                 // entry does not prove the send succeeded.
@@ -217,7 +215,7 @@ namespace GALRETRA.UI.Net
             long requestID;
             try
             {
-                requestID = GetKey(QueryStr: "QueryRealNavRequestOrBuilder");
+                requestID = GetKey(methodName: "QueryRealNavRequestOrBuilder");
                 AppLog.TradeLogger.Info(() => string.Format("[Client]:[QueryRealNavRequestOrBuilder]requestID={0},productID={1},customerID={2}", requestID, productID, customerID));
                 Client.Connection.QueryRealNavRequestOrBuilder(requestID, productID, customerID);
                 // The returned requestID lets the caller match the asynchronous reply to this
@@ -243,7 +241,7 @@ namespace GALRETRA.UI.Net
             long requestID;
             try
             {
-                requestID = GetKey(QueryStr: "QueryFutureAsset");
+                requestID = GetKey(methodName: "QueryFutureAsset");
                 AppLog.TradeLogger.Info(() => string.Format("[Client]:[QueryFutureAsset]requestID={0},account={1},customerID={2}", requestID, account, customerID));
                 Client.Connection.QueryFutureAsset(requestID, account, customerID);
                 return requestID;
@@ -269,7 +267,7 @@ namespace GALRETRA.UI.Net
             long requestID;
             try
             {
-                requestID = GetKey(QueryStr: "QueryOrderApprovalLog");
+                requestID = GetKey(methodName: "QueryOrderApprovalLog");
                 AppLog.TradeLogger.Info(() => string.Format("[Client]:[QueryOrderApprovalLog]requestID={0},accountID={1},customerID={2},beginTime={3},endTime={4}",
                         requestID, accountID, customerID, beginTime, endTime));
                 // The last argument is true only when beginTime falls on an earlier calendar day

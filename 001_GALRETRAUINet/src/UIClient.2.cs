@@ -11,9 +11,6 @@ using System.Security.Cryptography;
 using System.Text;
 using com.cytatix.jalratra.common.netcomm.proto;
 using com.galretra.api.impl;
-using static GALRETRA.UI.Structs.APIEnums;
-using static GALRETRA.UI.Structs.BusinessEnums;
-using Swifter.Tools;
 
 namespace GALRETRA.UI.Net
 {

@@ -24,11 +24,6 @@ namespace GALRETRA.UI.Net
 {
     public partial class UIClient
     {
-        /// <summary>
-        /// Shared across all UIClient instances, so every instance serialises its access to
-        /// strategyMatchInfos on this one lock.
-        /// </summary>
-        private static readonly object syncObject = new object();
         #region 报警、报错相关
         void ReceiveCoveredSecuritiesFrozenReportDataFunc(CoveredSecuritiesFrozenReport coveredSecuritiesFrozenReport)
         {
@@ -293,53 +288,6 @@ namespace GALRETRA.UI.Net
         #region 基础信息相关
 
         /// <summary>
-        /// 基础股票
-        /// </summary>
-        void ReceiveBaseSymbolDataFunc(CommonSecurity i)
-        {
-            try
-            {
-                var msg9 = new EX_Stock
-                {
-                    Destination = i.Destination.Convert(),
-                    Exchange = i.Exchange.ToEnum<Exchange>().GetValueOrDefault(),
-                    FloatShares = i.OnMarketShares,
-                    FullName = i.FullName,
-                    IsDelisted = i.IsDelisted,
-                    IsNewStock = i.IsNewIpo,
-                    IsST = i.IsSt,
-                    IsSuspended = i.IsSuspended,
-                    ListDate = i.ListDate.ToDateTimeFromYYYYMMdd(),
-                    LotSize = i.LotSize,
-                    MdSymbol = i.SymbolWithSuffix,
-                    PreClosePrice = i.PreClose,
-                    SecurityTypeCode = i.CommonSecurityType.ToEnum<StockType>().GetValueOrDefault(),
-                    SessionRuleCode = i.SessionRule.ToEnum<SessionRuleType>().GetValueOrDefault(),
-                    ShortName = i.ShortName,
-                    Symbol = i.Symbol,
-                    TotalShares = i.TotalShares,
-                    TradingRuleCode = i.TradingRule.ToEnum<TradeRuleType>().GetValueOrDefault(),
-                    UpdateTime = i.UpdateTime.ToDateTimeFromyyyyMMddHHmmssfff(),
-                    UnderlyingSymbol = i.UnderlyingSymbol,
-                    NotradePrice = i.NotradePrice,
-                    BondCrdesc = i.ExtensionType?.BondCrdesc,
-                    IsMonetaryFund = i.ExtensionType?.IsMonetaryFund ?? false,
-                    BondCrcode = i.ExtensionType?.BondCrcode ?? default(int),
-                    HkStockStatus = i.ExtensionType?.HkStockStatus.ToEnum<HKStockStatus>() ?? default(HKStockStatus),
-                    NqStockType = i.ExtensionType?.NqStockType.ToString().ToEnum<NQStockType>() ?? default(NQStockType),
-                    NqTradeType = i.ExtensionType?.NqTradeType.ToString().ToEnum<NQTradeType>() ?? default(NQTradeType)
-                };
-                // The stock is saved only when every conversion above succeeds; one bad date or
-                // field drops the whole record.
-                EX_Stock.SaveToDB.Execute(msg9);
-            }
-            catch (Exception e)
-            {
-                Logging.Error($"[GALRETRA.UI.Net] ReceiveBaseSymbolDataFunc 异常 e:{e.Message}");
-            }
-        }
-
-        /// <summary>
         /// 市场数据股票
         /// </summary>
         void ReceiveMarketSymbolDataFunc(CommonSecurityMarketDataInfoList i)
@@ -387,60 +335,6 @@ namespace GALRETRA.UI.Net
         }
 
         /// <summary>
-        /// ETF基金
-        /// </summary>
-        void ReceiveETFSecurityFunc(ETF i)
-        {
-            try
-            {
-                var msg11 = new EX_ETFSecurity
-                {
-                    CrossMarket = i.CrossMarket,
-                    Destination = i.Destination.Convert(),
-                    EnableTrading = i.EnableTrading,
-                    EstimateCashComponet = i.EstimatedCashComponent,
-                    FundID = i.FundId,
-                    LotSize = i.LotSize,
-                    MaxCashRatio = i.MaxCashRatio,
-                    MdETFSymbol = i.SymbolWithSuffix,
-                    MdFundID = i.FundIdWithSuffix,
-                    PreCashComponent = i.PreCashComponent,
-                    PreNAV = i.PreNAV,
-                    PreNAVperCU = i.PreNAVPerCU,
-                    PreTradingDay = i.PreTradingDay.ToDateTimeFromYYYYMMdd(),
-                    Publish = i.Publish,
-                    Recordnum = i.Legs?.Count ?? default(int),
-                    Status = i.Status,
-                    Symbol = i.Symbol,
-                    SzCreationLimit = i.SzCreationLimit,
-                    SzRedemptionLimit = i.SzRedemptionLimit,
-                    TradingDay = i.TradingDay.ToDateTimeFromYYYYMMdd(),
-                    Legs = i.Legs?.Select(j => new EX_ETFBasket
-                    {
-                        MdETFSymbol = i.FundIdWithSuffix,
-                        Destination = j.Destination.Convert(),
-                        DiscountRatio = j.DiscountRatio,
-                        PremiumRatio = j.PremiumRatio,
-                        Quantity = j.Quantity,
-                        ReplaceFlag = j.ReplaceFlag,
-                        ShCashSubstitute = j.ShCashSubstitution,
-                        SzCreationCashSubstitute = j.SzCreationCashSubstitution,
-                        SzRedemptionCashSubstitute = j.SzRedemptionCashSubstitution,
-                        Symbol = j.Symbol,
-                        MdSymbol = j.SymbolWithSuffix,
-                        ShortName = ""
-                    }).ToDispatcherObservableCollection(),
-                    UpdateTime = i.UpdateTime.ToDateTimeFromyyyyMMddHHmmssfff()
-                };
-                EX_ETFSecurity.SaveToDB.Execute(msg11);
-            }
-            catch (Exception e)
-            {
-                Logging.Error($"[GALRETRA.UI.Net] ReceiveETFSecurityFunc 异常 e:{e.Message}");
-            }
-        }
-
-        /// <summary>
         /// ETF篮子成分证券
         /// </summary>
         void ReceiveETFBasketFunc(ETF i)
@@ -470,35 +364,6 @@ namespace GALRETRA.UI.Net
             catch (Exception e)
             {
                 Logging.Error($"[GALRETRA.UI.Net] ReceiveETFBasketFunc 异常 e:{e.Message}");
-            }
-        }
-
-        /// <summary>
-        /// 担保券证券
-        /// </summary>
-        void ReceiveCollateralSecurityFunc(ClientCollateralSecurity i)
-        {
-            try
-            {
-                var msg13 = new EX_CollateralSecurity
-                {
-                    AssetPrice = i.AssetPrice,
-                    ConversionRate = i.ConversionRate,
-                    DeskId = i.DeskId,
-                    Destination = i.Destination.Convert(),
-                    FloatRatio = i.FloatRate,
-                    MdSymbol = i.SymbolWithSuffix,
-                    SellBuyStatus = i.FundStatus,
-                    Status = i.Status,
-                    Symbol = i.Symbol,
-                    TradingDay = i.TradingDay.ToDateTimeFromYYYYMMdd(),
-                    UpdateTime = i.UpdatingTime.ToDateTimeFromyyyyMMddHHmmssfff()
-                };
-                EX_CollateralSecurity.SaveToDB.Execute(msg13);
-            }
-            catch (Exception e)
-            {
-                Logging.Error($"[GALRETRA.UI.Net] ReceiveCollateralSecurityFunc 异常 e:{e.Message}");
             }
         }
 

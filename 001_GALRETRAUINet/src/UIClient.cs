@@ -12,17 +12,11 @@ using Google.Protobuf;
 using Google.Protobuf.Reflection;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Structs;
-using GALRETRA.UI.Structs.Event.DataEvent;
 using GALRETRA.UI.Utility;
-using GALRETRA.UI.Utility.AppLog;
+using static GALRETRA.UI.Utility.AppLog;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Prism.Events;
-using Mr = GALRETRA.UI.Structs.MarketDataRequestReject;
-using Ms = GALRETRA.UI.Structs.MarketDataSnapshotFullRefresh;
-using Mq = GALRETRA.UI.Structs.MarketDataIncrementalRefresh;
-using Md = GALRETRA.UI.Structs.MarketDataResponse;
-using Mdl = GALRETRA.UI.Structs.MarketDataResponseList;
 using comManaging = com.galretra.api.managing;
 using Swifter.Json;
 

@@ -94,7 +94,7 @@ namespace GALRETRA.UI.Structs
         /// <summary>
         /// 管理模式
         /// </summary>
-        public ManageModel ManageModel { get { return manageModel; } set { Set(() => ManageModel, ref manageModel, value); IsApproval = (value == ManageModel.Advisor || value == ManageModel.Instruction_Trader || value == ManageModel.Instruction_Dispatcher); if (value == ManageModel.Investment) { Approvaler = null; ApprovalerID = 0; AutoApproval = false; } } }
+        public ManageModel ManageModel { get { return manageModel; } set { Set(() => ManageModel, ref manageModel, value); IsApproval = (value == ManageModel.Advisor || value == ManageModel.Instruction_Trader || value == ManageModel.Instruction_Dispatcher); if (value == ManageModel.Trader) { Approvaler = null; ApprovalerID = 0; AutoApproval = false; } } }
 
         /// <summary>
         /// 产品ID

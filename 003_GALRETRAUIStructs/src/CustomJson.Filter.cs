@@ -1,5 +1,5 @@
 using com.dalbevan.galretra.api.Socket;
-using GALRETRA.UI.Utility.AppLog;
+using static GALRETRA.UI.Utility.AppLog;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

@@ -173,10 +173,10 @@ namespace GALRETRA.UI.Structs
             set
             {
                 Set(() => BuyStamp, ref buyStamp, value);
-                // A record still in NONE state stays NONE, so only records already being tracked
-                // are marked UPD when a fee changes. The same rule is repeated for every fee
-                // setter below.
-                if (ContentOther.JsonOper != JsonOper.NONE) ContentOther.JsonOper = JsonOper.UPD;
+                // A record still in Add state (new, not yet sent) stays Add; any other record is
+                // marked UPD when a fee changes. The same rule is repeated for every fee setter
+                // below.
+                if (ContentOther.JsonOper != JsonOper.Add) ContentOther.JsonOper = JsonOper.UPD;
             }
         }
 
@@ -189,7 +189,7 @@ namespace GALRETRA.UI.Structs
             set
             {
                 Set(() => CsBuyServiceCharge, ref csBuyServiceCharge, value);
-                if (ContentOther.JsonOper != JsonOper.NONE) ContentOther.JsonOper = JsonOper.UPD;
+                if (ContentOther.JsonOper != JsonOper.Add) ContentOther.JsonOper = JsonOper.UPD;
             }
         }
 
@@ -202,7 +202,7 @@ namespace GALRETRA.UI.Structs
             set
             {
                 Set(() => CsBuyTranferCharge, ref csBuyTranferCharge, value);
-                if (ContentOther.JsonOper != JsonOper.NONE) ContentOther.JsonOper = JsonOper.UPD;
+                if (ContentOther.JsonOper != JsonOper.Add) ContentOther.JsonOper = JsonOper.UPD;
             }
         }
 
@@ -215,7 +215,7 @@ namespace GALRETRA.UI.Structs
             set
             {
                 Set(() => CsSellServiceCharge, ref csSellServiceCharge, value);
-                if (ContentOther.JsonOper != JsonOper.NONE) ContentOther.JsonOper = JsonOper.UPD;
+                if (ContentOther.JsonOper != JsonOper.Add) ContentOther.JsonOper = JsonOper.UPD;
             }
         }
 
@@ -228,7 +228,7 @@ namespace GALRETRA.UI.Structs
             set
             {
                 Set(() => CsSellTranferCharge, ref csSellTranferCharge, value);
-                if (ContentOther.JsonOper != JsonOper.NONE) ContentOther.JsonOper = JsonOper.UPD;
+                if (ContentOther.JsonOper != JsonOper.Add) ContentOther.JsonOper = JsonOper.UPD;
             }
         }
 
@@ -249,7 +249,7 @@ namespace GALRETRA.UI.Structs
                 // Destination is part of the primary key, yet changing it is tracked like a fee
                 // change.
                 Set(() => Destination, ref destination, value);
-                if (ContentOther.JsonOper != JsonOper.NONE) ContentOther.JsonOper = JsonOper.UPD;
+                if (ContentOther.JsonOper != JsonOper.Add) ContentOther.JsonOper = JsonOper.UPD;
             }
         }
 
@@ -262,7 +262,7 @@ namespace GALRETRA.UI.Structs
             set
             {
                 Set(() => EtfBuyServiceCharge, ref etfBuyServiceCharge, value);
-                if (ContentOther.JsonOper != JsonOper.NONE) ContentOther.JsonOper = JsonOper.UPD;
+                if (ContentOther.JsonOper != JsonOper.Add) ContentOther.JsonOper = JsonOper.UPD;
             }
         }
 
@@ -275,7 +275,7 @@ namespace GALRETRA.UI.Structs
             set
             {
                 Set(() => EtfCreationCharge, ref etfCreationCharge, value);
-                if (ContentOther.JsonOper != JsonOper.NONE) ContentOther.JsonOper = JsonOper.UPD;
+                if (ContentOther.JsonOper != JsonOper.Add) ContentOther.JsonOper = JsonOper.UPD;
             }
         }
 
@@ -288,7 +288,7 @@ namespace GALRETRA.UI.Structs
             set
             {
                 Set(() => EtfCreationTranferCharge, ref etfCreationTranferCharge, value);
-                if (ContentOther.JsonOper != JsonOper.NONE) ContentOther.JsonOper = JsonOper.UPD;
+                if (ContentOther.JsonOper != JsonOper.Add) ContentOther.JsonOper = JsonOper.UPD;
             }
         }
 
@@ -301,7 +301,7 @@ namespace GALRETRA.UI.Structs
             set
             {
                 Set(() => EtfRedemptionCharge, ref etfRedemptionCharge, value);
-                if (ContentOther.JsonOper != JsonOper.NONE) ContentOther.JsonOper = JsonOper.UPD;
+                if (ContentOther.JsonOper != JsonOper.Add) ContentOther.JsonOper = JsonOper.UPD;
             }
         }
 
@@ -314,7 +314,7 @@ namespace GALRETRA.UI.Structs
             set
             {
                 Set(() => EtfRedemptionTranferCharge, ref etfRedemptionTranferCharge, value);
-                if (ContentOther.JsonOper != JsonOper.NONE) ContentOther.JsonOper = JsonOper.UPD;
+                if (ContentOther.JsonOper != JsonOper.Add) ContentOther.JsonOper = JsonOper.UPD;
             }
         }
 
@@ -382,7 +382,7 @@ namespace GALRETRA.UI.Structs
             set
             {
                 Set(() => EtfSellServiceCharge, ref etfSellServiceCharge, value);
-                if (ContentOther.JsonOper != JsonOper.NONE) ContentOther.JsonOper = JsonOper.UPD;
+                if (ContentOther.JsonOper != JsonOper.Add) ContentOther.JsonOper = JsonOper.UPD;
             }
         }
 
@@ -431,7 +431,7 @@ namespace GALRETRA.UI.Structs
             set
             {
                 Set(() => SellStamp, ref sellStamp, value);
-                if (ContentOther.JsonOper != JsonOper.NONE) ContentOther.JsonOper = JsonOper.UPD;
+                if (ContentOther.JsonOper != JsonOper.Add) ContentOther.JsonOper = JsonOper.UPD;
             }
         }
 

@@ -1,4 +1,4 @@
-using GALRETRA.UI.Utility.AppLog;
+using static GALRETRA.UI.Utility.AppLog;
 using GALRETRA.UI.Utility;
 using System;
 using Chloe.Annotations;

@@ -5,7 +5,6 @@ using com.galretra.api;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Structs.Units;
 using GALRETRA.UI.Utility;
-using MarketDataLib.Model;
 
 namespace GALRETRA.UI.Structs
 {
@@ -88,7 +87,7 @@ namespace GALRETRA.UI.Structs
                     {
                         StockStatus = StockStatus.UpLimit;
                     }
-                    else if (value.IsStop() || value.ExchangeStatus == com.cytatix.jalratra.common.netcomm.proto.ExchangeStatus.CST_3)
+                    else if (value.IsStop() || value.ExchangeStatus == com.cytatix.jalratra.common.netcomm.proto.ExchangeStatus.Break)
                     {
                         StockStatus = StockStatus.Stop;
                     }
@@ -145,7 +144,7 @@ namespace GALRETRA.UI.Structs
         /// A stock with no delisting date defaults to 2099-12-31, far in the future.
         /// </summary>
         public DateTime DelistDate { get; set; } = new DateTime(2099, 12, 31);
-        public TRXMarket? Destination { get; set; } = TRXMarket.TRXMarket_NONE;
+        public TRXMarket? Destination { get; set; } = TRXMarket.Unknown_Destination;
         public DateTime ListDate { get; set; } = DateTime.Now;
         public DateTime UpdateTime { get; set; } = DateTime.Now;
     }

@@ -4,6 +4,7 @@ using Chloe.Annotations;
 using com.galretra.api;
 using com.cytatix.jalratra.common.netcomm.proto;
 using GALRETRA.UI.Structs.APIStructs;
+using GALRETRA.UI.Utility;
 using System.Collections.Generic;
 using com.dalbevan.galretra.mdapi;
 using Newtonsoft.Json;
@@ -409,7 +410,7 @@ namespace GALRETRA.UI.Structs
         /// 市场声明/交易所属性(主键之一)
         /// </summary>
         [Column(IsPrimaryKey = true)]
-        public TRXMarket Destination { get; set; } = TRXMarket.LX_MARKET_SH;
+        public TRXMarket Destination { get; set; } = TRXMarket.SH_A;
 
         /// <summary>
         /// 同步时间(内部)

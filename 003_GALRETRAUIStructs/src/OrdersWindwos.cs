@@ -63,7 +63,7 @@ namespace GALRETRA.UI.Structs
         /// 符合联合互斥类型列表
         /// </summary>
         [JsonIgnore]
-        public System.Collections.ObjectModel.DispatcherObservableCollection<JointMutexRskRule> JointMutexRskRuleList { get; set; } = new System.Collections.ObjectModel.DispatcherObservableCollection<JointMutexRskRule>();
+        public GALRETRA.UI.Utility.DispatcherObservableCollection<JointMutexRskRule> JointMutexRskRuleList { get; set; } = new GALRETRA.UI.Utility.DispatcherObservableCollection<JointMutexRskRule>();
     }
     #endregion
 }

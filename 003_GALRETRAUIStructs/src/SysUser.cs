@@ -2,7 +2,6 @@ using GALRETRA.UI.CSS;
 using GALRETRA.UI.Utility;
 using Newtonsoft.Json;
 using System;
-using TraderLib.Model;
 
 namespace GALRETRA.UI.Structs
 {

@@ -13,12 +13,12 @@ namespace GALRETRA.UI.Structs
         {
             switch (status)
             {
-                case TRXInstructionStatus.Send:
+                case TRXInstructionStatus.InstructionDispatch:
                     return Brushes.Orange;
-                case TRXInstructionStatus.NotSent:
-                case TRXInstructionStatus.SendTimeout:
+                case TRXInstructionStatus.InstructionRejected:
+                case TRXInstructionStatus.InstructionStopped:
                     return Brushes.Red;
-                case TRXInstructionStatus.Submitted:
+                case TRXInstructionStatus.InstructionCanceled:
                     return Brushes.Gray;
                 default:
                     // Every status not listed, including any added later, shows green.

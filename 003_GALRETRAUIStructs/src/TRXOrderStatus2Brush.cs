@@ -18,17 +18,17 @@ namespace GALRETRA.UI.Structs
         {
             switch (tRXOrderStatus)
             {
-                case TRXOrderStatus.TrxOrderPendingSend:
-                case TRXOrderStatus.TrxOrderPartiallyFilledNoLeaves:
-                case TRXOrderStatus.TrxOrderNoQuoteStockBorrow:
+                case TRXOrderStatus.PENDING_NEW:
+                case TRXOrderStatus.PENDING_CANCEL:
+                case TRXOrderStatus.SUSPENDED:
                     return Brushes.Orange;
-                case TRXOrderStatus.TrxOrderStatusNoDone:
-                case TRXOrderStatus.TrxOrderCreateRejected:
+                case TRXOrderStatus.EXPIRED:
+                case TRXOrderStatus.REJECTED:
                     return Brushes.Red;
-                case TRXOrderStatus.TrxOrderCancelReject:
-                case TRXOrderStatus.TrxOrderFilled:
+                case TRXOrderStatus.CANCELED:
+                case TRXOrderStatus.FILLED:
                     return Brushes.Gray;
-                case TRXOrderStatus.TrxOrderSent:
+                case TRXOrderStatus.NEW:
                     return Brushes.LightSkyBlue;
                 default:
                     return Brushes.Green;
@@ -38,18 +38,18 @@ namespace GALRETRA.UI.Structs
 
 
         /// <summary>
-        /// NotNeed is transparent, so rows needing no approval show no colour; any unlisted status
+        /// UNKNOWN is transparent, so rows needing no approval show no colour; any unlisted status
         /// is red.
         /// </summary>
         public static Brush ToBrush(this TRXApprovalStatus approvalStatus)
         {
             switch (approvalStatus)
             {
-                case TRXApprovalStatus.NotNeed:
+                case TRXApprovalStatus.UNKNOWN:
                     return Brushes.Transparent;
-                case TRXApprovalStatus.Pending:
+                case TRXApprovalStatus.PENDING_APPROVAL:
                     return Brushes.Orange;
-                case TRXApprovalStatus.Approved:
+                case TRXApprovalStatus.APPROVED:
                     return Brushes.Green;
                 default:
                     return Brushes.Red;
@@ -64,9 +64,9 @@ namespace GALRETRA.UI.Structs
         {
             switch (securityRepayStatus)
             {
-                case TRXSecurityRepayStatus.Repaid:
+                case TRXSecurityRepayStatus.FILLED:
                     return Brushes.Green;
-                case TRXSecurityRepayStatus.Repaying:
+                case TRXSecurityRepayStatus.NEW:
                     return Brushes.Orange;
                 default:
                     return Brushes.Red;

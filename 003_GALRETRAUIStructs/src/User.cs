@@ -1,5 +1,6 @@
 using Chloe.Annotations;
 using GALRETRA.UI.CSS;
+using GALRETRA.UI.Utility;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -146,6 +147,6 @@ namespace GALRETRA.UI.Structs
         {
         }
 
-        public com.galretra.api.impl.TRXUICreditAsset TRXUICreditAsset { get; set; }
+        public com.galretra.api.TRXUICreditAsset TRXUICreditAsset { get; set; }
     }
 }

@@ -9,16 +9,6 @@ using System.Windows;
 namespace GALRETRA.UI.Framework
 {
     /// <summary>
-    /// Chooses whether the basket is sized by a total or by an amount; the BasketSwitchTotalType
-    /// setter keeps IsTotal and IsAmount in step with it.
-    /// </summary>
-    public enum BasketSwitchTotalType
-    {
-        BasketTotal,
-        BaskeyAmount
-    }
-
-    /// <summary>
     /// 篮子模板
     /// </summary>
     [TableAttribute]

@@ -139,9 +139,9 @@ namespace GALRETRA.UI.Framework
             set
             {
                 var oldValue = lKXOrderInfo;
-                // The status is saved before the report is replaced, so a PendingReplace report
+                // The status is saved before the report is replaced, so a PENDING_CANCEL report
                 // remembers the earlier status for rollback.
-                if (value != null && value.OrderStatus == TRXOrderStatus.PendingReplace)
+                if (value != null && value.OrderStatus == TRXOrderStatus.PENDING_CANCEL)
                 {
                     OldOrdereStatus = lKXOrderInfo?.OrderStatus;
                 }

@@ -35,7 +35,7 @@ namespace GALRETRA.UI.Framework
                 var time = ss.IsEmpty() ? new DateTime(1970, 1, 1) : ss.Select(i => i.UpdateTime).Max();
                 // Stock query starts seven days before the newest cached UpdateTime to overlap the
                 // last load; with no cache it starts at 1970-01-01 minus seven days.
-                HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.SecuritiesTypeStock, time.AddDays(-7), false);
+                HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.QueryCommonSecurity, time.AddDays(-7), false);
                 var secu = GetDataList<EX_CollateralSecurity>();
                 time = secu.IsEmpty() ? new DateTime(1970, 1, 1) : secu.Select(i => i.UpdateTime).Max();
                 // Collateral query passes null, so the time computed above is not used.
@@ -46,12 +46,12 @@ namespace GALRETRA.UI.Framework
                 // 2024-03-03; the 1970 default is sent unchanged.
                 if (time.Year > 1970)
                     time = time.AddDays(-7);
-                HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.SecuritiesTypeMargin, time, false);
+                HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.QueryMarginSecurity, time, false);
                 var s = GetDataList<EX_ETFSecurity>();
                 time = s.IsEmpty() ? new DateTime(1970, 1, 1) : s.Max(i => i.UpdateTime);
                 if (time.Year > 1970)
                     time = time.AddDays(-7);
-                HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.SecuritiesTypeETF, time, false);
+                HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.QueryETF, time, false);
                 HttpChannel.GetExchange("DataCoach");
                 HttpChannel.GetExDestination("DataCoach");
                 HttpChannel.GetExSessionRule("DataCoach");
@@ -68,12 +68,12 @@ namespace GALRETRA.UI.Framework
                 var dsds = sdss.IsEmpty() ? new DateTime(1970, 1, 1) : sdss.Max(i => i.UpdateTime);
                 if (dsds.Year > 1970)
                     dsds = dsds.AddDays(-7);
-                HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.SecuritiesTypeETF, dsds, false);
+                HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.QueryETF, dsds, false);
                 var ss = GetDataList<EX_Stock>();
                 var time = ss.IsEmpty() ? new DateTime(1970, 1, 1) : ss.Max(i => i.UpdateTime);
                 if (time.Year > 1970)
                     time = time.AddDays(-7);
-                HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.SecuritiesTypeStock, time, false);
+                HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.QueryCommonSecurity, time, false);
             }
             // An action runs only when every bit of the user's type is set in its mask, so one
             // action can serve several roles; a throwing action is logged and the rest still run.

@@ -16,7 +16,6 @@ using GALRETRA.Utility;
 using Microsoft.Win32;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Serialization;
-using Prism.Ioc;
 using Swifter.Json;
 using System;
 using System.Collections;
@@ -84,7 +83,7 @@ namespace GALRETRA.UI.Framework
                     // After the last stock page arrives, a full securities query from the epoch is
                     // issued. This happens for every DataOp, including a null one.
                     if (type == typeof(EX_Stock) && obj.IsLast) { 
-                        HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.TRXQuerySecuritiesType_ALL, new DateTime(1970, 1, 1),false);
+                        HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.QueryCommonSecurityMareketDataInfo, new DateTime(1970, 1, 1),false);
                     }
                     //DataOp不为空的情况处理
                     if (obj.DataOp != null)
@@ -177,7 +176,7 @@ namespace GALRETRA.UI.Framework
                                                 AppLog.ManageLogger.Info($"已经超过自动补足证券信息次数");
                                                 break;
                                             }
-                                            HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.TRXQuerySecuritiesType_ActiveStatus, new DateTime(1970, 1, 1), false);
+                                            HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.QueryCommonSecurity, new DateTime(1970, 1, 1), false);
                                         }
                                         else
                                         {

@@ -9,12 +9,11 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Documents;
 using GALRETRA.UI.CSS;
-using GALRETRA.UI.Framework.Interface;
 using GALRETRA.UI.Framework.Models;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
-using GALRETRA.UI.Utility.AppLog;
+using static GALRETRA.UI.Utility.AppLog;
 using com.galretra.api;
 using com.galretra.api.impl;
 using com.dalbevan.galretra.mdapi;
@@ -30,7 +29,7 @@ namespace GALRETRA.UI.Framework
 
         /// <summary>
         /// Removes the items from memory first, then from their SQLite file. Types that are not
-        /// registered, or that use DBFileType.Null, are removed from memory only.
+        /// registered, or that use DBFileType.None, are removed from memory only.
         /// </summary>
         public void RemoveList<T>(IEnumerable<T> items)
         {
@@ -40,7 +39,7 @@ namespace GALRETRA.UI.Framework
             {
                 return;
             }
-            if (dataTypes[typeof(T)].DBFileType != DBFileType.Null)
+            if (dataTypes[typeof(T)].DBFileType != DBFileType.None)
             {
                 SqliteHelper.Instance(dataTypes[typeof(T)].DBFileType).DeleteList(rs);
             }
@@ -134,7 +133,7 @@ namespace GALRETRA.UI.Framework
         /// </summary>
         private static void QueryMonitorMessage()
         {
-            foreach (var i in syncObject.Enums<TRXMonitorMessageType>().Where(i => i != TRXMonitorMessageType.None))
+            foreach (var i in syncObject.Enums<TRXMonitorMessageType>().Where(i => i != TRXMonitorMessageType.UnknownMonitorMessageType))
             {
                 HttpChannel.QueryMonitorMessage(i);
             }
@@ -278,7 +277,7 @@ namespace GALRETRA.UI.Framework
             // The local database counts as usable only if it was updated today. A missing config
             // or an older date means every type is synced again.
             hasDb = sqlConfig != null && sqlConfig.UpdateTime.Date == DateTime.Now.Date;
-            foreach (var kvp in dataTypes.Where(item => item.Value.DBFileType != DBFileType.Null))
+            foreach (var kvp in dataTypes.Where(item => item.Value.DBFileType != DBFileType.None))
             {
                 SqliteHelper.Instance(kvp.Value.DBFileType).CreateTableEx(kvp.Key);
             }
@@ -289,7 +288,7 @@ namespace GALRETRA.UI.Framework
                 var handles = Types.Where(i => i.Key.Name.Contains("EX_"));
                 Types.RemoveRange(handles);
             }
-            foreach (var kvp in dataTypes.Where(item => item.Value.DBFileType != DBFileType.Null))
+            foreach (var kvp in dataTypes.Where(item => item.Value.DBFileType != DBFileType.None))
             {
                 dbCoach.AddListObject(SqliteHelper.Instance(kvp.Value.DBFileType).QueryListByType(kvp.Key));
                 if (kvp.Key == typeof(EX_ETFSecurity))
@@ -374,11 +373,11 @@ namespace GALRETRA.UI.Framework
                         // stored rows before the new data is written. TryRemove makes sure this
                         // happens only once per type. Null-type data has no file to clear, and
                         // Temporary files are cleared by type rather than with DeleteDBAllDatas.
-                        if (waitLogins.TryRemove(type, out var result))
+                        if (Types.TryRemove(type, out var result))
                         {
                             switch (result.DBFileType)
                             {
-                                case DBFileType.Null:
+                                case DBFileType.None:
                                     break;
                                 case DBFileType.Temporary:
                                     SqliteHelper.Instance(DBFileType.Temporary).DeleteByType(type);
@@ -412,94 +411,8 @@ namespace GALRETRA.UI.Framework
                             ManagerData((dynamic)data.Data);
                             var sendDataTask = Task.Factory.StartNew(delegate
                             {
-                                switch (data.Type)
-                                {
-                                    case Type t when t == typeof(TRXPosition):
-                                        {
-                                            foreach (var pp in (IEnumerable<TRXPosition>)data.Data)
-                                            {
-                                                var sendData = new PositionProcess { Position = pp, Account = GetData<TRXAccount>(pp.SenderCompID) };
-                                                {
-                                                    var dt11 = DateTime.Now;
-                                                    GetSingleActions<PositionProcess>(data.IsHistory).ForEach(i => i(sendData, sendData.Position.DataOp ?? DataOp.New));
-                                                    this.Debug($"处理分发PositionProcess：{(DateTime.Now - dt11).TotalMilliseconds},类型:{type.Name}");
-                                                    var dt41 = DateTime.Now;
-                                                    // This re-adds every pending callback in the delayed
-                                                    // notification's context. The single-item
-                                                    // subscribers run before this step and the list
-                                                    // subscribers after it.
-                                                    GetDelayNofityList<PositionProcess>().Context.ForEach(i => GetDelayNofityList<PositionProcess>().AddCallBack(i));
-                                                    this.Debug($"添加进PositionProcess集合：{(DateTime.Now - dt41).TotalMilliseconds}");
-                                                    var dt31 = DateTime.Now;
-                                                    GetActions<PositionProcess>().ForEach(i => i(new List<PositionProcess> { sendData }));
-                                                    this.Debug($"延时通知PositionProcess集合：{(DateTime.Now - dt31).TotalMilliseconds}");
-                                                    RemoveOldMassage(data);
-                                                }
-                                            }
-                                            break;
-                                        }
-                                    case Type t when t == typeof(TRXOrderReport):
-                                        {
-                                            foreach (var pp in (IEnumerable<TRXOrderReport>)data.Data)
-                                            {
-                                                var sendData = new OrderProcess
-                                                {
-                                                    OrderReport = pp,
-                                                    Security = dataTypes.ContainsKey(typeof(EX_ETFSecurity)) ? GetData<EX_ETFSecurity>(pp.Symbol) : null,
-                                                    SubAccount = GetData<TRXSubAccount>(pp.PositionAccount),
-                                                    Account = GetData<TRXAccount>(pp.SenderCompID),
-                                                    TraderWithSymbol = GetData<TRXTraderOfSubAccount>(new TraderWithSymbol(pp.Symbol, pp.PositionAccount)),
-                                                    SubWithSymbol = GetData<TRXPriceLimit>(new object[] { pp.PositionAccount, pp.Symbol }),
-                                                    SubAccountBySymbols = GetData<TRXPriceLimit>(new[] { "*", pp.Symbol }) ?? GetData<TRXPriceLimit>(new[] { "*", "*" }),
-                                                    AccountBySymbols = GetData<TRXSubAccount>(new[] { pp.PositionAccount, "*" })
-                                                };
-                                                {
-                                                    var dt11 = DateTime.Now;
-                                                    GetSingleActions<OrderProcess>(data.IsHistory).ForEach(i => i(sendData, sendData.OrderReport.DataOp ?? DataOp.New));
-                                                    this.Debug($"处理分发OrderProcess：{(DateTime.Now - dt11).TotalMilliseconds},类型:{type.Name}");
-                                                    var dt41 = DateTime.Now;
-                                                    GetDelayNofityList<OrderProcess>().Context.ForEach(i => GetDelayNofityList<OrderProcess>().AddCallBack(i));
-                                                    this.Debug($"添加进OrderProcess集合：{(DateTime.Now - dt41).TotalMilliseconds}");
-                                                    var dt31 = DateTime.Now;
-                                                    GetActions<OrderProcess>().ForEach(i => i(new List<OrderProcess> { sendData }));
-                                                    this.Debug($"延时通知OrderProcess集合：{(DateTime.Now - dt31).TotalMilliseconds}");
-                                                    RemoveOldMassage(data);
-                                                }
-                                            }
-                                            // Reports are cleared with SetNull only after every
-                                            // subscriber has had its OrderProcess, so no
-                                            // subscriber sees a report that was already cleared.
-                                            foreach (var report in (IEnumerable<TRXOrderReport>)data.Data)
-                                            {
-                                                report.SetNull();
-                                            }
-                                            break;
-                                        }
-                                    case Type t when t == typeof(EX_ETFSecurity):
-                                        {
-                                            var tmpList1 = ((IEnumerable<EX_ETFSecurity>)data.Data).ToList();
-                                            // This takes every order report when any security in
-                                            // the batch reports Renewal() and none otherwise. It
-                                            // does not match orders to individual symbols.
-                                            var tmpList = GetDataList<TRXOrderReport>().Where(i => tmpList1.Any(j => j.Renewal())).ToList();
-                                            if (tmpList.Count > 0)
-                                            {
-                                                DBAllData(new RelatedData<TRXOrderReport>(tmpList, i => new OrderProcess
-                                                {
-                                                    OrderReport = i,
-                                                    ETFSecurity = GetData<EX_ETFSecurity>(i.Symbol),
-                                                    SubAccount = GetData<TRXSubAccount>(i.PositionAccount),
-                                                    Account = GetData<TRXAccount>(i.SenderCompID)
-                                                }), true);
-                                            }
-                                            break;
-                                        }
-                                    default:
-                                        {
-                                            DBAllData(new RelatedData(data.Data as dynamic, (Func<object, object>)(i => i)));
-                                            break;
-                                        }
-                                }
+                                // Each batch is stored and handed to its subscribers by OnNetData.
+                                OnNetData((dynamic)data);
                                 if (LoginInfo.AdministratorRole == 1 || LoginInfo.SubAdministratorRole == 1 || LoginInfo.SubAccount == 1 || LoginInfo.UserType.Contains(1))
                                 {
                                     this.Debug(type.Name + "更新速度：" + data.Watch.ElapsedMilliseconds);

@@ -388,7 +388,7 @@ namespace GALRETRA.UI.Framework
             var data = dbCoach[typeof(EX_OptionType)];
             return data?.GetData<EX_OptionType>(new Tuple<string>(optionTypeCode));
         }
-        public OrderInfo GetOrderInfo(long orderID, long parentOrderID)
+        public OrderInfo GetOrderInfo(long orderID, long parentOrderID = 0)
         {
             var data = dbCoach[typeof(OrderInfo)];
             return data?.GetData<OrderInfo>(new Tuple<long, long>(orderID, parentOrderID));

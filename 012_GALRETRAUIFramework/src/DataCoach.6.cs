@@ -1,7 +1,5 @@
 using GALRETRA.UI.CSS;
-using GALRETRA.UI.Framework.Framework;
 using GALRETRA.UI.Framework.Units.Job;
-using GALRETRA.UI.Framework.XamlResources;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
 using System;

@@ -1,9 +1,6 @@
 using com.dalbevan.galretra.mdapi;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.CSS.Directive;
-using GALRETRA.UI.Framework.Messages;
-using GALRETRA.UI.Framework.Messages.BattlingMessages;
-using GALRETRA.UI.Framework.Messages.MarketDataMessages;
 using GALRETRA.UI.Framework.Models;
 using GALRETRA.UI.Framework.Units.DBCoachHelper;
 using GALRETRA.UI.Net;

@@ -30,13 +30,6 @@ namespace GALRETRA.UI.Framework
         #region 字段
 
         /// <summary>
-        /// Every stored-record lookup in this part goes through this instance, so it must be
-        /// assigned before fx is called; otherwise the first lookup throws a
-        /// NullReferenceException.
-        /// </summary>
-        private DBCoach dbCoach;
-
-        /// <summary>
         /// 并发线程数
         /// </summary>
         private readonly static int processorCount = System.Environment.ProcessorCount < 8 ? System.Environment.ProcessorCount * 2 : System.Environment.ProcessorCount;

@@ -588,7 +588,7 @@ namespace GALRETRA.UI.Framework
             // A filled order is only superseded by a report carrying more filled quantity; the
             // newer report then keeps the Filled status so a later, lower status cannot downgrade
             // it.
-            if (oldOrder.OrderStatus == TRXOrderStatus.Filled && newOrder.CumQty > oldOrder.CumQty)
+            if (oldOrder.OrderStatus == TRXOrderStatus.FILLED && newOrder.CumQty > oldOrder.CumQty)
             {
                 newOrder.OrderStatus = oldOrder.OrderStatus;
                 return true;
@@ -670,12 +670,12 @@ namespace GALRETRA.UI.Framework
             // Types implementing IPinYin have their pinyin checked before being stored.
             if (typeof(T).GetInterface("IPinYin") != null)
                 CheckPinYin(item);
-            // Types registered in dataTypes with a database file other than Non are also written
+            // Types registered in dataTypes with a database file other than None are also written
             // to SQLite; every item is always added to the in-memory store.
             if (dataTypes.ContainsKey(typeof(T)))
             {
                 var dataType = dataTypes[typeof(T)];
-                if (dataType.DBFileType != DBFileType.Non)
+                if (dataType.DBFileType != DBFileType.None)
                     SqliteHelper.Instance(dataType.DBFileType).Add(item);
             }
             dbCoach.Add(item);
@@ -710,7 +710,7 @@ namespace GALRETRA.UI.Framework
             if (dataTypes.ContainsKey(typeof(T)))
             {
                 var dataType = dataTypes[typeof(T)];
-                if (dataType.DBFileType != DBFileType.Non)
+                if (dataType.DBFileType != DBFileType.None)
                     SqliteHelper.Instance(dataType.DBFileType).Clear<T>();
             }
         }

@@ -2,7 +2,6 @@ namespace GALRETRA.UI.Framework
 {
     using com.galretra.api;
     using com.galretra.api.impl;
-    using GALRETRA.UI.Framework.DataStructs.TradeEntity;
     using System.ComponentModel;
 
     /// <summary>
@@ -13,30 +12,30 @@ namespace GALRETRA.UI.Framework
         /// <summary>
         /// PriceTypeLimit lists the markets where each price type may be offered.
         /// </summary>
-        [Description("限价单"), PriceTypeLimit(TRXMarket.TRXMarket_SSE, TRXMarket.TRXMarket_SZE, TRXMarket.TRXMarket_SSE_OPT, TRXMarket.TRXMarket_SZE_OPT, TRXMarket.TRXMarket_dark)]
+        [Description("限价单"), PriceTypeLimit(TRXMarket.SH_A, TRXMarket.SZ_A, TRXMarket.SH_OPTION, TRXMarket.SZ_OPTION)]
         LIMIT = 0,
-        [Description("增强限价盘"), PriceTypeLimit(TRXMarket.TRXMarket_SEHK, TRXMarket.TRXMarket_SEHK_OPT)]
+        [Description("增强限价盘"), PriceTypeLimit(TRXMarket.SH_HK, TRXMarket.SZ_HK)]
         HK_ENHANCED_LIMIT = 1,
-        [Description("竞价限价盘"), PriceTypeLimit(TRXMarket.TRXMarket_SEHK, TRXMarket.TRXMarket_SEHK_OPT)]
+        [Description("竞价限价盘"), PriceTypeLimit(TRXMarket.SH_HK, TRXMarket.SZ_HK)]
         HK_AUCTION_LIMIT = 2,
-        [Description("即时成交剩转撤"), PriceTypeLimit(TRXMarket.TRXMarket_CFE, TRXMarket.TRXMarket_SSE_OPT, TRXMarket.TRXMarket_SZE_OPT)]
+        [Description("即时成交剩转撤"), PriceTypeLimit(TRXMarket.CFFEX, TRXMarket.SH_OPTION, TRXMarket.SZ_OPTION)]
         BEST_OR_CANCEL = 3,
-        [Description("最优五档剩转限"), PriceTypeLimit(TRXMarket.TRXMarket_SSE, TRXMarket.TRXMarket_SZE)]
+        [Description("最优五档剩转限"), PriceTypeLimit(TRXMarket.SH_A, TRXMarket.SZ_A)]
         BEST5_OR_LIMIT = 4,
-        [Description("最优五档剩转撤"), PriceTypeLimit(TRXMarket.TRXMarket_SSE, TRXMarket.TRXMarket_SZE, TRXMarket.TRXMarket_SSE_OPT, TRXMarket.TRXMarket_SZE_OPT)]
+        [Description("最优五档剩转撤"), PriceTypeLimit(TRXMarket.SH_A, TRXMarket.SZ_A, TRXMarket.SH_OPTION, TRXMarket.SZ_OPTION)]
         BEST5_OR_CANCEL = 5,
-        [Description("本方最优"), PriceTypeLimit(TRXMarket.TRXMarket_SSE_OPT, TRXMarket.TRXMarket_SZE_OPT, TRXMarket.TRXMarket_SSE, TRXMarket.TRXMarket_SZE)]
+        [Description("本方最优"), PriceTypeLimit(TRXMarket.SH_OPTION, TRXMarket.SZ_OPTION, TRXMarket.SH_A, TRXMarket.SZ_A)]
         NEAR_BEST = 6,
-        [Description("对方最优"), PriceTypeLimit(TRXMarket.TRXMarket_CFE, TRXMarket.TRXMarket_SSE_OPT, TRXMarket.TRXMarket_SZE_OPT, TRXMarket.TRXMarket_SSE, TRXMarket.TRXMarket_SZE)]
+        [Description("对方最优"), PriceTypeLimit(TRXMarket.CFFEX, TRXMarket.SH_OPTION, TRXMarket.SZ_OPTION, TRXMarket.SH_A, TRXMarket.SZ_A)]
         FAR_BEST = 7,
         /// <summary>
         /// This type is allowed only on CFE.
         /// </summary>
-        [Description("期权限价申报FOK"), PriceTypeLimit(TRXMarket.TRXMarket_CFE)]
+        [Description("期权限价申报FOK"), PriceTypeLimit(TRXMarket.CFFEX)]
         LIMIT_FILL_OR_KILL = 8,
-        [Description("全部成交或撤销"), PriceTypeLimit(TRXMarket.TRXMarket_CFE, TRXMarket.TRXMarket_SSE_OPT, TRXMarket.TRXMarket_SZE_OPT)]
+        [Description("全部成交或撤销"), PriceTypeLimit(TRXMarket.CFFEX, TRXMarket.SH_OPTION, TRXMarket.SZ_OPTION)]
         FILL_OR_KILL = 9,
-        [Description("零股"), PriceTypeLimit(TRXMarket.TRXMarket_SEHK, TRXMarket.TRXMarket_SEHK_OPT)]
+        [Description("零股"), PriceTypeLimit(TRXMarket.SH_HK, TRXMarket.SZ_HK)]
         OddLot = 10,
     }
 
@@ -45,39 +44,59 @@ namespace GALRETRA.UI.Framework
     /// </summary>
     public enum AlgoType
     {
-        [Description("TWAP"), AlgoSupplierLimit(AlgoSupplier.AlgoSupplier_GALRETRA)]
+        [Description("TWAP"), AlgoSupplierLimit(AlgoSupplier.SelfAlgo)]
         TWAP = 0,
         /// <summary>
         /// VWAP 用作对标
         /// </summary>
-        [Description("VWAP"), AlgoSupplierLimit(AlgoSupplier.AlgoSupplier_GALRETRA)]
+        [Description("VWAP"), AlgoSupplierLimit(AlgoSupplier.SelfAlgo)]
         VWAP,
-        [Description("STRICTTWAP"), AlgoSupplierLimit(AlgoSupplier.AlgoSupplier_GALRETRA)]
+        [Description("STRICTTWAP"), AlgoSupplierLimit(AlgoSupplier.SelfAlgo)]
         STRICTTWAP,
-        [Description("VWAPPLUS"), AlgoSupplierLimit(AlgoSupplier.AlgoSupplier_GALRETRA)]
+        [Description("VWAPPLUS"), AlgoSupplierLimit(AlgoSupplier.SelfAlgo)]
         VWAPPLUS,
-        [Description("POV"), AlgoSupplierLimit(AlgoSupplier.AlgoSupplier_GALRETRA)]
+        [Description("POV"), AlgoSupplierLimit(AlgoSupplier.SelfAlgo)]
         POV,
         /// <summary>
         /// 中金智能
         /// </summary>
-        [Description("ZC_SMART"), AlgoSupplierLimit(AlgoSupplier.AlgoSupplier_ZC)]
+        [Description("ZC_SMART"), AlgoSupplierLimit(AlgoSupplier.ThirdPartyZiCheng)]
         ZC_SMART,
         /// <summary>
         /// 中金被动
         /// </summary>
-        [Description("ZC_POV"), AlgoSupplierLimit(AlgoSupplier.AlgoSupplier_ZC)]
+        [Description("ZC_POV"), AlgoSupplierLimit(AlgoSupplier.ThirdPartyZiCheng)]
         ZC_POV,
-        [Description("KF_TWAP_PLUS"), AlgoSupplierLimit(AlgoSupplier.AlgoSupplier_KF)]
+        [Description("KF_TWAP_PLUS"), AlgoSupplierLimit(AlgoSupplier.ThirdPartyKaFang)]
         KF_TWAP_PLUS,
-        [Description("KF_VWAP_PLUS"), AlgoSupplierLimit(AlgoSupplier.AlgoSupplier_KF)]
+        [Description("KF_VWAP_PLUS"), AlgoSupplierLimit(AlgoSupplier.ThirdPartyKaFang)]
         KF_VWAP_PLUS,
-        [Description("KF_TWAP_CORE"), AlgoSupplierLimit(AlgoSupplier.AlgoSupplier_KF)]
+        [Description("KF_TWAP_CORE"), AlgoSupplierLimit(AlgoSupplier.ThirdPartyKaFang)]
         KF_TWAP_CORE,
-        [Description("KF_VWAP_CORE"), AlgoSupplierLimit(AlgoSupplier.AlgoSupplier_KF)]
+        [Description("KF_VWAP_CORE"), AlgoSupplierLimit(AlgoSupplier.ThirdPartyKaFang)]
         KF_VWAP_CORE,
-        [Description("KF_POV_CORE"), AlgoSupplierLimit(AlgoSupplier.AlgoSupplier_KF)]
+        [Description("KF_POV_CORE"), AlgoSupplierLimit(AlgoSupplier.ThirdPartyKaFang)]
         KF_POV_CORE,
+        [Description("STATION"), AlgoSupplierLimit(AlgoSupplier.SelfAlgo)]
+        STATION,
+        /// <summary>
+        /// 参数取自自诚扩展
+        /// </summary>
+        [Description("MOC"), AlgoSupplierLimit(AlgoSupplier.ThirdPartyZiCheng)]
+        MOC,
+        /// <summary>
+        /// STRIKE、SNIPER、CLOSE、WARSHI、RECLOSETRIKE 的参数取自卡方扩展
+        /// </summary>
+        [Description("STRIKE"), AlgoSupplierLimit(AlgoSupplier.ThirdPartyKaFang)]
+        STRIKE,
+        [Description("SNIPER"), AlgoSupplierLimit(AlgoSupplier.ThirdPartyKaFang)]
+        SNIPER,
+        [Description("CLOSE"), AlgoSupplierLimit(AlgoSupplier.ThirdPartyKaFang)]
+        CLOSE,
+        [Description("WARSHI"), AlgoSupplierLimit(AlgoSupplier.ThirdPartyKaFang)]
+        WARSHI,
+        [Description("RECLOSETRIKE"), AlgoSupplierLimit(AlgoSupplier.ThirdPartyKaFang)]
+        RECLOSETRIKE,
     }
 
     /// <summary>
@@ -122,7 +141,12 @@ namespace GALRETRA.UI.Framework
         /// <summary>
         /// 持久化数据库
         /// </summary>
-        Durable
+        Durable,
+
+        /// <summary>
+        /// 临时数据库
+        /// </summary>
+        Temporary
     }
 
     /// <summary>

@@ -1,7 +1,7 @@
 using Chloe.Infrastructure.Interception;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
-using GALRETRA.UI.Utility.AppLog;
+using static GALRETRA.UI.Utility.AppLog;
 using Swifter.Json;
 using System;
 using System.Data;

@@ -43,11 +43,11 @@ namespace GALRETRA.UI.Framework
                     DescriptionAttribute attribute = AttributeExtend.GetAttribute<DescriptionAttribute>(value, true);
                     if ((parameter as string) == "margin")
                     {
-                        if ((com.galretra.api.TRXSide)x == com.galretra.api.TRXSide.TSBuy)
+                        if ((com.galretra.api.TRXSide)x == com.galretra.api.TRXSide.BUY)
                         {
                             return "担保品买入";
                         }
-                        if ((com.galretra.api.TRXSide)x == com.galretra.api.TRXSide.TSSell)
+                        if ((com.galretra.api.TRXSide)x == com.galretra.api.TRXSide.SELL)
                         {
                             return "担保品卖出";
                         }
@@ -71,12 +71,12 @@ namespace GALRETRA.UI.Framework
                     DescriptionAttribute attribute = AttributeExtend.GetAttribute<DescriptionAttribute>(x, true);
                     if ((parameter as string) == "margin")
                     {
-                        if ((com.galretra.api.TRXSide)x == com.galretra.api.TRXSide.TSBuy)
+                        if ((com.galretra.api.TRXSide)x == com.galretra.api.TRXSide.BUY)
                         {
                             des.Add("担保品买入");
                             continue;
                         }
-                        else if ((com.galretra.api.TRXSide)x == com.galretra.api.TRXSide.TSSell)
+                        else if ((com.galretra.api.TRXSide)x == com.galretra.api.TRXSide.SELL)
                         {
                             des.Add("担保品卖出");
                             continue;

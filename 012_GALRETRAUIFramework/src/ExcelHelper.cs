@@ -564,7 +564,7 @@ namespace GALRETRA.UI.Framework
                         Toast.Show($"导入失败:第[{row}]行[代码为空]");
                         return null;
                     }
-                    if (market == TRXMarket.TRXMARKET_NONE)
+                    if (market == TRXMarket.Unknown_Destination)
                     {
                         Toast.Show($"导入失败:第[{row}]行[市场错误]");
                         return null;
@@ -593,9 +593,9 @@ namespace GALRETRA.UI.Framework
                         // or zero lot size leaves the quantity unchanged.
                         switch (side)
                         {
-                            case TRXSide.TRXSIDE_SELL:
-                            case TRXSide.TRXSIDE_REPAY_STOCK:
-                            case TRXSide.TRXSIDE_SELL_SHORT:
+                            case TRXSide.SELL:
+                            case TRXSide.StockRepay:
+                            case TRXSide.ShortSell:
                                 {
                                     int? lotSize = DataCoach.Instance.GetTradingRule(stock.TradingRuleCode)?.LotSize;
                                     var lotSizeI = lotSize == null ? 0 : (int)lotSize;
@@ -617,7 +617,7 @@ namespace GALRETRA.UI.Framework
 
                     var item = new BasketLegTemplate(true)
                     {
-                        BasketTemplateType = BasketTemplateType.WEIGHT,
+                        BasketTemplateType = BasketTemplateType.Weight,
                         Symbol = symbol,
                         MarketType = market,
                         Stock = stock,
@@ -628,7 +628,7 @@ namespace GALRETRA.UI.Framework
                         PriceType = priceType,
                         Price = sheet.Cell(row, 7).Value.ToString().ToDouble(),
                         PositionType = sheet.Cell(row, 8).Value.ToString().DescriptionToEnum<TRXCreditPositionType>() ?? 0,
-                        TRXInstructionPrice = priceType == PriceType.LIMIT ? TRXInstructionPriceType.TRXINSTRUCTIONPRICE_CONTINUOUS : TRXInstructionPriceType.TRXINSTRUCTIONPRICE_OPENORCLOSE,
+                        TRXInstructionPrice = priceType == PriceType.LIMIT ? TRXInstructionPriceType.InstructionLimitPrice : TRXInstructionPriceType.InstructionMarketPrice,
                     };
 
                     row++;
@@ -660,21 +660,22 @@ namespace GALRETRA.UI.Framework
             }
 
             // The user is asked about a fix only if some HK stock's status does not match its
-            // market: STK belongs on SEHK and WRT on SEHKOPT.
-            if (results.Any(i => i.Stock != null && i.Stock.Exchange == Exchange.H && ((i.Stock.HkStockStatus == HKStockStatus.STK && i.MarketType != TRXMarket.TRXMARKET_HK_SEHK) || (i.Stock.HkStockStatus == HKStockStatus.WRT && i.MarketType != TRXMarket.TRXMARKET_HK_SEHKOPT))) && MessageBoxEx.Show("篮子模板中存在[港股市场]不匹配问题,是否自动修复[港股市场]?", button: MessageBoxButton.YesNo, icon: MessageBoxImage.Asterisk) == MessageBoxResult.Yes)
+            // market: a stock held only by the Shanghai connect belongs on SH_HK, one held only by
+            // the Shenzhen connect on SZ_HK.
+            if (results.Any(i => i.Stock != null && i.Stock.Exchange == Exchange.HK && ((i.Stock.HkStockStatus == HKStockStatus.SH && i.MarketType != TRXMarket.SH_HK) || (i.Stock.HkStockStatus == HKStockStatus.SZ && i.MarketType != TRXMarket.SZ_HK))) && MessageBoxEx.Show("篮子模板中存在[港股市场]不匹配问题,是否自动修复[港股市场]?", button: MessageBoxButton.YesNo, icon: MessageBoxImage.Asterisk) == MessageBoxResult.Yes)
             {
                 foreach (var result in results)
                 {
                     // Once the fix is accepted, IsImport is cleared on every leg, not only on the
                     // legs that were changed.
                     result.IsImport = false;
-                    if (result.Stock?.HkStockStatus == HKStockStatus.STK && result.MarketType != TRXMarket.TRXMARKET_HK_SEHK)
+                    if (result.Stock?.HkStockStatus == HKStockStatus.SH && result.MarketType != TRXMarket.SH_HK)
                     {
-                        result.MarketType = TRXMarket.TRXMARKET_HK_SEHK;
+                        result.MarketType = TRXMarket.SH_HK;
                     }
-                    else if (result.Stock?.HkStockStatus == HKStockStatus.WRT && result.MarketType != TRXMarket.TRXMARKET_HK_SEHKOPT)
+                    else if (result.Stock?.HkStockStatus == HKStockStatus.SZ && result.MarketType != TRXMarket.SZ_HK)
                     {
-                        result.MarketType = TRXMarket.TRXMARKET_HK_SEHKOPT;
+                        result.MarketType = TRXMarket.SZ_HK;
                     }
                 }
             }
@@ -849,7 +850,7 @@ namespace GALRETRA.UI.Framework
                         Toast.Show($"导入失败:请不要为[{symbol}]的[代码]列加后缀");
                         return null;
                     }
-                    if (market == TRXMarket.TRXMARKET_NONE)
+                    if (market == TRXMarket.Unknown_Destination)
                     {
                         Toast.Show($"导入失败:[{symbol}][市场]列为空");
                         return null;
@@ -935,7 +936,7 @@ namespace GALRETRA.UI.Framework
                             row++;
                             continue;
                         }
-                        if (market == TRXMarket.TRXMARKET_NONE)
+                        if (market == TRXMarket.Unknown_Destination)
                         {
                             var errorMessage = $"文件单:文件《[{fileInfo.Name}]》第[{row}]行[市场]错误";
                             Toast.Show(errorMessage);
@@ -950,7 +951,7 @@ namespace GALRETRA.UI.Framework
                             symbol = symbol.Insert(0, "0");
                         }
                         var side = rowItem[4].DescriptionToEnum<TRXSide>() ?? 0;
-                        if (side == TRXSide.TRXSIDE_NONE)
+                        if (side == TRXSide.UNKNOWN)
                         {
                             var errorMessage = $"文件单:文件《[{fileInfo.Name}]》第[{row}]行[方向]错误";
                             Toast.Show(errorMessage);
@@ -961,9 +962,9 @@ namespace GALRETRA.UI.Framework
                         }
                         // Futures accounts cannot use short sell, buy-to-cover, repay-stock or
                         // BSELL sides.
-                        if (account.AccountType == AccountType.CSR_FUTURES)
+                        if (account.AccountType == AccountType.Future)
                         {
-                            if (side == TRXSide.TRXSIDE_SELL_SHORT || side == TRXSide.TRXSIDE_SBUY || side == TRXSide.TRXSIDE_REPAY_STOCK || side == TRXSide.TRXSIDE_BSELL)
+                            if (side == TRXSide.ShortSell || side == TRXSide.BuyRepay || side == TRXSide.StockRepay || side == TRXSide.SellRepay)
                             {
                                 var errorMessage = $"文件单:文件《[{fileInfo.Name}]》第[{row}]行[{appSubID}]为[{account.AccountType.GetDescription()}]不支持[{side.GetDescription()}]";
                                 Toast.Show(errorMessage);
@@ -1021,10 +1022,10 @@ namespace GALRETRA.UI.Framework
                         }
                         // An empty position type is allowed except for the credit sides listed
                         // below, which require one.
-                        var positionType = rowItem[8].DescriptionToEnum<TRXCreditPositionType>() ?? TRXCreditPositionType.TRXCOLLATERAL_NONE;
-                        if (positionType == TRXCreditPositionType.TRXCOLLATERAL_NONE)
+                        var positionType = rowItem[8].DescriptionToEnum<TRXCreditPositionType>() ?? TRXCreditPositionType.Unknown;
+                        if (positionType == TRXCreditPositionType.Unknown)
                         {
-                            if (side == TRXSide.TRXSIDE_SELL_SHORT || side == TRXSide.TRXSIDE_SBUY || side == TRXSide.TRXSIDE_REPAY_STOCK || side == TRXSide.TRXSIDE_BSELL)
+                            if (side == TRXSide.ShortSell || side == TRXSide.BuyRepay || side == TRXSide.StockRepay || side == TRXSide.SellRepay)
                             {
                                 var errorMessage = $"文件单:文件《[{fileInfo.Name}]》第[{row}]行[头寸类型]错误";
                                 Toast.Show(errorMessage);
@@ -1140,7 +1141,7 @@ namespace GALRETRA.UI.Framework
                             row++;
                             continue;
                         }
-                        if (market == TRXMarket.TRXMARKET_NONE)
+                        if (market == TRXMarket.Unknown_Destination)
                         {
                             var errorMessage = $"文件单:文件《[{fileInfo.Name}]》第[{row}]行[市场]错误";
                             Toast.Show(errorMessage);
@@ -1154,7 +1155,7 @@ namespace GALRETRA.UI.Framework
                             symbol = symbol.Insert(0, "0");
                         }
                         var side = sheet.Cell(row, 5).Value.ToString().DescriptionToEnum<TRXSide>() ?? 0;
-                        if (side == TRXSide.TRXSIDE_NONE)
+                        if (side == TRXSide.UNKNOWN)
                         {
                             var errorMessage = $"文件单:文件《[{fileInfo.Name}]》第[{row}]行[方向]错误";
                             Toast.Show(errorMessage);
@@ -1163,9 +1164,9 @@ namespace GALRETRA.UI.Framework
                             row++;
                             continue;
                         }
-                        if (account.AccountType == AccountType.CSR_FUTURES)
+                        if (account.AccountType == AccountType.Future)
                         {
-                            if (side == TRXSide.TRXSIDE_SELL_SHORT || side == TRXSide.TRXSIDE_SBUY || side == TRXSide.TRXSIDE_REPAY_STOCK || side == TRXSide.TRXSIDE_BSELL)
+                            if (side == TRXSide.ShortSell || side == TRXSide.BuyRepay || side == TRXSide.StockRepay || side == TRXSide.SellRepay)
                             {
                                 var errorMessage = $"文件单:文件《[{fileInfo.Name}]》第[{row}]行[{appSubID}]为[{account.AccountType.GetDescription()}]不支持[{side.GetDescription()}]";
                                 Toast.Show(errorMessage);
@@ -1217,10 +1218,10 @@ namespace GALRETRA.UI.Framework
                                 continue;
                             }
                         }
-                        var positionType = sheet.Cell(row, 9).Value.ToString().DescriptionToEnum<TRXCreditPositionType>() ?? TRXCreditPositionType.TRXCOLLATERAL_NONE;
-                        if (positionType == TRXCreditPositionType.TRXCOLLATERAL_NONE)
+                        var positionType = sheet.Cell(row, 9).Value.ToString().DescriptionToEnum<TRXCreditPositionType>() ?? TRXCreditPositionType.Unknown;
+                        if (positionType == TRXCreditPositionType.Unknown)
                         {
-                            if (side == TRXSide.TRXSIDE_SELL_SHORT || side == TRXSide.TRXSIDE_SBUY || side == TRXSide.TRXSIDE_REPAY_STOCK || side == TRXSide.TRXSIDE_BSELL)
+                            if (side == TRXSide.ShortSell || side == TRXSide.BuyRepay || side == TRXSide.StockRepay || side == TRXSide.SellRepay)
                             {
                                 var errorMessage = $"文件单:文件《[{fileInfo.Name}]》第[{row}]行[头寸类型]错误";
                                 Toast.Show(errorMessage);
@@ -1328,7 +1329,7 @@ namespace GALRETRA.UI.Framework
                         Toast.Show($"导入失败:请不要为[{symbol}]的[代码]列加后缀");
                         return null;
                     }
-                    if (market == TRXMarket.TRXMARKET_NONE)
+                    if (market == TRXMarket.Unknown_Destination)
                     {
                         Toast.Show($"导入失败:[{symbol}][市场]列为空");
                         return null;

@@ -2,14 +2,12 @@ using Newtonsoft.Json;
 
 using GALRETRA.UI.Utility;
 using GALRETRA.UI.CSS;
-using GALRETRA.UI.Framework.Interface;
 using GALRETRA.UI.Structs.APIStructs;
 using GALRETRA.UI.Structs.Locals;
 using GALRETRA.UI.Utility;
 using GALRETRA.UI.Structs;
 using com.galretra.api;
 using com.galretra.api.impl;
-using Prism.Mvvm;
 using System;
 using System.Collections;
 using System.Collections.Concurrent;
@@ -156,7 +154,7 @@ namespace GALRETRA.UI.Framework
 			}
 		}
 
-		public Boolean IsPlaying => Children.All(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.COMPLETE || i.TRXOrderReport.OrderStatus == TRXOrderStatus.REJECT);
+		public Boolean IsPlaying => Children.All(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED || i.TRXOrderReport.OrderStatus == TRXOrderStatus.REJECTED);
 
 		private Boolean isUnComplete;
 		public Boolean IsUnComplete {
@@ -318,7 +316,7 @@ namespace GALRETRA.UI.Framework
 					// published basket flashes and plays its sound once.
 					if (basketHasMap.TryAdd(item.BasketID, implementation)) {
 						
-						if (item.TRXOrderReport.ApprovalStatus == TRXApprovalStatus.PUBLISHED && LoginInfo.IsApprovalUser) {
+						if (item.TRXOrderReport.ApprovalStatus == TRXApprovalStatus.PENDING_APPROVAL && LoginInfo.IsApprovalUser) {
 							DispatcherHelper.CheckBeginInvokeOnUI(() => {
 								WindowExtend.FlashWindow(Application.Current.MainWindow, FalshType.BoardcastCaption | FalshType.Timer);
 							});

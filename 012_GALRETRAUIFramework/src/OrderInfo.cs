@@ -8,7 +8,6 @@ using GALRETRA.UI.Structs;
 using GALRETRA.UI.Structs.APIStructs;
 using GALRETRA.UI.Utility;
 using Newtonsoft.Json;
-using Prism.Mvvm;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -155,7 +154,7 @@ namespace GALRETRA.UI.Framework
                         name = Option.ContractSymbol;
                     }
                 }
-                else if (lKXOrderInfo.Market == TRXMarket.CFFEX_Future || lKXOrderInfo.Market == TRXMarket.DCE_Future || lKXOrderInfo.Market == TRXMarket.CZCE_Future || lKXOrderInfo.Market == TRXMarket.SHFE_Future || lKXOrderInfo.Market == TRXMarket.INE_Future)
+                else if (lKXOrderInfo.Market == TRXMarket.CFFEX || lKXOrderInfo.Market == TRXMarket.DCE || lKXOrderInfo.Market == TRXMarket.CZCE || lKXOrderInfo.Market == TRXMarket.SHFE || lKXOrderInfo.Market == TRXMarket.INE)
                 {
                     if (Future == null)
                     {
@@ -235,11 +234,11 @@ namespace GALRETRA.UI.Framework
         {
             get
             {
-                // Remaining quantity counts only working children: submitted, partially filled,
-                // pending replace and pending new. Each contributes Quantity minus CumQty.
+                // Remaining quantity counts only working children: new, partially filled,
+                // pending cancel and pending new. Each contributes Quantity minus CumQty.
                 // Example: a child with 1000 ordered and 300 filled adds 700. This throws if any
                 // child has a null report.
-                return Children.Where(i => i.TRXOrderReport.OrderStatus == TRXOrderStatus.TRX_Submited || i.TRXOrderReport.OrderStatus == TRXOrderStatus.TRX_PartialFill || i.TRXOrderReport.OrderStatus == TRXOrderStatus.TRX_PendingRepla || i.TRXOrderReport.OrderStatus == TRXOrderStatus.TRX_PendingNew).Sum(i => i.TRXOrderReport.Quantity - i.TRXOrderReport.CumQty);
+                return Children.Where(i => i.TRXOrderReport.OrderStatus == TRXOrderStatus.NEW || i.TRXOrderReport.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED || i.TRXOrderReport.OrderStatus == TRXOrderStatus.PENDING_CANCEL || i.TRXOrderReport.OrderStatus == TRXOrderStatus.PENDING_NEW).Sum(i => i.TRXOrderReport.Quantity - i.TRXOrderReport.CumQty);
             }
         }
 
@@ -266,7 +265,7 @@ namespace GALRETRA.UI.Framework
                 {
                     // ETF subscription and redemption reports carry the fund ID as Symbol. The
                     // matching ETF security's Symbol is tried first, then the raw symbol.
-                    if (TRXOrderReport.Side == TRXSide.ETF_SUB || TRXOrderReport.Side == TRXSide.ETF_RED)
+                    if (TRXOrderReport.Side == TRXSide.Creation || TRXOrderReport.Side == TRXSide.Redemption)
                     {
                         var securities = DataCoach.Instance.GetDataList<EX_ETFSecurity>();
                         if (!securities.IsEmpty())
@@ -321,16 +320,16 @@ namespace GALRETRA.UI.Framework
                 var t = lKXOrderInfo;
                 if (value != null)
                 {
-                    // Remembers the status before a pending replace so the pre-replace state stays
-                    // visible. It becomes TRX_Unknow when there was no earlier report.
-                    if (value.OrderStatus == TRXOrderStatus.TRX_PendingRepla)
+                    // Remembers the status before a pending cancel so the earlier state stays
+                    // visible. It becomes UNKNOWN when there was no earlier report.
+                    if (value.OrderStatus == TRXOrderStatus.PENDING_CANCEL)
                     {
-                        OldOrdereStatus = lKXOrderInfo?.OrderStatus ?? TRXOrderStatus.TRX_Unknow;
+                        OldOrdereStatus = lKXOrderInfo?.OrderStatus ?? TRXOrderStatus.UNKNOWN;
                     }
 
                     // ETF subscription and redemption orders, and all their current children, are
                     // registered in the shared ETF map so they can be looked up by OrderID.
-                    if (value.Side == TRXSide.ETF_RED || value.Side == TRXSide.ETF_SUB)
+                    if (value.Side == TRXSide.Redemption || value.Side == TRXSide.Creation)
                     {
                         ETFOrderMap.AddOrUpdate(value.OrderID, this, (k, v) => this);
                         var etfOI = new List<OrderInfo>(Children);
@@ -494,7 +493,7 @@ namespace GALRETRA.UI.Framework
                     if (DataCoach.CheckReplaceOrderReport(i[orderReport.OrderID].TRXOrderReport, orderReport))
                     {
                         i[orderReport.OrderID].TRXOrderReport = orderReport as TRXOrderReportEx;
-                        i.RejectCount = i.Children.Count(a => a.TRXOrderReport.OrderStatus == TRXOrderStatus.TRX_Rejected);
+                        i.RejectCount = i.Children.Count(a => a.TRXOrderReport.OrderStatus == TRXOrderStatus.REJECTED);
                         // Calls the handler directly so the parent's Quantity refreshes even when
                         // no collection change fires.
                         i[orderReport.OrderID].Item_PropertyChanged(null, null);
@@ -527,7 +526,7 @@ namespace GALRETRA.UI.Framework
                     {
                         return orderReport;
                     });
-                    i.RejectCount = i.Children.Count(a => a.TRXOrderReport.OrderStatus == TRXOrderStatus.TRX_Rejected);
+                    i.RejectCount = i.Children.Count(a => a.TRXOrderReport.OrderStatus == TRXOrderStatus.REJECTED);
                 }
                 // The non-short-circuit & still means "list given and newly added". Both operands
                 // are plain bools with no side effects.
@@ -549,7 +548,7 @@ namespace GALRETRA.UI.Framework
         /// </summary>
         public void AddChild(OrderInfo orderInfo)
         {
-            if (TRXOrderReport.Side == TRXSide.ETF_SUB || TRXOrderReport.Side == TRXSide.ETF_RED)
+            if (TRXOrderReport.Side == TRXSide.Creation || TRXOrderReport.Side == TRXSide.Redemption)
             {
                 ETFOrderMap.TryAdd(orderInfo.OrderID, orderInfo);
             }
@@ -558,7 +557,7 @@ namespace GALRETRA.UI.Framework
             {
                 Children.Insert(0, orderInfo);
                 SetDescription();
-                RejectCount = Children.Count(a => a.TRXOrderReport.OrderStatus == TRXOrderStatus.TRX_Rejected);
+                RejectCount = Children.Count(a => a.TRXOrderReport.OrderStatus == TRXOrderStatus.REJECTED);
             }
         }
 
@@ -599,8 +598,8 @@ namespace GALRETRA.UI.Framework
                 var cOrderInfo = new List<OrderInfo>(Children);
                 var description = string.Format("合计:[{0}]笔   ", cOrderInfo.Count);
                 // Builds a total line plus one entry per status with a non-zero count, skipping
-                // TRX_Unknow, e.g. "合计:[3]笔   " followed by each status description and count.
-                foreach (var item in this.Enums<TRXOrderStatus>().Where(i => i != TRXOrderStatus.TRX_Unknow))
+                // UNKNOWN, e.g. "合计:[3]笔   " followed by each status description and count.
+                foreach (var item in this.Enums<TRXOrderStatus>().Where(i => i != TRXOrderStatus.UNKNOWN))
                 {
                     int count = cOrderInfo.Count(i => i.TRXOrderReport.OrderStatus == item);
                     if (count > 0)
@@ -629,7 +628,7 @@ namespace GALRETRA.UI.Framework
             {
                 Option = DataCoach.Instance.GetOption(lKXOrderInfo.Symbol, lKXOrderInfo.Market);
             }
-            else if (lKXOrderInfo.Market == TRXMarket.CFFEX_Future || lKXOrderInfo.Market == TRXMarket.DCE_Future || lKXOrderInfo.Market == TRXMarket.CZCE_Future || lKXOrderInfo.Market == TRXMarket.SHFE_Future || lKXOrderInfo.Market == TRXMarket.INE_Future)
+            else if (lKXOrderInfo.Market == TRXMarket.CFFEX || lKXOrderInfo.Market == TRXMarket.DCE || lKXOrderInfo.Market == TRXMarket.CZCE || lKXOrderInfo.Market == TRXMarket.SHFE || lKXOrderInfo.Market == TRXMarket.INE)
             {
                 Future = DataCoach.Instance.GetFuture(lKXOrderInfo.Symbol, lKXOrderInfo.Market);
             }

@@ -16,34 +16,34 @@ namespace GALRETRA.UI.Framework
         {
             switch (ordType)
             {
-                case OrdType.OT_AUCTIONLIMIT:
+                case OrdType.HkAuctionLimit:
                     return PriceType.HK_AUCTION_LIMIT;
 
-                case OrdType.OT_FILLORKILL:
+                case OrdType.FillOrKill:
                     return PriceType.FILL_OR_KILL;
 
-                case OrdType.OT_LIMITFILLORKILL:
+                case OrdType.LimitFillOrKill:
                     return PriceType.LIMIT_FILL_OR_KILL;
 
-                case OrdType.OT_FOR:
+                case OrdType.FarBest:
                     return PriceType.FAR_BEST;
 
-                case OrdType.OT_NEAR:
+                case OrdType.NearBest:
                     return PriceType.NEAR_BEST;
 
-                case OrdType.OT_LEG01:
+                case OrdType.Best5OrCancel:
                     return PriceType.BEST5_OR_CANCEL;
 
-                case OrdType.OT_LIMIT01:
+                case OrdType.Best5OrLimit:
                     return PriceType.BEST5_OR_LIMIT;
 
-                case OrdType.OT_BEST:
+                case OrdType.BestOrCancel:
                     return PriceType.BEST_OR_CANCEL;
 
-                case OrdType.OT_LIMIT:
+                case OrdType.HkEnhancedLimit:
                     return PriceType.HK_ENHANCED_LIMIT;
 
-                case OrdType.OT_NEWTONLIMIT:
+                case OrdType.Limit:
                     return PriceType.LIMIT;
 
                 default:

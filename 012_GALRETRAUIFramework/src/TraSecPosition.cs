@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using GALRETRA.UI.Framework.Units;
-using GALRETRA.UI.Framework.ViewModel;
 using GALRETRA.UI.CSS;
 using com.galretra.api;
 using GALRETRA.UI.Structs;
@@ -48,7 +47,7 @@ namespace GALRETRA.UI.Framework
                 // Subtracts quantity in collateral orders that are still open (New or
                 // PartiallyFilled) for this symbol, action and trade unit. For example, a latest
                 // quantity of 1000 with 300 open gives 700.
-                long number2 = orderReports?.Where(i => i.Symbol == TRXPosition.Symbol && CheckTradeUnit(i) && i.Action == ActionType && (i.OrderStatus == TRXOrderStatus.New || i.OrderStatus == TRXOrderStatus.PartiallyFilled)).Sum(i => i.Quantity) ?? 0;
+                long number2 = orderReports?.Where(i => i.Symbol == TRXPosition.Symbol && CheckTradeUnit(i) && i.Action == ActionType && (i.OrderStatus == TRXOrderStatus.NEW || i.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED)).Sum(i => i.Quantity) ?? 0;
                 long enableQty = number - number2;
                 if (enableQty > 0)
                 {
@@ -74,7 +73,7 @@ namespace GALRETRA.UI.Framework
                 double idRate = 1;
                 // Hong Kong positions are converted at the mid of the ask and bid reference rates
                 // for that day. With rates of 0.92 and 0.90, the mid is 0.91.
-                if (TRXPosition.Market == TRXMarket.HK || TRXPosition.Market == TRXMarket.SZ_HK)
+                if (TRXPosition.Market == TRXMarket.SH_HK || TRXPosition.Market == TRXMarket.SZ_HK)
                 {
                     var exchangeRate = DataCoach.Instance.GetDataList<EX_ExchangeRate>().FirstOrDefault(i => i.TradingDay.Date == Date.Value.Date && i.Destination == TRXPosition.Market && i.Currency == Currency.HKD);
                     if (exchangeRate != null)

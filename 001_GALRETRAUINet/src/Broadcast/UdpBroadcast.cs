@@ -8,7 +8,7 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
-using GALRETRA.UI.Utility.AppLog;
+using static GALRETRA.UI.Utility.AppLog;
 using Newtonsoft.Json;
 using GALRETRA.UI.Utility;
 using GALRETRA.UI.Net.Broadcast.Models;

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using GALRETRA.UI.Utility;
 
 namespace GALRETRA.UI.Launcher.Helpers.Log
 {

@@ -1,10 +1,6 @@
 using com.cytatix.jalratra.common.netcomm.proto;
 using GALRETRA.UI.CSS;
-using GALRETRA.UI.Costant;
-using GALRETRA.UI.Host;
 using GALRETRA.UI.Utility;
-using MarketDataLib.CommonStructs;
-using MarketDataLib.protobuf;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -58,34 +54,34 @@ namespace GALRETRA.UI.Structs.APIStructs
             // Content is assigned before the labels, so Content already holds the new report when
             // the label change notifications are raised.
             Content = report;
-            if (report.LoanContractStatus == OptionContractStatus.OcsClosedByUser)
+            if (report.LoanContractStatus == OptionContractStatus.FullReturn)
             {
                 OptionContractStatusStr = "已了解";
             }
-            else if (report.LoanContractStatus == OptionContractStatus.OcsNotReturned)
+            else if (report.LoanContractStatus == OptionContractStatus.NoneReturn)
             {
                 OptionContractStatusStr = "未归还";
             }
-            else if (report.LoanContractStatus == OptionContractStatus.OcsPartReturned)
+            else if (report.LoanContractStatus == OptionContractStatus.PartialReturn)
             {
                 OptionContractStatusStr = "部分归还";
             }
 
             // Type labels are set independently of the status branch above; either string can be
             // updated while the other keeps its old value.
-            if (report.LoanContractType == OptionLoanContractType.OlctAdvanceFees)
+            if (report.LoanContractType == OptionLoanContractType.AdvanceFund)
             {
                 OptionLoanContractTypeStr = "垫资";
             }
-            else if (report.LoanContractType == OptionLoanContractType.OlctAdvanceSecurities)
+            else if (report.LoanContractType == OptionLoanContractType.AdvanceStock)
             {
                 OptionLoanContractTypeStr = "垫券";
             }
-            else if (report.LoanContractType == OptionLoanContractType.OlctDeal)
+            else if (report.LoanContractType == OptionLoanContractType.ToPayoff)
             {
                 OptionLoanContractTypeStr = "待清偿";
             }
-            else if (report.LoanContractType == OptionLoanContractType.OlctTurnedToTasks)
+            else if (report.LoanContractType == OptionLoanContractType.TurnToDisposal)
             {
                 OptionLoanContractTypeStr = "转处置";
             }
@@ -135,11 +131,11 @@ namespace GALRETRA.UI.Structs.APIStructs
             Content = report;
             // Only the two listed gap types get a label; any other value leaves GapTypeStr as it
             // was.
-            if (report.GapType == OptionExerciseGapType.ArrearageOfFunds)
+            if (report.GapType == OptionExerciseGapType.CashGap)
             {
                 GapTypeStr = "欠资";
             }
-            else if (report.GapType == OptionExerciseGapType.ArrearageOfStock)
+            else if (report.GapType == OptionExerciseGapType.StockGap)
             {
                 GapTypeStr = "欠券";
             }

@@ -2,6 +2,7 @@ using com.cytatix.jalratra.common.netcomm.proto;
 using com.galretra.api;
 using com.galretra.api.impl;
 using GALRETRA.UI.CSS;
+using ProtoOptionPositionType = com.cytatix.jalratra.common.netcomm.proto.OptionPositionType;
 
 namespace GALRETRA.UI.Structs.APIStructs
 {
@@ -24,12 +25,26 @@ namespace GALRETRA.UI.Structs.APIStructs
         {
             if ( report == null) return;
             Content = report;
-            Leg1CallOrPut = report.Leg1CallOrPut;
-            Leg2CallOrPut = report.Leg2CallOrPut;
-            Leg1PositionType = report.Leg1PositionType;
-            Leg2PositionType = report.Leg2PositionType;
+            Leg1CallOrPut = (OptCallPut)report.Leg1CallOrPut;
+            Leg2CallOrPut = (OptCallPut)report.Leg2CallOrPut;
+            Leg1PositionType = ToOptPositionType(report.Leg1PositionType);
+            Leg2PositionType = ToOptPositionType(report.Leg2PositionType);
             // The wire destination is converted to TRXMarket.
             Destination = report.Destination.Convert();
+        }
+
+        /// <summary>
+        /// 协议仓别转为界面仓别
+        /// </summary>
+        private static OptPositionType ToOptPositionType(ProtoOptionPositionType positionType)
+        {
+            switch (positionType)
+            {
+                case ProtoOptionPositionType.LongPosition: return OptPositionType.Call;
+                case ProtoOptionPositionType.ShortPosition: return OptPositionType.Put;
+                case ProtoOptionPositionType.CoveredPosition: return OptPositionType.Covered;
+                default: return OptPositionType.Unknown;
+            }
         }
 
         private OptionCombinationPosition content;

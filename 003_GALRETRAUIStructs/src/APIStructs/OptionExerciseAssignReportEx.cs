@@ -23,7 +23,7 @@ namespace GALRETRA.UI.Structs.APIStructs
             Content = report;
             if (Content != null)
             {
-                CallOrPut = report.CallOrPut;
+                CallOrPut = (OptCallPut)report.CallOrPut;
                 OptionPositionType = report.PositionType.Convert();
             }
         }

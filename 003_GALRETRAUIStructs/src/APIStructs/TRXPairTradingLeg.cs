@@ -5,6 +5,9 @@ using System;
 
 namespace GALRETRA.UI.Structs.APIStructs
 {
+    using ExDestination = com.cytatix.jalratra.common.netcomm.proto.ExDestination;
+    using SecurityType = com.cytatix.jalratra.common.netcomm.proto.SecurityType;
+
     /// <summary>
     /// One leg of a pair strategy; converts both ways with the wire PairTradingLeg.
     /// </summary>

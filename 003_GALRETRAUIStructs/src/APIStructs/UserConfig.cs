@@ -32,10 +32,10 @@ namespace GALRETRA.UI.Structs.APIStructs
 
         public string AgreementMD5 { get; set; }
 
-        TRXCreditPositionType creditPositionType = TRXCreditPositionType.CrossMargin;
+        TRXCreditPositionType creditPositionType = TRXCreditPositionType.SpecialPosition;
 
         /// <summary>
-        /// The stored default 2 must match CrossMargin, the value set in code.
+        /// The stored default 2 must match SpecialPosition, the value set in code.
         /// </summary>
         [ColumnDefaultValue(2)]
         public TRXCreditPositionType CreditPositionType

@@ -21,19 +21,19 @@ namespace GALRETRA.UI.Structs.Units
         {
             switch (exchangeStatus)
             {
-                case ExchangeStatus.TRADE_SUSPEND:
+                case ExchangeStatus.Susp:
                     return "停牌";
-                case ExchangeStatus.SUSPENDED_TEMPORARILY:
+                case ExchangeStatus.Halt:
                     return "临时停牌";
-                case ExchangeStatus.CLOSING:
+                case ExchangeStatus.Close:
                     return "闭市";
-                case ExchangeStatus.INTERMESSION:
+                case ExchangeStatus.Break:
                     return "休盘";
-                case ExchangeStatus.START_CONTINUOUS_TRADING:
+                case ExchangeStatus.Obtrd:
                     return "连续交易";
-                case ExchangeStatus.START_CALL_AUCTION:
+                case ExchangeStatus.Auct:
                     return "集合竞价";
-                case ExchangeStatus.BEFORE_TRADING:
+                case ExchangeStatus.Preopen:
                     return "盘前";
                 default:
                     return "-";
@@ -50,7 +50,7 @@ namespace GALRETRA.UI.Structs.Units
         public static bool IsStop(this MarketData marketData)
         {
             // Both the normal and the temporary suspension count as stopped.
-            return marketData.ExchangeStatus == ExchangeStatus.SUSPENDED_TEMPORARILY || marketData.ExchangeStatus == ExchangeStatus.TRADE_SUSPEND;
+            return marketData.ExchangeStatus == ExchangeStatus.Halt || marketData.ExchangeStatus == ExchangeStatus.Susp;
         }
 
         public static bool IsUpperLimitPrice(this MarketData marketData)

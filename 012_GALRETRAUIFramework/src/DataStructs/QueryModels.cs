@@ -24,7 +24,7 @@ namespace GALRETRA.UI.Framework.DataStructs {
 		/// </summary>
 		public override Brush StatusBrush {
 			get {
-				return Content.Status == ConnStatus.CS_DISCONNECT ? Brushes.Red : Brushes.Transparent;
+				return Content.Status == ConnStatus.DisConnected ? Brushes.Red : Brushes.Transparent;
 			}
 		}
 	}
@@ -48,9 +48,9 @@ namespace GALRETRA.UI.Framework.DataStructs {
 			// An empty list counts as connected.
 			get {
 				//只要有一个模块状态断开，就认为用户链接处于最坏状态
-				return ClientConnModelList.Any(item => item.Content.Status == ConnStatus.CS_DISCONNECT)
-									 ? ConnStatus.CS_DISCONNECT
-									 : ConnStatus.CS_CONNECT;
+				return ClientConnModelList.Any(item => item.Content.Status == ConnStatus.DisConnected)
+									 ? ConnStatus.DisConnected
+									 : ConnStatus.Connected;
 			}
 		}
 		/// <summary>
@@ -58,7 +58,7 @@ namespace GALRETRA.UI.Framework.DataStructs {
 		/// </summary>
 		public Brush ConnStatusBrush {
 			get {
-				return ConnStatus == ConnStatus.CS_DISCONNECT ? Brushes.Red : Brushes.Transparent;
+				return ConnStatus == ConnStatus.DisConnected ? Brushes.Red : Brushes.Transparent;
 			}
 		}
 
@@ -67,8 +67,8 @@ namespace GALRETRA.UI.Framework.DataStructs {
 				// Success maps to red and failure to orange; a null Content or any other status
 				// stays transparent.
 				return Content?.LoginStatus switch {
-					LoginStatus.LOGIN_SUCCESS => Brushes.Red,
-					LoginStatus.LOGIN_FAIL => Brushes.Orange,
+					LoginStatus.LoginIn => Brushes.Red,
+					LoginStatus.LoginFail => Brushes.Orange,
 					_ => Brushes.Transparent
 				};
 			}
@@ -91,9 +91,9 @@ namespace GALRETRA.UI.Framework.DataStructs {
 				// Same colour mapping as OrderReport.StatusBrush; any status not listed, including
 				// fills, falls through to green.
 				return TRXCollateralOrderReport.OrderStatus switch {
-					TRXOrderStatus.ACCEPT or TRXOrderStatus.PENDING_APPROVAL or TRXOrderStatus.PENDING_REAPPROVAL => Brushes.Orange,
-					TRXOrderStatus.REJECT or TRXOrderStatus.TRADE_FAIL => Brushes.Red,
-					TRXOrderStatus.TOBETERMINATED => Brushes.Gray,
+					TRXOrderStatus.NEW or TRXOrderStatus.PENDING_NEW => Brushes.Orange,
+					TRXOrderStatus.REJECTED => Brushes.Red,
+					TRXOrderStatus.PENDING_CANCEL => Brushes.Gray,
 					_ => Brushes.Green
 				};
 			}
@@ -124,11 +124,11 @@ namespace GALRETRA.UI.Framework.DataStructs {
 		public override Brush StatusBrush {
 			get {
 				//断开连接
-				if (Content?.Status == ConnStatus.CS_UNKNOW) {
+				if (Content?.Status == ConnStatus.UnknownStatus) {
 					return Brushes.Gray;
 				}
-				//连接异常
-				if (Content?.Status == ConnStatus.CS_EXCEPT) {
+				//连接断开
+				if (Content?.Status == ConnStatus.DisConnected) {
 					return Brushes.Red;
 				}
 				return Brushes.Transparent;
@@ -142,13 +142,9 @@ namespace GALRETRA.UI.Framework.DataStructs {
 		public override Brush StatusBrush {
 			get {
 				//停机
-				if (Content?.ProcessStatus == SystemStatus.PROCESS_STOPPED
-					|| Content?.ProcessStatus == SystemStatus.INVALID) {
+				if (Content?.ProcessStatus == SystemStatus.Stoped
+					|| Content?.ProcessStatus == SystemStatus.UnknownSysStatus) {
 					return Brushes.Gray;
-				}
-				//系统异常
-				if (Content?.ProcessStatus == SystemStatus.PROCESS_ABNORMAL) {
-					return Brushes.Red;
 				}
 				return Brushes.Transparent;
 			}
@@ -170,11 +166,11 @@ namespace GALRETRA.UI.Framework.DataStructs {
 		public override Brush StatusBrush {
 			get {
 				//断开连接
-				if (Content.State == ConnStatus.CS_UNKNOW) {
+				if (Content.State == ConnStatus.UnknownStatus) {
 					return Brushes.Gray;
 				}
 				//连接异常
-				if (Content.State == ConnStatus.CS_DISCONNECT) {
+				if (Content.State == ConnStatus.DisConnected) {
 					return Brushes.Red;
 				}
 				return Brushes.Transparent;
@@ -191,9 +187,9 @@ namespace GALRETRA.UI.Framework.DataStructs {
 		public Brush StatusBrush {
 			get {
 				return TRXOrderReport.OrderStatus switch {
-					TRXOrderStatus.ACCEPT or TRXOrderStatus.PENDING_APPROVAL or TRXOrderStatus.PENDING_REAPPROVAL => Brushes.Orange,
-					TRXOrderStatus.REJECT or TRXOrderStatus.TRADE_FAIL => Brushes.Red,
-					TRXOrderStatus.TOBETERMINATED => Brushes.Gray,
+					TRXOrderStatus.NEW or TRXOrderStatus.PENDING_NEW => Brushes.Orange,
+					TRXOrderStatus.REJECTED => Brushes.Red,
+					TRXOrderStatus.PENDING_CANCEL => Brushes.Gray,
 					_ => Brushes.Green
 				};
 			}

@@ -36,13 +36,13 @@ namespace GALRETRA.UI.Framework.Units
                 if (stock == null || price == 0 || availableBalance == 0) return 0;
                 // Reverse repo instruments are never bought through this path; their quantity
                 // comes from CalRepoSellQuantity.
-                if (stock.SecurityTypeCode == StockType.RepoSZ || stock.SecurityTypeCode == StockType.RepoSH) return 0;//逆回购
+                if (stock.SecurityTypeCode == StockType.SZ_REPO || stock.SecurityTypeCode == StockType.SH_REPO) return 0;//逆回购
                 // Default lot of 100 stays in force when no usable lot size is found; the warning
                 // is logged and the calculation continues.
                 long lotSize = 100;
                 // HKEX lot size is read from the instrument itself, while other exchanges take it
                 // from the trading rule.
-                if (stock.Exchange == Exchange.HKEX)
+                if (stock.Exchange == Exchange.HK)
                 {
                     if (stock.LotSize == 0)
                     {
@@ -64,20 +64,12 @@ namespace GALRETRA.UI.Framework.Units
 
                 // For ETF and LOF the result is the available position quantity, not an amount of
                 // cash, so the price and balance passed in are ignored.
-                if (stock.SecurityTypeCode == StockType.ETF || stock.SecurityTypeCode == StockType.LOF)
+                if (stock.SecurityTypeCode == StockType.SH_FUND_EBS || stock.SecurityTypeCode == StockType.SZ_FUND_EBS || stock.SecurityTypeCode == StockType.SH_FUND_LOF || stock.SecurityTypeCode == StockType.SZ_FUND_LOF)
                 {//处理卖出ETF，LOF
                     var thePosition = DataCoach.Instance.GetPostion(stock.Symbol, tradeUnit, stock.Destination.GetValueOrDefault());
                     availableBalance = thePosition?.AvailableQty ?? 0;
                     // Both operands are double, so dividing and multiplying by lotSize does not
                     // round down to a whole lot; e.g. 250 / 100 * 100 stays 250.
-                    return (long)(availableBalance / lotSize * lotSize);
-                }
-                if (stock.SecurityTypeCode == StockType.NPOS)
-                {//新股申购
-                    // New share subscription looks up the position of the underlying symbol when
-                    // one is set, otherwise the symbol itself.
-                    var thePosition = DataCoach.Instance.GetPostion(stock.UnderlyingSymbol.IsEmpty() ? stock.Symbol : stock.UnderlyingSymbol, tradeUnit, stock.Destination.GetValueOrDefault());
-                    availableBalance = thePosition?.AvailableQty ?? 0;
                     return (long)(availableBalance / lotSize * lotSize);
                 }
                 // Price is inflated by the fee rate before dividing; e.g. price 10, rate 0.001
@@ -111,7 +103,7 @@ namespace GALRETRA.UI.Framework.Units
                 // A zero balance returns 0 before the trading rule is looked up.
                 if (stock == null || availableBalance == 0) return 0;
                 //逆回购最小交易数量1000或10张
-                long lotSize = stock.Exchange == Exchange.SSE ? 1000 : 10;
+                long lotSize = stock.Exchange == Exchange.SH ? 1000 : 10;
                 // A non-zero lot size in the trading rule overrides the exchange default of 1000
                 // or 10.
                 var rule = DataCoach.Instance.GetTradingRule(stock.TradingRuleCode);
@@ -121,18 +113,12 @@ namespace GALRETRA.UI.Framework.Units
                 }
                 else
                     lotSize = rule.LotSize;
-                if (stock.SecurityTypeCode == StockType.ETF || stock.SecurityTypeCode == StockType.LOF)
+                if (stock.SecurityTypeCode == StockType.SH_FUND_EBS || stock.SecurityTypeCode == StockType.SZ_FUND_EBS || stock.SecurityTypeCode == StockType.SH_FUND_LOF || stock.SecurityTypeCode == StockType.SZ_FUND_LOF)
                 {//处理卖出ETF，LOF
                     var position = DataCoach.Instance.GetPostion(stock.Symbol, tradeUnit, stock.Destination.GetValueOrDefault());
                     availableBalance = position?.AvailableQty ?? 0;
                     // The double arithmetic does not round down to whole lots; the position
                     // quantity is returned as it is, cut to an integer.
-                    return (long)(availableBalance / lotSize * lotSize);
-                }
-                if (stock.SecurityTypeCode == StockType.NPOS)
-                {//新股申购
-                    var position = DataCoach.Instance.GetPostion(stock.UnderlyingSymbol.IsEmpty() ? stock.Symbol : stock.UnderlyingSymbol, tradeUnit, stock.Destination.GetValueOrDefault());
-                    availableBalance = position?.AvailableQty ?? 0;
                     return (long)(availableBalance / lotSize * lotSize);
                 }
 
@@ -213,11 +199,11 @@ namespace GALRETRA.UI.Framework.Units
         /// <returns></returns>
         public static bool CheckCancelOrderInfo(OrderInfo orderInfo)
         {
-            // Only REJECTED, FILLED, INFORCE and CANCELED count as not cancellable; every other
+            // Only REJECTED, FILLED, EXPIRED and CANCELED count as not cancellable; every other
             // status, including New, can be cancelled.
             return orderInfo.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED &&
                    orderInfo.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED &&
-                   orderInfo.TRXOrderReport.OrderStatus != TRXOrderStatus.INFORCE &&
+                   orderInfo.TRXOrderReport.OrderStatus != TRXOrderStatus.EXPIRED &&
                    orderInfo.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED;
         }
 
@@ -230,23 +216,9 @@ namespace GALRETRA.UI.Framework.Units
         public static bool CheckStatus(TRXOrderStatus currentStatus, TRXOrderStatus newStatus)
         {
             // Any move out of New is allowed, and no status may move back to New.
-            if (currentStatus == TRXOrderStatus.New) { return true; }
-            if (newStatus == TRXOrderStatus.New) { return false; }
-            // A route-fail-locked status cannot repeat, and a route-failed order cannot become
-            // locked again.
-            if (currentStatus == TRXOrderStatus.RouteFailLocked)
-            {
-                if (newStatus == TRXOrderStatus.RouteFailLocked) { return false; }
-            }
-            else if (currentStatus == TRXOrderStatus.RouteFailUnlocked)
-            {
-                if (newStatus == TRXOrderStatus.RouteFailLocked) { return false; }
-            }
-            else if (currentStatus == TRXOrderStatus.Routed)
-            {
-                if (newStatus == TRXOrderStatus.RouteFailLocked || newStatus == TRXOrderStatus.RouteFailUnlocked) { return false; }
-            }
-            else if (currentStatus == TRXOrderStatus.REJECTED)
+            if (currentStatus == TRXOrderStatus.NEW) { return true; }
+            if (newStatus == TRXOrderStatus.NEW) { return false; }
+            if (currentStatus == TRXOrderStatus.REJECTED)
             {
                 // REJECTED is terminal; every other status not listed above accepts any new status
                 // except New.
@@ -297,11 +269,11 @@ namespace GALRETRA.UI.Framework.Units
         {
             string symbolfullname = $"{symbol}.{market.GetMarketName()}";
             object stock;
-            if (market == TRXMarket.CFFEX_FUTURE || market == TRXMarket.SHFE_FUTURE)
+            if (market == TRXMarket.CFFEX || market == TRXMarket.SHFE)
             {
                 stock = DataCoach.Instance.GetFuture(symbolfullname);
             }
-            else if (market == TRXMarket.CFFEX_OPTION || market == TRXMarket.SHFE_OPTION)
+            else if (market == TRXMarket.SH_OPTION || market == TRXMarket.SZ_OPTION)
             {
                 stock = DataCoach.Instance.GetOption(symbolfullname);
             }
@@ -410,50 +382,11 @@ namespace GALRETRA.UI.Framework.Units
             // With no instrument, only a limit price is offered.
             if (stock == null)
             {
-                priceTypes.Add(TRXPriceType.LimitPrice);
+                priceTypes.Add(TRXPriceType.LIMIT);
                 return priceTypes;
             }
-            if (stock.Destination == TRXMarket.SSE || stock.Destination == TRXMarket.SZSE || stock.Destination == TRXMarket.HK ||
-                stock.Destination == TRXMarket.NASDAQ || stock.Destination == TRXMarket.CFFEX_FUTURE || stock.Destination == TRXMarket.CFFEX_OPTION)
-            {
-                priceTypes.Add(TRXPriceType.LimitPrice);
-            }
-            if (stock.Destination == TRXMarket.HK || stock.Destination == TRXMarket.NASDAQ)
-            {
-                priceTypes.Add(TRXPriceType.OptimalPrice);
-            }
-            if (stock.Destination == TRXMarket.SSE || stock.Destination == TRXMarket.SZSE || stock.Destination == TRXMarket.CFFEX_OPTION)
-            {
-                priceTypes.Add(TRXPriceType.UpperCounterPrice);
-            }
-            if (stock.Destination == TRXMarket.SSE || stock.Destination == TRXMarket.SZSE || stock.Destination == TRXMarket.HK ||
-                stock.Destination == TRXMarket.NASDAQ || stock.Destination == TRXMarket.CFFEX_FUTURE || stock.Destination == TRXMarket.CFFEX_OPTION)
-            {
-                priceTypes.Add(TRXPriceType.LowerCounterPrice);
-            }
-            // On SSE, only symbols starting with 688 get these two types.
-            if (stock.Destination == TRXMarket.HK || stock.Destination == TRXMarket.NASDAQ || (stock.Destination == TRXMarket.SSE && stock.Symbol.StartsWith("688")))
-            {
-                priceTypes.Add(TRXPriceType.FillOrKilled);//现价剩撤
-            }
-            if (stock.Destination == TRXMarket.HK || stock.Destination == TRXMarket.NASDAQ || (stock.Destination == TRXMarket.SSE && stock.Symbol.StartsWith("688")))
-            {
-                priceTypes.Add(TRXPriceType.SweepWhatLeft);//全额成交剩撤
-            }
-            if (stock.Destination == TRXMarket.CFFEX_OPTION)
-            {
-                priceTypes.Add(TRXPriceType.Enhanced);//竞价增强限价
-            }
-            if (stock.Destination == TRXMarket.HK || stock.Destination == TRXMarket.NASDAQ || stock.Destination == TRXMarket.CFFEX_OPTION)
-            {
-                priceTypes.Add(TRXPriceType.PriceTypeOF);//零股
-            }
-            // Only US options and Singapore get these two types.
-            if (stock.Destination == TRXMarket.USOPTIONS || stock.Destination == TRXMarket.SINGAPORE)
-            {
-                priceTypes.Add(TRXPriceType.MarketMaker);//做市商市价
-                priceTypes.Add(TRXPriceType.LeanQuotePriceGuaranteed);//OPG
-            }
+            // Each price type lists the markets it may be used on in its PriceTypeLimit attribute.
+            priceTypes.AddRange(LinqExtend.Enums<TRXPriceType>(null).Where(i => i.GetAttribute<PriceTypeLimitAttribute>()?.Types.Contains(stock.Destination.GetValueOrDefault()) == true));
             return priceTypes;
         }
 

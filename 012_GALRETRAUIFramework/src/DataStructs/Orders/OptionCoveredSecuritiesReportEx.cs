@@ -220,26 +220,26 @@ namespace GALRETRA.UI.Framework.DataStructs.Orders
         /// </summary>
         private bool CheckStatus(TRXOrderStatus tempStatus)
         {
-            if (this.Status == TRXOrderStatus.TRXOrderStatus_None) return true;
-            if (tempStatus == TRXOrderStatus.TRXOrderStatus_None) return false;
+            if (this.Status == TRXOrderStatus.UNKNOWN) return true;
+            if (tempStatus == TRXOrderStatus.UNKNOWN) return false;
 
             // New and Partial both reject a repeated New; Partial to Partial is still allowed so
             // quantities can update.
-            if (this.Status == TRXOrderStatus.TRXOrderStatus_New)
+            if (this.Status == TRXOrderStatus.NEW)
             {
-                if (tempStatus == TRXOrderStatus.TRXOrderStatus_New) return false;
+                if (tempStatus == TRXOrderStatus.NEW) return false;
             }
-            else if (this.Status == TRXOrderStatus.TRXOrderStatus_Partial)
+            else if (this.Status == TRXOrderStatus.PARTIALLY_FILLED)
             {
-                if (tempStatus == TRXOrderStatus.TRXOrderStatus_New) return false;
+                if (tempStatus == TRXOrderStatus.NEW) return false;
             }
-            else if (this.Status == TRXOrderStatus.TRXOrderStatus_Finish)
+            else if (this.Status == TRXOrderStatus.FILLED)
             {
                 // A finished report only takes Finish, Cancel or other statuses, never New or
                 // Partial.
-                if (tempStatus == TRXOrderStatus.TRXOrderStatus_New || tempStatus == TRXOrderStatus.TRXOrderStatus_Partial) return false;
+                if (tempStatus == TRXOrderStatus.NEW || tempStatus == TRXOrderStatus.PARTIALLY_FILLED) return false;
             }
-            else if (this.Status == TRXOrderStatus.TRXOrderStatus_Cancel)
+            else if (this.Status == TRXOrderStatus.CANCELED)
             {
                 // Cancel is final: nothing replaces it.
                 return false;

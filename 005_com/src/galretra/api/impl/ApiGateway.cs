@@ -1,7 +1,6 @@
 using com.galretra.api.impl;
 using System;
 using log4net;
-using ZMQ;
 using Google.Protobuf;
 using System.Collections.Concurrent;
 using com.cytatix.jalratra.common.netcomm.proto;

@@ -1,4 +1,5 @@
 using System;
+using GALRETRA.UI.Utility;
 using System.Windows;
 
 namespace GALRETRA.UI.CSS

@@ -1,6 +1,6 @@
 using GALRETRA.UI.CSS.Utilitys;
 using GALRETRA.UI.Utility;
-using GALRETRA.UI.Utility.AppLog;
+using static GALRETRA.UI.Utility.AppLog;
 using System;
 using System.Collections.Specialized;
 using System.Windows.Controls;

@@ -1,5 +1,5 @@
 using GALRETRA.UI.Utility;
-using GALRETRA.UI.Utility.AppLog;
+using static GALRETRA.UI.Utility.AppLog;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -16,7 +16,7 @@ namespace GALRETRA.UI.CSS
     /// <summary>
     /// DataGrid扩展
     /// </summary>
-    public class DataGridExtend
+    public static class DataGridExtend
     {
         /// <summary>
         /// This value is only stored here, for code that exports the grid.
@@ -63,7 +63,7 @@ namespace GALRETRA.UI.CSS
         }
 
         [Category("DataGrid扩展属性"), Description("导出名称"), Bindable(true)]
-        public static string GetExportName(DataGrid obj)
+        public static string GetExportName(this DataGrid obj)
         {
             return (string)obj.GetValue(ExportNameProperty);
         }
@@ -303,7 +303,7 @@ namespace GALRETRA.UI.CSS
                                     {
                                         // Nothing happens when the grid is not loaded, has no
                                         // items, or has no sort applied.
-                                        if (dataGrid.IsLoaded && !dataGrid.Items.IsEmpty() && dataGrid.Items.SortDescriptions.Count > 0)
+                                        if (dataGrid.IsLoaded && !dataGrid.Items.IsEmpty && dataGrid.Items.SortDescriptions.Count > 0)
                                         {
                                             // The descriptions are copied before Clear. Re-adding
                                             // the same descriptions makes the view sort again

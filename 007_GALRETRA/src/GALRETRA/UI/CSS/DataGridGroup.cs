@@ -144,7 +144,7 @@ namespace GALRETRA.UI.CSS
                     }
                 }
 
-            }, false, 300, isBackground: true)
+            }, false, 300, invoking: true)
             {
                 // With forced refresh off, only a changed value triggers the rebuild.
                 // GroupHeaders_CollectionChanged flips the value for that reason.
@@ -524,7 +524,7 @@ namespace GALRETRA.UI.CSS
         /// </summary>
         private void DoRefrushCommand()
         {
-            if (!DataGridOwner.Items.IsEmpty() && DataGridOwner.Items.GroupDescriptions.Count > 0)
+            if (!DataGridOwner.Items.IsEmpty && DataGridOwner.Items.GroupDescriptions.Count > 0)
             {
                 List<GroupDescription> groupDescriptions = DataGridOwner.Items.GroupDescriptions.ToList();
                 DataGridOwner.Items.GroupDescriptions.Clear();

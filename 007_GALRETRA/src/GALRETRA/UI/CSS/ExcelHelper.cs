@@ -80,7 +80,7 @@ namespace GALRETRA.UI.CSS
         {
             // A null grid or a grid with no rows stops here with a message, before any column work
             // or dialog.
-            if (dataGrid == null || dataGrid.Items.IsEmpty())
+            if (dataGrid == null || dataGrid.Items.IsEmpty)
             {
                 Toast.Show("[导出的数据]不能为空");
 

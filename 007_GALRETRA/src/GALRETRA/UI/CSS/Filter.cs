@@ -7,7 +7,7 @@ using System.Text.RegularExpressions;
 using GALRETRA.UI.CSS.Controls.DataGrid;
 using GALRETRA.UI.CSS.Utilitys;
 using GALRETRA.UI.Utility;
-using GALRETRA.UI.Utility.AppLog;
+using static GALRETRA.UI.Utility.AppLog;
 using System.Windows.Controls;
 using System.Windows.Data;
 
@@ -510,6 +510,19 @@ namespace GALRETRA.UI.CSS
         }
 
         private T DEFAULT { get; set; }
+
+        /// <summary>
+        /// Start ≤ value ≤ End; a range not in use (see IsFilte) holds every value, and a null
+        /// end bounds nothing.
+        /// </summary>
+        public bool IsIn(T value)
+        {
+            if (!IsFilte)
+            {
+                return true;
+            }
+            return (Start == null || Start.CompareTo(value) <= 0) && (End == null || End.CompareTo(value) >= 0);
+        }
 
         public void Clear()
         {

@@ -8,7 +8,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using GALRETRA.UI.CSS.Utilitys;
 using GALRETRA.UI.Utility;
-using GALRETRA.UI.Utility.AppLog;
+using static GALRETRA.UI.Utility.AppLog;
 
 namespace GALRETRA.UI.CSS
 {

@@ -1,4 +1,5 @@
 using System;
+using GALRETRA.UI.Utility;
 using System.ComponentModel;
 using System.Globalization;
 using System.Linq;

@@ -21,6 +21,15 @@ namespace GALRETRA.UI.CSS
         {
             Content = content;
         }
+        public SelectorItem(T content, string displayName) : this(content)
+        {
+            DisplayName = displayName;
+        }
+
+        /// <summary>
+        /// 显示名称
+        /// </summary>
+        public string DisplayName { get; set; }
 
         public RelayCommand ChangeIsSelected { get; set; }
         private T content;

@@ -283,6 +283,12 @@ namespace GALRETRA.UI.CSS
         /// </summary>
         public virtual bool IsAutoOwner => true;
 
+        /// <summary>
+        /// 调用者：the element that had keyboard focus when this window was created, that is the
+        /// control that opened it.
+        /// </summary>
+        public FrameworkElement Caller { get; } = Keyboard.FocusedElement as FrameworkElement;
+
 
         /// <summary>
         /// 设置和获取SettingMenu 值

@@ -66,7 +66,7 @@ namespace GALRETRA.UI.Structs {
             get {
                 // Both Disconnected and Unkown count as not connected and show red; every other
                 // state is green.
-                if (ConnectStatus == TRXTradeUnitConnectStatus.Disconnected || ConnectStatus == TRXTradeUnitConnectStatus.Unkown) {
+                if (ConnectStatus == TRXTradeUnitConnectStatus.Disconnected || ConnectStatus == TRXTradeUnitConnectStatus.Unknown) {
                     return Brushes.Red;
                 }
                 return Brushes.Green;
@@ -133,10 +133,10 @@ namespace GALRETRA.UI.Structs {
 
         public Brush StatusBrush {
             get {
-                if (Status == TRXTradeUnitStatus.Frozen || Status == TRXTradeUnitStatus.Disconnected) {
+                if (Status == TRXTradeUnitStatus.Frozen) {
                     return Brushes.Red;
                 }
-                if (Status == TRXTradeUnitStatus.NonTrade) {
+                if (Status == TRXTradeUnitStatus.Uninitialized) {
                     return Brushes.DarkOrange;
                 }
                 return Brushes.Green;

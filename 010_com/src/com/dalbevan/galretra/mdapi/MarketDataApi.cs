@@ -647,7 +647,7 @@ namespace com.dalbevan.galretra.mdapi
         /// </summary>
         private static bool Decode(ZMessage msg, out object message)
         {
-            if (msg.Count < 2)
+            if (msg.Count < 3)
             {
                 Logger.Error("Invalid message.");
                 message = null;
@@ -695,7 +695,7 @@ namespace com.dalbevan.galretra.mdapi
             {
                 HasRouterInfo = false,
                 MsgName = "PingPong",
-                PayloadType = PayloadType.RequestResponse
+                PayloadType = PayloadType.Proto
             };
             var message = new ZMessage();
             var topicFrame = new ZFrame("ping");
@@ -930,7 +930,7 @@ namespace com.dalbevan.galretra.mdapi
             {
                 HasRouterInfo = false,
                 MsgName = typeof(T).Name,
-                PayloadType = PayloadType.RequestResponse
+                PayloadType = PayloadType.Proto
             };
             var message = new ZMessage();
             var topicFrame = new ZFrame("md");

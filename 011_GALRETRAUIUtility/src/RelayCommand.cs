@@ -1,0 +1,153 @@
+using System;
+using System.Windows.Input;
+
+namespace GALRETRA.UI.Utility
+{
+    /// <summary>
+    /// The priority a command is made with.
+    /// </summary>
+    public enum Priority
+    {
+        Normal = 0
+    }
+
+    /// <summary>
+    /// The kind a command is made with.
+    /// </summary>
+    public enum RelayCommandType
+    {
+        Undefined = 0
+    }
+
+    /// <summary>
+    /// A command that runs an action. CanExecute asks the canExecute function (true without one);
+    /// WPF asks again whenever the CommandManager suggests a requery.
+    /// </summary>
+    public class RelayCommand : ICommand
+    {
+        private readonly Action execute;
+        private readonly Action<object> executeWithParameter;
+        private readonly Func<bool> canExecute;
+
+        public RelayCommand(Action execute, Func<bool> canExecute = null, Priority priority = Priority.Normal)
+        {
+            this.execute = execute ?? throw new ArgumentNullException(nameof(execute));
+            this.canExecute = canExecute;
+            Priority = priority;
+        }
+
+        /// <summary>
+        /// A command whose action gets the command parameter.
+        /// </summary>
+        public RelayCommand(Action<object> execute, Func<bool> canExecute = null, Priority priority = Priority.Normal)
+        {
+            executeWithParameter = execute ?? throw new ArgumentNullException(nameof(execute));
+            this.canExecute = canExecute;
+            Priority = priority;
+        }
+
+        public Priority Priority { get; }
+
+        public event EventHandler CanExecuteChanged
+        {
+            add
+            {
+                if (canExecute != null)
+                {
+                    CommandManager.RequerySuggested += value;
+                }
+            }
+            remove
+            {
+                if (canExecute != null)
+                {
+                    CommandManager.RequerySuggested -= value;
+                }
+            }
+        }
+
+        public bool CanExecute(object parameter)
+        {
+            return canExecute == null || canExecute();
+        }
+
+        public void Execute(object parameter)
+        {
+            if (!CanExecute(parameter))
+            {
+                return;
+            }
+            if (execute != null)
+            {
+                execute();
+            }
+            else
+            {
+                executeWithParameter(parameter);
+            }
+        }
+    }
+
+    /// <summary>
+    /// A command whose action and canExecute get the command parameter as T. A parameter that is
+    /// not a T (null, or another type) is passed as default(T).
+    /// </summary>
+    public class RelayCommand<T> : ICommand
+    {
+        private readonly Action<T> execute;
+        private readonly Func<T, bool> canExecute;
+
+        public RelayCommand(Action<T> execute, Func<T, bool> canExecute = null, Priority priority = Priority.Normal)
+        {
+            this.execute = execute ?? throw new ArgumentNullException(nameof(execute));
+            this.canExecute = canExecute;
+            Priority = priority;
+        }
+
+        public RelayCommand(Action<T> execute, RelayCommandType commandType)
+            : this(execute)
+        {
+            CommandType = commandType;
+        }
+
+        public Priority Priority { get; }
+
+        public RelayCommandType CommandType { get; }
+
+        public event EventHandler CanExecuteChanged
+        {
+            add
+            {
+                if (canExecute != null)
+                {
+                    CommandManager.RequerySuggested += value;
+                }
+            }
+            remove
+            {
+                if (canExecute != null)
+                {
+                    CommandManager.RequerySuggested -= value;
+                }
+            }
+        }
+
+        public bool CanExecute(object parameter)
+        {
+            return canExecute == null || canExecute(ToParameter(parameter));
+        }
+
+        public void Execute(object parameter)
+        {
+            if (CanExecute(parameter))
+            {
+                execute(ToParameter(parameter));
+            }
+        }
+
+        private static T ToParameter(object parameter)
+        {
+            return parameter is T value ? value : default(T);
+        }
+    }
+}

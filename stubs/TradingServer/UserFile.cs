@@ -1,0 +1,82 @@
+// Reads the users and their trade units for the trading server stand-in.
+using com.cytatix.jalratra.common.netcomm.proto;
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+
+namespace TradingServer
+{
+    /// <summary>
+    /// One line per trade unit: ClientId,Password,UserType,TradeUnit,Cash. Lines starting with '#'
+    /// and empty lines are skipped; a user with several trade units has one line for each.
+    /// </summary>
+    internal static class UserFile
+    {
+        public static void Load(string path, Dictionary<int, User> users, Dictionary<int, TradeUnit> tradeUnits)
+        {
+            foreach (var line in File.ReadAllLines(path))
+            {
+                if (line.Trim().Length == 0 || line.StartsWith("#"))
+                {
+                    continue;
+                }
+                var cells = line.Split(',');
+                int clientId = int.Parse(cells[0].Trim());
+                User user;
+                if (!users.TryGetValue(clientId, out user))
+                {
+                    user = new User
+                    {
+                        ClientId = clientId,
+                        Password = cells[1].Trim(),
+                        UserType = (UserType)Enum.Parse(typeof(UserType), cells[2].Trim())
+                    };
+                    users.Add(clientId, user);
+                }
+                var unit = new TradeUnit
+                {
+                    Account = int.Parse(cells[3].Trim()),
+                    ClientId = clientId,
+                    InitialCash = double.Parse(cells[4].Trim(), CultureInfo.InvariantCulture)
+                };
+                unit.Cash = unit.InitialCash;
+                tradeUnits.Add(unit.Account, unit);
+                user.TradeUnits.Add(unit.Account);
+            }
+        }
+    }
+
+    internal class User
+    {
+        public int ClientId;
+        public string Password;
+        public UserType UserType;
+        public readonly List<int> TradeUnits = new List<int>();
+    }
+
+    internal class TradeUnit
+    {
+        public int Account;
+        public int ClientId;
+        public double InitialCash;
+        public double Cash;
+        /// <summary>
+        /// Keyed by symbol and market.
+        /// </summary>
+        public readonly Dictionary<string, Position> Positions = new Dictionary<string, Position>();
+    }
+
+    internal class Position
+    {
+        public string Symbol;
+        public ExDestination Destination;
+        public long Qty;
+        public long TodayQty;
+        /// <summary>
+        /// What the quantity held cost in total; the cost price is Cost / Qty.
+        /// </summary>
+        public double Cost;
+        public double LastPx;
+    }
+}

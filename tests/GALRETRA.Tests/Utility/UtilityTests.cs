@@ -1,0 +1,60 @@
+using System.Collections.Generic;
+using System.Threading;
+using GALRETRA.UI.Utility;
+using Xunit;
+
+namespace GALRETRA.Tests.Utility
+{
+    public class UtilityTests
+    {
+        public class CacheRow
+        {
+            public int ID { get; set; }
+            public string Name { get; set; }
+        }
+
+        [Fact]
+        public void DelayNotification_RunsOnceWithTheLastValue()
+        {
+            var fired = new List<int>();
+            var done = new ManualResetEventSlim();
+            var delay = new DelayNotification<int>(value => { lock (fired) { fired.Add(value); } done.Set(); }, false, 100, false);
+            delay.Value = 1;
+            delay.Value = 2;
+            delay.Value = 3;
+            Assert.True(done.Wait(2000));
+            Thread.Sleep(300);
+            lock (fired)
+            {
+                Assert.Equal(new[] { 3 }, fired);
+            }
+        }
+
+        [Fact]
+        public void DelayNotification_WithoutForceRefresh_IgnoresAnUnchangedValue()
+        {
+            var fired = new List<int>();
+            var done = new ManualResetEventSlim();
+            var delay = new DelayNotification<int>(value => { lock (fired) { fired.Add(value); } done.Set(); }, false, 50, false) { IsForceRefrush = false };
+            delay.Value = 0;
+            Assert.False(done.Wait(300));
+            delay.Value = 5;
+            Assert.True(done.Wait(2000));
+            lock (fired)
+            {
+                Assert.Equal(new[] { 5 }, fired);
+            }
+        }
+
+        [Fact]
+        public void GroBuf_ReadsBackTheCacheItWrote()
+        {
+            var rows = new List<CacheRow> { new CacheRow { ID = 1, Name = "中国银行" }, new CacheRow { ID = 2 } };
+            var back = rows.SerializeGroBuf().DeserializeGroBuf<List<CacheRow>>();
+            Assert.Equal(2, back.Count);
+            Assert.Equal("中国银行", back[0].Name);
+            Assert.Equal(2, back[1].ID);
+            Assert.Null(back[1].Name);
+        }
+    }
+}
