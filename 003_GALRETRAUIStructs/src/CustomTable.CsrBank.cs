@@ -354,19 +354,19 @@ namespace GALRETRA.UI.Structs
                     switch (value.Destination)
                     {
                         // Swaps between the plain market and its ETF form. For example, an ETF on
-                        // LX_MARKET_SH gives a fee Destination of LX_MARKET_SH_ETF, and the
-                        // reverse. Any other market leaves Destination unchanged.
-                        case TRXMarket.LX_MARKET_SH:
+                        // SH_A gives a fee Destination of LX_MARKET_SH_ETF, and the reverse. Any
+                        // other market leaves Destination unchanged.
+                        case TRXMarket.SH_A:
                             Destination = TRXMarket.LX_MARKET_SH_ETF;
                             break;
-                        case TRXMarket.LX_MARKET_SZ:
+                        case TRXMarket.SZ_A:
                             Destination = TRXMarket.LX_MARKET_SZ_ETF;
                             break;
                         case TRXMarket.LX_MARKET_SH_ETF:
-                            Destination = TRXMarket.LX_MARKET_SH;
+                            Destination = TRXMarket.SH_A;
                             break;
                         case TRXMarket.LX_MARKET_SZ_ETF:
-                            Destination = TRXMarket.LX_MARKET_SZ;
+                            Destination = TRXMarket.SZ_A;
                             break;
                     }
                 }

@@ -1,6 +1,7 @@
 using Chloe.Annotations;
 using com.dalbevan.galretra.mdapi;
 using com.galretra.api;
+using com.galretra.api.impl;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;

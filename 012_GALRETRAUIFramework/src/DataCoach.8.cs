@@ -1,6 +1,5 @@
 using com.dalbevan.galretra.mdapi;
 using GALRETRA.UI.CSS;
-using GALRETRA.UI.CSS.Directive;
 using GALRETRA.UI.Framework.Models;
 using GALRETRA.UI.Framework.Units.DBCoachHelper;
 using GALRETRA.UI.Net;

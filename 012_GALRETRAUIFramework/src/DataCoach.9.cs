@@ -14,8 +14,6 @@ using GroBuf.DataMembersExtracters;
 
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Framework.Models;
-using GALRETRA.UI.Net.Plugin;
-using GALRETRA.UI.Protocol;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Structs.APIStructs;
 

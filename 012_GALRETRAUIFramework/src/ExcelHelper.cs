@@ -1,9 +1,6 @@
 using Chloe.Annotations;
 using ClosedXML.Excel;
-using GALRETRA.Manager;
-using GALRETRA.ManagerUI;
 using GALRETRA.UI.CSS;
-using GALRETRA.UI.DAO;
 using GALRETRA.UI.Framework.Models;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;

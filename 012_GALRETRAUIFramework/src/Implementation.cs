@@ -3,7 +3,6 @@ using Newtonsoft.Json;
 using GALRETRA.UI.Utility;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Structs.APIStructs;
-using GALRETRA.UI.Structs.Locals;
 using GALRETRA.UI.Utility;
 using GALRETRA.UI.Structs;
 using com.galretra.api;

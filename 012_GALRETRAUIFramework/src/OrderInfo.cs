@@ -3,7 +3,6 @@ using com.galretra.api;
 using com.galretra.api.impl;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Net;
-using GALRETRA.UI.Net.API;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Structs.APIStructs;
 using GALRETRA.UI.Utility;

@@ -63,11 +63,8 @@ namespace GALRETRA.UI.Framework
         public void DropDB()
         {
             Flush();
-            foreach (var file in new[] { dbFile, dbFile + "-wal", dbFile + "-shm" })
-            {
-                if (File.Exists(file))
-                    File.Delete(file);
-            }
+            if (File.Exists(dbFile))
+                File.Delete(dbFile);
         }
 
         #endregion

@@ -1,5 +1,6 @@
 namespace GALRETRA.UI.Framework.DataStructs
 {
+    using com.galretra.api;
     using com.galretra.api.impl;
     using GALRETRA.UI.Net;
     using GALRETRA.UI.Structs;

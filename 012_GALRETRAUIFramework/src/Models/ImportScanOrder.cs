@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using com.galretra.api;
 using com.galretra.api.impl;
 
 namespace GALRETRA.UI.Framework.Models

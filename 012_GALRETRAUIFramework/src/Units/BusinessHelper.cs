@@ -305,7 +305,7 @@ namespace GALRETRA.UI.Framework.Units
         /// 获取交易通道
         /// </summary>
         /// <returns></returns>
-        public static List<Tuple<CsrProduct, CsrAccount>> GetProductList(AccountType accountType = AccountType.Trading)
+        public static List<Tuple<CsrProduct, CsrAccount>> GetProductList(AccountType accountType = AccountType.Stock)
         {
             List<Tuple<CsrProduct, CsrAccount>> list = new List<Tuple<CsrProduct, CsrAccount>>();
             var products = DataCoach.Instance.GetDataList<CsrProduct>();
@@ -338,7 +338,7 @@ namespace GALRETRA.UI.Framework.Units
         /// </summary>
         /// <param name="accountType"></param>
         /// <returns></returns>
-        public static List<TraSecFund> GetTraSecFund(AccountType accountType = AccountType.Trading)
+        public static List<TraSecFund> GetTraSecFund(AccountType accountType = AccountType.Stock)
         {
             var products = DataCoach.Instance.GetDataList<CsrProduct>();
             var accounts = DataCoach.Instance.GetDataList<CsrAccount>().Where(x => x.AccountType == accountType).OrderBy(x => x.AccountID).ToList();

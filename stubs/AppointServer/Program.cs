@@ -1,0 +1,1 @@
+namespace AppointServer { static class Program { static void Main() {} } }

@@ -1,0 +1,15 @@
+// Stands in for the logger interface of the DotNetty.ProCli client library: the client writes its
+// connection events through it.
+namespace DotNetty.ProCli
+{
+    public interface ILog
+    {
+        void Debug(string ex);
+
+        void Info(string ex);
+
+        void Warm(string ex);
+
+        void Error(string ex);
+    }
+}

@@ -1,0 +1,199 @@
+// Stands in for NettyClient of the DotNetty.ProCli client library: a TCP client on DotNetty that
+// sends and receives protobuf messages, each framed by a 4-byte big-endian length, reads every
+// frame with the parser it was given, and keeps the DataAdapter store of what it received.
+using DotNetty.Buffers;
+using DotNetty.Codecs;
+using DotNetty.Handlers.Timeout;
+using DotNetty.Transport.Bootstrapping;
+using DotNetty.Transport.Channels;
+using DotNetty.Transport.Channels.Sockets;
+using Google.Protobuf;
+using System;
+using System.Net;
+using System.Threading.Tasks;
+
+namespace DotNetty.ProCli
+{
+    public class NettyClient : DataAdapter
+    {
+        /// <summary>
+        /// Seconds without a write after which HeartBeatMessage is sent.
+        /// </summary>
+        private const int HeartBeatSeconds = 10;
+
+        private readonly MessageParser parser;
+        private readonly ILog log;
+        private readonly object sync = new object();
+        private IEventLoopGroup group;
+
+        public NettyClient(MessageParser parser, ILog log)
+        {
+            this.parser = parser;
+            this.log = log;
+        }
+
+        /// <summary>
+        /// Raised on the channel's thread with each message read.
+        /// </summary>
+        public event Action<IMessage> Read;
+
+        /// <summary>
+        /// Sent whenever the channel has written nothing for HeartBeatSeconds; none when null.
+        /// </summary>
+        public IMessage HeartBeatMessage { get; set; }
+
+        /// <summary>
+        /// Called with the channel once it is connected, and with null once it is closed.
+        /// </summary>
+        public Action<IChannel> OnChannel { get; set; }
+
+        public IChannel Channel { get; private set; }
+
+        public ChannelState ChannelStatus { get; private set; } = ChannelState.Disconnected;
+
+        /// <summary>
+        /// Connects to the end point unless connected already; a failure throws.
+        /// </summary>
+        public async Task Connect(IPEndPoint endPoint)
+        {
+            Bootstrap bootstrap;
+            lock (sync)
+            {
+                if (ChannelStatus == ChannelState.Connected)
+                {
+                    return;
+                }
+                if (group == null)
+                {
+                    group = new MultithreadEventLoopGroup(1);
+                }
+                bootstrap = new Bootstrap()
+                    .Group(group)
+                    .Channel<TcpSocketChannel>()
+                    .Option(ChannelOption.TcpNodelay, true)
+                    .Handler(new ActionChannelInitializer<ISocketChannel>(channel =>
+                    {
+                        channel.Pipeline.AddLast(new LengthFieldBasedFrameDecoder(int.MaxValue, 0, 4, 0, 4));
+                        channel.Pipeline.AddLast(new LengthFieldPrepender(4));
+                        channel.Pipeline.AddLast(new IdleStateHandler(0, HeartBeatSeconds, 0));
+                        channel.Pipeline.AddLast(new MessageHandler(this));
+                    }));
+            }
+            var connected = await bootstrap.ConnectAsync(endPoint);
+            lock (sync)
+            {
+                Channel = connected;
+                ChannelStatus = ChannelState.Connected;
+            }
+            log.Info($"connected to {endPoint}");
+            OnChannel?.Invoke(connected);
+        }
+
+        /// <summary>
+        /// Writes the message as one frame; nothing is written while disconnected.
+        /// </summary>
+        public Task WriteAndFlushAsync(IMessage message)
+        {
+            var channel = Channel;
+            if (channel == null || ChannelStatus == ChannelState.Disconnected)
+            {
+                log.Warm($"not connected, {message.GetType().Name} not sent");
+                return Task.CompletedTask;
+            }
+            return channel.WriteAndFlushAsync(Unpooled.WrappedBuffer(message.ToByteArray()));
+        }
+
+        /// <summary>
+        /// Closes the channel; with milliseconds above 0 the client connects again to the same end
+        /// point after that time.
+        /// </summary>
+        public void Reset(int milliseconds)
+        {
+            var channel = Channel;
+            if (channel == null)
+            {
+                return;
+            }
+            var endPoint = channel.RemoteAddress as IPEndPoint;
+            channel.CloseAsync().ContinueWith(async closed =>
+            {
+                if (milliseconds > 0 && endPoint != null)
+                {
+                    await Task.Delay(milliseconds);
+                    try
+                    {
+                        await Connect(endPoint);
+                    }
+                    catch (Exception e)
+                    {
+                        log.Error(e.Message);
+                    }
+                }
+            });
+        }
+
+        private void OnClosed(IChannel channel)
+        {
+            lock (sync)
+            {
+                if (Channel != channel)
+                {
+                    return;
+                }
+                ChannelStatus = ChannelState.Disconnected;
+            }
+            log.Info("disconnected");
+            OnChannel?.Invoke(null);
+        }
+
+        private class MessageHandler : ChannelHandlerAdapter
+        {
+            private readonly NettyClient client;
+
+            public MessageHandler(NettyClient client)
+            {
+                this.client = client;
+            }
+
+            public override void ChannelRead(IChannelHandlerContext context, object message)
+            {
+                var buffer = (IByteBuffer)message;
+                try
+                {
+                    var bytes = new byte[buffer.ReadableBytes];
+                    buffer.ReadBytes(bytes);
+                    client.Read?.Invoke(client.parser.ParseFrom(bytes));
+                }
+                catch (Exception e)
+                {
+                    client.log.Error(e.ToString());
+                }
+                finally
+                {
+                    buffer.Release();
+                }
+            }
+
+            public override void UserEventTriggered(IChannelHandlerContext context, object evt)
+            {
+                var heartBeat = client.HeartBeatMessage;
+                if (evt is IdleStateEvent && heartBeat != null)
+                {
+                    context.WriteAndFlushAsync(Unpooled.WrappedBuffer(heartBeat.ToByteArray()));
+                }
+            }
+
+            public override void ChannelInactive(IChannelHandlerContext context)
+            {
+                client.OnClosed(context.Channel);
+                base.ChannelInactive(context);
+            }
+
+            public override void ExceptionCaught(IChannelHandlerContext context, Exception exception)
+            {
+                client.log.Error(exception.Message);
+                context.CloseAsync();
+            }
+        }
+    }
+}

@@ -1,0 +1,296 @@
+// Stands in for the broker's managing (login), trading and query servers that ManagingConnection
+// (006) connects to: three ROUTER sockets on 127.0.0.1 that keep users, sessions, trade units,
+// cash, positions, orders, trades and management records in memory and answer from them.
+using com.cytatix.jalratra.api;
+using com.cytatix.jalratra.common.netcomm.proto;
+using Google.Protobuf;
+using NetMQ;
+using NetMQ.Sockets;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+
+namespace TradingServer
+{
+    /// <summary>
+    /// Every message carries the frames EncodingUtils writes and reads: a PayloadHeader naming the
+    /// body's type (or the JSON message name), then the body; the ROUTER adds the client's identity
+    /// in front, and replies go back to that identity. All socket and state work runs on the
+    /// poller's thread.
+    /// </summary>
+    public partial class Server : IDisposable
+    {
+        private readonly int managingPort, tradingPort, queryPort;
+        private readonly string salt;
+        private readonly Cryptor cryptor = new Cryptor();
+        private readonly RouterSocket managingSocket, tradingSocket, querySocket;
+        private readonly NetMQPoller poller;
+
+        private readonly Dictionary<int, User> users = new Dictionary<int, User>();
+        private readonly Dictionary<int, TradeUnit> tradeUnits = new Dictionary<int, TradeUnit>();
+        /// <summary>
+        /// Logged-in users by session token.
+        /// </summary>
+        private readonly Dictionary<int, User> sessions = new Dictionary<int, User>();
+        private readonly JsonTables jsonTables = new JsonTables();
+        private readonly Random random = new Random();
+        private int lastSessionToken = 1000;
+
+        public Server(int managingPort, int tradingPort, int queryPort, string userFile, string salt, int fillDelayMs)
+        {
+            AsyncIO.ForceDotNet.Force();
+            this.managingPort = managingPort;
+            this.tradingPort = tradingPort;
+            this.queryPort = queryPort;
+            this.salt = salt;
+            this.fillDelayMs = fillDelayMs;
+            UserFile.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, userFile), users, tradeUnits);
+
+            managingSocket = CreateSocket(OnManagingMessage);
+            tradingSocket = CreateSocket(OnTradingMessage);
+            querySocket = CreateSocket(OnQueryMessage);
+            fillTimer = new NetMQTimer(TimeSpan.FromMilliseconds(FillTimerMs));
+            fillTimer.Elapsed += (sender, e) => FillDueOrders();
+            poller = new NetMQPoller { managingSocket, tradingSocket, querySocket, fillTimer };
+        }
+
+        public void Start()
+        {
+            managingSocket.Bind(string.Format("tcp://127.0.0.1:{0}", managingPort));
+            tradingSocket.Bind(string.Format("tcp://127.0.0.1:{0}", tradingPort));
+            querySocket.Bind(string.Format("tcp://127.0.0.1:{0}", queryPort));
+            poller.RunAsync();
+        }
+
+        public void Dispose()
+        {
+            if (poller.IsRunning)
+            {
+                poller.Stop();
+            }
+            poller.Dispose();
+            managingSocket.Dispose();
+            tradingSocket.Dispose();
+            querySocket.Dispose();
+        }
+
+        private static RouterSocket CreateSocket(Action<byte[], PayloadHeader, byte[]> onMessage)
+        {
+            var socket = new RouterSocket();
+            socket.Options.Linger = TimeSpan.Zero;
+            socket.ReceiveReady += (sender, e) =>
+            {
+                NetMQMessage msg = null;
+                while (e.Socket.TryReceiveMultipartMessage(ref msg))
+                {
+                    if (msg.FrameCount < 3)
+                    {
+                        Console.WriteLine("Dropped a message of {0} frames.", msg.FrameCount);
+                        continue;
+                    }
+                    try
+                    {
+                        onMessage(msg[0].ToByteArray(), PayloadHeader.Parser.ParseFrom(msg[1].ToByteArray()), msg[2].ToByteArray());
+                    }
+                    catch (Exception ex)
+                    {
+                        Console.WriteLine(ex);
+                    }
+                }
+            };
+            return socket;
+        }
+
+        private static void Send(RouterSocket socket, byte[] identity, IMessage message)
+        {
+            var header = new PayloadHeader
+            {
+                HasRouterInfo = false,
+                MsgName = message.GetType().Name,
+                PayloadType = PayloadType.Proto
+            };
+            var msg = new NetMQMessage();
+            msg.Append(identity);
+            msg.Append(header.ToByteArray());
+            msg.Append(message.ToByteArray());
+            socket.SendMultipartMessage(msg);
+        }
+
+        private static void SendJson(RouterSocket socket, byte[] identity, string messageName, string body)
+        {
+            var header = new PayloadHeader
+            {
+                HasRouterInfo = false,
+                MsgName = messageName,
+                PayloadType = PayloadType.Json
+            };
+            var msg = new NetMQMessage();
+            msg.Append(identity);
+            msg.Append(header.ToByteArray());
+            msg.Append(Encoding.UTF8.GetBytes(body));
+            socket.SendMultipartMessage(msg);
+        }
+
+        private static void Unhandled(PayloadHeader header)
+        {
+            Console.WriteLine("No handler for {0}.", header.MsgName);
+        }
+
+        private void OnManagingMessage(byte[] identity, PayloadHeader header, byte[] body)
+        {
+            if (header.PayloadType == PayloadType.Json)
+            {
+                SendJson(managingSocket, identity, header.MsgName, jsonTables.Handle(header.MsgName, Encoding.UTF8.GetString(body)));
+                return;
+            }
+            switch (header.MsgName)
+            {
+                case nameof(LoginRequest):
+                    Login(identity, LoginRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(LogoutRequest):
+                    Logout(identity, LogoutRequest.Parser.ParseFrom(body));
+                    break;
+                default:
+                    Unhandled(header);
+                    break;
+            }
+        }
+
+        private void OnTradingMessage(byte[] identity, PayloadHeader header, byte[] body)
+        {
+            switch (header.MsgName)
+            {
+                case nameof(TradingHandshakeRequest):
+                    Handshake(tradingSocket, identity, TradingHandshakeRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(NewOrderSingle):
+                    PlaceOrder(identity, NewOrderSingle.Parser.ParseFrom(body));
+                    break;
+                case nameof(OrderActionRequest):
+                    CancelOrder(identity, OrderActionRequest.Parser.ParseFrom(body));
+                    break;
+                default:
+                    Unhandled(header);
+                    break;
+            }
+        }
+
+        private void OnQueryMessage(byte[] identity, PayloadHeader header, byte[] body)
+        {
+            switch (header.MsgName)
+            {
+                case nameof(TradingHandshakeRequest):
+                    Handshake(querySocket, identity, TradingHandshakeRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryOrderRequest):
+                    QueryOrder(identity, QueryOrderRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryTradeRequest):
+                    QueryTrade(identity, QueryTradeRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryPositionRequest):
+                    QueryPosition(identity, QueryPositionRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryCashRequest):
+                    QueryCash(identity, QueryCashRequest.Parser.ParseFrom(body));
+                    break;
+                default:
+                    Unhandled(header);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// The password arrives encrypted with the client's salt. A success hands out a new session
+        /// and the trading and query addresses ("ip:port", as the client's login address).
+        /// </summary>
+        private void Login(byte[] identity, LoginRequest request)
+        {
+            var response = new LoginResponse { ClientId = request.ClientId };
+            User user;
+            if (!users.TryGetValue(request.ClientId, out user) || user.Password != Decrypt(request.Password))
+            {
+                response.IsSuccess = false;
+                response.Text = "Wrong user or password.";
+            }
+            else
+            {
+                int token = ++lastSessionToken;
+                sessions[token] = user;
+                response.IsSuccess = true;
+                response.SessionToken = token;
+                response.RandomFlag = random.Next(1, int.MaxValue);
+                response.UserType = user.UserType;
+                response.TradingUrl = string.Format("127.0.0.1:{0}", tradingPort);
+                response.QueryUrl = string.Format("127.0.0.1:{0}", queryPort);
+            }
+            Send(managingSocket, identity, response);
+        }
+
+        private string Decrypt(string password)
+        {
+            try
+            {
+                return cryptor.OldDecrypt(password, salt);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        private void Logout(byte[] identity, LogoutRequest request)
+        {
+            bool found = FindSession(request.SessionToken, request.ClientId) != null;
+            sessions.Remove(request.SessionToken);
+            var response = new LogoutResponse
+            {
+                SessionToken = request.SessionToken,
+                ClientId = request.ClientId,
+                IsSuccess = found,
+                Text = found ? "" : "Not logged in."
+            };
+            Send(managingSocket, identity, response);
+        }
+
+        private void Handshake(RouterSocket socket, byte[] identity, TradingHandshakeRequest request)
+        {
+            bool found = FindSession(request.SessionToken, request.ClientId) != null;
+            var response = new TradingHandshakeResponse
+            {
+                SessionToken = request.SessionToken,
+                ClientId = request.ClientId,
+                RequestId = request.RequestId,
+                IsSuccess = found,
+                ErrorMsg = found ? "" : "Not logged in.",
+                TadingDay = TradingDay()
+            };
+            Send(socket, identity, response);
+        }
+
+        /// <summary>
+        /// The user of a session, or null when the token is unknown or belongs to another client.
+        /// </summary>
+        private User FindSession(int sessionToken, int clientId)
+        {
+            User user;
+            if (sessions.TryGetValue(sessionToken, out user) && user.ClientId == clientId)
+            {
+                return user;
+            }
+            return null;
+        }
+
+        private static int TradingDay()
+        {
+            return int.Parse(DateTime.Now.ToString("yyyyMMdd"));
+        }
+
+        private static long Now()
+        {
+            return long.Parse(DateTime.Now.ToString("yyyyMMddHHmmssfff"));
+        }
+    }
+}

@@ -1,0 +1,460 @@
+// The trading and query side of the trading server stand-in: orders, fills, cancels and the
+// queries of orders, trades, positions and cash.
+using com.cytatix.jalratra.common.netcomm.proto;
+using NetMQ;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace TradingServer
+{
+    public partial class Server
+    {
+        /// <summary>
+        /// How often the poller looks for orders whose fill is due.
+        /// </summary>
+        private const int FillTimerMs = 50;
+
+        private readonly int fillDelayMs;
+        private readonly NetMQTimer fillTimer;
+        private readonly Dictionary<long, Order> orders = new Dictionary<long, Order>();
+        private readonly List<ClientTradeReport> trades = new List<ClientTradeReport>();
+        private long lastOrderId;
+        private long lastTradeId;
+
+        private class Order
+        {
+            public byte[] Identity;
+            public NewOrderSingle Request;
+            public long OrderId;
+            public OrdStatus Status;
+            public long CumQty;
+            public long CanceledQty;
+            public double AvgPx;
+            public long OrderTime;
+            public long TransactTime;
+            public DateTime FillTime;
+            public string Text = "";
+
+            public long LeavesQty
+            {
+                get { return Status == OrdStatus.New ? Request.OrderQty - CumQty : 0; }
+            }
+        }
+
+        /// <summary>
+        /// An order is acknowledged (New) at once, then filled whole at its limit price after the
+        /// fill delay. Without a session, or for a trade unit the server does not keep, it is
+        /// rejected.
+        /// </summary>
+        private void PlaceOrder(byte[] identity, NewOrderSingle request)
+        {
+            var order = new Order
+            {
+                Identity = identity,
+                Request = request,
+                OrderId = ++lastOrderId,
+                OrderTime = Now(),
+                Status = OrdStatus.New
+            };
+            order.TransactTime = order.OrderTime;
+            if (FindSession(request.SessionToken, request.ClientId) == null)
+            {
+                order.Status = OrdStatus.Rejected;
+                order.Text = "Not logged in.";
+            }
+            else if (!tradeUnits.ContainsKey(request.Account))
+            {
+                order.Status = OrdStatus.Rejected;
+                order.Text = "Unknown trade unit.";
+            }
+            else
+            {
+                orders.Add(order.OrderId, order);
+                order.FillTime = DateTime.Now.AddMilliseconds(fillDelayMs);
+            }
+            Send(tradingSocket, identity, Report(order));
+            if (order.Status == OrdStatus.New && fillDelayMs <= 0)
+            {
+                Fill(order);
+            }
+        }
+
+        private void FillDueOrders()
+        {
+            var now = DateTime.Now;
+            foreach (var order in orders.Values.Where(o => o.Status == OrdStatus.New && o.FillTime <= now).ToList())
+            {
+                Fill(order);
+            }
+        }
+
+        /// <summary>
+        /// A buy takes the amount from the trade unit's cash and adds the quantity to its position;
+        /// any other side does the reverse. The trade report goes out with the Filled report.
+        /// </summary>
+        private void Fill(Order order)
+        {
+            var request = order.Request;
+            var unit = tradeUnits[request.Account];
+            double amount = request.OrderQty * request.Price;
+            string key = request.Symbol + "." + request.ExDestination;
+            Position position;
+            if (!unit.Positions.TryGetValue(key, out position))
+            {
+                position = new Position { Symbol = request.Symbol, Destination = request.ExDestination };
+                unit.Positions.Add(key, position);
+            }
+            if (IsBuy(request.Side))
+            {
+                unit.Cash -= amount;
+                position.Cost += amount;
+                position.Qty += request.OrderQty;
+                position.TodayQty += request.OrderQty;
+            }
+            else
+            {
+                unit.Cash += amount;
+                position.Cost -= position.Qty > 0 ? position.Cost * Math.Min(request.OrderQty, position.Qty) / position.Qty : 0;
+                position.Qty -= request.OrderQty;
+            }
+            position.LastPx = request.Price;
+
+            order.Status = OrdStatus.Filled;
+            order.CumQty = request.OrderQty;
+            order.AvgPx = request.Price;
+            order.TransactTime = Now();
+            var trade = new ClientTradeReport
+            {
+                ClientId = request.ClientId,
+                Account = request.Account,
+                ClOrdId = request.ClOrdId,
+                OrderId = order.OrderId,
+                TradeId = (++lastTradeId).ToString(),
+                Symbol = request.Symbol,
+                Destination = request.ExDestination,
+                Side = request.Side,
+                OpenClose = request.OpenClose,
+                LastPrice = request.Price,
+                LastShares = request.OrderQty,
+                TradeTime = order.TransactTime,
+                TradeAmount = amount,
+                AvgPrice = request.Price,
+                CumQty = request.OrderQty,
+                LeavesQty = 0,
+                TotalTradeAmount = amount,
+                TradingDay = TradingDay(),
+                TransactTime = order.TransactTime
+            };
+            trades.Add(trade);
+
+            var report = Report(order);
+            report.Report.ExecId = lastTradeId;
+            report.Report.TradeId = trade.TradeId;
+            report.Report.LastShares = trade.LastShares;
+            report.Report.LastPx = trade.LastPrice;
+            report.Report.TradeAmt = amount;
+            report.Report.GrossTradeAmt = amount;
+            report.Report.TradeTime = trade.TradeTime;
+            Send(tradingSocket, order.Identity, report);
+        }
+
+        private static bool IsBuy(Side side)
+        {
+            return side == Side.Buy || side == Side.MarginBuy || side == Side.BuyRepay;
+        }
+
+        /// <summary>
+        /// The execution report with the order it belongs to, so the client can show the report
+        /// without the order at hand.
+        /// </summary>
+        private static ExecutionReportEx Report(Order order)
+        {
+            var request = order.Request;
+            var report = new ExecutionReport
+            {
+                ClientId = request.ClientId,
+                Account = request.Account,
+                ClOrdId = request.ClOrdId,
+                OrderId = order.OrderId,
+                OrderStatus = order.Status,
+                LeavesQty = order.LeavesQty,
+                CumQty = order.CumQty,
+                CanceledQty = order.CanceledQty,
+                AvgPx = order.AvgPx,
+                TradeAmt = order.CumQty * order.AvgPx,
+                TransactTime = order.TransactTime,
+                Text = order.Text
+            };
+            var origin = new OriginalOrderInfo
+            {
+                SessionToken = request.SessionToken,
+                Symbol = request.Symbol,
+                SecurityType = request.SecurityType,
+                Side = request.Side,
+                OpenClose = request.OpenClose,
+                OrderQty = request.OrderQty,
+                OrderType = request.OrderType,
+                Price = request.Price,
+                HkOrderLotType = request.HkOrderLotType,
+                CreditPositionType = request.CreditPositionType,
+                HedgeFlag = request.HedgeFlag,
+                ExDestination = request.ExDestination,
+                CounterAccount = request.CounterAccount,
+                OrderTime = order.OrderTime
+            };
+            return new ExecutionReportEx { Order = origin, Report = report };
+        }
+
+        /// <summary>
+        /// A cancel of an open order cancels it (its report names the cancel request in ClOrdId and
+        /// the order in OrigClOrdId); any other action, or a cancel of an order that is no longer
+        /// open, is rejected.
+        /// </summary>
+        private void CancelOrder(byte[] identity, OrderActionRequest request)
+        {
+            Order order;
+            orders.TryGetValue(request.OrderId, out order);
+            string text = null;
+            if (FindSession(request.SessionToken, request.ClientId) == null)
+            {
+                text = "Not logged in.";
+            }
+            else if (request.ActionType != OrderActionType.CancelAction)
+            {
+                text = "Only cancel is supported.";
+            }
+            else if (order == null)
+            {
+                text = "Unknown order.";
+            }
+            else if (order.Status != OrdStatus.New)
+            {
+                text = "Order is not open.";
+            }
+
+            if (text != null)
+            {
+                var reject = new OrderActionReject
+                {
+                    SessionToken = request.SessionToken,
+                    ClientId = request.ClientId,
+                    Account = request.Account,
+                    ClOrdId = request.ClOrdId,
+                    OrigClOrdId = order == null ? 0 : order.Request.ClOrdId,
+                    OrderId = request.OrderId,
+                    ListId = request.ListId,
+                    ActionType = request.ActionType,
+                    OrderStatus = order == null ? OrdStatus.UnknownStatus : order.Status,
+                    ParentOrderId = request.ParentOrderId,
+                    Text = text
+                };
+                Send(tradingSocket, identity, reject);
+                return;
+            }
+
+            order.CanceledQty = order.LeavesQty;
+            order.Status = OrdStatus.Canceled;
+            order.TransactTime = Now();
+            var report = Report(order);
+            report.Report.ClOrdId = request.ClOrdId;
+            report.Report.OrigClOrdId = order.Request.ClOrdId;
+            Send(tradingSocket, identity, report);
+        }
+
+        /// <summary>
+        /// The trade units a query covers: the one named, or all of the user's when none is.
+        /// </summary>
+        private List<int> Accounts(User user, int account)
+        {
+            if (account > 0)
+            {
+                return tradeUnits.ContainsKey(account) ? new List<int> { account } : new List<int>();
+            }
+            return user.TradeUnits;
+        }
+
+        private void QueryOrder(byte[] identity, QueryOrderRequest request)
+        {
+            var list = new ClientOrderReportList
+            {
+                SessionToken = request.SessionToken,
+                ClientId = request.ClientId,
+                RequestId = request.RequestId,
+                IsLast = true,
+                OrderType = request.OrderType
+            };
+            var user = FindSession(request.SessionToken, request.ClientId);
+            list.IsSuccess = user != null;
+            if (user == null)
+            {
+                list.Text = "Not logged in.";
+            }
+            else
+            {
+                var accounts = Accounts(user, request.Account);
+                bool collateral = request.OrderType == QueryOrderType.CollateralInOutOrder;
+                foreach (var order in orders.Values)
+                {
+                    var o = order.Request;
+                    if (!accounts.Contains(o.Account)
+                        || (o.Side == Side.CollateralTransIn || o.Side == Side.CollateralTransOut) != collateral
+                        || (request.Symbol.Length > 0 && request.Symbol != o.Symbol)
+                        || (request.ClientOrderId > 0 && request.ClientOrderId != o.ClOrdId)
+                        || (request.OrderId > 0 && request.OrderId != order.OrderId))
+                    {
+                        continue;
+                    }
+                    list.Reports.Add(new ClientOrderReport
+                    {
+                        ClientId = o.ClientId,
+                        Account = o.Account,
+                        ClOrdId = o.ClOrdId,
+                        OrderId = order.OrderId,
+                        Symbol = o.Symbol,
+                        OrderTime = order.OrderTime,
+                        OrderStatus = order.Status,
+                        OrderType = o.OrderType,
+                        ExDestination = o.ExDestination,
+                        Side = o.Side,
+                        OpenClose = o.OpenClose,
+                        OrderQty = o.OrderQty,
+                        OrderPrice = o.Price,
+                        HkOrderLotType = o.HkOrderLotType,
+                        CreditPositionType = o.CreditPositionType,
+                        HedgeFlag = o.HedgeFlag,
+                        CumQty = order.CumQty,
+                        LeavesQty = order.LeavesQty,
+                        TotalTradeAmount = order.CumQty * order.AvgPx,
+                        TradingDay = TradingDay(),
+                        Text = order.Text,
+                        CounterAccount = o.CounterAccount,
+                        TransactTime = order.TransactTime,
+                        AvgPrice = order.AvgPx
+                    });
+                }
+            }
+            Send(querySocket, identity, list);
+        }
+
+        private void QueryTrade(byte[] identity, QueryTradeRequest request)
+        {
+            var list = new ClientTradeReportList
+            {
+                SessionToken = request.SessionToken,
+                ClientId = request.ClientId,
+                RequestId = request.RequestId,
+                IsLast = true
+            };
+            var user = FindSession(request.SessionToken, request.ClientId);
+            list.IsSuccess = user != null;
+            if (user == null)
+            {
+                list.Text = "Not logged in.";
+            }
+            else
+            {
+                var accounts = Accounts(user, request.Account);
+                list.Reports.AddRange(trades.Where(t => accounts.Contains(t.Account)
+                    && (request.Symbol.Length == 0 || request.Symbol == t.Symbol)
+                    && (request.ClientOrderId <= 0 || request.ClientOrderId == t.ClOrdId)
+                    && (request.OrderId <= 0 || request.OrderId == t.OrderId)));
+            }
+            Send(querySocket, identity, list);
+        }
+
+        /// <summary>
+        /// The server keeps no standard-coupon positions, so that query gets an empty list.
+        /// </summary>
+        private void QueryPosition(byte[] identity, QueryPositionRequest request)
+        {
+            var list = new ClientPositionReportList
+            {
+                SessionToken = request.SessionToken,
+                ClientId = request.ClientId,
+                RequestId = request.RequestId,
+                IsLast = true,
+                PositionType = request.PositionType,
+                Account = request.Account
+            };
+            var user = FindSession(request.SessionToken, request.ClientId);
+            list.IsSuccess = user != null;
+            if (user == null)
+            {
+                list.Text = "Not logged in.";
+            }
+            else if (request.PositionType != QueryPositionType.StandardSecuritiesType)
+            {
+                foreach (int account in Accounts(user, request.Account))
+                {
+                    foreach (var position in tradeUnits[account].Positions.Values)
+                    {
+                        if (request.Symbol.Length > 0 && request.Symbol != position.Symbol)
+                        {
+                            continue;
+                        }
+                        double marketValue = position.Qty * position.LastPx;
+                        list.Reports.Add(new ClientPositionReport
+                        {
+                            Account = account,
+                            Symbol = position.Symbol,
+                            ExDestination = position.Destination,
+                            AvailQty = position.Qty,
+                            LatestQty = position.Qty,
+                            YesterdayQty = position.Qty - position.TodayQty,
+                            TodayQty = position.TodayQty,
+                            CostPx = position.Qty > 0 ? position.Cost / position.Qty : 0,
+                            LastPx = position.LastPx,
+                            MarketValue = marketValue,
+                            Pnl = marketValue - position.Cost,
+                            TradingDay = TradingDay()
+                        });
+                    }
+                }
+            }
+            Send(querySocket, identity, list);
+        }
+
+        private void QueryCash(byte[] identity, QueryCashRequest request)
+        {
+            var list = new ClientCashReportList
+            {
+                SessionToken = request.SessionToken,
+                ClientId = request.ClientId,
+                RequestId = request.RequestId,
+                IsLast = true
+            };
+            var user = FindSession(request.SessionToken, request.ClientId);
+            list.IsSuccess = user != null;
+            if (user == null)
+            {
+                list.Text = "Not logged in.";
+            }
+            else
+            {
+                foreach (int account in Accounts(user, request.Account))
+                {
+                    var unit = tradeUnits[account];
+                    double marketValue = unit.Positions.Values.Sum(p => p.Qty * p.LastPx);
+                    list.Reports.Add(new ClientCashReport
+                    {
+                        ClientId = unit.ClientId,
+                        Account = account,
+                        OpenAccountBalance = unit.InitialCash,
+                        InitialBalance = unit.InitialCash,
+                        AvailableBalance = unit.Cash,
+                        TotalAsset = unit.Cash + marketValue,
+                        MarketValue = marketValue,
+                        StockMarketValue = marketValue,
+                        CashAvailableFund = unit.Cash,
+                        TradingDay = TradingDay(),
+                        WithdrawableBalance = unit.Cash,
+                        NetAsset = unit.Cash + marketValue,
+                        EnableOutAsset = unit.Cash
+                    });
+                }
+            }
+            Send(querySocket, identity, list);
+        }
+    }
+}
