@@ -3,7 +3,6 @@ using com.galretra.api.impl;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Utility;
 using static GALRETRA.UI.Utility.AppLog;
-using Managing.Application;
 using System;
 using System.Collections.Generic;
 

@@ -50,7 +50,7 @@ namespace GALRETRA.UI.Structs
         public long MsgUID { get; set; }
         public long MsgNo { get; set; }
         public AlertLevel MsgLevel { get; set; }
-        public InternalProcessType ProcessCategory { get; set; }
+        public string ProcessCategory { get; set; }
         public string ProcessCode { get; set; }
         public string Messages { get; set; }
         public DateTime MsgTime { get; set; }

@@ -14,18 +14,18 @@ namespace com.galretra.api.managing
         {
             switch (status)
             {
-                case SecurityRepayStatus.SEC_REPAY_STATUS_INIT:
-                    return TRXSecurityRepayStatus.TRX_SEC_REPAY_STATUS_INIT;
-                case SecurityRepayStatus.SEC_REPAY_STATUS_TRADING:
-                    return TRXSecurityRepayStatus.TRX_SEC_REPAY_STATUS_TRADING;
-                case SecurityRepayStatus.SEC_REPAY_STATUS_WAITING:
-                    return TRXSecurityRepayStatus.TRX_SEC_REPAY_STATUS_WAITING;
-                case SecurityRepayStatus.SEC_REPAY_STATUS_FINISH:
-                    return TRXSecurityRepayStatus.TRX_SEC_REPAY_STATUS_FINISH;
+                case SecurityRepayStatus.RepayPendingNew:
+                    return TRXSecurityRepayStatus.PENDING_NEW;
+                case SecurityRepayStatus.RepayNew:
+                    return TRXSecurityRepayStatus.NEW;
+                case SecurityRepayStatus.RepayRejected:
+                    return TRXSecurityRepayStatus.REJECTED;
+                case SecurityRepayStatus.RepayFilled:
+                    return TRXSecurityRepayStatus.FILLED;
                 // Any wire state not listed, including values added to SecurityRepayStatus later,
                 // maps to UNKNOWN instead of throwing, so callers must handle UNKNOWN.
                 default:
-                    return TRXSecurityRepayStatus.TRX_SEC_REPAY_STATUS_UNKNOWN;
+                    return TRXSecurityRepayStatus.UNKNOWN_STATUS;
             }
         }
 

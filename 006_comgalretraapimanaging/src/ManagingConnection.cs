@@ -192,7 +192,7 @@ namespace com.galretra.api.managing
                 req.ClientId = clientId;
                 req.Account = request.TradeUnit;
                 req.OrderId = request.OrderID;
-                req.ActionType = OrderActionType.Cancel;
+                req.ActionType = OrderActionType.CancelAction;
                 CheckTradingConnStatus();
                 EncodingUtils.SendProtoMessage(req, this.tradingSocket);
             }
@@ -268,7 +268,7 @@ namespace com.galretra.api.managing
                 req.SessionToken = sessionId;
                 req.ClientId = clientId;
                 req.Account = request.TradeUnit;
-                req.ActionType = OrderActionType.Suspend;
+                req.ActionType = OrderActionType.SuspendAction;
                 req.OrderId = request.OrderID;
                 CheckTradingConnStatus();
                 EncodingUtils.SendProtoMessage(req, this.tradingSocket);
@@ -294,7 +294,7 @@ namespace com.galretra.api.managing
                 req.SessionToken = sessionId;
                 req.ClientId = clientId;
                 req.Account = request.TradeUnit;
-                req.ActionType = OrderActionType.Resume;
+                req.ActionType = OrderActionType.ResumeAction;
                 req.OrderId = request.OrderID;
                 CheckTradingConnStatus();
                 EncodingUtils.SendProtoMessage(req, this.tradingSocket);
@@ -425,15 +425,10 @@ namespace com.galretra.api.managing
             // The cast makes the base order's checks run. The extended fields are checked only by
             // the conditions below.
             Utils.Check((TRXSingleOrder)order);
-            // The two covered-transfer sides move stock between accounts and have no price, so
-            // only they may leave PriceType unset. Every other side must name a price type or the
-            // order is refused before anything is sent.
-            if (order.Side != TRXSide.COVERED_COMMON_STOCK_TRANSFER_TO_OPTION && order.Side != TRXSide.COVERED_OPTION_TRANSFER_TO_COMMON_STOCK)
+            // Every order must name a price type or it is refused before anything is sent.
+            if (order.PriceType == null || order.PriceType == TRXPriceType.UNKNOWN)
             {
-                if (order.PriceType == null || order.PriceType == TRXPriceType.UNKNOWN)
-                {
-                    throw new GALRETRAException("No PriceType in order.");
-                }
+                throw new GALRETRAException("No PriceType in order.");
             }
             try
             {
@@ -467,7 +462,7 @@ namespace com.galretra.api.managing
                     req.ContractNo = order.ContractNO;
                 }
 
-                if (order.LiquidityType != TRXCashFlag.TRX_CASH_FLAG_UNKNOWN)
+                if (order.LiquidityType != TRXStockLiquidityType.UnknownStockLiquidityType)
                 {
                     req.LiquidityType = Utils.Convert(order.LiquidityType);
                 }
@@ -484,12 +479,12 @@ namespace com.galretra.api.managing
                     req.ContactPhone = order.ContractPhone;
                 }
 
-                if (order.ExtraTradingType != TRXExtraTradingType.EXTRA_TRADING_UNKNOWN)
+                if (order.ExtraTradingType != TRXExtraTradingRequestType.UnknownTradingRequestType)
                 {
                     req.ExtraTradingType = Utils.Convert(order.ExtraTradingType);
                 }
 
-                if (order.BlockTradeType != TRXBlockTradeType.BLOCK_TRADE_TYPE_UNKNOWN)
+                if (order.BlockTradeType != TRXBlockTradeType.UnknownBlockTradeType)
                 {
                     req.BlockTradeType = Utils.Convert(order.BlockTradeType);
                 }
@@ -523,7 +518,7 @@ namespace com.galretra.api.managing
 
             // The argument check runs only for POSITION_COMB. A split request goes out without it
             // and relies on the server to reject bad input.
-            if (order.Side == TRXSide.POSITION_COMB)
+            if (order.Side == TRXSide.Merge)
                 Utils.Check(order);
 
             try
@@ -1689,7 +1684,7 @@ namespace com.galretra.api.managing
                 conAction.RequestId = requestId;
                 conAction.ClientId = clientId;
                 conAction.Account = tradeUnit;
-                conAction.ActionType = AccountConnActionType.Connect;
+                conAction.ActionType = AccountConnActionType.Start;
 
                 CheckTradingConnStatus();
                 EncodingUtils.SendProtoMessage(conAction, this.tradingSocket);
@@ -2013,7 +2008,7 @@ namespace com.galretra.api.managing
                 }
 
                 // UNKNOWN leaves ExDestination unset, so the query covers every market.
-                if ((!market.Equals(null)) && (market != TRXMarket.UNKNOWN))
+                if ((!market.Equals(null)) && (market != TRXMarket.Unknown_Destination))
                 {
                     request.ExDestination = Utils.Convert(market);
                 }
@@ -2033,7 +2028,7 @@ namespace com.galretra.api.managing
         }
         public void QueryOrder(TRXOrderQueryRequest request, int CompanyID)
         {
-            InternalQueryOrder(request, CompanyID, QueryOrderType.Normal);
+            InternalQueryOrder(request, CompanyID, QueryOrderType.CommonOrder);
         }
 
         /// <summary>
@@ -2070,7 +2065,7 @@ namespace com.galretra.api.managing
         }
         public void QueryCollateralOrder(TRXOrderQueryRequest request, int CompanyID)
         {
-            InternalQueryOrder(request, CompanyID, QueryOrderType.Collateral);
+            InternalQueryOrder(request, CompanyID, QueryOrderType.CollateralInOutOrder);
         }
 
         public void QueryBalance(TRXBalanceQueryRequest request, int CompanyID)
@@ -2080,7 +2075,7 @@ namespace com.galretra.api.managing
 
         public void QueryPosition(TRXPositionQueryRequest request, int CompanyID)
         {
-            InternalQueryPosition(request, CompanyID, QueryPositionType.Normal);
+            InternalQueryPosition(request, CompanyID, QueryPositionType.NormalPostionType);
         }
 
         public void QueryTrade(TRXTradeQueryRequest request, int CompanyID)
@@ -2212,7 +2207,7 @@ namespace com.galretra.api.managing
                 TwoMarketAccountCashBalanceTask task = new TwoMarketAccountCashBalanceTask();
                 task.Account = account;
                 task.ClientId = clientId;
-                task.Currency = Currency.HkdCurrency;                
+                task.Currency = Currency.Hkd;                
                 task.StartTime = startTime;
                 task.StopTime = stopTime;
                 task.Interval = interval;
@@ -2284,7 +2279,7 @@ namespace com.galretra.api.managing
         {
             // This form sends no symbol and UNKNOWN as the market. The internal method leaves both
             // out, so every security of the requested type is returned.
-            InternalQuerySecuritiesInfo(request, "", TRXMarket.UNKNOWN);
+            InternalQuerySecuritiesInfo(request, "", TRXMarket.Unknown_Destination);
         }
 
         /// <summary>
@@ -2296,7 +2291,7 @@ namespace com.galretra.api.managing
             {
                 throw new GALRETRAException("No symbol to query securitites info.");
             }
-            if (market == TRXMarket.UNKNOWN)
+            if (market == TRXMarket.Unknown_Destination)
             {
                 throw new GALRETRAException("No valid market to query securitites info.");
             }
@@ -2469,11 +2464,11 @@ namespace com.galretra.api.managing
         }
         public void QueryHistoryOrders(TRXOrderQueryRequest request, DateTime fromTime, DateTime endTime, int CompanyID)
         {
-            InternalQueryHistoryOrders(request, fromTime, endTime, CompanyID, QueryOrderType.Normal);
+            InternalQueryHistoryOrders(request, fromTime, endTime, CompanyID, QueryOrderType.CommonOrder);
         }
         public void QueryHistoryOrders(TRXOrderQueryRequest request,DateTime fromTime, DateTime endTime)
         {
-            InternalQueryHistoryOrders(request, fromTime, endTime, 0, QueryOrderType.Normal);
+            InternalQueryHistoryOrders(request, fromTime, endTime, 0, QueryOrderType.CommonOrder);
         }
 
         public void QueryHistoryTrade(TRXTradeQueryRequest request, DateTime fromTime, DateTime endTime,int CompanyID)
@@ -2498,7 +2493,7 @@ namespace com.galretra.api.managing
 
         public void QueryHistoryCollateralOrder(TRXOrderQueryRequest request, DateTime fromTime, DateTime endTime, int CompanyID)
         {
-            InternalQueryHistoryOrders(request, fromTime, endTime, CompanyID, QueryOrderType.Collateral);
+            InternalQueryHistoryOrders(request, fromTime, endTime, CompanyID, QueryOrderType.CollateralInOutOrder);
         }
 
         public void QueryHistoryCreditAsset(TRXCreditAssetQueryRequest request, DateTime fromTime, DateTime endTime, int CompanyID)
@@ -3025,11 +3020,11 @@ namespace com.galretra.api.managing
                     Logger.Error("No order type found in ClientOrderReportList.");
                     return;
                 }
-                else if (list.OrderType == QueryOrderType.Normal)
+                else if (list.OrderType == QueryOrderType.CommonOrder)
                 {
                     HandleQueryHistoryReport(list);
                 }
-                else if (list.OrderType == QueryOrderType.Collateral)
+                else if (list.OrderType == QueryOrderType.CollateralInOutOrder)
                 {
                     HandleQueryCollateralOrder(list);
                 }
@@ -3218,7 +3213,7 @@ namespace com.galretra.api.managing
         {
             try
             {
-                if (action.ActionType.Equals(OrderActionType.Resume))
+                if (action.ActionType.Equals(OrderActionType.ResumeAction))
                 {
                     TRXAlgoOrderResumeReject reject = new TRXAlgoOrderResumeReject();
                     reject.ClientOrderID = action.OrigClOrdId;
@@ -3227,7 +3222,7 @@ namespace com.galretra.api.managing
                     reject.ErrorMessage = action.Text;
                     managingSpi?.OnResumeReject(reject);
                 }
-                else if (action.ActionType.Equals(OrderActionType.Suspend))
+                else if (action.ActionType.Equals(OrderActionType.SuspendAction))
                 {
                     TRXAlgoOrderSuspendReject reject = new TRXAlgoOrderSuspendReject();
                     reject.ClientOrderID = action.OrigClOrdId;
@@ -3295,17 +3290,17 @@ namespace com.galretra.api.managing
                         
                         // Collateral direction is read from Side. Any side other than CollateralIn
                         // or CollateralOut leaves Action at its default.
-                        if (report.Side == com.cytatix.jalratra.common.netcomm.proto.Side.CollateralIn)
+                        if (report.Side == com.cytatix.jalratra.common.netcomm.proto.Side.CollateralTransIn)
                         {
-                            order.Action = TRXCollateralActionType.CollateralIn;
+                            order.Action = TRXCollateralActionType.FromNormalAccountToCredit;
                         }
-                        else if (report.Side == com.cytatix.jalratra.common.netcomm.proto.Side.CollateralOut)
+                        else if (report.Side == com.cytatix.jalratra.common.netcomm.proto.Side.CollateralTransOut)
                         {
-                            order.Action = TRXCollateralActionType.CollateralOut;
+                            order.Action = TRXCollateralActionType.FromCreditToNormalAccount;
                         }
-                        order.Quantity = report.OrderQty;
-                        order.CumQty = report.CumQty;
-                        order.LeavesQty = report.LeavesQty;
+                        order.Quantity = (long)report.OrderQty;
+                        order.CumQty = (long)report.CumQty;
+                        order.LeavesQty = (long)report.LeavesQty;
                         order.ErrorMessage = report.Text;
                         result.Orders.Add(order);
 
@@ -3333,9 +3328,9 @@ namespace com.galretra.api.managing
 
             long orderID = 0;
             
-            // For a cancel or cancel reject, the report's ClOrdId belongs to the cancel request
-            // (the FIX convention). The client order id of the order itself is in OrigClOrdId.
-            if (body.OrderStatus == OrdStatus.Cancel || body.OrderStatus == OrdStatus.CancelReject)
+            // For a cancel, the report's ClOrdId belongs to the cancel request (the FIX
+            // convention). The client order id of the order itself is in OrigClOrdId.
+            if (body.OrderStatus == OrdStatus.Canceled)
             {
                 orderID = body.OrigClOrdId;
             }
@@ -3353,13 +3348,13 @@ namespace com.galretra.api.managing
             order.OrderID = body.OrderId;
             order.Market = Utils.Convert(origin.ExDestination);
 
-            if (origin.Side == com.cytatix.jalratra.common.netcomm.proto.Side.CollateralIn)
+            if (origin.Side == com.cytatix.jalratra.common.netcomm.proto.Side.CollateralTransIn)
             {
-                order.Action = TRXCollateralActionType.CollateralIn;
+                order.Action = TRXCollateralActionType.FromNormalAccountToCredit;
             }
-            else if (origin.Side == com.cytatix.jalratra.common.netcomm.proto.Side.CollateralOut)
+            else if (origin.Side == com.cytatix.jalratra.common.netcomm.proto.Side.CollateralTransOut)
             {
-                order.Action = TRXCollateralActionType.CollateralOut;
+                order.Action = TRXCollateralActionType.FromCreditToNormalAccount;
             }
             order.Quantity = origin.OrderQty;
             order.OrderStatus = Utils.Convert(body.OrderStatus);
@@ -3683,14 +3678,14 @@ namespace com.galretra.api.managing
                         order.ErrorMessage = report.Text;
                         order.InstructionID = report.InstructionId;
 
-                        // A parent algo order whose last event is Expired is shown as expired,
+                        // A parent algo order whose algo has stopped is shown as expired,
                         // whatever status the server reported. Child orders keep the status
                         // reported.
                         if (report.IsAlgoParentOrder)
                         {
-                            if (report.ExecType == ExecType.Expired)
+                            if (report.ExecType == ExecType.Stopped)
                             {
-                                order.OrderStatus = TRXOrderStatus.ORDER_STATUS_EXPIRED;
+                                order.OrderStatus = TRXOrderStatus.EXPIRED;
                             }
                         }
 

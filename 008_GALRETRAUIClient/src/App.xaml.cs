@@ -1,24 +1,16 @@
 using GALRETRA.UI.Client.Models;
-using GALRETRA.UI.Client.ViewModel;
 using GALRETRA.UI.Client.Views;
 using GALRETRA.UI.Controls;
 using GALRETRA.UI.Controls.ConUtils;
 using GALRETRA.UI.Controls.Models;
-using GALRETRA.UI.Controls.Modules.AutoCancelOrders.ViewModel;
-using GALRETRA.UI.Controls.Modules.Quote.ViewModel;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Framework;
 using GALRETRA.UI.Framework.HotKey;
 using GALRETRA.UI.Net;
-using GALRETRA.UI.Net.HttpStructs;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Structs.APIStructs;
-using GALRETRA.UI.Structs.DataBase;
-using GALRETRA.UI.Structs.ModelProperty.Base;
-using GALRETRA.UI.Structs.Trade;
-using GALRETRA.UI.Trade;
 using GALRETRA.UI.Utility;
-using GALRETRA.UI.Utility.AppLog;
+using static GALRETRA.UI.Utility.AppLog;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
@@ -81,14 +73,14 @@ namespace GALRETRA.UI.Client
             DispatcherHelper.Initialize();
             LockerManager.Initialize(false);
             // Tables must exist before the SqlConfig query below.
-            SqliteHelper.Instance(DBFileType.DB).Initialize();
-            SqliteHelper.Instance(DBFileType.Setting).CreateTable<SqlConfig>();
-            SqliteHelper.Instance(DBFileType.Setting).CreateTable<UserConfig>();
+            SqliteHelper.Instance(DBFileType.Day).Initialize();
+            SqliteHelper.Instance(DBFileType.Durable).CreateTable<SqlConfig>();
+            SqliteHelper.Instance(DBFileType.Durable).CreateTable<UserConfig>();
             // The marker file is deleted after the drop, so EX_Stock is dropped only once. The
             // path resolves against the working directory, not BaseDirectory.
             if (File.Exists("./update"))
             {
-                SqliteHelper.Instance(DBFileType.Setting).DropTable<EX_Stock>();
+                SqliteHelper.Instance(DBFileType.Durable).DropTable<EX_Stock>();
                 File.Delete("./update");
             }
             MenuManager.Init();
@@ -97,7 +89,7 @@ namespace GALRETRA.UI.Client
             var file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, PROCESS);
             Process proc = Process.GetCurrentProcess();
             File.WriteAllText(file, proc.Id.ToString());
-            var sqlConfig = SqliteHelper.Instance(DBFileType.Setting).Query<SqlConfig>();
+            var sqlConfig = SqliteHelper.Instance(DBFileType.Durable).Query<SqlConfig>();
             if (sqlConfig != null)
             {
                 var dbUncompleted = sqlConfig.DBUnCompleted;
@@ -107,17 +99,17 @@ namespace GALRETRA.UI.Client
                 if ((dbUncompleted > 0) && dbUncompleted is int)
                 {
                     sqlConfig.UpdateTime = default(DateTime);
-                    SqliteHelper.Instance(DBFileType.Setting).Update(sqlConfig);
-                    SqliteHelper.Instance(DBFileType.Setting).Begin(i => i.Session.ExecuteNonQuery("update EX_Stock set UpdateTime='1970-01-01 00:00:01'"));
-                    SqliteHelper.Instance(DBFileType.Setting).Begin(i => i.Session.ExecuteNonQuery("update EX_CollateralSecurity set UpdateTime='1970-01-01 00:00:01'"));
-                    SqliteHelper.Instance(DBFileType.DB).DropDB();
-                    SqliteHelper.Instance(DBFileType.DB).Initialize();
+                    SqliteHelper.Instance(DBFileType.Durable).Update(sqlConfig);
+                    SqliteHelper.Instance(DBFileType.Durable).Begin(i => i.Session.ExecuteNonQuery("update EX_Stock set UpdateTime='1970-01-01 00:00:01'"));
+                    SqliteHelper.Instance(DBFileType.Durable).Begin(i => i.Session.ExecuteNonQuery("update EX_CollateralSecurity set UpdateTime='1970-01-01 00:00:01'"));
+                    SqliteHelper.Instance(DBFileType.Day).DropDB();
+                    SqliteHelper.Instance(DBFileType.Day).Initialize();
                 }
             }
             else
             {
                 sqlConfig = new SqlConfig();
-                SqliteHelper.Instance(DBFileType.Setting).Add(sqlConfig);
+                SqliteHelper.Instance(DBFileType.Durable).Add(sqlConfig);
             }
 
             // A null argument list, or one with no argument containing "Lancher", shows the

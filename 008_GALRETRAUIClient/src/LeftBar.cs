@@ -1,4 +1,6 @@
+using System.Windows;
 using System.Windows.Controls;
+using GALRETRA.UI.Controls.Models;
 namespace GALRETRA.UI.Client
 {
     /// <summary>
@@ -8,8 +10,18 @@ namespace GALRETRA.UI.Client
     {
         public LeftBar()
         {
-            // Has no code-behind logic beyond loading its XAML.
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Choosing a menu item shows its screen in the main window.
+        /// </summary>
+        private void TreeView_SelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
+        {
+            if (e.NewValue is MenuSecondItem item)
+            {
+                MenuManager.Instance.SetContent(item.MenuItemType);
+            }
         }
     }
 }

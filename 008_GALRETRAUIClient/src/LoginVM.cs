@@ -38,7 +38,7 @@ namespace GALRETRA.UI.Client
         public LoginVM(LoginWindow winLogin, Models.Lancher lancher)
         {
             this.Win = winLogin;
-            SqliteHelper.Instance(DBFileType.Config).CreateDB();
+            SqliteHelper.Instance(DBFileType.Durable).CreateDB();
             winLogin.Loaded += (sender, e) =>
             {
                 LoadingView.Show(changTile =>
@@ -158,7 +158,7 @@ namespace GALRETRA.UI.Client
             if (LoginInfo.UserName > 0)
             {
                 this.UserConfig.UserName = LoginInfo.UserName;
-                SqliteHelper.Instance(DBFileType.Config).Update(this.UserConfig);
+                SqliteHelper.Instance(DBFileType.Durable).Update(this.UserConfig);
             }
 
             if (msg.IsOver)
@@ -214,7 +214,7 @@ namespace GALRETRA.UI.Client
                         return;
                     }
                     this.UserConfig.LoginTime = DateTime.Now;
-                    SqliteHelper.Instance(DBFileType.Config).Update(this.UserConfig);
+                    SqliteHelper.Instance(DBFileType.Durable).Update(this.UserConfig);
                     DataCoach.Instance.SaveCache();
                     DispatcherHelper.CheckBeginInvokeOnUI(() =>
                     {

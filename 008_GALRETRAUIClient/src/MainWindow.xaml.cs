@@ -23,7 +23,7 @@ using GALRETRA.UI.Framework.HotKey;
 using GALRETRA.UI.Framework.Models;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
-using GALRETRA.UI.Utility.AppLog;
+using static GALRETRA.UI.Utility.AppLog;
 
 namespace GALRETRA.UI.Client
 {

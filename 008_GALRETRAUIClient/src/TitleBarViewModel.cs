@@ -36,6 +36,7 @@ namespace GALRETRA.UI.Client
             ChangedPopupIsOpendCommand = new RelayCommand(DoChangedPopupIsOpendCommand);
             ClickSearchItem = new RelayCommand<SearchItem>(DoClickSearchItem);
             AgreementCommand = new RelayCommand(DoAgreementCommand);
+            SqliteHelper.Instance().CreateTable<CommonFunctions>();
             Filter = "";
         }
         /// <summary> 关于 </summary>
@@ -250,8 +251,13 @@ namespace GALRETRA.UI.Client
             // The backing field is cleared through Set so the search box empties, but the Filter
             // setter does not run and no new search starts before navigating.
             Set(() => Filter, ref filter, string.Empty);
-            MenuManager.Instance.SetContent(obj.MenuItemType);
+            MenuManager.Instance.SetContent(obj.MenuItemType.MenuItemType);
             IsOpen = false;
+            // Each item opened from here counts towards the frequently used list.
+            var commonFunctions = SqliteHelper.Instance().QueryList<CommonFunctions>().FirstOrDefault(i => i.MenuItemType == obj.MenuItemType.MenuItemType)
+                ?? new CommonFunctions { MenuItemType = obj.MenuItemType.MenuItemType };
+            commonFunctions.UseCount++;
+            SqliteHelper.Instance().Update(commonFunctions);
         }
         private void DoLockCommand()
         {

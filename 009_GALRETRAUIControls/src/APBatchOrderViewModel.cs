@@ -6,7 +6,6 @@ namespace GALRETRA.UI.Controls
     using GALRETRA.UI.Structs;
     using GALRETRA.UI.Utility;
     using GALRETRA.UI.Utility.AppLog;
-    using GALRETRA.UI.Utility.Language;
     using NPOI.SS.UserModel;
     using NPOI.XSSF.UserModel;
     using Prism.Commands;

@@ -3,11 +3,9 @@ using GALRETRA.Plugin.Appoint.Signature;
 using GALRETRA.Plugin.Appoint.Utils;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Framework;
-using GALRETRA.UI.Language;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
-using GALRETRA.UI.Utility.AppLog;
-using GALRETRA.UI.Utility.Language;
+using static GALRETRA.UI.Utility.AppLog;
 using Prism.Commands;
 using Prism.Mvvm;
 using System;
@@ -51,7 +49,7 @@ namespace GALRETRA.UI.Controls
             var list = DataCoach.Instance.GetData<CsrAccount>();
             if (list.IsNullOrEmpty() == false)
             {
-                this.Accounts = new ObservableCollection<CsrAccount>(list.Where(x => x.AccountType == AccountType.margin));
+                this.Accounts = new ObservableCollection<CsrAccount>(list.Where(x => x.AccountType == AccountType.Margin));
                 this.SelectedAccount = this.Accounts.FirstOrDefault();
             }
 

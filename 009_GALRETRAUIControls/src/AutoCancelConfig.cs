@@ -18,21 +18,21 @@ namespace GALRETRA.UI.Controls
         /// Defaults match the ColumnDefaultValue attributes so new objects and rows without a value
         /// agree: first ask level for buys, first bid level for sells.
         /// </summary>
-        AskBidPriceType askPriceType = AskBidPriceType.Ask1;
+        AskBidPriceType askPriceType = AskBidPriceType.AskPrice1;
         /// <summary>
         /// 买方跑量
         /// </summary>
-        [ColumnDefaultValue(AskBidPriceType.Ask1)]
+        [ColumnDefaultValue(AskBidPriceType.AskPrice1)]
         public AskBidPriceType AskPriceType
         {
             get { return askPriceType; }
             set { Set(nameof(AskPriceType), ref askPriceType, value); }
         }
-        AskBidPriceType bidPriceType = AskBidPriceType.Bid1;
+        AskBidPriceType bidPriceType = AskBidPriceType.BidPrice1;
         /// <summary>
         /// 卖方跑量
         /// </summary>
-        [ColumnDefaultValue(AskBidPriceType.Bid1)]
+        [ColumnDefaultValue(AskBidPriceType.BidPrice1)]
         public AskBidPriceType BidPriceType
         {
             get { return bidPriceType; }

@@ -18,7 +18,7 @@ namespace GALRETRA.UI.Controls
         /// Offered levels are limited to five on each side, matching the choices the combo boxes
         /// can bind to.
         /// </summary>
-        public List<AskBidPriceType> AskPriceTypes { get; set; } = new List<AskBidPriceType>() { AskBidPriceType.Ask1, AskBidPriceType.Ask2, AskBidPriceType.Ask3, AskBidPriceType.Ask4, AskBidPriceType.Ask5 };
+        public List<AskBidPriceType> AskPriceTypes { get; set; } = new List<AskBidPriceType>() { AskBidPriceType.AskPrice1, AskBidPriceType.AskPrice2, AskBidPriceType.AskPrice3, AskBidPriceType.AskPrice4, AskBidPriceType.AskPrice5 };
 
         public AutoCancelConfigViewModel()
         {
@@ -29,6 +29,6 @@ namespace GALRETRA.UI.Controls
             this.AutoCancelConfig = new AutoCancelConfig() { AskPriceType = AutoCancelManager.Instance.AutoCancelConfig.AskPriceType, BidPriceType = AutoCancelManager.Instance.AutoCancelConfig.BidPriceType, ID = AutoCancelManager.Instance.AutoCancelConfig.ID, Interval = AutoCancelManager.Instance.AutoCancelConfig.Interval, IsAutoCancel = AutoCancelManager.Instance.AutoCancelConfig.IsAutoCancel, TaskCount = AutoCancelManager.Instance.AutoCancelConfig.TaskCount, SellHeelPlate = AutoCancelManager.Instance.AutoCancelConfig.SellHeelPlate, BuyHeelPlate = AutoCancelManager.Instance.AutoCancelConfig.BuyHeelPlate };
         }
 
-        public List<AskBidPriceType> BidPriceTypes { get; set; } = new List<AskBidPriceType>() { AskBidPriceType.Bid1, AskBidPriceType.Bid2, AskBidPriceType.Bid3, AskBidPriceType.Bid4, AskBidPriceType.Bid5 };
+        public List<AskBidPriceType> BidPriceTypes { get; set; } = new List<AskBidPriceType>() { AskBidPriceType.BidPrice1, AskBidPriceType.BidPrice2, AskBidPriceType.BidPrice3, AskBidPriceType.BidPrice4, AskBidPriceType.BidPrice5 };
     }
 }

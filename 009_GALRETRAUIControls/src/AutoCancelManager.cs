@@ -11,7 +11,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
-using TraderLib;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Utility;
@@ -76,7 +75,7 @@ namespace GALRETRA.UI.Controls
         private readonly List<TRXSide> enableSides =
             new List<TRXSide>
             {
-                TRXSide.Buy, TRXSide.ShortSell, TRXSide.ShortSellExempt, TRXSide.CreditSell
+                TRXSide.BUY, TRXSide.ShortSell, TRXSide.ShortSellExempt, TRXSide.ShortSell
             };
 
         /// <summary>
@@ -93,10 +92,10 @@ namespace GALRETRA.UI.Controls
         private readonly List<TRXOrderStatus> UnCancelStates =
             new List<TRXOrderStatus>
             {
-                TRXOrderStatus.Canceled,
-                TRXOrderStatus.Filled,
-                TRXOrderStatus.Error,
-                TRXOrderStatus.Failed
+                TRXOrderStatus.CANCELED,
+                TRXOrderStatus.FILLED,
+                TRXOrderStatus.REJECTED,
+                TRXOrderStatus.REJECTED
             };
 
         private DispatcherObservableCollection<AutoCancelOrder> autoCancelOrderList = new DispatcherObservableCollection<AutoCancelOrder>();
@@ -110,12 +109,12 @@ namespace GALRETRA.UI.Controls
                 return;
             }
 
-            SqliteHelper.Instance(DBFileType.Views).CreateTable<AutoCancelConfig>();
-            AutoCancelConfig = SqliteHelper.Instance(DBFileType.Views).Query<AutoCancelConfig>();
+            SqliteHelper.Instance(DBFileType.Durable).CreateTable<AutoCancelConfig>();
+            AutoCancelConfig = SqliteHelper.Instance(DBFileType.Durable).Query<AutoCancelConfig>();
             if (AutoCancelConfig == null)
             {
                 AutoCancelConfig = new AutoCancelConfig();
-                SqliteHelper.Instance(DBFileType.Views).Add(AutoCancelConfig);
+                SqliteHelper.Instance(DBFileType.Durable).Add(AutoCancelConfig);
             }
 
             // Every property change on the config is written to the database straight away, even
@@ -232,7 +231,7 @@ namespace GALRETRA.UI.Controls
             // auto cancel is switched off in the config.
             if (AutoCancelConfig.IsAutoCancel | isForce)
             {
-                if (basketOrder.Legs.Any(i => i.PriceType != TRXPriceType.Limit && i.PriceType != TRXPriceType.Market && i.PriceType != TRXPriceType.ProtectedLimit))
+                if (basketOrder.Legs.Any(i => i.PriceType != TRXPriceType.LIMIT && i.PriceType != TRXPriceType.Market && i.PriceType != TRXPriceType.ProtectedLimit))
                 {
                     Toast.Show("篮子订单包含非限价单,自动撤补未生效");
                     return;
@@ -302,10 +301,10 @@ namespace GALRETRA.UI.Controls
                     StrategyID = i.As<TRXOrderReportEx>().StrategyID
                 }).Cast<TRXBasketLeg>().ToList(),
 
-            }, 0, obj.Children.SelectMany(i => i.BatchOrderMap).Select(i => i.Value).Where(i => i.OrderStatus != TRXOrderStatus.Canceled
-                && i.OrderStatus != TRXOrderStatus.Filled
-                && i.OrderStatus != TRXOrderStatus.Error
-                && i.OrderStatus != TRXOrderStatus.Failed).Select(i => i.BasketID).Distinct(), true);//加入自动撤补队列
+            }, 0, obj.Children.SelectMany(i => i.BatchOrderMap).Select(i => i.Value).Where(i => i.OrderStatus != TRXOrderStatus.CANCELED
+                && i.OrderStatus != TRXOrderStatus.FILLED
+                && i.OrderStatus != TRXOrderStatus.REJECTED
+                && i.OrderStatus != TRXOrderStatus.REJECTED).Select(i => i.BasketID).Distinct(), true);//加入自动撤补队列
         }
 
         public bool AddOrder(TRXSingleOrder singleOrder, int taskCount = 0, bool isForce = false,
@@ -322,7 +321,7 @@ namespace GALRETRA.UI.Controls
             {
                 // The side check joins the price type check with AND, so an unsupported price type
                 // is refused only for the listed sides.
-                if (singleOrder.PriceType != TRXPriceType.Limit && singleOrder.PriceType != TRXPriceType.Market && singleOrder.PriceType != TRXPriceType.ProtectedLimit && enableSides.Contains(singleOrder.Side))
+                if (singleOrder.PriceType != TRXPriceType.LIMIT && singleOrder.PriceType != TRXPriceType.Market && singleOrder.PriceType != TRXPriceType.ProtectedLimit && enableSides.Contains(singleOrder.Side))
                 {
                     Toast.Show("篮子订单包含非限价单,自动撤补未生效");
                     return false;
@@ -457,7 +456,7 @@ namespace GALRETRA.UI.Controls
             if (CheckAutoCancelConfig(autoCancelConfig))
             {
                 AutoCancelConfig = autoCancelConfig;
-                SqliteHelper.Instance(DBFileType.Views).Update(AutoCancelConfig);
+                SqliteHelper.Instance(DBFileType.Durable).Update(AutoCancelConfig);
                 return true;
             }
             return false;
@@ -523,7 +522,7 @@ namespace GALRETRA.UI.Controls
             string message = null;
             // Only legs with an open quantity are checked; one leg in error with a known stop
             // message ends the whole basket.
-            if (basket.LegMap.Where(i => i.Value.EnableQuantity > 0).Any(i => i.Value.OrderReport.OrderStatus == TRXOrderStatus.Error && IsStopMessage(i.Value.OrderReport.ErrorMessage, out message)))
+            if (basket.LegMap.Where(i => i.Value.EnableQuantity > 0).Any(i => i.Value.OrderReport.OrderStatus == TRXOrderStatus.REJECTED && IsStopMessage(i.Value.OrderReport.ErrorMessage, out message)))
             {
                 Toast.Show(message + ",自动撤补已终止");
                 return null;
@@ -595,7 +594,7 @@ namespace GALRETRA.UI.Controls
 
         private void AutoCancelConfig_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            SqliteHelper.Instance(DBFileType.Views).Update(AutoCancelConfig);
+            SqliteHelper.Instance(DBFileType.Durable).Update(AutoCancelConfig);
         }
 
         private void AutoCancelOrder_OnOrderCompleted(AutoCancelOrder autoCancelOrder)
@@ -666,7 +665,7 @@ namespace GALRETRA.UI.Controls
         {
             // This relies on the order of the status enum: any status below Canceled still counts
             // as working and can be cancelled.
-            return reports.Any(i => i != null && i.OrderStatus < TRXOrderStatus.Canceled);
+            return reports.Any(i => i != null && i.OrderStatus < TRXOrderStatus.CANCELED);
         }
 
         private void OnOrderInfo(OrderInfo orderInfo, DataOp? arg2)
@@ -693,7 +692,7 @@ namespace GALRETRA.UI.Controls
                         task.BasketID = new int[] { orderReport.BasketID };
                         if (basketMap.TryGetValue(orderReport.ClientBasketID, out AutoCancelBasket basket))
                         {
-                            if (orderReport.OrderStatus == TRXOrderStatus.Canceled)
+                            if (orderReport.OrderStatus == TRXOrderStatus.CANCELED)
                             {
                                 if (basket.LegMap.TryRemove(orderReport.ClientOrderID, out AutoCancelObject order))
                                 {
@@ -706,7 +705,7 @@ namespace GALRETRA.UI.Controls
                                     Stop(task);
                                 }
                             }
-                            else if (orderReport.OrderStatus == TRXOrderStatus.Error)
+                            else if (orderReport.OrderStatus == TRXOrderStatus.REJECTED)
                             {
                                 if (basket.LegMap.TryRemove(orderReport.ClientOrderID, out AutoCancelObject order))
                                 {
@@ -752,7 +751,7 @@ namespace GALRETRA.UI.Controls
                         task.BasketID = new int[] { (int)orderReport.ClientOrderID };
                         if (orderMap.TryGetValue(orderReport.ClientOrderID, out AutoCancelObject order))
                         {
-                            if (orderReport.OrderStatus == TRXOrderStatus.Canceled)
+                            if (orderReport.OrderStatus == TRXOrderStatus.CANCELED)
                             {
                                 if (orderMap.TryRemove(orderReport.ClientOrderID, out AutoCancelObject c))
                                 {
@@ -762,7 +761,7 @@ namespace GALRETRA.UI.Controls
                                 Stop(task);
                                 return;
                             }
-                            else if (orderReport.OrderStatus == TRXOrderStatus.Error)
+                            else if (orderReport.OrderStatus == TRXOrderStatus.REJECTED)
                             {
                                 if (orderMap.TryRemove(orderReport.ClientOrderID, out AutoCancelObject c))
                                 {
@@ -847,7 +846,7 @@ namespace GALRETRA.UI.Controls
 
                     // A known stop message ends the task without re-placing; an error with any
                     // other message is still re-placed.
-                    if (autoCancelObject.EnableQuantity <= 0 || autoCancelObject.OrderReport.OrderStatus == TRXOrderStatus.Error)
+                    if (autoCancelObject.EnableQuantity <= 0 || autoCancelObject.OrderReport.OrderStatus == TRXOrderStatus.REJECTED)
                     {
                         if (IsStopMessage(autoCancelObject.OrderReport.ErrorMessage, out string message))
                         {

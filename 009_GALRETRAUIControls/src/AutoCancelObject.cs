@@ -22,14 +22,14 @@ namespace GALRETRA.UI.Controls {
             // from the bid type and sell offset. Any other side leaves HeelPlate at 0, so Price
             // returns the raw quote.
             switch (singleOrder.Side) {
-                case com.galretra.api.TRXSide.Buy:
+                case com.galretra.api.TRXSide.BUY:
                 case com.galretra.api.TRXSide.BuyExempted:
                 case com.galretra.api.TRXSide.BuyMinus:
                     this.AskBidPriceType = AutoCancelManager.Instance.AutoCancelConfig.AskPriceType;
                     this.HeelPlate = AutoCancelManager.Instance.AutoCancelConfig.BuyHeelPlate;
                     break;
 
-                case com.galretra.api.TRXSide.Sell:
+                case com.galretra.api.TRXSide.SELL:
                 case com.galretra.api.TRXSide.SellExempted:
                 case com.galretra.api.TRXSide.SellMinus:
                     this.AskBidPriceType = AutoCancelManager.Instance.AutoCancelConfig.BidPriceType;
@@ -61,14 +61,14 @@ namespace GALRETRA.UI.Controls {
             this.MdSymbol = leg.Symbol + "." + ((com.galretra.api.TRXMarket) leg.Market).GetMarketName();
             this.Stock = DataCoach.Instance.GetStock(this.MdSymbol);
             switch (leg.Side) {
-                case com.galretra.api.TRXSide.Buy:
+                case com.galretra.api.TRXSide.BUY:
                 case com.galretra.api.TRXSide.BuyExempted:
                 case com.galretra.api.TRXSide.BuyMinus:
                     this.AskBidPriceType = AutoCancelManager.Instance.AutoCancelConfig.AskPriceType;
                     this.HeelPlate = AutoCancelManager.Instance.AutoCancelConfig.BuyHeelPlate;
                     break;
 
-                case com.galretra.api.TRXSide.Sell:
+                case com.galretra.api.TRXSide.SELL:
                 case com.galretra.api.TRXSide.SellExempted:
                 case com.galretra.api.TRXSide.SellMinus:
                     this.AskBidPriceType = AutoCancelManager.Instance.AutoCancelConfig.BidPriceType;
@@ -127,14 +127,14 @@ namespace GALRETRA.UI.Controls {
         /// </summary>
         public bool EnableSell {
             get {
-                if ((this.Leg != null) && (this.Leg.Side == com.galretra.api.TRXSide.Sell)) {
-                    var avDl = DataCoach.Instance.GetPostion(this.Leg.Symbol, this.TradeUnit, this.Leg.Market, com.galretra.api.TRXSide.Unknown,
-                        com.galretra.api.impl.TRXOptionPositionType.Null)?.AvailableQty ?? 0;
+                if ((this.Leg != null) && (this.Leg.Side == com.galretra.api.TRXSide.SELL)) {
+                    var avDl = DataCoach.Instance.GetPostion(this.Leg.Symbol, this.TradeUnit, this.Leg.Market, com.galretra.api.TRXSide.UNKNOWN,
+                        com.galretra.api.impl.TRXOptionPositionType.UnknownOptionPositionType)?.AvailableQty ?? 0;
                     return this.EnableQuantity <= avDl;
                 }
-                if ((this.SingleOrder != null) && (this.SingleOrder.Side == com.galretra.api.TRXSide.Sell)) {
+                if ((this.SingleOrder != null) && (this.SingleOrder.Side == com.galretra.api.TRXSide.SELL)) {
                     var avDl = DataCoach.Instance.GetPostion(this.SingleOrder.Symbol, this.TradeUnit, this.SingleOrder.Market,
-                        com.galretra.api.TRXSide.Unknown, com.galretra.api.impl.TRXOptionPositionType.Null)?.AvailableQty ?? 0;
+                        com.galretra.api.TRXSide.UNKNOWN, com.galretra.api.impl.TRXOptionPositionType.UnknownOptionPositionType)?.AvailableQty ?? 0;
                     return this.EnableQuantity <= avDl;
                 }
                 return true;
@@ -147,9 +147,9 @@ namespace GALRETRA.UI.Controls {
         /// </summary>
         public bool EnableTrade {
             get {
-                return (this.OrderStatus == com.galretra.api.TRXOrderStatus.NewStatus) || (this.OrderStatus == com.galretra.api.TRXOrderStatus.PartiallyFilled) ||
-                       (this.OrderStatus == com.galretra.api.TRXOrderStatus.Filled) || (this.OrderStatus == com.galretra.api.TRXOrderStatus.PendingNew) ||
-                       (this.OrderStatus == com.galretra.api.TRXOrderStatus.Unknown);
+                return (this.OrderStatus == com.galretra.api.TRXOrderStatus.NEW) || (this.OrderStatus == com.galretra.api.TRXOrderStatus.PARTIALLY_FILLED) ||
+                       (this.OrderStatus == com.galretra.api.TRXOrderStatus.FILLED) || (this.OrderStatus == com.galretra.api.TRXOrderStatus.PENDING_NEW) ||
+                       (this.OrderStatus == com.galretra.api.TRXOrderStatus.UNKNOWN);
             }
         }
 

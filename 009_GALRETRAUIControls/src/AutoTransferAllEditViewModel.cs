@@ -1,12 +1,11 @@
 using com.cytatix.jalratra.common.netcomm.proto;
-using GALRETRA.Plugin.Appoint.Common;
 using GALRETRA.UI.Controls;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Framework;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
-using GALRETRA.UI.Utility.AppLog;
+using static GALRETRA.UI.Utility.AppLog;
 using Newtonsoft.Json;
 using Prism.Commands;
 using System;
@@ -76,7 +75,7 @@ namespace GALRETRA.UI.Controls
             CancelCommand = new DelegateCommand<object>(OnCancel);
 
 			// The table must exist before the background cache load queries it.
-			SqliteHelper.Instance(DBFileType.Frame).CreateTable<AutoTransferAllItemTable>();
+			SqliteHelper.Instance(DBFileType.Durable).CreateTable<AutoTransferAllItemTable>();
 
 			// Accounts are built before the cache load starts, so the load has items to overwrite.
 			InitAccounts();
@@ -121,7 +120,7 @@ namespace GALRETRA.UI.Controls
 		{
 			try
 			{
-				var locals = SqliteHelper.Instance(DBFileType.Frame).QueryList<AutoTransferAllItemTable>().ToList();
+				var locals = SqliteHelper.Instance(DBFileType.Durable).QueryList<AutoTransferAllItemTable>().ToList();
 				if(locals.IsNullOrEmpty())
 				{
 					return;
@@ -219,8 +218,8 @@ namespace GALRETRA.UI.Controls
 				}
 
 				// Delete then add acts as an upsert by the Account primary key.
-				SqliteHelper.Instance(DBFileType.Frame).DeleteList(autoTransferAllItemTables);
-				SqliteHelper.Instance(DBFileType.Frame).AddList(autoTransferAllItemTables);
+				SqliteHelper.Instance(DBFileType.Durable).DeleteList(autoTransferAllItemTables);
+				SqliteHelper.Instance(DBFileType.Durable).AddList(autoTransferAllItemTables);
 			}
 			catch(Exception ex)
 			{

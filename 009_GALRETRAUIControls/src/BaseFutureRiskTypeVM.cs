@@ -49,7 +49,7 @@ namespace GALRETRA.UI.Controls
         {
             // SeeDetail counts as a modify-type view for display, but only Modify sets IsAddRule.
             // Combo boxes are enabled only in that case.
-            this.IsModifyType = rskRuleEditorType == RskRuleEditorType.Modify || rskRuleEditorType == RskRuleEditorType.SeeDetail;
+            this.IsModifyType = rskRuleEditorType == RskRuleEditorType.Modify || rskRuleEditorType == RskRuleEditorType.Browse;
             this.IsAddRule = rskRuleEditorType == RskRuleEditorType.Modify;
             this.IsComboBoxEnabled = this.IsAddRule;
             // RskRule is assigned first, because every Init step below reads it. InitProperty must
@@ -548,25 +548,25 @@ namespace GALRETRA.UI.Controls
                     // The Add case matches only when oper has a value equal to Add. A null oper
                     // still reaches the Remove test below as the default value.
                     DataOp? nullable = oper;
-                    DataOp dataOp = DataOp.Add;
+                    DataOp dataOp = DataOp.ADD;
                     if ((nullable.GetValueOrDefault() == dataOp ? (nullable.HasValue ? 1 : 0) : 0) != 0)
                     {
                         this.RskRule.Futures.Add(this.Future);
                         break;
                     }
-                    if (oper.GetValueOrDefault() != DataOp.Remove)
+                    if (oper.GetValueOrDefault() != DataOp.DEL)
                         break;
                     this.RskRule.Futures.Remove(this.SelectedFuture);
                     break;
                 case RuleSetType.NotStand:
                     DataOp? nullable1 = oper;
-                    DataOp dataOp1 = DataOp.Add;
+                    DataOp dataOp1 = DataOp.ADD;
                     if ((nullable1.GetValueOrDefault() == dataOp1 ? (nullable1.HasValue ? 1 : 0) : 0) != 0)
                     {
                         this.RskRule.FuturesOther.Add(this.FutureOther);
                         break;
                     }
-                    if (oper.GetValueOrDefault() != DataOp.Remove)
+                    if (oper.GetValueOrDefault() != DataOp.DEL)
                         break;
                     this.RskRule.FuturesOther.Remove(this.SelectedFutureOther);
                     break;
@@ -961,7 +961,7 @@ namespace GALRETRA.UI.Controls
                        return;
                    // The linked rule's ID goes into MutexRule or UnionRule, and the list entry is
                    // kept in step. These two are what InitRuleAssociation reads back.
-                   if (i == JointMutexType.Mutual)
+                   if (i == JointMutexType.Mutex)
                    {
                        this.RskRule.AssociationProperty.MutexRule = rskRule.RuleID;
                        JointMutexRskRule mutexRskRule = this.RskRule.AssociationProperty.JointMutexRskRuleList.FirstOrDefault<JointMutexRskRule>((Func<JointMutexRskRule, bool>)(j => j.JointMutexType == i));
@@ -1004,7 +1004,7 @@ namespace GALRETRA.UI.Controls
                    case JointMutexType.Joint:
                        this.RskRule.AssociationProperty.UnionRule = 0;
                        break;
-                   case JointMutexType.Mutual:
+                   case JointMutexType.Mutex:
                        this.RskRule.AssociationProperty.MutexRule = 0;
                        break;
                }
@@ -1021,8 +1021,8 @@ namespace GALRETRA.UI.Controls
         private void InitRuleAssociation()
         {
             List<RskRule> dataList = DataCoach.Instance.GetDataList<RskRule>();
-            if (this.RskRule.AssociationProperty.MutexRule > 0 && !this.RskRule.AssociationProperty.JointMutexRskRuleList.Any<JointMutexRskRule>((Func<JointMutexRskRule, bool>)(i => i.JointMutexType == JointMutexType.Mutual)))
-                this.RskRule.AssociationProperty.JointMutexRskRuleList.Add(new JointMutexRskRule(JointMutexType.Mutual, dataList.FirstOrDefault<RskRule>((Func<RskRule, bool>)(i => i.RuleID == this.RskRule.AssociationProperty.MutexRule))));
+            if (this.RskRule.AssociationProperty.MutexRule > 0 && !this.RskRule.AssociationProperty.JointMutexRskRuleList.Any<JointMutexRskRule>((Func<JointMutexRskRule, bool>)(i => i.JointMutexType == JointMutexType.Mutex)))
+                this.RskRule.AssociationProperty.JointMutexRskRuleList.Add(new JointMutexRskRule(JointMutexType.Mutex, dataList.FirstOrDefault<RskRule>((Func<RskRule, bool>)(i => i.RuleID == this.RskRule.AssociationProperty.MutexRule))));
             if (this.RskRule.AssociationProperty.UnionRule <= 0)
                 return;
             if (this.RskRule.AssociationProperty.JointMutexRskRuleList.Any<JointMutexRskRule>((Func<JointMutexRskRule, bool>)(i => i.JointMutexType == JointMutexType.Joint)))

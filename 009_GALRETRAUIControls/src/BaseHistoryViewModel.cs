@@ -31,14 +31,14 @@ namespace GALRETRA.UI.Controls
         public BaseHistoryViewModel(DataGrid dataGrid)
         {
             EndDate = DateTime.Now.Date;
-            SqliteHelper.Instance(DBFileType.Config).CreateTable<Models.QueryTimeExportSetting>();
+            SqliteHelper.Instance(DBFileType.Durable).CreateTable<Models.QueryTimeExportSetting>();
             // Each derived screen keeps its own schedule row, keyed by its runtime type's full
             // name; a default row is saved the first time a screen opens.
-            QueryTimeExportSetting = SqliteHelper.Instance(DBFileType.Config).Query<Models.QueryTimeExportSetting>(i => i.Type == GetType().FullName);
+            QueryTimeExportSetting = SqliteHelper.Instance(DBFileType.Durable).Query<Models.QueryTimeExportSetting>(i => i.Type == GetType().FullName);
             if(QueryTimeExportSetting == null)
             {
                 QueryTimeExportSetting = new Models.QueryTimeExportSetting(this);
-                SqliteHelper.Instance(DBFileType.Config).Add(QueryTimeExportSetting, false);
+                SqliteHelper.Instance(DBFileType.Durable).Add(QueryTimeExportSetting, false);
             }
 
             // This can export at once, before DataGrid is assigned at the end of the constructor;
@@ -180,7 +180,7 @@ namespace GALRETRA.UI.Controls
                 // A null result means the dialog was cancelled, so the stored setting and the
                 // timer are left unchanged.
                 QueryTimeExportSetting = setting;
-                SqliteHelper.Instance(DBFileType.Config).Update(QueryTimeExportSetting, false);
+                SqliteHelper.Instance(DBFileType.Durable).Update(QueryTimeExportSetting, false);
                 TryStartAutoExport();
             }
         }

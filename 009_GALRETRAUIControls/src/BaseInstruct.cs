@@ -32,12 +32,12 @@ namespace GALRETRA.UI.Controls
         {
             // NONE is excluded so that the default picked below is a real choice.
             InstructionQtyTypeList = LinqExtend.Enums<TRXInstructionQtyType>(this)
-                .Where(i => i != TRXInstructionQtyType.NONE)
+                .Where(i => i != TRXInstructionQtyType.UnknownInstructionQtyType)
                 .ToList();
             InstructionQtyType = InstructionQtyTypeList.FirstOrDefault();
 
             InstructionPriceTypeList = LinqExtend.Enums<TRXInstructionPriceType>(this)
-                .Where(i => i != TRXInstructionPriceType.NONE)
+                .Where(i => i != TRXInstructionPriceType.UnknownInstructionPriceType)
                 .ToList();
             InstructionPriceType = InstructionPriceTypeList.FirstOrDefault();
 
@@ -138,7 +138,7 @@ namespace GALRETRA.UI.Controls
                 // The price is hidden only when the market is neither CFFEX nor CZCE and the type
                 // is not LIMIT. An unset market counts as neither, and the visibility is
                 // recomputed only when the price type is assigned.
-                PriceVisibility = Market != TRXMarket.CFFEX && Market != TRXMarket.CZCE && value != TRXInstructionPriceType.LIMIT ? Visibility.Collapsed : Visibility.Visible;
+                PriceVisibility = Market != TRXMarket.CFFEX && Market != TRXMarket.CZCE && value != TRXInstructionPriceType.InstructionLimitPrice ? Visibility.Collapsed : Visibility.Visible;
             }
         }
 
@@ -219,7 +219,7 @@ namespace GALRETRA.UI.Controls
             }
 
             // All code, market, price and quantity checks run only when a side is chosen.
-            if (MarginSide != Side.NONE)
+            if (MarginSide != Side.UNKNOWN)
             {
 
                 // This flag is true only when no Stock, Option or Future is selected, and only
@@ -246,7 +246,7 @@ namespace GALRETRA.UI.Controls
                 }
 
                 // A zero price blocks only LIMIT instructions.
-                if (EntrustPrice == 0 && InstructionPriceType == TRXInstructionPriceType.LIMIT)
+                if (EntrustPrice == 0 && InstructionPriceType == TRXInstructionPriceType.InstructionLimitPrice)
                 {
                     if (Stock != null)
                     {
@@ -284,7 +284,7 @@ namespace GALRETRA.UI.Controls
                         return false;
                     }
                     break;
-                case ManageModel.Adviser:
+                case ManageModel.Advisor:
                     if (Dispatcher == null)
                     {
                         Toast.Show("[分派员]不能为空");
@@ -335,7 +335,7 @@ namespace GALRETRA.UI.Controls
                             Trade = Product.Item1.Traders[0];
                         }
                         break;
-                    case ManageModel.Adviser:
+                    case ManageModel.Advisor:
                         TradeVisibility = Visibility.Collapsed;
                         DispatcherVisibility = Visibility.Visible;
                         // A dispatcher is preselected only when exactly one is configured.
@@ -362,7 +362,7 @@ namespace GALRETRA.UI.Controls
                 var factor = Future == null ? 1 : Future.ContactMultiplier;
                 switch (InstructionPriceType)
                 {
-                    case TRXInstructionPriceType.LIMIT:
+                    case TRXInstructionPriceType.InstructionLimitPrice:
                         Set(() => EntrustAmount, ref entrustAmount, EntrustQty * EntrustPrice * factor);
                         break;
                     default:
@@ -395,7 +395,7 @@ namespace GALRETRA.UI.Controls
                 case TRXPriceType.LIMIT:
                 case TRXPriceType.FAK:
                 case TRXPriceType.FOK:
-                    InstructionPriceType = TRXInstructionPriceType.LIMIT;
+                    InstructionPriceType = TRXInstructionPriceType.InstructionLimitPrice;
                     break;
                 default:
                     InstructionPriceType = TRXInstructionPriceType.CLINCH;
@@ -411,14 +411,14 @@ namespace GALRETRA.UI.Controls
             // This toggles between the two modes, and any other value falls back to BY_QUANTITY.
             switch (InstructionQtyType)
             {
-                case TRXInstructionQtyType.BY_QUANTITY:
-                    InstructionQtyType = TRXInstructionQtyType.BY_FUND;
+                case TRXInstructionQtyType.InstructionQty:
+                    InstructionQtyType = TRXInstructionQtyType.InstructionAmount;
                     break;
-                case TRXInstructionQtyType.BY_FUND:
-                    InstructionQtyType = TRXInstructionQtyType.BY_QUANTITY;
+                case TRXInstructionQtyType.InstructionAmount:
+                    InstructionQtyType = TRXInstructionQtyType.InstructionQty;
                     break;
                 default:
-                    InstructionQtyType = TRXInstructionQtyType.BY_QUANTITY;
+                    InstructionQtyType = TRXInstructionQtyType.InstructionQty;
                     break;
             }
         }

@@ -578,24 +578,24 @@ namespace GALRETRA.UI.Controls
             {
                 case RuleSetType.Content:
                 case RuleSetType.Black:
-                    if (oper == DataOp.Add)
+                    if (oper == DataOp.ADD)
                     {
                         // Adds the currently chosen Option, not the object carried by the event.
                         // The list is correct only if the choice has not changed between the
                         // request and the event.
                         RskRule.Options.Add(this.Option);
                     }
-                    else if (oper == DataOp.Remove)
+                    else if (oper == DataOp.DEL)
                     {
                         RskRule.Options.Remove(this.SelectedOption);
                     }
                     break;
                 case RuleSetType.ContentOther:
-                    if (oper == DataOp.Add)
+                    if (oper == DataOp.ADD)
                     {
                         RskRule.OptionsOther.Add(this.OptionOther);
                     }
-                    else if (oper == DataOp.Remove)
+                    else if (oper == DataOp.DEL)
                     {
                         RskRule.OptionsOther.Remove(this.SelectedOptionOther);
                     }

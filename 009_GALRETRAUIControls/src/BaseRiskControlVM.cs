@@ -324,7 +324,7 @@ namespace GALRETRA.UI.Controls
             DataCoach.Instance.ClearTable<RskSymbolSet>();
             // Admins load data for all customers. A customer user loads only its own customer's
             // data. Any other user type clears the tables and reloads nothing.
-            if (LoginInfo.UserType == UserType.ADMIN)
+            if (LoginInfo.UserType == UserType.Admin)
             {
                 HttpChannel.GetRskRule();
                 HttpChannel.GetRskSymbolSet();
@@ -347,7 +347,7 @@ namespace GALRETRA.UI.Controls
         private void DoSecGlobaDelete(RuleRange ruleRange)
         {
             // Any value other than Global is treated as Product.
-            if (ruleRange == RuleRange.Global)
+            if (ruleRange == RuleRange.Grobal)
             {
                 rskRule = SelectedSecGlobalRisk;
             }
@@ -440,7 +440,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         private void DoSecGlobalBrowse(RuleRange ruleRange)
         {
-            if (ruleRange == RuleRange.Global)
+            if (ruleRange == RuleRange.Grobal)
             {
                 rskRule = SelectedSecGlobalRisk;
             }
@@ -468,7 +468,7 @@ namespace GALRETRA.UI.Controls
             RskRule rule = new RskRule();
             switch (ruleRange)
             {
-                case RuleRange.Global:
+                case RuleRange.Grobal:
                     rule = SelectedSecGlobalRisk;
                     break;
 
@@ -489,7 +489,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         private void DoSecGlobalCopy(RuleRange ruleRange)
         {
-            if (ruleRange == RuleRange.Global)
+            if (ruleRange == RuleRange.Grobal)
             {
                 // The JSON deep clone drops or detaches the object-valued members. The lines below
                 // copy them back from the source before the copy is added.
@@ -544,7 +544,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         private void DoSecGlobalDisable(RuleRange ruleRange)
         {
-            if (ruleRange == RuleRange.Global)
+            if (ruleRange == RuleRange.Grobal)
             {
                 rskRule = SelectedSecGlobalRisk;
             }
@@ -554,7 +554,7 @@ namespace GALRETRA.UI.Controls
             }
             // The status is changed on the bound object before the upload. The grid therefore
             // shows the new status even if the server call fails.
-            rskRule.Status = RuleStatus.Disenable;
+            rskRule.Status = RuleStatus.NotValid;
             HttpChannel.UploadRskRule(rskRule);
         }
 
@@ -563,7 +563,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         private void DoSecGlobalEnable(RuleRange ruleRange)
         {
-            if (ruleRange == RuleRange.Global)
+            if (ruleRange == RuleRange.Grobal)
             {
                 rskRule = SelectedSecGlobalRisk;
             }
@@ -571,7 +571,7 @@ namespace GALRETRA.UI.Controls
             {
                 rskRule = SelectedSecProductRisk;
             }
-            rskRule.Status = RuleStatus.Enable;
+            rskRule.Status = RuleStatus.Valid;
             HttpChannel.UploadRskRule(rskRule);
         }
 
@@ -580,7 +580,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         private void DoSecGlobalModify(RuleRange ruleRange)
         {
-            if (ruleRange == RuleRange.Global)
+            if (ruleRange == RuleRange.Grobal)
             {
                 rskRule = SelectedSecGlobalRisk;
             }
@@ -649,7 +649,7 @@ namespace GALRETRA.UI.Controls
             {
                 switch (oper)
                 {
-                    case RuleRange.Global:
+                    case RuleRange.Grobal:
                         return SelectedSecGlobalRisk != null;
 
                     case RuleRange.Product:
@@ -663,7 +663,7 @@ namespace GALRETRA.UI.Controls
             {
                 switch (oper)
                 {
-                    case RuleRange.Global:
+                    case RuleRange.Grobal:
                         return SelectedSecGlobalRisk != null;
 
                     case RuleRange.Product:
@@ -677,7 +677,7 @@ namespace GALRETRA.UI.Controls
             {
                 switch (oper)
                 {
-                    case RuleRange.Global:
+                    case RuleRange.Grobal:
                         return SelectedSecGlobalRisk != null;
 
                     case RuleRange.Product:
@@ -691,7 +691,7 @@ namespace GALRETRA.UI.Controls
             {
                 switch (oper)
                 {
-                    case RuleRange.Global:
+                    case RuleRange.Grobal:
                         return SelectedSecGlobalRisk != null;
                     case RuleRange.Product:
                         return SelectedSecProductRisk != null;
@@ -703,7 +703,7 @@ namespace GALRETRA.UI.Controls
             {
                 switch (oper)
                 {
-                    case RuleRange.Global:
+                    case RuleRange.Grobal:
                         return SelectedSecGlobalRisk != null;
                     case RuleRange.Product:
                         return SelectedSecProductRisk != null;
@@ -715,7 +715,7 @@ namespace GALRETRA.UI.Controls
             {
                 switch (oper)
                 {
-                    case RuleRange.Global:
+                    case RuleRange.Grobal:
                         return SelectedSecGlobalRisk != null;
                     case RuleRange.Product:
                         return SelectedSecProductRisk != null;
@@ -727,7 +727,7 @@ namespace GALRETRA.UI.Controls
             {
                 switch (oper)
                 {
-                    case RuleRange.Global:
+                    case RuleRange.Grobal:
                         return SelectedSecGlobalRisk != null;
                     case RuleRange.Product:
                         return SelectedSecProductRisk != null;

@@ -403,7 +403,7 @@ namespace GALRETRA.UI.Controls
         private void DoUpdCustomType(EX_SecurityCustomType ex_SecurityCustomType)
         {
             ex_SecurityCustomType.CsrCustomer = SelectedCsrCustomer;
-            if (WinSecCustomType.Show(ex_SecurityCustomType, EditorType.Edit) == true)
+            if (WinSecCustomType.Show(ex_SecurityCustomType, EditorType.Modify) == true)
             {
                 ex_SecurityCustomType.UserID = LoginInfo.UserName;
 

@@ -70,8 +70,8 @@ namespace GALRETRA.UI.Controls
         public BaseSecurityRiskTypeVM(RskRule rskRule, WindowBase windowBase, RskRuleEditorType rskRuleEditorType)
         {
             // A 为当前页面是否为修改类型
-            IsModifyType = rskRuleEditorType == RskRuleEditorType.AddRule || rskRuleEditorType == RskRuleEditorType.CopyRule;
-            IsAddRule = rskRuleEditorType == RskRuleEditorType.AddRule;
+            IsModifyType = rskRuleEditorType == RskRuleEditorType.Add || rskRuleEditorType == RskRuleEditorType.CopyRule;
+            IsAddRule = rskRuleEditorType == RskRuleEditorType.Add;
             // The combo boxes can be changed only when a brand-new rule is being added.
             IsComboBoxEnabled = IsAddRule;
 
@@ -525,7 +525,7 @@ namespace GALRETRA.UI.Controls
                 CsrProductList = DataCoach.Instance.GetDataList<CsrProduct>().Where(i => i.CustomerID == RskRule.CustomerID).Select(i => new SelectorItem<CsrProduct>
                 { Content = i, IsSelected = false }).ToDispatcherObservableCollection();
                 // Only Cash and SPV accounts can be used as a control domain.
-                CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where(i => (i.AccountType == AccountType.Cash || i.AccountType == AccountType.SPV) && i.CustomerID == RskRule.CustomerID).Select(i => new SelectorItem<CsrAccount>
+                CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where(i => (i.AccountType == AccountType.Stock || i.AccountType == AccountType.SPV) && i.CustomerID == RskRule.CustomerID).Select(i => new SelectorItem<CsrAccount>
                 { Content = i, IsSelected = false }).ToList();
                 ExSecurityCustomTypeList = DataCoach.Instance.GetDataList<EX_SecurityCustomType>().Where(i => i.Scope == RiskScope.Base && i.CustomerID == RskRule.CustomerID).ToList();
             }
@@ -534,7 +534,7 @@ namespace GALRETRA.UI.Controls
                 CsrProductList = new DispatcherObservableCollection<SelectorItem<CsrProduct>>();
                 CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where(i =>
                 {
-                    if (i.AccountType == AccountType.Cash || i.AccountType == AccountType.SPV)
+                    if (i.AccountType == AccountType.Stock || i.AccountType == AccountType.SPV)
                     {
                         if (i.CustomerID == RskRule.CustomerID)
                         {
@@ -550,7 +550,7 @@ namespace GALRETRA.UI.Controls
             {
                 CsrProductList = DataCoach.Instance.GetDataList<CsrProduct>().Where(i => i.CustomerID == LoginInfo.CsrCustomer.CustomerID).Select(i => new SelectorItem<CsrProduct>
                 { Content = i, IsSelected = false }).ToDispatcherObservableCollection();
-                CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where(i => (i.AccountType == AccountType.Cash || i.AccountType == AccountType.SPV) && i.CustomerID == LoginInfo.CsrCustomer.CustomerID).Select(i => new SelectorItem<CsrAccount>
+                CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where(i => (i.AccountType == AccountType.Stock || i.AccountType == AccountType.SPV) && i.CustomerID == LoginInfo.CsrCustomer.CustomerID).Select(i => new SelectorItem<CsrAccount>
                 { Content = i, IsSelected = false }).ToList();
                 // Non-CSR users take custom types from FullSecurityCustomTypeList, which the
                 // constructor fills only for ProductFinance users and which is otherwise empty.
@@ -561,7 +561,7 @@ namespace GALRETRA.UI.Controls
                 CsrProductList = new DispatcherObservableCollection<SelectorItem<CsrProduct>>();
                 CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where(i =>
                 {
-                    if (i.AccountType == AccountType.Cash || i.AccountType == AccountType.SPV)
+                    if (i.AccountType == AccountType.Stock || i.AccountType == AccountType.SPV)
                     {
                         if (i.CustomerID == LoginInfo.CsrCustomer.CustomerID)
                         {
@@ -639,22 +639,22 @@ namespace GALRETRA.UI.Controls
                 // 交易标的
                 case RuleSetType.Standard:
                 case RuleSetType.InStandard:
-                    if (oper == DataOp.Add)
+                    if (oper == DataOp.ADD)
                     {
                         RskRule.Stocks.Add(Stock);
                     }
-                    else if (oper == DataOp.Delete)
+                    else if (oper == DataOp.DEL)
                     {
                         RskRule.Stocks.Remove(SelectedStock);
                     }
                     break;
                 // 非交易标的
                 case RuleSetType.NotInStandard:
-                    if (oper == DataOp.Add)
+                    if (oper == DataOp.ADD)
                     {
                         RskRule.StocksOther.Add(StockOther);
                     }
-                    else if (oper == DataOp.Delete)
+                    else if (oper == DataOp.DEL)
                     {
                         RskRule.StocksOther.Remove(SelectedStockOther);
                     }
@@ -911,7 +911,7 @@ namespace GALRETRA.UI.Controls
             {
                 visibility = Visibility.Collapsed;
             }
-            var temp = WinEditorThreshold.Show(item, EditorType.AddRule, visibility);
+            var temp = WinEditorThreshold.Show(item, EditorType.Add, visibility);
             // A null result means the editor was dismissed, so nothing is added.
             if (temp != null)
             {
@@ -973,7 +973,7 @@ namespace GALRETRA.UI.Controls
             var index = RuleThresholdList.IndexOf(RuleThreshold);
             // The command passes a deep clone, so cancelling leaves the listed threshold
             // unchanged. The clone then replaces the original.
-            WinEditorThreshold.Show(item, EditorType.ModifyRule, visibility);
+            WinEditorThreshold.Show(item, EditorType.Modify, visibility);
             if (item != null)
             {
                 RuleThresholdList.Remove(RuleThreshold);
@@ -1078,7 +1078,7 @@ namespace GALRETRA.UI.Controls
                             RskRule.AssociationProperty.JointMutexRskRuleList.Add(new JointMutexRskRule(i, rskRule));
                         }
                     }
-                    else if (i == JointMutexType.Union)
+                    else if (i == JointMutexType.Joint)
                     {
                         RskRule.AssociationProperty.UnionRule = rskRule.RuleID;
                         var jointMutexRskRule1 = RskRule.AssociationProperty.JointMutexRskRuleList.FirstOrDefault(j => j.JointMutexType == i);
@@ -1097,7 +1097,7 @@ namespace GALRETRA.UI.Controls
             {
                 switch (SelectedJointMutexRskRule.JointMutexType)
                 {
-                    case JointMutexType.Union:
+                    case JointMutexType.Joint:
                         // Zero means no associated rule, matching the > 0 test in
                         // InitRuleAssociation.
                         RskRule.AssociationProperty.UnionRule = 0;
@@ -1130,9 +1130,9 @@ namespace GALRETRA.UI.Controls
             }
             if (RskRule.AssociationProperty.UnionRule > 0)
             {
-                if (!RskRule.AssociationProperty.JointMutexRskRuleList.Any(i => i.JointMutexType == JointMutexType.Union))
+                if (!RskRule.AssociationProperty.JointMutexRskRuleList.Any(i => i.JointMutexType == JointMutexType.Joint))
                 {
-                    RskRule.AssociationProperty.JointMutexRskRuleList.Add(new JointMutexRskRule(JointMutexType.Union, ruleList.FirstOrDefault(i => i.RuleID == RskRule.AssociationProperty.UnionRule)));
+                    RskRule.AssociationProperty.JointMutexRskRuleList.Add(new JointMutexRskRule(JointMutexType.Joint, ruleList.FirstOrDefault(i => i.RuleID == RskRule.AssociationProperty.UnionRule)));
                 }
             }
         }

@@ -35,10 +35,10 @@ namespace GALRETRA.UI.Controls
                 // 等于涨跌停或者港股通或者科创板
                 if (Market == TRXMarket.TRX_MARKET_HKG ||
                     Market == TRXMarket.TRX_MARKET_HK_CONNECT ||
-                    value == TRXPriceType.TRX_PRICE_LIMIT ||
-                    value == TRXPriceType.TRX_PRICE_BEST_FIVE ||
-                    value == TRXPriceType.TRX_PRICE_BEST_FIVE_LIMIT ||
-                    Stock?.SecurityTypeCode == StockType.STOCK_SEC_TYPE_KCB ||
+                    value == TRXPriceType.LIMIT ||
+                    value == TRXPriceType.BEST5_OR_CANCEL ||
+                    value == TRXPriceType.BEST5_OR_LIMIT ||
+                    Stock?.SecurityTypeCode == StockType.SH_CS_STAR ||
                     Market == TRXMarket.TRX_MARKET_B_SHARES_HK ||//港股B股
                     Market == TRXMarket.TRX_MARKET_B_SHARES_SH ||//沪B股
                     Market == TRXMarket.TRX_MARKET_B_SHARES_SZ //深B股
@@ -57,7 +57,7 @@ namespace GALRETRA.UI.Controls
                     EntrustPriceVisibility = Visibility.Collapsed;
                 }
                 // 对手价
-                if (value == TRXPriceType.TRX_PRICE_OPPONENT) EntrustPrice = 0;
+                if (value == TRXPriceType.FAR_BEST) EntrustPrice = 0;
             }
         }
 
@@ -91,7 +91,7 @@ namespace GALRETRA.UI.Controls
                 // A main account is picked only when more than one account matches the product and
                 // the destination. With exactly one match the selection is cleared to null, not
                 // set to it.
-                SelectedShareHolder = arr.Length > 1 ? arr.FirstOrDefault(i => i.MainFlag == MainFlag.MAIN_FLAG_MAIN) : null;
+                SelectedShareHolder = arr.Length > 1 ? arr.FirstOrDefault(i => i.MainFlag == MainFlag.Main) : null;
             }
         }
         /// <summary>
@@ -595,7 +595,7 @@ namespace GALRETRA.UI.Controls
 
             // A zero price is rejected only for limit orders, and UcDebtToQquityVM is exempt.
             // Market-type orders may carry price 0.
-            if (EntrustPrice == 0 && PriceType == TRXPriceType.TRX_PRICE_LIMIT && GetType() != typeof(UcDebtToQquityVM))
+            if (EntrustPrice == 0 && PriceType == TRXPriceType.LIMIT && GetType() != typeof(UcDebtToQquityVM))
             {
                 if (this.Stock != null)
                 {
@@ -613,7 +613,7 @@ namespace GALRETRA.UI.Controls
 
             // A zero volume is rejected only for limit orders; other price types go on to
             // CheckEntrustVolume.
-            if (EntrustVolume == 0 && PriceType == TRXPriceType.TRX_PRICE_LIMIT)
+            if (EntrustVolume == 0 && PriceType == TRXPriceType.LIMIT)
             {
                 if (this.Stock != null)
                 {
@@ -645,7 +645,7 @@ namespace GALRETRA.UI.Controls
 
                 // Under the KCB trading rule, buys need at least 200 shares, so 100 fails even
                 // when MinQty is lower.
-                if (this.Stock?.TradingRuleCode == TradeRuleType.TRADE_RULE_SH_KCB && this.EntrustVolume < 200)
+                if (this.Stock?.TradingRuleCode == TradeRuleType.SH_STAR && this.EntrustVolume < 200)
                 {
                     if (isShowToast)
                         MessageBoxEx.Show($"[科创板]最少买入数量为[200]");

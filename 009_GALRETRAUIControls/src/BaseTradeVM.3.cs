@@ -1,15 +1,11 @@
 using com.galretra.api;
 using com.galretra.api.impl;
-using mds;
-using mds.imp;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Framework;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
-using GALRETRA.UI.Utility.Configs;
 using Prism.Commands;
-using Prism.Interactivity.InteractionRequest;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -18,9 +14,6 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Threading;
 using GALRETRA.UI.Framework.Units;
-using MD;
-using static GALRETRA.UI.Net.HttpChannel;
-using static mds.InstMgr;
 
 namespace GALRETRA.UI.Controls
 {
@@ -148,7 +141,7 @@ namespace GALRETRA.UI.Controls
                             // type is sent with price 0.
                             switch (PriceType)
                             {
-                                case TRXPriceType.Limit:
+                                case TRXPriceType.LIMIT:
                                 case TRXPriceType.Nearest:
                                 case TRXPriceType.SamePrice:
                                     break;
@@ -187,7 +180,7 @@ namespace GALRETRA.UI.Controls
                     if (DataCoach.Instance.GetUserConfig()?.IsTipOrderSure == true)
                     {
                         // The dialog's action turns off future confirmations for this user config.
-                        if (MessageBoxEx.Show($"是否确认下单?\r\n代码[{(Stock != null ? Stock.Symbol : Symbol)}],价格类型[{PriceType.GetDescription()}]{(PriceType == TRXPriceType.Limit ? $",委托价[{EntrustPrice}]" : "")}," +
+                        if (MessageBoxEx.Show($"是否确认下单?\r\n代码[{(Stock != null ? Stock.Symbol : Symbol)}],价格类型[{PriceType.GetDescription()}]{(PriceType == TRXPriceType.LIMIT ? $",委托价[{EntrustPrice}]" : "")}," +
                                          $"委托数量[{EntrustVolume:N0}]", IsBuy ? "买入" : "卖出", MessageBoxButton.YesNo, MessageBoxImage.Question, MessageBoxResult.None, MessageBoxOptions.None, new Action(() => { DataCoach.Instance.GetUserConfig().IsTipOrderSure = false; })) != MessageBoxResult.Yes)
                         {
                             SelectedTabIndex = 0;
@@ -203,14 +196,14 @@ namespace GALRETRA.UI.Controls
                         // keep their price even for non-limit types.
                         switch (Market)
                         {
-                            case TRXMarket.CN_SH:
-                            case TRXMarket.CN_SZ:
-                            case TRXMarket.CN_SH_OPTION:
-                            case TRXMarket.CN_SZ_OPTION:
+                            case TRXMarket.SH_A:
+                            case TRXMarket.SZ_A:
+                            case TRXMarket.SH_OPTION:
+                            case TRXMarket.SZ_OPTION:
                                 {
                                     switch (PriceType)
                                     {
-                                        case TRXPriceType.Limit:
+                                        case TRXPriceType.LIMIT:
                                         case TRXPriceType.Nearest:
                                         case TRXPriceType.SamePrice:
                                             break;
@@ -355,7 +348,7 @@ namespace GALRETRA.UI.Controls
         {
             // A cancel report for an algorithm order this screen is waiting on releases the
             // semaphore keyed by its order ID.
-            if (obj != null && CanceledAlgoOrderIds.Contains(obj.OrderID) && obj.TRXOrderReport.OrderStatus == TRXOrderStatus.Canceled)
+            if (obj != null && CanceledAlgoOrderIds.Contains(obj.OrderID) && obj.TRXOrderReport.OrderStatus == TRXOrderStatus.CANCELED)
             {
                 CanceledAlgoOrderIds.Remove(obj.OrderID);
                 SemaphoreHelper.Release(obj.OrderID.ToString(), 0);

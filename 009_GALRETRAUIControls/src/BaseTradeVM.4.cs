@@ -278,23 +278,23 @@ namespace GALRETRA.UI.Controls
             {
                 switch (NormalOrderFilterIndex)
                 {
-                    case OrderFilter.Cancelled:
-                        return orderInfo.OrderStatus == TRXOrderStatus.Cancelling;
+                    case OrderFilter.OnTheWay:
+                        return orderInfo.OrderStatus == TRXOrderStatus.PENDING_CANCEL;
 
-                    case OrderFilter.Canceled:
-                        return orderInfo.OrderStatus == TRXOrderStatus.Cancelled;
+                    case OrderFilter.Cancel:
+                        return orderInfo.OrderStatus == TRXOrderStatus.CANCELED;
 
                     case OrderFilter.Completed:
-                        return orderInfo.OrderStatus == TRXOrderStatus.Filled
-                            || orderInfo.OrderStatus == TRXOrderStatus.Rejected
+                        return orderInfo.OrderStatus == TRXOrderStatus.FILLED
+                            || orderInfo.OrderStatus == TRXOrderStatus.REJECTED
                             || orderInfo.OrderStatus == TRXOrderStatus.Closed
-                            || orderInfo.OrderStatus == TRXOrderStatus.Expired;
+                            || orderInfo.OrderStatus == TRXOrderStatus.EXPIRED;
 
                     case OrderFilter.All:
-                        return orderInfo.OrderStatus == TRXOrderStatus.New
-                            || orderInfo.OrderStatus == TRXOrderStatus.Created
-                            || orderInfo.OrderStatus == TRXOrderStatus.PartiallyFilled
-                            || orderInfo.OrderStatus == TRXOrderStatus.Cancelling;
+                        return orderInfo.OrderStatus == TRXOrderStatus.NEW
+                            || orderInfo.OrderStatus == TRXOrderStatus.PENDING_NEW
+                            || orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED
+                            || orderInfo.OrderStatus == TRXOrderStatus.PENDING_CANCEL;
 
                     default:
                         return true;
@@ -303,23 +303,23 @@ namespace GALRETRA.UI.Controls
             
             switch (AlgoOrderFilterIndex)
             {
-                case OrderFilter.Cancelled:
-                    return orderInfo.OrderStatus == TRXOrderStatus.Cancelling;
+                case OrderFilter.OnTheWay:
+                    return orderInfo.OrderStatus == TRXOrderStatus.PENDING_CANCEL;
 
-                case OrderFilter.Canceled:
-                    return orderInfo.OrderStatus == TRXOrderStatus.Cancelled;
+                case OrderFilter.Cancel:
+                    return orderInfo.OrderStatus == TRXOrderStatus.CANCELED;
 
                 case OrderFilter.Completed:
-                    return orderInfo.OrderStatus == TRXOrderStatus.Filled
-                        || orderInfo.OrderStatus == TRXOrderStatus.Rejected
+                    return orderInfo.OrderStatus == TRXOrderStatus.FILLED
+                        || orderInfo.OrderStatus == TRXOrderStatus.REJECTED
                         || orderInfo.OrderStatus == TRXOrderStatus.Closed
-                        || orderInfo.OrderStatus == TRXOrderStatus.Expired;
+                        || orderInfo.OrderStatus == TRXOrderStatus.EXPIRED;
 
                 case OrderFilter.All:
-                    return orderInfo.OrderStatus == TRXOrderStatus.New
-                        || orderInfo.OrderStatus == TRXOrderStatus.Created
-                        || orderInfo.OrderStatus == TRXOrderStatus.PartiallyFilled
-                        || orderInfo.OrderStatus == TRXOrderStatus.Cancelling;
+                    return orderInfo.OrderStatus == TRXOrderStatus.NEW
+                        || orderInfo.OrderStatus == TRXOrderStatus.PENDING_NEW
+                        || orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED
+                        || orderInfo.OrderStatus == TRXOrderStatus.PENDING_CANCEL;
 
                 default:
                     return true;

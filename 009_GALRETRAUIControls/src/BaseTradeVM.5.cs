@@ -1,12 +1,9 @@
 using com.galretra.api;
 using com.galretra.api.impl;
-using GALRETRA.UI.ColorSchema;
 using GALRETRA.UI.Controls.ETF.Structs;
 using GALRETRA.UI.Controls.Component.UserOrder;
-using GALRETRA.UI.Controls.Converter;
 using GALRETRA.UI.Controls.Models;
 using GALRETRA.UI.CSS;
-using GALRETRA.UI.CSS.Core.Commands;
 using GALRETRA.UI.Framework;
 using GALRETRA.UI.Framework.DataStructs;
 using GALRETRA.UI.Net;
@@ -17,9 +14,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using GALRETRA.UI.Controls.MacroStrategy;
-using GALRETRA.UI.Controls.Component.PriceMonitor;
-using TraderLib;
 
 namespace GALRETRA.UI.Controls
 {
@@ -46,20 +40,20 @@ namespace GALRETRA.UI.Controls
             // Only selected, unfinished orders that are confirmed or partially filled qualify for
             // auto cancel-and-resubmit. Credit, IPO and ET sides are excluded.
             List<OrderInfo>  selectCollection= ((Selectable<OrderInfo>)TraClientOrderComCollection).Children.Where(i => i.IsSelected == true && i.Progress < 1 &&
-            ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.CREDIT_SELL_REPAY &&
-            ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.CREDIT_PURCHASE &&
+            ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.SellRepay &&
+            ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.MarginBuy &&
             ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.IPO_SUB &&
-            ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.CREDIT_SELL &&
+            ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.ShortSell &&
             ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.IPO_CASH &&
-            ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.CREDIT_PURCHASE_REPAY &&
+            ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.BuyRepay &&
             ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.ET_DIVIDEND_CREATION &&
             ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.ET_DIVIDEND &&
-            ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.ET_REDEMPTION &&
-            ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.ET_PURCHASE &&
-            ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.CREDIT_SELL_REPAY &&
+            ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.Redemption &&
+            ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.Creation &&
+            ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.SellRepay &&
             ((TRXOrderReport)i.TRXOrderReport).OrderStatus != TRXOrderStatus.FILLED &&
-            (((TRXOrderReport)i.TRXOrderReport).OrderStatus == TRXOrderStatus.CONFIRMED ||                                                                                                    
-            ((TRXOrderReport)i.TRXOrderReport).OrderStatus == TRXOrderStatus.PARTIAL)).ToList();
+            (((TRXOrderReport)i.TRXOrderReport).OrderStatus == TRXOrderStatus.NEW ||                                                                                                    
+            ((TRXOrderReport)i.TRXOrderReport).OrderStatus == TRXOrderStatus.PARTIALLY_FILLED)).ToList();
 
             if (!selectCollection.IsEmpty())
             {
@@ -104,14 +98,14 @@ namespace GALRETRA.UI.Controls
                         // Sell scales the available quantity and any other side scales the latest
                         // quantity, both by BatchProportion as a percentage: available 2,500 at 50
                         // gives 1,250 before lot rounding.
-                        long volume = (SelectedBasketSide == Side.Sell
+                        long volume = (SelectedBasketSide == Side.SELL
                             ? (item.TRXPosition.AvailableQty * BatchProportion / 100)
                             : (item.TRXPosition.LatestQty * BatchProportion / 100)).ToLong();
 
                         int lotSize = DataCoach.Instance.GetTradingRule(item.Stock.TradingRuleCode)?.LotSize ?? 0;
                         // Shenzhen stocks take their lot from the stock itself, overriding the
                         // trading-rule lot.
-                        if (item.Stock.Exchange == Exchange.ShenzhenStockExExchange)
+                        if (item.Stock.Exchange == Exchange.SZ)
                         {
                             lotSize = item.Stock.LotSize;
                         }
@@ -312,7 +306,7 @@ namespace GALRETRA.UI.Controls
             // to the next attempt.
             if (items.IsEmpty())
             {
-                ((ObservableNode<OrderInfo>)selectable).Children.Foreach(i => i.IsSelected = false);
+                ((ObservableNode<OrderInfo>)selectable).Children.ForEach(i => i.IsSelected = false);
                 Toast.Show("未选中可撤单订单");
                 return;
             }
@@ -344,7 +338,7 @@ namespace GALRETRA.UI.Controls
                     }
                 }
             }
-            ((ObservableNode<OrderInfo>)selectable).Children.Foreach(i => i.IsSelected = false);
+            ((ObservableNode<OrderInfo>)selectable).Children.ForEach(i => i.IsSelected = false);
             Toast.Show($"撤销指令发送完成,共发出[{items.Count()}]条撤单请求");
         }
 

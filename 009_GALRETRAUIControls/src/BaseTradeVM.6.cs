@@ -11,7 +11,6 @@ using GALRETRA.UI.Framework.DataStructs;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
-using GALRETRA.UI.Utility.StringAdvanced.NumberAdvanced;
 
 namespace GALRETRA.UI.Controls
 {
@@ -151,7 +150,7 @@ namespace GALRETRA.UI.Controls
 						// Keeps equity, fund-entered, standby and GEM types only.
 						if (filter.IsEmpty() || i.MdSymbol.ToUpper().Contains(filter) || i.PinYin.ToUpper().Contains(filter))
 							if (ExChangedArray.Contains(i.Exchange))
-								if ((i.SecurityTypeCode == StockType.EQUITY || i.SecurityTypeCode == StockType.FUND_ENTERED || i.SecurityTypeCode == StockType.STANDBY || i.SecurityTypeCode == StockType.GEM))
+								if ((i.SecurityTypeCode == StockType.EQUITY || i.SecurityTypeCode == StockType.FUND_ENTERED || i.SecurityTypeCode == StockType.STANDBY || i.SecurityTypeCode == StockType.SZ_CS_GEM))
 									return true;
 						return false;
 					})
@@ -189,7 +188,7 @@ namespace GALRETRA.UI.Controls
 				Market = arg.Item2.GetValueOrDefault();
 				// HKEX maps to TRXMarket.HK. A missing market also falls back to HK. INVALID is
 				// never offered.
-				PriceTypeList = this.Enums<TRXPriceType>().Where(i => i != TRXPriceType.INVALID && i.GetAttribute<PriceTypeLimitAttribute>().Types.Contains(arg.Item1 == Exchange.HKEX ? TRXMarket.HK : arg.Item2 ?? TRXMarket.HK));
+				PriceTypeList = this.Enums<TRXPriceType>().Where(i => i != TRXPriceType.INVALID && i.GetAttribute<PriceTypeLimitAttribute>().Types.Contains(arg.Item1 == Exchange.HK ? TRXMarket.HK : arg.Item2 ?? TRXMarket.HK));
 			}
 
 			return res.ToList();
@@ -375,14 +374,14 @@ namespace GALRETRA.UI.Controls
 				case '0':
 				case '1':
 				case '3':
-					return new Tuple<Exchange, TRXMarket?>(Exchange.SZSE, TRXMarket.SZ);
+					return new Tuple<Exchange, TRXMarket?>(Exchange.SZ, TRXMarket.SZ);
 				case '9':
-					return new Tuple<Exchange, TRXMarket?>(Exchange.SSE, TRXMarket.SHB);
+					return new Tuple<Exchange, TRXMarket?>(Exchange.SH, TRXMarket.SHB);
 				case '4':
 				case '8':
-					return new Tuple<Exchange, TRXMarket?>(Exchange.BEX, TRXMarket.BJ);
+					return new Tuple<Exchange, TRXMarket?>(Exchange.BJ, TRXMarket.BJ);
 				default:
-					return new Tuple<Exchange, TRXMarket?>(Exchange.SSE, TRXMarket.SH);
+					return new Tuple<Exchange, TRXMarket?>(Exchange.SH, TRXMarket.SH);
 			}
 		}
 		#endregion

@@ -1,9 +1,6 @@
 using GALRETRA.Plugin.Appoint;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Framework;
-using GALRETRA.UI.Framework.DataEntity.ComplianceMonitor;
-using GALRETRA.UI.Framework.DataEntity.RiskMonitor;
-using GALRETRA.UI.Framework.Export;
 using GALRETRA.UI.Framework.Units;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
@@ -33,7 +30,7 @@ public abstract partial class BaseTradeVM : BaseViewModel
         DoOrderCommand = new RelayCommand(DoOrder);
         ExcelExportCommand = new RelayCommand<DataGrid>(ExportDataToCsv);
         // Reconnect is offered only for a fund that is not already connected.
-        ReConnectCommand = new RelayCommand<TraSecFund>(DoReConnectCommand, i => i != null && i.ConnectStatus != com.galretra.api.TRXTradeUnitConnectStatus.CONNECTED);
+        ReConnectCommand = new RelayCommand<TraSecFund>(DoReConnectCommand, i => i != null && i.ConnectStatus != com.galretra.api.TRXTradeUnitConnectStatus.Connected);
         RefrushBlanceCommand = new RelayCommand(DoRefrushBlanceCommand);
         RefrushPositionCommand = new RelayCommand(DoRefrushPositionCommand);
         ResumeAlgoOrderCommand = new RelayCommand<Selectable<OrderInfo>>(DoResumeAlgoOrderCommand);
@@ -64,7 +61,7 @@ public abstract partial class BaseTradeVM : BaseViewModel
     {
         return report.OrderStatus == com.galretra.api.TRXOrderStatus.FILLED ||
                     report.OrderStatus == com.galretra.api.TRXOrderStatus.REJECTED ||
-                    report.OrderStatus == com.galretra.api.TRXOrderStatus.PARTIALLY_FILLED_CANCELED;
+                    report.OrderStatus == com.galretra.api.TRXOrderStatus.CANCELED;
     }
     private void DoModifyAlgoParam()
     {
@@ -119,7 +116,7 @@ public abstract partial class BaseTradeVM : BaseViewModel
             {
                 case com.galretra.api.TRXPriceType.LIMIT:
                 case com.galretra.api.TRXPriceType.MARKET_ALL:
-                case com.galretra.api.TRXPriceType.OPPONENT_BEST_PRICE:
+                case com.galretra.api.TRXPriceType.FAR_BEST:
                     break;
                 default:
                     insertInfo.Price = 0;
@@ -206,7 +203,7 @@ public abstract partial class BaseTradeVM : BaseViewModel
             }
         };
         IsBuy = true;
-        OrderFilters = new List<OrderFilter> { OrderFilter.ALL, OrderFilter.ALGO, OrderFilter.NORMAL, OrderFilter.HISTORICY, OrderFilter.STRATEGY };
+        OrderFilters = new List<OrderFilter> { OrderFilter.All, OrderFilter.ALGO, OrderFilter.NORMAL, OrderFilter.HISTORICY, OrderFilter.STRATEGY };
         // 延迟刷新持仓
         DelayNotificationFilterPostion = new DelayNotification<string>
         (
@@ -385,15 +382,15 @@ public abstract partial class BaseTradeVM : BaseViewModel
                 switch (PriceType)
                 {
                     case com.galretra.api.TRXPriceType.LIMIT:
-                    case com.galretra.api.TRXPriceType.OPPONENT_BEST_PRICE:
+                    case com.galretra.api.TRXPriceType.FAR_BEST:
                     case com.galretra.api.TRXPriceType.MARKET_ALL:
                         Set(() => EntrustAmount, ref entrustAmount, EntrustVolume * EntrustPrice);
                         return;
                     case com.galretra.api.TRXPriceType.MARKET_PRICE:
                     case com.galretra.api.TRXPriceType.MARKET_NEXT_PRICE:
-                    case com.galretra.api.TRXPriceType.THIS_BEST_PRICE:
+                    case com.galretra.api.TRXPriceType.NEAR_BEST:
                     case com.galretra.api.TRXPriceType.OPPONENT_5_PRICE:
-                    case com.galretra.api.TRXPriceType.MARKET_5_PRICE:
+                    case com.galretra.api.TRXPriceType.BEST5_OR_CANCEL:
                     case com.galretra.api.TRXPriceType.OPPONENT_BEST_PRICE_IOC:
                     case com.galretra.api.TRXPriceType.OTHER:
                         // Price types without a fixed price are valued at the day's extreme: a buy

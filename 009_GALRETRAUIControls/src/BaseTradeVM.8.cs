@@ -1,15 +1,12 @@
 using com.galretra.api;
 using com.galretra.api.impl;
-using com.galretra.api.model;
 using GALRETRA.UI.Controls.ETF;
 using GALRETRA.UI.Controls.ETF.Structs;
-using GALRETRA.UI.Controls.Dialogs;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Framework;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Structs.APIStructs;
-using GALRETRA.UI.Structs.ETF;
 using GALRETRA.UI.Utility;
 using System;
 using System.Collections.Generic;
@@ -37,9 +34,9 @@ namespace GALRETRA.UI.Controls
             }
             switch (this.PriceType)
             {
-                case TRXPriceType.OwnPrice:
+                case TRXPriceType.NEAR_BEST:
                     return;
-                case TRXPriceType.Limit:
+                case TRXPriceType.LIMIT:
                     // A zero limit price would make the division infinite, so the volume is reset
                     // to 0 instead.
                     if (EntrustPrice == 0d) { this.Set(() => EntrustVolume, ref entrustVolume, 0); return; }
@@ -47,7 +44,7 @@ namespace GALRETRA.UI.Controls
                     return;
                 case TRXPriceType.BestPrice:
                 case TRXPriceType.BetterPrice:
-                case TRXPriceType.FiveLevelPrice:
+                case TRXPriceType.BEST5_OR_CANCEL:
                 case TRXPriceType.PartPriceKILL:
                 case TRXPriceType.PartPriceREST:
                 case TRXPriceType.BreakPriceKILL:
@@ -101,7 +98,7 @@ namespace GALRETRA.UI.Controls
         void SetTickSize()
         {
             if (TradingRule == null) { return; }
-            if (MarketTypeArray.Contains(TRXMarket.SSE))
+            if (MarketTypeArray.Contains(TRXMarket.SH_A))
             {
                 foreach (var i in TradingRule.TickRules)
                 {

@@ -24,12 +24,12 @@ namespace GALRETRA.UI.Controls
         /// is built.
         /// </summary>
         private GALRETRA.UI.Structs.OrderFilter algoOrderFilterIndex = GALRETRA.UI.Framework.DataCoach.Instance.GetUserConfig().OrderFilter;
-        private System.Collections.ObjectModel.DispatcherObservableCollection<GALRETRA.UI.Framework.TradeReport> algoSummaryTradeReport;
+        private GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.Framework.TradeReport> algoSummaryTradeReport;
         private double batchProportion;
         private GALRETRA.UI.Structs.BasketTemplateType basketTemplateType = GALRETRA.UI.Structs.BasketTemplateType.Index;
         private long canBuyQty;
         private long canSellQty;
-        private System.Collections.ObjectModel.DispatcherObservableCollection<GALRETRA.UI.Structs.CsrProduct> csrProductCollection = new System.Collections.ObjectModel.DispatcherObservableCollection<GALRETRA.UI.Structs.CsrProduct>();
+        private GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.Structs.CsrProduct> csrProductCollection = new GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.Structs.CsrProduct>();
         private GALRETRA.UI.Utility.DelayNotification<string> DelayNotificationFilterPostion;
         private System.Collections.Generic.Dictionary<string, GALRETRA.UI.Utility.DelayNotification<bool>> DelayNotificationMaps;
         private double entrustAmount;
@@ -63,7 +63,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         private System.Collections.Generic.Dictionary<System.Tuple<string, com.galretra.api.TRXMarket, int, com.galretra.api.TRXSide, com.galretra.api.TRXHedgeFlag>, GALRETRA.UI.Framework.TraSecPosition> PositionMap = new Dictionary<Tuple<string, com.galretra.api.TRXMarket, int, com.galretra.api.TRXSide, com.galretra.api.TRXHedgeFlag>, GALRETRA.UI.Framework.TraSecPosition>();
 
-        private System.Collections.ObjectModel.DispatcherObservableCollection<GALRETRA.UI.Framework.TradeReport> normalSummaryTradeReport;
+        private GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.Framework.TradeReport> normalSummaryTradeReport;
 
         private System.Windows.Media.Brush orderBtnBackground;
 
@@ -135,10 +135,10 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         private readonly System.Collections.Generic.List<com.galretra.api.TRXOrderStatus> UnCancelStates = new System.Collections.Generic.List<com.galretra.api.TRXOrderStatus>
         {
-            com.galretra.api.TRXOrderStatus.CANCELING
+            com.galretra.api.TRXOrderStatus.PENDING_CANCEL
             ,com.galretra.api.TRXOrderStatus.PENDING_CANCEL
             ,com.galretra.api.TRXOrderStatus.PARTIALLY_FILLED
-            ,com.galretra.api.TRXOrderStatus.ACCEPTED};
+            ,com.galretra.api.TRXOrderStatus.NEW};
 
         private double volumeStepSize;
         private string warn;
@@ -212,7 +212,7 @@ namespace GALRETRA.UI.Controls
         #region 属性
         public System.Collections.Generic.List<GALRETRA.UI.Structs.Side> BasketSides { get; set; } = new System.Collections.Generic.List<GALRETRA.UI.Structs.Side>
         {
-            GALRETRA.UI.Structs.Side.Buy, GALRETRA.UI.Structs.Side.Sell
+            GALRETRA.UI.Structs.Side.BUY, GALRETRA.UI.Structs.Side.SELL
         };
 
         public System.Collections.Generic.List<GALRETRA.UI.Structs.BasketTemplateType> BasketTemplateTypes { get; set; } = new System.Collections.Generic.List<GALRETRA.UI.Structs.BasketTemplateType>
@@ -220,7 +220,7 @@ namespace GALRETRA.UI.Controls
          GALRETRA.UI.Structs.BasketTemplateType.Index,GALRETRA.UI.Structs.BasketTemplateType.Stock
         };
 
-        public GALRETRA.UI.Structs.Side SelectedBasketSide { get; set; } = GALRETRA.UI.Structs.Side.Sell;
+        public GALRETRA.UI.Structs.Side SelectedBasketSide { get; set; } = GALRETRA.UI.Structs.Side.SELL;
 
         /**
          * 账户ID
@@ -277,7 +277,7 @@ namespace GALRETRA.UI.Controls
         /**
          * 汇总属性
          */
-        public System.Collections.ObjectModel.DispatcherObservableCollection<GALRETRA.UI.Framework.TradeReport> AlgoSummaryTradeReport
+        public GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.Framework.TradeReport> AlgoSummaryTradeReport
         {
             get
             {
@@ -403,7 +403,7 @@ namespace GALRETRA.UI.Controls
         /**
          * 产品集合
          */
-        public System.Collections.ObjectModel.DispatcherObservableCollection<GALRETRA.UI.Structs.CsrProduct>
+        public GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.Structs.CsrProduct>
             CsrProductCollection
         {
             get
@@ -651,9 +651,9 @@ namespace GALRETRA.UI.Controls
                 OnIsBuyChanged();
                 // Only selecting buy moves the margin trade type. Setting IsBuy to false leaves
                 // SelectedMarginTradeType unchanged.
-                if (value && SelectedMarginTradeType != GALRETRA.UI.Structs.Side.Buy)
+                if (value && SelectedMarginTradeType != GALRETRA.UI.Structs.Side.BUY)
                 {
-                    SelectedMarginTradeType = GALRETRA.UI.Structs.Side.Buy;
+                    SelectedMarginTradeType = GALRETRA.UI.Structs.Side.BUY;
                 }
             }
         }
@@ -820,9 +820,9 @@ namespace GALRETRA.UI.Controls
                 OnIsSellChanged();
                 // Only selecting sell moves the margin trade type. Setting IsSell to false leaves
                 // SelectedMarginTradeType unchanged.
-                if (value && SelectedMarginTradeType != GALRETRA.UI.Structs.Side.Sell)
+                if (value && SelectedMarginTradeType != GALRETRA.UI.Structs.Side.SELL)
                 {
-                    SelectedMarginTradeType = GALRETRA.UI.Structs.Side.Sell;
+                    SelectedMarginTradeType = GALRETRA.UI.Structs.Side.SELL;
                 }
             }
         }
@@ -999,7 +999,7 @@ namespace GALRETRA.UI.Controls
         /**
          * 汇总属性
          */
-        public System.Collections.ObjectModel.DispatcherObservableCollection<GALRETRA.UI.Framework.TradeReport> NormalSummaryTradeReport
+        public GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.Framework.TradeReport> NormalSummaryTradeReport
         {
             get
             {
@@ -1091,11 +1091,11 @@ namespace GALRETRA.UI.Controls
             }
         }
 
-        private System.Collections.ObjectModel.DispatcherObservableCollection<GALRETRA.UI.Structs.TraSecFund> traSecFundCollection = new System.Collections.ObjectModel.DispatcherObservableCollection<GALRETRA.UI.Structs.TraSecFund>();
-        private System.Collections.ObjectModel.DispatcherObservableCollection<GALRETRA.UI.Framework.OrderInfo> traClientOrderAlgoCollection = new System.Collections.ObjectModel.DispatcherObservableCollection<GALRETRA.UI.Framework.OrderInfo>();
-        private System.Collections.ObjectModel.DispatcherObservableCollection<GALRETRA.UI.Framework.TraSecPosition> traSecPositionCollection = new System.Collections.ObjectModel.DispatcherObservableCollection<GALRETRA.UI.Framework.TraSecPosition>();
-        private System.Collections.ObjectModel.DispatcherObservableCollection<GALRETRA.UI.Framework.TradeReport> traTransactionAlgoCollection = new System.Collections.ObjectModel.DispatcherObservableCollection<GALRETRA.UI.Framework.TradeReport>();
-        private System.Collections.ObjectModel.DispatcherObservableCollection<GALRETRA.UI.Framework.TradeReport> traTransactionComCollection = new System.Collections.ObjectModel.DispatcherObservableCollection<GALRETRA.UI.Framework.TradeReport>();
+        private GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.Structs.TraSecFund> traSecFundCollection = new GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.Structs.TraSecFund>();
+        private GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.Framework.OrderInfo> traClientOrderAlgoCollection = new GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.Framework.OrderInfo>();
+        private GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.Framework.TraSecPosition> traSecPositionCollection = new GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.Framework.TraSecPosition>();
+        private GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.Framework.TradeReport> traTransactionAlgoCollection = new GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.Framework.TradeReport>();
+        private GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.Framework.TradeReport> traTransactionComCollection = new GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.Framework.TradeReport>();
         #endregion 属性
     } // end class
 } // end namespace

@@ -4,7 +4,6 @@ using System.Windows;
 using GALRETRA.UI.Controls;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Structs;
-using GALRETRA.UI.Controls.Properties;
 using GALRETRA.UI.Framework;
 using com.galretra.api;
 

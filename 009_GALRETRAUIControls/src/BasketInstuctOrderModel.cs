@@ -13,7 +13,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Media;
-using static GALRETRA.UI.Net.HttpChannel;
 namespace GALRETRA.UI.Controls
 {
     public class BasketInstuctOrderModel : SelectorItem<InstructionBasket>
@@ -225,7 +224,7 @@ namespace GALRETRA.UI.Controls
             {
                 HttpChannel.SendInstrustBasketAction(new TRXInstructionActionRequest()
                 {
-                    ActionType = TRXInstructionActionType.END,
+                    ActionType = TRXInstructionActionType.InstructionStopAction,
                     TradeUnit = Content.Account,
                     BasketId = Content.BasketId,
                 });
@@ -278,9 +277,9 @@ namespace GALRETRA.UI.Controls
         {
             // Open children are those not Cancelled, Filled, Rejected or InternalCancelRejected.
             // This is the same set HasInTransit treats as in transit.
-            var cancelOrders = AlgoOrders.Where(i => i.IsSelected == true).SelectMany(i => i.Children).Select(i => i.TRXOrderReport).Where(i => i.OrderStatus != TRXOrderStatus.Cancelled
-                                                                                                                         && i.OrderStatus != TRXOrderStatus.Filled
-                                                                                                                         && i.OrderStatus != TRXOrderStatus.Rejected
+            var cancelOrders = AlgoOrders.Where(i => i.IsSelected == true).SelectMany(i => i.Children).Select(i => i.TRXOrderReport).Where(i => i.OrderStatus != TRXOrderStatus.CANCELED
+                                                                                                                         && i.OrderStatus != TRXOrderStatus.FILLED
+                                                                                                                         && i.OrderStatus != TRXOrderStatus.REJECTED
                                                                                                                          && i.OrderStatus != TRXOrderStatus.InternalCancelRejected).ToList();
 
             if (cancelOrders.IsEmpty())
@@ -322,17 +321,17 @@ namespace GALRETRA.UI.Controls
         {
             // True while any child of an algo order or any plain order is still in a non-final
             // status.
-            if (AlgoOrders.Any(i => i.Children.Any(j => j.TRXOrderReport.OrderStatus != TRXOrderStatus.Cancelled
-                                                     && j.TRXOrderReport.OrderStatus != TRXOrderStatus.Filled
-                                                     && j.TRXOrderReport.OrderStatus != TRXOrderStatus.Rejected
+            if (AlgoOrders.Any(i => i.Children.Any(j => j.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED
+                                                     && j.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED
+                                                     && j.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED
                                                      && j.TRXOrderReport.OrderStatus != TRXOrderStatus.InternalCancelRejected)))
             {
                 return true;
             }
 
-            if (Orders.Any(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.Cancelled
-                                    && i.TRXOrderReport.OrderStatus != TRXOrderStatus.Filled
-                                    && i.TRXOrderReport.OrderStatus != TRXOrderStatus.Rejected
+            if (Orders.Any(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED
+                                    && i.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED
+                                    && i.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED
                                     && i.TRXOrderReport.OrderStatus != TRXOrderStatus.InternalCancelRejected))
             {
                 return true;

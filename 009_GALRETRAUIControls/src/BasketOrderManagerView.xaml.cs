@@ -28,9 +28,9 @@ namespace GALRETRA.UI.Controls
 
             // The guard only needs at least one pending basket, but the command then acts on every
             // basket in the list, whatever its status.
-            ApprovalAllCommand = new RelayCommand(DoApprovalAllCommand, () => !ImplementationVM.ImplementationList.IsEmpty() && ImplementationVM.ImplementationList.Any(i => i.ApprovalStatus == TRXApprovalStatus.PendingApproval));
-            ApprovalAllSureCommand = new RelayCommand(DoApprovalAllSureCommand, () => !ImplementationVM.ImplementationList.IsEmpty() && ImplementationVM.ImplementationList.Any(i => i.ApprovalStatus == TRXApprovalStatus.PendingApproval));
-            BasketApproveCommand = new RelayCommand<Implementation>(DoBasketApproveCommand, i => i != null && i.ApprovalStatus == TRXApprovalStatus.PendingApproval);
+            ApprovalAllCommand = new RelayCommand(DoApprovalAllCommand, () => !ImplementationVM.ImplementationList.IsEmpty() && ImplementationVM.ImplementationList.Any(i => i.ApprovalStatus == TRXApprovalStatus.PENDING_APPROVAL));
+            ApprovalAllSureCommand = new RelayCommand(DoApprovalAllSureCommand, () => !ImplementationVM.ImplementationList.IsEmpty() && ImplementationVM.ImplementationList.Any(i => i.ApprovalStatus == TRXApprovalStatus.PENDING_APPROVAL));
+            BasketApproveCommand = new RelayCommand<Implementation>(DoBasketApproveCommand, i => i != null && i.ApprovalStatus == TRXApprovalStatus.PENDING_APPROVAL);
         }
 
         public RelayCommand ApprovalAllCommand { get; set; }
@@ -51,7 +51,7 @@ namespace GALRETRA.UI.Controls
         {
             foreach (Implementation implementation in ImplementationVM.ImplementationList)
             {
-                HttpChannel.ApproveBasketOrder(implementation.AccountID, implementation.BasketID, TRXApprovalStatus.Rejected);
+                HttpChannel.ApproveBasketOrder(implementation.AccountID, implementation.BasketID, TRXApprovalStatus.UNAPPROVAED);
             }
         }
 

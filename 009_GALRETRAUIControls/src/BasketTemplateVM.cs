@@ -121,7 +121,7 @@ namespace GALRETRA.UI.Controls
                 // Only accounts of the chosen type whose ID holds TRADE permission are offered.
                 ProductList = (ProductListSource?.Where(i =>
             i.Item2.AccountType == AccountType &&
-            LoginInfo.AccountPermission.Where(j => j.Value.Contains(Permission.TRADE)).Contains(j => j.Key == i.Item2.AccountID)));
+            LoginInfo.AccountPermission.Where(j => j.Value.Contains(Permission.Trade)).Contains(j => j.Key == i.Item2.AccountID)));
 
                 // Keeps the current product if it is still allowed; otherwise it falls back to the
                 // first allowed one, or null when none remain.
@@ -822,7 +822,7 @@ namespace GALRETRA.UI.Controls
                                     UserName = LoginInfo.UserName,
                                     IsWeight = orders.First().Quantity == 0,
                                     IsCount = orders.First().Quantity > 0,
-                                    BasketTemplateType = orders.First().Quantity > 0 ? BasketTemplateType.DIRECTQTY : BasketTemplateType.WEIGHT
+                                    BasketTemplateType = orders.First().Quantity > 0 ? BasketTemplateType.DIRECTQTY : BasketTemplateType.Weight
                                 };
                                 if (CurrentTemplate != null && MessageBoxEx.Show($"是否导入篮子?", MessageBoxButton.YesNo, MessageBoxImage.Asterisk) == MessageBoxResult.Yes)
                                 {
@@ -834,7 +834,7 @@ namespace GALRETRA.UI.Controls
                                     NewOrderTemplate.Product = product;
                                     Task.Run(() =>
                                     {
-                                        SqliteHelper.Instance(DBFileType.LOCATION).Add(basket);
+                                        SqliteHelper.Instance(DBFileType.Durable).Add(basket);
                                     });
                                 }
                                 else
@@ -858,7 +858,7 @@ namespace GALRETRA.UI.Controls
                                                     });
                                                     Task.Run(() =>
                                                     {
-                                                        SqliteHelper.Instance(DBFileType.LOCATION).DeleteList(legs);
+                                                        SqliteHelper.Instance(DBFileType.Durable).DeleteList(legs);
                                                     });
                                                 }
                                                 else
@@ -879,7 +879,7 @@ namespace GALRETRA.UI.Controls
                                         }
                                         Task.Run(() =>
                                         {
-                                            SqliteHelper.Instance(DBFileType.LOCATION).AddList(orders);
+                                            SqliteHelper.Instance(DBFileType.Durable).AddList(orders);
                                         });
                                         DispatcherHelper.CheckBeginInvokeOnUI(() =>
                                         {
@@ -887,7 +887,7 @@ namespace GALRETRA.UI.Controls
                                             // Back-links are set on the UI thread after the legs
                                             // join the basket, and the basket is then selected so
                                             // its market data is subscribed.
-                                            orders.Foreach(i => i.BasketTemplate = basket);
+                                            orders.ForEach(i => i.BasketTemplate = basket);
                                             Toast.Show($"导入成功:[{orders.Count()}]条记录");
                                             basket.PropertyChanged += Basket_PropertyChanged;
                                             SelectedBasket = basket;
@@ -1039,7 +1039,7 @@ namespace GALRETRA.UI.Controls
                     Toast.Show("[产品]不能为空");
                     return false;
                 }
-                if (leg.Product.Item2.AccountType == Structs.AccountType.CREDIT && leg.PositionType == TRXCreditPositionType.DEFAULTTYPE)
+                if (leg.Product.Item2.AccountType == Structs.AccountType.Margin && leg.PositionType == TRXCreditPositionType.DEFAULTTYPE)
                 {
                     Toast.Show($"名称:[{leg.Stock.ShortName}],头寸类型不能为[{leg.PositionType.GetDescription()}]!");
                     return false;
@@ -1159,31 +1159,31 @@ namespace GALRETRA.UI.Controls
             var skipCount = 0;
             if (SkipSuspension)
             {
-                sl = sl.Where(i => i.StockStatus != StockStatus.SUSPENSION).ToList();
+                sl = sl.Where(i => i.StockStatus != StockStatus.Stop).ToList();
                 // Skip counts come from the selected legs before filtering, so the toast reports
                 // how many of each status were dropped.
-                skipCount = legs.Count(i => i.StockStatus == StockStatus.SUSPENSION);
+                skipCount = legs.Count(i => i.StockStatus == StockStatus.Stop);
                 if (skipCount > 0)
                 {
-                    lists.Add(StockStatus.SUSPENSION, skipCount);
+                    lists.Add(StockStatus.Stop, skipCount);
                 }
             }
             if (SkipUpLimit)
             {
-                sl = sl.Where(i => i.StockStatus != StockStatus.UPLIMIT).ToList();
-                skipCount = legs.Count(i => i.StockStatus == StockStatus.UPLIMIT);
+                sl = sl.Where(i => i.StockStatus != StockStatus.UpLimit).ToList();
+                skipCount = legs.Count(i => i.StockStatus == StockStatus.UpLimit);
                 if (skipCount > 0)
                 {
-                    lists.Add(StockStatus.UPLIMIT, skipCount);
+                    lists.Add(StockStatus.UpLimit, skipCount);
                 }
             }
             if (SkipDownLimit)
             {
-                sl = sl.Where(i => i.StockStatus != StockStatus.DOWNLIMIT).ToList();
-                skipCount = legs.Count(i => i.StockStatus == StockStatus.DOWNLIMIT);
+                sl = sl.Where(i => i.StockStatus != StockStatus.DownLimit).ToList();
+                skipCount = legs.Count(i => i.StockStatus == StockStatus.DownLimit);
                 if (skipCount > 0)
                 {
-                    lists.Add(StockStatus.DOWNLIMIT, skipCount);
+                    lists.Add(StockStatus.DownLimit, skipCount);
                 }
             }
             if (lists.Any())
@@ -1248,7 +1248,7 @@ namespace GALRETRA.UI.Controls
                 var tradeUnit = DataCoach.Instance.GetDataList<TRXTradeUnitConnStatusNotice>().FirstOrDefault(j => j.TradeUnit == i.Item2.AccountID);
                 // Only accounts whose trade unit has reported a status other than SHUTDOWN or
                 // UNRECOGNIZED are offered. Units that have sent no notice are excluded.
-                return i.Item2?.AccountType == AccountType && tradeUnit != null && tradeUnit.Status != TRXTradeUnitStatus.SHUTDOWN && tradeUnit.Status != TRXTradeUnitStatus.UNRECOGNIZED;
+                return i.Item2?.AccountType == AccountType && tradeUnit != null && tradeUnit.Status != TRXTradeUnitStatus.SHUTDOWN && tradeUnit.Status != TRXTradeUnitStatus.Unknown;
             });
             if (!BasketTemplateList.IsEmpty())
             {
@@ -1281,7 +1281,7 @@ namespace GALRETRA.UI.Controls
                         {
                             DelayNotification<object> delayNotification;
                             var o = (T)value;
-                            SqliteHelper.Instance(DBFileType.LOCATION).Update(o);
+                            SqliteHelper.Instance(DBFileType.Durable).Update(o);
                             // The entry is dropped after saving so that the next change to the
                             // same object schedules a fresh delayed save.
                             TempateChangedDelayNotificationMap.TryRemove(value, out delayNotification);
@@ -1306,7 +1306,7 @@ namespace GALRETRA.UI.Controls
             }
             // In weight baskets the total weight cannot pass 100%. The new leg must fit in what is
             // left.
-            if (NewOrderTemplate.Weight > CurrentTemplate.LeftWeight && CurrentTemplate.BasketTemplateType == BasketTemplateType.WEIGHT)
+            if (NewOrderTemplate.Weight > CurrentTemplate.LeftWeight && CurrentTemplate.BasketTemplateType == BasketTemplateType.Weight)
             {
                 Toast.Show($"总权重不得大于[100%],剩余权重[{CurrentTemplate.LeftWeight:P2}]");
                 return;
@@ -1324,10 +1324,10 @@ namespace GALRETRA.UI.Controls
             }
             switch (CurrentTemplate.BasketTemplateType)
             {
-                case BasketTemplateType.WEIGHT:
+                case BasketTemplateType.Weight:
                     NewOrderTemplate.Amount = CurrentTemplate.Amount * NewOrderTemplate.Weight;
                     break;
-                case BasketTemplateType.AVG:
+                case BasketTemplateType.Average:
                     var count = CurrentTemplate.Children.Count + 1;
                     // Every leg, old and new, gets the same whole-number share of the basket
                     // amount, with the fraction dropped. For example, 10001 over 3 existing legs
@@ -1354,7 +1354,7 @@ namespace GALRETRA.UI.Controls
             }
             CurrentTemplate.Children.Add(NewOrderTemplate);
 
-            SqliteHelper.Instance(DBFileType.LOCATION).Add(NewOrderTemplate);
+            SqliteHelper.Instance(DBFileType.Durable).Add(NewOrderTemplate);
 
             // The added leg stays in the basket. Its clone, with a fresh ID, becomes the entry row
             // for the next leg, keeping the same stock and settings.
@@ -1381,7 +1381,7 @@ namespace GALRETRA.UI.Controls
             {
                 try
                 {
-                    SqliteHelper.Instance(DBFileType.LOCATION).Add(CurrentTemplate);
+                    SqliteHelper.Instance(DBFileType.Durable).Add(CurrentTemplate);
                 }
                 catch (Exception ex)
                 {
@@ -1416,10 +1416,10 @@ namespace GALRETRA.UI.Controls
                         TradeUnit = NewOrderTemplate.AccountID,
                         Legs = legs.Select(i =>
                        {
-                           var creditPositionType = i.Product.Item2.AccountType == Structs.AccountType.CREDIT ? i.PositionType : TRXCreditPositionType.DEFAULTTYPE;
+                           var creditPositionType = i.Product.Item2.AccountType == Structs.AccountType.Margin ? i.PositionType : TRXCreditPositionType.DEFAULTTYPE;
                            // Cover sides are always sent with the default position type, whatever
                            // the leg holds.
-                           if (i.TRXSide is TRXSide.COVERTODAY or TRXSide.COVER)
+                           if (i.TRXSide is TRXSide.COVERTODAY or TRXSide.BuyRepay)
                            {
                                //券商不允许指定清仓/平仓的方向头寸
                                creditPositionType = TRXCreditPositionType.DEFAULTTYPE;
@@ -1491,9 +1491,9 @@ namespace GALRETRA.UI.Controls
                            item.Dispose();
                            if (!item.Children.IsEmpty())
                            {
-                               SqliteHelper.Instance(DBFileType.LOCATION).DeleteList(item.Children);
+                               SqliteHelper.Instance(DBFileType.Durable).DeleteList(item.Children);
                            }
-                           SqliteHelper.Instance(DBFileType.LOCATION).Delete(item);
+                           SqliteHelper.Instance(DBFileType.Durable).Delete(item);
                            DispatcherHelper.CheckBeginInvokeOnUI(() =>
                            {
                                if (!item.Children.IsEmpty())
@@ -1519,7 +1519,7 @@ namespace GALRETRA.UI.Controls
                     LoadingView.Show(
                     changeTitle =>
                     {
-                        SqliteHelper.Instance(DBFileType.LOCATION).DeleteList(selectedItems);
+                        SqliteHelper.Instance(DBFileType.Durable).DeleteList(selectedItems);
                         DispatcherHelper.CheckBeginInvokeOnUI(() =>
                         {
                             selectedItems.ForEach(i => i.Dispose());
@@ -1541,9 +1541,9 @@ namespace GALRETRA.UI.Controls
                         item.Dispose();
                         if (!item.Children.IsEmpty())
                         {
-                            SqliteHelper.Instance(DBFileType.LOCATION).DeleteList(item.Children);
+                            SqliteHelper.Instance(DBFileType.Durable).DeleteList(item.Children);
                         }
-                        SqliteHelper.Instance(DBFileType.LOCATION).Delete(item);
+                        SqliteHelper.Instance(DBFileType.Durable).Delete(item);
                         DispatcherHelper.CheckBeginInvokeOnUI(() =>
                         {
                             if (!item.Children.IsEmpty())
@@ -1597,8 +1597,8 @@ namespace GALRETRA.UI.Controls
                  }).ToDispatcherObservableCollection();
                 BasketTemplateList.Add(basket);
                 SelectedBasket = basket;
-                SqliteHelper.Instance(DBFileType.LOCATION).Add(basket);
-                SqliteHelper.Instance(DBFileType.LOCATION).AddList(basket.Children);
+                SqliteHelper.Instance(DBFileType.Durable).Add(basket);
+                SqliteHelper.Instance(DBFileType.Durable).AddList(basket.Children);
             }
         }
 
@@ -1633,14 +1633,14 @@ namespace GALRETRA.UI.Controls
             // DISPATCHER-managed ones. Other models need neither.
             switch (DataCoach.Instance.GetProductByTradeUnit(NewOrderTemplate.AccountID)?.ManageModel)
             {
-                case ManageModel.TRADER:
+                case ManageModel.Trader:
                     if (Trader == null)
                     {
                         Toast.Show("交易员不能为空");
                         return;
                     }
                     break;
-                case ManageModel.DISPATCHER:
+                case ManageModel.Instruction_Dispatcher:
                     if (Dispatcher == null)
                     {
                         Toast.Show("分派员不能为空");
@@ -1670,11 +1670,11 @@ namespace GALRETRA.UI.Controls
                     InstructionPrice = i.Price,
                     Market = i.MarketType,
                     Symbol = i.Symbol,
-                    CreditPositionType = i.Product.Item2.AccountType == Structs.AccountType.CREDIT ? i.PositionType : TRXCreditPositionType.DEFAULTTYPE,
+                    CreditPositionType = i.Product.Item2.AccountType == Structs.AccountType.Margin ? i.PositionType : TRXCreditPositionType.DEFAULTTYPE,
                     Side = i.TRXSide,
                     InstructionStatus = TRXInstructionStatus.NOTACTIVE,
                     TradeUnit = i.Product.Item2.AccountID,
-                    QtyType = TRXInstructionQtyType.IQ_ShareQty,
+                    QtyType = TRXInstructionQtyType.InstructionQty,
                     StartTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, StartTime.Hours, StartTime.Minutes, StartTime.Seconds),
                     EndTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, EndTime.Hours, EndTime.Minutes, EndTime.Seconds),
                     PriceType = i.TRXInstructionPrice,
@@ -1695,14 +1695,14 @@ namespace GALRETRA.UI.Controls
             }
             switch (DataCoach.Instance.GetProductByTradeUnit(NewOrderTemplate.AccountID)?.ManageModel)
             {
-                case ManageModel.TRADER:
+                case ManageModel.Trader:
                     if (Trader == null)
                     {
                         Toast.Show("交易员不能为空");
                         return;
                     }
                     break;
-                case ManageModel.DISPATCHER:
+                case ManageModel.Instruction_Dispatcher:
                     if (Dispatcher == null)
                     {
                         Toast.Show("分派员不能为空");
@@ -1736,11 +1736,11 @@ namespace GALRETRA.UI.Controls
                         InstructionPrice = i.Price,
                         Market = i.MarketType,
                         Symbol = i.Symbol,
-                        CreditPositionType = i.Product.Item2.AccountType == Structs.AccountType.CREDIT ? i.PositionType : TRXCreditPositionType.DEFAULTTYPE,
+                        CreditPositionType = i.Product.Item2.AccountType == Structs.AccountType.Margin ? i.PositionType : TRXCreditPositionType.DEFAULTTYPE,
                         Side = i.TRXSide,
                         InstructionStatus = TRXInstructionStatus.NOTACTIVE,
                         TradeUnit = i.Product.Item2.AccountID,
-                        QtyType = TRXInstructionQtyType.IQ_ShareQty,
+                        QtyType = TRXInstructionQtyType.InstructionQty,
                         StartTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, StartTime.Hours, StartTime.Minutes, StartTime.Seconds),
                         EndTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, EndTime.Hours, EndTime.Minutes, EndTime.Seconds),
                         PriceType = i.TRXInstructionPrice,
@@ -1790,8 +1790,8 @@ namespace GALRETRA.UI.Controls
                     TradeUnit = NewOrderTemplate.AccountID,
                     Legs = legs.Select(i =>
                     {
-                        var creditPositionType = i.Product.Item2.AccountType == Structs.AccountType.CREDIT ? i.PositionType : TRXCreditPositionType.DEFAULTTYPE;
-                        if (i.TRXSide is TRXSide.COVERTODAY or TRXSide.COVER)
+                        var creditPositionType = i.Product.Item2.AccountType == Structs.AccountType.Margin ? i.PositionType : TRXCreditPositionType.DEFAULTTYPE;
+                        if (i.TRXSide is TRXSide.COVERTODAY or TRXSide.BuyRepay)
                         {
                             //券商不允许指定清仓/平仓的方向头寸
                             creditPositionType = TRXCreditPositionType.DEFAULTTYPE;
@@ -1900,22 +1900,22 @@ namespace GALRETRA.UI.Controls
                 changTile =>
                 {
 
-                    SqliteHelper.Instance(DBFileType.LOCATION).CreateTable<BasketTemplate>();
-                    SqliteHelper.Instance(DBFileType.LOCATION).CreateTable<BasketLegTemplate>();
-                    SqliteHelper.Instance(DBFileType.USER).CreateTable<BasketOrderHistory>();
+                    SqliteHelper.Instance(DBFileType.Durable).CreateTable<BasketTemplate>();
+                    SqliteHelper.Instance(DBFileType.Durable).CreateTable<BasketLegTemplate>();
+                    SqliteHelper.Instance(DBFileType.Durable).CreateTable<BasketOrderHistory>();
 
-                    var ts = SqliteHelper.Instance(DBFileType.LOCATION).QueryList<BasketTemplate>(i => i.UserName == LoginInfo.UserName);
-                    var orderTemplateList = SqliteHelper.Instance(DBFileType.LOCATION).QueryList<BasketLegTemplate>(i => i.UserName == LoginInfo.UserName);
+                    var ts = SqliteHelper.Instance(DBFileType.Durable).QueryList<BasketTemplate>(i => i.UserName == LoginInfo.UserName);
+                    var orderTemplateList = SqliteHelper.Instance(DBFileType.Durable).QueryList<BasketLegTemplate>(i => i.UserName == LoginInfo.UserName);
                     DispatcherHelper.CheckBeginInvokeOnUI(() =>
                     {
                         NewOrderTemplate = new BasketLegTemplate() { ForeignID = CurrentTemplate?.ID, UserName = LoginInfo.UserName, IsInit = true };
-                        AccountTypeList = new Structs.AccountType[] { Structs.AccountType.CASH, Structs.AccountType.CREDIT };
+                        AccountTypeList = new Structs.AccountType[] { Structs.AccountType.Stock, Structs.AccountType.Margin };
                         AskBidTypeList = this.Enums<AskBidPriceType>();
                         BasketTemplateTypeList = this.Enums<BasketTemplateType>();
                         BasketTemplateList = new DispatcherObservableCollection<BasketTemplate>();
                         BasketTemplateList.CollectionChanged += BasketTemplateList_CollectionChanged;
                         BasketTemplateList.AddRange(ts);
-                        BasketTemplateList.Foreach(i =>
+                        BasketTemplateList.ForEach(i =>
                         {
                             i.PropertyChanged -= Basket_PropertyChanged;
                             i.PropertyChanged += Basket_PropertyChanged;
@@ -1928,7 +1928,7 @@ namespace GALRETRA.UI.Controls
                                 // Legs are linked to baskets by ForeignID, and each gets a
                                 // back-link to its basket.
                                 item.Children.AddRange(orderTemplateList.Where(i => i.ForeignID == item.ID).ToDispatcherObservableCollection());
-                                item.Children.Foreach(i => i.BasketTemplate = item);
+                                item.Children.ForEach(i => i.BasketTemplate = item);
                             }
                             SelectedBasket = BasketTemplateList.FirstOrDefault();
                         }
@@ -2004,7 +2004,7 @@ namespace GALRETRA.UI.Controls
                     UserName = LoginInfo.UserName,
                     PositionType = i.CreditPositionType
                 };
-                if (obj.BasketTemplateType == BasketTemplateType.WEIGHT)
+                if (obj.BasketTemplateType == BasketTemplateType.Weight)
                 {
                     // For weight baskets the incoming quantity is read as a weight. Otherwise it
                     // is truncated to a whole share count.
@@ -2019,10 +2019,10 @@ namespace GALRETRA.UI.Controls
 
             // The basket is stored and added before its legs, so the collection handlers are
             // already attached when the legs arrive.
-            SqliteHelper.Instance(DBFileType.LOCATION).Add(basket);
+            SqliteHelper.Instance(DBFileType.Durable).Add(basket);
             BasketTemplateList.Add(basket);
             basket.Children.AddRange(legs);
-            SqliteHelper.Instance(DBFileType.LOCATION).AddList(legs);
+            SqliteHelper.Instance(DBFileType.Durable).AddList(legs);
             SelectedBasket = basket;
             CurrentTemplate = SelectedBasket;
             AccountType = obj.Product.Item2.AccountType;

@@ -15,7 +15,7 @@ namespace GALRETRA.UI.Controls
         public List<com.galretra.api.TRXSide> RepayTypeList { get; set; } = new List<com.galretra.api.TRXSide>()
         {
              com.galretra.api.TRXSide.SELL ,
-             com.galretra.api.TRXSide.CREDIT_SECURITIES_REPAYMENT ,
+             com.galretra.api.TRXSide.StockRepay ,
         };
         private RelayCommand cancelCommand;
 
@@ -113,7 +113,7 @@ namespace GALRETRA.UI.Controls
                             i.Quantity = i.RepayQuantity;
                         }
                         break;
-                    case TRXSide.CREDIT_SECURITIES_REPAYMENT:
+                    case TRXSide.StockRepay:
                         foreach (var i in this.RepayList)
                         {
                             // Returning shares is capped at the held position: min(held, owed),
@@ -194,11 +194,11 @@ namespace GALRETRA.UI.Controls
                             Symbol = i.Symbol,
                             TradeUnit = i.AccountID,
                             Side = this.RepayType,
-                            PriceType = TRXPriceType.OPT_SPECIFIC_PRICE,
+                            PriceType = TRXPriceType.LIMIT,
                             Price = i.Price
                         });
                         break;
-                    case TRXSide.CREDIT_SECURITIES_REPAYMENT:
+                    case TRXSide.StockRepay:
                         Net.HttpChannel.CreditSecurityRepay(new com.galretra.api.impl.TRXCreditSecurityRepayRequest
                         {
                             StockAccount = i.RefApplyCompactList.FirstOrDefault().StockAccount,

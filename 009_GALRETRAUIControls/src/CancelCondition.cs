@@ -180,10 +180,10 @@ namespace GALRETRA.UI.Controls
         /// Keys are the display names of the items. Two items with the same description would make
         /// ToDictionary throw.
         /// </summary>
-        private static Dictionary<string, ConditionItem> conditionNames = LinqExtend.Enums<ConditionItem>().ToDictionary(x => x.GetDescription(), x => x);
+        private static Dictionary<string, ConditionItem> conditionNames = LinqExtend.Enums<ConditionItem>(null).ToDictionary(x => x.GetDescription(), x => x);
         static CancelCondition()
         {
-            foreach (var item in LinqExtend.Enums<ConditionItem>())
+            foreach (var item in LinqExtend.Enums<ConditionItem>(null))
             {
                 // Adds every enum identifier with its display name, so engine messages show the
                 // names the user typed instead of internal identifiers.
@@ -220,7 +220,7 @@ namespace GALRETRA.UI.Controls
             // AssembleCondition.
             expression.Parameters.AddRange(ConditionValues.Select(i => new KeyValuePair<string, object>(i.Key.ToString(), i.Value)));
             bool hasErrors = expression.HasErrors();
-            Error = expression.Error;
+            Error = expression.Error?.Message;
             return !hasErrors;
         }
 

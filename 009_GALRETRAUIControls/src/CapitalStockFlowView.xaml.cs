@@ -1,7 +1,6 @@
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Framework;
 using GALRETRA.UI.Framework.DataStructs;
-using GALRETRA.UI.Plugin.Prime.Utility;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
 using com.galretra.api;

@@ -3,7 +3,7 @@ using GALRETRA.UI.CSS;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
-using GALRETRA.UI.Utility.AppLog;
+using static GALRETRA.UI.Utility.AppLog;
 using Prism.Commands;
 using System;
 using System.Collections.Concurrent;

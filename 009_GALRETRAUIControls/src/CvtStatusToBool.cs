@@ -18,11 +18,11 @@ namespace GALRETRA.UI.Controls
             {
                 switch (retEnum)
                 {
-                    case GALRETRA.UI.Structs.RuleStatus.Start:
+                    case GALRETRA.UI.Structs.RuleStatus.Valid:
                         {
                             ret = true;
                         } break;
-                    case GALRETRA.UI.Structs.RuleStatus.Stop:
+                    case GALRETRA.UI.Structs.RuleStatus.NotValid:
                         {
                             ret = false;
                         } break;
@@ -36,11 +36,11 @@ namespace GALRETRA.UI.Controls
             // Must mirror Convert: unchecked returns Stop, checked returns Start.
             if ((bool)value == false)
             {
-                return GALRETRA.UI.Structs.RuleStatus.Stop;
+                return GALRETRA.UI.Structs.RuleStatus.NotValid;
             }
             else
             {
-                return GALRETRA.UI.Structs.RuleStatus.Start;
+                return GALRETRA.UI.Structs.RuleStatus.Valid;
             }
         }
     }

@@ -19,8 +19,8 @@ namespace GALRETRA.UI.Controls
             {
                 switch (retEnum)
                 {
-                    case GALRETRA.UI.Structs.RuleStatus.Start: { return Brushes.White; }
-                    case GALRETRA.UI.Structs.RuleStatus.Stop: { return Brushes.OrangeRed; }
+                    case GALRETRA.UI.Structs.RuleStatus.Valid: { return Brushes.White; }
+                    case GALRETRA.UI.Structs.RuleStatus.NotValid: { return Brushes.OrangeRed; }
                     default: { return Brushes.White; }
                 }
             }

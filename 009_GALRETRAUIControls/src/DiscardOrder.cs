@@ -97,7 +97,7 @@ namespace GALRETRA.UI.Controls
 
             {
                 var reports2 = reports1.Where(i => i.IsParentOrder && i.Side == TRXSide.BUY);
-                BuyParent = MonitorTask.Divide(reports2.Count(i => i.OrderStatus == TRXOrderStatus.CANCELLED), reports2.Count());
+                BuyParent = MonitorTask.Divide(reports2.Count(i => i.OrderStatus == TRXOrderStatus.CANCELED), reports2.Count());
             }
 
             #endregion 父单状态计算
@@ -109,7 +109,7 @@ namespace GALRETRA.UI.Controls
                 // IsParentOrder, so one report can fall into both a parent count and a child
                 // count.
                 var reports2 = reports1.Where(i => i.ParentOrderID > 0 && i.Side == TRXSide.BUY);
-                BuyChildren = MonitorTask.Divide(reports2.Count(i => i.OrderStatus == TRXOrderStatus.CANCELLED), reports2.Count());
+                BuyChildren = MonitorTask.Divide(reports2.Count(i => i.OrderStatus == TRXOrderStatus.CANCELED), reports2.Count());
             }
             
             #endregion 子单状态计算
@@ -118,7 +118,7 @@ namespace GALRETRA.UI.Controls
 
             {
                 var reports2 = reports1.Where(i => i.IsParentOrder && i.Side == TRXSide.SELL);
-                SellParent = MonitorTask.Divide(reports2.Count(i => i.OrderStatus == TRXOrderStatus.CANCELLED), reports2.Count());
+                SellParent = MonitorTask.Divide(reports2.Count(i => i.OrderStatus == TRXOrderStatus.CANCELED), reports2.Count());
             }
 
             #endregion 父单状态计算
@@ -127,7 +127,7 @@ namespace GALRETRA.UI.Controls
 
             {
                 var reports2 = reports1.Where(i => i.ParentOrderID > 0 && i.Side == TRXSide.SELL);
-                SellChildren = MonitorTask.Divide(reports2.Count(i => i.OrderStatus == TRXOrderStatus.CANCELLED), reports2.Count());
+                SellChildren = MonitorTask.Divide(reports2.Count(i => i.OrderStatus == TRXOrderStatus.CANCELED), reports2.Count());
             }
 
             #endregion 子单状态计算
@@ -138,7 +138,7 @@ namespace GALRETRA.UI.Controls
                 // These two counts cover both sides together and are computed on their own, so
                 // they are not the average of the buy and sell ratios.
                 var reports2 = reports1.Where(i => i.IsParentOrder);
-                BuySellParent = MonitorTask.Divide(reports2.Count(i => i.OrderStatus == TRXOrderStatus.CANCELLED), reports2.Count());
+                BuySellParent = MonitorTask.Divide(reports2.Count(i => i.OrderStatus == TRXOrderStatus.CANCELED), reports2.Count());
             }
 
             #endregion 父单状态计算
@@ -147,7 +147,7 @@ namespace GALRETRA.UI.Controls
 
             {
                 var reports2 = reports1.Where(i => i.ParentOrderID > 0);
-                BuySellChildren = MonitorTask.Divide(reports2.Count(i => i.OrderStatus == TRXOrderStatus.CANCELLED), reports2.Count());
+                BuySellChildren = MonitorTask.Divide(reports2.Count(i => i.OrderStatus == TRXOrderStatus.CANCELED), reports2.Count());
             }
             #endregion 子单状态计算
 

@@ -419,17 +419,17 @@ namespace GALRETRA.UI.Controls
         {
             // Runs before the first Instance access, so the table exists before the constructor
             // queries it.
-            SqliteHelper.Instance(DBFileType.DataStructs).CreateTable<ETFConfig>();
+            SqliteHelper.Instance(DBFileType.Durable).CreateTable<ETFConfig>();
         }
 
         private ETFConfigManager()
         {
-            ETFConfig = SqliteHelper.Instance(DBFileType.DataStructs).Query<ETFConfig>();
+            ETFConfig = SqliteHelper.Instance(DBFileType.Durable).Query<ETFConfig>();
             // No stored row yet: defaults are inserted once and used from then on.
             if (ETFConfig == null)
             {
                 ETFConfig = new ETFConfig();
-                SqliteHelper.Instance(DBFileType.DataStructs).Add(ETFConfig, false);
+                SqliteHelper.Instance(DBFileType.Durable).Add(ETFConfig, false);
             }
             Controls.ETFConfig.ValueChangedEvent += ETFConfig_ValueChangedEvent;
         }
@@ -452,7 +452,7 @@ namespace GALRETRA.UI.Controls
             // together.
             System.Threading.Tasks.Task.Run(() =>
             {
-                SqliteHelper.Instance(DBFileType.DataStructs).Update(ETFConfig, false);
+                SqliteHelper.Instance(DBFileType.Durable).Update(ETFConfig, false);
             });
         }
     }
@@ -478,11 +478,11 @@ namespace GALRETRA.UI.Controls
 		private readonly Dictionary<string, ETFLockLeg> LockMap = new Dictionary<string, ETFLockLeg>();
 		public ETFLockManager()
 		{
-			SqliteHelper.Instance(DBFileType.OptionalData).CreateTable<ETFLockLeg>();
+			SqliteHelper.Instance(DBFileType.Durable).CreateTable<ETFLockLeg>();
 
 			// The key is "{MdSymbol}_{Side}", using the enum member name. Every lookup must build
 			// it the same way.
-			LockMap = SqliteHelper.Instance(DBFileType.OptionalData).QueryList<ETFLockLeg>().ToDictionary(i => $"{i.MdSymbol}_{i.Side}", i => i);
+			LockMap = SqliteHelper.Instance(DBFileType.Durable).QueryList<ETFLockLeg>().ToDictionary(i => $"{i.MdSymbol}_{i.Side}", i => i);
 		}
 
         public static ETFLockManager Instance => instance ?? (instance = new ETFLockManager());
@@ -519,12 +519,12 @@ namespace GALRETRA.UI.Controls
 					var lockleg = new ETFLockLeg() { MdSymbol = mdSymbol, Side = side };
 					LockMap.Add(key, lockleg);
 
-					SqliteHelper.Instance(DBFileType.OptionalData).Add(lockleg, false);
+					SqliteHelper.Instance(DBFileType.Durable).Add(lockleg, false);
                 }
                 else
                 {
 					var lockleg = LockMap[key];
-					SqliteHelper.Instance(DBFileType.OptionalData).Delete(lockleg);
+					SqliteHelper.Instance(DBFileType.Durable).Delete(lockleg);
                     LockMap.Remove(key);
                 }
                 // Raised after the map is updated, so handlers see the new state.

@@ -62,7 +62,7 @@ namespace GALRETRA.UI.Controls
 						LoadingView.Show(
 							(changTitle) =>
 							{
-								HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.TRX_Security_ETF, new DateTime(1970, 1, 1), value.Symbol, value.Destination, true);
+								HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.QueryETF, new DateTime(1970, 1, 1), value.Symbol, value.Destination, true);
 							},
 							"同步ETF",
 							nameof(EX_ETFSecurity),

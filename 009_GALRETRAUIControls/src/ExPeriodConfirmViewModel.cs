@@ -88,13 +88,13 @@ namespace GALRETRA.UI.Controls
                     req.SymbolName = stk.ShortName;
 
                     // Exchanges other than SH and SZ leave Exchange at its protobuf default.
-                    if (item.Stock.Exchange == GALRETRA.UI.Structs.Exchange.EXCHANGE_CSR_SH)
+                    if (item.Stock.Exchange == GALRETRA.UI.Structs.Exchange.SH)
                     {
-                        req.Exchange = GALRETRA.APPOINT.Proto.Exchange.EXCHANGE_SH;
+                        req.Exchange = GALRETRA.APPOINT.Proto.Exchange.Sh;
                     }
-                    else if (item.Stock.Exchange == GALRETRA.UI.Structs.Exchange.EXCHANGE_CSR_SZ)
+                    else if (item.Stock.Exchange == GALRETRA.UI.Structs.Exchange.SZ)
                     {
-                        req.Exchange = GALRETRA.APPOINT.Proto.Exchange.EXCHANGE_SZ;
+                        req.Exchange = GALRETRA.APPOINT.Proto.Exchange.Sz;
                     }
                     if (!string.IsNullOrWhiteSpace(item.Remark))
                     {

@@ -1,4 +1,3 @@
-using DotNetty.ProCli.Handling;
 
 using GALRETRA.APPOINT.Proto;
 using GALRETRA.Plugin.Appoint;

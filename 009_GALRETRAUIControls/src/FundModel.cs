@@ -1,7 +1,6 @@
 using com.galretra.api;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Controls.Component.Trade;
-using GALRETRA.UI.Controls.Structs;
 using GALRETRA.UI.Framework;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;

@@ -206,12 +206,12 @@ namespace GALRETRA.UI.Controls
                 TRXSingleOrderEx trxsingleOrderEx = new TRXSingleOrderEx();
                 if (SelectedOpt == "1")
                 {
-                    trxsingleOrderEx.Side = TRXSide.Purchase;
+                    trxsingleOrderEx.Side = TRXSide.Creation;
                     trxsingleOrderEx.ExtraTradingType = TRXExtraTradingRequestType.FundPurchaseRedeem;
                 }
                 else if (SelectedOpt == "2")
                 {
-                    trxsingleOrderEx.Side = TRXSide.Redeem;
+                    trxsingleOrderEx.Side = TRXSide.Redemption;
                     trxsingleOrderEx.ExtraTradingType = TRXExtraTradingRequestType.FundPurchaseRedeem;
                 }
                 else
@@ -220,8 +220,8 @@ namespace GALRETRA.UI.Controls
                 trxsingleOrderEx.Symbol = Code;
                 // Market, price type and price are fixed for every fund order. Only the option,
                 // code and amount come from the user.
-                trxsingleOrderEx.Market = TRXMarket.SH;
-                trxsingleOrderEx.PriceType = TRXPriceType.Limit;
+                trxsingleOrderEx.Market = TRXMarket.SH_A;
+                trxsingleOrderEx.PriceType = TRXPriceType.LIMIT;
                 trxsingleOrderEx.Price = 1.0;
                 trxsingleOrderEx.Quantity = EntrustAmount;
                 HttpChannel.NormalOrders(trxsingleOrderEx);

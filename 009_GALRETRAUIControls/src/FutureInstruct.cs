@@ -29,10 +29,10 @@ namespace GALRETRA.UI.Controls
         {
             // Every hedge flag except Unknown is offered, because Unknown is the value CheckOrder
             // rejects as empty.
-            HedgeFlags=LinqExtend.Enums<TRXHedgeFlag>(this).Where(i => i != TRXHedgeFlag.TRXHedgeFlag_Unknown).ToList();
+            HedgeFlags=LinqExtend.Enums<TRXHedgeFlag>(this).Where(i => i != TRXHedgeFlag.Unknown).ToList();
         }
 
-        public override AccountType[] AccountTypes => new[] { AccountType.Futures };
+        public override AccountType[] AccountTypes => new[] { AccountType.Future };
 
         public override TRXExtraTradingRequestType ExtraTradingRequestType
         {
@@ -67,13 +67,13 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         public override bool CheckOrder()
         {
-            if (OpenClose == TRXOpenClose.TRXOpenClose_Unknown)
+            if (OpenClose == TRXOpenClose.UNKNOWN)
             {
                 Toast.Show("[开平]不能空");
                 return false;
             }
 
-            if (HedgeFlag == TRXHedgeFlag.TRXHedgeFlag_Unknown)
+            if (HedgeFlag == TRXHedgeFlag.Unknown)
             {
                 Toast.Show("[投保]不能空");
                 return false;
@@ -101,7 +101,7 @@ namespace GALRETRA.UI.Controls
                 InstructionAmount = EntrustAmount,
                 InstructionPrice = EntrustPrice,
                 InstructionQty = EntrustQty,
-                Market = Stock == null ? (Market ?? TRXMarket.TRXMarket_Unknown) : Stock.Destination ?? TRXMarket.TRXMarket_Unknown,
+                Market = Stock == null ? (Market ?? TRXMarket.Unknown_Destination) : Stock.Destination ?? TRXMarket.Unknown_Destination,
                 PriceType = InstructionPriceType,
                 QtyType = InstructionQtyType,
                 Side = SelectedSide,
@@ -135,7 +135,7 @@ namespace GALRETRA.UI.Controls
                     InstructionAmount = EntrustAmount,
                     InstructionPrice = EntrustPrice,
                     InstructionQty = EntrustQty,
-                    Market = Stock == null ? (Market ?? TRXMarket.TRXMarket_Unknown) : Stock.Destination ?? TRXMarket.TRXMarket_Unknown,
+                    Market = Stock == null ? (Market ?? TRXMarket.Unknown_Destination) : Stock.Destination ?? TRXMarket.Unknown_Destination,
                     PriceType = InstructionPriceType,
                     QtyType = InstructionQtyType,
                     Side = SelectedSide,

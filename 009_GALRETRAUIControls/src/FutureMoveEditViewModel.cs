@@ -36,9 +36,9 @@ namespace GALRETRA.UI.Controls
 
         private MarketDataHelper forwardDataHelper = new MarketDataHelper();
 
-        private TRXHedgeFlag hedgeFlag = TRXHedgeFlag.TRHF_Speculate;
+        private TRXHedgeFlag hedgeFlag = TRXHedgeFlag.Speculation;
 
-        private List<TRXHedgeFlag> hedgeFlags = new List<TRXHedgeFlag> { TRXHedgeFlag.TRHF_Speculate, TRXHedgeFlag.TRHF_Arbitrage, TRXHedgeFlag.TRHF_Hedge, TRXHedgeFlag.TRHF_MarketMaker };
+        private List<TRXHedgeFlag> hedgeFlags = new List<TRXHedgeFlag> { TRXHedgeFlag.Speculation, TRXHedgeFlag.Arbitrage, TRXHedgeFlag.Hedge, TRXHedgeFlag.MarketMaker };
         private long interval = 3;
         private long lotsize = 1;
         private int maxSupplementNum = 10;
@@ -65,8 +65,8 @@ namespace GALRETRA.UI.Controls
             OrderCommand = new DelegateCommand<object>(OnOrder);
             NearBy = new FutureConditionItem()
             {
-                Side = TRXSide.TRCD_Buy,
-                OpenClose = TRXOpenClose.TROC_Close,
+                Side = TRXSide.BUY,
+                OpenClose = TRXOpenClose.CLOSE,
                 ExecutionPriceType = TRXExecutionPriceType.TREP_Side_Side,
                 ExecutionPriceType1 = TRXExecutionPriceType.TREP_Side_Side,
                 IsNearBy = true
@@ -74,8 +74,8 @@ namespace GALRETRA.UI.Controls
 
             Forward = new FutureConditionItem()
             {
-                Side = TRXSide.TRCD_Sell,
-                OpenClose = TRXOpenClose.TROC_Open,
+                Side = TRXSide.SELL,
+                OpenClose = TRXOpenClose.OPEN,
                 ExecutionPriceType = TRXExecutionPriceType.TREP_Side_OppoiteSide,
                 ExecutionPriceType1 = TRXExecutionPriceType.TREP_Side_OppoiteSide,
                 IsNearBy = false
@@ -445,7 +445,7 @@ namespace GALRETRA.UI.Controls
             Set(Forward, legFoward);
             // The held position is on the opposite side of the closing near leg, so a near-leg
             // sell means a long position.
-            SelectedPositionSide = NearBy.Side == TRXSide.TRCD_Sell ? TRXSide.TRCD_Buy : TRXSide.TRCD_Sell;
+            SelectedPositionSide = NearBy.Side == TRXSide.SELL ? TRXSide.BUY : TRXSide.SELL;
             // A near leg whose sequence is greater than or equal to the far leg's maps to choice
             // 1, far first. Equal sequences therefore load as far first.
             SelectedSeq = (legNear.ExecutionSeq >= legFoward.ExecutionSeq ? 1 : 0);
@@ -589,9 +589,9 @@ namespace GALRETRA.UI.Controls
                     }
                 };
                 var legOpen = SetLeg(Forward);
-                legOpen.OpenClose = TRXOpenClose.TROC_Open;
+                legOpen.OpenClose = TRXOpenClose.OPEN;
                 var legClose = SetLeg(NearBy);
-                legClose.OpenClose = TRXOpenClose.TROC_Close;
+                legClose.OpenClose = TRXOpenClose.CLOSE;
                 // The strategy and leg IDs are set only on Modify so that the server can match an
                 // existing strategy. On Add they stay unset.
                 if (StrategyOperationType == StrategyOperationType.Modify)
@@ -715,22 +715,22 @@ namespace GALRETRA.UI.Controls
 
             // A long position is rolled by selling near and buying far. Any other side, including
             // none, falls back to the short-roll setup.
-            if (SelectedPositionSide == TRXSide.TRCD_Buy)
+            if (SelectedPositionSide == TRXSide.BUY)
             {
-                NearBy.Side = TRXSide.TRCD_Sell;
+                NearBy.Side = TRXSide.SELL;
                 NearBy.ExecutionPriceType = TRXExecutionPriceType.TREP_Side_OppoiteSide;
                 NearBy.ExecutionPriceType1 = TRXExecutionPriceType.TREP_Side_OppoiteSide;
-                Forward.Side = TRXSide.TRCD_Buy;
+                Forward.Side = TRXSide.BUY;
                 Forward.ExecutionPriceType = TRXExecutionPriceType.TREP_Side_Side;
                 Forward.ExecutionPriceType1 = TRXExecutionPriceType.TREP_Side_Side;
                 Remark = "当前价差(远期买一价 - 近期卖一价)";
             }
             else
             {
-                NearBy.Side = TRXSide.TRCD_Buy;
+                NearBy.Side = TRXSide.BUY;
                 NearBy.ExecutionPriceType = TRXExecutionPriceType.TREP_Side_Side;
                 NearBy.ExecutionPriceType1 = TRXExecutionPriceType.TREP_Side_Side;
-                Forward.Side = TRXSide.TRCD_Sell;
+                Forward.Side = TRXSide.SELL;
                 Forward.ExecutionPriceType = TRXExecutionPriceType.TREP_Side_OppoiteSide;
                 Forward.ExecutionPriceType1 = TRXExecutionPriceType.TREP_Side_OppoiteSide;
                 Remark = "当前价差(远期卖一价 - 近期买一价)";
@@ -784,13 +784,13 @@ namespace GALRETRA.UI.Controls
                 return;
             }
             List<TRXSide> sideList = new List<TRXSide>();
-            if (pList.Any(x => x.Side == TRXSide.TRCD_Sell))
+            if (pList.Any(x => x.Side == TRXSide.SELL))
             {
-                sideList.Add(TRXSide.TRCD_Sell);
+                sideList.Add(TRXSide.SELL);
             }
-            if (pList.Any(x => x.Side == TRXSide.TRCD_Buy))
+            if (pList.Any(x => x.Side == TRXSide.BUY))
             {
-                sideList.Add(TRXSide.TRCD_Buy);
+                sideList.Add(TRXSide.BUY);
             }
             PositionSides = sideList;
             // Assigning the side here triggers OnSelectedOptIndexChanged through the property
@@ -815,7 +815,7 @@ namespace GALRETRA.UI.Controls
                 // LeavesQty is set only for new strategies. Modified legs leave it to the server.
                 legOpen.LeavesQty = (int)Quantity;
             }
-            legOpen.OrdType = TRXPriceType.TRXPTLimitPrice;
+            legOpen.OrdType = TRXPriceType.LIMIT;
             legOpen.HedgeFlag = HedgeFlag;
             legOpen.ExecutionPriceType = item.ExecutionPriceType;
             legOpen.PriceOffset = item.Offset;

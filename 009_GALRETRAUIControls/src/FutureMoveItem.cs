@@ -257,11 +257,11 @@ namespace GALRETRA.UI.Controls
             {
                 // A bid leg buys, so it is priced at the best ask; an ask leg sells, so it is
                 // priced at the best bid. Any other side gives no price.
-                if (FarwardSide == com.galretra.api.TRXSide.Bid)
+                if (FarwardSide == com.galretra.api.TRXSide.BUY)
                 {
                     FarwardPrice = FarwordHelper.MarketData.AskPrice1;
                 }
-                else if (FarwardSide == com.galretra.api.TRXSide.Ask)
+                else if (FarwardSide == com.galretra.api.TRXSide.SELL)
                 {
                     FarwardPrice = FarwordHelper.MarketData.BidPrice1;
                 }
@@ -274,11 +274,11 @@ namespace GALRETRA.UI.Controls
             }
             else
             {
-                if (NearbySide == com.galretra.api.TRXSide.Bid)
+                if (NearbySide == com.galretra.api.TRXSide.BUY)
                 {
                     NearbyPrice = NearbyHelper.MarketData.AskPrice1;
                 }
-                else if (NearbySide == com.galretra.api.TRXSide.Ask)
+                else if (NearbySide == com.galretra.api.TRXSide.SELL)
                 {
                     NearbyPrice = NearbyHelper.MarketData.BidPrice1;
                 }

@@ -232,7 +232,7 @@ namespace GALRETRA.UI.Controls
             {
                 // Rows are disposed before the lists are emptied. The requery then refills them
                 // through the push handler.
-                dicts.Foreach(x => x.Value.Dispose());
+                dicts.ForEach(x => x.Value.Dispose());
                 ItemsSource.Clear();
                 dicts.Clear();
 
@@ -260,7 +260,7 @@ namespace GALRETRA.UI.Controls
                 {
                     HttpChannel.T0SendStrategyInstructionAction(new TRXStrategyInstructionActionRequest
                     {
-                        ActionType = TRXStrategyActionType.Remove,
+                        ActionType = TRXStrategyActionType.StrategyRemoveAction,
                         StrategyId = SelectedItem.Content.StrategyId,
                         TradeUnit = SelectedItem.Content.Account,
                     });
@@ -331,7 +331,7 @@ namespace GALRETRA.UI.Controls
                 //手动停止
                 HttpChannel.T0SendStrategyInstructionAction(new TRXStrategyInstructionActionRequest
                 {
-                    ActionType = TRXStrategyActionType.Stop,
+                    ActionType = TRXStrategyActionType.StrategyStopAction,
                     StrategyId = SelectedItem.Content.StrategyId,
                     TradeUnit = SelectedItem.Content.Account,
                 });

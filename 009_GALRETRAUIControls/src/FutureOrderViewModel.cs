@@ -30,7 +30,7 @@ namespace GALRETRA.UI.Controls
         private bool isBuy = true;
         private bool isCovered;
         private Action<EX_Future> onFutureChanged;
-        private TRXOpenClose openClose = TRXOpenClose.Open;
+        private TRXOpenClose openClose = TRXOpenClose.OPEN;
         public Action<ProductListItem> OnProductChanged;
         private List<TRXPriceType> priceTypeSource;
         private ProductListItem product;
@@ -55,7 +55,7 @@ namespace GALRETRA.UI.Controls
 
             // Limit is the default. Note that OnOrder always sends Limit, whatever is selected
             // here.
-            var priceTypes = new List<TRXPriceType>() { TRXPriceType.Limit, TRXPriceType.MarketLimit };
+            var priceTypes = new List<TRXPriceType>() { TRXPriceType.LIMIT, TRXPriceType.MarketLimit };
             PriceTypeSource = priceTypes;
             SelectedPriceType = priceTypes.First();
         }
@@ -194,7 +194,7 @@ namespace GALRETRA.UI.Controls
         {
             // Orders with OpenClose None are excluded. With an account chosen, only non-basket
             // orders of that account pass; with none chosen, every remaining order passes.
-            if (orderInfo == null || orderInfo.TRXOrderReport == null || orderInfo.TRXOrderReport.OpenClose == TRXOpenClose.None)
+            if (orderInfo == null || orderInfo.TRXOrderReport == null || orderInfo.TRXOrderReport.OpenClose == TRXOpenClose.UNKNOWN)
             {
                 return false;
             }
@@ -214,7 +214,7 @@ namespace GALRETRA.UI.Controls
         public bool FilterTradeReprot(TRXTradeReport tradeReport)
         {
             // Basket fills are always excluded, whether or not an account is chosen.
-            if (tradeReport == null || tradeReport.BasketID != 0 || tradeReport.OpenClose == TRXOpenClose.None)
+            if (tradeReport == null || tradeReport.BasketID != 0 || tradeReport.OpenClose == TRXOpenClose.UNKNOWN)
             {
                 return false;
             }
@@ -244,7 +244,7 @@ namespace GALRETRA.UI.Controls
             }
 
             // Positions with no side are never shown.
-            if (tRXPosition.Side == TRXSide.None)
+            if (tRXPosition.Side == TRXSide.UNKNOWN)
             {
                 return false;
             }
@@ -345,9 +345,9 @@ namespace GALRETRA.UI.Controls
                     Symbol = Future.Symbol,
                     HedgeFlag = SelectedHedgeFlag,
                     Market = Future.Market,
-                    Side = IsBuy ? TRXSide.Buy : TRXSide.Sell,
+                    Side = IsBuy ? TRXSide.BUY : TRXSide.SELL,
                     OpenClose = OpenClose,
-                    PriceType = TRXPriceType.Limit,
+                    PriceType = TRXPriceType.LIMIT,
                     Price = EntrustPrice,
                     Quantity = EntrustQty
                 });

@@ -112,14 +112,14 @@ namespace GALRETRA.UI.Controls
         {
             try
             {
-                var config = SqliteHelper.Instance(DBFileType.Config).Query<FutureConfig>();
+                var config = SqliteHelper.Instance(DBFileType.Durable).Query<FutureConfig>();
 
                 if (config == null)
                 {
                     config = new FutureConfig();
                     // The new record is added before any edit so that a later Update in OnSure has
                     // a row to overwrite.
-                    SqliteHelper.Instance(DBFileType.Config).Add(config);
+                    SqliteHelper.Instance(DBFileType.Durable).Add(config);
                     FutureSettingOrderPriceType = FutureSettingOrderPriceType.Last;
                     FutureSettingOrderPriceOperationType = FutureSettingOrderPriceOperationType.Manual;
                     FutureSettingOrderQtyType = FutureSettingOrderQtyType.Available;
@@ -156,7 +156,7 @@ namespace GALRETRA.UI.Controls
                 config.FutureSettingOrderQtyType = FutureSettingOrderQtyType;
                 config.FixCount = this.FixCount;
                 config.TickCount = this.TickCount;
-                SqliteHelper.Instance(DBFileType.Config).Update(config);
+                SqliteHelper.Instance(DBFileType.Durable).Update(config);
                 // Broadcast only after a successful save, so listeners never see settings that
                 // failed to persist.
                 FutureConfig.SendChanged(config);

@@ -153,7 +153,7 @@ namespace GALRETRA.UI.Controls
         private void OnContractType()
         {
             // UnKnown is left out so it is never offered as a choice.
-            var contractTypeEnums = this.Enums<FutureContractType>().Where(x => x != FutureContractType.UnKnown);
+            var contractTypeEnums = this.Enums<FutureContractType>().Where(x => x != FutureContractType.Unknown);
             foreach (var i in contractTypeEnums)
             {
                 ExFutureTypeCollection.Add(new FutureStandardItem() { Type = i.ToString(), Name = i.GetDescription() });
@@ -162,7 +162,7 @@ namespace GALRETRA.UI.Controls
 
         private void OnFutureMainContType()
         {
-            var fMainContTypeEnums = this.Enums<FutureMainContType>().Where(x => x != FutureMainContType.UnKnown);
+            var fMainContTypeEnums = this.Enums<FutureMainContType>().Where(x => x != FutureMainContType.UNKNOWN);
             foreach(var i in fMainContTypeEnums)
             {
                 ExFutureTypeCollection.Add(new FutureStandardItem(){ Type = i.ToString(), Name = i.GetDescription() });

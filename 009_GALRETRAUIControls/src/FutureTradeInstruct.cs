@@ -1,7 +1,5 @@
 using com.galretra.api;
 using com.galretra.api.impl;
-using GALRETRA.UI.Model;
-using GALRETRA.UI.Model.Trade;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
 using System;
@@ -43,11 +41,11 @@ namespace GALRETRA.UI.Controls
         {
             get
             {
-                return new List<TRXMarket>() { TRXMarket.TRXMarket_DCE
-                , TRXMarket.TRXMarket_SHFE
-                , TRXMarket.TRXMarket_CZCE
+                return new List<TRXMarket>() { TRXMarket.DCE
+                , TRXMarket.SHFE
+                , TRXMarket.CZCE
                 , TRXMarket.TRXMarket_GFE
-                , TRXMarket.TRXMarket_CFFEX};
+                , TRXMarket.CFFEX};
             }
         }
 
@@ -55,7 +53,7 @@ namespace GALRETRA.UI.Controls
         {
             get
             {
-                return new List<TRXSide>() { TRXSide.TRXSide_Buy, TRXSide.TRXSide_Sell };
+                return new List<TRXSide>() { TRXSide.BUY, TRXSide.SELL };
             }
         }
 
@@ -134,7 +132,7 @@ namespace GALRETRA.UI.Controls
                         TradeUnit = TradeUnit,
                         Market = Market.GetValueOrDefault(),
                         PriceType = PriceType,
-                        Price = (PriceType == TRXPriceType.TRXPriceType_LimitOrder || PriceType == TRXPriceType.TRXPriceType_BestINPrice || PriceType == TRXPriceType.TRXPriceType_BestFivePrice) ? EntrustPrice : 0,
+                        Price = (PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.BEST_OR_CANCEL || PriceType == TRXPriceType.BEST5_OR_CANCEL) ? EntrustPrice : 0,
                         Quantity = EntrustQty,
                         Symbol = Stock != null ? Stock.Symbol : Symbol,
                         Side = SelectedSide,
@@ -159,7 +157,7 @@ namespace GALRETRA.UI.Controls
                 TradeUnit = TradeUnit,
                 Market = Market.GetValueOrDefault(),
                 PriceType = PriceType,
-                Price = (PriceType == TRXPriceType.TRXPriceType_LimitOrder || PriceType == TRXPriceType.TRXPriceType_BestINPrice || PriceType == TRXPriceType.TRXPriceType_BestFivePrice) ? EntrustPrice : 0,
+                Price = (PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.BEST_OR_CANCEL || PriceType == TRXPriceType.BEST5_OR_CANCEL) ? EntrustPrice : 0,
                 Quantity = EntrustQty,
                 Symbol = Future != null ? Future.Symbol : Symbol,
                 Side = SelectedSide,

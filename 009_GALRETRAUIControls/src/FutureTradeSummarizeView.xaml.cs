@@ -112,7 +112,7 @@ namespace GALRETRA.UI.Controls
                 var oi = orderInfos[info.OrderID];
                 if (oi == null || oi.TRXOrderReport==null) return;
                 // Speculative orders without a future contract are left out of the summary.
-                if (oi.Future == null && oi.TRXOrderReport.HedgeFlag == TRXHedgeFlag.TRX_H_Speculation) return;
+                if (oi.Future == null && oi.TRXOrderReport.HedgeFlag == TRXHedgeFlag.Speculation) return;
                 // The lock makes the check-then-add on the key and the item update atomic across
                 // concurrent fills.
                 lock (this)

@@ -10,22 +10,22 @@ namespace GALRETRA.UI.Controls
     public enum GroupTargetType
     {
         [Description("委托总量")]
-        [GroupTargetType(Side.Buy, Side.Sell)]
+        [GroupTargetType(Side.BUY, Side.SELL)]
         EntrustAmount,
         [Description("单笔数量")]
-        [GroupTargetType(Side.Buy, Side.Sell)]
+        [GroupTargetType(Side.BUY, Side.SELL)]
         OrderCount,
         [Description("持仓数量比例")]
-        [GroupTargetType(Side.Buy, Side.Sell)]
+        [GroupTargetType(Side.BUY, Side.SELL)]
         Position,
         [Description("单元净值比例")]
-        [GroupTargetType(Side.Buy, Side.Sell, Side.Unknown)]
+        [GroupTargetType(Side.BUY, Side.SELL, Side.UNKNOWN)]
         Account,
         [Description("可用金额比例")]
-        [GroupTargetType(Side.Buy)]
+        [GroupTargetType(Side.BUY)]
         AvailableAmount,
         [Description("产品净值比例")]
-        [GroupTargetType(Side.Buy, Side.Sell, Side.Unknown)]
+        [GroupTargetType(Side.BUY, Side.SELL, Side.UNKNOWN)]
         Product,
     }
 }

@@ -75,7 +75,7 @@
                 DataCoach.Instance.SubSingleEvent<StrategyActionReject>(OnStrategyActionReject);
                 DataCoach.Instance.GetData<StrategyInstruction>().ForEach(x =>
                 {
-                    OnStrategyInstruction(x, DataOp.Update);
+                    OnStrategyInstruction(x, DataOp.UPDF);
                 });
             }
 
@@ -241,7 +241,7 @@
                         StartTime = instruction.StartTime.ToDateTimeFromyyyyMMddHHmmssfff(),
                         EndTime = instruction.EndTime.ToDateTimeFromyyyyMMddHHmmssfff(),
                         TradeUnit = instruction.Account,
-                        Status = TRXStrategyStatusType.RUN,
+                        Status = TRXStrategyStatusType.StrategyStatusNormal,
                         Legs = new List<TRXStrategyInstructionLeg>() { }
                     };
 
@@ -274,7 +274,7 @@
                         StrategyType = StrategyType.Hfq,
                         StartTime = instruction.StartTime.ToDateTimeFromyyyyMMddHHmmssfff(),
                         EndTime = instruction.EndTime.ToDateTimeFromyyyyMMddHHmmssfff(),
-                        Status = TRXStrategyStatusType.END,
+                        Status = TRXStrategyStatusType.StrategyStatusComplete,
                         TradeUnit = instruction.Account,
                         Legs = new List<TRXStrategyInstructionLeg>() { }
                     };
@@ -309,7 +309,7 @@
                         StrategyType = StrategyType.Hfq,
                         StartTime = instruction.StartTime.ToDateTimeFromyyyyMMddHHmmssfff(),
                         EndTime = instruction.EndTime.ToDateTimeFromyyyyMMddHHmmssfff(),
-                        Status = TRXStrategyStatusType.PAUSE,
+                        Status = TRXStrategyStatusType.StrategyStatusSuspended,
                         TradeUnit = instruction.Account,
                         Legs = new List<TRXStrategyInstructionLeg>() { }
                     };

@@ -12,6 +12,7 @@ using com.galretra.api;
 using GALRETRA.UI.Net;
 using com.galretra.api.impl;
 using GALRETRA.UI.Framework.DataStructs;
+using APIStructs = GALRETRA.UI.Structs.APIStructs;
 
 namespace GALRETRA.UI.Controls
 {
@@ -160,10 +161,10 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         string CheckOrders()
         {
-            if (this.SelectedImplementation.Children.All(i => i.TRXOrderReport.OrderStatus == TRXOrderStatus.X_CANCELED
-                  || i.TRXOrderReport.OrderStatus == TRXOrderStatus.X_EXPIRED
-                  || i.TRXOrderReport.OrderStatus == TRXOrderStatus.A_NEW
-                  || i.TRXOrderReport.OrderStatus == TRXOrderStatus.F_CANCELING))
+            if (this.SelectedImplementation.Children.All(i => i.TRXOrderReport.OrderStatus == TRXOrderStatus.CANCELED
+                  || i.TRXOrderReport.OrderStatus == TRXOrderStatus.EXPIRED
+                  || i.TRXOrderReport.OrderStatus == TRXOrderStatus.NEW
+                  || i.TRXOrderReport.OrderStatus == TRXOrderStatus.PENDING_CANCEL))
             {
                 return "";
             }
@@ -321,10 +322,10 @@ namespace GALRETRA.UI.Controls
             }
             var basketIDs = from i in this.SelectedImplementation.Children.SelectMany(i => i.BatchOrderMap)
                             select i.Value into i
-                            where i.OrderStatus != TRXOrderStatus.X_CANCELED
-                               && i.OrderStatus != TRXOrderStatus.X_EXPIRED
-                               && i.OrderStatus != TRXOrderStatus.A_NEW
-                               && i.OrderStatus != TRXOrderStatus.F_CANCELING
+                            where i.OrderStatus != TRXOrderStatus.CANCELED
+                               && i.OrderStatus != TRXOrderStatus.EXPIRED
+                               && i.OrderStatus != TRXOrderStatus.NEW
+                               && i.OrderStatus != TRXOrderStatus.PENDING_CANCEL
                             select i.BasketID into basketID
                             select basketID;
             foreach(var basketID in basketIDs.Distinct())
@@ -348,10 +349,10 @@ namespace GALRETRA.UI.Controls
         {
             var orders = from i in this.SelectedImplementation.SelectedOrderInfo.Children
                          where i.IsSelected == true
-                            && i.TRXOrderReport.OrderStatus != TRXOrderStatus.X_CANCELED
-                            && i.TRXOrderReport.OrderStatus != TRXOrderStatus.X_EXPIRED
-                            && i.TRXOrderReport.OrderStatus != TRXOrderStatus.A_NEW
-                            && i.TRXOrderReport.OrderStatus != TRXOrderStatus.F_CANCELING
+                            && i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED
+                            && i.TRXOrderReport.OrderStatus != TRXOrderStatus.EXPIRED
+                            && i.TRXOrderReport.OrderStatus != TRXOrderStatus.NEW
+                            && i.TRXOrderReport.OrderStatus != TRXOrderStatus.PENDING_CANCEL
                          select i;
             if (orders.IsEmpty())
             {
@@ -389,10 +390,10 @@ namespace GALRETRA.UI.Controls
             var cancelOrders = (from i in this.SelectedImplementation.Children.Where(i => i.IsSelected == true)
                                 from j in i.BatchOrderMap
                                 select j.Value into i
-                                where i.OrderStatus != TRXOrderStatus.X_CANCELED
-                                   && i.OrderStatus != TRXOrderStatus.X_EXPIRED
-                                   && i.OrderStatus != TRXOrderStatus.A_NEW
-                                   && i.OrderStatus != TRXOrderStatus.F_CANCELING
+                                where i.OrderStatus != TRXOrderStatus.CANCELED
+                                   && i.OrderStatus != TRXOrderStatus.EXPIRED
+                                   && i.OrderStatus != TRXOrderStatus.NEW
+                                   && i.OrderStatus != TRXOrderStatus.PENDING_CANCEL
                                 select i).ToList();
             if (cancelOrders.IsEmpty())
             {
@@ -428,10 +429,10 @@ namespace GALRETRA.UI.Controls
         {
             var cancelOrders = (from i in this.SelectedImplementation.Children.Where(i => i.IsSelected == true).SelectMany(i => i.Children)
                                 select i.TRXOrderReport into i
-                                where i.OrderStatus != TRXOrderStatus.X_CANCELED
-                                  && i.OrderStatus != TRXOrderStatus.X_EXPIRED
-                                  && i.OrderStatus != TRXOrderStatus.A_NEW
-                                  && i.OrderStatus != TRXOrderStatus.F_CANCELING
+                                where i.OrderStatus != TRXOrderStatus.CANCELED
+                                  && i.OrderStatus != TRXOrderStatus.EXPIRED
+                                  && i.OrderStatus != TRXOrderStatus.NEW
+                                  && i.OrderStatus != TRXOrderStatus.PENDING_CANCEL
                                 select i).ToList();
             if (cancelOrders.IsEmpty())
             {
@@ -489,10 +490,10 @@ namespace GALRETRA.UI.Controls
         {
             if (obj != null)
             {
-                if (obj.TRXOrderReport.OrderStatus != TRXOrderStatus.X_CANCELED 
-                 && obj.TRXOrderReport.OrderStatus != TRXOrderStatus.X_EXPIRED 
-                 && obj.TRXOrderReport.OrderStatus != TRXOrderStatus.A_NEW 
-                 && obj.TRXOrderReport.OrderStatus != TRXOrderStatus.F_CANCELING)
+                if (obj.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED 
+                 && obj.TRXOrderReport.OrderStatus != TRXOrderStatus.EXPIRED 
+                 && obj.TRXOrderReport.OrderStatus != TRXOrderStatus.NEW 
+                 && obj.TRXOrderReport.OrderStatus != TRXOrderStatus.PENDING_CANCEL)
                 {
                     if (MessageBoxEx.Show($"是否撤销订单:[{obj.OrderID}]?", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
                     {
@@ -554,7 +555,7 @@ namespace GALRETRA.UI.Controls
                         Toast.Show("篮子中无可补单的订单");
                         return;
                     }
-                    if (legs.Any(leg => leg.PriceType != Framework.PriceType.Limit))
+                    if (legs.Any(leg => leg.PriceType != Framework.PriceType.LIMIT))
                     {
                         Toast.Show("市价单不支持直接补单");
                         return;
@@ -635,7 +636,7 @@ namespace GALRETRA.UI.Controls
         {
             if (MessageBoxEx.Show("是否恢复选中的算法篮子", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
             {
-                foreach (var order in this.SelectedImplementation.Children.Where(i=> i.IsSelected == true && i.TRXOrderReport.OrderStatus == TRXOrderStatus.P_SUSPENDED))
+                foreach (var order in this.SelectedImplementation.Children.Where(i=> i.IsSelected == true && i.TRXOrderReport.OrderStatus == TRXOrderStatus.SUSPENDED))
                 {
                     HttpChannel.ResumeAlgoOrder(new TRXAlgoOrderResumeRequest()
                     {
@@ -686,11 +687,11 @@ namespace GALRETRA.UI.Controls
             {
                 foreach(var order in this.SelectedImplementation.Children.Where(i=> 
                 i.IsSelected == true 
-                && i.TRXOrderReport.OrderStatus != TRXOrderStatus.F_CANCELING
+                && i.TRXOrderReport.OrderStatus != TRXOrderStatus.PENDING_CANCEL
                 && i.TRXOrderReport.OrderStatus != TRXOrderStatus.R_PENDING_REPLACE
-                && i.TRXOrderReport.OrderStatus != TRXOrderStatus.X_CANCELED
-                && i.TRXOrderReport.OrderStatus != TRXOrderStatus.X_EXPIRED
-                && i.TRXOrderReport.OrderStatus != TRXOrderStatus.A_NEW))
+                && i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED
+                && i.TRXOrderReport.OrderStatus != TRXOrderStatus.EXPIRED
+                && i.TRXOrderReport.OrderStatus != TRXOrderStatus.NEW))
                 {
                     HttpChannel.SuspendAlgoOrder(new TRXAlgoOrderSuspendRequest()
                     {
@@ -733,10 +734,10 @@ namespace GALRETRA.UI.Controls
             this.CancelSingleOrderCommand = new RelayCommand<OrderInfo>(this.DoCancelSingleOrderCommand, (order) => 
             {
                 return order != null
-                   && (order.TRXOrderReport?.OrderStatus != TRXOrderStatus.X_CANCELED
-                   && order.TRXOrderReport?.OrderStatus != TRXOrderStatus.X_EXPIRED
-                   && order.TRXOrderReport?.OrderStatus != TRXOrderStatus.A_NEW
-                   && order.TRXOrderReport?.OrderStatus != TRXOrderStatus.F_CANCELING);
+                   && (order.TRXOrderReport?.OrderStatus != TRXOrderStatus.CANCELED
+                   && order.TRXOrderReport?.OrderStatus != TRXOrderStatus.EXPIRED
+                   && order.TRXOrderReport?.OrderStatus != TRXOrderStatus.NEW
+                   && order.TRXOrderReport?.OrderStatus != TRXOrderStatus.PENDING_CANCEL);
             });
             this.StopOrPlayBasketCommand = new RelayCommand<Implementation>(this.DoStopOrPlayBasketCommand);
             this.SuspendAlgoOrderCommand = new RelayCommand(this.DoSuspendAlgoOrderCommand, () =>

@@ -208,7 +208,7 @@ namespace GALRETRA.UI.Controls {
 						{
 							var request = new TRXInstructionActionRequest
 							{
-								ActionType = TRXInstructionActionType.INSTRUCTION_ACTION_COMPLETE,
+								ActionType = TRXInstructionActionType.InstructionFillAction,
 								InstructionId = Content.InstructionId,
 								TraderId = Math.Max(Content.TraderId, BasketInstuctOrderModel?.Content.TraderId ?? 0)
 							};
@@ -335,8 +335,8 @@ namespace GALRETRA.UI.Controls {
 			if (Side == TRXSide.SIDE_RED)
 				return $"方向 [{Side.GetDescription()}],委托金额 [{Content.InstructionAmount:N2}]";
 
-			var oo = OpenClose == TRXOpenClose.OC_Unknown ? "" : " 开平 [" + OpenClose.GetDescription() + "],";
-			var hf = HedgeFlag == TRXHedgeFlag.HF_Unknown ? "" : " 投保 [" + HedgeFlag.GetDescription() + "],";
+			var oo = OpenClose == TRXOpenClose.UNKNOWN ? "" : " 开平 [" + OpenClose.GetDescription() + "],";
+			var hf = HedgeFlag == TRXHedgeFlag.Unknown ? "" : " 投保 [" + HedgeFlag.GetDescription() + "],";
 
 			return
 				$"代码 [{Content.Symbol}],市场 [{Market.GetDescription()}],方向 [{Side.GetDescription()}],价格类型 [{PriceType.GetDescription()}],{oo}{hf}委托价格 [{Content.InstructionPrice:N2}],目标类型 [{QtyType.GetDescription()}],委托数量 [{Content.InstructionQty:N0}],委托金额 [{Content.InstructionAmount:N2}]";
@@ -511,8 +511,8 @@ namespace GALRETRA.UI.Controls {
 
 			// Frozen figures are rebuilt from every order shown, skipping cancelled and invalid
 			// ones; amount is leaves times price, e.g. 100 left at 12.5 is 1250.
-			FrezzQty = GetOrders().Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.OS_Cancelled && i.TRXOrderReport.OrderStatus != TRXOrderStatus.OS_Invalid).Sum(i => i.TRXOrderReport.LeavesQty);
-			FrezzAmount = GetOrders().Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.OS_Cancelled && i.TRXOrderReport.OrderStatus != TRXOrderStatus.OS_Invalid).Sum(i => i.TRXOrderReport.LeavesQty * i.TRXOrderReport.Price);
+			FrezzQty = GetOrders().Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED).Sum(i => i.TRXOrderReport.LeavesQty);
+			FrezzAmount = GetOrders().Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED).Sum(i => i.TRXOrderReport.LeavesQty * i.TRXOrderReport.Price);
 		}
 
 		/// <summary>
@@ -660,16 +660,16 @@ namespace GALRETRA.UI.Controls {
 		{
 			if (AlgoOrders.Any(i =>
 				i.Children.Any(j =>
-					  j.TRXOrderReport.OrderStatus != TRXOrderStatus.OS_Rejected
-					  && j.TRXOrderReport.OrderStatus != TRXOrderStatus.OS_Cancelled
-					  && j.TRXOrderReport.OrderStatus != TRXOrderStatus.OS_Invalid
-					  && j.TRXOrderReport.OrderStatus != TRXOrderStatus.OS_Completed)))
+					  j.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED
+					  && j.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED
+					  && j.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED
+					  && j.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED)))
 				return true;
 			if (Orders.Any(i =>
-				i.TRXOrderReport.OrderStatus != TRXOrderStatus.OS_Rejected
-				&& i.TRXOrderReport.OrderStatus != TRXOrderStatus.OS_Cancelled
-				&& i.TRXOrderReport.OrderStatus != TRXOrderStatus.OS_Invalid
-				&& i.TRXOrderReport.OrderStatus != TRXOrderStatus.OS_Completed))
+				i.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED
+				&& i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED
+				&& i.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED
+				&& i.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED))
 				return true;
 			return false;
 		}

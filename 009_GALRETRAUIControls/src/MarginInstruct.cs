@@ -72,7 +72,7 @@ namespace GALRETRA.UI.Controls
                 InstructionAmount = EntrustAmount,
                 InstructionPrice = EntrustPrice,
                 InstructionQty = EntrustQty,
-                Market = Stock == null ? (Market ?? TRXMarket.TRXMarket_Unknown) : Stock.Destination ?? TRXMarket.TRXMarket_Unknown,
+                Market = Stock == null ? (Market ?? TRXMarket.Unknown_Destination) : Stock.Destination ?? TRXMarket.Unknown_Destination,
                 PriceType = InstructionPriceType,
                 QtyType = InstructionQtyType,
                 Side = SelectedSide,
@@ -89,7 +89,7 @@ namespace GALRETRA.UI.Controls
             yh.ContractId = ContractCode;
             switch (MarginSide)
             {
-                case Side.RepayStock:
+                case Side.StockRepay:
                     yh.ContractId = SecurityLiability?.TRXUISecurityLiability?.ContractCode;
                     break;
                 case Side.RepayMargin:
@@ -99,7 +99,7 @@ namespace GALRETRA.UI.Controls
                     yh.ContractId = FinancingLiability?.TRXUIFinancingLiability?.ContractCode;
                     // Direct margin repayment is always sent as an amount-type instruction,
                     // whatever InstructionQtyType holds.
-                    yh.QtyType = TRXInstructionQtyType.TRXInstructionQtyType_Amount;
+                    yh.QtyType = TRXInstructionQtyType.InstructionAmount;
                     break;
                 case Side.DirectRepayStock:
                     yh.ContractId = SecurityLiability?.TRXUISecurityLiability?.ContractCode;
@@ -112,10 +112,10 @@ namespace GALRETRA.UI.Controls
             // position type are sent as Unknown, and the quantity as 0.
             if (SelectedSide == TRXSide_Funds2Collateral)
             {
-                yh.Market = TRXMarket.TRXMarket_Unknown;
+                yh.Market = TRXMarket.Unknown_Destination;
                 yh.InstructionQty = 0;
-                yh.PriceType = TRXInstructionPriceType.TRXInstructionPriceType_Unknown;
-                yh.CreditPositionType = TRXCreditPositionType.TRXCreditPositionType_Unknown;
+                yh.PriceType = TRXInstructionPriceType.UnknownInstructionPriceType;
+                yh.CreditPositionType = TRXCreditPositionType.Unknown;
             }
 
             // A collateral-to-fund transfer keeps the quantity. The amount is sent as 0 and the
@@ -123,7 +123,7 @@ namespace GALRETRA.UI.Controls
             if (SelectedSide == TRXSide_Collateral2Funds)
             {
                 yh.InstructionAmount = 0d;
-                yh.PriceType = TRXInstructionPriceType.TRXInstructionPriceType_Unknown;
+                yh.PriceType = TRXInstructionPriceType.UnknownInstructionPriceType;
             }
 
             HttpChannel.PlaceInstructioneOrder(yh);

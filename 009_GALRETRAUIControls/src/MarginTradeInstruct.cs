@@ -1,7 +1,5 @@
 using com.galretra.api;
 using com.galretra.api.impl;
-using GALRETRA.UI.Model;
-using GALRETRA.UI.Model.Trade;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
 using System;
@@ -43,8 +41,8 @@ namespace GALRETRA.UI.Controls
         {
             get
             {
-                return new List<TRXMarket>() { TRXMarket.TRXMarket_SSE
-                , TRXMarket.TRXMarket_SZSE
+                return new List<TRXMarket>() { TRXMarket.SH_A
+                , TRXMarket.SZ_A
                 , TRXMarket.TRXMarket_CFFEX_CS
                 , TRXMarket.TRXMarket_CFFEX_OP};
             }
@@ -54,7 +52,7 @@ namespace GALRETRA.UI.Controls
         {
             get
             {
-                return new List<TRXSide>() { TRXSide.TRXSide_Buy, TRXSide.TRXSide_Sell };
+                return new List<TRXSide>() { TRXSide.BUY, TRXSide.SELL };
             }
         }
 
@@ -137,7 +135,7 @@ namespace GALRETRA.UI.Controls
                         TradeUnit = TradeUnit,
                         Market = Market.GetValueOrDefault(),
                         PriceType = PriceType,
-                        Price = (PriceType == TRXPriceType.TRXPriceType_LimitOrder || PriceType == TRXPriceType.TRXPriceType_BestINPrice || PriceType == TRXPriceType.TRXPriceType_BestFivePrice) ? EntrustPrice : 0,
+                        Price = (PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.BEST_OR_CANCEL || PriceType == TRXPriceType.BEST5_OR_CANCEL) ? EntrustPrice : 0,
                         Quantity = EntrustQty,
                         Symbol = Stock != null ? Stock.Symbol : Symbol,
                         Side = SelectedSide,
@@ -149,7 +147,7 @@ namespace GALRETRA.UI.Controls
                     {
                         case TRXSide.TRXSide_Repay:
                         case TRXSide.TRXSide_MarketRepay:
-                        case TRXSide.TRXSide_CashRepay:
+                        case TRXSide.CashRepay:
                         case TRXSide.TRXSide_CollateralRepay:
                             order.ContractID = InstructOrderModel.Content.ContractId;
                             break;
@@ -171,7 +169,7 @@ namespace GALRETRA.UI.Controls
                 TradeUnit = TradeUnit,
                 Market = Market.GetValueOrDefault(),
                 PriceType = PriceType,
-                Price = (PriceType == TRXPriceType.TRXPriceType_LimitOrder || PriceType == TRXPriceType.TRXPriceType_BestINPrice || PriceType == TRXPriceType.TRXPriceType_BestFivePrice) ? EntrustPrice : 0,
+                Price = (PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.BEST_OR_CANCEL || PriceType == TRXPriceType.BEST5_OR_CANCEL) ? EntrustPrice : 0,
                 Quantity = EntrustQty,
                 Symbol = Stock != null ? Stock.Symbol : Symbol,
                 Side = SelectedSide,
@@ -184,7 +182,7 @@ namespace GALRETRA.UI.Controls
             {
                 case TRXSide.TRXSide_Repay:
                 case TRXSide.TRXSide_MarketRepay:
-                case TRXSide.TRXSide_CashRepay:
+                case TRXSide.CashRepay:
                 case TRXSide.TRXSide_CollateralRepay:
                     order.ContractID = InstructOrderModel.Content.ContractId;
                     break;

@@ -405,7 +405,7 @@ namespace GALRETRA.UI.Controls
         {
             if (stock != null)
             {
-                if (stock.SecurityTypeCode == StockType.GEM ||
+                if (stock.SecurityTypeCode == StockType.SZ_CS_GEM ||
                     stock.SecurityTypeCode == StockType.MainBoard ||
                     stock.SecurityTypeCode == StockType.SMEMainBoard ||
                     stock.SecurityTypeCode == StockType.SMEGEM ||

@@ -30,8 +30,8 @@ namespace GALRETRA.UI.Controls
             {
                 return new List<TRXMarket>
                 {
-                    TRXMarket.SSE,
-                    TRXMarket.SZE,
+                    TRXMarket.SH_A,
+                    TRXMarket.SZ_A,
                     TRXMarket.HKE,
                     TRXMarket.HGE,
                     TRXMarket.CIB,
@@ -56,8 +56,8 @@ namespace GALRETRA.UI.Controls
             {
                 return new List<TRXSide>
                 {
-                    TRXSide.Buy,
-                    TRXSide.Sell
+                    TRXSide.BUY,
+                    TRXSide.SELL
                 };
             }
         }

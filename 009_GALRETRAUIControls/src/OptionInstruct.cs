@@ -35,8 +35,8 @@ namespace GALRETRA.UI.Controls
         public override List<TRXMarket> Markets =>
             new List<TRXMarket>
             {
-                TRXMarket.TRXMarket_SHSE,
-                TRXMarket.TRXMarket_SZSE,
+                TRXMarket.SH_A,
+                TRXMarket.SZ_A,
                 TRXMarket_HKSE,
                 TRXMarket_HKFE,
             };
@@ -44,8 +44,8 @@ namespace GALRETRA.UI.Controls
         public override List<TRXSide> Sides =>
             new List<TRXSide>
             {
-                TRXSide.TRXSide_Buy,
-                TRXSide.TRXSide_Sell,
+                TRXSide.BUY,
+                TRXSide.SELL,
             };
 
         public override string TradeName => "现货指令";
@@ -56,7 +56,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         public override bool CheckOrder()
         {
-            if (HedgeFlag == TRXHedgeFlag.TRXHedgeFlag_Unknown)
+            if (HedgeFlag == TRXHedgeFlag.Unknown)
             {
                 Toast.Show("[投保]不能空");
                 return false;
@@ -83,7 +83,7 @@ namespace GALRETRA.UI.Controls
                 InstructionAmount = EntrustAmount,
                 InstructionPrice = EntrustPrice,
                 InstructionQty = EntrustQty,
-                Market = Stock == null ? (Market ?? TRXMarket.TRXMarket_Unknown) : Stock.Destination ?? TRXMarket.TRXMarket_Unknown,
+                Market = Stock == null ? (Market ?? TRXMarket.Unknown_Destination) : Stock.Destination ?? TRXMarket.Unknown_Destination,
                 PriceType = InstructionPriceType,
                 QtyType = InstructionQtyType,
                 Side = SelectedSide,

@@ -1,4 +1,3 @@
-using GALRETRA.UI.Controls.Component.Receive;
 using GALRETRA.UI.Controls.Component.Trade;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Structs;

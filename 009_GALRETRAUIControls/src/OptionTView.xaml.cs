@@ -199,11 +199,11 @@ namespace GALRETRA.UI.Controls
                     dic.Add(item.ExercisePrice, new TViewItem());
                 }
 
-                if (item.CallOrPut == CallOrPut.Call)
+                if (item.CallOrPut == CallOrPut.CALL)
                 {
                     dic[item.ExercisePrice].CallOption = item;
                 }
-                else if (item.CallOrPut == CallOrPut.Put)
+                else if (item.CallOrPut == CallOrPut.PUT)
                 {
                     dic[item.ExercisePrice].PutOption = item;
                 }

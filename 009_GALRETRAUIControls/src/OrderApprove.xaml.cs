@@ -124,12 +124,12 @@ namespace GALRETRA.UI.Controls
             {
                 foreach (TRXOrderReportEx order in Orders)
                 {
-                    HttpChannel.ApproveOrder(order.TradeUnit, order.OrderID, TRXApprovalStatus.Rejected, RejectMessage);
+                    HttpChannel.ApproveOrder(order.TradeUnit, order.OrderID, TRXApprovalStatus.UNAPPROVAED, RejectMessage);
                 }
             }
             else if (OrderType == ApproveOrderType.Basket)
             {
-                HttpChannel.ApproveBasketOrder(Orders.First().TradeUnit, Orders.First().BasketID, TRXApprovalStatus.Rejected, RejectMessage);
+                HttpChannel.ApproveBasketOrder(Orders.First().TradeUnit, Orders.First().BasketID, TRXApprovalStatus.UNAPPROVAED, RejectMessage);
             }
 
             obj.Close();

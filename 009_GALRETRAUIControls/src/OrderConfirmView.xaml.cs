@@ -1,5 +1,4 @@
 using GALRETRA.UI.CSS;
-using GALRETRA.UI.Struct;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
 using Prism.Commands;

@@ -15,8 +15,8 @@ namespace GALRETRA.UI.Controls
         public static bool CheckCancelOrderInfo(OrderInfo orderInfo)
         {
             return orderInfo.TRXOrderReport.OrderStatus != TRXOrderStatus.TRXOrderStatus_Cancelled &&
-                   orderInfo.TRXOrderReport.OrderStatus != TRXOrderStatus.TRXOrderStatus_Filled &&
-                   orderInfo.TRXOrderReport.OrderStatus != TRXOrderStatus.TRXOrderStatus_Rejected &&
+                   orderInfo.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED &&
+                   orderInfo.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED &&
                    orderInfo.TRXOrderReport.OrderStatus != TRXOrderStatus.TRXOrderStatus_CancelRejected &&
                    orderInfo.TRXOrderReport.Side != TRXSide.TRXSide_CreditCloseTodayAskfor &&
                    orderInfo.TRXOrderReport.Side != TRXSide.TRXSide_RepaymentReturnCapital;

@@ -248,21 +248,21 @@ namespace GALRETRA.UI.Controls
 			switch (SelectedOrderFilter)
 			{
 				case OrderFilter.待生效订单:
-					return orderInfo.OrderStatus == TRXOrderStatus.Suspended;
+					return orderInfo.OrderStatus == TRXOrderStatus.SUSPENDED;
 
 				case OrderFilter.可撤销订单:
-					return (orderInfo.OrderStatus == TRXOrderStatus.New || orderInfo.OrderStatus == TRXOrderStatus.PartiallyFilled);
+					return (orderInfo.OrderStatus == TRXOrderStatus.NEW || orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED);
 
-				case OrderFilter.已完成订单:
-					return (orderInfo.OrderStatus == TRXOrderStatus.Filled ||
-							orderInfo.OrderStatus == TRXOrderStatus.Canceled ||
-							orderInfo.OrderStatus == TRXOrderStatus.Failed ||
-							orderInfo.OrderStatus == TRXOrderStatus.PCanceled);
+				case OrderFilter.Completed:
+					return (orderInfo.OrderStatus == TRXOrderStatus.FILLED ||
+							orderInfo.OrderStatus == TRXOrderStatus.CANCELED ||
+							orderInfo.OrderStatus == TRXOrderStatus.REJECTED ||
+							orderInfo.OrderStatus == TRXOrderStatus.CANCELED);
 
 				case OrderFilter.报单中订单:
-					return (orderInfo.OrderStatus == TRXOrderStatus.Pending ||
-							orderInfo.OrderStatus == TRXOrderStatus.PendingNew ||
-							orderInfo.OrderStatus == TRXOrderStatus.PartiallyFilled);
+					return (orderInfo.OrderStatus == TRXOrderStatus.PENDING_NEW ||
+							orderInfo.OrderStatus == TRXOrderStatus.PENDING_NEW ||
+							orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED);
 
 				default:
 					return true;
@@ -277,7 +277,7 @@ namespace GALRETRA.UI.Controls
 			}
 
 			// Resume is sent only for selected orders that are currently Suspended.
-			var temp = orderInfos.Where(i => i.IsSelected.GetValueOrDefault() && i.TRXOrderReport.OrderStatus == TRXOrderStatus.Suspended);
+			var temp = orderInfos.Where(i => i.IsSelected.GetValueOrDefault() && i.TRXOrderReport.OrderStatus == TRXOrderStatus.SUSPENDED);
 			if (!temp.IsEmpty())
 			{
 				foreach (var orderInfo in temp)
@@ -305,12 +305,12 @@ namespace GALRETRA.UI.Controls
 			// Suspend is sent only for selected orders that are still working. Orders that are
 			// already suspended, finished, or in New state are excluded.
 			var temp = orderInfos.Where(i => i.IsSelected.GetValueOrDefault() &&
-				i.TRXOrderReport.OrderStatus != TRXOrderStatus.Suspended &&
-				i.TRXOrderReport.OrderStatus != TRXOrderStatus.PCanceled &&
-				i.TRXOrderReport.OrderStatus != TRXOrderStatus.Filled &&
-				i.TRXOrderReport.OrderStatus != TRXOrderStatus.New &&
-				i.TRXOrderReport.OrderStatus != TRXOrderStatus.Canceled &&
-				i.TRXOrderReport.OrderStatus != TRXOrderStatus.Failed);
+				i.TRXOrderReport.OrderStatus != TRXOrderStatus.SUSPENDED &&
+				i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED &&
+				i.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED &&
+				i.TRXOrderReport.OrderStatus != TRXOrderStatus.NEW &&
+				i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED &&
+				i.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED);
 			if (!temp.IsEmpty())
 			{
 				foreach (var orderInfo in temp)
@@ -343,20 +343,20 @@ namespace GALRETRA.UI.Controls
 					 switch (AlgoOrderChildFilterIndex)
 					 {
 						 case OrderFilter.待生效订单:
-							 return i.TRXOrderReport.OrderStatus == TRXOrderStatus.Suspended;
+							 return i.TRXOrderReport.OrderStatus == TRXOrderStatus.SUSPENDED;
 
 						 case OrderFilter.可撤销订单:
-							 return i.TRXOrderReport.OrderStatus == TRXOrderStatus.New;
+							 return i.TRXOrderReport.OrderStatus == TRXOrderStatus.NEW;
 
-						 case OrderFilter.已完成订单:
-							 return i.TRXOrderReport.OrderStatus == TRXOrderStatus.Filled ||
-									 i.TRXOrderReport.OrderStatus == TRXOrderStatus.Canceled ||
-									 i.TRXOrderReport.OrderStatus == TRXOrderStatus.Failed ||
-									 i.TRXOrderReport.OrderStatus == TRXOrderStatus.PCanceled;
+						 case OrderFilter.Completed:
+							 return i.TRXOrderReport.OrderStatus == TRXOrderStatus.FILLED ||
+									 i.TRXOrderReport.OrderStatus == TRXOrderStatus.CANCELED ||
+									 i.TRXOrderReport.OrderStatus == TRXOrderStatus.REJECTED ||
+									 i.TRXOrderReport.OrderStatus == TRXOrderStatus.CANCELED;
 						 case OrderFilter.报单中订单:
-							 return i.TRXOrderReport.OrderStatus == TRXOrderStatus.Pending ||
-									 i.TRXOrderReport.OrderStatus == TRXOrderStatus.PendingNew ||
-									 i.TRXOrderReport.OrderStatus == TRXOrderStatus.PartiallyFilled;
+							 return i.TRXOrderReport.OrderStatus == TRXOrderStatus.PENDING_NEW ||
+									 i.TRXOrderReport.OrderStatus == TRXOrderStatus.PENDING_NEW ||
+									 i.TRXOrderReport.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED;
 
 						 default:
 							 return true;
@@ -425,7 +425,7 @@ namespace GALRETRA.UI.Controls
 					{
 						return;
 					}
-					if (orderInfo.TRXOrderReport.OrderStatus != TRXOrderStatus.Canceled)
+					if (orderInfo.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED)
 					{
 						return;
 					}
@@ -442,7 +442,7 @@ namespace GALRETRA.UI.Controls
 					order.Market = orderInfo.TRXOrderReport.Market;
 					order.Side = orderInfo.TRXOrderReport.Side;
 					order.OpenClose = orderInfo.TRXOrderReport.OpenClose;
-					order.PriceType = TRXPriceType.Limit;
+					order.PriceType = TRXPriceType.LIMIT;
 					order.Price = cancelAndOrder.OrderPrice;
 					// The replacement is a limit order for only the unfilled remainder. For
 					// example, an order of 10 with 4 filled is re-sent for 6 at the new price.

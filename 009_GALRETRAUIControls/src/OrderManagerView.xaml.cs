@@ -55,7 +55,7 @@ namespace GALRETRA.UI.Controls
             if (isGroupByTradeUnit != DataCoach.Instance.GetUserConfig().IsGroupByTradeUnit)
             {
                 DataCoach.Instance.GetUserConfig().IsGroupByTradeUnit = isGroupByTradeUnit;
-                SqliteHelper.Instance(DBFileType.Temp).Update(DataCoach.Instance.GetUserConfig());
+                SqliteHelper.Instance(DBFileType.Temporary).Update(DataCoach.Instance.GetUserConfig());
             }
         }
     }

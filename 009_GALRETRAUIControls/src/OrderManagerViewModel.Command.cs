@@ -40,8 +40,8 @@ namespace GALRETRA.UI.Controls {
         /// </summary>
         private void DoApprovalAllCommand(Selectable<OrderInfo> obj) {
             foreach (var order in obj.Children) {
-                if (order.TRXOrderReport.ApprovalStatus == TRXApprovalStatus.pending) {
-                    HttpChannel.ApproveOrder(order.TRXOrderReport.TradeUnit, (order as OrderInfo).TRXOrderReport.OrderID, TRXApprovalStatus.approved, null);
+                if (order.TRXOrderReport.ApprovalStatus == TRXApprovalStatus.PENDING_APPROVAL) {
+                    HttpChannel.ApproveOrder(order.TRXOrderReport.TradeUnit, (order as OrderInfo).TRXOrderReport.OrderID, TRXApprovalStatus.APPROVED, null);
                 }
             }
         }
@@ -50,8 +50,8 @@ namespace GALRETRA.UI.Controls {
         /// </summary>
         private void DoApprovalAllSureCommand(Selectable<OrderInfo> obj) {
             foreach (var order in obj.Children) {
-                if (order.TRXOrderReport.ApprovalStatus == TRXApprovalStatus.pending) {
-                    HttpChannel.ApproveOrder(order.TRXOrderReport.TradeUnit, (order as OrderInfo).TRXOrderReport.OrderID, TRXApprovalStatus.approve, null);
+                if (order.TRXOrderReport.ApprovalStatus == TRXApprovalStatus.PENDING_APPROVAL) {
+                    HttpChannel.ApproveOrder(order.TRXOrderReport.TradeUnit, (order as OrderInfo).TRXOrderReport.OrderID, TRXApprovalStatus.APPROVED, null);
                 }
             }
         }
@@ -60,14 +60,14 @@ namespace GALRETRA.UI.Controls {
         /// here.
         /// </summary>
         private void DoApprovalCommand(Selectable<OrderInfo> obj) {
-            OrderApprove.Show(obj.Children.Where(i => i.IsSelected == true && i.TRXOrderReport.ApprovalStatus == TRXApprovalStatus.pending).Select(i => i.TRXOrderReport).ToList(), ApproveOrderType.Order);
+            OrderApprove.Show(obj.Children.Where(i => i.IsSelected == true && i.TRXOrderReport.ApprovalStatus == TRXApprovalStatus.PENDING_APPROVAL).Select(i => i.TRXOrderReport).ToList(), ApproveOrderType.Order);
         }
         /// <summary>
         /// Sends approve for every checked order without rechecking that it is still pending.
         /// </summary>
         private void DoApprovalSureCommand(Selectable<OrderInfo> obj) {
             foreach (var order in obj.Children.Where(i => i.IsSelected == true)) {
-                HttpChannel.ApproveOrder(order.TRXOrderReport.TradeUnit, (order as OrderInfo).TRXOrderReport.OrderID, TRXApprovalStatus.approve, null);
+                HttpChannel.ApproveOrder(order.TRXOrderReport.TradeUnit, (order as OrderInfo).TRXOrderReport.OrderID, TRXApprovalStatus.APPROVED, null);
             }
         }
         /// <summary>
@@ -76,7 +76,7 @@ namespace GALRETRA.UI.Controls {
         /// </summary>
         private void DoCancelAllChildOrderCommand(Selectable<OrderInfo> selectable) {
             var selList = selectable.Children.Where(i => {
-                return i.TRXOrderReport.OrderStatus != TRXOrderStatus.filled && i.TRXOrderReport.OrderStatus != TRXOrderStatus.canceled && i.TRXOrderReport.OrderStatus != TRXOrderStatus.partiallyCanceled && i.TRXOrderReport.OrderStatus != TRXOrderStatus.rejected;
+                return i.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED;
             }).ToArray();
             if (selList.IsEmpty()) {
                 Toast.Show("无可撤单订单");
@@ -106,7 +106,7 @@ namespace GALRETRA.UI.Controls {
         /// </summary>
         private void DoCancelAllOrder(Selectable<OrderInfo> selectable) {
             var selList = selectable.Children.Where(i => {
-                return i.TRXOrderReport.OrderStatus != TRXOrderStatus.filled && i.TRXOrderReport.OrderStatus != TRXOrderStatus.canceled && i.TRXOrderReport.OrderStatus != TRXOrderStatus.partiallyCanceled && i.TRXOrderReport.OrderStatus != TRXOrderStatus.rejected;
+                return i.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED;
             }).ToArray();
             if (selList.IsEmpty()) {
                 Toast.Show("无可撤单订单");
@@ -132,10 +132,10 @@ namespace GALRETRA.UI.Controls {
         /// </summary>
         private void DoCancelChildOrderCommand(Selectable<OrderInfo> selectable) {
 
-            var selList = selectable.Children.Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.filled
-                                                    && i.TRXOrderReport.OrderStatus != TRXOrderStatus.canceled
-                                                    && i.TRXOrderReport.OrderStatus != TRXOrderStatus.partiallyCanceled
-                                                    && i.TRXOrderReport.OrderStatus != TRXOrderStatus.rejected).ToList();
+            var selList = selectable.Children.Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED
+                                                    && i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED
+                                                    && i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED
+                                                    && i.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED).ToList();
             if (selList.IsEmpty()) {
                 Toast.Show("未选中可撤单订单");
                 return;
@@ -158,10 +158,10 @@ namespace GALRETRA.UI.Controls {
         /// Only checked orders that are still open are cancelled.
         /// </summary>
         private void DoCancelOrder(Selectable<OrderInfo> selectable) {
-            var selList = selectable.Children.Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.filled
-                                                    && i.TRXOrderReport.OrderStatus != TRXOrderStatus.canceled
-                                                    && i.TRXOrderReport.OrderStatus != TRXOrderStatus.partiallyCanceled
-                                                    && i.TRXOrderReport.OrderStatus != TRXOrderStatus.rejected
+            var selList = selectable.Children.Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED
+                                                    && i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED
+                                                    && i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED
+                                                    && i.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED
                                                     && i.IsSelected.GetValueOrDefault()).ToList();
             if (selList.IsEmpty()) {
                 Toast.Show("未选中可撤单订单");
@@ -197,7 +197,7 @@ namespace GALRETRA.UI.Controls {
         /// Toggles: a frozen account is unfrozen, any other status freezes it.
         /// </summary>
         private void DoFrozenCommand(TraSecFund obj) {
-            if (obj.Status == TRXTradeUnitStatus.frozen) {
+            if (obj.Status == TRXTradeUnitStatus.Frozen) {
                 HttpChannel.UnFrozenTradeUnit(obj.TRXBalance.TradeUnit);
             } else {
                 HttpChannel.FrozenTradeUnit(obj.TRXBalance.TradeUnit);
@@ -211,11 +211,11 @@ namespace GALRETRA.UI.Controls {
         }
         private void InitCommand() {
             //下单管理
-            ApprovalCommand = new RelayCommand<Selectable<OrderInfo>>(DoApprovalCommand, s => s != null && s.Children.Contains(i => i.IsSelected.GetValueOrDefault() && i.TRXOrderReport.ApprovalStatus == TRXApprovalStatus.pending));
+            ApprovalCommand = new RelayCommand<Selectable<OrderInfo>>(DoApprovalCommand, s => s != null && s.Children.Contains(i => i.IsSelected.GetValueOrDefault() && i.TRXOrderReport.ApprovalStatus == TRXApprovalStatus.PENDING_APPROVAL));
             // Approve-all buttons are enabled whenever any pending order exists in the grid.
-            ApprovalAllCommand = new RelayCommand<Selectable<OrderInfo>>(DoApprovalAllCommand, s => s != null && !s.Children.IsEmpty() && s.Children.Any(i => i.TRXOrderReport.ApprovalStatus == TRXApprovalStatus.pending));
-            ApprovalSureCommand = new RelayCommand<Selectable<OrderInfo>>(DoApprovalSureCommand, s => s != null && s.Children.Contains(i => i.IsSelected.GetValueOrDefault() && i.TRXOrderReport.ApprovalStatus == TRXApprovalStatus.pending));
-            ApprovalAllSureCommand = new RelayCommand<Selectable<OrderInfo>>(DoApprovalAllSureCommand, s => s != null && !s.Children.IsEmpty() && s.Children.Any(i => i.TRXOrderReport.ApprovalStatus == TRXApprovalStatus.pending));
+            ApprovalAllCommand = new RelayCommand<Selectable<OrderInfo>>(DoApprovalAllCommand, s => s != null && !s.Children.IsEmpty() && s.Children.Any(i => i.TRXOrderReport.ApprovalStatus == TRXApprovalStatus.PENDING_APPROVAL));
+            ApprovalSureCommand = new RelayCommand<Selectable<OrderInfo>>(DoApprovalSureCommand, s => s != null && s.Children.Contains(i => i.IsSelected.GetValueOrDefault() && i.TRXOrderReport.ApprovalStatus == TRXApprovalStatus.PENDING_APPROVAL));
+            ApprovalAllSureCommand = new RelayCommand<Selectable<OrderInfo>>(DoApprovalAllSureCommand, s => s != null && !s.Children.IsEmpty() && s.Children.Any(i => i.TRXOrderReport.ApprovalStatus == TRXApprovalStatus.PENDING_APPROVAL));
             // Cancel-all commands have no can-execute check; the empty case is handled with a
             // toast.
             CancelAllChildOrderCommand = new RelayCommand<Selectable<OrderInfo>>(DoCancelAllChildOrderCommand);

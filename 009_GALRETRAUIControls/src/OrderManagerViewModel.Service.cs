@@ -16,12 +16,12 @@ namespace GALRETRA.UI.Controls {
             var filter = SelectedTabIndex == 0 ? NormalOrderFilterIndex : AlgoOrderFilterIndex;
             switch (filter) {
                 case OrderFilter.unreported:
-                    return orderInfo.OrderStatus == TRXOrderStatus.reportPending;
+                    return orderInfo.OrderStatus == TRXOrderStatus.PENDING_NEW;
                 case OrderFilter.inpipe:
                     // The inpipe filter matches filled and partially filled orders.
-                    return orderInfo.OrderStatus == TRXOrderStatus.filled || orderInfo.OrderStatus == TRXOrderStatus.partiallyFilled;
+                    return orderInfo.OrderStatus == TRXOrderStatus.FILLED || orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED;
                 case OrderFilter.flow:
-                    return orderInfo.OrderStatus == TRXOrderStatus.canceled || orderInfo.OrderStatus == TRXOrderStatus.expired || orderInfo.OrderStatus == TRXOrderStatus.partiallyCanceled || orderInfo.OrderStatus == TRXOrderStatus.rejected;
+                    return orderInfo.OrderStatus == TRXOrderStatus.CANCELED || orderInfo.OrderStatus == TRXOrderStatus.EXPIRED || orderInfo.OrderStatus == TRXOrderStatus.CANCELED || orderInfo.OrderStatus == TRXOrderStatus.REJECTED;
                 default:
                     return true;
             }
@@ -39,11 +39,11 @@ namespace GALRETRA.UI.Controls {
                     switch (AlgoOrderChildFilterIndex) {
 
                         case OrderFilter.unreported:
-                            return i.TRXOrderReport.OrderStatus == TRXOrderStatus.reportPending;
+                            return i.TRXOrderReport.OrderStatus == TRXOrderStatus.PENDING_NEW;
                         case OrderFilter.inpipe:
-                            return i.TRXOrderReport.OrderStatus == TRXOrderStatus.filled || i.TRXOrderReport.OrderStatus == TRXOrderStatus.partiallyFilled;
+                            return i.TRXOrderReport.OrderStatus == TRXOrderStatus.FILLED || i.TRXOrderReport.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED;
                         case OrderFilter.flow:
-                            return i.TRXOrderReport.OrderStatus == TRXOrderStatus.canceled || i.TRXOrderReport.OrderStatus == TRXOrderStatus.expired || i.TRXOrderReport.OrderStatus == TRXOrderStatus.partiallyCanceled || i.TRXOrderReport.OrderStatus == TRXOrderStatus.rejected;
+                            return i.TRXOrderReport.OrderStatus == TRXOrderStatus.CANCELED || i.TRXOrderReport.OrderStatus == TRXOrderStatus.EXPIRED || i.TRXOrderReport.OrderStatus == TRXOrderStatus.CANCELED || i.TRXOrderReport.OrderStatus == TRXOrderStatus.REJECTED;
                         default:
                             return true;
                     }

@@ -107,7 +107,7 @@ namespace GALRETRA.UI.Controls {
                             }
                             // Counts pending approvals for this account across all known orders,
                             // not just the visible ones.
-                            balance.ApprovalCount = OrderInfos.Where(i => i.TRXOrderReport.TradeUnit == balance.TRXBalance.TradeUnit).Sum(i => i.TRXOrderReport.ApprovalStatus == TRXApprovalStatus.pending ? 1 : 0);
+                            balance.ApprovalCount = OrderInfos.Where(i => i.TRXOrderReport.TradeUnit == balance.TRXBalance.TradeUnit).Sum(i => i.TRXOrderReport.ApprovalStatus == TRXApprovalStatus.PENDING_APPROVAL ? 1 : 0);
                         }
                     } else {
                         if (OrderInfoMap.TryAdd(obj.TRXOrderReport.OrderID, obj)) {
@@ -171,7 +171,7 @@ namespace GALRETRA.UI.Controls {
                             if (OrderInfoMap.TryAdd(orInfo.TRXOrderReport.OrderID, orInfo)) {
                                 OrderInfos.Add(orInfo);
                             }
-                            balance.ApprovalCount = OrderInfos.Where(i => i.TRXOrderReport.TradeUnit == balance.TRXBalance.TradeUnit).Sum(i => i.TRXOrderReport.ApprovalStatus == TRXApprovalStatus.pending ? 1 : 0);
+                            balance.ApprovalCount = OrderInfos.Where(i => i.TRXOrderReport.TradeUnit == balance.TRXBalance.TradeUnit).Sum(i => i.TRXOrderReport.ApprovalStatus == TRXApprovalStatus.PENDING_APPROVAL ? 1 : 0);
                         }
                     } else {
                         var orInfo = OrderInfo.UpdateOrder(item);

@@ -8,6 +8,7 @@ using System.Windows.Documents;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
+using APIStructs = GALRETRA.UI.Structs.APIStructs;
 
 namespace GALRETRA.UI.Controls
 {

@@ -67,14 +67,14 @@ namespace GALRETRA.UI.Controls
                     var csrUser = DataCoach.Instance.GetData<CsrUser>();
                     if (csrUser.IsNullOrEmpty())
                     {
-                        return OperationRole.Unknown;
+                        return OperationRole.UnknownOperationRole;
                     }
                     else
                     {
                         var firstOrDefault = csrUser.FirstOrDefault();
                         if (null == firstOrDefault)
                         {
-                            return OperationRole.Unknown;
+                            return OperationRole.UnknownOperationRole;
                         }
                         else
                         {
@@ -99,7 +99,7 @@ namespace GALRETRA.UI.Controls
                         return true;
                     }
 
-                    var attr = menuItemType.GetAttributeValue<PermissionAttribute>();
+                    var attr = menuItemType.GetAttribute<PermissionAttribute>();
 
                     // Menu items without PermissionAttribute are always denied. The loaded pers
                     // list itself is not consulted here.

@@ -5,7 +5,6 @@ namespace GALRETRA.UI.Controls
     using com.galretra.api.impl;
     using GALRETRA.UI.CSS;
     using GALRETRA.UI.Framework;
-    using GALRETRA.UI.Module;
     using GALRETRA.UI.Net;
     using GALRETRA.UI.Utility;
     using Prism.Commands;
@@ -106,7 +105,7 @@ namespace GALRETRA.UI.Controls
             set
             {
                 Set(() => IsChecked, ref isChecked, value);
-                this.DataSource.Foreach(x =>
+                this.DataSource.ForEach(x =>
                 {
                     x.IsChecked = this.IsChecked;
                 });

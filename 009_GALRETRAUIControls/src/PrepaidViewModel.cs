@@ -397,7 +397,7 @@ namespace GALRETRA.UI.Controls
             {
                 Set(() => SelectedSide, ref selectedSide, value);
                 // The credit position type selector is shown only for short sell and short cover.
-                if (value == TRXSide.TS_ShortSell || value == TRXSide.TS_ShortCover)
+                if (value == TRXSide.ShortSell || value == TRXSide.BuyRepay)
                 {
                     CreditPositionType = Visibility.Visible;
                 }
@@ -519,7 +519,7 @@ namespace GALRETRA.UI.Controls
                         ExtraStrategyContent = string.Empty,
 
                     };
-                    if (strategyOrder.PriceType == TRXPriceType.PT_LimitPrice)
+                    if (strategyOrder.PriceType == TRXPriceType.LIMIT)
                     {
                         strategyOrder.StrategyOrderType = TRXStrategyOrderType.SOD_NormalLimit;
                     }
@@ -561,7 +561,7 @@ namespace GALRETRA.UI.Controls
                         var market = strMarket.DescriptionToEnum<TRXMarket>();
                         // Only Shanghai and Shenzhen are accepted. An unrecognised description or
                         // any other market aborts the whole file, naming the row.
-                        if (market == TRXMarket.TXM_SSE || market == TRXMarket.TXM_SZSE)
+                        if (market == TRXMarket.SH_A || market == TRXMarket.SZ_A)
                         { }
                         else
                         {
@@ -574,7 +574,7 @@ namespace GALRETRA.UI.Controls
                         }
                         string strSide = worksheet.Cell(rIndex, 3).GetString();
                         TRXSide? side = strSide.DescriptionToEnum<TRXSide>();
-                        if (side == TRXSide.TS_Buy || side == TRXSide.TS_Sell || side == TRXSide.TS_ShortSell || side == TRXSide.TS_ShortCover)
+                        if (side == TRXSide.BUY || side == TRXSide.SELL || side == TRXSide.ShortSell || side == TRXSide.BuyRepay)
                         { }
                         else
                         {
@@ -599,7 +599,7 @@ namespace GALRETRA.UI.Controls
                         double entrustPrice = strprice.ToDouble(0.0f);
                         // A positive price is required only for limit orders. For other price
                         // types the price is forced to zero further down.
-                        if (orderType == TRXPriceType.PT_LimitPrice)
+                        if (orderType == TRXPriceType.LIMIT)
                         {
                             if (entrustPrice <= 0)
                             {
@@ -617,7 +617,7 @@ namespace GALRETRA.UI.Controls
                             PriceType = orderType.Value,
                             Price = entrustPrice
                         };
-                        if (simpleOrder.PriceType != TRXPriceType.PT_LimitPrice)
+                        if (simpleOrder.PriceType != TRXPriceType.LIMIT)
                         {
                             simpleOrder.Price = 0;
                         }
@@ -643,17 +643,17 @@ namespace GALRETRA.UI.Controls
             if (accountType == AccountType.Stock)
             {
                 SideSource = new ObservableCollection<TRXSide>();
-                SideSource.Add(TRXSide.TS_Buy);
-                SideSource.Add(TRXSide.TS_Sell);
+                SideSource.Add(TRXSide.BUY);
+                SideSource.Add(TRXSide.SELL);
             }
             else
             {
                 SideSource = new ObservableCollection<TRXSide>();
 
-                SideSource.Add(TRXSide.TS_Buy);
-                SideSource.Add(TRXSide.TS_Sell);
-                SideSource.Add(TRXSide.TS_ShortSell);
-                SideSource.Add(TRXSide.TS_ShortCover);
+                SideSource.Add(TRXSide.BUY);
+                SideSource.Add(TRXSide.SELL);
+                SideSource.Add(TRXSide.ShortSell);
+                SideSource.Add(TRXSide.BuyRepay);
             }
             SelectedSide = SideSource.First();
         }
@@ -685,7 +685,7 @@ namespace GALRETRA.UI.Controls
                 };
                 // Only limit orders are given a strategy order type. Every other price type is
                 // sent with price zero, whatever was typed.
-                if (strategyOrder.PriceType == TRXPriceType.PT_LimitPrice)
+                if (strategyOrder.PriceType == TRXPriceType.LIMIT)
                 {
                     strategyOrder.StrategyOrderType = TRXStrategyOrderType.SOD_NormalLimit;
                 }
@@ -734,7 +734,7 @@ namespace GALRETRA.UI.Controls
             {
                 msg = string.Format("无效的代码");
             }
-            else if ((this.SelectedPriceType == TRXPriceType.PT_LimitPrice && this.EntrustPrice <= 0.0))
+            else if ((this.SelectedPriceType == TRXPriceType.LIMIT && this.EntrustPrice <= 0.0))
             {
                 msg = "请输入委托价格";
             }
@@ -781,7 +781,7 @@ namespace GALRETRA.UI.Controls
         {
             // Buy and short sell fill in the purchasable quantity. Sell and short cover fill in
             // the usable quantity.
-            if (SelectedSide == TRXSide.TS_Buy || SelectedSide == TRXSide.TS_ShortSell)
+            if (SelectedSide == TRXSide.BUY || SelectedSide == TRXSide.ShortSell)
             {
                 EntrustQty = CanBuyQty;
             }
@@ -859,11 +859,11 @@ namespace GALRETRA.UI.Controls
                 }
                 // A buy is limited by the cash available balance. A short sell is limited by the
                 // credit asset's available buy collateral for the same trade unit.
-                if (SelectedSide == TRXSide.TS_Buy)
+                if (SelectedSide == TRXSide.BUY)
                 {
                     CanBuyQty = BusinessHelper.CalPurchasableQuantity(Stock, EntrustPrice, SelectedTraSecFund.TRXBalance.AvailableBalance);
                 }
-                else if (SelectedSide == TRXSide.TS_ShortSell)
+                else if (SelectedSide == TRXSide.ShortSell)
                 {
                     var creditAssets = DataCoach.Instance.GetData<TraCreditAssets>();
                     if (creditAssets != null)
@@ -924,7 +924,7 @@ namespace GALRETRA.UI.Controls
             // Only Shanghai and Shenzhen A-share type codes are loaded, including suspended,
             // resumed and lost-contact shares. The loading happens once, in the constructor, keyed
             // by market-data symbol; TryAdd keeps the first entry for a duplicate symbol.
-            foreach (var item in DataCoach.Instance.GetData<EX_Stock>().Where(x => (x.Destination == TRXMarket.TXM_SSE || x.Destination == TRXMarket.TXM_SZSE) && (x.SecurityTypeCode == StockType.ASHARESTOCK || x.SecurityTypeCode == StockType.SME || x.SecurityTypeCode == StockType.GEM || x.SecurityTypeCode == StockType.SUSPENSION || x.SecurityTypeCode == StockType.RESUMPTION || x.SecurityTypeCode == StockType.LOST_CONTACT_SHARES)).ToList())
+            foreach (var item in DataCoach.Instance.GetData<EX_Stock>().Where(x => (x.Destination == TRXMarket.SH_A || x.Destination == TRXMarket.SZ_A) && (x.SecurityTypeCode == StockType.ASHARESTOCK || x.SecurityTypeCode == StockType.SZ_CS_A_SME || x.SecurityTypeCode == StockType.SZ_CS_GEM || x.SecurityTypeCode == StockType.SUSPENSION || x.SecurityTypeCode == StockType.RESUMPTION || x.SecurityTypeCode == StockType.LOST_CONTACT_SHARES)).ToList())
             {
                 stocksDict.TryAdd(item.MdSymbol, item);
             }
@@ -958,7 +958,7 @@ namespace GALRETRA.UI.Controls
             }
             // Only a plain sell reads the held position. Every other side, including buy, goes
             // through the short-sell calculation below.
-            if (SelectedSide == TRXSide.TS_Sell)
+            if (SelectedSide == TRXSide.SELL)
             {
                 TRXPosition position = DataCoach.Instance.GetDataList<TRXPosition>().FirstOrDefault(x => x.Symbol == stock.Symbol && x.TradeUnit == this.SelectedTraSecFund.TRXBalance.TradeUnit);
                 if (position != null)

@@ -96,8 +96,8 @@ namespace GALRETRA.UI.Controls
                     else
                     {
                         // Clears any row with the same key before inserting.
-                        SqliteHelper.Instance(DBFileType.ProductGroup).Delete(newProductGroupItem);
-                        SqliteHelper.Instance(DBFileType.ProductGroup).Add(newProductGroupItem);
+                        SqliteHelper.Instance(DBFileType.Durable).Delete(newProductGroupItem);
+                        SqliteHelper.Instance(DBFileType.Durable).Add(newProductGroupItem);
                     }
                     return newProductGroupItem;
                 }).ToDispatcherObservableCollection();
@@ -114,7 +114,7 @@ namespace GALRETRA.UI.Controls
                 foreach (var item in ProductGroupItemList)
                 {
                     item.Sort = ProductGroupItemList.IndexOf(item);
-                    SqliteHelper.Instance(DBFileType.ProductGroup).Update(item);
+                    SqliteHelper.Instance(DBFileType.Durable).Update(item);
                 }
             }
         }

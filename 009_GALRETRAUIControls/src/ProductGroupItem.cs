@@ -119,7 +119,7 @@ namespace GALRETRA.UI.Controls
         private void Update()
         {
             if (!isDbCreat)
-            { SqliteHelper.Instance(DBFileType.ProductGroup).Update(this); }
+            { SqliteHelper.Instance(DBFileType.Durable).Update(this); }
         }
     }
 }

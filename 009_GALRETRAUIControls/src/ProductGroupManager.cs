@@ -41,12 +41,12 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         private ProductGroupManager()
         {
-            SqliteHelper.Instance(DBFileType.ProductGroup).CreateTable<ProductGroup>();
-            SqliteHelper.Instance(DBFileType.ProductGroup).CreateTable<ProductGroupItem>();
-            ProductGroupList = SqliteHelper.Instance(DBFileType.ProductGroup).QueryList<ProductGroup>()
+            SqliteHelper.Instance(DBFileType.Durable).CreateTable<ProductGroup>();
+            SqliteHelper.Instance(DBFileType.Durable).CreateTable<ProductGroupItem>();
+            ProductGroupList = SqliteHelper.Instance(DBFileType.Durable).QueryList<ProductGroup>()
                 .GroupBy(i => i.AccountType)
                 .ToDictionary(i => i.Key, i => i.OrderBy(j => j.Sort).ToDispatcherObservableCollection());
-            var productGroupItemList = SqliteHelper.Instance(DBFileType.ProductGroup).QueryList<ProductGroupItem>().OrderBy(i => i.Sort).ToList();
+            var productGroupItemList = SqliteHelper.Instance(DBFileType.Durable).QueryList<ProductGroupItem>().OrderBy(i => i.Sort).ToList();
             foreach (var item in ProductGroupList.Values)
             {
                 foreach (var productGroup in item)
@@ -91,7 +91,7 @@ namespace GALRETRA.UI.Controls
             // Items are built before the group row is written. Passing null makes every item new
             // and saves each one.
             productGroup.CreateProductGroupItemList(null);
-            SqliteHelper.Instance(DBFileType.ProductGroup).Add(productGroup);
+            SqliteHelper.Instance(DBFileType.Durable).Add(productGroup);
         }
 
         public void Init()
@@ -105,8 +105,8 @@ namespace GALRETRA.UI.Controls
         public void Remove(ProductGroup productGroup)
         {
             ProductGroupList[productGroup.AccountType].Remove(productGroup);
-            SqliteHelper.Instance(DBFileType.ProductGroup).Delete(productGroup);
-            SqliteHelper.Instance(DBFileType.ProductGroup).DeleteList(productGroup.ProductGroupItemList);
+            SqliteHelper.Instance(DBFileType.Durable).Delete(productGroup);
+            SqliteHelper.Instance(DBFileType.Durable).DeleteList(productGroup.ProductGroupItemList);
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace GALRETRA.UI.Controls
                 foreach (var item in data)
                 {
                     item.Sort = data.IndexOf(item);
-                    SqliteHelper.Instance(DBFileType.ProductGroup).Update(item);
+                    SqliteHelper.Instance(DBFileType.Durable).Update(item);
                 }
             }
         }

@@ -224,7 +224,7 @@ namespace GALRETRA.UI.Controls
 
                 RaisePropertyChanged(() => IsAutoSplit);
 
-                SqliteHelper.Instance(DBFileType.UserSetting).Update(UserConfig);
+                SqliteHelper.Instance(DBFileType.Durable).Update(UserConfig);
             }
         }
 
@@ -479,7 +479,7 @@ namespace GALRETRA.UI.Controls
 
                     if (BaseTrade.IsSetTo)
                     {
-                        CreateGroupTargetType(Side.NON);
+                        CreateGroupTargetType(Side.UNKNOWN);
                     }
 
                     break;

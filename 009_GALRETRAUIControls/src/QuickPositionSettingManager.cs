@@ -29,13 +29,13 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         private QuickPositionSettingManager()
         {
-            SqliteHelper.Instance(DBFileType.UserInfo).CreateTable<QuickPositionSetting>();
-            QuickPositionSetting = SqliteHelper.Instance(DBFileType.UserInfo).Query<QuickPositionSetting>();
+            SqliteHelper.Instance(DBFileType.Durable).CreateTable<QuickPositionSetting>();
+            QuickPositionSetting = SqliteHelper.Instance(DBFileType.Durable).Query<QuickPositionSetting>();
 
             if (QuickPositionSetting == null)
             {
                 QuickPositionSetting = new QuickPositionSetting();
-                SqliteHelper.Instance(DBFileType.UserInfo)
+                SqliteHelper.Instance(DBFileType.Durable)
                     .Add(QuickPositionSetting);
             }
             else
@@ -46,7 +46,7 @@ namespace GALRETRA.UI.Controls
                 {
                     QuickPositionSetting.ID = Guid.NewGuid().ToString();
                     SqliteHelper
-                        .Instance(DBFileType.UserInfo)
+                        .Instance(DBFileType.Durable)
                         .Begin(db =>
                           {
                               db.Session.ExecuteNonQuery("DELETE FROM QuickPositionSetting");
@@ -104,7 +104,7 @@ namespace GALRETRA.UI.Controls
             QuickPositionSetting = quickPositionSetting;
             QuickPositionSettingChanged?.Invoke(quickPositionSetting);
             SqliteHelper
-                .Instance(DBFileType.UserInfo)
+                .Instance(DBFileType.Durable)
                 .Update(QuickPositionSetting);
         }
     }

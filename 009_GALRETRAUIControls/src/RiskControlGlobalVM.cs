@@ -18,7 +18,7 @@ namespace GALRETRA.UI.Controls
         {
             // Only additions produce entries; updates, deletions and rules with no symbol sets are
             // ignored, so nothing is sent for them.
-            if (obj.SymbolSets == null || obj.SymbolSets.Count == 0 || dataOp != DataOp.Add)
+            if (obj.SymbolSets == null || obj.SymbolSets.Count == 0 || dataOp != DataOp.ADD)
                 return;
 
             List<RskSymbolSet> list = new List<RskSymbolSet>();

@@ -1,7 +1,6 @@
 namespace GALRETRA.UI.Controls
 {
     using CSS;
-    using GALRETRA.UI.Framework.Common;
     using GALRETRA.UI.Net;
     using GALRETRA.UI.Structs;
     using System;
@@ -21,7 +20,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         public override void OnSingleRskRule(RskRule obj, DataOp? dataOp)
         {
-            if (obj.SymbolSets == null || obj.SymbolSets.Count == 0 || dataOp != DataOp.Add)
+            if (obj.SymbolSets == null || obj.SymbolSets.Count == 0 || dataOp != DataOp.ADD)
                 return;
 
             List<RskSymbolSet> addRskSymbolSets = new List<RskSymbolSet>();

@@ -83,14 +83,14 @@ namespace GALRETRA.UI.Controls
             // A null operation becomes the enum default and runs its case.
             switch (arg2.GetValueOrDefault())
             {
-                case DataOp.Edit:
+                case DataOp.UPDF:
                 // Edit appends like Add without removing the earlier entry for the same key.
-                case DataOp.Add:
+                case DataOp.ADD:
                     arg1.ExFuture = ExTargetList.FirstOrDefault(i => i.MdSymbol == arg1.MdSymbol);
                     AllExSecurityCustomSets.Add(arg1);
                     break;
 
-                case DataOp.Delete:
+                case DataOp.DEL:
                     AllExSecurityCustomSets.Remove(AllExSecurityCustomSets.Find(i => i.CustomTypeCode == arg1.CustomTypeCode && i.MdSymbol == arg1.MdSymbol));
                     break;
 

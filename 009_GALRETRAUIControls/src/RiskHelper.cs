@@ -158,7 +158,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         public static RiskAction GetRiskAction(string specialProperty)
         {
-            RiskAction riskAction = RiskAction.Restrict;
+            RiskAction riskAction = RiskAction.Rejected;
             try
             {
                 if (!string.IsNullOrWhiteSpace(specialProperty))
@@ -172,7 +172,7 @@ namespace GALRETRA.UI.Controls
                         }
                         else
                         {
-                            riskAction = RiskAction.Restrict;
+                            riskAction = RiskAction.Rejected;
                         }
                     }
                 }

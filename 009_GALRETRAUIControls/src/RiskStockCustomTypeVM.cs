@@ -8,7 +8,7 @@ using System.Linq;
 using System.Windows;
 using System.Collections;
 using Newtonsoft.Json;
-using GALRETRA.UI.Utility.AppLog;
+using static GALRETRA.UI.Utility.AppLog;
 using System.Collections.Generic;
 using Microsoft.Win32;
 
@@ -153,12 +153,12 @@ namespace GALRETRA.UI.Controls
         {
             switch (arg2.GetValueOrDefault())
             {
-                case DataOp.Add:
+                case DataOp.ADD:
                 case DataOp.Save:
                     arg1.ExStock = ExTargetList.FirstOrDefault(i => i.MdSymbol == arg1.MdSymbol);
                     AllExSecurityCustomSets.Add(arg1);
                     break;
-                case DataOp.Dele:
+                case DataOp.DEL:
                     AllExSecurityCustomSets.Remove(
                         AllExSecurityCustomSets.Find(i => i.CustomTypeCode == arg1.CustomTypeCode && i.MdSymbol == arg1.MdSymbol));
                     break;

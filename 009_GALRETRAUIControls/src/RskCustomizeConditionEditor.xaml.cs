@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
+using APIStructs = GALRETRA.UI.Structs.APIStructs;
 
 namespace GALRETRA.UI.Controls
 {

@@ -1,3 +1,4 @@
+using System;
 namespace GALRETRA.UI.Controls {
     using Structs;
     using System.Windows;
@@ -27,7 +28,7 @@ namespace GALRETRA.UI.Controls {
 
             if (container is ListBoxItem listBoxItem) {
                 if (listBoxItem.DataContext is T0TradeItem order) {
-                    if (order.Side != com.galretra.api.TRXSide.Buy) {
+                    if (order.Side != com.galretra.api.TRXSide.BUY) {
                         return this.SellStyle;
                     }
                 } 

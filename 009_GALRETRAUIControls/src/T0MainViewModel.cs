@@ -286,7 +286,7 @@ namespace GALRETRA.UI.Controls
             if (SelectedItem == null) return;
 
             EditTemplate = new Controls.T0.T0StrategyTemplate();
-            EditTemplate.OptType = TRXStrategyOperationType.Update;
+            EditTemplate.OptType = TRXStrategyOperationType.StrategyUpdateOperation;
             // AcctType is 1 for credit accounts and 0 for all others.
             if (SelectedItem.Product.Account.AccountType == AccountType.Credit)
             {
@@ -457,7 +457,7 @@ namespace GALRETRA.UI.Controls
                 TRXStrategyTemplateRequest request = new TRXStrategyTemplateRequest
                 {
                     RequestID = HttpChannel.GetKey(operation: "OnDelTemplate"),
-                    OperationType = TRXStrategyOperationType.Del,
+                    OperationType = TRXStrategyOperationType.StrategyDeleteAction,
                     Template = strategy,
                     TemplateID = SelectedItem.TemplateId,
                     TradeUnit = SelectedItem.Product.Account.AccountID
@@ -499,7 +499,7 @@ namespace GALRETRA.UI.Controls
         {
             EditTemplate = new T0StrategyTemplate();
             EditTemplate.AcctType = 0;
-            EditTemplate.OptType = TRXStrategyOperationType.Add;
+            EditTemplate.OptType = TRXStrategyOperationType.StrategyInsertOperation;
         }
 
         /// <summary>

@@ -34,16 +34,16 @@ namespace GALRETRA.UI.Controls
     public class T0SettingViewModel {
         public T0TradeSetting Setting { get; set; } = T0TradeSetting.Get();
 
-        public List<AskBidPriceType> PriceTypes { get; set; } = LinqExtend.Enums<AskBidPriceType>().ToList();
+        public List<AskBidPriceType> PriceTypes { get; set; } = LinqExtend.Enums<AskBidPriceType>(null).ToList();
 
-        public List<OrderRetain> OrderRetains { get; set; } = LinqExtend.Enums<OrderRetain>().ToList();
+        public List<OrderRetain> OrderRetains { get; set; } = LinqExtend.Enums<OrderRetain>(null).ToList();
 
-        public List<OrderFocus> OrderFocuses { get; set; } = LinqExtend.Enums<OrderFocus>().ToList();
+        public List<OrderFocus> OrderFocuses { get; set; } = LinqExtend.Enums<OrderFocus>(null).ToList();
 
-        public List<PriceChangUnit> PriceChangUnits { get; set; } = LinqExtend.Enums<PriceChangUnit>().ToList();
+        public List<PriceChangUnit> PriceChangUnits { get; set; } = LinqExtend.Enums<PriceChangUnit>(null).ToList();
 
-        public List<OrderQuantiySetting> OrderQuantitySettings { get; set; } = LinqExtend.Enums<OrderQuantiySetting>().ToList();
+        public List<OrderQuantiySetting> OrderQuantitySettings { get; set; } = LinqExtend.Enums<OrderQuantiySetting>(null).ToList();
 
-        public List<KeyModifyType> KeyModifyTypes { get; set; } = LinqExtend.Enums<KeyModifyType>().ToList();
+        public List<KeyModifyType> KeyModifyTypes { get; set; } = LinqExtend.Enums<KeyModifyType>(null).ToList();
     }
 }

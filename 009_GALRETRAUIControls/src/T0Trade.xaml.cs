@@ -1,8 +1,5 @@
 using com.galretra.api;
-using GALRETRA.UI.Events;
 using GALRETRA.UI.Framework;
-using GALRETRA.UI.Framework.Base;
-using GALRETRA.UI.ViewModel;
 using System;
 using System.Linq;
 using System.Threading.Tasks;

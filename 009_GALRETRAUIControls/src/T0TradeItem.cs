@@ -45,8 +45,8 @@ namespace GALRETRA.UI.Controls
             Side = side;
             Setting = setting;
             this.viewModel = viewModel;
-            QuantityName = side == TRXSide.TRXSideBuy ? "买量" : "卖量";
-            AvailableName = side == TRXSide.TRXSideBuy ? "可买" : "可卖";
+            QuantityName = side == TRXSide.BUY ? "买量" : "卖量";
+            AvailableName = side == TRXSide.BUY ? "可买" : "可卖";
         }
 
         public T0TradeItem Other { get; set; }
@@ -175,7 +175,7 @@ namespace GALRETRA.UI.Controls
                         Market = Stock.Destination.GetValueOrDefault(),
                         Side = Side,
                         Price = Price,
-                        PriceType = TRXPriceType.TRXPriceTypeLimit,
+                        PriceType = TRXPriceType.LIMIT,
                         Quantity = Setting.AutoSplitOrderQuantity,
                         StrategyID = "T0Trade"
                     });
@@ -191,7 +191,7 @@ namespace GALRETRA.UI.Controls
                         Market = Stock.Destination.GetValueOrDefault(),
                         Side = Side,
                         Price = Price,
-                        PriceType = TRXPriceType.TRXPriceTypeLimit,
+                        PriceType = TRXPriceType.LIMIT,
                         Quantity = remainQuantity,
                         StrategyID = "T0Trade"
                     });
@@ -206,7 +206,7 @@ namespace GALRETRA.UI.Controls
                     Market = Stock.Destination.GetValueOrDefault(),
                     Side = Side,
                     Price = Price,
-                    PriceType = TRXPriceType.TRXPriceTypeLimit,
+                    PriceType = TRXPriceType.LIMIT,
                     Quantity = Quantity,
                     StrategyID = "T0Trade"
                 });
@@ -349,7 +349,7 @@ namespace GALRETRA.UI.Controls
 
             if (lastTipPrice != data.LastPrice
                 && Setting.ShowPriceChange
-                && (Side == TRXSide.TRXSideBuy || Symbol != Other.Symbol)
+                && (Side == TRXSide.BUY || Symbol != Other.Symbol)
                 && Math.Abs(data.LastPrice - data.PreClose) / data.PreClose * 100 > Setting.PriceChange
                 && Setting.PriceChange > 0)
             {
@@ -359,7 +359,7 @@ namespace GALRETRA.UI.Controls
                 MessageBoxEx.Show($"{data.Symbol} 现价涨跌幅超过昨收价[{Setting.PriceChange}%]");
             }
 
-            var priceType = Side == TRXSide.TRXSideBuy ? Setting.DefaultBid : Setting.DefaultAsk;
+            var priceType = Side == TRXSide.BUY ? Setting.DefaultBid : Setting.DefaultAsk;
             // The configured AskBidPriceType name must match a property on MarketData, because the
             // value is read by reflection.
             Price = data.GetType().GetProperty(priceType.ToString()).FastGetValue(data).As<double>();
@@ -386,7 +386,7 @@ namespace GALRETRA.UI.Controls
 
             var quantity = Setting.FixedBuyQuantity;
             var amount = Setting.FixedBuyAmount;
-            var buy = Side == TRXSide.TRXSideBuy;
+            var buy = Side == TRXSide.BUY;
             if (buy)
             {
                 quantity = Setting.FixedBuyQuantity;
@@ -419,7 +419,7 @@ namespace GALRETRA.UI.Controls
 
         private void CalculateAvailable()
         {
-            if (Side == TRXSide.TRXSideBuy)
+            if (Side == TRXSide.BUY)
             {
                 // A zero price leaves the buy Available unchanged.
                 if (Price <= 0)
@@ -430,7 +430,7 @@ namespace GALRETRA.UI.Controls
                 return;
             }
 
-            if (Side == TRXSide.TRXSideSell)
+            if (Side == TRXSide.SELL)
             {
                 Available = Position?.AvailableQty ?? 0;
             }

@@ -25,8 +25,8 @@ namespace GALRETRA.UI.Controls
 
             Orders = new List<T0TradeItem>
             {
-                new T0TradeItem(TRXSide.TRXSide_Buy,Setting,this),
-                new T0TradeItem(TRXSide.TRXSide_Sell,Setting,this)
+                new T0TradeItem(TRXSide.BUY,Setting,this),
+                new T0TradeItem(TRXSide.SELL,Setting,this)
             };
             // The buy and sell tickets are linked to each other, so each one can reach the
             // opposite side.
@@ -371,14 +371,14 @@ namespace GALRETRA.UI.Controls
             // other conditions are checked. Canceled orders are always excluded, whatever the
             // setting.
             if (!this.Setting.ShowCompleteOrder
-                && orderInfo.TRXOrderReport.OrderStatus == TRXOrderStatus.TRXOrderStatus_Complete)
+                && orderInfo.TRXOrderReport.OrderStatus == TRXOrderStatus.FILLED)
             {
                 return false;
             }
             // Orders already in orderIds are rejected, so a repeated report for a known order does
             // not add a second row. This also means later status updates of a known order never
             // pass this check.
-            return orderInfo.TRXOrderReport.OrderStatus != TRXOrderStatus.TRXOrderStatus_Canceled && orderInfo.TRXOrderReport.StrategyID == "T0Trade"
+            return orderInfo.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED && orderInfo.TRXOrderReport.StrategyID == "T0Trade"
                              && orderInfo.TRXOrderReport.TradeUnit == this.SelectedAccount?.AccountID && !this.orderIds.Contains(orderInfo.OrderID);
         }
 
@@ -421,7 +421,7 @@ namespace GALRETRA.UI.Controls
 
                 if (this.Setting.FocusToReverseAfterTrade)
                 {
-                    trade.ActiveOther(report.Side == TRXSide.TRXSide_Buy ? TRXSide.TRXSide_Sell : TRXSide.TRXSide_Buy);
+                    trade.ActiveOther(report.Side == TRXSide.BUY ? TRXSide.SELL : TRXSide.BUY);
                 }
                 // CalculateAmount runs here, but the row is inserted later on the UI thread. The
                 // total may therefore not yet include this fill.
@@ -442,15 +442,15 @@ namespace GALRETRA.UI.Controls
                 });
                 if (this.Setting.FocusToReverseAfterOrder)
                 {
-                    trade.ActiveOther(report.TRXOrderReport.Side == TRXSide.TRXSide_Buy ? TRXSide.TRXSide_Sell : TRXSide.TRXSide_Buy);
+                    trade.ActiveOther(report.TRXOrderReport.Side == TRXSide.BUY ? TRXSide.SELL : TRXSide.BUY);
                 }
                 if (this.Setting.ShowOrderSuccess)
                 {
                     MessageBoxEx.Show("订单委托成功", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
                 }
             }
-            else if (report.TRXOrderReport.OrderStatus == TRXOrderStatus.TRXOrderStatus_Canceled
-                    || (!this.Setting.ShowCompleteOrder && report.TRXOrderReport.OrderStatus == TRXOrderStatus.TRXOrderStatus_Complete))
+            else if (report.TRXOrderReport.OrderStatus == TRXOrderStatus.CANCELED
+                    || (!this.Setting.ShowCompleteOrder && report.TRXOrderReport.OrderStatus == TRXOrderStatus.FILLED))
             {
                 DispatcherHelper.CheckBeginInvokeOnUI(() =>
                 {
@@ -472,12 +472,12 @@ namespace GALRETRA.UI.Controls
 
         private void Buy()
         {
-            trade.ActiveOther(TRXSide.TRXSide_Buy);
+            trade.ActiveOther(TRXSide.BUY);
         }
 
         private void Sell()
         {
-            trade.ActiveOther(TRXSide.TRXSide_Sell);
+            trade.ActiveOther(TRXSide.SELL);
         }
 
         private void CanceLast()
@@ -502,7 +502,7 @@ namespace GALRETRA.UI.Controls
             }
             HttpChannel.CancelOrder(new TRXOrderCancelRequest { OrderID = item.OrderID, TradeUnit = item.TRXOrderReport.TradeUnit });
             // After a cancel, focus always returns to the buy ticket.
-            trade.ActiveOther(TRXSide.TRXSide_Buy);
+            trade.ActiveOther(TRXSide.BUY);
         }
         private void CancalAll()
         {
@@ -523,7 +523,7 @@ namespace GALRETRA.UI.Controls
             {
                 HttpChannel.CancelOrder(new TRXOrderCancelRequest { OrderID = item.OrderID, TradeUnit = item.TRXOrderReport.TradeUnit });
             }
-            trade.ActiveOther(TRXSide.TRXSide_Buy);
+            trade.ActiveOther(TRXSide.BUY);
         }
 
         private void CalculateAmount()
@@ -535,8 +535,8 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         private bool IsCompleted(TRXOrderReport report)
         {
-            return report.OrderStatus == TRXOrderStatus.TRXOrderStatus_Rejected || report.OrderStatus == TRXOrderStatus.TRXOrderStatus_Canceled
-                       || report.OrderStatus == TRXOrderStatus.TRXOrderStatus_Expired || report.OrderStatus == TRXOrderStatus.TRXOrderStatus_Complete;
+            return report.OrderStatus == TRXOrderStatus.REJECTED || report.OrderStatus == TRXOrderStatus.CANCELED
+                       || report.OrderStatus == TRXOrderStatus.EXPIRED || report.OrderStatus == TRXOrderStatus.FILLED;
         }
         /// <summary>
         /// A double-click cancels the selected order, following the same confirmation and
@@ -559,7 +559,7 @@ namespace GALRETRA.UI.Controls
                 return;
             }
             HttpChannel.CancelOrder(new TRXOrderCancelRequest { OrderID = item.OrderID, TradeUnit = item.TRXOrderReport.TradeUnit });
-            trade.ActiveOther(TRXSide.TRXSide_Buy);
+            trade.ActiveOther(TRXSide.BUY);
         }
 
         private void ShowPosition()

@@ -30,10 +30,10 @@ namespace GALRETRA.UI.Controls
             this.DataContext = this.VM = new TransformViewModel(this.TraSecPositions, tradeUnit);
             switch (fromNormalAccountToCredit)
             {
-                case TRXCollateralActionType.FROM_NORMAL_ACCOUNT_TO_CREDIT:
+                case TRXCollateralActionType.FromNormalAccountToCredit:
                     this.Title = "担保品划入";
                     break;
-                case TRXCollateralActionType.FROM_CREDIT_ACCOUNT_TO_NORMAL:
+                case TRXCollateralActionType.FromCreditToNormalAccount:
                     this.Title = "担保品划出";
                     break;
             }

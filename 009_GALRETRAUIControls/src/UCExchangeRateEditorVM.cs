@@ -18,10 +18,10 @@ namespace GALRETRA.UI.Controls
         {
             ExchangeRate = item;
             // The trading day is hidden on update, so that part of the key cannot be changed.
-            DateVisibility = editorType == EditorType.UPDATE ? Visibility.Collapsed : Visibility.Visible;
+            DateVisibility = editorType == EditorType.Modify ? Visibility.Collapsed : Visibility.Visible;
             // NULL enum members are left out so they cannot be chosen.
-            MarketList = LinqExtend.Enums<TRXMarket>(this).Where(i => i != TRXMarket.NULL);
-            CurrencyList = LinqExtend.Enums<Currency>(this).Where(i => i != Currency.NULL).ToList();
+            MarketList = LinqExtend.Enums<TRXMarket>(this).Where(i => i != TRXMarket.Unknown_Destination);
+            CurrencyList = LinqExtend.Enums<Currency>(this).Where(i => i != Currency.Unknown).ToList();
 
             SaveCommand = new RelayCommand<Window>(DoSaveCommand);
             CancelCommand = new RelayCommand<Window>(DoCancelCommand);

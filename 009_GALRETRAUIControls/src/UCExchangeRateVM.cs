@@ -12,7 +12,7 @@ namespace GALRETRA.UI.Controls
     {
         public override void DoAdd(EX_ExchangeRate item)
         {
-            if (UCExchangeRateEditor.Show(item, EditorType.ADD).GetValueOrDefault())
+            if (UCExchangeRateEditor.Show(item, EditorType.Add).GetValueOrDefault())
             {
                 HttpChannel.AddExchangeRate(item);
             }
@@ -30,7 +30,7 @@ namespace GALRETRA.UI.Controls
 
         public override void DoUpdate(EX_ExchangeRate item)
         {
-            if (UCExchangeRateEditor.Show(item, EditorType.UPDATE).GetValueOrDefault())
+            if (UCExchangeRateEditor.Show(item, EditorType.Modify).GetValueOrDefault())
             {
                 HttpChannel.UpdateExchangeRate(item);
             }

@@ -49,11 +49,11 @@ namespace GALRETRA.UI.Controls
             this.Option = option;
             // Undefined or unknown members are removed from each choice list so they cannot be
             // selected. Exchanges are listed in full.
-            this.UnderlyingTypes = LinqExtend.Enums<UnderlyingType>(this).Where(i => i != UnderlyingType.Undefined);
+            this.UnderlyingTypes = LinqExtend.Enums<UnderlyingType>(this).Where(i => i != UnderlyingType.UnknownOptionUnderlyingSecurityType);
             this.Exchanges = LinqExtend.Enums<Exchange>(this);
-            this.Markets = LinqExtend.Enums<TRXMarket>(this).Where(i => i != TRXMarket.UnKnown);
-            this.OptionTypes = LinqExtend.Enums<OptionType>(this).Where(i => i != OptionType.Undefined);
-            this.CallOrPuts = LinqExtend.Enums<CallOrPut>(this).Where(i => i != CallOrPut.Undefined);
+            this.Markets = LinqExtend.Enums<TRXMarket>(this).Where(i => i != TRXMarket.Unknown_Destination);
+            this.OptionTypes = LinqExtend.Enums<OptionType>(this).Where(i => i != OptionType.UNKNOWN);
+            this.CallOrPuts = LinqExtend.Enums<CallOrPut>(this).Where(i => i != CallOrPut.UNKNOWN);
             // The two price-limit choices, false then true.
             this.PriceLimitTypes = new List<bool>{false, true };
             IsAdd = editorType == EditorType.Add;

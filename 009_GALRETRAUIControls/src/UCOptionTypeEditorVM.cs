@@ -38,7 +38,7 @@ namespace GALRETRA.UI.Controls
         {
             this.OptionType = optionType;
             // Undefined is left out so it cannot be picked as an underlying type.
-            this.UnderlyingTypeList = LinqExtend.Enums<UnderlyingType>(this).Where(i => i != UnderlyingType.Undefined).ToList();
+            this.UnderlyingTypeList = LinqExtend.Enums<UnderlyingType>(this).Where(i => i != UnderlyingType.UnknownOptionUnderlyingSecurityType).ToList();
             IsAdd = editorType == EditorType.Add;
             this.SaveCommand = new RelayCommand<Window>(this.DoSaveCommand);
             this.CancelCommand = new RelayCommand<Window>(this.DoCancelCommand);

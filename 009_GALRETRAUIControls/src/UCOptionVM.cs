@@ -45,7 +45,7 @@ namespace GALRETRA.UI.Controls
 
         public override void DoUpdate(EX_Option item)
         {
-            bool? r = UCOptionEditor.Show(item, EditorType.Edit);
+            bool? r = UCOptionEditor.Show(item, EditorType.Modify);
 
             if (r == true)
             {

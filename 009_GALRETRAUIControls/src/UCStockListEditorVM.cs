@@ -122,7 +122,7 @@ namespace GALRETRA.UI.Controls
             TradingRuleCodeList = this.Enums<TradeRuleType>().ToList();
             SessionRuleCodeList = this.Enums<SessionRuleType>().ToList();
             // The Unknown market is left out of the selectable destinations.
-            EX_DestinationList = this.Enums<com.galretra.api.TRXMarket>().Where(i => i != com.galretra.api.TRXMarket.Unknown).ToList();
+            EX_DestinationList = this.Enums<com.galretra.api.TRXMarket>().Where(i => i != com.galretra.api.TRXMarket.Unknown_Destination).ToList();
             HKStockStatuses = this.Enums<HKStockStatus>().ToList();
             SecurityTypeList = DataCoach.Instance.GetDataList<EX_SecurityType>();
             IsAdd = editorType == EditorType.Add;

@@ -54,7 +54,7 @@ namespace GALRETRA.UI.Controls
 
         public override void DoUpdate(EX_Stock item)
         {
-            if (UCStockListEditor.Show(item, EditorType.Update).GetValueOrDefault())
+            if (UCStockListEditor.Show(item, EditorType.Modify).GetValueOrDefault())
             {
                 HttpChannel.UploadExStock(item);
             }
@@ -70,7 +70,7 @@ namespace GALRETRA.UI.Controls
             base.Refrush();
             // The largest UpdateTime in the local quote database is sent so only newer stocks are
             // requested.
-            var maxTime = SqliteHelper.Instance(DBFileType.行情).Begin(db => db.Query<EX_Stock>().Max(i => i.UpdateTime));
+            var maxTime = SqliteHelper.Instance(DBFileType.Day).Begin(db => db.Query<EX_Stock>().Max(i => i.UpdateTime));
             HttpChannel.GetExStock(maxTime, "DataCoach");
         }
         #endregion

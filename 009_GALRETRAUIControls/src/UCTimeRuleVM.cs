@@ -31,7 +31,7 @@ namespace GALRETRA.UI.Controls
 
         public override void DoUpdate(EX_SessionRule item)
         {
-            if (UCTimeRuleEditor.Show(item, Structs.EditorType.Update).GetValueOrDefault())
+            if (UCTimeRuleEditor.Show(item, Structs.EditorType.Modify).GetValueOrDefault())
             {
                 HttpChannel.UploadExSessionRule(item);
             }

@@ -51,7 +51,7 @@ namespace GALRETRA.UI.Controls
 
         public override void DoUpdate(EX_TradingDay item)
         {
-            bool? value = UCTradeDateEditor.Show(item, EditorType.Edit);
+            bool? value = UCTradeDateEditor.Show(item, EditorType.Modify);
 
             if (value.GetValueOrDefault())
             {

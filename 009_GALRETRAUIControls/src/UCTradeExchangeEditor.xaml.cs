@@ -2,6 +2,7 @@ using GALRETRA.UI.CSS;
 using GALRETRA.UI.Structs;
 using System.Windows;
 using System.Windows.Controls;
+using GALRETRA.UI.Utility;
 
 namespace GALRETRA.UI.Controls
 {

@@ -15,7 +15,7 @@ namespace GALRETRA.UI.Controls
             EX_Exchange = eX_Exchange;
             // Currency.无 is left out of the currency choices. Every Exchange value is offered
             // below.
-            CurrencyList = this.Enums<Currency>().Where(i => i != Currency.无).ToList();
+            CurrencyList = this.Enums<Currency>().Where(i => i != Currency.Unknown).ToList();
             ExchangeList = this.Enums<GALRETRA.UI.Structs.Exchange>().ToList();
             IsAdd = editorType == EditorType.Add;
 

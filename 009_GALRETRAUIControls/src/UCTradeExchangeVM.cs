@@ -57,7 +57,7 @@ namespace GALRETRA.UI.Controls
 
         public override void DoUpdate(EX_Exchange item)
         {
-            bool? value = UCTradeExchangeEditor.Show(item, EditorType.Edit);
+            bool? value = UCTradeExchangeEditor.Show(item, EditorType.Modify);
 
             if (value.GetValueOrDefault())
             {

@@ -15,7 +15,7 @@ namespace GALRETRA.UI.Controls
             this.EX_MarginSecurity = item;
             this.ExchangeList = LinqExtend.Enums<Exchange>(this).ToList();
             // TR_NULL is left out so it cannot be picked as a destination.
-            this.ExDestinationList = LinqExtend.Enums<TRXMarket>(this).Where(i => i != TRXMarket.TR_NULL).ToList();
+            this.ExDestinationList = LinqExtend.Enums<TRXMarket>(this).Where(i => i != TRXMarket.Unknown_Destination).ToList();
             this.SecurityStatusList = LinqExtend.Enums<com.cytatix.jalratra.common.netcomm.proto.SecurityStatus>(this).ToList();
             this.SaveCommand = new RelayCommand<System.Windows.Window>(DoSaveCommand);
             this.CancelCommand = new RelayCommand<System.Windows.Window>(DoCancelCommand);

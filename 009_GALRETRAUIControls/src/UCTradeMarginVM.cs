@@ -68,7 +68,7 @@ namespace GALRETRA.UI.Controls
 
         public override void DoUpdate(EX_MarginSecurity item)
         {
-            if (UCTradeMarginEditor.Show(item, EditorType.Update) == true)
+            if (UCTradeMarginEditor.Show(item, EditorType.Modify) == true)
             {
                 HttpChannel.UploadExMarginSecurity(item);
             }

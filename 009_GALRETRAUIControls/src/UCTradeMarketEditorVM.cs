@@ -14,9 +14,9 @@ namespace GALRETRA.UI.Controls
         {
             Ex_Destination = item;
             // Currency.无 is left out of the currency choices.
-            CurrencyList = this.Enums<Currency>().Where(i => i != Currency.无).ToList();
+            CurrencyList = this.Enums<Currency>().Where(i => i != Currency.Unknown).ToList();
             // TRXMarket.XNONE is left out of the market choices.
-            ExDestinationList = this.Enums<TRXMarket>().Where(i => i != TRXMarket.XNONE).ToList();
+            ExDestinationList = this.Enums<TRXMarket>().Where(i => i != TRXMarket.Unknown_Destination).ToList();
             IsAdd = editorType == EditorType.Add;
 
             SaveCommand = new RelayCommand<Window>(DoSaveCommand);

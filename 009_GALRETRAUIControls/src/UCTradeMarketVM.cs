@@ -54,7 +54,7 @@ namespace GALRETRA.UI.Controls
 
         public override void DoUpdate(EX_Destination item)
         {
-            bool? value = UCTradeMarketEditor.Show(item, EditorType.Edit);
+            bool? value = UCTradeMarketEditor.Show(item, EditorType.Modify);
 
             if (value.GetValueOrDefault())
             {

@@ -98,7 +98,7 @@ namespace GALRETRA.UI.Controls
         {
             EX_TradingRule = tradingRule;
             // The "无" member is left out of the choices, so a rule type cannot be picked as none.
-            SessionRuleTypeList = this.Enums<TradeRuleType>().Where(i => i != TradeRuleType.无).ToList();
+            SessionRuleTypeList = this.Enums<TradeRuleType>().Where(i => i != TradeRuleType.UNKNOWN).ToList();
 
             IsAdd = editorType == EditorType.Add;
 

@@ -43,7 +43,7 @@ namespace GALRETRA.UI.Controls
 
         public override void DoUpdate(EX_TradingRule item)
         {
-            if (UCTradeRuleEditor.Show(item, EditorType.Update).GetValueOrDefault())
+            if (UCTradeRuleEditor.Show(item, EditorType.Modify).GetValueOrDefault())
             {
                 HttpChannel.UploadExTradingRule(item);
             }

@@ -18,8 +18,8 @@ namespace GALRETRA.UI.Controls
         {
             this.Ex_SecurityType = item;
             // Placeholder values TR_NULL and ST_Unknown are dropped from the choice lists.
-            this.ExDestinationList = LinqExtend.Enums<TRXMarket>(this).Where(i=>i!= TRXMarket.TR_NULL).ToList();
-            this.StockTypeList = LinqExtend.Enums<StockType>(this).Where(i => i != StockType.ST_Unknown).ToList();
+            this.ExDestinationList = LinqExtend.Enums<TRXMarket>(this).Where(i=>i!= TRXMarket.Unknown_Destination).ToList();
+            this.StockTypeList = LinqExtend.Enums<StockType>(this).Where(i => i != StockType.UNKNOWN).ToList();
             this.IsAdd = editorType == EditorType.Add;
             this.SaveCommand = new RelayCommand<System.Windows.Window>(DoSaveCommand);
             this.CancelCommand = new RelayCommand<System.Windows.Window>(DoCancelCommand);

@@ -7,7 +7,6 @@ using com.galretra.api;
 using GALRETRA.UI.Controls;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Net;
-using GALRETRA.UI.Sql;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
 
@@ -47,7 +46,7 @@ namespace GALRETRA.UI.Controls
 
         public override void DoUpdate(EX_SecurityType item)
         {
-            if (UCTradeVarietyEditor.Show(item,EditorType.Update) == true)
+            if (UCTradeVarietyEditor.Show(item,EditorType.Modify) == true)
             {
                 HttpChannel.UploadExSecurityType(item);
             }

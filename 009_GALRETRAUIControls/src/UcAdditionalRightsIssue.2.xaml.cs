@@ -3,16 +3,12 @@ using GALRETRA.UI.CSS;
 using GALRETRA.UI.Framework;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
-using GALRETRA.UI.Structs.Messages;
 using GALRETRA.UI.Utility;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using TraderLib.API;
 using Message = GALRETRA.UI.Structs.Messages.Message;
-using static com.galretra.api.TRXCustomMessageFieldType;
-using Chloe.RDBMS;
 using com.galretra.api.impl;
 using com.galretra.api;
 using System.Windows;
@@ -23,8 +19,8 @@ namespace GALRETRA.UI.Controls
     {
         public List<TRXMarket> Markets { get; } = new List<TRXMarket>()
         {
-            TRXMarket.SSE,
-            TRXMarket.SZSE,
+            TRXMarket.SH_A,
+            TRXMarket.SZ_A,
             TRXMarket.HKEX_QDX,
             TRXMarket.HKEX_ZYBAZ,
         };
@@ -152,8 +148,8 @@ namespace GALRETRA.UI.Controls
             // Cancellable here means not partially filled, cancelled, expired or new; any other
             // status is sent a cancel request. The query is not materialised, so it is
             // re-evaluated by IsEmpty, the loop and the final Count.
-            var source = selectable.Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.TRX_ORDER_STATUS_PARTIALLY_FILLED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.TRX_ORDER_STATUS_CANCELLED
-            && i.TRXOrderReport.OrderStatus != TRXOrderStatus.TRX_ORDER_STATUS_EXPIRED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.TRX_ORDER_STATUS_NEW);
+            var source = selectable.Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.PARTIALLY_FILLED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED
+            && i.TRXOrderReport.OrderStatus != TRXOrderStatus.EXPIRED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.NEW);
             // An empty list, or one holding only excluded statuses, shows a toast and sends
             // nothing.
             if (source.IsEmpty())
@@ -184,13 +180,13 @@ namespace GALRETRA.UI.Controls
         {
             // This uses the same status filter as cancel-all, limited to rows the user has ticked.
             // ToList fixes the set before the dialog runs, so the count matches the loop.
-            var source = selectable.Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.TRX_ORDER_STATUS_PARTIALLY_FILLED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.TRX_ORDER_STATUS_CANCELLED
-            && i.TRXOrderReport.OrderStatus != TRXOrderStatus.TRX_ORDER_STATUS_EXPIRED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.TRX_ORDER_STATUS_NEW && i.IsSelected == true).ToList();
+            var source = selectable.Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.PARTIALLY_FILLED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED
+            && i.TRXOrderReport.OrderStatus != TRXOrderStatus.EXPIRED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.NEW && i.IsSelected == true).ToList();
             if (source.IsEmpty())
             {
                 // Selections are cleared even when nothing was cancellable, so stale ticks do not
                 // keep the command enabled. They are not cleared if the user declines the prompt.
-                selectable.Foreach(i => i.IsSelected = false);
+                selectable.ForEach(i => i.IsSelected = false);
                 Toast.Show("未选中可撤单订单");
                 return;
             }
@@ -206,7 +202,7 @@ namespace GALRETRA.UI.Controls
                 HttpChannel.CancelOrder(new TRXOrderCancelRequest() { TradeUnit = order.TRXOrderReport.TradeUnit, OrderID = order.OrderID });
             }
             // Selections are cleared only after every request has been sent.
-            selectable.Foreach(i => i.IsSelected = false);
+            selectable.ForEach(i => i.IsSelected = false);
             Toast.Show($"撤销指令发送完成,共发出[{source.Count()}]条撤单请求");
         }
 
@@ -227,7 +223,7 @@ namespace GALRETRA.UI.Controls
         private void InitCommand()
         {
             ReConnectCommand = new RelayCommand<TraSecFund>(DoReConnectCommand
-                , i => i != null && i.ConnectStatus != TRXTradeUnitConnectStatus.TRX_TRADEUNIT_CONNECTED);
+                , i => i != null && i.ConnectStatus != TRXTradeUnitConnectStatus.Connected);
             // Cancel-all has no can-execute guard; an empty list is handled inside
             // DoCancelAllOrder.
             CancelAllOrderCommand = new RelayCommand<DispatcherObservableCollection<OrderInfo>>(DoCancelAllOrder);

@@ -1,8 +1,6 @@
 using GALRETRA.UI.CSS;
-using GALRETRA.UI.Struct;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
-using Prism.Interactivity.InteractionRequest;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
@@ -51,7 +49,7 @@ namespace GALRETRA.UI.Controls
             {
                 TradeUnit = Product.Item2.AccountID,
                 Quantity = EntrustVolume,
-                Side = IsBuy ? com.galretra.api.TRXSide.Bid : com.galretra.api.TRXSide.Ask,
+                Side = IsBuy ? com.galretra.api.TRXSide.BUY : com.galretra.api.TRXSide.SELL,
                 Symbol = (Stock != null ? Stock.Symbol : this.Symbol),
                 Price = EntrustPrice,
                 Market = Stock == null ? Market.GetValueOrDefault() : Stock.Destination.ToString().ToEnum<com.galretra.api.TRXMarket>().GetValueOrDefault(),

@@ -1,8 +1,6 @@
 using com.galretra.api;
-using GALRETRA.UI.CSS.Kits;
 using GALRETRA.UI.Framework;
 using GALRETRA.UI.Framework.DataStructs;
-using GALRETRA.UI.Framework.Enums;
 using GALRETRA.UI.Structs;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,7 +8,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
-using static GALRETRA.UI.CSS.Common.UIHelper;
 
 namespace GALRETRA.UI.Controls
 {

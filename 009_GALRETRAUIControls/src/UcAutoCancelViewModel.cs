@@ -262,10 +262,10 @@ namespace GALRETRA.UI.Controls
                     {
                         orderReports = DataCoach.Instance.GetOrderReports()
                             .Where(i =>
-                                    i.Side == TRXSide.TS_SIDE_BUY &&
+                                    i.Side == TRXSide.BUY &&
                                     i.TradeUnit == cancelCondition.AccountId
-                                    && i.OrderStatus != TRXOrderStatus.TS_ORDSTATUS_CANCELED
-                                    && i.OrderStatus != TRXOrderStatus.TS_ORDSTATUS_PENDING_CANCEL
+                                    && i.OrderStatus != TRXOrderStatus.CANCELED
+                                    && i.OrderStatus != TRXOrderStatus.PENDING_CANCEL
                                     && i.OrderStatus != TRXOrderStatus.TS_ORDSTATUS_PENDING_REPLACE)
                             .ToArray();
                     }
@@ -333,10 +333,10 @@ namespace GALRETRA.UI.Controls
                     {
                         orderReports = DataCoach.Instance.GetOrderReports()
                             .Where(i =>
-                                i.Side == TRXSide.TS_SIDE_BUY && i.TradeUnit == cancelCondition.AccountId
-                                                              && i.OrderStatus != TRXOrderStatus.TS_ORDSTATUS_CANCELED
+                                i.Side == TRXSide.BUY && i.TradeUnit == cancelCondition.AccountId
+                                                              && i.OrderStatus != TRXOrderStatus.CANCELED
                                                               && i.OrderStatus !=
-                                                              TRXOrderStatus.TS_ORDSTATUS_PENDING_CANCEL
+                                                              TRXOrderStatus.PENDING_CANCEL
                                                               && i.OrderStatus !=
                                                               TRXOrderStatus.TS_ORDSTATUS_PENDING_REPLACE)
                             .GroupBy(i => (i.Symbol, i.Market))

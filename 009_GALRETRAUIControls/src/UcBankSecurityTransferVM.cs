@@ -335,7 +335,7 @@ namespace GALRETRA.UI.Controls
                 this.DeskInfoCollection.Add(new DeskInfo()
                 {
                     AccountID = item.MainSystems[0].Account,
-                    SystemInfo = SystemInfo.MainSys,
+                    SystemInfo = SystemInfo.MainSystems,
                     CurrentBalance = item.MainSystems[0].CurrentBalance,
                     AvailableBalance = item.MainSystems[0].AvailableBalance,
                     CsrAccount = DataCoach.Instance.GetAccount(item.MainSystems[0].Account),
@@ -345,7 +345,7 @@ namespace GALRETRA.UI.Controls
                 this.DeskInfoCollection.Add(new DeskInfo()
                 {
                     AccountID = item.SubSystems[0].Account,
-                    SystemInfo = SystemInfo.SubSys,
+                    SystemInfo = SystemInfo.SubSystems,
                     CurrentBalance = item.SubSystems[0].CurrentBalance,
                     AvailableBalance = item.SubSystems[0].AvailableBalance,
                     CsrAccount = DataCoach.Instance.GetAccount(item.SubSystems[0].Account),
@@ -400,7 +400,7 @@ namespace GALRETRA.UI.Controls
 
             // Only UPDATE operations add a bank. Every added bank resets the drop-down selection
             // to the first bank in the list.
-            if (arg2 == DataOp.UPDATE)
+            if (arg2 == DataOp.UPDF)
             {
                 this.BankList.Add(arg1);
 

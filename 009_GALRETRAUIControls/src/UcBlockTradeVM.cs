@@ -1,9 +1,6 @@
 using GALRETRA.UI.Framework;
-using GALRETRA.UI.Framework.Controller;
-using GALRETRA.UI.Framework.EventAggregator;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Net;
-using GALRETRA.UI.Net.Business;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
 using com.galretra.api.impl;
@@ -178,7 +175,7 @@ namespace GALRETRA.UI.Controls
 		{
 			get
 			{
-				return TRXExtraTradingRequestType.MarketBlockTrade;
+				return TRXExtraTradingRequestType.BlockTrade;
 			}
 		}
 
@@ -199,7 +196,7 @@ namespace GALRETRA.UI.Controls
 			// The list must be filled before the selection below, which reads its first element.
 			// Going through the setter also initialises both visibilities.
 			this.BlockTradeTypeList = (from i in Enum.GetValues(typeof(TRXBlockTradeType)).Cast<TRXBlockTradeType>()
-			                           where i != TRXBlockTradeType.Unknown
+			                           where i != TRXBlockTradeType.UnknownBlockTradeType
 			                           select i).ToList();
 			this.StockLiquidityTypes = (from i in Enum.GetValues(typeof(TRXStockLiquidityType)).Cast<TRXStockLiquidityType>()
 			                            where i != TRXStockLiquidityType.Unknown
@@ -239,7 +236,7 @@ namespace GALRETRA.UI.Controls
 					}
 					// A contract number counts as taken only by an order that has a report and is
 					// not canceled. Canceled numbers can be reused.
-					if (TraClientOrderComCollection.Children.Contains((OrderInfo i) => i.TRXOrderReport != null && i.TRXOrderReport.OrderStatus != TRXOrderStatus.Canceled && i.TRXOrderReport.ContractNO == ContractNO))
+					if (TraClientOrderComCollection.Children.Contains((OrderInfo i) => i.TRXOrderReport != null && i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED && i.TRXOrderReport.ContractNO == ContractNO))
 					{
 						if (isShowToast)
 						{
@@ -279,12 +276,12 @@ namespace GALRETRA.UI.Controls
 			{
 				TradeUnit = Product.Item2.AccountID,
 				Quantity = EntrustVolume,
-				Side = (IsBuy ? TRXSide.Buy : TRXSide.Sell),
+				Side = (IsBuy ? TRXSide.BUY : TRXSide.SELL),
 				Symbol = ((Stock != null) ? Stock.Symbol : Symbol),
 				Price = EntrustPrice,
 				Market = ((Stock != null) ? ((TRXMarket)Stock.Destination.ToString().ToEnum<TRXMarket>()) : Market.GetValueOrDefault()),
 				PriceType = PriceType.GetValueOrDefault(),
-				ExtraTradingType = TRXExtraTradingRequestType.MarketBlockTrade,
+				ExtraTradingType = TRXExtraTradingRequestType.BlockTrade,
 				BlockTradeType = SelectedBlockTradeType,
 				LiquidityType = this.StockLiquidityType,
 				StockAccount = SelectedShareHolder?.StockAccount

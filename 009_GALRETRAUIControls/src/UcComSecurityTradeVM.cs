@@ -70,7 +70,7 @@ namespace GALRETRA.UI.Controls
             set { Set(() => ShowBSColor, ref showBSColor, value); }
         }
 
-        public override AccountType[] AccountType => new AccountType[] { Structs.AccountType.StockAccount };
+        public override AccountType[] AccountType => new AccountType[] { Structs.AccountType.Stock };
 
         private string filterStandardCoupon;
 

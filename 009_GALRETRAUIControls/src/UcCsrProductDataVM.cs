@@ -81,7 +81,7 @@ namespace GALRETRA.UI.Controls
                 // opens.
                 temp.CsrProduct = DataCoach.Instance.GetProduct(temp.ProductID);
                 temp.CsrCustomer = DataCoach.Instance.GetCustomer(temp.CustomerID);
-                WinCsrProductDataEditor.Show(temp, EditorType.Edit);
+                WinCsrProductDataEditor.Show(temp, EditorType.Modify);
 
             }, () => { return SelectedCsrProductData != null; });
 

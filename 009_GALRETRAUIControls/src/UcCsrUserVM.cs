@@ -195,7 +195,7 @@ namespace GALRETRA.UI.Controls
 
             // Cancelling sets Abandonment status on the selected instance before upload, so the
             // grid shows the new status even if the server rejects it.
-            csrUser.Status = UserStatus.Abandonment;
+            csrUser.Status = UserStatus.Deleted;
             HttpChannel.UploadCsrUser(csrUser); 
         }
         private void DoFreezeUser(CsrUser csrUser)
@@ -208,7 +208,7 @@ namespace GALRETRA.UI.Controls
             if (res == System.Windows.MessageBoxResult.No)
                 return;
             
-            csrUser.Status = UserStatus.Freeze;
+            csrUser.Status = UserStatus.Frozen;
             HttpChannel.UploadCsrUser(csrUser);
         }
 
@@ -230,7 +230,7 @@ namespace GALRETRA.UI.Controls
             // rootList must be built by SetPermisson before this call, or the account flags are
             // applied to an empty or stale list.
             AssignProductPermission(rootList, csrUser.ProductPermissions);
-            WinAddCsrUser.Show(csrUser, sysRoleList, rootList, EditorType.Edit);
+            WinAddCsrUser.Show(csrUser, sysRoleList, rootList, EditorType.Modify);
         }
 
         private void DoRefrushUserCommand()
@@ -276,8 +276,8 @@ namespace GALRETRA.UI.Controls
             ModifyUserCommand = new RelayCommand(() => { DoModifyUser(SelectedCsrUser.DeepCloneJson()); },
                 () => SelectedCsrUser != null);
             ResetPwdCommand = new RelayCommand(() => { DoResetPwd(SelectedCsrUser); }, () => SelectedCsrUser != null);
-            ThawUserCommand = new RelayCommand(() => { DoThawUser(SelectedCsrUser); }, () => SelectedCsrUser?.Status == UserStatus.Freeze);
-            UnlockUserCommand = new RelayCommand(() => { DoUnlockUserCommand(SelectedCsrUser); }, () => SelectedCsrUser?.Status == UserStatus.Lock);
+            ThawUserCommand = new RelayCommand(() => { DoThawUser(SelectedCsrUser); }, () => SelectedCsrUser?.Status == UserStatus.Frozen);
+            UnlockUserCommand = new RelayCommand(() => { DoUnlockUserCommand(SelectedCsrUser); }, () => SelectedCsrUser?.Status == UserStatus.Locked);
             RefrushUserCommand = new RelayCommand(DoRefrushUserCommand);
         }
 
@@ -318,7 +318,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         private void OnCsrUser(CsrUser csrUser,DataOp? dataOp)
         {
-            if (dataOp == DataOp.Add && csrUser != null)
+            if (dataOp == DataOp.ADD && csrUser != null)
             {
                 HttpChannel.GetCsrUser(csrUser.UserID,nameof(UcCsrUserVM));
             }
@@ -339,7 +339,7 @@ namespace GALRETRA.UI.Controls
 
             if (obj.JsonMsgName == JsonMsgNames.CsrUser)
             {
-                if (obj.DataOp == DataOp.Add || obj.DataOp == DataOp.Edit)
+                if (obj.DataOp == DataOp.ADD || obj.DataOp == DataOp.UPDF)
                     LoadingView.Release(nameof(WinAddCsrUser));
             }
         }

@@ -19,8 +19,8 @@ namespace GALRETRA.UI.Controls
                 // Each call builds a new array, so callers may not rely on reference equality.
                 return new GALRETRA.UI.Structs.AccountType[2]
                 {
-          GALRETRA.UI.Structs.AccountType.StockAccount,
-          GALRETRA.UI.Structs.AccountType.MarginAccount
+          GALRETRA.UI.Structs.AccountType.Stock,
+          GALRETRA.UI.Structs.AccountType.Margin
                 };
             }
         }
@@ -43,8 +43,8 @@ namespace GALRETRA.UI.Controls
             {
                 return new Exchange[2]
                 {
-          Exchange.SSE,
-          Exchange.SZSE
+          Exchange.SH,
+          Exchange.SZ
                 };
             }
         }
@@ -63,13 +63,13 @@ namespace GALRETRA.UI.Controls
             {
                 return new TRXExtraTradingRequestType[2]
                 {
-          TRXExtraTradingRequestType.ConvertibleBondConversion,
-          TRXExtraTradingRequestType.ConvertibleBondsConversionOfStocks
+          TRXExtraTradingRequestType.Convert,
+          TRXExtraTradingRequestType.Convert
                 };
             }
         }
 
-        public override TRXExtraTradingRequestType TRXExtraTrading { get; set; } = TRXExtraTradingRequestType.ConvertibleBondConversion;
+        public override TRXExtraTradingRequestType TRXExtraTrading { get; set; } = TRXExtraTradingRequestType.Convert;
 
         public override TRXSingleOrderEx CreateInsertInfo()
         {
@@ -77,11 +77,11 @@ namespace GALRETRA.UI.Controls
             {
                 Symbol = (Stock != null ? Stock.Symbol : Symbol),
                 Market = (Stock == null ? Market.GetValueOrDefault() : StringExtension.ToEnum<com.galretra.api.TRXMarket>(Stock.Destination.ToString()).GetValueOrDefault()),
-                PriceType = TRXPriceType.LimitPrice,
+                PriceType = TRXPriceType.LIMIT,
                 ExtraTradingType = TRXExtraTrading,
                 TradeUnit = Product.Item2.AccountID,
                 Quantity = EntrustVolume,
-                Side = TRXSide.Buy
+                Side = TRXSide.BUY
             };
         }
 
@@ -101,7 +101,7 @@ namespace GALRETRA.UI.Controls
             // The position is looked up by the underlying symbol when the bond has one, falling
             // back to the bond's own symbol; a missing position yields zero, so the convertible
             // quantity is never left at a stale value.
-            this.CanConverterQty = DataCoach.Instance.GetPostion(LinqExtend.IsEmpty<char>((IEnumerable<char>)this.Stock.UnderlyingSymbol) ? this.Stock.Symbol : this.Stock.UnderlyingSymbol, this.SelectedTraSecFund.TRXBalance.TradeUnit, this.Stock.Destination.GetValueOrDefault(), TRXSide.None, TRXOptionPositionType.None)?.AvailableQty ?? 0L;
+            this.CanConverterQty = DataCoach.Instance.GetPostion(LinqExtend.IsEmpty<char>((IEnumerable<char>)this.Stock.UnderlyingSymbol) ? this.Stock.Symbol : this.Stock.UnderlyingSymbol, this.SelectedTraSecFund.TRXBalance.TradeUnit, this.Stock.Destination.GetValueOrDefault(), TRXSide.UNKNOWN, TRXOptionPositionType.UnknownOptionPositionType)?.AvailableQty ?? 0L;
         }
     }
 }

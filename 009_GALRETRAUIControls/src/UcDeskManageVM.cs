@@ -124,7 +124,7 @@ namespace GALRETRA.UI.Controls
         {
             if (SelectedDeskManager == null) return;
             SysDesk desk = SelectedDeskManager;
-            WinAddSysDesk win = new WinAddSysDesk(desk, EditorType.Update);
+            WinAddSysDesk win = new WinAddSysDesk(desk, EditorType.Modify);
             win.ShowDialog();
             if (win.DialogResult == true)
             {

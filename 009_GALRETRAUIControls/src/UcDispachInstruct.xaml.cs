@@ -2,11 +2,9 @@ using GALRETRA.UI.Controls.Component.Trade;
 using GALRETRA.UI.Controls.Models;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Framework;
-using GALRETRA.UI.Framework.ViewModel;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
-using GALRETRA.UI.Utility.Converters;
 using com.galretra.api;
 using com.galretra.api.impl;
 using MarketDataLib;
@@ -17,7 +15,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
-using static GALRETRA.UI.Framework.Enum.XMKEnum;
 
 namespace GALRETRA.UI.Controls
 {
@@ -55,11 +52,11 @@ namespace GALRETRA.UI.Controls
             InstructManager.OnAddInstructionOrder += InstructManager_OnAddInstructionOrder;
 
             //单个指令分派
-            DispachCommand = new RelayCommand<InstructOrderModel>(DoDispachCommand, x => x != null && x.Content.InstructionStatus < TRXInstructionStatus.INSTRUCTION_STATUS_DISPATCH);
+            DispachCommand = new RelayCommand<InstructOrderModel>(DoDispachCommand, x => x != null && x.Content.InstructionStatus < TRXInstructionStatus.InstructionDispatch);
             //分派选中的订单
             DispachListCommand = new RelayCommand(DoDispachListCommand, () => InstructManager.InstructOrderModels.Any(i => i.IsSelected));
             //单个篮子指令分派
-            DispachBasketCommand = new RelayCommand<BasketInstuctOrderModel>(DoDispachBasketCommand, x => x != null && x.Content.InstructionStatus < TRXInstructionStatus.INSTRUCTION_STATUS_DISPATCH);
+            DispachBasketCommand = new RelayCommand<BasketInstuctOrderModel>(DoDispachBasketCommand, x => x != null && x.Content.InstructionStatus < TRXInstructionStatus.InstructionDispatch);
             //分派选中的篮子订单
             DispachBasketListCommand = new RelayCommand(DoDispachBasketListCommand, () => InstructManager.BasketInstuctOrderModels.Any(i => i.IsSelected));
         }
@@ -69,7 +66,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         public override GALRETRA.UI.Structs.AccountType[] AccountType
         {
-            get => new GALRETRA.UI.Structs.AccountType[] { GALRETRA.UI.Structs.AccountType.ACCOUNT_TYPE_FUTURE, GALRETRA.UI.Structs.AccountType.ACCOUNT_TYPE_MARGIN, GALRETRA.UI.Structs.AccountType.ACCOUNT_TYPE_OPTION, GALRETRA.UI.Structs.AccountType.StockASA1 };
+            get => new GALRETRA.UI.Structs.AccountType[] { GALRETRA.UI.Structs.AccountType.Future, GALRETRA.UI.Structs.AccountType.Margin, GALRETRA.UI.Structs.AccountType.Option, GALRETRA.UI.Structs.AccountType.StockASA1 };
         }
 
 
@@ -203,9 +200,9 @@ namespace GALRETRA.UI.Controls
         {
             if (InstructManager != null)
                 InstructManager.TradeUnit = SelectedTraSecFund.Account.AccountID;
-            FutureVisibility = SelectedTraSecFund?.Account.AccountType == GALRETRA.UI.Structs.AccountType.ACCOUNT_TYPE_FUTURE ? Visibility.Visible : Visibility.Collapsed;
-            MarginVisibility = SelectedTraSecFund?.Account.AccountType == GALRETRA.UI.Structs.AccountType.ACCOUNT_TYPE_MARGIN ? Visibility.Visible : Visibility.Collapsed;
-            OptionVisibility = SelectedTraSecFund?.Account.AccountType == GALRETRA.UI.Structs.AccountType.ACCOUNT_TYPE_OPTION ? Visibility.Visible : Visibility.Collapsed;
+            FutureVisibility = SelectedTraSecFund?.Account.AccountType == GALRETRA.UI.Structs.AccountType.Future ? Visibility.Visible : Visibility.Collapsed;
+            MarginVisibility = SelectedTraSecFund?.Account.AccountType == GALRETRA.UI.Structs.AccountType.Margin ? Visibility.Visible : Visibility.Collapsed;
+            OptionVisibility = SelectedTraSecFund?.Account.AccountType == GALRETRA.UI.Structs.AccountType.Option ? Visibility.Visible : Visibility.Collapsed;
             StockVisibility = SelectedTraSecFund?.Account.AccountType == GALRETRA.UI.Structs.AccountType.StockASA1 ? Visibility.Visible : Visibility.Collapsed;
         }
 
@@ -222,7 +219,7 @@ namespace GALRETRA.UI.Controls
             }
             else
             {
-                orders = InstructManager.InstructOrderModels.Where(i => i.IsSelected && i.Content.InstructionStatus < TRXInstructionStatus.INSTRUCTION_STATUS_DISPATCH).ToList();
+                orders = InstructManager.InstructOrderModels.Where(i => i.IsSelected && i.Content.InstructionStatus < TRXInstructionStatus.InstructionDispatch).ToList();
             }
             if (!orders.IsEmpty())
             {
@@ -237,7 +234,7 @@ namespace GALRETRA.UI.Controls
                     {
                         HttpChannel.SendInstrustOrderAction(new TRXInstructionActionRequest()
                         {
-                            ActionType = TRXInstructionActionType.INSTRUCTION_ACTION_TYPE_DISPATCH,
+                            ActionType = TRXInstructionActionType.InstructionDispatchAction,
                             InstructionId = item.Content.InstructionId,
                             TradeUnit = item.Content.Account,
                             TraderId = user.UserID
@@ -265,7 +262,7 @@ namespace GALRETRA.UI.Controls
             }
             else
             {
-                orders = InstructManager.BasketInstuctOrderModels.Where(i => i.IsSelected && i.Content.InstructionStatus < TRXInstructionStatus.INSTRUCTION_STATUS_DISPATCH).ToList();
+                orders = InstructManager.BasketInstuctOrderModels.Where(i => i.IsSelected && i.Content.InstructionStatus < TRXInstructionStatus.InstructionDispatch).ToList();
             }
             if (!orders.IsEmpty())
             {
@@ -276,7 +273,7 @@ namespace GALRETRA.UI.Controls
                     {
                         HttpChannel.SendInstrustBasketAction(new TRXInstructionActionRequest()
                         {
-                            ActionType = TRXInstructionActionType.INSTRUCTION_ACTION_TYPE_DISPATCH,
+                            ActionType = TRXInstructionActionType.InstructionDispatchAction,
                             BasketId = item.Content.BasketId,
                             TradeUnit = item.Content.Account,
                             TraderId = user.UserID

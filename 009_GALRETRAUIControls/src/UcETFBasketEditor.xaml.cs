@@ -1,5 +1,4 @@
 using Prism.Mvvm;
-using static GALRETRA.UI.Structs.DictionaryBase;
 using System.Windows;
 using com.galretra.api;
 using System.Collections.Generic;
@@ -40,7 +39,7 @@ namespace GALRETRA.UI.Controls
         public List<ETFReplaceFlag> ReplaceFlagList { get; set; } = new List<ETFReplaceFlag>();
         public Exchange[] ExChangedArray
         {
-            get => new Exchange[] { Exchange.EX_None, Exchange.EX_SH};                
+            get => new Exchange[] { Exchange.EX_None, Exchange.SH};                
         }
 
         bool isAdd;

@@ -25,8 +25,8 @@ namespace GALRETRA.UI.Controls
         public UcETFSecurityEditorVM(EX_ETFSecurity exETFSecurity, EditorType editorType)
         {
             this.ExETFSecurity = exETFSecurity;
-            this.IsAdd = editorType == EditorType.ADD;
-            DestinationList = LinqExtend.Enums<TRXMarket>(this).Where(i => i != TRXMarket.NULL).ToList();
+            this.IsAdd = editorType == EditorType.Add;
+            DestinationList = LinqExtend.Enums<TRXMarket>(this).Where(i => i != TRXMarket.Unknown_Destination).ToList();
             StatusList = LinqExtend.Enums<ETFStatus>(this).Where(i => i != ETFStatus.NULL).ToList();
 
             // Save closes the dialog with true only when validation returns no message; otherwise

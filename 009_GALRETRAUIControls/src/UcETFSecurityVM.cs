@@ -49,7 +49,7 @@ namespace GALRETRA.UI.Controls
         public override void DoAdd(EX_ETFSecurity item)
         {
 
-            if (Controls.UcETFSecurityEditor.Show(item, EditorType.ADD).GetValueOrDefault())
+            if (Controls.UcETFSecurityEditor.Show(item, EditorType.Add).GetValueOrDefault())
             {
                 // The duplicate check runs after the dialog closes, so a repeated ETF symbol is
                 // rejected only once the user has finished editing.
@@ -74,7 +74,7 @@ namespace GALRETRA.UI.Controls
 
         public override void DoUpdate(EX_ETFSecurity item)
         {
-            if (UcETFSecurityEditor.Show(item, EditorType.UPDATE).GetValueOrDefault())
+            if (UcETFSecurityEditor.Show(item, EditorType.Modify).GetValueOrDefault())
             {
                 HttpChannel.UploadExETFSecurity(item);
             }
@@ -105,7 +105,7 @@ namespace GALRETRA.UI.Controls
             // selected.
             if (SelectedItem == null) return;
             exETFBasket.MdETFSymbol = SelectedItem.MdETFSymbol;
-            if (UcETFBasketEditor.Show(exETFBasket, EditorType.ADD).GetValueOrDefault())
+            if (UcETFBasketEditor.Show(exETFBasket, EditorType.Add).GetValueOrDefault())
             {
                 // A leg counts as a duplicate when both the ETF symbol and the leg symbol match an
                 // existing leg.
@@ -128,7 +128,7 @@ namespace GALRETRA.UI.Controls
 
         void DoUpdateETFBasket(EX_ETFBasket exETFBasket)
         {
-            if (UcETFBasketEditor.Show(exETFBasket, EditorType.UPDATE).GetValueOrDefault())
+            if (UcETFBasketEditor.Show(exETFBasket, EditorType.Modify).GetValueOrDefault())
             {
                 HttpChannel.UploadExETFBasket(exETFBasket);
             }
@@ -149,7 +149,7 @@ namespace GALRETRA.UI.Controls
             {
                 // Passing the 1970 date with true requests the full ETF parameter list, not a
                 // single day.
-                HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.TR_QSST_ETFParamInfo, new DateTime(1970, 1, 1), true);
+                HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.QueryETF, new DateTime(1970, 1, 1), true);
                 Toast.Show($"[ETF清单]已刷新");
             });
             EnableETFSecurityCommand = new RelayCommand(() =>
@@ -188,7 +188,7 @@ namespace GALRETRA.UI.Controls
             Toast.Show("重载成功");
             if (arg1 != null)
             {
-                HttpChannel.QuerySingleSecuritiesInfo(TRXQuerySecuritiesType.TR_QSST_ETFParamInfo, DateTime.Now, arg1.Symbol, arg1.Destination);
+                HttpChannel.QuerySingleSecuritiesInfo(TRXQuerySecuritiesType.QueryETF, DateTime.Now, arg1.Symbol, arg1.Destination);
 
             }
         }
@@ -207,12 +207,12 @@ namespace GALRETRA.UI.Controls
                 case DataOp.CONCAT:
                     SelectedItem.Legs.Add(arg1);
                     break;
-                case DataOp.DELETE:
+                case DataOp.DEL:
                     // Removal relies on the leg's equality, so a pushed copy that is not equal
                     // leaves the list unchanged.
                     SelectedItem.Legs.Remove(arg1);
                     break;
-                case DataOp.ALTER:
+                case DataOp.UPDF:
                 case DataOp.REPLACE:
                     // Updates find the leg by its symbol and replace it at the same index to keep
                     // the row order; an unknown symbol is ignored.

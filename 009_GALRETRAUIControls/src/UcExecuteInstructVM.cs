@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using com.cytatix.jalratra.common.netcomm.proto;
-using com.cytatix.protocol;
 using com.galretra.api;
 using com.galretra.api.impl;
 using GALRETRA.UI.CSS;
@@ -269,14 +268,14 @@ namespace GALRETRA.UI.Controls
             // order.
             switch (CollateralOrderFilterIndex)
             {
-                case OrderFilter.已取消:
-                    return orderInfo.OrderStatus == TRXOrderStatus.Cancledpartly;
-                case OrderFilter.未完成:
-                    return orderInfo.OrderStatus == TRXOrderStatus.Partcomplete || orderInfo.OrderStatus == TRXOrderStatus.Partnotcomplete;
-                case OrderFilter.已完成:
-                    return orderInfo.OrderStatus == TRXOrderStatus.Complete ||
-                        orderInfo.OrderStatus == TRXOrderStatus.Cancledcompletly ||
-                        orderInfo.OrderStatus == TRXOrderStatus.Cancledreject || orderInfo.OrderStatus == TRXOrderStatus.Refused;
+                case OrderFilter.Cancel:
+                    return orderInfo.OrderStatus == TRXOrderStatus.CANCELED;
+                case OrderFilter.OnTheWay:
+                    return orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED || orderInfo.OrderStatus == TRXOrderStatus.Partnotcomplete;
+                case OrderFilter.Completed:
+                    return orderInfo.OrderStatus == TRXOrderStatus.FILLED ||
+                        orderInfo.OrderStatus == TRXOrderStatus.CANCELED ||
+                        orderInfo.OrderStatus == TRXOrderStatus.Cancledreject || orderInfo.OrderStatus == TRXOrderStatus.REJECTED;
                 default:
                     return true;
             }
@@ -286,7 +285,7 @@ namespace GALRETRA.UI.Controls
         {
             // Orders partly or fully complete or already reject-cancelled are skipped. A null
             // argument leaves the list null, which the empty check is expected to catch.
-            var canCancelOrders = selectable?.Children.Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.Partcomplete && i.TRXOrderReport.OrderStatus != TRXOrderStatus.Complete && i.TRXOrderReport.OrderStatus != TRXOrderStatus.Cancledreject).ToList();
+            var canCancelOrders = selectable?.Children.Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.PARTIALLY_FILLED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.Cancledreject).ToList();
             if (canCancelOrders.IsEmpty())
             {
                 Toast.Show("无可撤销订单");
@@ -312,7 +311,7 @@ namespace GALRETRA.UI.Controls
         {
             // Same rules as cancelling all, limited to rows whose checkbox is set; an undetermined
             // check counts as unselected.
-            var canCancelOrders = selectable?.Children.Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.Partcomplete && i.TRXOrderReport.OrderStatus != TRXOrderStatus.Complete && i.TRXOrderReport.OrderStatus != TRXOrderStatus.Cancledreject && (i.IsSelected ?? false)).ToList();
+            var canCancelOrders = selectable?.Children.Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.PARTIALLY_FILLED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.Cancledreject && (i.IsSelected ?? false)).ToList();
             if (canCancelOrders.IsEmpty())
             {
                 Toast.Show("无可撤销订单");
@@ -396,11 +395,11 @@ namespace GALRETRA.UI.Controls
                     case AccountType.Margin://信用账户
                         // Margin accounts pick the form by side: stock repayment, cash repayment,
                         // or ordinary margin trade.
-                        if (instructOrderModel.Side == TRXSide.RepayStock)
+                        if (instructOrderModel.Side == TRXSide.BuyRepay)
                         {
                             normalTrade = new StockRepayInstruct(instructOrderModel);
                         }
-                        else if (instructOrderModel.Side == TRXSide.RepayMoney)
+                        else if (instructOrderModel.Side == TRXSide.SellRepay)
                         {
                             normalTrade = new CashRepayInstruct(instructOrderModel);
                         }

@@ -6,7 +6,6 @@ using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
 using com.galretra.api;
 using com.galretra.api.impl;
-using com.galretra.trader;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -68,7 +67,7 @@ namespace GALRETRA.UI.Controls
             var l = obj.Where(i => SelectedCustomer?.CustomerID == 0 || SelectedCustomer?.CustomerID == i?.CustomerID).ToList();//按客户过滤
             // Only credit accounts carry financing debts, so no "all accounts" entry is added here
             // and the first credit account is preselected.
-            l = l.Where(i => i.AccountType == AccountType.Credit).ToList();
+            l = l.Where(i => i.AccountType == AccountType.Margin).ToList();
             CsrAccountList = l.ConvertAll(i => new KeyValuePair<CsrAccount, Visibility>(i, Visibility.Visible));
             SelectedCsrAccount = CsrAccountList?.FirstOrDefault();
         }

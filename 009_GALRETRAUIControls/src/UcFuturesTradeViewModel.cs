@@ -32,8 +32,8 @@ namespace GALRETRA.UI.Controls
             // here.
             FutureConfig.OnChanged += FutureConfig_OnChanged;
             // Creates the table if needed, so the query below can run on a fresh user database.
-            SqliteHelper.Instance(DBFileType.User).CreateTable<FutureConfig>();
-            futureConfig = SqliteHelper.Instance(DBFileType.User).Query<FutureConfig>();
+            SqliteHelper.Instance(DBFileType.Durable).CreateTable<FutureConfig>();
+            futureConfig = SqliteHelper.Instance(DBFileType.Durable).Query<FutureConfig>();
             // Goes through the same handler that later changes use, so the stored config is always
             // set in one place.
             FutureConfig_OnChanged(futureConfig);
@@ -106,8 +106,8 @@ namespace GALRETRA.UI.Controls
                             this.FutureOrderViewModel.SetProductByAccount(x.TradeUnit);
                             // A close order takes the opposite side of the position, so a short
                             // position pre-fills a buy.
-                            this.FutureOrderViewModel.IsBuy = x.TRXSide == TRXSide.TRX_Sell;
-                            this.FutureOrderViewModel.OpenClose = TRXOpenClose.Trx_Close;
+                            this.FutureOrderViewModel.IsBuy = x.TRXSide == TRXSide.SELL;
+                            this.FutureOrderViewModel.OpenClose = TRXOpenClose.CLOSE;
                             this.FutureOrderViewModel.Future = DataCoach.Instance.GetFuture(x.Symbol, x.Market);
                             // 如果设置了数量为固定数量，
                             if(futureConfig != null && futureConfig.FutureSettingOrderQtyType == FutureSettingOrderQtyType.Fix)

@@ -266,7 +266,7 @@ namespace GALRETRA.UI.Controls
         private void OnUpDateGroup(SysTradeGroup sysTradeGroup)
         {
             if (sysTradeGroup == null) return;
-            if (WinAddSysTradeGroup.Show(sysTradeGroup, SysTradeGroupCollection, EditorType.Edit))
+            if (WinAddSysTradeGroup.Show(sysTradeGroup, SysTradeGroupCollection, EditorType.Modify))
                 HttpChannel.UploadSysTradeGroup(sysTradeGroup);
         }
 
@@ -277,7 +277,7 @@ namespace GALRETRA.UI.Controls
             // by ID, letting the editor's selections match items in its lists.
             sysTradeProcess.SysDesk = SysDeskList.FirstOrDefault(i => i.DeskID == sysTradeProcess.DeskID);
             sysTradeProcess.SysTradeGroup = SysTradeGroupCollection.FirstOrDefault(i => i.GroupID == sysTradeProcess.GroupID);
-            if (WinAddSysTradeProcess.Show(sysTradeProcess, SysDeskList, allSysProcessList, EditorType.Edit))
+            if (WinAddSysTradeProcess.Show(sysTradeProcess, SysDeskList, allSysProcessList, EditorType.Modify))
             {
                 if (!outBindProcessList.Any(i => i == sysTradeProcess.ProcessType))
                 {

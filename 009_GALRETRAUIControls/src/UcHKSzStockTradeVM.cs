@@ -2,7 +2,6 @@ using GALRETRA.Plugin.Appoint.Model;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Framework;
 using GALRETRA.UI.Structs;
-using GALRETRA.UI.Structs.Appoint;
 using GALRETRA.UI.Utility;
 using Swifter.Json;
 using System;
@@ -33,7 +32,7 @@ namespace GALRETRA.UI.Controls
             }
         }
 
-        public override Structs.Exchange[] ExChangedArray => new[] { Structs.Exchange.SZSE };
+        public override Structs.Exchange[] ExChangedArray => new[] { Structs.Exchange.SZ };
 
         private PriceType hkPriceType;
         public PriceType HKPriceType
@@ -67,26 +66,26 @@ namespace GALRETRA.UI.Controls
         {
             // Limit and Enhanced orders go out as odd-share lots; only Agency sends a board lot,
             // with a limit price.
-            TRXHKOrderLotType lotType = TRXHKOrderLotType._ODD_SHARE;
-            TRXPriceType priceType = TRXPriceType._LIMIT;
+            TRXHKOrderLotType lotType = TRXHKOrderLotType.OddLot;
+            TRXPriceType priceType = TRXPriceType.LIMIT;
             switch (HKPriceType)
             {
                 case PriceType.Limit:
-                    priceType = TRXPriceType._LIMIT;
+                    priceType = TRXPriceType.LIMIT;
                     break;
                 case PriceType.Enhanced:
-                    priceType = TRXPriceType._ENHANCED_LIMIT;
+                    priceType = TRXPriceType.HK_ENHANCED_LIMIT;
                     break;
                 case PriceType.Agency:
-                    priceType = TRXPriceType._LIMIT;
-                    lotType = TRXHKOrderLotType._BOARD_LOT;
+                    priceType = TRXPriceType.LIMIT;
+                    lotType = TRXHKOrderLotType.BoardLot;
                     break;
             }
             return new TRXSingleOrderEx()
             {
                 TradeUnit = this.Product.Item2.AccountID,
                 Quantity = this.EntrustVolume,
-                Side = IsBuy ? TRXSide._BUY : TRXSide._SELL,
+                Side = IsBuy ? TRXSide.BUY : TRXSide.SELL,
                 Symbol = Stock != null ? Stock.Symbol : Symbol,
                 Price = EntrustPrice,
                 Market = MarketType,

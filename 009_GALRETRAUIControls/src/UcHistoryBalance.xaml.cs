@@ -6,7 +6,6 @@ using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
 using System.Windows.Controls;
 using GALRETRA.UI.Utility;
-using static GALRETRA.UI.CSS.SimpleInput;
 using Microsoft.Win32;
 using System.Windows;
 using Microsoft.Win32.SafeHandles;

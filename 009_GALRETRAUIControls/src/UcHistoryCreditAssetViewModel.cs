@@ -52,8 +52,8 @@ namespace GALRETRA.UI.Controls
         {
             // With no customer chosen every credit account is offered; otherwise only that
             // customer's accounts, then narrowed again to credit accounts.
-            var tmp = obj.Where(i => (i.AccountType == AccountType.CreditAccount && (SelectedCustomer?.CustomerID ?? 0) == 0) || SelectedCustomer?.CustomerID == i?.CustomerID).ToList();
-            tmp = tmp.Where(i => i.AccountType == AccountType.CreditAccount).ToList();
+            var tmp = obj.Where(i => (i.AccountType == AccountType.Margin && (SelectedCustomer?.CustomerID ?? 0) == 0) || SelectedCustomer?.CustomerID == i?.CustomerID).ToList();
+            tmp = tmp.Where(i => i.AccountType == AccountType.Margin).ToList();
             CsrAccountList = tmp.ConvertAll(i => new KeyValuePair<CsrAccount,System.Windows.Visibility>(i, System.Windows.Visibility.Visible));
             SelectedCsrAccount = CsrAccountList.FirstOrDefault();
         }

@@ -9,6 +9,7 @@ using GALRETRA.UI.Utility;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using APIStructs = GALRETRA.UI.Structs.APIStructs;
 
 namespace GALRETRA.UI.Controls
 {
@@ -184,7 +185,7 @@ namespace GALRETRA.UI.Controls
             if (obj != null)
             {
                 var data = obj.TRXOrderReport;
-                if (data != null && data.ExtraTradingType == TRXExtraTradingRequestType.ExtrIPOSubscribe && data.Market < TRXMarketCode.MarketExtraBegin)
+                if (data != null && data.ExtraTradingType == TRXExtraTradingRequestType.IPO && data.Market < TRXMarketCode.MarketExtraBegin)
                     if (!OrderInfos.Contains(i => i.TRXOrderReport.OrderID == obj.TRXOrderReport.OrderID))
                     {
                         OrderInfos.Add(obj);
@@ -203,7 +204,7 @@ namespace GALRETRA.UI.Controls
         {
             if (obj != null && TraClientOrderComCollection != null && !TraSecFundCollection.IsEmpty())
             {
-                foreach (var item in obj.Where(i => i != null && i.TRXOrderReport != null && i.TRXOrderReport.ExtraTradingType == TRXExtraTradingRequestType.ExtrIPOSubscribe && i.BasketID == 0 &&
+                foreach (var item in obj.Where(i => i != null && i.TRXOrderReport != null && i.TRXOrderReport.ExtraTradingType == TRXExtraTradingRequestType.IPO && i.BasketID == 0 &&
                 TraSecFundCollection.Contains(j => j.Content.TRXBalance.TradeUnit == i.TRXOrderReport.TradeUnit) && i.TRXOrderReport.Market < TRXMarketCode.MarketExtraBegin).ToList())
                 {
                     if (!OrderInfos.Contains(i => i.TRXOrderReport.OrderID == item.TRXOrderReport.OrderID))
@@ -224,12 +225,12 @@ namespace GALRETRA.UI.Controls
             switch (NormalOrderFilterIndex)
             {
                 case OrderFilter.QUERY_FILTER_PENDING_ORDER:
-                    return orderInfo.OrderStatus == TRXOrderStatus.OrderStatusAccepted;
+                    return orderInfo.OrderStatus == TRXOrderStatus.NEW;
                 case OrderFilter.QUERY_FILTER_DONE_ORDER:
-                    return (orderInfo.OrderStatus == TRXOrderStatus.OrderStatusExecuted || orderInfo.OrderStatus == TRXOrderStatus.OrderStatusPartialExecuted);
+                    return (orderInfo.OrderStatus == TRXOrderStatus.FILLED || orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED);
                 case OrderFilter.QUERY_FILTER_CANCEL_ORDER:
                     // The cancelled group also counts the DCC cancel and DCC modify statuses.
-                    return (orderInfo.OrderStatus == TRXOrderStatus.OrderStatusCancelled || orderInfo.OrderStatus == TRXOrderStatus.OrderStatusCancelRejected || orderInfo.OrderStatus == TRXOrderStatus.OrderStatusDCCCancel || orderInfo.OrderStatus == TRXOrderStatus.OrderStatusDCCModify);
+                    return (orderInfo.OrderStatus == TRXOrderStatus.CANCELED || orderInfo.OrderStatus == TRXOrderStatus.OrderStatusCancelRejected || orderInfo.OrderStatus == TRXOrderStatus.OrderStatusDCCCancel || orderInfo.OrderStatus == TRXOrderStatus.OrderStatusDCCModify);
             }
             return true;
         }
@@ -271,11 +272,11 @@ namespace GALRETRA.UI.Controls
                     }
                     HttpChannel.PlaceExtraOrder(new TRXSingleOrderEx
                     {
-                        ExtraTradingType = TRXExtraTradingRequestType.ExtrIPOSubscribe,
+                        ExtraTradingType = TRXExtraTradingRequestType.IPO,
                         Market = Utils.Convert(item.Content.IPOSecurity.Destintion),
                         PriceType = TRXPriceType.TRXPrice,
                         Quantity = item.Content.Quantity,
-                        Side = TRXSide.TRXSideBuy,
+                        Side = TRXSide.BUY,
                         Symbol = item.Content.IPOSecurity.IpoSymbol,
                         Price = item.Content.Price,
                         TradeUnit = SelectedTraSecFund.Content.TRXBalance.TradeUnit
@@ -323,8 +324,8 @@ namespace GALRETRA.UI.Controls
                 var obj = TraSecFundCollection.FirstOrDefault(i => i.Content.TRXBalance?.TradeUnit == item.AccountID);
                 if (obj != null)
                 {
-                    obj.Content.ConnectStatus = info?.ConnStatus ?? TRXTradeUnitConnectStatus.ConnectionClosed;
-                    obj.Content.Status = info?.Status ?? TRXTradeUnitStatus.TradeUnitStatusNormal;
+                    obj.Content.ConnectStatus = info?.ConnStatus ?? TRXTradeUnitConnectStatus.Disconnected;
+                    obj.Content.Status = info?.Status ?? TRXTradeUnitStatus.Normal;
                     obj.Content.TRXBalance = DataCoach.Instance.GetDataList<TRXBalance>().FirstOrDefault(j => j.TradeUnit == item.AccountID) ?? new TRXBalanceEx { TradeUnit = item.AccountID };
                 }
                 else
@@ -333,8 +334,8 @@ namespace GALRETRA.UI.Controls
                     {
                         Content = new TraSecFund
                         {
-                            ConnectStatus = info?.ConnStatus ?? TRXTradeUnitConnectStatus.ConnectionClosed,
-                            Status = info?.Status ?? TRXTradeUnitStatus.TradeUnitStatusNormal,
+                            ConnectStatus = info?.ConnStatus ?? TRXTradeUnitConnectStatus.Disconnected,
+                            Status = info?.Status ?? TRXTradeUnitStatus.Normal,
                             TRXBalance = DataCoach.Instance.GetDataList<TRXBalance>().FirstOrDefault(j => j.TradeUnit == item.AccountID) ?? new TRXBalanceEx { TradeUnit = item.AccountID }
                         }
                     });

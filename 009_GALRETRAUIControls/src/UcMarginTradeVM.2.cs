@@ -25,40 +25,40 @@ namespace GALRETRA.UI.Controls
             set
             {
                 this.Set<Side>((System.Linq.Expressions.Expression<Func<Side>>)(() => this.SelectedMarginTradeType), ref this.selectedMarginTradeType, value, false);
-                this.IsBuy = value == Side.OP_BUY;
-                this.ShortSellVisibility = value == Side.OP_SHORT_SELL ? Visibility.Visible : Visibility.Collapsed;
-                this.MarginBuyVisibility = value == Side.OP_MARGIN_BUY ? Visibility.Visible : Visibility.Collapsed;
-                this.BuyVisibility = value == Side.OP_BUY ? Visibility.Visible : Visibility.Collapsed;
-                this.SellVisibility = value == Side.OP_SELL ? Visibility.Visible : Visibility.Collapsed;
-                this.BuyRepayVisibility = value == Side.OP_BUYTOREPAY ? Visibility.Visible : Visibility.Collapsed;
+                this.IsBuy = value == Side.BUY;
+                this.ShortSellVisibility = value == Side.ShortSell ? Visibility.Visible : Visibility.Collapsed;
+                this.MarginBuyVisibility = value == Side.MarginBuy ? Visibility.Visible : Visibility.Collapsed;
+                this.BuyVisibility = value == Side.BUY ? Visibility.Visible : Visibility.Collapsed;
+                this.SellVisibility = value == Side.SELL ? Visibility.Visible : Visibility.Collapsed;
+                this.BuyRepayVisibility = value == Side.BuyRepay ? Visibility.Visible : Visibility.Collapsed;
                 // The button colour follows the parity of the Side's underlying value, so
                 // renumbering or reordering Side changes which sides get which background.
                 this.SetOrderBtnBackground((int)value % 2 == 1);
                 switch (value)
                 {
-                    case Side.OP_BUY:
-                    case Side.OP_SELL:
-                    case Side.OP_MARGIN_BUY:
-                    case Side.OP_SHORT_SELL:
-                    case Side.OP_BUYTOREPAY:
+                    case Side.BUY:
+                    case Side.SELL:
+                    case Side.MarginBuy:
+                    case Side.ShortSell:
+                    case Side.BuyRepay:
                         this.TradeVisibility = Visibility.Visible;
                         this.CashRepayVisibility = Visibility.Collapsed;
                         this.StockRepayVisibility = Visibility.Collapsed;
                         this.SellRepayVisibility = Visibility.Collapsed;
                         break;
-                    case Side.OP_SELL_REPAY:
+                    case Side.SellRepay:
                         this.TradeVisibility = Visibility.Visible;
                         this.CashRepayVisibility = Visibility.Collapsed;
                         this.StockRepayVisibility = Visibility.Collapsed;
                         this.SellRepayVisibility = Visibility.Visible;
                         break;
-                    case Side.OP_CASH_REPAY:
+                    case Side.CashRepay:
                         this.TradeVisibility = Visibility.Collapsed;
                         this.CashRepayVisibility = Visibility.Visible;
                         this.StockRepayVisibility = Visibility.Collapsed;
                         this.SellRepayVisibility = Visibility.Collapsed;
                         break;
-                    case Side.OP_STOCK_REPAY:
+                    case Side.StockRepay:
                         this.TradeVisibility = Visibility.Collapsed;
                         this.CashRepayVisibility = Visibility.Collapsed;
                         this.StockRepayVisibility = Visibility.Visible;
@@ -68,17 +68,17 @@ namespace GALRETRA.UI.Controls
                 // Assigns Stock to itself so that its setter runs again under the side just
                 // chosen, letting stock-dependent fields be recomputed for that side.
                 this.Stock = this.Stock;
-                this.CreditPositionTypeVisibility = value != Side.OP_BUY && value != Side.OP_SELL ? Visibility.Visible : Visibility.Collapsed;
+                this.CreditPositionTypeVisibility = value != Side.BUY && value != Side.SELL ? Visibility.Visible : Visibility.Collapsed;
                 // Only the credit sides (cash repay, stock repay, margin buy, buy-to-repay, short
                 // sell, sell-repay) keep a position type; buy and sell always end with none.
                 // Margin buy is forced to TRX_CPT_MARGIN. Other credit sides take the user's
                 // configured default, but only when nothing is chosen yet, so an existing choice
                 // survives switching between them.
-                if (value != Side.OP_CASH_REPAY && value != Side.OP_STOCK_REPAY && (value != Side.OP_MARGIN_BUY && value != Side.OP_BUYTOREPAY) && (value != Side.OP_SHORT_SELL && value != Side.OP_SELL_REPAY))
+                if (value != Side.CashRepay && value != Side.StockRepay && (value != Side.MarginBuy && value != Side.BuyRepay) && (value != Side.ShortSell && value != Side.SellRepay))
                     this.CreditPositionType = new TRXCreditPositionType?();
-                else if (!this.CreditPositionType.HasValue && value != Side.OP_MARGIN_BUY)
+                else if (!this.CreditPositionType.HasValue && value != Side.MarginBuy)
                     this.CreditPositionType = GALRETRA.UI.Framework.DataCoach.Instance.GetUserConfig()?.CreditPositionType;
-                else if (value == Side.OP_MARGIN_BUY)
+                else if (value == Side.MarginBuy)
                     this.CreditPositionType = new TRXCreditPositionType?(TRXCreditPositionType.TRX_CPT_MARGIN);
                 // A missing user config counts as false, so order fields are kept unless clearing
                 // is explicitly turned on.
@@ -185,8 +185,8 @@ namespace GALRETRA.UI.Controls
                 // Picking a borrowable security forces the side to short sell. That side change
                 // can itself clear order params when the user config asks for it, which is why the
                 // price reset and field assignments below come after it.
-                if (value != null && value != this.selectedTRXBorrowingSecurity && this.SelectedMarginTradeType != Side.OP_SHORT_SELL)
-                    this.SelectedMarginTradeType = Side.OP_SHORT_SELL;
+                if (value != null && value != this.selectedTRXBorrowingSecurity && this.SelectedMarginTradeType != Side.ShortSell)
+                    this.SelectedMarginTradeType = Side.ShortSell;
                 this.EntrustPrice = 0.0;
                 this.Set<BorrowingSecurity>((System.Linq.Expressions.Expression<Func<BorrowingSecurity>>)(() => this.SelectedTRXBorrowingSecurity), ref this.selectedTRXBorrowingSecurity, value, false);
                 if (value == null)
@@ -359,8 +359,8 @@ namespace GALRETRA.UI.Controls
         {
             var isSucess = base.CheckOrder(isAlgo);
             if (isSucess &&
-            this.SelectedMarginTradeType != Side.OP_BUY &&
-            this.SelectedMarginTradeType != Side.OP_SELL)
+            this.SelectedMarginTradeType != Side.BUY &&
+            this.SelectedMarginTradeType != Side.SELL)
             {
                 if (!this.CreditPositionType.HasValue)
                 {
@@ -371,7 +371,7 @@ namespace GALRETRA.UI.Controls
             }
 
             // Short sell placed directly, not through algo, must use a limit price.
-            if (!isAlgo && this.SelectedMarginTradeType == Side.OP_SHORT_SELL)
+            if (!isAlgo && this.SelectedMarginTradeType == Side.ShortSell)
             {
                 if (this.PriceType != TRXPriceType.TRX_PTP_LIMIT)
                 {
@@ -383,7 +383,7 @@ namespace GALRETRA.UI.Controls
 
             // Financing-debt sides (sell-repay, cash repay) need a chosen financing contract under
             // contract repay.
-            if (this.SelectedMarginTradeType == Side.OP_SELL_REPAY || this.SelectedMarginTradeType == Side.OP_CASH_REPAY)
+            if (this.SelectedMarginTradeType == Side.SellRepay || this.SelectedMarginTradeType == Side.CashRepay)
             {
                 if (this.SelectedRepayType == RepayType.UI_CONTRACT_REPAY)
                 {
@@ -397,7 +397,7 @@ namespace GALRETRA.UI.Controls
 
             // Security-debt sides (buy-to-repay, stock repay) need a chosen margin contract under
             // contract repay.
-            if (this.SelectedMarginTradeType == Side.OP_BUYTOREPAY || this.SelectedMarginTradeType == Side.OP_STOCK_REPAY)
+            if (this.SelectedMarginTradeType == Side.BuyRepay || this.SelectedMarginTradeType == Side.StockRepay)
             {
                 if (this.SelectedRepayType == RepayType.UI_CONTRACT_REPAY)
                 {
@@ -409,7 +409,7 @@ namespace GALRETRA.UI.Controls
                 }
             }
 
-            if (this.SelectedMarginTradeType == Side.OP_BUY || this.SelectedMarginTradeType == Side.OP_BUYTOREPAY || this.SelectedMarginTradeType == Side.OP_MARGIN_BUY)
+            if (this.SelectedMarginTradeType == Side.BUY || this.SelectedMarginTradeType == Side.BuyRepay || this.SelectedMarginTradeType == Side.MarginBuy)
             {
                 // Any buying side on the technology board needs at least 200 shares; a null Stock
                 // skips this rule.
@@ -450,16 +450,16 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         public override TRXSingleOrderEx CreateInsertInfo()
         {
-            if (EntrustVolume > AvailableToLoadQty && this.SelectedMarginTradeType == Side.OP_SHORT_SELL
+            if (EntrustVolume > AvailableToLoadQty && this.SelectedMarginTradeType == Side.ShortSell
                 && MessageBoxEx.Show("委托数量大于可融数量,是否继续下单?", MessageBoxButton.YesNo, MessageBoxImage.Asterisk) == MessageBoxResult.No)
             {
                 return null;
             }
-            if (this.SelectedMarginTradeType == Side.OP_STOCK_REPAY)
+            if (this.SelectedMarginTradeType == Side.StockRepay)
             {
                 return null;
             }
-            if (this.SelectedMarginTradeType == Side.OP_CASH_REPAY)
+            if (this.SelectedMarginTradeType == Side.CashRepay)
             {
                 return null;
             }
@@ -481,11 +481,11 @@ namespace GALRETRA.UI.Controls
             };
             // ContractID is set only for contract repay with a chosen contract. Otherwise it is
             // left unset, so the repayment is not tied to a specific contract.
-            if (this.SelectedMarginTradeType == Side.OP_BUYTOREPAY && this.SelectedRepayType == RepayType.UI_CONTRACT_REPAY && this.OrderTraMarginDebit != null)
+            if (this.SelectedMarginTradeType == Side.BuyRepay && this.SelectedRepayType == RepayType.UI_CONTRACT_REPAY && this.OrderTraMarginDebit != null)
             {
                 result.ContractID = this.OrderTraMarginDebit.Content.TRXUISecurityLiability.ContractCode;
             }
-            else if (this.SelectedMarginTradeType == Side.OP_SELL_REPAY && this.SelectedRepayType == RepayType.UI_CONTRACT_REPAY && this.OrderTraFinDebit != null)
+            else if (this.SelectedMarginTradeType == Side.SellRepay && this.SelectedRepayType == RepayType.UI_CONTRACT_REPAY && this.OrderTraFinDebit != null)
             {
                 result.ContractID = this.OrderTraFinDebit.TRXUIFinancingLiability.ContractCode;
             }

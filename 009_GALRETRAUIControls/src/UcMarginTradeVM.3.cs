@@ -17,7 +17,6 @@ using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
 using Newtonsoft.Json;
 using Prism.Mvvm;
-using Prism.Regions;
 
 namespace GALRETRA.UI.Controls
 {
@@ -60,7 +59,7 @@ namespace GALRETRA.UI.Controls
             {
                 // Only these three trade directions are checked against the minimum order unit.
                 // Other directions pass whatever the volume.
-                if (SelectedMarginTradeType == Side.RZMairu || SelectedMarginTradeType == Side.RQMaichu || SelectedMarginTradeType == Side.DBMaiBuChang)
+                if (SelectedMarginTradeType == Side.MarginBuy || SelectedMarginTradeType == Side.ShortSell || SelectedMarginTradeType == Side.DBMaiBuChang)
                 {
                     // A volume below one unit is rejected outright, with no offer to round.
                     if (EntrustVolume < VolumeStepSize)    //委托数量小于最小委托单位
@@ -99,17 +98,17 @@ namespace GALRETRA.UI.Controls
             {
                 case OrderFilter.Enable:
                     // "Enable" counts only Accepted orders as still active.
-                    return orderInfo.OrderStatus == TRXOrderStatus.Accepted;
+                    return orderInfo.OrderStatus == TRXOrderStatus.NEW;
 
                 case OrderFilter.Completed:
                     // Partially filled orders count as completed here.
-                    return orderInfo.OrderStatus == TRXOrderStatus.Filled || orderInfo.OrderStatus == TRXOrderStatus.PartiallyFilled;
+                    return orderInfo.OrderStatus == TRXOrderStatus.FILLED || orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED;
 
                 case OrderFilter.Failed:
-                    return orderInfo.OrderStatus == TRXOrderStatus.Expired ||
-                        orderInfo.OrderStatus == TRXOrderStatus.Rejected ||
+                    return orderInfo.OrderStatus == TRXOrderStatus.EXPIRED ||
+                        orderInfo.OrderStatus == TRXOrderStatus.REJECTED ||
                         orderInfo.OrderStatus == TRXOrderStatus.DoneForDay ||
-                        orderInfo.OrderStatus == TRXOrderStatus.Canceled;
+                        orderInfo.OrderStatus == TRXOrderStatus.CANCELED;
 
                 case OrderFilter.All:
                 default:
@@ -126,7 +125,7 @@ namespace GALRETRA.UI.Controls
                 {
                     // Any answer other than Yes returns to the first tab and sends nothing. The
                     // callback turns the order-confirm prompt off in the user config.
-                    if (MessageBoxEx.Show($"是否确认下单?\r\n代码[{(Stock != null ? Stock.Symbol : Symbol)}],价格类型[{PriceType.GetDescription()}]{(PriceType == TRXPriceType.Limit ? $",委托价[{EntrustPrice}]" : "")},委托数量[{EntrustVolume:N0}],交易方向[{SelectedMarginTradeType.GetDescription()}]",
+                    if (MessageBoxEx.Show($"是否确认下单?\r\n代码[{(Stock != null ? Stock.Symbol : Symbol)}],价格类型[{PriceType.GetDescription()}]{(PriceType == TRXPriceType.LIMIT ? $",委托价[{EntrustPrice}]" : "")},委托数量[{EntrustVolume:N0}],交易方向[{SelectedMarginTradeType.GetDescription()}]",
                         (string)ett.Convert(SelectedMarginTradeType, null, "margin", null), MessageBoxButton.YesNo, MessageBoxImage.None, MessageBoxResult.None, MessageBoxOptions.None,
                         () =>
                         {
@@ -143,8 +142,8 @@ namespace GALRETRA.UI.Controls
                     // This clears the price for non-limit price types outside the listed HK
                     // markets, except for the price types named here and for equity options. The
                     // condition tests Limit twice.
-                    if (PriceType != TRXPriceType.Limit && Market != TRXMarket.HKSEHK && Market != TRXMarket.HKSEHKSZ && Market != TRXMarket.HKSEHKSH && Market != TRXMarket.HKSEHKHL
-                        && PriceType != TRXPriceType.Limit && PriceType != TRXPriceType.LowerLimit5 && PriceType != TRXPriceType.ThisSidePrior5 && Stock?.SecurityTypeCode != StockType.EquityOption)
+                    if (PriceType != TRXPriceType.LIMIT && Market != TRXMarket.HKSEHK && Market != TRXMarket.SZ_HK && Market != TRXMarket.SH_HK && Market != TRXMarket.HKSEHKHL
+                        && PriceType != TRXPriceType.LIMIT && PriceType != TRXPriceType.LowerLimit5 && PriceType != TRXPriceType.ThisSidePrior5 && Stock?.SecurityTypeCode != StockType.EquityOption)
                     {
                         // A price of 0 is sent instead of the price shown in the order form.
                         insertInfo.Price = 0;
@@ -152,7 +151,7 @@ namespace GALRETRA.UI.Controls
 
                     //标记特殊交易类型
                     if ((Stock != null && (Stock.SecurityTypeCode == StockType.ETF_Repo || Stock.SecurityTypeCode == StockType.LSTBOND_Repo))
-                        || (DataCoach.Instance.GetPostion(insertInfo.Symbol, insertInfo.TradeUnit, insertInfo.Market, TRXSide.Unknown, TRXOptionPositionType.Unknown) as TRXPositionEx)?.StockPositionType == TRXStockPositionType.Pre_StkPleReDre)
+                        || (DataCoach.Instance.GetPostion(insertInfo.Symbol, insertInfo.TradeUnit, insertInfo.Market, TRXSide.UNKNOWN, TRXOptionPositionType.UnknownOptionPositionType) as TRXPositionEx)?.StockPositionType == TRXStockPositionType.Pre_StkPleReDre)
                     {
                         insertInfo.ExtraTradingType = TRXExtraTradingRequestType.FinancingDrawing;
                     }

@@ -144,9 +144,9 @@ namespace GALRETRA.UI.Controls
             // An order can still be cancelled only if it is not fully filled, rejected or
             // cancelled. If selectable is null, orders is null, and the IsEmpty check must handle
             // that.
-            List<CollateralOrderInfo> orders = selectable?.Children.Where(i => i.TRXOrderReport.OrderStatus != com.galretra.api.TRXOrderStatus.EntirelyFilled
-           && i.TRXOrderReport.OrderStatus != com.galretra.api.TRXOrderStatus.Rejected
-           && i.TRXOrderReport.OrderStatus != com.galretra.api.TRXOrderStatus.Cancelled).ToList();
+            List<CollateralOrderInfo> orders = selectable?.Children.Where(i => i.TRXOrderReport.OrderStatus != com.galretra.api.TRXOrderStatus.FILLED
+           && i.TRXOrderReport.OrderStatus != com.galretra.api.TRXOrderStatus.REJECTED
+           && i.TRXOrderReport.OrderStatus != com.galretra.api.TRXOrderStatus.CANCELED).ToList();
 
             if (orders.IsEmpty())
             {
@@ -177,9 +177,9 @@ namespace GALRETRA.UI.Controls
         {
             // Same rule as cancelling all orders, but limited to rows whose IsSelected is true; a
             // null IsSelected counts as not selected.
-            List<CollateralOrderInfo> orders = selectable?.Children.Where(i => i.TRXOrderReport.OrderStatus != com.galretra.api.TRXOrderStatus.EntirelyFilled
-        && i.TRXOrderReport.OrderStatus != com.galretra.api.TRXOrderStatus.Rejected
-        && i.TRXOrderReport.OrderStatus != com.galretra.api.TRXOrderStatus.Cancelled && i.IsSelected.GetValueOrDefault()).ToList();
+            List<CollateralOrderInfo> orders = selectable?.Children.Where(i => i.TRXOrderReport.OrderStatus != com.galretra.api.TRXOrderStatus.FILLED
+        && i.TRXOrderReport.OrderStatus != com.galretra.api.TRXOrderStatus.REJECTED
+        && i.TRXOrderReport.OrderStatus != com.galretra.api.TRXOrderStatus.CANCELED && i.IsSelected.GetValueOrDefault()).ToList();
 
             if (orders.IsEmpty())
             {
@@ -244,7 +244,7 @@ namespace GALRETRA.UI.Controls
                 return;
             // This check also excludes PartiallyFilledCancel, which the bulk cancel methods above
             // do not exclude.
-            if (obj.TRXOrderReport.OrderStatus != com.galretra.api.TRXOrderStatus.EntirelyFilled && obj.TRXOrderReport.OrderStatus != com.galretra.api.TRXOrderStatus.Rejected && obj.TRXOrderReport.OrderStatus != com.galretra.api.TRXOrderStatus.Cancelled && obj.TRXOrderReport.OrderStatus != com.galretra.api.TRXOrderStatus.PartiallyFilledCancel)
+            if (obj.TRXOrderReport.OrderStatus != com.galretra.api.TRXOrderStatus.FILLED && obj.TRXOrderReport.OrderStatus != com.galretra.api.TRXOrderStatus.REJECTED && obj.TRXOrderReport.OrderStatus != com.galretra.api.TRXOrderStatus.CANCELED && obj.TRXOrderReport.OrderStatus != com.galretra.api.TRXOrderStatus.CANCELED)
             {
                 if ((DataCoach.Instance.GetUserConfig()?.IsTipOnCancelOrder ?? false)
               && MessageBoxEx.Show($"是否撤销订单:[{obj.OrderID}]?", System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Asterisk, System.Windows.MessageBoxResult.None, System.Windows.MessageBoxOptions.None, () => { DataCoach.Instance.GetUserConfig().IsTipOnCancelOrder = false; }

@@ -162,7 +162,7 @@ namespace GALRETRA.UI.Controls
                 // Clearing the financing debt only clears the stock on the short-sell and
                 // buy-to-cover sides. The position type and the cash repay amount are reset in
                 // both cases.
-                if (SelectedMarginTradeType == Side.SELLSHORT || SelectedMarginTradeType == Side.BUYTOCOVER)
+                if (SelectedMarginTradeType == Side.ShortSell || SelectedMarginTradeType == Side.BuyRepay)
                 {
                     Stock = null;
                 }
@@ -170,7 +170,7 @@ namespace GALRETRA.UI.Controls
                 CashRepayAmount = 0;
                 return;
             }
-            if (SelectedMarginTradeType == Side.SELLSHORT || SelectedMarginTradeType == Side.BUYTOCOVER)
+            if (SelectedMarginTradeType == Side.ShortSell || SelectedMarginTradeType == Side.BuyRepay)
             {
                 Stock = null;
             }

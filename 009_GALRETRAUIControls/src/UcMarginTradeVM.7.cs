@@ -1,7 +1,5 @@
 using GALRETRA.UI.Framework;
 using GALRETRA.UI.Structs;
-using GALRETRA.UI.Controls.QueryViews;
-using GALRETRA.UI.Controls.GALRETRAControls;
 using GALRETRA.UI.Net;
 using com.galretra.api;
 using com.galretra.api.impl;
@@ -12,7 +10,6 @@ using System.Linq;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Utility;
 using GALRETRA.UI.Controls.Models;
-using GALRETRA.UI.CSS.Comm;
 
 namespace GALRETRA.UI.Controls
 {
@@ -133,13 +130,13 @@ namespace GALRETRA.UI.Controls
         // type.
         if (!CreditPositionType.HasValue)
         {
-          if (this.SelectedMarginTradeType == Side.融资卖券 || this.SelectedMarginTradeType == Side.融券买券 || this.SelectedMarginTradeType == Side.融券卖券 || this.SelectedMarginTradeType == Side.现券还券 || this.SelectedMarginTradeType == Side.买券还款)
+          if (this.SelectedMarginTradeType == Side.融资卖券 || this.SelectedMarginTradeType == Side.融券买券 || this.SelectedMarginTradeType == Side.ShortSell || this.SelectedMarginTradeType == Side.StockRepay || this.SelectedMarginTradeType == Side.买券还款)
           {
             CreditPositionType = DataCoach.Instance.GetUserConfig()?.CreditPositionType;
           }
-          else if (this.SelectedMarginTradeType == Side.卖券还款)
+          else if (this.SelectedMarginTradeType == Side.SellRepay)
           {
-            CreditPositionType = TRXCreditPositionType.TRX_CPT_CASH;
+            CreditPositionType = TRXCreditPositionType.NormalPosition;
           }
         }
         this.SetAvailableToLoadQty();
@@ -184,9 +181,9 @@ namespace GALRETRA.UI.Controls
 
       // Changing the selected position switches the side to financing buy, unless the side is
       // already financing buy or buy-to-repay.
-      if (e.PropertyName == nameof(SelectedTraSecPosition) && SelectedMarginTradeType != Side.买券还款 && SelectedMarginTradeType != Side.融资买券)
+      if (e.PropertyName == nameof(SelectedTraSecPosition) && SelectedMarginTradeType != Side.买券还款 && SelectedMarginTradeType != Side.MarginBuy)
       {
-        this.SelectedMarginTradeType = Side.融资买券;
+        this.SelectedMarginTradeType = Side.MarginBuy;
       }
 
 

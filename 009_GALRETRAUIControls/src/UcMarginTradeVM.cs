@@ -3,14 +3,12 @@ using com.galretra.api.impl;
 using GALRETRA.Plugin.Appoint;
 using GALRETRA.UI.Controls.Models;
 using GALRETRA.UI.CSS;
-using GALRETRA.UI.CSS.Selector;
 using GALRETRA.UI.Framework;
 using GALRETRA.UI.Framework.DataStructs;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Structs.APIStructs;
 using GALRETRA.UI.Utility;
-using GALRETRA.UI.Utility.Extension;
 using Newtonsoft.Json;
 using Swifter.Json;
 using System;
@@ -82,7 +80,7 @@ namespace GALRETRA.UI.Controls
 
         private Visibility cashRepayVisibility = Visibility.Collapsed;
 
-        private TRXCreditPositionType? creditPositionType = TRXCreditPositionType.Normal;
+        private TRXCreditPositionType? creditPositionType = TRXCreditPositionType.NormalPosition;
 
         private Visibility creditPositionTypeVisibility = Visibility.Collapsed;
 
@@ -215,7 +213,7 @@ namespace GALRETRA.UI.Controls
 
                     // The cash that can be advanced depends on the credit position type. Any value
                     // other than Normal, including null, uses the special borrowing cash.
-                    var SelledMaxCash = this.CreditPositionType == TRXCreditPositionType.Normal ? SelectedTraSecFund.TRXBalance.NormalBorrowingCash : SelectedTraSecFund.TRXBalance.SpecialBorrowingCash; //可垫资金
+                    var SelledMaxCash = this.CreditPositionType == TRXCreditPositionType.NormalPosition ? SelectedTraSecFund.TRXBalance.NormalBorrowingCash : SelectedTraSecFund.TRXBalance.SpecialBorrowingCash; //可垫资金
 
                     // The buy cap is limited by both the borrowing cash and the available
                     // margin-buy amount. A missing credit asset row makes the cap 0. For example,

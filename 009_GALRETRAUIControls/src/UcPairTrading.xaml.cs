@@ -8,6 +8,7 @@ using GALRETRA.UI.CSS;
 using GALRETRA.UI.Framework;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
+using APIStructs = GALRETRA.UI.Structs.APIStructs;
 
 namespace GALRETRA.UI.Controls
 {
@@ -135,7 +136,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         private void DoModifyStrategy()
         {
-            PairTradingWindow.Show(EditorType.Update);
+            PairTradingWindow.Show(EditorType.Modify);
         }
 
         private System.Collections.IList DoStrategySearchCallBack(string filter, int pageNum, int pageSize)

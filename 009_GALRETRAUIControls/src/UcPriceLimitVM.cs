@@ -65,7 +65,7 @@ namespace GALRETRA.UI.Controls
 
         public override void DoUpdate(EX_PriceLimit item)
         {
-            bool? r = UcPriceLimitEditor.Show(item, EditorType.Edit);
+            bool? r = UcPriceLimitEditor.Show(item, EditorType.Modify);
 
             if (r == true)
             {

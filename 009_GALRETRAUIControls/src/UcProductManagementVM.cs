@@ -313,14 +313,14 @@ namespace GALRETRA.UI.Controls
             this.ExistAccountTypeList = this.CsrAccountCollection.Select(i => i.AccountType).Distinct().ToList();
             // The dialog gets the types already used and every desk code, so it can stop
             // duplicates.
-            WinAddCsrAccount.Show(csrAccount, this.OwnerProcessList, this.ExistAccountTypeList, EditorType.New, this.accountDeskCodeList);
+            WinAddCsrAccount.Show(csrAccount, this.OwnerProcessList, this.ExistAccountTypeList, EditorType.Add, this.accountDeskCodeList);
         }
 
         private void OnAddProduct(CsrProduct csrProduct)
         {
             csrProduct.CsrCustomer = this.SelectedCsrCustomer;
             csrProduct.CustomerID = this.SelectedCsrCustomer.CustomerID;
-            WinAddCsrProduct.Show(csrProduct, EditorType.New);
+            WinAddCsrProduct.Show(csrProduct, EditorType.Add);
         }
 
         private void OnCheckPwd(CsrAccount csrAccount)
@@ -475,7 +475,7 @@ namespace GALRETRA.UI.Controls
             {
                 // Only failed add or edit uploads release a busy view, using the same keys the
                 // success handlers release.
-                if (obj.DataOp == DataOp.新增 || obj.DataOp == DataOp.修改)
+                if (obj.DataOp == DataOp.ADD || obj.DataOp == DataOp.UPDF)
                 {
                     switch (obj.JsonMsgName)
                     {
@@ -498,13 +498,13 @@ namespace GALRETRA.UI.Controls
         {
             // This changes the shown item in place before the upload, so it reads frozen even if
             // the server rejects the change.
-            csrAccount.AccountStatus = AccountStatus.冻结;
+            csrAccount.AccountStatus = AccountStatus.Frozen;
             HttpChannel.UploadCsrAccount(csrAccount);
         }
 
         private void OnNormalAccount(CsrAccount csrAccount)
         {
-            csrAccount.AccountStatus = AccountStatus.正常;
+            csrAccount.AccountStatus = AccountStatus.Normal;
             HttpChannel.UploadCsrAccount(csrAccount);
         }
 
@@ -520,12 +520,12 @@ namespace GALRETRA.UI.Controls
             // When editing, the account's own type stays selectable. Only the other accounts'
             // types are passed as taken.
             this.ExistAccountTypeList = this.CsrAccountCollection.Where(i => i.AccountType != SelectedCsrAccount.AccountType).Select(i => i.AccountType).Distinct().ToList();
-            WinAddCsrAccount.Show(csrAccount, this.OwnerProcessList, this.ExistAccountTypeList, EditorType.Edit, this.accountDeskCodeList);
+            WinAddCsrAccount.Show(csrAccount, this.OwnerProcessList, this.ExistAccountTypeList, EditorType.Modify, this.accountDeskCodeList);
         }
 
         private void OnUpDateProduct(CsrProduct csrProduct)
         {
-            WinAddCsrProduct.Show(csrProduct, EditorType.Edit);
+            WinAddCsrProduct.Show(csrProduct, EditorType.Modify);
         }
 
         private void OnUserAccount(NetData<List<UserAccount>> obj)
@@ -533,7 +533,7 @@ namespace GALRETRA.UI.Controls
             // Releases the busy view started by data sync. The flags below go on the first shown
             // account whose ID appears in the reply, and if none is shown this throws.
             LoadingView.Release("OnUserAccount");
-            if (obj.Flag == ResultFlag.成功)
+            if (obj.Flag == ResultFlag.OK)
             {
                 switch (obj.JsonMsgNames)
                 {
@@ -561,7 +561,7 @@ namespace GALRETRA.UI.Controls
                         break;
                 }
             }
-            else if (obj.Flag == ResultFlag.失败)
+            else if (obj.Flag == ResultFlag.FAIL)
             {
                 switch (obj.JsonMsgNames)
                 {

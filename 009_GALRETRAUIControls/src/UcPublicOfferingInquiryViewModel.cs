@@ -14,7 +14,6 @@ using GALRETRA.UI.Controls.Models;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs.APIStructs;
 using GALRETRA.UI.Structs;
-using GALRETRA.UI.Structs.Models;
 using com.cytatix.jalratra.common.netcomm.proto;
 
 namespace GALRETRA.UI.Controls
@@ -23,16 +22,16 @@ namespace GALRETRA.UI.Controls
     {
         readonly List<OrderInfo> OrderInfos;
         private long applyingNewIPORequestID;
-        private System.Collections.ObjectModel.DispatcherObservableCollection<ApplyingNewStockIPOResultModel> applyingNewStockIPOResultList;
+        private GALRETRA.UI.Utility.DispatcherObservableCollection<ApplyingNewStockIPOResultModel> applyingNewStockIPOResultList;
         private System.DateTime endTime;
-        private System.Collections.ObjectModel.DispatcherObservableCollection<GALRETRA.UI.CSS.SelectorItem<IPO>> ipoList;
-        private System.Collections.ObjectModel.DispatcherObservableCollection<NewStockMatchNOModel> newStockMatchNOModelList;
+        private GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.CSS.SelectorItem<IPO>> ipoList;
+        private GALRETRA.UI.Utility.DispatcherObservableCollection<NewStockMatchNOModel> newStockMatchNOModelList;
         private long newStockMatchNORequestID;
         private Structs.OrderFilter normalOrderFilterIndex;
         private GALRETRA.UI.CSS.SelectorItem<GALRETRA.UI.Structs.TraSecFund> selectedTraSecFund;
         private System.DateTime startTime;
         private GALRETRA.UI.Framework.Selectable<GALRETRA.UI.Framework.OrderInfo> traClientOrderComCollection;
-        private System.Collections.ObjectModel.DispatcherObservableCollection<GALRETRA.UI.CSS.SelectorItem<GALRETRA.UI.Structs.TraSecFund>> traSecFundCollection;
+        private GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.CSS.SelectorItem<GALRETRA.UI.Structs.TraSecFund>> traSecFundCollection;
         private IPO perIPO;
         private System.Nullable<com.galretra.api.TRXMarket> market;
         private int quantity;
@@ -41,20 +40,20 @@ namespace GALRETRA.UI.Controls
         public UcPublicOfferingInquiryViewModel()
         {
             OrderInfos = new List<OrderInfo>();
-            applyingNewStockIPOResultList = new System.Collections.ObjectModel.DispatcherObservableCollection<ApplyingNewStockIPOResultModel>();
+            applyingNewStockIPOResultList = new GALRETRA.UI.Utility.DispatcherObservableCollection<ApplyingNewStockIPOResultModel>();
             // The default range runs from midnight yesterday to midnight today, using local time.
             System.DateTime dateTime1 = System.DateTime.Now;
             endTime = dateTime1.Date;
-            newStockMatchNOModelList = new System.Collections.ObjectModel.DispatcherObservableCollection<NewStockMatchNOModel>();
+            newStockMatchNOModelList = new GALRETRA.UI.Utility.DispatcherObservableCollection<NewStockMatchNOModel>();
             dateTime1 = System.DateTime.Now.AddDays(-1);
             startTime = dateTime1.Date;
             traClientOrderComCollection = new GALRETRA.UI.Framework.Selectable<GALRETRA.UI.Framework.OrderInfo>();
-            traSecFundCollection = new System.Collections.ObjectModel.DispatcherObservableCollection<GALRETRA.UI.CSS.SelectorItem<Structs.TraSecFund>>();
+            traSecFundCollection = new GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.CSS.SelectorItem<Structs.TraSecFund>>();
             // Markets offered for manual entry, in display order.
             this.Markets = new List<com.galretra.api.TRXMarket>(new com.galretra.api.TRXMarket[4]
             {
-                com.galretra.api.TRXMarket.TRX_MARKET_SZ,
-                com.galretra.api.TRXMarket.TRX_MARKET_SH,
+                com.galretra.api.TRXMarket.SZ_A,
+                com.galretra.api.TRXMarket.SH_A,
                 com.galretra.api.TRXMarket.TRX_MARKET_NDQ,
                 com.galretra.api.TRXMarket.TRX_MARKET_HK
             });
@@ -91,7 +90,7 @@ namespace GALRETRA.UI.Controls
             this.SetAllQuantity = new Utility.RelayCommand<Models.QuantityType>(new Action<Models.QuantityType>(this.DoSetAllQuantity), (Func<Models.QuantityType, bool>)(i => !Utility.LinqExtend.IsEmpty<CSS.SelectorItem<IPO>>((IEnumerable<CSS.SelectorItem<IPO>>)this.IPOList)), Utility.Priority.Normal);
             this.SetAllPrice = new Utility.RelayCommand<Models.OrderPriceType>(new Action<Models.OrderPriceType>(this.DoSetAllPrice), (Func<Models.OrderPriceType, bool>)(i => !Utility.LinqExtend.IsEmpty<CSS.SelectorItem<IPO>>((IEnumerable<CSS.SelectorItem<IPO>>)this.IPOList)), Utility.Priority.Normal);
             // Reconnect is offered only for an account that is not already connected.
-            this.ReConnectCommand = new Utility.RelayCommand<Structs.TraSecFund>(new Action<Structs.TraSecFund>(this.DoReConnectCommand), (Func<Structs.TraSecFund, bool>)(i => (object)i != null && i.ConnectStatus != TRXTradeUnitConnectStatus.TRX_TUC_CONNECTED), Utility.Priority.Normal);
+            this.ReConnectCommand = new Utility.RelayCommand<Structs.TraSecFund>(new Action<Structs.TraSecFund>(this.DoReConnectCommand), (Func<Structs.TraSecFund, bool>)(i => (object)i != null && i.ConnectStatus != TRXTradeUnitConnectStatus.Connected), Utility.Priority.Normal);
         }
 
         public List<Models.OrderPriceType> PriceTypeList { get; set; }
@@ -112,10 +111,10 @@ namespace GALRETRA.UI.Controls
 
         public Utility.RelayCommand ApplyingNewIPOCommand { get; set; }
 
-        public System.Collections.ObjectModel.DispatcherObservableCollection<ApplyingNewStockIPOResultModel> ApplyingNewStockIPOResultList
+        public GALRETRA.UI.Utility.DispatcherObservableCollection<ApplyingNewStockIPOResultModel> ApplyingNewStockIPOResultList
         {
             get => this.applyingNewStockIPOResultList;
-            set => this.Set<System.Collections.ObjectModel.DispatcherObservableCollection<ApplyingNewStockIPOResultModel>>((System.Linq.Expressions.Expression<Func<System.Collections.ObjectModel.DispatcherObservableCollection<ApplyingNewStockIPOResultModel>>>)(() => this.ApplyingNewStockIPOResultList), ref this.applyingNewStockIPOResultList, value, false);
+            set => this.Set<GALRETRA.UI.Utility.DispatcherObservableCollection<ApplyingNewStockIPOResultModel>>((System.Linq.Expressions.Expression<Func<GALRETRA.UI.Utility.DispatcherObservableCollection<ApplyingNewStockIPOResultModel>>>)(() => this.ApplyingNewStockIPOResultList), ref this.applyingNewStockIPOResultList, value, false);
         }
 
         public Utility.RelayCommand CancelAllOrderCommand { get; set; }
@@ -163,18 +162,18 @@ namespace GALRETRA.UI.Controls
             set => this.Set<double>((System.Linq.Expressions.Expression<Func<double>>)(() => this.Price), ref this.price, value, false);
         }
 
-        public System.Collections.ObjectModel.DispatcherObservableCollection<GALRETRA.UI.CSS.SelectorItem<IPO>> IPOList
+        public GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.CSS.SelectorItem<IPO>> IPOList
         {
             get => this.ipoList;
-            set => this.Set<System.Collections.ObjectModel.DispatcherObservableCollection<CSS.SelectorItem<IPO>>>((System.Linq.Expressions.Expression<Func<System.Collections.ObjectModel.DispatcherObservableCollection<CSS.SelectorItem<IPO>>>>)(() => this.IPOList), ref this.ipoList, value, false);
+            set => this.Set<GALRETRA.UI.Utility.DispatcherObservableCollection<CSS.SelectorItem<IPO>>>((System.Linq.Expressions.Expression<Func<GALRETRA.UI.Utility.DispatcherObservableCollection<CSS.SelectorItem<IPO>>>>)(() => this.IPOList), ref this.ipoList, value, false);
         }
 
         public Utility.RelayCommand NewStockMatchCommand { get; set; }
 
-        public System.Collections.ObjectModel.DispatcherObservableCollection<NewStockMatchNOModel> NewStockMatchNOModelList
+        public GALRETRA.UI.Utility.DispatcherObservableCollection<NewStockMatchNOModel> NewStockMatchNOModelList
         {
             get => this.newStockMatchNOModelList;
-            set => this.Set<System.Collections.ObjectModel.DispatcherObservableCollection<NewStockMatchNOModel>>((System.Linq.Expressions.Expression<Func<System.Collections.ObjectModel.DispatcherObservableCollection<NewStockMatchNOModel>>>)(() => this.NewStockMatchNOModelList), ref this.newStockMatchNOModelList, value, false);
+            set => this.Set<GALRETRA.UI.Utility.DispatcherObservableCollection<NewStockMatchNOModel>>((System.Linq.Expressions.Expression<Func<GALRETRA.UI.Utility.DispatcherObservableCollection<NewStockMatchNOModel>>>)(() => this.NewStockMatchNOModelList), ref this.newStockMatchNOModelList, value, false);
         }
 
         public Structs.OrderFilter NormalOrderFilterIndex
@@ -217,7 +216,7 @@ namespace GALRETRA.UI.Controls
                         }
                     }).OrderBy(i => i.Content.IPOSecurity.IpoSymbol).ToDispatcherObservableCollection<GALRETRA.UI.CSS.SelectorItem<IPO>>();
                 else
-                    IPOList = new System.Collections.ObjectModel.DispatcherObservableCollection<GALRETRA.UI.CSS.SelectorItem<IPO>>();
+                    IPOList = new GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.CSS.SelectorItem<IPO>>();
                 // The order list is rebuilt for the newly selected account from everything
                 // DataCoach holds.
                 this.OnTRXOrderReportList(DataCoach.Instance.GetDataList<OrderInfo>());
@@ -236,10 +235,10 @@ namespace GALRETRA.UI.Controls
             set => this.Set<GALRETRA.UI.Framework.Selectable<GALRETRA.UI.Framework.OrderInfo>>((System.Linq.Expressions.Expression<Func<GALRETRA.UI.Framework.Selectable<GALRETRA.UI.Framework.OrderInfo>>>)(() => this.TraClientOrderComCollection), ref this.traClientOrderComCollection, value, false);
         }
 
-        public System.Collections.ObjectModel.DispatcherObservableCollection<GALRETRA.UI.CSS.SelectorItem<GALRETRA.UI.Structs.TraSecFund>> TraSecFundCollection
+        public GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.CSS.SelectorItem<GALRETRA.UI.Structs.TraSecFund>> TraSecFundCollection
         {
             get => this.traSecFundCollection;
-            set => this.Set<System.Collections.ObjectModel.DispatcherObservableCollection<GALRETRA.UI.CSS.SelectorItem<GALRETRA.UI.Structs.TraSecFund>>>((System.Linq.Expressions.Expression<Func<System.Collections.ObjectModel.DispatcherObservableCollection<GALRETRA.UI.CSS.SelectorItem<GALRETRA.UI.Structs.TraSecFund>>>>)(() => this.TraSecFundCollection), ref this.traSecFundCollection, value, false);
+            set => this.Set<GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.CSS.SelectorItem<GALRETRA.UI.Structs.TraSecFund>>>((System.Linq.Expressions.Expression<Func<GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.CSS.SelectorItem<GALRETRA.UI.Structs.TraSecFund>>>>)(() => this.TraSecFundCollection), ref this.traSecFundCollection, value, false);
         }
 
         public GALRETRA.UI.Structs.APIStructs.UserConfig UserConfig
@@ -423,7 +422,7 @@ namespace GALRETRA.UI.Controls
         private IList DoIPOCallBack(string filter, int pageNum, int pageSize)
         {
             filter = filter?.ToLower();
-            System.Collections.ObjectModel.DispatcherObservableCollection<CSS.SelectorItem<IPO>> ipoList = this.IPOList;
+            GALRETRA.UI.Utility.DispatcherObservableCollection<CSS.SelectorItem<IPO>> ipoList = this.IPOList;
             // Lower-cases the filter, then matches it against Symbol, IpoSymbol or the lower-cased
             // pinyin initials of Name. It returns page pageNum (zero based) with pageSize items. A
             // null list returns null.
@@ -438,12 +437,12 @@ namespace GALRETRA.UI.Controls
         private bool CheckOrderFilter(TRXOrderReport orderInfo)
         {
             var filterIndex = NormalOrderFilterIndex;
-            return filterIndex == Structs.OrderFilter.UnDone? orderInfo.OrderStatus == TRXOrderStatus.TRX_OS_REJECTED :
-                   filterIndex == Structs.OrderFilter.Done? (orderInfo.OrderStatus == TRXOrderStatus.TRX_OS_FILLED || orderInfo.OrderStatus == TRXOrderStatus.TRX_OS_PARTIALLY_FILLED) :
-                   filterIndex == Structs.OrderFilter.WaitDeal ? (orderInfo.OrderStatus == TRXOrderStatus.TRX_OS_CANCELED
-                   || orderInfo.OrderStatus == TRXOrderStatus.TRX_OS_CANCELING
-                   || orderInfo.OrderStatus == TRXOrderStatus.TRX_OS_NEW
-                   || orderInfo.OrderStatus == TRXOrderStatus.TRX_OS_EXPIRED) : true;
+            return filterIndex == Structs.OrderFilter.OnTheWay? orderInfo.OrderStatus == TRXOrderStatus.REJECTED :
+                   filterIndex == Structs.OrderFilter.Completed? (orderInfo.OrderStatus == TRXOrderStatus.FILLED || orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED) :
+                   filterIndex == Structs.OrderFilter.WaitDeal ? (orderInfo.OrderStatus == TRXOrderStatus.CANCELED
+                   || orderInfo.OrderStatus == TRXOrderStatus.PENDING_CANCEL
+                   || orderInfo.OrderStatus == TRXOrderStatus.NEW
+                   || orderInfo.OrderStatus == TRXOrderStatus.EXPIRED) : true;
         }
 
         private void DoCancelAllOrderCommand()
@@ -459,7 +458,7 @@ namespace GALRETRA.UI.Controls
             // The symbol error shows only when the offering, symbol and market are all missing.
             // Otherwise the checks go on to market, then quantity, then price, and show the first
             // failure.
-            if (this.PerIPO == null && this.Symbol.IsEmpty<char>() && this.Market == com.galretra.api.TRXMarket.TRX_MARKET_NONE)
+            if (this.PerIPO == null && this.Symbol.IsEmpty<char>() && this.Market == com.galretra.api.TRXMarket.Unknown_Destination)
             {
                 Toast.Show("[代码]不能为空");
             }
@@ -487,7 +486,7 @@ namespace GALRETRA.UI.Controls
                     order.Market = this.Market.GetValueOrDefault();
                     order.PriceType = TRXPriceType.TRX_SPT_LIMIT;
                     order.Quantity = this.Quantity;
-                    order.Side = TRXSide.TRX_SIDE_BUY;
+                    order.Side = TRXSide.BUY;
                     order.Symbol = this.Symbol;
                     order.Price = this.Price;
                     order.TradeUnit = this.SelectedTraSecFund.Content.TRXBalance.TradeUnit;
@@ -509,7 +508,7 @@ namespace GALRETRA.UI.Controls
 
         private void DoIPOListCommand()
         {
-            System.Collections.ObjectModel.DispatcherObservableCollection<CSS.SelectorItem<IPO>> ipoList = this.IPOList;
+            GALRETRA.UI.Utility.DispatcherObservableCollection<CSS.SelectorItem<IPO>> ipoList = this.IPOList;
             // Only offerings ticked in the list are sent, and IPOSureView must confirm them first.
             List<CSS.SelectorItem<IPO>> ipos = ipoList != null ? Enumerable.ToList<CSS.SelectorItem<IPO>>(Enumerable.Where<CSS.SelectorItem<IPO>>((global::System.Collections.Generic.IEnumerable<CSS.SelectorItem<IPO>>)ipoList, (Func<CSS.SelectorItem<IPO>, bool>)(i => i.IsSelected))) : (List<CSS.SelectorItem<IPO>>)null;
             if (ipos.IsEmpty<CSS.SelectorItem<IPO>>())
@@ -531,7 +530,7 @@ namespace GALRETRA.UI.Controls
                         Market = com.galretra.api.impl.Utils.Convert(selectorItem.Content.IPOSecurity.Destintion),
                         PriceType = TRXPriceType.TRX_SPT_LIMIT,
                         Quantity = selectorItem.Content.Quantity,
-                        Side = TRXSide.TRX_SIDE_BUY,
+                        Side = TRXSide.BUY,
                         Symbol = selectorItem.Content.IPOSecurity.IpoSymbol,
                         Price = selectorItem.Content.Price,
                         TradeUnit = this.SelectedTraSecFund.Content.TRXBalance.TradeUnit

@@ -112,7 +112,7 @@ namespace GALRETRA.UI.Controls
             SetAllQuantity = new RelayCommand<QuantityType>(DoSetAllQuantity, i => !IPOList.IsEmpty());
             SetAllPrice = new RelayCommand<OrderPriceType>(DoSetAllPrice, i => !IPOList.IsEmpty());
             // Reconnect is offered only for a fund whose trade unit is not currently connected.
-            ReConnectCommand = new RelayCommand<TraSecFund>(DoReConnectCommand, i => i != null && i.ConnectStatus != TRXTradeUnitConnectStatus.TRX_TRADE_UNIT_CONNECT_STATUS_CONNECTED);
+            ReConnectCommand = new RelayCommand<TraSecFund>(DoReConnectCommand, i => i != null && i.ConnectStatus != TRXTradeUnitConnectStatus.Connected);
         }
 
         #region 订阅
@@ -223,7 +223,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         public string Symbol { get => symbol; set => Set(ref symbol, value); }
 
-        public List<TRXMarket> Markets { get; } = new List<TRXMarket>() { TRXMarket.TRX_MARKET_HKSE, TRXMarket.TRX_MARKET_SSE, TRXMarket.TRX_MARKET_SZSE, TRXMarket.TRX_MARKET_IBM };
+        public List<TRXMarket> Markets { get; } = new List<TRXMarket>() { TRXMarket.TRX_MARKET_HKSE, TRXMarket.SH_A, TRXMarket.SZ_A, TRXMarket.TRX_MARKET_IBM };
 
         private TRXMarket? market;
         /// <summary>
@@ -243,7 +243,7 @@ namespace GALRETRA.UI.Controls
                 // Only new-stock subscription reports for the listed markets are cached, and an
                 // OrderID already in OrderInfos is ignored so repeated reports do not duplicate
                 // rows.
-                if (obj.TRXOrderReport is TRXOrderReportEx reportEx && reportEx.ExtraTradingType == TRXExtraTradingRequestType.REQ_NEWSTOCK_IPO && Markets.Contains(reportEx.Market) && !OrderInfos.Contains(i => i.TRXOrderReport.OrderID == obj.TRXOrderReport.OrderID))
+                if (obj.TRXOrderReport is TRXOrderReportEx reportEx && reportEx.ExtraTradingType == TRXExtraTradingRequestType.IPO && Markets.Contains(reportEx.Market) && !OrderInfos.Contains(i => i.TRXOrderReport.OrderID == obj.TRXOrderReport.OrderID))
                 {
                     OrderInfos.Add(obj);
                     if (obj.TRXOrderReport.TradeUnit == selectedTraSecFund?.Content.TRXBalance.TradeUnit && CheckOrderFilter(obj.TRXOrderReport))
@@ -267,7 +267,7 @@ namespace GALRETRA.UI.Controls
             {
                 // Basket orders (BasketID not 0) and units not in the fund list are left out;
                 // ToList snapshots the filter before OrderInfos is modified.
-                foreach (var item in obj.Where(i => i != null && i.TRXOrderReport is TRXOrderReportEx reportEx && reportEx.ExtraTradingType == TRXExtraTradingRequestType.REQ_NEWSTOCK_IPO && i.BasketID == 0 && TraSecFundCollection.Contains(j => j.Content.TRXBalance.TradeUnit == i.TRXOrderReport.TradeUnit) && Markets.Contains(reportEx.Market)).ToList())
+                foreach (var item in obj.Where(i => i != null && i.TRXOrderReport is TRXOrderReportEx reportEx && reportEx.ExtraTradingType == TRXExtraTradingRequestType.IPO && i.BasketID == 0 && TraSecFundCollection.Contains(j => j.Content.TRXBalance.TradeUnit == i.TRXOrderReport.TradeUnit) && Markets.Contains(reportEx.Market)).ToList())
                 {
                     if (!OrderInfos.Contains(i => i.TRXOrderReport.OrderID == item.TRXOrderReport.OrderID))
                     {
@@ -411,12 +411,12 @@ namespace GALRETRA.UI.Controls
         {
             switch (NormalOrderFilterIndex)
             {
-                case OrderFilter.Canceled:
-                    return orderInfo.OrderStatus == TRXOrderStatus.TRX_ORDER_STATUS_CANCELED;
+                case OrderFilter.Cancel:
+                    return orderInfo.OrderStatus == TRXOrderStatus.CANCELED;
                 case OrderFilter.Filled:
-                    return orderInfo.OrderStatus == TRXOrderStatus.TRX_ORDER_STATUS_FILLED || orderInfo.OrderStatus == TRXOrderStatus.TRX_ORDER_STATUS_PARTIALLY_FILLED;
+                    return orderInfo.OrderStatus == TRXOrderStatus.FILLED || orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED;
                 case OrderFilter.Rejected:
-                    return orderInfo.OrderStatus == TRXOrderStatus.TRX_ORDER_STATUS_REJECTED || orderInfo.OrderStatus == TRXOrderStatus.TRX_ORDER_STATUS_LEFT_CANCELED || orderInfo.OrderStatus == TRXOrderStatus.TRX_ORDER_STATUS_CANCEL_REJECTED || orderInfo.OrderStatus == TRXOrderStatus.TRX_ORDER_STATUS_LEFT_CANCEL_REJECTED;
+                    return orderInfo.OrderStatus == TRXOrderStatus.REJECTED || orderInfo.OrderStatus == TRXOrderStatus.TRX_ORDER_STATUS_LEFT_CANCELED || orderInfo.OrderStatus == TRXOrderStatus.TRX_ORDER_STATUS_CANCEL_REJECTED || orderInfo.OrderStatus == TRXOrderStatus.TRX_ORDER_STATUS_LEFT_CANCEL_REJECTED;
                 default:
                     return true;
             }
@@ -470,11 +470,11 @@ namespace GALRETRA.UI.Controls
 
                     HttpChannel.PlaceExtraOrder(new TRXSingleOrderEx()
                     {
-                        ExtraTradingType = TRXExtraTradingRequestType.REQ_NEWSTOCK_IPO,
+                        ExtraTradingType = TRXExtraTradingRequestType.IPO,
                         Market = item.Content.IPOSecurity.Destintion.Convert(),
-                        PriceType = TRXPriceType.TRX_PRICE_TYPE_LIMIT,
+                        PriceType = TRXPriceType.LIMIT,
                         Quantity = item.Content.Quantity,
-                        Side = TRXSide.TRX_SIDE_BUY, // 只支持买
+                        Side = TRXSide.BUY, // 只支持买
                         Symbol = item.Content.IPOSecurity.IpoSymbol,
                         Price = item.Content.Price,
                         TradeUnit = SelectedTraSecFund.Content.TRXBalance.TradeUnit
@@ -523,7 +523,7 @@ namespace GALRETRA.UI.Controls
             if (DataCoach.Instance.GetUserConfig().IsTipOrderSure && MessageBoxEx.Show("是否对代码[" + Symbol + "]申购?", MessageBoxButton.YesNo, MessageBoxImage.Asterisk, MessageBoxResult.None, MessageBoxOptions.None, () => { DataCoach.Instance.GetUserConfig().IsTipOrderSure = false; }) != MessageBoxResult.Yes) return;
 
             // 下单
-            HttpChannel.PlaceExtraOrder(new TRXSingleOrderEx() { ExtraTradingType = TRXExtraTradingRequestType.REQ_NEWSTOCK_IPO, Market = Market.GetValueOrDefault(), PriceType = TRXPriceType.TRX_PRICE_TYPE_LIMIT, Quantity = Quantity, Side = TRXSide.TRX_SIDE_BUY, Symbol = Symbol, Price = Price, TradeUnit = SelectedTraSecFund.Content.TRXBalance.TradeUnit });
+            HttpChannel.PlaceExtraOrder(new TRXSingleOrderEx() { ExtraTradingType = TRXExtraTradingRequestType.IPO, Market = Market.GetValueOrDefault(), PriceType = TRXPriceType.LIMIT, Quantity = Quantity, Side = TRXSide.BUY, Symbol = Symbol, Price = Price, TradeUnit = SelectedTraSecFund.Content.TRXBalance.TradeUnit });
             Toast.Show("[申购]下单完成");
 
             // 清空订单参数

@@ -64,7 +64,7 @@ namespace GALRETRA.UI.Controls
             TradeMap.TryAdd(GALRETRA.UI.Structs.AccountType.Future, new FutureInstruct());
             TradeMap.TryAdd(GALRETRA.UI.Structs.AccountType.Margin, new MarginInstruct());
             TradeMap.TryAdd(GALRETRA.UI.Structs.AccountType.Option, new OptionInstruct());
-            TradeMap.TryAdd(GALRETRA.UI.Structs.AccountType.Normal, new NormalInstruct());
+            TradeMap.TryAdd(GALRETRA.UI.Structs.AccountType.Stock, new NormalInstruct());
             foreach (var item in TradeMap.Values)
             {
                 // Placing an order on any form switches the tab control to the tab whose index
@@ -131,7 +131,7 @@ namespace GALRETRA.UI.Controls
                     GALRETRA.UI.Structs.AccountType.Future,
                     GALRETRA.UI.Structs.AccountType.Margin,
                     GALRETRA.UI.Structs.AccountType.Option,
-                    GALRETRA.UI.Structs.AccountType.Normal
+                    GALRETRA.UI.Structs.AccountType.Stock
                 };
             }
         }
@@ -236,7 +236,7 @@ namespace GALRETRA.UI.Controls
                 Set(() => SelectedMarginSecurity, ref selectedMarginSecurity, value);
                 if (value != null)
                 {
-                    CurrentTrade.MarginSide = GALRETRA.UI.Structs.Side.融券卖出;
+                    CurrentTrade.MarginSide = GALRETRA.UI.Structs.Side.ShortSell;
                     CurrentTrade.Stock=value.Stock;
                 }
             }
@@ -268,7 +268,7 @@ namespace GALRETRA.UI.Controls
                 if (value!=null)
                 {
                     CurrentTrade.EntrustPrice = 0;
-                    CurrentTrade.InstructionQtyType = TRXInstructionQtyType.Qty;
+                    CurrentTrade.InstructionQtyType = TRXInstructionQtyType.InstructionQty;
                     CurrentTrade.IsSell = true;
                     EntrustPrice = 0;
                     // The instrument is filled from the first of stock, option or future that is
@@ -301,12 +301,12 @@ namespace GALRETRA.UI.Controls
                     // unchanged.
                     switch (value.TRXPosition.Side)
                     {
-                        case TRXSide.Buy:
+                        case TRXSide.BUY:
                             {
                                 CurrentTrade.IsBuy = false;
                                 break;
                             }
-                        case TRXSide.Sell:
+                        case TRXSide.SELL:
                             {
                                 CurrentTrade.IsBuy = true;
                                 break;
@@ -368,7 +368,7 @@ namespace GALRETRA.UI.Controls
 
                 switch (SelectedTraSecFund.Account.AccountType)
                 {
-                    case GALRETRA.UI.Structs.AccountType.Normal:
+                    case GALRETRA.UI.Structs.AccountType.Stock:
                         {
                             StockVisibility = Visibility.Visible;
                             PositionVisibility = Visibility.Visible;
@@ -406,7 +406,7 @@ namespace GALRETRA.UI.Controls
                 {
                     HttpChannel.SendInstrustOrderAction(new TRXInstructionActionRequest()
                     {
-                        ActionType = TRXInstructionActionType.Cancel,
+                        ActionType = TRXInstructionActionType.InstructionCancelAction,
                         InstructionId = x.Content.InstructionId,
                         TraderId = x.Content.TraderId,
                         TradeUnit = x.Content.Account,
@@ -431,7 +431,7 @@ namespace GALRETRA.UI.Controls
                 {
                     HttpChannel.SendInstrustOrderAction(new TRXInstructionActionRequest()
                     {
-                        ActionType = TRXInstructionActionType.Cancel,
+                        ActionType = TRXInstructionActionType.InstructionCancelAction,
                         InstructionId = x.Content.InstructionId,
                         TraderId = x.Content.TraderId,
                         TradeUnit = x.Content.Account,
@@ -455,7 +455,7 @@ namespace GALRETRA.UI.Controls
                 // alone.
                 HttpChannel.SendInstrustOrderAction(new TRXInstructionActionRequest()
                 {
-                    ActionType = TRXInstructionActionType.Cancel,
+                    ActionType = TRXInstructionActionType.InstructionCancelAction,
                     BasketId = basketOrder.Content.BasketId,
                     TraderId = basketOrder.Content.TraderId,
                     TradeUnit = basketOrder.Content.Account,
@@ -465,7 +465,7 @@ namespace GALRETRA.UI.Controls
                 {
                     HttpChannel.SendInstrustOrderAction(new TRXInstructionActionRequest()
                     {
-                        ActionType = TRXInstructionActionType.Cancel,
+                        ActionType = TRXInstructionActionType.InstructionCancelAction,
                         BasketId = x.BasketId,
                         TraderId = x.TraderId,
                         TradeUnit = x.Account,
@@ -488,7 +488,7 @@ namespace GALRETRA.UI.Controls
                 {
                     HttpChannel.SendInstrustOrderAction(new TRXInstructionActionRequest()
                     {
-                        ActionType = TRXInstructionActionType.Stop,
+                        ActionType = TRXInstructionActionType.InstructionStopAction,
                         InstructionId = x.Content.InstructionId,
                         TraderId = x.Content.TraderId,
                         TradeUnit = x.Content.Account,
@@ -511,7 +511,7 @@ namespace GALRETRA.UI.Controls
                 {
                     HttpChannel.SendInstrustOrderAction(new TRXInstructionActionRequest()
                     {
-                        ActionType = TRXInstructionActionType.Stop,
+                        ActionType = TRXInstructionActionType.InstructionStopAction,
                         InstructionId = x.Content.InstructionId,
                         TraderId = x.Content.TraderId,
                         TradeUnit = x.Content.Account,

@@ -1,10 +1,5 @@
 using GALRETRA.UI.CSS;
-using GALRETRA.UI.Enums;
-using GALRETRA.UI.GridDataExtend;
-using GALRETRA.UI.KEventBus;
-using GALRETRA.UI.Language;
 using GALRETRA.UI.Structs;
-using GALRETRA.UI.Structs.OrderBook;
 using GALRETRA.UI.Utility;
 using System.Runtime.CompilerServices;
 using System.Windows;

@@ -2,11 +2,9 @@ namespace GALRETRA.UI.Controls
 {
     using CSS;
     using GALRETRA.UI.Framework;
-    using GALRETRA.UI.Framework.Common;
     using GALRETRA.UI.Net;
     using GALRETRA.UI.Structs;
     using GALRETRA.UI.Utility;
-    using Property;
     using System;
     using System.Threading.Tasks;
     using System.Windows;

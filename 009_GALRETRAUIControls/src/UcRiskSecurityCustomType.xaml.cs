@@ -1,4 +1,3 @@
-using GALRETRA.UI.Constants;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Structs;
 using System.Runtime.CompilerServices;

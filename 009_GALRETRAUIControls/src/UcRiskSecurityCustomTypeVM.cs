@@ -1,6 +1,6 @@
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Structs;
-using GALRETRA.UI.Utility.AppLog;
+using static GALRETRA.UI.Utility.AppLog;
 using System;
 using System.Threading.Tasks;
 

@@ -1,4 +1,3 @@
-using GALRETRA_UI.KSocket;
 using NPOI.SS.Formula.Functions;
 using NPOI.Util;
 using Swifter.Json;

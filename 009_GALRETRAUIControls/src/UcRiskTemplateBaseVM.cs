@@ -168,7 +168,7 @@ namespace GALRETRA.UI.Controls
             // The edited copy is re-bound to the selected category, which replaces whatever
             // category it held.
             rskTemplate.RskType = selectedRskType;
-            if (WinAddRskTemplate.Show(rskTemplate, EditorType.Edit) == true)
+            if (WinAddRskTemplate.Show(rskTemplate, EditorType.Modify) == true)
             {
                 Net.HttpChannel.UploadRskTemplate(rskTemplate);
             }
@@ -177,7 +177,7 @@ namespace GALRETRA.UI.Controls
 
         void DoUpdRskType(RskType rskType)
         {
-            if (WinAddRskType.Show(rskType, EditorType.Edit) == true)
+            if (WinAddRskType.Show(rskType, EditorType.Modify) == true)
             {
                 Net.HttpChannel.UploadRskType(rskType);
             }

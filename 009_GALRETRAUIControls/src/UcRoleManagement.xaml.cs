@@ -99,7 +99,7 @@ namespace GALRETRA.UI.Controls
         {
             // The new role is sent only when the dialog is confirmed; the list changes when the
             // server pushes the roles again.
-            if (WinAddSysRole.Show(sysRole, EditorType.New))
+            if (WinAddSysRole.Show(sysRole, EditorType.Add))
             {
                 HttpChannel.AddSysRole(sysRole);
             }

@@ -41,7 +41,7 @@ namespace GALRETRA.UI.Controls
 
         public override void DoUpdate(EX_SaftyConfigs item)
         {
-            if (UcSaftyConfigsEditor.Show(item, EditorType.Update) == true)
+            if (UcSaftyConfigsEditor.Show(item, EditorType.Modify) == true)
             {
                 HttpChannel.UploadSaftyConfigs(item);
             }

@@ -47,9 +47,9 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         public List<TRXMarket> Markets { get; } = new List<TRXMarket>
         {
-            TRXMarket.SSE,
-            TRXMarket.SZSE,
-            TRXMarket.CFE,
+            TRXMarket.SH_A,
+            TRXMarket.SZ_A,
+            TRXMarket.CFFEX,
             TRXMarket.SHFE
         };
 
@@ -195,12 +195,12 @@ namespace GALRETRA.UI.Controls
                             order.TRXOrderReport.ParentOrderID == 0 &&
                             !order.TRXOrderReport.IsParentOrder &&
                             order.TRXOrderReport.Side != TRXSide.OPENING_MERGE &&
-                            order.TRXOrderReport.Side != TRXSide.SPLIT)
+                            order.TRXOrderReport.Side != TRXSide.Split)
             {
                 if (order.TRXOrderReport.Side == TRXSide.BUY ||
                     order.TRXOrderReport.Side == TRXSide.SELL ||
-                    order.TRXOrderReport.Side == TRXSide.SUBSCRIPTION ||
-                    order.TRXOrderReport.Side == TRXSide.REDEMPTION)
+                    order.TRXOrderReport.Side == TRXSide.Creation ||
+                    order.TRXOrderReport.Side == TRXSide.Redemption)
                 {
                     if (SelectedTraSecFund != null)
                     {
@@ -220,9 +220,9 @@ namespace GALRETRA.UI.Controls
             // loop and the count.
             var cancelList = selectable.Where(i =>
                                                         i.TRXOrderReport.OrderStatus != TRXOrderStatus.Cancel_Rejected &&
-                                                        i.TRXOrderReport.OrderStatus != TRXOrderStatus.Cancel_Request &&
-                                                        i.TRXOrderReport.OrderStatus != TRXOrderStatus.Order_Cancelled && 
-                                                        i.TRXOrderReport.OrderStatus != TRXOrderStatus.PartFilledCancelled);
+                                                        i.TRXOrderReport.OrderStatus != TRXOrderStatus.PENDING_CANCEL &&
+                                                        i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED && 
+                                                        i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED);
 
             // An empty list only shows a notice and sends nothing.
             if (cancelList.IsEmpty())
@@ -258,16 +258,16 @@ namespace GALRETRA.UI.Controls
             // the loop and the count agree.
             var cancelList = selectable.Where(i =>
                                         i.TRXOrderReport.OrderStatus != TRXOrderStatus.Cancel_Rejected &&
-                                        i.TRXOrderReport.OrderStatus != TRXOrderStatus.Cancel_Request &&
-                                        i.TRXOrderReport.OrderStatus != TRXOrderStatus.Order_Cancelled &&
-                                        i.TRXOrderReport.OrderStatus != TRXOrderStatus.PartFilledCancelled &&
+                                        i.TRXOrderReport.OrderStatus != TRXOrderStatus.PENDING_CANCEL &&
+                                        i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED &&
+                                        i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED &&
                                         i.IsSelected.GetValueOrDefault()).ToList();
 
             if (cancelList.IsEmpty())
             {
                 // Ticks are cleared even when nothing can be cancelled, so stale selections do not
                 // stay on the grid.
-                selectable.Foreach(i => i.IsSelected = false);
+                selectable.ForEach(i => i.IsSelected = false);
                 Toast.Show("未选中可撤单订单");
                 return;
             }
@@ -288,7 +288,7 @@ namespace GALRETRA.UI.Controls
 
             // Ticks are cleared only after sending; declining the confirmation keeps the
             // selection.
-            selectable.Foreach(i => i.IsSelected = false);
+            selectable.ForEach(i => i.IsSelected = false);
 
             Toast.Show($"撤销指令发送完成,共发出[{cancelList.Count()}]条撤单请求");
         }
@@ -369,16 +369,16 @@ namespace GALRETRA.UI.Controls
 
                 if (tra != null)
                 {
-                    tra.ConnectStatus = unitnotice?.ConnStatus ?? TRXTradeUnitConnectStatus.DisConnected;
-                    tra.Status = unitnotice?.Status ?? TRXTradeUnitStatus.Forbid;
+                    tra.ConnectStatus = unitnotice?.ConnStatus ?? TRXTradeUnitConnectStatus.Disconnected;
+                    tra.Status = unitnotice?.Status ?? TRXTradeUnitStatus.Frozen;
                     tra.TRXBalance = DataCoach.Instance.GetDataList<TRXBalance>().FirstOrDefault(j => j.TradeUnit == item.AccountID) ?? new TRXBalanceEx() { TradeUnit = item.AccountID };
                 }
                 else
                 {
                     TraSecFundCollection.Add(new TraSecFund()
                     {
-                        ConnectStatus = unitnotice?.ConnStatus ?? TRXTradeUnitConnectStatus.DisConnected,
-                        Status = unitnotice?.Status ?? TRXTradeUnitStatus.Forbid,
+                        ConnectStatus = unitnotice?.ConnStatus ?? TRXTradeUnitConnectStatus.Disconnected,
+                        Status = unitnotice?.Status ?? TRXTradeUnitStatus.Frozen,
                         TRXBalance = DataCoach.Instance.GetDataList<TRXBalance>().FirstOrDefault(j => j.TradeUnit == item.AccountID) ?? new TRXBalanceEx() { TradeUnit = item.AccountID }
                     });
 

@@ -55,8 +55,8 @@ namespace GALRETRA.UI.Controls
             // When no customer is chosen, only credit accounts are listed. The second Where then
             // drops the non-credit accounts of a chosen customer too.
             var customerID = obj.Where(i => 
-            (i.AccountType == AccountType.Credit && (SelectedCustomer?.CustomerID ?? 0) == 0) || SelectedCustomer?.CustomerID == i?.CustomerID).ToList();
-            customerID = customerID.Where(i=>i.AccountType == AccountType.Credit).ToList();
+            (i.AccountType == AccountType.Margin && (SelectedCustomer?.CustomerID ?? 0) == 0) || SelectedCustomer?.CustomerID == i?.CustomerID).ToList();
+            customerID = customerID.Where(i=>i.AccountType == AccountType.Margin).ToList();
             CsrAccountList = customerID.ConvertAll(i => new KeyValuePair<CsrAccount, Visibility>(i, Visibility.Visible));
 
             SelectedCsrAccount = CsrAccountList.FirstOrDefault();

@@ -168,7 +168,7 @@ namespace GALRETRA.UI.Controls
                 return;
             }
 
-            sysUser.Status = UserStatus.已终止;
+            sysUser.Status = UserStatus.Deleted;
             var result = HttpChannel.UploadSysUser(sysUser);
         }
 
@@ -179,7 +179,7 @@ namespace GALRETRA.UI.Controls
                 return;
             }
 
-            sysUser.Status = UserStatus.已冻结;
+            sysUser.Status = UserStatus.Frozen;
 
             var result = HttpChannel.UploadSysUser(sysUser);
         }
@@ -255,7 +255,7 @@ namespace GALRETRA.UI.Controls
                 return;
             }
 
-            sysUser.Status = UserStatus.已启用;
+            sysUser.Status = UserStatus.Normal;
             var result = HttpChannel.UploadSysUser(sysUser);
         }
     }

@@ -287,8 +287,8 @@ namespace GALRETRA.UI.Controls
                 ProductListSource = accounts.Where(i => {
                     var connStatusNotice = DataCoach.Instance.GetDataList<com.galretra.api.TRXTradeUnitConnStatusNotice>().FirstOrDefault(j => j.TradeUnit == i.AccountID);
                     if (connStatusNotice != null && connStatusNotice != null
-                    && connStatusNotice.Status == com.galretra.api.TRXTradeUnitStatus.TRADEUNIT_ACTIVE
-                    && connStatusNotice != null && connStatusNotice.ConnStatus == com.galretra.api.TRXTradeUnitConnectStatus.TRADEUNIT_CONNECT_LOGIN
+                    && connStatusNotice.Status == com.galretra.api.TRXTradeUnitStatus.Normal
+                    && connStatusNotice != null && connStatusNotice.ConnStatus == com.galretra.api.TRXTradeUnitConnectStatus.Connected
                     ) {
                         return LoginInfo.AccountPermission.Where(j => j.Value.Contains(Permission.REPORT_ID)).Contains(j => j.Key == i.AccountID);
                     }
@@ -340,8 +340,8 @@ namespace GALRETRA.UI.Controls
                         ExtraTradingType = com.galretra.api.impl.TRXExtraTradingRequestType.ExtraTradingCoHoldingVoting,
                         Market = item.Vote.Destination,
                         Price = item.Vote.ProposalCode,
-                        PriceType = com.galretra.api.TRXPriceType.TRXLimitOrder,
-                        Side = com.galretra.api.TRXSide.TRXBuy,
+                        PriceType = com.galretra.api.TRXPriceType.LIMIT,
+                        Side = com.galretra.api.TRXSide.BUY,
                         Symbol = item.Vote.VoteCode,
                         TradeUnit = SelectedTraSecFund.TRXBalance.TradeUnit,
                     };
@@ -408,7 +408,7 @@ namespace GALRETRA.UI.Controls
             MeetingCallBack = new CallBackCommand(DoMeetingCallBack);
             // Reconnect is offered only for units that are not already logged in.
             ReConnectCommand = new RelayCommand<TraSecFund>(DoReConnectCommand, i => i != null &&
-                i.ConnectStatus != com.galretra.api.TRXTradeUnitConnectStatus.TRADEUNIT_CONNECT_LOGIN);
+                i.ConnectStatus != com.galretra.api.TRXTradeUnitConnectStatus.Connected);
             FavorCommand = new RelayCommand<DataGrid>(DoFavorCommand, EnableVote);
             OppositionCommand = new RelayCommand<DataGrid>(DoOppositionCommand, EnableVote);
             WaiverCommand = new RelayCommand<DataGrid>(DoWaiverCommand, EnableVote);

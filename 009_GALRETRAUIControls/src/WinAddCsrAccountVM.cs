@@ -43,9 +43,9 @@ namespace GALRETRA.UI.Controls
 
             // FutVisible and OptVisible are exclusive; at most one is Visible for a given account
             // type.
-            FutVisible = CsrAccount.AccountType == AccountType.FuturesAccount ? Visibility.Visible : Visibility.Collapsed;
+            FutVisible = CsrAccount.AccountType == AccountType.Future ? Visibility.Visible : Visibility.Collapsed;
             SetAppInfoVisibility();
-            OptVisible = CsrAccount.AccountType == AccountType.OptionAccount ? Visibility.Visible : Visibility.Collapsed;
+            OptVisible = CsrAccount.AccountType == AccountType.Option ? Visibility.Visible : Visibility.Collapsed;
             // Password entry is shown only while the account has not passed the check.
             IsPassWord = !csrAccount.IsPassChecked;
 
@@ -160,11 +160,11 @@ namespace GALRETRA.UI.Controls
         {
             // Missing SysTradeProcess falls back to desk ID 0.
             var desk = DataCoach.Instance.GetDesk(CsrAccount.SysTradeProcess?.DeskID ?? 0);
-            AppInfoVisibility = CsrAccount.AccountType == AccountType.FuturesAccount ||
+            AppInfoVisibility = CsrAccount.AccountType == AccountType.Future ||
                                 (desk != null && desk.DeskType == DeskType.Fix)
                 ? Visibility.Visible
                 : Visibility.Collapsed;
-            TradeAddressVisibility = CsrAccount.AccountType == AccountType.FuturesAccount
+            TradeAddressVisibility = CsrAccount.AccountType == AccountType.Future
                 ? Visibility.Visible
                 : Visibility.Collapsed;
         }
@@ -210,7 +210,7 @@ namespace GALRETRA.UI.Controls
 
             // The trade address is required only for futures accounts, matching
             // TradeAddressVisibility.
-            if (CsrAccount.AccountType == AccountType.FuturesAccount && CsrAccount.FutTradeUrl.IsEmpty())
+            if (CsrAccount.AccountType == AccountType.Future && CsrAccount.FutTradeUrl.IsEmpty())
             {
                 Toast.Show("[交易地址]不能为空");
                 return;
@@ -276,7 +276,7 @@ namespace GALRETRA.UI.Controls
             AccountStatusCollection = new DispatcherObservableCollection<AccountStatus>((AccountStatus[])Enum.GetValues(typeof(AccountStatus)));
 
             // Currency.None is left out so it cannot be chosen.
-            CurrencyList = this.Enums<Currency>().Where(i => i != Currency.None).ToList();
+            CurrencyList = this.Enums<Currency>().Where(i => i != Currency.Unknown).ToList();
 
             OwnerProcessCollection = new DispatcherObservableCollection<SysTradeProcess>(ownerProcessList);
             // With no matching channel, default to the first owner channel and recompute

@@ -111,25 +111,25 @@ namespace GALRETRA.UI.Controls
             // Keeps dispatchers and traders whose permitted accounts belong to this product,
             // grouped by type. A type with no such users has no key, so every lookup below checks
             // ContainsKey first.
-            this.Users = DataCoach.Instance.GetDataList<CsrUser>().Where(i => (i.UserType == UserType.Dispatcher || i.UserType == UserType.Trader) && i.ProductPermissions.Select(j => DataCoach.Instance.GetAccount(j.Key).ProductID).Contains(CsrProduct.ProductID)).GroupBy(i => i.UserType).ToDictionary(i => i.Key, i => i.Select(j => new SelectorItem<CsrUser> { Content = j }).ToList());
+            this.Users = DataCoach.Instance.GetDataList<CsrUser>().Where(i => (i.UserType == UserType.InstructionDispatcher || i.UserType == UserType.Trade) && i.ProductPermissions.Select(j => DataCoach.Instance.GetAccount(j.Key).ProductID).Contains(CsrProduct.ProductID)).GroupBy(i => i.UserType).ToDictionary(i => i.Key, i => i.Select(j => new SelectorItem<CsrUser> { Content = j }).ToList());
             // Pre-ticks the product's saved traders; saved users no longer eligible are skipped
             // silently.
-            if (!csrProduct.Traders.IsEmpty() && this.Users.ContainsKey(UserType.Trader))
+            if (!csrProduct.Traders.IsEmpty() && this.Users.ContainsKey(UserType.Trade))
             {
                 foreach (var item in csrProduct.Traders)
                 {
-                    var user = this.Users[UserType.Trader].FirstOrDefault(i => i.Content.UserID == item.UserID);
+                    var user = this.Users[UserType.Trade].FirstOrDefault(i => i.Content.UserID == item.UserID);
                     if (user != null)
                     {
                         user.IsSelected = true;
                     }
                 }
             }
-            if (!csrProduct.Dispatchers.IsEmpty() && this.Users.ContainsKey(UserType.Dispatcher))
+            if (!csrProduct.Dispatchers.IsEmpty() && this.Users.ContainsKey(UserType.InstructionDispatcher))
             {
                 foreach (var item in csrProduct.Dispatchers)
                 {
-                    var user = this.Users[UserType.Dispatcher].FirstOrDefault(i => i.Content.UserID == item.UserID);
+                    var user = this.Users[UserType.InstructionDispatcher].FirstOrDefault(i => i.Content.UserID == item.UserID);
                     if (user != null)
                     {
                         user.IsSelected = true;
@@ -220,16 +220,16 @@ namespace GALRETRA.UI.Controls
                     case ManageModel.SaleTrade:
                         // Sale-trade needs at least one ticked trader; dispatchers are cleared
                         // because this mode has none.
-                        if (!Users.ContainsKey(UserType.Trader) || !Users[UserType.Trader].Any(i => i.IsSelected)) { Toast.Show("无指令交易员"); return; }
-                        CsrProduct.Traders = Users[UserType.Trader].Where(i => i.IsSelected).Select(i => new InstructionUser { UserID = i.Content.UserID, UserName = i.Content.UserName, UserType = UserType.Trader }).ToList(); CsrProduct.Dispatchers = null;
+                        if (!Users.ContainsKey(UserType.Trade) || !Users[UserType.Trade].Any(i => i.IsSelected)) { Toast.Show("无指令交易员"); return; }
+                        CsrProduct.Traders = Users[UserType.Trade].Where(i => i.IsSelected).Select(i => new InstructionUser { UserID = i.Content.UserID, UserName = i.Content.UserName, UserType = UserType.Trade }).ToList(); CsrProduct.Dispatchers = null;
                         break;
                     case ManageModel.SaleTradeDispatcher:
                         // Dispatchers are checked before traders, so when both are missing only
                         // the dispatcher message shows.
-                        if (!Users.ContainsKey(UserType.Dispatcher) || !Users[UserType.Dispatcher].Any(i => i.IsSelected)) { Toast.Show("无指令分派员"); return; }
-                        if (!Users.ContainsKey(UserType.Trader) || !Users[UserType.Trader].Any(i => i.IsSelected)) { Toast.Show("无指令交易员"); return; }
-                        CsrProduct.Traders = Users[UserType.Trader].Where(i => i.IsSelected).Select(i => new InstructionUser { UserID = i.Content.UserID, UserName = i.Content.UserName, UserType = UserType.Trader }).ToList();
-                        CsrProduct.Dispatchers = Users[UserType.Dispatcher].Where(i => i.IsSelected).Select(i => new InstructionUser { UserID = i.Content.UserID, UserName = i.Content.UserName, UserType = UserType.Dispatcher }).ToList();
+                        if (!Users.ContainsKey(UserType.InstructionDispatcher) || !Users[UserType.InstructionDispatcher].Any(i => i.IsSelected)) { Toast.Show("无指令分派员"); return; }
+                        if (!Users.ContainsKey(UserType.Trade) || !Users[UserType.Trade].Any(i => i.IsSelected)) { Toast.Show("无指令交易员"); return; }
+                        CsrProduct.Traders = Users[UserType.Trade].Where(i => i.IsSelected).Select(i => new InstructionUser { UserID = i.Content.UserID, UserName = i.Content.UserName, UserType = UserType.Trade }).ToList();
+                        CsrProduct.Dispatchers = Users[UserType.InstructionDispatcher].Where(i => i.IsSelected).Select(i => new InstructionUser { UserID = i.Content.UserID, UserName = i.Content.UserName, UserType = UserType.InstructionDispatcher }).ToList();
                         break;
                     case ManageModel.OnlyTPlus:
                     case ManageModel.OnlySale:

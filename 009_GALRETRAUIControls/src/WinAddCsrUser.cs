@@ -39,10 +39,10 @@ namespace GALRETRA.UI.Controls
             {
                 switch (editorType)
                 {
-                    case EditorType.add:
+                    case EditorType.Add:
                         HttpChannel.AddCsrUser(csrUser);
                         break;
-                    case EditorType.alter:
+                    case EditorType.Modify:
                         // Alter goes through a loading view with its own title and a 5000 timeout
                         // value, while add calls the channel directly.
                         LoadingView.Show((title) =>

@@ -140,12 +140,12 @@ namespace GALRETRA.UI.Controls
         {
             // Choices offered for the yes/no selector, in this display order.
             BoolList = new List<bool> { false, true };
-            if (editorType == EditorType.alter)
+            if (editorType == EditorType.Modify)
             {
                 PasswordVisibility = Visibility.Collapsed;
                 IsAdd = false;
             }
-            if (editorType == EditorType.add)
+            if (editorType == EditorType.Add)
             {
                 PasswordVisibility = Visibility.Visible;
                 // New accounts start with a default password; confirmation is copied from it so an
@@ -165,8 +165,8 @@ namespace GALRETRA.UI.Controls
             InitProperty();
             // These setters clear conflicting ticks, so the collection must already be assigned
             // before them.
-            IsTrade = CsrUser.PermissionType == PermissionType.Trading;
-            IsApproval = CsrUser.PermissionType == PermissionType.Audit;
+            IsTrade = CsrUser.PermissionType == PermissionType.Trade;
+            IsApproval = CsrUser.PermissionType == PermissionType.Approval;
             OperationRoles = this.Enums<OperationRole>().ToList();
         }
 
@@ -287,7 +287,7 @@ namespace GALRETRA.UI.Controls
                 Toast.Show("请修改[终端信息],因为有重复的[终端MAC]");
                 return;
             }
-            CsrUser.PermissionType = IsTrade ? PermissionType.Trading : PermissionType.Audit;
+            CsrUser.PermissionType = IsTrade ? PermissionType.Trade : PermissionType.Approval;
             CsrUser.ProductPermissions = ReAssignProductPermission(ProductPermissionCollection);
             // Only a changed password is encrypted, so an unchanged, already stored value is not
             // encrypted twice.

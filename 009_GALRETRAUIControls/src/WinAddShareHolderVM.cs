@@ -21,7 +21,7 @@ namespace GALRETRA.UI.Controls
         {
             // The title is the editor type's description followed by the fixed text "证券账户".
             this.Title = editorType.GetDescription() + "证券账户";
-            this.IsAdd = editorType == EditorType.ADD;
+            this.IsAdd = editorType == EditorType.Add;
             this.CsrShareHolder = csrShareHolder;
             InitCommand();
             InitProperty();

@@ -2,6 +2,7 @@ using System.Windows;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
+using GALRETRA.UI.Utility;
 
 namespace GALRETRA.UI.Controls
 {

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using GALRETRA.UI.CSS;
-using GALRETRA.UI.Extension;
 using GALRETRA.UI.Structs;
 
 

@@ -2,12 +2,9 @@ namespace GALRETRA.UI.Controls
 {
     using CSS;
     using GALRETRA.UI.Framework;
-    using GALRETRA.UI.Framework.Common;
-    using GALRETRA.UI.Framework.Control;
     using GALRETRA.UI.Net;
     using GALRETRA.UI.Structs;
     using GALRETRA.UI.Utility;
-    using SocketProto;
     using System.Windows;
 
     /// <summary>

@@ -166,21 +166,21 @@ namespace GALRETRA.UI.Controls
             {
                 case RuleSetType.All:
                 case RuleSetType.NoChange:
-                    if (oper == DataOp.Fetch)
+                    if (oper == DataOp.QUYF)
                     {
                         RskRule.Stocks.Add(Stock);
                     }
-                    else if (oper == DataOp.Delete)
+                    else if (oper == DataOp.DEL)
                     {
                         RskRule.Stocks.Remove(SelectedStock);
                     }
                     break;
                 case RuleSetType.Out:
-                    if (oper == DataOp.Fetch)
+                    if (oper == DataOp.QUYF)
                     {
                         RskRule.Stocks.Add(Stock);
                     }
-                    else if (oper == DataOp.Delete)
+                    else if (oper == DataOp.DEL)
                     {
                         RskRule.StocksOther.Remove(SelectedStock);
                     }

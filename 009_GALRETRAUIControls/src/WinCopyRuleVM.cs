@@ -2,7 +2,6 @@ namespace GALRETRA.UI.Controls
 {
     using CSS;
     using GALRETRA.UI.Framework;
-    using GALRETRA.UI.Framework.Common;
     using GALRETRA.UI.Net;
     using GALRETRA.UI.Structs;
     using GALRETRA.UI.Utility;
@@ -39,15 +38,15 @@ namespace GALRETRA.UI.Controls
                 {
                     if (rskRule.RuleType == RuleType.合约风控)
                     {
-                        Type = AccountType.期货产品;
+                        Type = AccountType.Future;
                     }
-                    else if (rskRule.RuleType == RuleType.期权风控)
+                    else if (rskRule.RuleType == RuleType.Option)
                     {
-                        Type = AccountType.期权产品;
+                        Type = AccountType.Option;
                     }
                     else
                     {
-                        Type = AccountType.证券产品;
+                        Type = AccountType.Stock;
                     }
                 }
             }

@@ -38,7 +38,7 @@ namespace GALRETRA.UI.Controls
                         item.CsrCustomer = DataCoach.Instance.GetCustomer(item.CsrProduct?.CustomerID ?? 0);
                         Net.HttpChannel.AddCsrProductData(item);
                         break;
-                    case EditorType.Edit:
+                    case EditorType.Modify:
                         // The edit upload runs behind a loading view with a 5000 limit; the
                         // loading view is released when new product data arrives.
                         LoadingView.Show(title =>

@@ -1,6 +1,5 @@
 namespace GALRETRA.UI.Controls {
     using CSS;
-    using GALRETRA.UI.Framework.Common;
     using GALRETRA.UI.Structs;
     using GALRETRA.UI.Utility;
     using System;

@@ -2,12 +2,9 @@ namespace GALRETRA.UI.Controls
 {
     using CSS;
     using GALRETRA.UI.Framework;
-    using GALRETRA.UI.Framework.Common;
-    using GALRETRA.UI.Framework.Control;
     using GALRETRA.UI.Net;
     using GALRETRA.UI.Structs;
     using GALRETRA.UI.Utility;
-    using Property;
     using System.Collections.Generic;
     using System.Linq;
     using System.Windows;
@@ -109,9 +106,9 @@ namespace GALRETRA.UI.Controls
         {
             RuleCompareSignList = LinqExtend.Enums<RuleCompareSign>(this).ToList();
 
-            LeftRuleCompareSignList = RuleCompareSignList.Where(i => i == RuleCompareSign.大于 || i == RuleCompareSign.大于等于).ToList();
+            LeftRuleCompareSignList = RuleCompareSignList.Where(i => i == RuleCompareSign.GT || i == RuleCompareSign.GE).ToList();
 
-            RightRuleCompareSignList = RuleCompareSignList.Where(i => i == RuleCompareSign.小于 || i == RuleCompareSign.小于等于).ToList();
+            RightRuleCompareSignList = RuleCompareSignList.Where(i => i == RuleCompareSign.LT || i == RuleCompareSign.LE).ToList();
 
             RiskActionList = LinqExtend.Enums<RiskAction>(this).ToList();
         }

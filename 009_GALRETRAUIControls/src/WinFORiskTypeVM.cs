@@ -24,7 +24,7 @@ namespace GALRETRA.UI.Controls
         /// <summary>
         ///     //风控额度类型
         /// </summary>
-        private RiskQuota? selectedRiskQuota = RiskQuota.SingleTransaction;
+        private RiskQuota? selectedRiskQuota = RiskQuota.Single;
 
         #endregion
 
@@ -101,7 +101,7 @@ namespace GALRETRA.UI.Controls
             if (string.IsNullOrWhiteSpace(RskRule.SpecialProperty))
             {
                 SelectedRiskOrderSide = RiskDirectionType.All;
-                SelectedRiskQuota = RiskQuota.SingleTransaction;
+                SelectedRiskQuota = RiskQuota.Single;
             }
             else
             {
@@ -117,11 +117,11 @@ namespace GALRETRA.UI.Controls
                     }
                     else if (quotaString == "Single")
                     {
-                        SelectedRiskQuota = RiskQuota.SingleTransaction;
+                        SelectedRiskQuota = RiskQuota.Single;
                     }
                     else
                     {
-                        SelectedRiskQuota = RiskQuota.SingleTransaction;
+                        SelectedRiskQuota = RiskQuota.Single;
                     }
                 }
 

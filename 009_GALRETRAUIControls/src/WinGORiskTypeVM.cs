@@ -24,7 +24,7 @@ namespace GALRETRA.UI.Controls
         /// <summary>
         ///     //风控额度类型
         /// </summary>
-        private RiskQuota? selectedRiskQuota = RiskQuota.SingleTransaction;
+        private RiskQuota? selectedRiskQuota = RiskQuota.Single;
 
         #endregion
 
@@ -102,11 +102,11 @@ namespace GALRETRA.UI.Controls
                     }
                     else if (quotaString == "Single")
                     {
-                        SelectedRiskQuota = RiskQuota.SingleTransaction;
+                        SelectedRiskQuota = RiskQuota.Single;
                     }
                     else
                     {
-                        SelectedRiskQuota = RiskQuota.SingleTransaction;
+                        SelectedRiskQuota = RiskQuota.Single;
                     }
                 }
 

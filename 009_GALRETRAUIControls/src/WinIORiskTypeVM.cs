@@ -78,7 +78,7 @@ namespace GALRETRA.UI.Controls
         public override void InitProperty()
         {
             // OTUnknown is excluded so it can never be ticked; every item starts unticked.
-            OptionTradeTypeList = LinqExtend.Enums<OptionTradeType>(this).Where(i => i != OptionTradeType.OTUnknown)
+            OptionTradeTypeList = LinqExtend.Enums<OptionTradeType>(this).Where(i => i != OptionTradeType.UNKNOWN)
                 .Select(i => new SelectorItem<OptionTradeType>
                  {
                      Content = i,

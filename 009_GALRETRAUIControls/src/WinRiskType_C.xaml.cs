@@ -1,8 +1,6 @@
 using GALRETRA.UI.CSS;
-using GALRETRA.UI.Language;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
-using GALRETRACustomCommand.ViewModel;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,6 +1,5 @@
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Structs;
-using GALRETRA.UI.Language;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;

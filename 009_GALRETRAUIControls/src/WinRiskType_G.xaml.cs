@@ -1,5 +1,4 @@
 using GALRETRA.UI.CSS;
-using GALRETRA.UI.Language;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
 using System;

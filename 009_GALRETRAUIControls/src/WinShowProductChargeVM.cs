@@ -30,7 +30,7 @@ namespace GALRETRA.UI.Controls
         public WinShowProductChargeVM(CsrProduct csrProduct)
         {
             this.CsrProduct = csrProduct;
-            this.DestinationList = new List<TRXMarket> { TRXMarket.XSHG, TRXMarket.XSHE, TRXMarket.SHFE, TRXMarket.DCE, TRXMarket.CZCE, TRXMarket.CFFEX };
+            this.DestinationList = new List<TRXMarket> { TRXMarket.SH_A, TRXMarket.SZ_A, TRXMarket.SHFE, TRXMarket.DCE, TRXMarket.CZCE, TRXMarket.CFFEX };
             this.InitCommand();
             // Every list pushed through this event replaces the editor's contents, so unsaved
             // edits are lost when it fires.
@@ -95,10 +95,10 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         private string CheckData()
         {
-            if (this.CsrProductChargeCollection.Any(i => i.Destination == TRXMarket.Unknown))
+            if (this.CsrProductChargeCollection.Any(i => i.Destination == TRXMarket.Unknown_Destination))
                 return "具有未知的[市场]信息";
 
-            if (this.CsrProductChargeCollection1.Any(i => i.Destination == TRXMarket.Unknown))
+            if (this.CsrProductChargeCollection1.Any(i => i.Destination == TRXMarket.Unknown_Destination))
                 return "具有未知的[市场]信息";
 
             if (this.CsrProductChargeCollection1.Any(i => i.ETFSecurity == null))
@@ -128,7 +128,7 @@ namespace GALRETRA.UI.Controls
             csrProductCharge.ProductID = this.CsrProduct.ProductID;
             csrProductCharge.ContentOther.CsrProduct = this.CsrProduct;
             csrProductCharge.ContentOther.CsrCustomer = DataCoach.Instance.GetCustomer(csrProductCharge.CustomerID);
-            csrProductCharge.ContentOther.JsonOper = JsonOper.Create;
+            csrProductCharge.ContentOther.JsonOper = JsonOper.Add;
             this.CsrProductChargeCollection.Add(csrProductCharge);
         }
 
@@ -138,7 +138,7 @@ namespace GALRETRA.UI.Controls
             csrProductCharge.ProductID = this.CsrProduct.ProductID;
             csrProductCharge.ContentOther.CsrProduct = this.CsrProduct;
             csrProductCharge.ContentOther.CsrCustomer = DataCoach.Instance.GetCustomer(csrProductCharge.CustomerID);
-            csrProductCharge.ContentOther.JsonOper = JsonOper.Create;
+            csrProductCharge.ContentOther.JsonOper = JsonOper.Add;
             this.CsrProductChargeCollection1.Add(csrProductCharge);
         }
 
@@ -148,9 +148,9 @@ namespace GALRETRA.UI.Controls
             {
                 // A row created in this session was never sent to the server, so dropping it from
                 // the list is enough; only loaded rows need a Delete request.
-                if (csrProductCharge.ContentOther.JsonOper != JsonOper.Create)
+                if (csrProductCharge.ContentOther.JsonOper != JsonOper.Add)
                 {
-                    csrProductCharge.ContentOther.JsonOper = JsonOper.Delete;
+                    csrProductCharge.ContentOther.JsonOper = JsonOper.Del;
                     this.DelChargeList.Add(csrProductCharge);
                 }
                 this.CsrProductChargeCollection.Remove(csrProductCharge);
@@ -162,9 +162,9 @@ namespace GALRETRA.UI.Controls
             // The ETF security may still be unset on a new row, hence the null-conditional access.
             if (MessageBoxEx.Show("是否确认删除["+ csrProductCharge.ContentOther.CsrProduct.ShortName + "] ["+ csrProductCharge.ETFSecurity?.Stock.ShortName + "] [" + csrProductCharge.Destination.GetDescription() + "]市场的产品费率") == MessageBoxResult.OK)
             {
-                if (csrProductCharge.ContentOther.JsonOper != JsonOper.Create)
+                if (csrProductCharge.ContentOther.JsonOper != JsonOper.Add)
                 {
-                    csrProductCharge.ContentOther.JsonOper = JsonOper.Delete;
+                    csrProductCharge.ContentOther.JsonOper = JsonOper.Del;
                     this.DelChargeList.Add(csrProductCharge);
                 }
                 this.CsrProductChargeCollection1.Remove(csrProductCharge);
@@ -216,7 +216,7 @@ namespace GALRETRA.UI.Controls
 
                     // Deletes go first so a row deleted and re-added with the same key does not
                     // collide on the server with its own insert.
-                    foreach (var item in this.DelChargeList.Where(i => i.ContentOther.JsonOper == JsonOper.Delete))
+                    foreach (var item in this.DelChargeList.Where(i => i.ContentOther.JsonOper == JsonOper.Del))
                     {
                         HttpChannel.DeleteCsrProductCharge(item);//删除
                     }
@@ -226,17 +226,17 @@ namespace GALRETRA.UI.Controls
                     foreach (var item in this.CsrProductChargeCollection)
                     {
                         // Rows still marked Read are unchanged and are not sent.
-                        if (item.ContentOther.JsonOper == JsonOper.Create)
+                        if (item.ContentOther.JsonOper == JsonOper.Add)
                             HttpChannel.AddCsrProductCharge(item);
-                        else if (item.ContentOther.JsonOper == JsonOper.Update)
+                        else if (item.ContentOther.JsonOper == JsonOper.UPD)
                             HttpChannel.UploadCsrProductCharge(item);
                     }
 
                     foreach (var item in this.CsrProductChargeCollection1)
                     {
-                        if (item.ContentOther.JsonOper == JsonOper.Create)
+                        if (item.ContentOther.JsonOper == JsonOper.Add)
                             HttpChannel.AddCsrProductCharge(item);
-                        else if (item.ContentOther.JsonOper == JsonOper.Update)
+                        else if (item.ContentOther.JsonOper == JsonOper.UPD)
                             HttpChannel.UploadCsrProductCharge(item);
                     }
                     return true;
@@ -251,7 +251,7 @@ namespace GALRETRA.UI.Controls
             {
                 // Only the market-wide collection and the delete list are checked for changes
                 // before prompting.
-                if (!this.CsrProductChargeCollection.All(i => i.ContentOther.JsonOper == JsonOper.Read) || this.DelChargeList.Count > 0)
+                if (!this.CsrProductChargeCollection.All(i => i.ContentOther.JsonOper == JsonOper.QUY) || this.DelChargeList.Count > 0)
                 {
                     if (MessageBoxEx.Show("您已对产品费率表进行了修改，确定将忽略您的修改并关闭页面") == MessageBoxResult.OK)
                         win.DialogResult = false;
@@ -277,7 +277,7 @@ namespace GALRETRA.UI.Controls
 
             obj.ForEach(i =>
             {
-                i.ContentOther.JsonOper = JsonOper.Read;
+                i.ContentOther.JsonOper = JsonOper.QUY;
                 // Rows arriving without their customer have their customer and product looked up
                 // by ID here.
                 if (i.ContentOther.CsrCustomer == null)

@@ -81,7 +81,7 @@ namespace GALRETRA.UI.Controls
 
         void DoUpdate(CsrShareHolder csrShareHolder)
         {
-            if (WinAddShareHolder.Show(csrShareHolder, EditorType.Update))
+            if (WinAddShareHolder.Show(csrShareHolder, EditorType.Modify))
             {
                 GALRETRA.UI.Net.HttpChannel.UploadCsrShareHolder(csrShareHolder);
             }

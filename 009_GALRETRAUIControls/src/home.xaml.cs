@@ -287,7 +287,7 @@ namespace GALRETRA.UI.Controls
                     // again.
                     SemaphoreHelper.Release(nameof(DelayCreateChart));
                     DelayCreateChart = null;
-                }, false, delayMilliseconds: 2000, isLoop: true);
+                }, false, millisecondsTimeout: 2000, invoking: true);
                 LoadingView.Show(changTitle =>
                 {
                     // Waits at most five seconds, so the chart is rebuilt even if the data never

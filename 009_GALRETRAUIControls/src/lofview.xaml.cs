@@ -88,7 +88,7 @@ namespace GALRETRA.UI.Controls
                         if (x.Stock == null) return false;
                         if (x.Stock.SecurityTypeCode == StockType.LFUND || x.Stock.SecurityTypeCode == StockType.MFUND)
                         {
-                            if (x.TRXOrderReport.Side == com.galretra.api.TRXSide.Buy || x.TRXOrderReport.Side == com.galretra.api.TRXSide.Sell)
+                            if (x.TRXOrderReport.Side == com.galretra.api.TRXSide.BUY || x.TRXOrderReport.Side == com.galretra.api.TRXSide.SELL)
                             {
                                 return true;
                             }
@@ -205,7 +205,7 @@ namespace GALRETRA.UI.Controls
                         if (stock == null) return false;
                         if (stock.SecurityTypeCode == StockType.LFUND || stock.SecurityTypeCode == StockType.MFUND)
                         {
-                            if (x.Side == com.galretra.api.TRXSide.Buy || x.Side == com.galretra.api.TRXSide.Sell)
+                            if (x.Side == com.galretra.api.TRXSide.BUY || x.Side == com.galretra.api.TRXSide.SELL)
                             {
                                 return true;
                             }
@@ -255,18 +255,18 @@ namespace GALRETRA.UI.Controls
 
                 if (SelectedOpt.Key == "1")
                 {
-                    order.Side = com.galretra.api.TRXSide.Buy;
+                    order.Side = com.galretra.api.TRXSide.BUY;
                 }
                 else if (SelectedOpt.Key == "2")
                 {
-                    order.Side = com.galretra.api.TRXSide.Sell;
+                    order.Side = com.galretra.api.TRXSide.SELL;
                 }
                 // Product must be set before ordering; a null Product or Account throws, and the
                 // catch below reports it.
                 order.TradeUnit = this.Product.Account.AccountID;
                 order.Symbol = this.Stock.Symbol;
                 order.Market = this.Stock.Destination.Value;
-                order.PriceType = com.galretra.api.TRXPriceType.Limit;
+                order.PriceType = com.galretra.api.TRXPriceType.LIMIT;
                 // Price is fixed at 1 with a limit price type; the quantity carries the order
                 // size.
                 order.Price = 1;

@@ -34,7 +34,7 @@ namespace GALRETRA.UI.Controls
             "Price", typeof(double), typeof(PositionCount), new FrameworkPropertyMetadata((double)0, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnValueChanged));
 
         public static readonly DependencyProperty PriceTypeProperty = DependencyProperty.Register(
-            "PriceType", typeof(com.galretra.api.TRXPriceType?), typeof(PositionCount), new FrameworkPropertyMetadata(com.galretra.api.TRXPriceType.Fixed, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnValueChanged));
+            "PriceType", typeof(com.galretra.api.TRXPriceType?), typeof(PositionCount), new FrameworkPropertyMetadata(com.galretra.api.TRXPriceType.LIMIT, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnValueChanged));
 
         public static readonly DependencyProperty SideProperty = DependencyProperty.Register(
             "Side", typeof(Side), typeof(PositionCount), new FrameworkPropertyMetadata(Side.Buy, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnValueChanged));
@@ -230,7 +230,7 @@ namespace GALRETRA.UI.Controls
             if (setting != null)
             {
                 QuickPositionSetting = setting;
-                SqliteHelper.Instance(DBFileType.UserData).Update(QuickPositionSetting);
+                SqliteHelper.Instance(DBFileType.Durable).Update(QuickPositionSetting);
             }
         }
 
@@ -258,7 +258,7 @@ namespace GALRETRA.UI.Controls
             // A null PriceType also passes these tests and is priced like a market order. Buy-type
             // sides take the upper limit and sell-type sides the lower; other sides, or a quote
             // for another symbol, keep Price.
-            if (PriceType != com.galretra.api.TRXPriceType.Fixed && PriceType != com.galretra.api.TRXPriceType.Limited && PriceType != com.galretra.api.TRXPriceType.BetterFill
+            if (PriceType != com.galretra.api.TRXPriceType.LIMIT && PriceType != com.galretra.api.TRXPriceType.LIMIT && PriceType != com.galretra.api.TRXPriceType.BetterFill
                 && MarketData?.Symbol == symbol)
             {
                 switch (Side)
@@ -285,7 +285,7 @@ namespace GALRETRA.UI.Controls
         {
             // Assigning Stock here re-enters SetAvailableQty through OnValueChanged, so a nested
             // recompute runs before this call returns.
-            if (Stock == null && !Symbol.IsEmpty() && Market != com.galretra.api.TRXMarket.None)
+            if (Stock == null && !Symbol.IsEmpty() && Market != com.galretra.api.TRXMarket.Unknown_Destination)
             {
                 var stock = DataCoach.Instance.GetStock(Symbol, Market);
 
@@ -348,7 +348,7 @@ namespace GALRETRA.UI.Controls
             var availableCash = DataCoach.Instance.GetBalacne(TradeUnit).AvailableBalance;
             // Credit accounts buy monetary funds with the available balance and everything else
             // with AvailableBuyCollateral; other account types use AvailableBalance.
-            if (account.AccountType == GALRETRA.UI.Structs.AccountType.Credit)
+            if (account.AccountType == GALRETRA.UI.Structs.AccountType.Margin)
             {
                 if (Stock != null && Stock.IsMonetaryFund)//货币基金，可买可用资金=可用余额
                 {
@@ -384,7 +384,7 @@ namespace GALRETRA.UI.Controls
                 // unchanged.
                 switch (PositionType)
                 {
-                    case com.galretra.api.TRXCreditPositionType.Cash:
+                    case com.galretra.api.TRXCreditPositionType.NormalPosition:
                         AvailableQty = 0;
                         break;
 
@@ -396,7 +396,7 @@ namespace GALRETRA.UI.Controls
                         break;
 
                     // Same as Margin but capped by SpecialBorrowingCash.
-                    case com.galretra.api.TRXCreditPositionType.Special:
+                    case com.galretra.api.TRXCreditPositionType.SpecialPosition:
                         AvailableQty = (long)(new[] { DataCoach.Instance.GetBalacne(TradeUnit).SpecialBorrowingCash, DataCoach.Instance.GetData<com.galretra.api.impl.TRXUICreditAsset>().FirstOrDefault(i => i.TradeUnit == TradeUnit).AvailableMarginBuy, DataCoach.Instance.GetBalacne(TradeUnit).AvailableMargin / finRatio }.Min() / price);
                         break;
                 }
@@ -414,7 +414,7 @@ namespace GALRETRA.UI.Controls
                 MarketData = obj;
                 // MarketData is stored for every price type, but only market-type prices read it,
                 // so only they recompute.
-                if (PriceType != com.galretra.api.TRXPriceType.Fixed && PriceType != com.galretra.api.TRXPriceType.Limited && PriceType != com.galretra.api.TRXPriceType.BetterFill)
+                if (PriceType != com.galretra.api.TRXPriceType.LIMIT && PriceType != com.galretra.api.TRXPriceType.LIMIT && PriceType != com.galretra.api.TRXPriceType.BetterFill)
                     SetAvailableQty();
             });
         }

@@ -4,7 +4,6 @@ using GALRETRA.UI.CSS;
 using com.cytatix.jalratra.common.netcomm.proto;
 using com.galretra.api.impl;
 using GALRETRA.UI.Net;
-using GALRETRA.UI.Component;
 using GALRETRA.UI.Framework;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;

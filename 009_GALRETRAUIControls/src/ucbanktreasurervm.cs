@@ -241,7 +241,7 @@ namespace GALRETRA.UI.Controls
                 DeskInfoCollection.Add(new DeskInfo
                 {
                     AccountID = item.MainSystems[0].Account,
-                    SystemInfo = SystemInfo.Main,
+                    SystemInfo = SystemInfo.MainSystems,
                     CurrentBalance = item.MainSystems[0].CurrentBalance,
                     AvailableBalance = item.MainSystems[0].AvailableBalance,
                     CsrAccount = DataCoach.Instance.GetAccount(item.MainSystems[0].Account),
@@ -250,7 +250,7 @@ namespace GALRETRA.UI.Controls
                 DeskInfoCollection.Add(new DeskInfo
                 {
                     AccountID = item.SubSystems[0].Account,
-                    SystemInfo = SystemInfo.Sub,
+                    SystemInfo = SystemInfo.SubSystems,
                     CurrentBalance = item.SubSystems[0].CurrentBalance,
                     AvailableBalance = item.SubSystems[0].AvailableBalance,
                     CsrAccount = DataCoach.Instance.GetAccount(item.SubSystems[0].Account),

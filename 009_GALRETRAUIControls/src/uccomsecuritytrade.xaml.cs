@@ -11,6 +11,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Threading;
+using APIStructs = GALRETRA.UI.Structs.APIStructs;
 
 namespace GALRETRA.UI.Controls
 {

@@ -1,5 +1,4 @@
 using GALRETRA.UI.Framework;
-using GALRETRA.UI.Framework.Charts;
 using GALRETRA.UI.Framework.HotKey;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
@@ -33,11 +32,11 @@ namespace GALRETRA.UI.Controls
         {
             if (hotKeySetting == HotKeySetting.CreditTradeRepayCash)
             {
-                (DataContext as UcMarginTradeVM).SelectedMarginTradeType = Side.Buy;
+                (DataContext as UcMarginTradeVM).SelectedMarginTradeType = Side.BUY;
                 return;
             }
 
-            (DataContext as UcMarginTradeVM).SelectedMarginTradeType = Side.Sell;
+            (DataContext as UcMarginTradeVM).SelectedMarginTradeType = Side.SELL;
         }
 
         protected override void OnPreviewKeyDown(KeyEventArgs e)

@@ -58,7 +58,7 @@ namespace GALRETRA.UI.Controls
 
         public override void DoUpdate(EX_OptionType item)
         {
-            if (true == UCOptionTypeEditor.Show(item, EditorType.Update))
+            if (true == UCOptionTypeEditor.Show(item, EditorType.Modify))
             {
                 HttpChannel.UploadOptionType(item);
             }

@@ -299,8 +299,8 @@ namespace GALRETRA.UI.Framework {
 
             HttpChannel.GetUserPermission(Client);
             // A timeout or an error flag from the permission request both abort login.
-            if (SemaphoreHelper.Wait("UserPermission", 20000) == false || LoginInfo.MenuPermissionFlag == ResultFlag.Error) {
-                var reason = LoginInfo.MenuPermissionFlag == ResultFlag.Error ? "失败" : "超时";
+            if (SemaphoreHelper.Wait("UserPermission", 20000) == false || LoginInfo.MenuPermissionFlag == ResultFlag.FAIL) {
+                var reason = LoginInfo.MenuPermissionFlag == ResultFlag.FAIL ? "失败" : "超时";
                 Toast.Show($"获取[用户权限列表]{reason}");
                 AppLog.ShellLogger.Error($"获取[用户权限列表]{reason}");
                 HttpChannel.Client.Logout();

@@ -98,11 +98,11 @@ namespace GALRETRA.UI.Framework
                     while (true)
                     {
                         // Waits a full minute before the first check, and skips a round while the
-                        // chat state is missing or not connected.
+                        // query server state is missing or not connected.
                         Thread.Sleep(60 * 1000);
-                        if (!NetStates.ContainsKey(ServerType.SERVICE_TYPE_CHAT))
+                        if (!NetStates.ContainsKey(ServerType.Querying))
                             continue;
-                        if (NetStates[ServerType.SERVICE_TYPE_CHAT] == NetState.STATE_CONNECTED)
+                        if (NetStates[ServerType.Querying] == NetState.Connect)
                         {
                             QueryMonitorMessage();
                         }

@@ -89,19 +89,19 @@ namespace GALRETRA.UI.Framework
                         {
                             switch (obj.DataOp.Value)
                             {
-                                case DataOp.Query://查询后的应答
+                                case DataOp.QUYP://查询后的应答
                                     break;
-                                case DataOp.Add:
+                                case DataOp.ADD:
                                     ManagerData(obj.Data);
                                     break;
-                                case DataOp.Remove:
+                                case DataOp.DEL:
                                     RemoveList(obj.Data);
                                     break;
-                                case DataOp.Change:
+                                case DataOp.UPDF:
+                                case DataOp.UPDP:
                                     ManagerData(obj.Data);
                                     break;
-                                case DataOp.SubRecover:
-                                case DataOp.Query1://订阅、强制查询后恢复初始化数据
+                                case DataOp.QUYF://订阅、强制查询后恢复初始化数据
                                     // A recovery reply tagged by some other caller is ignored
                                     // here. Only untagged replies or replies whose source mentions
                                     // DataCoach are merged.

@@ -182,9 +182,9 @@ namespace GALRETRA.UI.Framework
                 }
                 else
                 {
-                    // A workstation that is not known is added and uploaded only in the Normal
+                    // A workstation that is not known is added and uploaded only in the HNW
                     // environment.
-                    if (sysConfig != null && sysConfig.EnvType == EnvType.Normal)
+                    if (sysConfig != null && sysConfig.EnvType == EnvType.HNW)
                     {
                         SiteInfo.SiteName = "高净值自动信息";
                         user.SiteInfos.Add(SiteInfo);
@@ -314,14 +314,14 @@ namespace GALRETRA.UI.Framework
         /// </summary>
         private void InitSubData()
         {
-            // Push starts as Active only if the market data API is already connected; the other
-            // servers start as Active.
+            // Market starts as Connect only if the market data API is already connected; the other
+            // servers start as Connect.
             NetStates.AddRange(new[]
             {
-                new KeyValuePair<ServerType, NetState>(ServerType.E3, NetState.Active),
-                new KeyValuePair<ServerType, NetState>(ServerType.Md, NetState.Active),
-                new KeyValuePair<ServerType, NetState>(ServerType.Http, NetState.Active),
-                new KeyValuePair<ServerType, NetState>(ServerType.Push, UIClient.Instance.MarketDataApi.IsConnected? NetState.Active: NetState.Offline),
+                new KeyValuePair<ServerType, NetState>(ServerType.Trading, NetState.Connect),
+                new KeyValuePair<ServerType, NetState>(ServerType.Querying, NetState.Connect),
+                new KeyValuePair<ServerType, NetState>(ServerType.Authentification, NetState.Connect),
+                new KeyValuePair<ServerType, NetState>(ServerType.Market, UIClient.Instance.MarketDataApi.IsConnected? NetState.Connect: NetState.UnConnect),
             });
             SetNetState();
             //订阅快讯内容

@@ -34,7 +34,7 @@ namespace GALRETRA.UI.Framework
             // Only accounts that now carry the trade-detail permission and are not yet loaded as a
             // UserAccount are refetched, so a repeated change does not reload accounts already
             // present.
-            var accounts = arg1.AccountPermission.Where(i => i.Value.Contains(Permission.TradeDetail) && !this.GetDataList<UserAccount>().Contains(j => j.AccountID == i.Key)).ToArray();
+            var accounts = arg1.AccountPermission.Where(i => i.Value.Contains(Permission.Query) && !this.GetDataList<UserAccount>().Contains(j => j.AccountID == i.Key)).ToArray();
             HttpChannel.GetCsrAccount(accounts.Select(i => i.Key).ToList(), "DataCoach");
             foreach (var account in accounts)
             {
@@ -88,11 +88,11 @@ namespace GALRETRA.UI.Framework
             if (dbfileType == DBFileType.None)
                 return;
 
-            if (obj.DataOp == DataOp.Delete)
+            if (obj.DataOp == DataOp.DEL)
                 SqliteHelper.Instance(dbfileType).DeleteList(obj.Data);
-            else if (obj.DataOp == DataOp.Add || obj.DataOp == DataOp.Modify || obj.DataOp == DataOp.Added)
+            else if (obj.DataOp == DataOp.ADD || obj.DataOp == DataOp.UPDF || obj.DataOp == DataOp.UPDP)
                 SqliteHelper.Instance(dbfileType).UpdateList(obj.Data);
-            else if ((obj.DataOp == DataOp.Added || obj.DataOp == DataOp.Modified) && obj.Source == "DataCoach")
+            else if ((obj.DataOp == DataOp.QUYF || obj.DataOp == DataOp.QUYP) && obj.Source == "DataCoach")
             {
                 // Without a primary-key map for T every item is inserted. With a non-empty map,
                 // items already known by primary key are updated and the rest inserted, so
@@ -117,15 +117,15 @@ namespace GALRETRA.UI.Framework
         /// </summary>
         private void SetNetState()
         {
-            // Any channel still connecting gives Connecting, or Abnormal when another channel is
-            // already OK; with no connecting channel, including when there are none, the state is
-            // OK.
-            if (NetStates.Contains(kv => kv.Value == GALRETRA.UI.Structs.NetState.Connecting))
-                NetState = NetStates.Contains(kv => kv.Value == GALRETRA.UI.Structs.NetState.OK)
-                    ? GALRETRA.UI.Structs.NetState.Abnormal
-                    : GALRETRA.UI.Structs.NetState.Connecting;
+            // Any channel disconnected gives UnConnect, or SomnUnConnect when another channel is
+            // still connected; with no disconnected channel, including when there are none, the
+            // state is Connect.
+            if (NetStates.Contains(kv => kv.Value == GALRETRA.UI.Structs.NetState.UnConnect))
+                NetState = NetStates.Contains(kv => kv.Value == GALRETRA.UI.Structs.NetState.Connect)
+                    ? GALRETRA.UI.Structs.NetState.SomnUnConnect
+                    : GALRETRA.UI.Structs.NetState.UnConnect;
             else
-                NetState = GALRETRA.UI.Structs.NetState.OK;
+                NetState = GALRETRA.UI.Structs.NetState.Connect;
         }
 
         /// <summary>

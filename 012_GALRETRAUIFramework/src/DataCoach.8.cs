@@ -25,9 +25,9 @@ namespace GALRETRA.UI.Framework
         /// </summary>
         private void QueryUserInfo()
         {
-            // A user qualifies if any account grants SubAccount, MainAccount or Admin; only those
+            // A user qualifies if any account grants Query, Trade or Approval; only those
             // account keys are sent for loading.
-            var account = LoginInfo.AccountPermission?.Where(i => i.Value.Contains(j => j == Permission.SubAccount || j == Permission.MainAccount || j == Permission.Admin)).Select(i => i.Key).ToList();
+            var account = LoginInfo.AccountPermission?.Where(i => i.Value.Contains(j => j == Permission.Query || j == Permission.Trade || j == Permission.Approval)).Select(i => i.Key).ToList();
             if (!account.IsEmpty())
             {
                 // 加载CSR数据

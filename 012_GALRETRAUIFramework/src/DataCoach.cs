@@ -522,9 +522,9 @@ namespace GALRETRA.UI.Framework
             {
                 if (DesignerHelper.IsInDesignModeStatic) return string.Empty;
 
-                // count is the number of servers whose state equals NetState.Off; the label for
-                // count 0 and the label for all servers are chosen from that number.
-                var count = NetStates.Count(i => i.Value == NetState.Off);
+                // count is the number of connected servers; the label for count 0 and the label for
+                // all servers are chosen from that number.
+                var count = NetStates.Count(i => i.Value == NetState.Connect);
                 string toolTipFormat = "网络状态:" + (count == 0 ? "全部断开" : count == NetStates.Count ? "连接正常" : "部分断开");
                 // Adds one line per server, "[server] state", under the header.
                 return NetStates.Aggregate(toolTipFormat, (current, item) => current + ("\r\n[" + item.Key.GetDescription() + "]" + item.Value.GetDescription()));

@@ -65,13 +65,14 @@ namespace GALRETRA.UI.Framework
             SqlLogger.Debug($"method:{methodName} sqlText:{sqlText}");
 
             // Non-query counts are logged as plain numbers. Other non-null results are serialized
-            // to JSON, and a null result logs only the statement text.
+            // to JSON; a null result or a reader logs only the statement text, since serializing a
+            // reader would read away the rows its caller is about to read.
             if (result is int)
             {
                 SqlLogger.Debug($"method:{methodName} sqlResult:{result}");
                 return;
             }
-            else if (result != null)
+            else if (result != null && !(result is IDataReader))
             {
                 SqlLogger.Debug($"method:{methodName} sqlResult:{JsonHelper.SwifterToJson(result, JsonFormatterOptions.MultiReferencingNull)}");
             }

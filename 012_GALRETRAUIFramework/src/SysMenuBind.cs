@@ -1,4 +1,5 @@
 using GALRETRA.UI.CSS;
+using GALRETRA.UI.Utility;
 
 namespace GALRETRA.UI.Framework {
     /// <summary>

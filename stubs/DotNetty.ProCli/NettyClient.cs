@@ -25,6 +25,7 @@ namespace DotNetty.ProCli
         private readonly ILog log;
         private readonly object sync = new object();
         private IEventLoopGroup group;
+        private Task connecting;
 
         public NettyClient(MessageParser parser, ILog log)
         {
@@ -52,36 +53,52 @@ namespace DotNetty.ProCli
         public ChannelState ChannelStatus { get; private set; } = ChannelState.Disconnected;
 
         /// <summary>
-        /// Connects to the end point unless connected already; a failure throws.
+        /// Connects to the end point unless connected already; calls made while a connect is under
+        /// way share it. A failure throws.
         /// </summary>
-        public async Task Connect(IPEndPoint endPoint)
+        public Task Connect(IPEndPoint endPoint)
         {
-            Bootstrap bootstrap;
             lock (sync)
             {
                 if (ChannelStatus == ChannelState.Connected)
                 {
-                    return;
+                    return Task.CompletedTask;
                 }
-                if (group == null)
+                if (connecting == null || connecting.IsCompleted)
                 {
-                    group = new MultithreadEventLoopGroup(1);
+                    connecting = ConnectOnce(endPoint);
                 }
-                bootstrap = new Bootstrap()
-                    .Group(group)
-                    .Channel<TcpSocketChannel>()
-                    .Option(ChannelOption.TcpNodelay, true)
-                    .Handler(new ActionChannelInitializer<ISocketChannel>(channel =>
-                    {
-                        channel.Pipeline.AddLast(new LengthFieldBasedFrameDecoder(int.MaxValue, 0, 4, 0, 4));
-                        channel.Pipeline.AddLast(new LengthFieldPrepender(4));
-                        channel.Pipeline.AddLast(new IdleStateHandler(0, HeartBeatSeconds, 0));
-                        channel.Pipeline.AddLast(new MessageHandler(this));
-                    }));
+                return connecting;
             }
-            var connected = await bootstrap.ConnectAsync(endPoint);
+        }
+
+        private async Task ConnectOnce(IPEndPoint endPoint)
+        {
+            IEventLoopGroup loop = new MultithreadEventLoopGroup(1);
+            var bootstrap = new Bootstrap()
+                .Group(loop)
+                .Channel<TcpSocketChannel>()
+                .Option(ChannelOption.TcpNodelay, true)
+                .Handler(new ActionChannelInitializer<ISocketChannel>(channel =>
+                {
+                    channel.Pipeline.AddLast(new LengthFieldBasedFrameDecoder(int.MaxValue, 0, 4, 0, 4));
+                    channel.Pipeline.AddLast(new LengthFieldPrepender(4));
+                    channel.Pipeline.AddLast(new IdleStateHandler(0, HeartBeatSeconds, 0));
+                    channel.Pipeline.AddLast(new MessageHandler(this));
+                }));
+            IChannel connected;
+            try
+            {
+                connected = await bootstrap.ConnectAsync(endPoint);
+            }
+            catch
+            {
+                await loop.ShutdownGracefullyAsync(TimeSpan.Zero, TimeSpan.Zero);
+                throw;
+            }
             lock (sync)
             {
+                group = loop;
                 Channel = connected;
                 ChannelStatus = ChannelState.Connected;
             }
@@ -132,8 +149,12 @@ namespace DotNetty.ProCli
             });
         }
 
+        /// <summary>
+        /// The event loop ends with the channel, so that no thread of the client outlives it.
+        /// </summary>
         private void OnClosed(IChannel channel)
         {
+            IEventLoopGroup closing;
             lock (sync)
             {
                 if (Channel != channel)
@@ -141,7 +162,10 @@ namespace DotNetty.ProCli
                     return;
                 }
                 ChannelStatus = ChannelState.Disconnected;
+                closing = group;
+                group = null;
             }
+            closing?.ShutdownGracefullyAsync(TimeSpan.Zero, TimeSpan.Zero);
             log.Info("disconnected");
             OnChannel?.Invoke(null);
         }

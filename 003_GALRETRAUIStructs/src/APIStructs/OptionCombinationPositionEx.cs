@@ -30,7 +30,7 @@ namespace GALRETRA.UI.Structs.APIStructs
             Leg1PositionType = ToOptPositionType(report.Leg1PositionType);
             Leg2PositionType = ToOptPositionType(report.Leg2PositionType);
             // The wire destination is converted to TRXMarket.
-            Destination = report.Destination.Convert();
+            Destination = Utils.Convert(report.Destination);
         }
 
         /// <summary>

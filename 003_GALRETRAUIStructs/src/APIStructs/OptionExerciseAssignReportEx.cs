@@ -24,7 +24,7 @@ namespace GALRETRA.UI.Structs.APIStructs
             if (Content != null)
             {
                 CallOrPut = (OptCallPut)report.CallOrPut;
-                OptionPositionType = report.PositionType.Convert();
+                OptionPositionType = Utils.Convert(report.PositionType);
             }
         }
 

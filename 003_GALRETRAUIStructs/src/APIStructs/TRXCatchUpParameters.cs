@@ -17,11 +17,11 @@ namespace GALRETRA.UI.Structs.APIStructs
         }
         public TRXCatchUpParameters(CatchUpParameters catchUpParameters)
         {
-            OrderType = catchUpParameters.OrderType.Convert();
+            OrderType = Utils.Convert(catchUpParameters.OrderType);
             ShiftTicks = catchUpParameters.ShiftTicks;
             Intervals = catchUpParameters.Intervals;
             Counts = catchUpParameters.Counts;
-            OddLotWay = catchUpParameters.OddLotWay.Convert();
+            OddLotWay = Utils.Convert(catchUpParameters.OddLotWay);
         }
         public TRXPairTradingOrdType OrderType { get; set; }
 
@@ -42,8 +42,8 @@ namespace GALRETRA.UI.Structs.APIStructs
             {
                 Counts = Counts,
                 Intervals = Intervals,
-                OddLotWay = OddLotWay.Convert(),
-                OrderType = OrderType.Convert(),
+                OddLotWay = Utils.Convert(OddLotWay),
+                OrderType = Utils.Convert(OrderType),
                 ShiftTicks = ShiftTicks
             };
         }

@@ -24,12 +24,12 @@ namespace GALRETRA.UI.Structs.APIStructs
             Symbol = leg.Symbol;
             Destination = leg.Destination;
             SecurityType = leg.SecurityType;
-            Side = leg.Side.Convert();
-            OpenClose = leg.OpenClose.Convert();
+            Side = Utils.Convert(leg.Side);
+            OpenClose = Utils.Convert(leg.OpenClose);
             Qty = leg.Qty;
             OrderBookMinQty = leg.OrderBookMinQty;
-            HedgeFlag = leg.HedgeFlag.Convert();
-            OrderType = leg.OrderType.Convert();
+            HedgeFlag = Utils.Convert(leg.HedgeFlag);
+            OrderType = Utils.Convert(leg.OrderType);
             PriceShiftTicks = leg.PriceShiftTicks;
             PriceDepth = leg.PriceDepth;
             // The wire flag maps to Passive when true and Active otherwise; Convert maps back the
@@ -93,20 +93,20 @@ namespace GALRETRA.UI.Structs.APIStructs
                 Account = TradeUnit,
                 BuyAtFloorPrice = BuyAtFloorPrice,
                 Destination = Destination,
-                HedgeFlag = HedgeFlag.Convert(),
+                HedgeFlag = Utils.Convert(HedgeFlag),
                 IsPassiveOrder = PairLegOrderType == TRXPairLegOrderType.Passive,
                 MaxCanceledCount = MaxCanceledCount,
                 MaxRejectedCount = MaxRejectedCount,
                 MaxTradedQty = MaxTradedQty,
-                OpenClose = OpenClose.Convert(),
+                OpenClose = Utils.Convert(OpenClose),
                 OrderBookMinQty = OrderBookMinQty,
-                OrderType = OrderType.Convert(),
+                OrderType = Utils.Convert(OrderType),
                 PriceDepth = PriceDepth,
                 PriceShiftTicks = PriceShiftTicks,
                 Qty = Qty,
                 SecurityType = SecurityType,
                 SellAtCapPrice = SellAtCapPrice,
-                Side = Side.Convert(),
+                Side = Utils.Convert(Side),
                 StrategyId = StrategyId,
                 Symbol = Symbol
             };

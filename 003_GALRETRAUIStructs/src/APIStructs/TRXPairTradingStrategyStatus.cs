@@ -15,7 +15,7 @@ namespace GALRETRA.UI.Structs.APIStructs
             PrimaryPrice = strategyStatus.PrimaryPrice;
             ErrorMessage = strategyStatus.ErrorMessage;
             // Enum mapped from the wire type through Convert.
-            Status = strategyStatus.Status.Convert();
+            Status = Utils.Convert(strategyStatus.Status);
             TradedQty = strategyStatus.TradedQty;
             OnMarketQty = strategyStatus.OnMarketQty;
         }

@@ -35,7 +35,7 @@ namespace GALRETRA.UI.Client.Views
             }
             config.Agreement = ua.ShowDialog() == true;
             config.AgreementMD5 = ua.MD5;
-            SqliteHelper.Instance(DBFileType.UserConfig).Update(config);
+            SqliteHelper.Instance(DBFileType.Durable).Update(config);
             return config.Agreement;
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Adapter;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;

@@ -4,7 +4,6 @@ using GALRETRA.UI.Structs.APIStructs;
 using GALRETRA.UI.Utility;
 
 using System;
-using System.Adapter;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;

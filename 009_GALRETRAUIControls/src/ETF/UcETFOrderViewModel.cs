@@ -63,8 +63,8 @@ namespace GALRETRA.UI.Controls.ETF
             this.SelectedOpt = this.OptTypes.First().Key;
             this.SideTypes = new Dictionary<TRXSide, string>()
             {
-                {TRXSide.BSP_STK_ETF_1, "申购" },
-                {TRXSide.BSP_STK_ETF_2, "赎回" }
+                {TRXSide.Creation, "申购" },
+                {TRXSide.Redemption, "赎回" }
             };
             this.SelectedSide = this.SideTypes.First().Key;
         }
@@ -160,7 +160,7 @@ namespace GALRETRA.UI.Controls.ETF
 
         public override Exchange[] ExChangedArray
         {
-            get { return new Exchange[] { GALRETRA.UI.Structs.Exchange.上证, GALRETRA.UI.Structs.Exchange.深证 }; }
+            get { return new Exchange[] { GALRETRA.UI.Structs.Exchange.SH, GALRETRA.UI.Structs.Exchange.SZ }; }
         }
 
         /// <summary>
@@ -204,7 +204,7 @@ namespace GALRETRA.UI.Controls.ETF
 
         public override TRXMarket[] MarketTypeArray
         {
-            get { return new TRXMarket[] { TRXMarket.SZ, TRXMarket.SH }; }
+            get { return new TRXMarket[] { TRXMarket.SZ_A, TRXMarket.SH_A }; }
         }
 
         /// <summary>
@@ -280,7 +280,7 @@ namespace GALRETRA.UI.Controls.ETF
         /// </summary>
         public override TRXSide[] SideFilterList
         {
-            get { return new TRXSide[] { TRXSide.BSP_STK_ETF_1, TRXSide.BSP_STK_ETF_2 }; }
+            get { return new TRXSide[] { TRXSide.Creation, TRXSide.Redemption }; }
         }
         public Dictionary<TRXSide, string> SideTypes
         {
@@ -380,7 +380,7 @@ namespace GALRETRA.UI.Controls.ETF
                     Market = Market.GetValueOrDefault(),
                     PriceType = this.PriceType.GetValueOrDefault(),
                     ExtraTradingType = SelectedOpt,
-                    Side = TRXSide.BSP_BUY,
+                    Side = TRXSide.BUY,
                     Price = 1
                 };
             }
@@ -526,7 +526,7 @@ namespace GALRETRA.UI.Controls.ETF
                 {
                     // When the component list has not been loaded, it is requested here. When the
                     // updated EX_ETFSecurity arrives, OnETFSecurity calls OnETFChanged.
-                    GALRETRA.UI.Net.HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.ETF申赎清单, new DateTime(1970, 1, 1), ETFInfo.Symbol, ETFInfo.Destination, true);
+                    GALRETRA.UI.Net.HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.QueryETF, new DateTime(1970, 1, 1), ETFInfo.Symbol, ETFInfo.Destination, true);
                 }
                 else
                 {
@@ -596,7 +596,7 @@ namespace GALRETRA.UI.Controls.ETF
                 {
                     return;
                 }
-                if (orderInfo.TRXOrderReport.Side == TRXSide.BSP_STK_ETF_1 || orderInfo.TRXOrderReport.Side == TRXSide.BSP_STK_ETF_2 || orderInfo.TRXOrderReport.ExtraTradingType == TRXExtraTradingRequestType.现金券息)
+                if (orderInfo.TRXOrderReport.Side == TRXSide.Creation || orderInfo.TRXOrderReport.Side == TRXSide.Redemption || orderInfo.TRXOrderReport.ExtraTradingType == TRXExtraTradingRequestType.现金券息)
                 {
                     // OrderID is the key, so an order reported again is neither listed twice nor
                     // given a second trade bucket. The empty bucket lets later trades for this
@@ -673,7 +673,7 @@ namespace GALRETRA.UI.Controls.ETF
 
         private void DoSyncETFCommand()
         {
-            GALRETRA.UI.Net.HttpChannel.QuerySingleSecuritiesInfo(TRXQuerySecuritiesType.ETF申赎清单, new DateTime(1970, 1, 1), ETFInfo.Symbol, ETFInfo.Destination);
+            GALRETRA.UI.Net.HttpChannel.QuerySingleSecuritiesInfo(TRXQuerySecuritiesType.QueryETF, new DateTime(1970, 1, 1), ETFInfo.Symbol, ETFInfo.Destination);
             Toast.Show("[同步ETF],已提交");
         }
 
@@ -816,7 +816,7 @@ namespace GALRETRA.UI.Controls.ETF
                         // Shenzhen and Beijing legs carry separate creation and redemption
                         // substitutes, chosen by the current side. Other legs use the single
                         // Shanghai value.
-                        if (stock.Destination == TRXMarket.SZ || stock.Destination == TRXMarket.BJ)
+                        if (stock.Destination == TRXMarket.SZ_A || stock.Destination == TRXMarket.BJ_A)
                         {
                             if (this.IsBuy)
                             {
@@ -906,12 +906,12 @@ namespace GALRETRA.UI.Controls.ETF
                                 lastestQty += 100;
                             }
                             lastestQty = (lastestQty / 100) * 100;
-                            info.SendBasketItems.Add(new SendBasketItem(constituent.Stock.Symbol, constituent.Stock.Destination.GetValueOrDefault(), lastestQty, TRXSide.BSP_BUY, TRXCreditPositionType.CET买入));
+                            info.SendBasketItems.Add(new SendBasketItem(constituent.Stock.Symbol, constituent.Stock.Destination.GetValueOrDefault(), lastestQty, TRXSide.BUY, TRXCreditPositionType.CET买入));
                         }
                     }
                     else
                     {
-                        info.SendBasketItems.Add(new SendBasketItem(constituent.Stock.Symbol, constituent.Stock.Destination.GetValueOrDefault(), constituent.ExecutionQTY, TRXSide.BSP_BUY, TRXCreditPositionType.CET买入));
+                        info.SendBasketItems.Add(new SendBasketItem(constituent.Stock.Symbol, constituent.Stock.Destination.GetValueOrDefault(), constituent.ExecutionQTY, TRXSide.BUY, TRXCreditPositionType.CET买入));
                     }
                 }
             }

@@ -495,11 +495,11 @@ namespace GALRETRA.UI.Controls.Models {
                     var order = new TRXSingleOrderEx {
                         TradeUnit = this.AccountId.Value,
                         Quantity = vol > HighAmount ? HighAmount : vol,
-                        Side = TRXSide.Buy,
+                        Side = TRXSide.BUY,
                         Symbol = this.Stock?.Symbol ?? Symbol,
                         Price = this.EntrustPrice,
                         Market = this.Stock.Destination.ToString().ToEnum<TRXMarket>().GetValueOrDefault(),
-                        PriceType = TRXPriceType.Limit,
+                        PriceType = TRXPriceType.LIMIT,
                         StrategyID = this.Parent.StrategyID
                     };
                     HttpChannel.NormalOrders(order);
@@ -520,16 +520,16 @@ namespace GALRETRA.UI.Controls.Models {
                 Price= EntrustPrice,
                     Quantity = EntrustVolume,
                     Symbol = Stock.Symbol,
-                    PriceTypeName = TRXPriceType.Limit.GetDescription(),
+                    PriceTypeName = TRXPriceType.LIMIT.GetDescription(),
             }}) ?? false) {
                 var order = new TRXSingleOrder {
                     TradeUnit = this.AccountId.Value,
                     Quantity = this.EntrustVolume,
-                    Side = isBuy ? TRXSide.Buy : TRXSide.Sell,
+                    Side = isBuy ? TRXSide.BUY : TRXSide.SELL,
                     Symbol = this.Stock?.Symbol ?? Symbol,
                     Price = this.EntrustPrice,
                     Market = this.Stock.Destination.ToString().ToEnum<TRXMarket>().GetValueOrDefault(),
-                    PriceType = TRXPriceType.Limit,
+                    PriceType = TRXPriceType.LIMIT,
                     AlgoParameters = algoParameters
                 };
 
@@ -840,11 +840,11 @@ namespace GALRETRA.UI.Controls.Models {
                     var order = new TRXSingleOrderEx {
                         TradeUnit = this.AccountId.Value,
                         Quantity = volume > HighAmount ? HighAmount : volume,
-                        Side = TRXSide.Sell,
+                        Side = TRXSide.SELL,
                         Symbol = this.Stock?.Symbol ?? Symbol,
                         Price = this.EntrustPrice,
                         Market = this.Stock.Destination.ToString().ToEnum<TRXMarket>().GetValueOrDefault(),
-                        PriceType = TRXPriceType.Limit,
+                        PriceType = TRXPriceType.LIMIT,
                         StrategyID = this.Parent.StrategyID
                     };
                     HttpChannel.NormalOrders(order);

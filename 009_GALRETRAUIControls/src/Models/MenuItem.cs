@@ -27,7 +27,7 @@ namespace GALRETRA.UI.Controls.Models
         /// <summary>
         /// Lists both roles, so either Admin or Trader passes this check.
         /// </summary>
-        [Permission(UserType.Admin, UserType.Trader)]
+        [Permission(UserType.Admin, UserType.Trade)]
         AdminOrTrader = -4,
         /// <summary>
         /// 管理员

@@ -4,9 +4,7 @@ using GALRETRA.UI.Framework;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
-using Prism.Ioc;
 using System.ComponentModel;
-using Trader.Utility;
 
 namespace GALRETRA.UI.Controls.Models
 {

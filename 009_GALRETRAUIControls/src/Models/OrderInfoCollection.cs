@@ -89,8 +89,8 @@ namespace GALRETRA.UI.Controls.Models
         {
             // Unlike the unit totals, these two counts do not skip items whose TRXOrderReport is
             // null.
-            TotalBuyCount = this.Count(x => x.TRXOrderReport.Side == TRXSide.Buy);
-            TotalSellCount = this.Count(x => x.TRXOrderReport.Side == TRXSide.Sell);
+            TotalBuyCount = this.Count(x => x.TRXOrderReport.Side == TRXSide.BUY);
+            TotalSellCount = this.Count(x => x.TRXOrderReport.Side == TRXSide.SELL);
 
             // Both unit totals start at zero, and stay zero when no ETF is given or its LotSize is
             // zero or less, which also keeps the division below from dividing by zero.
@@ -100,7 +100,7 @@ namespace GALRETRA.UI.Controls.Models
             {
                 var creations = this.Where(x => x.TRXOrderReport != null
                                                 && x.TRXOrderReport.Side == TRXSide.Creation
-                                                && x.TRXOrderReport.OrderStatus == TRXOrderStatus.Filled)
+                                                && x.TRXOrderReport.OrderStatus == TRXOrderStatus.FILLED)
                     .ToList();
                 // Units are whole lots of filled quantity, rounded down. For example, a filled
                 // creation quantity of 250000 with a LotSize of 100000 counts as 2 units. The sum
@@ -113,7 +113,7 @@ namespace GALRETRA.UI.Controls.Models
                 // rule.
                 creations = this.Where(x => x.TRXOrderReport != null
                                             && x.TRXOrderReport.Side == TRXSide.Redemption
-                                            && x.TRXOrderReport.OrderStatus == TRXOrderStatus.Filled)
+                                            && x.TRXOrderReport.OrderStatus == TRXOrderStatus.FILLED)
                     .ToList();
                 if (!creations.IsEmpty())
                     TotalRedemptionCount = (int) creations.Sum(x => x.TRXOrderReport.Quantity) /

@@ -1,4 +1,3 @@
-using kmaxapi.UI.Tool;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Framework;
 

@@ -1,8 +1,5 @@
 using com.galretra.api;
-using com.galretra.api.entity;
-using com.galretra.api.http.rpc;
 using com.galretra.api.impl;
-using com.galretra.xapi.common.obj.trade;
 using System.Windows;
 
 namespace GALRETRA.UI.Controls.OptionCore

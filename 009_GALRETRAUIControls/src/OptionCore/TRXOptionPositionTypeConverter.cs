@@ -20,9 +20,9 @@ namespace GALRETRA.UI.Controls.OptionCore
                 // that have no entry.
                 return new System.Collections.Generic.Dictionary<TRXOptionPositionType, string>()
                     {
-                        {TRXOptionPositionType.RIGHTS,"权利方" },
-                        {TRXOptionPositionType.OBLIGATION,"义务方" },
-                        {TRXOptionPositionType.COVERED,"备兑方" },
+                        {TRXOptionPositionType.LongPosition,"权利方" },
+                        {TRXOptionPositionType.ShortPosition,"义务方" },
+                        {TRXOptionPositionType.CoveredPosition,"备兑方" },
                         {TRXOptionPositionType.DEFAULT,"-" }
                 };
             }

@@ -36,7 +36,7 @@ namespace GALRETRA.UI.Controls.T0
         /// <summary>
         /// Fixed choices offered for each row's side.
         /// </summary>
-        private List<TRXSide> sides = new List<TRXSide>() { TRXSide.BUY, TRXSide.SELL, TRXSide.SELL_SHORT, TRXSide.BUY_TO_COVER };
+        private List<TRXSide> sides = new List<TRXSide>() { TRXSide.BUY, TRXSide.SELL, TRXSide.ShortSell, TRXSide.BuyRepay };
         public List<TRXSide> Sides
         {
             get { return sides; }

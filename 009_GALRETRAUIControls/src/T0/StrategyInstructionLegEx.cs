@@ -210,8 +210,8 @@ namespace GALRETRA.UI.Controls.T0
 
 			// BorrowsToSell is counted with buys and CoverShort with sells; any other side falls
 			// into neither total.
-			var buyOrders = this.orderInfos.Where(x => x.Value.TRXOrderReport.Side == TRXSide.Buy || x.Value.TRXOrderReport.Side == TRXSide.BorrowsToSell).ToList();
-			var sellOrders = this.orderInfos.Where(x => x.Value.TRXOrderReport.Side == TRXSide.Sell || x.Value.TRXOrderReport.Side == TRXSide.CoverShort).ToList();
+			var buyOrders = this.orderInfos.Where(x => x.Value.TRXOrderReport.Side == TRXSide.BUY || x.Value.TRXOrderReport.Side == TRXSide.ShortSell).ToList();
+			var sellOrders = this.orderInfos.Where(x => x.Value.TRXOrderReport.Side == TRXSide.SELL || x.Value.TRXOrderReport.Side == TRXSide.BuyRepay).ToList();
 
 			this.TotalBuyQty = buyOrders.Sum(x => x.Value.TRXOrderReport.CumQty);
 			this.TotalBuyAmount = buyOrders.Sum(x => x.Value.TRXOrderReport.TotalTradingAmount);

@@ -6,7 +6,6 @@ using GALRETRA.UI.Framework;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
-using GALRETRA.UI.Utility.ComparerEx;
 using Prism.Commands;
 using System;
 using System.Collections.Concurrent;
@@ -46,7 +45,7 @@ namespace GALRETRA.UI.Controls.T0
             DataCoach.Instance.SubSingleEvent<StrategyActionReject>(OnStrategyActionReject);
             // Replays instructions already cached before subscription, so the list is filled even
             // if no new push arrives.
-            DataCoach.Instance.GetData<StrategyInstruction>().ForEach(x => OnStrategyTemplate(x, DataOp.Created));
+            DataCoach.Instance.GetData<StrategyInstruction>().ForEach(x => OnStrategyTemplate(x, DataOp.ADD));
         }
 
         public OrderInfoViewModel OrderInfoViewModel
@@ -225,7 +224,7 @@ namespace GALRETRA.UI.Controls.T0
                     }
 
                     //方向(买入还是卖出)
-                    TRXSide tRXSide = TRXSide.UNDEFINED;
+                    TRXSide tRXSide = TRXSide.UNKNOWN;
                     //对向开仓的数量
                     long qty = item.TotalBuyQty - item.TotalSellQty;
                     if (qty == 0)
@@ -380,7 +379,7 @@ namespace GALRETRA.UI.Controls.T0
                     }
                     HttpChannel.T0SendStrategyInstructionAction(new TRXStrategyInstructionActionRequest
                     {
-                        ActionType = TRXStrategyActionType.STOP,
+                        ActionType = TRXStrategyActionType.StrategyStopAction,
                         StrategyLegId = item.StrategyLegId,
                         StrategyId = SelectedItem.StrategyId,
                         TradeUnit = SelectedItem.Account
@@ -414,7 +413,7 @@ namespace GALRETRA.UI.Controls.T0
                 {
                     HttpChannel.T0SendStrategyInstructionAction(new TRXStrategyInstructionActionRequest
                     {
-                        ActionType = TRXStrategyActionType.STOP,
+                        ActionType = TRXStrategyActionType.StrategyStopAction,
                         StrategyLegId = item.StrategyLegId,
                         StrategyId = SelectedItem.StrategyId,
                         TradeUnit = SelectedItem.Account
@@ -453,7 +452,7 @@ namespace GALRETRA.UI.Controls.T0
                     }
                     HttpChannel.T0SendStrategyInstructionAction(new TRXStrategyInstructionActionRequest
                     {
-                        ActionType = TRXStrategyActionType.SUSPEND,
+                        ActionType = TRXStrategyActionType.StrategySuspendAction,
                         StrategyLegId = item.StrategyLegId,
                         StrategyId = SelectedItem.StrategyId,
                         TradeUnit = SelectedItem.Account
@@ -493,7 +492,7 @@ namespace GALRETRA.UI.Controls.T0
             {
                 StrategyId = this.SelectedItem.StrategyId,
                 TradeUnit = this.SelectedItem.Account,
-                ActionType = TRXStrategyActionType.SUSPEND
+                ActionType = TRXStrategyActionType.StrategySuspendAction
             });
         }
 
@@ -523,7 +522,7 @@ namespace GALRETRA.UI.Controls.T0
             {
                 StrategyId = this.SelectedItem.StrategyId,
                 TradeUnit = this.SelectedItem.Account,
-                ActionType = TRXStrategyActionType.RESUME
+                ActionType = TRXStrategyActionType.StrategyResumeAction
             });
         }
 
@@ -557,7 +556,7 @@ namespace GALRETRA.UI.Controls.T0
                     }
                     HttpChannel.T0SendStrategyInstructionAction(new TRXStrategyInstructionActionRequest
                     {
-                        ActionType = TRXStrategyActionType.RESUME,
+                        ActionType = TRXStrategyActionType.StrategyResumeAction,
                         StrategyLegId = item.StrategyLegId,
                         StrategyId = SelectedItem.StrategyId,
                         TradeUnit = SelectedItem.Account
@@ -596,7 +595,7 @@ namespace GALRETRA.UI.Controls.T0
                 // Stoped.
                 HttpChannel.T0SendStrategyInstructionAction(new TRXStrategyInstructionActionRequest
                 {
-                    ActionType = TRXStrategyActionType.STOP,
+                    ActionType = TRXStrategyActionType.StrategyStopAction,
                     StrategyId = SelectedItem.StrategyId,
                     TradeUnit = SelectedItem.Account
                 });

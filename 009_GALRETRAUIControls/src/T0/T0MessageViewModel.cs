@@ -2,7 +2,6 @@ using GALRETRA.UI.CSS;
 using GALRETRA.UI.Framework;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
-using GALRETRA.UI.Utility.ComparerEx;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

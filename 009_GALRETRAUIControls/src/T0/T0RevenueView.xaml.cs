@@ -1,7 +1,5 @@
-using GALRETRA.UI.Controls.A0领先指标;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Framework;
-using GALRETRA.UI.Framework.Wrapper;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
 using System;
@@ -47,7 +45,7 @@ namespace GALRETRA.UI.Controls.T0
             if (enumerable == null) return;
 
             // Cached instructions are replayed as Add so they take the same path as live ones.
-            enumerable.ForEach(x => OnStrategyInstruction(x, DataOp.Add));
+            enumerable.ForEach(x => OnStrategyInstruction(x, DataOp.ADD));
         }
 
         void OnStrategyInstruction(com.cytatix.jalratra.common.netcomm.proto.StrategyInstruction inst, DataOp? arg2)
@@ -101,7 +99,7 @@ namespace GALRETRA.UI.Controls.T0
                     // The order list shows only orders that pass Filter, from credit accounts,
                     // with the order entry panel hidden.
                     orderInfoViewModel = new OrderInfoViewModel(Filter);
-                    orderInfoViewModel.AccountType = AccountType.CREDIT;
+                    orderInfoViewModel.AccountType = AccountType.Margin;
                     orderInfoViewModel.OrderPanelVisibility = System.Windows.Visibility.Collapsed;
                 }
                 return orderInfoViewModel;

@@ -622,7 +622,7 @@ namespace GALRETRA.UI.Controls.T0
                         TRXMarket? market = marketString.DescriptionToEnum<TRXMarket>();
                         // Only the two markets named here are accepted. An unrecognised
                         // description gives null and fails this test.
-                        if (market != TRXMarket.SSH && market != TRXMarket.SZ)
+                        if (market != TRXMarket.SH_A && market != TRXMarket.SZ_A)
                         {
                             throw new Exception(msg + "无效的市场" + marketString);
                         }

@@ -1,5 +1,4 @@
 using System;
-using System.Adapter;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 

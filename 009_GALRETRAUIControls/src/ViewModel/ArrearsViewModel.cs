@@ -1,5 +1,4 @@
 using System;
-using System.Adapter;
 using System.Collections.Concurrent;
 
 using com.galretra.api;
@@ -35,12 +34,12 @@ namespace GALRETRA.UI.Controls.ViewModel
             {
                 if (item == null || item.Content == null)
                     return false;
-                TRXMarket market = TRXMarket.EXCHANGE_SZ;
+                TRXMarket market = TRXMarket.SZ_A;
                 // Symbols starting with 5 or 6 are looked up in Shanghai; every other symbol,
                 // including an empty one, is looked up in Shenzhen.
                 if (item.Content.Symbol.StartsWith("5") || item.Content.Symbol.StartsWith("6"))
                 {
-                    market = TRXMarket.EXCHANGE_SH;
+                    market = TRXMarket.SH_A;
                 }
 
                 item.Stock = DataCoach.Instance.GetStock(item.Content.Symbol, market);

@@ -2,6 +2,7 @@ using com.cytatix.jalratra.common.netcomm.proto;
 using GALRETRA.UI.Controls.OptionCore;
 using GALRETRA.UI.Framework;
 using System.Collections.Generic;
+using GALRETRA.UI.Utility;
 
 namespace GALRETRA.UI.Controls.ViewModel
 {

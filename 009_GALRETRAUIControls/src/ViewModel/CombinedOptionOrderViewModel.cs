@@ -40,8 +40,8 @@ namespace GALRETRA.UI.Controls.ViewModel
         /// These leg position types are also the values that Clear restores, so change both places
         /// together.
         /// </summary>
-        TRXOptionPositionType holdType1 = TRXOptionPositionType.EnumOptionPositionTypeCovered;
-        TRXOptionPositionType holdType2 = TRXOptionPositionType.EnumOptionPositionTypeCovereded;
+        TRXOptionPositionType holdType1 = TRXOptionPositionType.CoveredPosition;
+        TRXOptionPositionType holdType2 = TRXOptionPositionType.CoveredPosition;
         bool isBuy = true;
         List<TRXOptionStrategyType> optCombCodeSource = new TRXOptionStrategyTypeConverter().GetList();
         List<TRXOptionPositionType> optHoldTypeSource = new TRXOptionPositionTypeConverter().GetList();
@@ -53,7 +53,7 @@ namespace GALRETRA.UI.Controls.ViewModel
         /// The selected strategy starts as a two-leg spread, so the order needs both Option1 and
         /// Option2 until the user switches to a one-leg strategy.
         /// </summary>
-        TRXOptionStrategyType selectedCombCode = TRXOptionStrategyType.EnumOptionStrategyTypeCallBullSpread;
+        TRXOptionStrategyType selectedCombCode = TRXOptionStrategyType.BullCallSpread;
 
         public CombinedOptionOrderViewModel()
         {
@@ -235,8 +235,8 @@ namespace GALRETRA.UI.Controls.ViewModel
         {
             Option1 = null;
             Option2 = null;
-            HoldType1 = TRXOptionPositionType.EnumOptionPositionTypeCovered;
-            HoldType2 = TRXOptionPositionType.EnumOptionPositionTypeCovereded;
+            HoldType1 = TRXOptionPositionType.CoveredPosition;
+            HoldType2 = TRXOptionPositionType.CoveredPosition;
         }
 
         #region Callback

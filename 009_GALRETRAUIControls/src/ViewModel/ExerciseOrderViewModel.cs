@@ -165,7 +165,7 @@ namespace GALRETRA.UI.Controls.ViewModel
                             ClientOrderID = HttpChannel.CreateKey(),
                             TradeUnit = Product.Account.AccountID,
                             Symbol = Option.SecurityID,
-                            PriceType = com.galretra.api.TRXPriceType.Limit,
+                            PriceType = com.galretra.api.TRXPriceType.LIMIT,
                             Price = 0,
                             Market = Option.Destination,
                             Side = com.galretra.api.TRXSide.Exercise,

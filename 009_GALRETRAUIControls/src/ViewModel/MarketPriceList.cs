@@ -1,3 +1,4 @@
+using GALRETRA.UI.Utility;
 namespace GALRETRA.UI.Controls.ViewModel
 {
     /// <summary>
@@ -44,11 +45,11 @@ namespace GALRETRA.UI.Controls.ViewModel
         {
             return new MarketPriceList()
             {
-                new MarketPrice(){ Name = "普通限价", PriceType = com.galretra.api.TRXPriceType.Limit},
-                new MarketPrice(){ Name = "沪期权限价申报FOK", PriceType = com.galretra.api.TRXPriceType.LimitFOK },
-                new MarketPrice(){ Name = "即时成交剩余转撤销" ,PriceType = com.galretra.api.TRXPriceType.FAK },
-                new MarketPrice(){ Name = "全部成交或撤销" , PriceType = com.galretra.api.TRXPriceType.FOK },
-                new MarketPrice(){ Name = "最优五档即时成交剩余转限价", PriceType = com.galretra.api.TRXPriceType.BestFive },
+                new MarketPrice(){ Name = "普通限价", PriceType = com.galretra.api.TRXPriceType.LIMIT},
+                new MarketPrice(){ Name = "沪期权限价申报FOK", PriceType = com.galretra.api.TRXPriceType.LIMIT_FILL_OR_KILL },
+                new MarketPrice(){ Name = "即时成交剩余转撤销" ,PriceType = com.galretra.api.TRXPriceType.BEST_OR_CANCEL },
+                new MarketPrice(){ Name = "全部成交或撤销" , PriceType = com.galretra.api.TRXPriceType.FILL_OR_KILL },
+                new MarketPrice(){ Name = "最优五档即时成交剩余转限价", PriceType = com.galretra.api.TRXPriceType.BEST5_OR_CANCEL },
             };
         }
 
@@ -60,13 +61,13 @@ namespace GALRETRA.UI.Controls.ViewModel
         {
             return new MarketPriceList()
             {
-                new MarketPrice(){ Name = "普通限价", PriceType = com.galretra.api.TRXPriceType.Limit},
-                new MarketPrice(){ Name = "全额成交或撤销限价申报", PriceType = com.galretra.api.TRXPriceType.LimitFOK },
-                new MarketPrice(){ Name = "对手方最优价格", PriceType = com.galretra.api.TRXPriceType.BestOpponent },
-                new MarketPrice(){ Name="本方最优价格", PriceType = com.galretra.api.TRXPriceType.BestMy},
+                new MarketPrice(){ Name = "普通限价", PriceType = com.galretra.api.TRXPriceType.LIMIT},
+                new MarketPrice(){ Name = "全额成交或撤销限价申报", PriceType = com.galretra.api.TRXPriceType.LIMIT_FILL_OR_KILL },
+                new MarketPrice(){ Name = "对手方最优价格", PriceType = com.galretra.api.TRXPriceType.FAR_BEST },
+                new MarketPrice(){ Name="本方最优价格", PriceType = com.galretra.api.TRXPriceType.NEAR_BEST},
                 new MarketPrice(){ Name = "最优五档即时成交剩余撤销", PriceType = com.galretra.api.TRXPriceType.BestFiveFAK},
-                new MarketPrice(){ Name = "即时成交剩余撤销", PriceType = com.galretra.api.TRXPriceType.FAK },
-                new MarketPrice(){ Name = "全额成交或撤单", PriceType = com.galretra.api.TRXPriceType.FOK },
+                new MarketPrice(){ Name = "即时成交剩余撤销", PriceType = com.galretra.api.TRXPriceType.BEST_OR_CANCEL },
+                new MarketPrice(){ Name = "全额成交或撤单", PriceType = com.galretra.api.TRXPriceType.FILL_OR_KILL },
             };
         }
 

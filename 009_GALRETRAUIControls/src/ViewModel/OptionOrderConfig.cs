@@ -1,4 +1,3 @@
-using System.Adapter;
 using System.Collections.Generic;
 using System.Dynamic;
 using System.Linq;
@@ -73,8 +72,8 @@ namespace GALRETRA.UI.Controls.ViewModel
             // something to read.
             dicts.Clear();
 
-            SqliteHelper.Instance(DBFileType.Mstr).CreateTable<OptionOrderConfig>();
-            var records = SqliteHelper.Instance(DBFileType.Mstr).QueryList<OptionOrderConfig>().ToList();
+            SqliteHelper.Instance(DBFileType.Durable).CreateTable<OptionOrderConfig>();
+            var records = SqliteHelper.Instance(DBFileType.Durable).QueryList<OptionOrderConfig>().ToList();
             if (records != null)
             {
                 foreach (var item in records)
@@ -112,7 +111,7 @@ namespace GALRETRA.UI.Controls.ViewModel
             // adding it, and the cache update also happens inside this task.
             Task.Run(() =>
             {
-                SqliteHelper.Instance(DBFileType.Mstr).Delete<OptionOrderConfig>(saveItem);
+                SqliteHelper.Instance(DBFileType.Durable).Delete<OptionOrderConfig>(saveItem);
                 if (dicts.ContainsKey(saveItem.key))
                 {
                     // When another instance holds this key, only its Value is copied. Callers
@@ -124,7 +123,7 @@ namespace GALRETRA.UI.Controls.ViewModel
                 {
                     dicts.Add(saveItem.key, saveItem);
                 }
-                SqliteHelper.Instance(DBFileType.Mstr).Add<OptionOrderConfig>(saveItem, false);
+                SqliteHelper.Instance(DBFileType.Durable).Add<OptionOrderConfig>(saveItem, false);
             });
         }
     }

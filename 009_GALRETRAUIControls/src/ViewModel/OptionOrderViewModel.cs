@@ -69,7 +69,7 @@ namespace GALRETRA.UI.Controls.ViewModel
         /// <summary>
         /// 开平仓
         /// </summary>
-        private com.galretra.api.TRXOpenClose openClose = com.galretra.api.TRXOpenClose.Open;
+        private com.galretra.api.TRXOpenClose openClose = com.galretra.api.TRXOpenClose.OPEN;
 
         /// <summary>
         /// 支持模糊匹配的期权代码
@@ -338,7 +338,7 @@ namespace GALRETRA.UI.Controls.ViewModel
             else if (Option == null)
                 message = "请选择期权合约";
 
-            else if (SelectedMarketPrice.PriceType == com.galretra.api.TRXPriceType.Limit && EntrustPrice == 0)
+            else if (SelectedMarketPrice.PriceType == com.galretra.api.TRXPriceType.LIMIT && EntrustPrice == 0)
                 message = "请输入委托价格";
 
             else if (EntrustQty == 0)
@@ -386,7 +386,7 @@ namespace GALRETRA.UI.Controls.ViewModel
                 return;
             }
 
-            if (Option.Destination == com.galretra.api.TRXMarket.SH)
+            if (Option.Destination == com.galretra.api.TRXMarket.SH_A)
             {
                 // The market decides which set of price types is valid. Replacing the list also
                 // replaces SelectedMarketPrice with the first entry.
@@ -419,7 +419,7 @@ namespace GALRETRA.UI.Controls.ViewModel
                     TradeUnit = Product.Account.AccountID,
                     Symbol = Option.SecurityID,
                     Market = Option.Destination.ToString().ToEnum<com.galretra.api.TRXMarket>().GetValueOrDefault(),
-                    Side = IsBuy ? com.galretra.api.TRXSide.Buy : com.galretra.api.TRXSide.Sell,
+                    Side = IsBuy ? com.galretra.api.TRXSide.BUY : com.galretra.api.TRXSide.SELL,
                     OpenClose = OpenClose,
                     PriceType = SelectedMarketPrice.PriceType,
                     Price = EntrustPrice,
@@ -435,8 +435,8 @@ namespace GALRETRA.UI.Controls.ViewModel
                     Option = null;
                     OptionTxt = string.Empty;
                     IsBuy = true;
-                    OpenClose = com.galretra.api.TRXOpenClose.Open;
-                    SelectedMarketPrice = MarketPriceList.FirstOrDefault(x => x.PriceType == com.galretra.api.TRXPriceType.Limit);
+                    OpenClose = com.galretra.api.TRXOpenClose.OPEN;
+                    SelectedMarketPrice = MarketPriceList.FirstOrDefault(x => x.PriceType == com.galretra.api.TRXPriceType.LIMIT);
                 }
                 OnOrderAfter?.Invoke();
             }

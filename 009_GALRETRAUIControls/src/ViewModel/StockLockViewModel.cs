@@ -225,7 +225,7 @@ namespace GALRETRA.UI.Controls.ViewModel
                     var r = new TRXCoveredSecuritiesTransferQueryRequest()
                     {
                         OptionTradeUnit = Product.Account.AccountID,
-                        Side = TRXOptionCoveredSecuritiesFrozenSide.COVERED_ORDER,
+                        Side = TRXOptionCoveredSecuritiesFrozenSide.FrozenCoveredSecurities,
                         CommonStockTradeUnit = Product.Account.CsAccountDeskCode,
                         Symbol = stock.Symbol,
                         Market = stock.Destination.Value
@@ -258,7 +258,7 @@ namespace GALRETRA.UI.Controls.ViewModel
                     ClientOrderID = HttpChannel.CreateKey(),
                     OptionTradeUnit = tradeUnit,
                     CommonStockTradeUnit = Product.Account.CsAccountDeskCode,
-                    Side = IsBuy ? TRXOptionCoveredSecuritiesFrozenSide.COVERED_ORDER : TRXOptionCoveredSecuritiesFrozenSide.UNCOVERED_ORDER,
+                    Side = IsBuy ? TRXOptionCoveredSecuritiesFrozenSide.FrozenCoveredSecurities : TRXOptionCoveredSecuritiesFrozenSide.UnFrozenCoveredSecurities,
                     Symbol = this.Stock.Symbol,
                     Quantity = this.EntrustQty,
                     Market = this.Stock.Destination.Value

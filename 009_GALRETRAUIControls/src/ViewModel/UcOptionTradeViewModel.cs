@@ -318,9 +318,9 @@ namespace GALRETRA.UI.Controls.ViewModel
                             OptionOrderViewModel.Option = DataCoach.Instance.GetOption(p.Symbol, p.Market);
                             // Available quantity is narrowed to int for the quantity field.
                             OptionOrderViewModel.EntrustQty = (int)p.AvailableQty;
-                            OptionOrderViewModel.IsBuy = p.OptionPositionType != TRXOptionPositionType.LONG;
-                            OptionOrderViewModel.OpenClose = TRXOpenClose.CLOSE_POSITION;
-                            OptionOrderViewModel.IsCovered = (p.OptionPositionType == TRXOptionPositionType.COVERED);
+                            OptionOrderViewModel.IsBuy = p.OptionPositionType != TRXOptionPositionType.LongPosition;
+                            OptionOrderViewModel.OpenClose = TRXOpenClose.CLOSE;
+                            OptionOrderViewModel.IsCovered = (p.OptionPositionType == TRXOptionPositionType.CoveredPosition);
                         }
                     };
                 }
@@ -484,7 +484,7 @@ namespace GALRETRA.UI.Controls.ViewModel
             OptionOrderViewModel.EntrustQty = 0;
             OptionOrderViewModel.Option = x;
             OptionOrderViewModel.IsBuy = true;
-            OptionOrderViewModel.OpenClose = TRXOpenClose.OPEN_POSITION;
+            OptionOrderViewModel.OpenClose = TRXOpenClose.OPEN;
             OptionOrderViewModel.IsCovered = false;
         }
 

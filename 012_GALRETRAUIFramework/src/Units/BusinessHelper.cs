@@ -412,7 +412,7 @@ namespace GALRETRA.UI.Framework.Units
             // last price is 0.
             if (price == 0)//对手方最优价=0时应用最新价
             {
-                var lastPriceValueValue = AskBidPriceType.Last.GetAttribute<AskBidDirectAttribute>().GetAskBid(true);
+                var lastPriceValueValue = AskBidPriceType.LastPrice.GetAttribute<AskBidDirectAttribute>().GetAskBid(true);
                 var lastPropertyInfo = marketData.GetType().GetProperty(lastPriceValueValue.ToString());
                 price = (double)lastPropertyInfo.FastGetValue(marketData);
             }

@@ -26,7 +26,6 @@ namespace Chloe.Descriptors
     {
         public TypeDescriptor(Type type)
         {
-            Definition = type;
             TableName = type.Name;
             PrimitivePropertyDescriptors = type.GetProperties(BindingFlags.Public | BindingFlags.Instance)
                 .Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0
@@ -38,7 +37,6 @@ namespace Chloe.Descriptors
             PrimaryKeys = PrimitivePropertyDescriptors.Where(p => p.IsPrimaryKey).ToList();
         }
 
-        public Type Definition { get; }
         public string TableName { get; }
         public List<PrimitivePropertyDescriptor> PrimitivePropertyDescriptors { get; }
         public List<PrimitivePropertyDescriptor> PrimaryKeys { get; }

@@ -38,10 +38,10 @@ namespace GALRETRA.UI.Controls.Component.Algo
         private AlgoTemplateManager()
         {
             //创建表
-            SqliteHelper.Instance(DBFileType.UserSetting).CreateTable<AlgoTemplate>();
+            SqliteHelper.Instance(DBFileType.Durable).CreateTable<AlgoTemplate>();
 
             // Rows are loaded ordered by Sort, so list position matches the stored Sort value.
-            AlgoTemplateList = SqliteHelper.Instance(DBFileType.UserSetting).QueryList<AlgoTemplate>(i => true).OrderBy(i => i.Sort).ToDispatcherObservableCollection();
+            AlgoTemplateList = SqliteHelper.Instance(DBFileType.Durable).QueryList<AlgoTemplate>(i => true).OrderBy(i => i.Sort).ToDispatcherObservableCollection();
 
             // Loaded items get the handler so that later edits are written back.
             if (!AlgoTemplateList.IsEmpty())
@@ -91,7 +91,7 @@ namespace GALRETRA.UI.Controls.Component.Algo
                 case System.Collections.Specialized.NotifyCollectionChangedAction.Add:
                     foreach (AlgoTemplate item in e.NewItems)
                     {
-                        SqliteHelper.Instance(DBFileType.UserSetting).Add(item);
+                        SqliteHelper.Instance(DBFileType.Durable).Add(item);
                         item.PropertyChanged -= Item_PropertyChanged;
                         item.PropertyChanged += Item_PropertyChanged;
                     }
@@ -99,7 +99,7 @@ namespace GALRETRA.UI.Controls.Component.Algo
                 case System.Collections.Specialized.NotifyCollectionChangedAction.Remove:
                     foreach (AlgoTemplate item in e.OldItems)
                     {
-                        SqliteHelper.Instance(DBFileType.UserSetting).Delete(item);
+                        SqliteHelper.Instance(DBFileType.Durable).Delete(item);
                         item.PropertyChanged -= Item_PropertyChanged;
                     }
                     break;
@@ -108,7 +108,7 @@ namespace GALRETRA.UI.Controls.Component.Algo
             // three gives the former index 2 a Sort of 1.
             foreach (var item in AlgoTemplateList)    //更新排序值
             {
-                Task.Run(() => { item.Sort = AlgoTemplateList.IndexOf(item); SqliteHelper.Instance(DBFileType.UserSetting).Update(item); });
+                Task.Run(() => { item.Sort = AlgoTemplateList.IndexOf(item); SqliteHelper.Instance(DBFileType.Durable).Update(item); });
             }
         }
 
@@ -117,7 +117,7 @@ namespace GALRETRA.UI.Controls.Component.Algo
         /// </summary>
         private void Item_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            SqliteHelper.Instance(DBFileType.UserSetting).Update((AlgoTemplate)sender);
+            SqliteHelper.Instance(DBFileType.Durable).Update((AlgoTemplate)sender);
         }
     }
 }

@@ -76,7 +76,7 @@ namespace GALRETRA.UI.Controls.Component.AutoCancel
         {
             if (e.PropertyName == "TRXOrderReport")
             {
-                if (Order.TRXOrderReport.OrderStatus == TRXOrderStatus.Cancelled)
+                if (Order.TRXOrderReport.OrderStatus == TRXOrderStatus.CANCELED)
                 {
                     OnOrderCompleted?.Invoke(this);
                     if (order != null)

@@ -139,7 +139,7 @@ namespace GALRETRA.UI.Controls.Component.DataViews
 
                 // The credit account is replaced by the normal account sharing its ProductID, and
                 // that account receives the transfer.
-                account = DataCoach.Instance.GetDataList<CsrAccount>().FirstOrDefault(i => i?.AccountType == GALRETRA.UI.Structs.AccountType.Normal && i.ProductID == account.ProductID);
+                account = DataCoach.Instance.GetDataList<CsrAccount>().FirstOrDefault(i => i?.AccountType == GALRETRA.UI.Structs.AccountType.Stock && i.ProductID == account.ProductID);
 
                 // The dialog returns the quantities to move. An empty result sends nothing.
                 var trans = TransformView.Show(source, TRXCollateralActionType.TRX_COLLATERAL_ACTION_OUT_COLLATERAL, account.AccountID);

@@ -2,10 +2,9 @@ using com.galretra.api;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Framework;
 using GALRETRA.UI.Framework.Models;
-using GALRETRA.UI.Framework.Msgs;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
-using GALRETRA.UI.Utility.AppLog;
+using static GALRETRA.UI.Utility.AppLog;
 using GALRETRA.UI.Utility.Log;
 using System;
 using System.Collections.Generic;
@@ -26,19 +25,19 @@ namespace GALRETRA.UI.Controls.Component.ScanOrder
         GALRETRA.UI.Utility.Log.ILogger logger;
         private ScanOrderManager()
         {
-            SqliteHelper.Instance(DBFileType.Message).CreateTable<ScanOrderFile>();
+            SqliteHelper.Instance(DBFileType.Durable).CreateTable<ScanOrderFile>();
             // These are file names stored on earlier runs. A file whose name is already here is
             // never imported again; it is only moved. ToDictionary throws if stored names repeat.
-            this.ScanOrderFileMap = SqliteHelper.Instance(DBFileType.Message).QueryList<ScanOrderFile>().ToList()?.ToDictionary(i => i.FileName, i => i);
+            this.ScanOrderFileMap = SqliteHelper.Instance(DBFileType.Durable).QueryList<ScanOrderFile>().ToList()?.ToDictionary(i => i.FileName, i => i);
             //扫描单
-            SqliteHelper.Instance(DBFileType.Config).CreateTable<ScanOrderSetting>();
-            ScanOrderSetting = SqliteHelper.Instance(DBFileType.Config).Query<ScanOrderSetting>();
+            SqliteHelper.Instance(DBFileType.Durable).CreateTable<ScanOrderSetting>();
+            ScanOrderSetting = SqliteHelper.Instance(DBFileType.Durable).Query<ScanOrderSetting>();
             // On the first run there is no stored row, so a default setting is saved and later
             // Update calls have a row to change.
             if (ScanOrderSetting == null)
             {
                 ScanOrderSetting = new ScanOrderSetting();
-                SqliteHelper.Instance(DBFileType.Config).Add(ScanOrderSetting, false);
+                SqliteHelper.Instance(DBFileType.Durable).Add(ScanOrderSetting, false);
             }
             ScanOrderSettingCommand = new RelayCommand(DoScanOrderSettingCommand);
 
@@ -69,7 +68,7 @@ namespace GALRETRA.UI.Controls.Component.ScanOrder
             if (setting != null)
             {
                 this.ScanOrderSetting = setting;
-                SqliteHelper.Instance(DBFileType.Config).Update(this.ScanOrderSetting, false);
+                SqliteHelper.Instance(DBFileType.Durable).Update(this.ScanOrderSetting, false);
                 // If the loop is already running, IsRunning stops a second loop from starting. The
                 // running loop reads ScanOrderSetting on every pass, so it picks up the new path
                 // and IsOpen.
@@ -165,7 +164,7 @@ namespace GALRETRA.UI.Controls.Component.ScanOrder
                                 break;
                         }
                         ScanOrderSetting.LastDate = DateTime.Now;
-                        SqliteHelper.Instance(DBFileType.Config).Update(this.ScanOrderSetting, false);
+                        SqliteHelper.Instance(DBFileType.Durable).Update(this.ScanOrderSetting, false);
                     }
 
                     // Every subfolder is recreated, since the daily step may have moved or deleted
@@ -224,7 +223,7 @@ namespace GALRETRA.UI.Controls.Component.ScanOrder
                                                 ScanOrderFileMap.Add(file.Name, scanOrderFile);
                                                 Task.Run(() =>
                                                 {
-                                                    SqliteHelper.Instance(DBFileType.Message).Add(scanOrderFile, false);
+                                                    SqliteHelper.Instance(DBFileType.Durable).Add(scanOrderFile, false);
                                                 });
 
                                                 var errorCount = 0;
@@ -260,11 +259,11 @@ namespace GALRETRA.UI.Controls.Component.ScanOrder
                                                         // are placed without asking.
                                                         if (ScanOrderSetting.IsOrderTip)
                                                         {
-                                                            if (MessageBoxEx.Show($"是否确认下单?\r\n代码[{i.Key.Symbol}],价格类型[{i.Key.PriceType.GetDescription()}]{(i.Key.PriceType == TRXPriceType.Limit ? $",委托价[{i.Key.Price}]" : "")},{$"委托数量[{i.Key.Quantity:N0}]"}", i.Key.Side.GetDescription(), MessageBoxButton.YesNo, MessageBoxImage.Asterisk, MessageBoxResult.None, MessageBoxOptions.None, () =>
+                                                            if (MessageBoxEx.Show($"是否确认下单?\r\n代码[{i.Key.Symbol}],价格类型[{i.Key.PriceType.GetDescription()}]{(i.Key.PriceType == TRXPriceType.LIMIT ? $",委托价[{i.Key.Price}]" : "")},{$"委托数量[{i.Key.Quantity:N0}]"}", i.Key.Side.GetDescription(), MessageBoxButton.YesNo, MessageBoxImage.Asterisk, MessageBoxResult.None, MessageBoxOptions.None, () =>
                                                             {
                                                                 //设置 已经提示过了
                                                                 this.ScanOrderSetting.IsOrderTip = false;
-                                                                SqliteHelper.Instance(DBFileType.Config).Update(this.ScanOrderSetting, false);
+                                                                SqliteHelper.Instance(DBFileType.Durable).Update(this.ScanOrderSetting, false);
                                                             }) != MessageBoxResult.Yes)
                                                             {
                                                                 //取消下单处理

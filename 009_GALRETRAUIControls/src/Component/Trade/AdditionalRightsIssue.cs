@@ -49,10 +49,10 @@ namespace GALRETRA.UI.Controls.Component.Trade
         /// </summary>
         public override List<TRXMarket> Markets => new List<TRXMarket>()
         {
-            TRXMarket.Shanghai,
-            TRXMarket.Shenzhen,
-            TRXMarket.ShanghaiSHEquity,
-            TRXMarket.ShenzhenQiQuan
+            TRXMarket.SH_A,
+            TRXMarket.SZ_A,
+            TRXMarket.SH_A,
+            TRXMarket.SZ_OPTION
         };
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 return false;
             }
             //限价委托价格为0
-            if (EntrustPrice == 0 && PriceType == TRXPriceType.Limit)
+            if (EntrustPrice == 0 && PriceType == TRXPriceType.LIMIT)
             {
                 // The zero-price and zero-quantity checks apply only to limit orders, so another
                 // PriceType with a zero price or zero quantity passes here.
@@ -118,7 +118,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 return false;
             }
             //委托数量
-            if (EntrustQty == 0 && PriceType == TRXPriceType.Limit)
+            if (EntrustQty == 0 && PriceType == TRXPriceType.LIMIT)
             {
                 if (Stock != null)
                     Toast.Show($"名称:[{Stock.ShortName}],代码:[{Stock.Symbol}],方向:[{SelectedExtraTradingRequestType.GetDescription()}],委托数量:[0],不能下单!");
@@ -150,11 +150,11 @@ namespace GALRETRA.UI.Controls.Component.Trade
             HttpChannel.PlaceExtraOrder(new TRXSingleOrderEx
             {
                 TradeUnit = TradeUnit,
-                Side = TRXSide.Buy,
+                Side = TRXSide.BUY,
                 Market = Market.GetValueOrDefault(),
                 Symbol = Stock != null ? Stock.Symbol : Symbol,
                 Quantity = EntrustQty,
-                PriceType = TRXPriceType.Limit,
+                PriceType = TRXPriceType.LIMIT,
                 Price = EntrustPrice,
                 ExtraTradingType = SelectedExtraTradingRequestType
             });

@@ -6,7 +6,7 @@ using GALRETRA.UI.Framework.Units;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
-using GALRETRA.UI.Utility.AppLog;
+using static GALRETRA.UI.Utility.AppLog;
 using Newtonsoft.Json;
 using System;
 using System.Collections;
@@ -352,23 +352,23 @@ namespace GALRETRA.UI.Controls.Component.Trade
                         SelectedSide = TRXSide.SELL;
                         SellVisibility = Visibility.Visible;
                         break;
-                    case Side.MARGINBUY:
-                        SelectedSide = TRXSide.CREDITBUY;
+                    case Side.MarginBuy:
+                        SelectedSide = TRXSide.MarginBuy;
                         PositionTypeVisibility = Visibility.Visible;
                         MarginBuyVisibility = Visibility.Visible;
                         break;
-                    case Side.SHORTSELL:
-                        SelectedSide = TRXSide.CREDITSELL;
+                    case Side.ShortSell:
+                        SelectedSide = TRXSide.ShortSell;
                         PositionTypeVisibility = Visibility.Visible;
                         ShortSellVisibility = Visibility.Visible;
                         break;
-                    case Side.BUYREPAY:
-                        SelectedSide = TRXSide.CREDITBUYREPAY;
+                    case Side.BuyRepay:
+                        SelectedSide = TRXSide.BuyRepay;
                         PositionTypeVisibility = Visibility.Visible;
                         BuyRepayVisibility = Visibility.Visible;
                         break;
-                    case Side.SELLREPAY:
-                        SelectedSide = TRXSide.CREDITSELLREPAY;
+                    case Side.SellRepay:
+                        SelectedSide = TRXSide.SellRepay;
                         PositionTypeVisibility = Visibility.Visible;
                         SellRepayVisibility = Visibility.Visible;
                         break;
@@ -380,7 +380,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                         break;
                     // Sides not listed here map to NONE.
                     default:
-                        SelectedSide = TRXSide.NONE;
+                        SelectedSide = TRXSide.UNKNOWN;
                         break;
                 }
                 switch (value)
@@ -404,7 +404,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
             }
         }
 
-        public List<Side> MarginSides => new List<Side> { Side.BUY, Side.MARGINBUY, Side.BUYREPAY, Side.HKEXF2F, Side.SELL, Side.SHORTSELL, Side.SELLREPAY, Side.HKEXG2G };
+        public List<Side> MarginSides => new List<Side> { Side.BUY, Side.MarginBuy, Side.BuyRepay, Side.HKEXF2F, Side.SELL, Side.ShortSell, Side.SellRepay, Side.HKEXG2G };
 
         [JsonProperty]
         public TRXMarket? Market
@@ -416,10 +416,10 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 RaisePropertyChanged(() => MdSymbol);
                 // Same visibility rule as in the PriceType setter: the price box shows for SH/SHB,
                 // for priced order types, or for EXRIGHT stocks. Keep both copies in step.
-                PriceVisibility = Market == TRXMarket.SH ||
-                    Market == TRXMarket.SHB ||
-                    PriceType == TRXPriceType.LIMITORDER ||
-                    PriceType == TRXPriceType.BESTFIVE ||
+                PriceVisibility = Market == TRXMarket.SH_A ||
+                    Market == TRXMarket.SH_B ||
+                    PriceType == TRXPriceType.LIMIT ||
+                    PriceType == TRXPriceType.BEST5_OR_CANCEL ||
                     PriceType == TRXPriceType.FORWARD ||
                     Stock?.SecurityTypeCode == StockType.EXRIGHT ? Visibility.Visible : Visibility.Collapsed;
             }
@@ -478,7 +478,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 if (value != null)
                 {
                     GetSymbolEM();
-                    PriceTypeList = this.Enums<TRXPriceType>().Where(i => i != TRXPriceType.NONE && i.GetAttribute<PriceTypeLimitAttribute>().Types.Contains(Market.GetValueOrDefault().ToString().Contains("SH") ? TRXMarket.SH : TRXMarket.SZ));
+                    PriceTypeList = this.Enums<TRXPriceType>().Where(i => i != TRXPriceType.UNKNOWN && i.GetAttribute<PriceTypeLimitAttribute>().Types.Contains(Market.GetValueOrDefault().ToString().Contains("SH") ? TRXMarket.SH_A : TRXMarket.SZ_A));
                     if (value.TickSize > 0)
                     {
                         
@@ -541,10 +541,10 @@ namespace GALRETRA.UI.Controls.Component.Trade
             set
             {
                 Set(() => PriceType, ref priceType, value);
-                PriceVisibility = Market == TRXMarket.SH ||
-                    Market == TRXMarket.SHB ||
-                    value == TRXPriceType.LIMITORDER ||
-                    value == TRXPriceType.BESTFIVE ||
+                PriceVisibility = Market == TRXMarket.SH_A ||
+                    Market == TRXMarket.SH_B ||
+                    value == TRXPriceType.LIMIT ||
+                    value == TRXPriceType.BEST5_OR_CANCEL ||
                     value == TRXPriceType.FORWARD ||
                      Stock?.SecurityTypeCode == StockType.EXRIGHT ? Visibility.Visible : Visibility.Collapsed;
 
@@ -564,7 +564,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 Set(() => PriceTypeList, ref priceTypeList, value);
                 if (!value.IsEmpty())
                 {
-                    if (PriceType == TRXPriceType.NONE || !value.Contains(PriceType))
+                    if (PriceType == TRXPriceType.UNKNOWN || !value.Contains(PriceType))
                     {
                         PriceType = value.FirstOrDefault();
                     }
@@ -737,7 +737,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                     TradingRule = DataCoach.Instance.GetTradingRule(value.TradingRuleCode);
                     var em = GetSymbolEM();
                     Market = value.Market;
-                    PriceTypeList = this.Enums<TRXPriceType>().Where(i => i != TRXPriceType.NONE && i.GetAttribute<PriceTypeLimitAttribute>().Types.Contains(em.Item1 == Exchange.HK ? TRXMarket.HKEX : (em.Item2 ?? TRXMarket.HKEX)));
+                    PriceTypeList = this.Enums<TRXPriceType>().Where(i => i != TRXPriceType.UNKNOWN && i.GetAttribute<PriceTypeLimitAttribute>().Types.Contains(em.Item1 == Exchange.HK ? TRXMarket.HKEX : (em.Item2 ?? TRXMarket.HKEX)));
                     if (TradingRule != null)
                     {
                         VolumeStepSize = TradingRule.LotSize;
@@ -785,7 +785,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 }
                 else if (value == GALRETRA.UI.Framework.PriceType.LE)
                 {
-                    PriceType = TRXPriceType.BESTFIVE;
+                    PriceType = TRXPriceType.BEST5_OR_CANCEL;
                 }
                 else if (value == GALRETRA.UI.Framework.PriceType.LA)
                 {
@@ -818,7 +818,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                     var em = GetSymbolEM();
                     // An explicit destination wins over the symbol-prefix guess.
                     Market = value.Destination ?? em.Item2.GetValueOrDefault();
-                    PriceTypeList = this.Enums<TRXPriceType>().Where(i => i != TRXPriceType.NONE && i.GetAttribute<PriceTypeLimitAttribute>().Types.Contains(value.Exchange == Exchange.HK ? TRXMarket.HKEX : (em.Item2.HasValue ? Market.GetValueOrDefault() : TRXMarket.HKEX)));
+                    PriceTypeList = this.Enums<TRXPriceType>().Where(i => i != TRXPriceType.UNKNOWN && i.GetAttribute<PriceTypeLimitAttribute>().Types.Contains(value.Exchange == Exchange.HK ? TRXMarket.HKEX : (em.Item2.HasValue ? Market.GetValueOrDefault() : TRXMarket.HKEX)));
                     HKPriceTypeVisibility = value.Exchange == Exchange.HK ? Visibility.Visible : Visibility.Collapsed;
                     // HK-capable panels take the lot size from the stock itself. Others use the
                     // trading rule, falling back to a step of 1.
@@ -947,7 +947,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
             { Toast.Show("[代码]只能由数字或字母组成"); return false; }
             if (!Market.HasValue && SelectedSide != TRXSide.G2G)
             { Toast.Show("[市场]不能为空"); return false; }
-            if (EntrustPrice == 0 && PriceType == TRXPriceType.LIMITORDER && SelectedSide != TRXSide.G2G)
+            if (EntrustPrice == 0 && PriceType == TRXPriceType.LIMIT && SelectedSide != TRXSide.G2G)
             {
                 if (Stock != null)
                     Toast.Show($"名称:[{Stock.ShortName}],代码:[{Stock.Symbol}],方向:[{SelectedSide.GetDescription()}],委托价:[0],不能下单!");
@@ -955,7 +955,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                     Toast.Show($"代码:[{Symbol}],方向:[{SelectedSide.GetDescription()}],委托价:[0],不能下单!");
                 return false;
             }
-            if (EntrustQty == 0 && PriceType == TRXPriceType.LIMITORDER && SelectedSide != TRXSide.G2G)
+            if (EntrustQty == 0 && PriceType == TRXPriceType.LIMIT && SelectedSide != TRXSide.G2G)
             {
                 if (Stock != null)
                     Toast.Show($"名称:[{Stock.ShortName}],代码:[{Stock.Symbol}],方向:[{SelectedSide.GetDescription()}],委托数量:[0],不能下单!");
@@ -1085,7 +1085,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 IsEnableMarket = true;
                 var em = GetSymbolEM();
                 Market = em.Item2.GetValueOrDefault();
-                PriceTypeList = this.Enums<TRXPriceType>().Where(i => i != TRXPriceType.NONE && i.GetAttribute<PriceTypeLimitAttribute>().Types.Contains(em.Item1 == Exchange.HK ? TRXMarket.HKEX : (em.Item2 ?? TRXMarket.HKEX)));
+                PriceTypeList = this.Enums<TRXPriceType>().Where(i => i != TRXPriceType.UNKNOWN && i.GetAttribute<PriceTypeLimitAttribute>().Types.Contains(em.Item1 == Exchange.HK ? TRXMarket.HKEX : (em.Item2 ?? TRXMarket.HKEX)));
             }
             return datalist.ToList();
         }
@@ -1102,11 +1102,11 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 case '0':
                 case '1':
                 case '3':
-                    return new Tuple<Exchange, TRXMarket?>(Exchange.SZ, TRXMarket.SZ);
+                    return new Tuple<Exchange, TRXMarket?>(Exchange.SZ, TRXMarket.SZ_A);
                 case '9':
-                    return new Tuple<Exchange, TRXMarket?>(Exchange.SH, TRXMarket.SHB);
+                    return new Tuple<Exchange, TRXMarket?>(Exchange.SH, TRXMarket.SH_B);
                 default:
-                    return new Tuple<Exchange, TRXMarket?>(Exchange.SH, TRXMarket.SH);
+                    return new Tuple<Exchange, TRXMarket?>(Exchange.SH, TRXMarket.SH_A);
             }
         }
 
@@ -1166,8 +1166,8 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 {
                     switch (PriceType)
                     {
-                        case TRXPriceType.LIMITORDER:
-                        case TRXPriceType.BESTFIVE:
+                        case TRXPriceType.LIMIT:
+                        case TRXPriceType.BEST5_OR_CANCEL:
                         case TRXPriceType.FORWARD:
                             Set(() => EntrustAmount, ref entrustAmount, EntrustQty * EntrustPrice);
                             break;
@@ -1224,7 +1224,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
             var accounts = DataCoach.Instance.GetDataList<CsrAccount>();
             if (!products.IsEmpty() && !accounts.IsEmpty())
             {
-                ProductListSource = accounts.Where(i => LoginInfo.AccountPermission.Where(j => j.Value.Contains(Permission.AllowTrade7x24)).Any(j => j.Key == i.AccountID) && DataCoach.Instance.GetDataList<TRXTradeUnitConnStatusNotice>().FirstOrDefault(j => j.TradeUnit == i.AccountID) is TRXTradeUnitConnStatusNotice trxTradeUnitConnStatusNotice && trxTradeUnitConnStatusNotice != null && trxTradeUnitConnStatusNotice.Status == TRXTradeUnitStatus.ALLUP && trxTradeUnitConnStatusNotice != null && trxTradeUnitConnStatusNotice.ConnStatus == TRXTradeUnitConnectStatus.UP)
+                ProductListSource = accounts.Where(i => LoginInfo.AccountPermission.Where(j => j.Value.Contains(Permission.AllowTrade7x24)).Any(j => j.Key == i.AccountID) && DataCoach.Instance.GetDataList<TRXTradeUnitConnStatusNotice>().FirstOrDefault(j => j.TradeUnit == i.AccountID) is TRXTradeUnitConnStatusNotice trxTradeUnitConnStatusNotice && trxTradeUnitConnStatusNotice != null && trxTradeUnitConnStatusNotice.Status == TRXTradeUnitStatus.Normal && trxTradeUnitConnStatusNotice != null && trxTradeUnitConnStatusNotice.ConnStatus == TRXTradeUnitConnectStatus.Connected)
                     .Select(i => new Tuple<CsrProduct, CsrAccount>(products.FirstOrDefault(j => i != null && j != null && i.ProductID == j.ProductID), i))
                     .Where(i => i.Item2 != null && AccountTypes.Contains(i.Item2.AccountType)).OrderBy(i => i.Item2.AccountID).ToList();
             }
@@ -1244,17 +1244,17 @@ namespace GALRETRA.UI.Controls.Component.Trade
         {
             if (FinancingLiability == null)
             {
-                if (MarginSide == Side.HKEXG2G || MarginSide == Side.SELLREPAY)
+                if (MarginSide == Side.HKEXG2G || MarginSide == Side.SellRepay)
                 {
                     Stock = null;
                 }
-                PositionType = TRXCreditPositionType.NORMAL;
+                PositionType = TRXCreditPositionType.NormalPosition;
                 CashRepayAmount = 0;
                 return;
             }
             else
             {
-                if (MarginSide == Side.HKEXG2G || MarginSide == Side.SELLREPAY)
+                if (MarginSide == Side.HKEXG2G || MarginSide == Side.SellRepay)
                 {
                     Stock = null;
                 }
@@ -1353,7 +1353,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 var contractMultiplier = Future == null ? 1 : Future.ContactMultiplier;
                 switch (PriceType)
                 {
-                    case TRXPriceType.LIMITORDER:
+                    case TRXPriceType.LIMIT:
                         if (EntrustPrice != 0)
                         {
                             // Shrinks the quantity only when the amount no longer covers it, so
@@ -1374,7 +1374,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                     case TRXPriceType.MARKETORDER:
                     case TRXPriceType.MARKETORDER_SELL:
                     case TRXPriceType.MARKETORDER_BUY:
-                    case TRXPriceType.BESTFIVE:
+                    case TRXPriceType.BEST5_OR_CANCEL:
                     case TRXPriceType.HK_DA:
                     case TRXPriceType.HK_LEFT:
                     case TRXPriceType.HK_RIGHT:
@@ -1392,7 +1392,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                             if (stepVolume < entrustQty)
                                 Set(() => EntrustQty, ref entrustQty, stepVolume);
                         }
-                        else if (PriceType != TRXPriceType.NONE) { Set(() => EntrustQty, ref entrustQty, 0); }
+                        else if (PriceType != TRXPriceType.UNKNOWN) { Set(() => EntrustQty, ref entrustQty, 0); }
                         break;
                 }
             }

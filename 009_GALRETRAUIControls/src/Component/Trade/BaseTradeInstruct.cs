@@ -2,7 +2,6 @@ using com.cytatix.jalratra.common.netcomm.proto;
 using com.dalbevan.galretra.mdapi;
 using com.galretra.api;
 using com.galretra.api.impl;
-using GALRETRA.Plugin.Appoint.Component;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Framework;
 using GALRETRA.UI.Net;
@@ -165,7 +164,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
             {
                 case InstructionPriceType.IpT_FIX:
 
-                    PriceTypeList = new TRXPriceType[] { TRXPriceType.Limit };
+                    PriceTypeList = new TRXPriceType[] { TRXPriceType.LIMIT };
 
                     PriceType = PriceTypeList.FirstOrDefault();
 
@@ -176,8 +175,8 @@ namespace GALRETRA.UI.Controls.Component.Trade
                     var m = GetSymbolEM();
 
                     PriceTypeList = this.Enums<TRXPriceType>()
-                                        .Where(i => i != TRXPriceType.None
-                                            && i != TRXPriceType.Limit
+                                        .Where(i => i != TRXPriceType.UNKNOWN
+                                            && i != TRXPriceType.LIMIT
                                             && i.GetAttribute<PriceTypeLimitAttribute>().Types.Contains(m.Item1 == Exchange.NQ ? TRXMarket.TRX_M_HK : m.Item2 ?? TRXMarket.TRX_M_HK) == true);
 
                     PriceType = PriceTypeList.FirstOrDefault();
@@ -189,7 +188,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
             // other field is disabled and its available figure is hidden.
             switch (instructOrderModel.QtyType)
             {
-                case TRXInstructionQtyType.ByVolume:
+                case TRXInstructionQtyType.InstructionQty:
 
                     EnableQty = true;
 
@@ -205,7 +204,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
                     break;
 
-                case TRXInstructionQtyType.ByAmount:
+                case TRXInstructionQtyType.InstructionAmount:
 
                     EnableQty = false;
 
@@ -238,7 +237,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
             DataCoach.Instance.SubSingleEvent<TRXPosition>(OnPosition);
 
-            Position = DataCoach.Instance.GetPostion(Symbol, TradeUnit, Market.GetValueOrDefault(), TRXSide.None, TRXOptionPositionType.TOPT_Unknown);
+            Position = DataCoach.Instance.GetPostion(Symbol, TradeUnit, Market.GetValueOrDefault(), TRXSide.UNKNOWN, TRXOptionPositionType.UnknownOptionPositionType);
 
             AlgoParamsVisibility = IsAlgo ? Visibility.Visible : Visibility.Collapsed;
 
@@ -351,7 +350,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
                 // Choosing an ask/bid following mode switches the order to Limit and regenerates
                 // the price.
-                PriceType = TRXPriceType.Limit;
+                PriceType = TRXPriceType.LIMIT;
 
                 RaisePropertyChanged(() => HeelDescription);
 
@@ -374,7 +373,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
                 // The upper bound is the available amount only for by-amount instructions.
                 // Otherwise the range is effectively unbounded.
-                AmountRange = new Range(System.Decimal.Zero, (decimal)(InstructOrderModel.QtyType == TRXInstructionQtyType.ByAmount ? value : 99999999999999.98), false);
+                AmountRange = new Range(System.Decimal.Zero, (decimal)(InstructOrderModel.QtyType == TRXInstructionQtyType.InstructionAmount ? value : 99999999999999.98), false);
 
                 // A value of zero or less leaves the current entrust amount untouched.
                 if (value > 0)
@@ -414,7 +413,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
                 // Same pattern as AmountRange. The upper bound is the available quantity only for
                 // by-volume instructions.
-                QtyRange = new Range(System.Decimal.Zero, (decimal)(InstructOrderModel.QtyType == TRXInstructionQtyType.ByVolume ? value : 99999999999999.98), false);
+                QtyRange = new Range(System.Decimal.Zero, (decimal)(InstructOrderModel.QtyType == TRXInstructionQtyType.InstructionQty ? value : 99999999999999.98), false);
 
                 // Only shrinks the entrust quantity, down to the new available quantity. It never
                 // raises it, so a user's smaller quantity is kept.
@@ -466,7 +465,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         /// <summary>
         /// 备兑
         /// </summary>
-        public override TRXExtraTradingRequestType ExtraTradingRequestType => TRXExtraTradingRequestType.ET_None;
+        public override TRXExtraTradingRequestType ExtraTradingRequestType => TRXExtraTradingRequestType.UnknownTradingRequestType;
 
         /// <summary>
         /// 跟盘模式说明
@@ -476,7 +475,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
             get
             {
                 // Following applies only to limit-style price types; the others show "-".
-                if (PriceType != TRXPriceType.Limit && PriceType != TRXPriceType.StopLimit && PriceType != TRXPriceType.LimitIfTouched) return "-";
+                if (PriceType != TRXPriceType.LIMIT && PriceType != TRXPriceType.StopLimit && PriceType != TRXPriceType.LimitIfTouched) return "-";
 
                 if (IsLock) return "固定";
 
@@ -593,7 +592,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         /// <summary>
         /// 交易市场
         /// </summary>
-        public override List<TRXMarket> Markets => new List<TRXMarket>() { TRXMarket.TRX_M_SZ, TRXMarket.TRX_M_SH, TRXMarket.TRX_M_CF, TRXMarket.TRX_M_CS };
+        public override List<TRXMarket> Markets => new List<TRXMarket>() { TRXMarket.SZ_A, TRXMarket.SH_A, TRXMarket.TRX_M_CF, TRXMarket.TRX_M_CS };
 
         /// <summary>
         /// 前收盘价
@@ -660,7 +659,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         /// <summary>
         /// 买卖方向
         /// </summary>
-        public override List<TRXSide> Sides => new List<TRXSide>() { TRXSide.Buy, TRXSide.Sell };
+        public override List<TRXSide> Sides => new List<TRXSide>() { TRXSide.BUY, TRXSide.SELL };
 
         /// <summary>
         /// 证券状态
@@ -701,7 +700,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         {
             // A non-limit-style price type outside SH and SZ clears the price. On SH and SZ the
             // code below still derives a price.
-            if (PriceType != TRXPriceType.Limit && PriceType != TRXPriceType.StopLimit && PriceType != TRXPriceType.LimitIfTouched && (Market != TRXMarket.TRX_M_SH && Market != TRXMarket.TRX_M_SZ))
+            if (PriceType != TRXPriceType.LIMIT && PriceType != TRXPriceType.StopLimit && PriceType != TRXPriceType.LimitIfTouched && (Market != TRXMarket.SH_A && Market != TRXMarket.SZ_A))
             {
                 EntrustPrice = 0.00;
 
@@ -716,7 +715,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
                 // The AskBidDirect attribute of the mode names the quote property to read for this
                 // side. That property is then read by reflection.
-                var ask = AskBidType.GetAttribute<AskBidDirectAttribute>().GetAskBid(SelectedSide == TRXSide.Buy);
+                var ask = AskBidType.GetAttribute<AskBidDirectAttribute>().GetAskBid(SelectedSide == TRXSide.BUY);
 
                 var p = ask.ToString();
 
@@ -744,7 +743,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                     {
                         var arr = new List<string>();
 
-                        if (SelectedSide == TRXSide.Buy)
+                        if (SelectedSide == TRXSide.BUY)
                         {
                             for (int x = 10; x > 0; x--)
                             {
@@ -753,7 +752,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
                             arr.Add("BidPrice1");
                         }
-                        else if (SelectedSide == TRXSide.Sell)
+                        else if (SelectedSide == TRXSide.SELL)
                         {
                             for (int x = 10; x > 0; x--)
                             {
@@ -859,7 +858,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
                 return false;
             }
-            else if (InstructOrderModel.PriceType == TRXInstructionPriceType.Fix)
+            else if (InstructOrderModel.PriceType == TRXInstructionPriceType.InstructionLimitPrice)
             {
                 // For fixed-price instructions, a buy may not exceed the instruction price and a
                 // sell may not go below it; see SetMaxMinPrice.
@@ -925,9 +924,9 @@ namespace GALRETRA.UI.Controls.Component.Trade
         {
             switch (side)
             {
-                case Side.TReS_Buy: return TRXSide.Buy;
+                case Side.TReS_Buy: return TRXSide.BUY;
 
-                case Side.TReS_Sell: return TRXSide.Sell;
+                case Side.TReS_Sell: return TRXSide.SELL;
 
                 case Side.TReS_Buy_close: return TRXSide.Buy_Close;
 
@@ -954,7 +953,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 case Side.TReS_Sell_close_yesterday: return TRXSide.Sell_close_yesterday;
 
                 // Sides not listed here map to None.
-                default: return TRXSide.None;
+                default: return TRXSide.UNKNOWN;
             }
         }
 

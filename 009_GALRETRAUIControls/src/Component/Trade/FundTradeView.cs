@@ -20,22 +20,22 @@ namespace GALRETRA.UI.Controls.Component.Trade
     {
         public FundTrade() : base()
         {
-            SelectedSide = TRXSide.TRX_SIDE_PURCHASE;
+            SelectedSide = TRXSide.Creation;
         }
 
         public override List<TRXMarket> Markets => new List<TRXMarket> { TRXMarket.TRX_MARKET_NORMAL, TRXMarket.TRX_MARKET_OTC, TRXMarket.TRX_MARKET_OPTION, TRXMarket.TRX_MARKET_DUMMY };
 
-        public override AccountType[] AccountTypes => new AccountType[] { AccountType.Credit, AccountType.OverNight, AccountType.Backstage, AccountType.Normal };
+        public override AccountType[] AccountTypes => new AccountType[] { AccountType.Margin, AccountType.OverNight, AccountType.Backstage, AccountType.Stock };
 
         public override List<TRXSide> Sides => new List<TRXSide>()
         {
-            TRXSide.TRX_SIDE_PURCHASE,
-            TRXSide.TRX_SIDE_REDEEM
+            TRXSide.Creation,
+            TRXSide.Redemption
         };
 
         public override string TradeName => "申购/赎回";
 
-        public override TRXExtraTradingRequestType ExtraTradingRequestType => TRXExtraTradingRequestType.TRX_EXTRA_TRADING_REQUEST_TYPE_NONE;
+        public override TRXExtraTradingRequestType ExtraTradingRequestType => TRXExtraTradingRequestType.UnknownTradingRequestType;
 
         public override void DoAlgoOrder()
         {
@@ -74,8 +74,8 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 // market. An SZ exchange, or a symbol with no market, is checked against the SZ
                 // market.
                 PriceTypeList = this.Enums<TRXPriceType>()
-                    .Where(i => i != TRXPriceType.TRX_PRICE_NONE && i.GetAttribute<PriceTypeLimitAttribute>().Types
-                    .Contains(em.Item1 == Exchange.SZ ? TRXMarket.TRX_MARKET_SZ : !em.Item2.HasValue ? TRXMarket.TRX_MARKET_SZ : em.Item2.Value));
+                    .Where(i => i != TRXPriceType.UNKNOWN && i.GetAttribute<PriceTypeLimitAttribute>().Types
+                    .Contains(em.Item1 == Exchange.SZ ? TRXMarket.SZ_A : !em.Item2.HasValue ? TRXMarket.SZ_A : em.Item2.Value));
             }
 
             return list.ToList();
@@ -92,7 +92,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
             SelectedSide = TRXSide.TRX_SIDE_BUY_SPLIT;
         }
 
-        public override GALRETRA.UI.Structs.AccountType[] AccountTypes => new GALRETRA.UI.Structs.AccountType[] { GALRETRA.UI.Structs.AccountType.Credit, GALRETRA.UI.Structs.AccountType.OverNight, GALRETRA.UI.Structs.AccountType.Backstage, GALRETRA.UI.Structs.AccountType.Normal };
+        public override GALRETRA.UI.Structs.AccountType[] AccountTypes => new GALRETRA.UI.Structs.AccountType[] { GALRETRA.UI.Structs.AccountType.Margin, GALRETRA.UI.Structs.AccountType.OverNight, GALRETRA.UI.Structs.AccountType.Backstage, GALRETRA.UI.Structs.AccountType.Stock };
 
         public override List<TRXMarket> Markets => new List<TRXMarket> { TRXMarket.TRX_MARKET_NORMAL, TRXMarket.TRX_MARKET_OTC, TRXMarket.TRX_MARKET_OPTION, TRXMarket.TRX_MARKET_DUMMY };
 
@@ -101,7 +101,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
         public override string TradeName => "拆分/合并";
 
-        public override TRXExtraTradingRequestType ExtraTradingRequestType => TRXExtraTradingRequestType.TRX_EXTRA_TRADING_REQUEST_TYPE_NONE;
+        public override TRXExtraTradingRequestType ExtraTradingRequestType => TRXExtraTradingRequestType.UnknownTradingRequestType;
 
         /// <summary>
         /// No order is sent here; only the algo success event is raised.
@@ -117,7 +117,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 Market = Market.GetValueOrDefault(),
                 Symbol = Stock.Symbol,
                 Quantity = EntrustQty,
-                PriceType = TRXPriceType.TRX_PRICE_LIMIT
+                PriceType = TRXPriceType.LIMIT
             });
 
             RaiseOrderSuccess(TradeType.Normal);

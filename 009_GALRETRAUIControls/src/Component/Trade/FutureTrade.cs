@@ -19,7 +19,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
         public override AccountType[] AccountTypes
         {
-            get { return new AccountType[] { AccountType.FUTURES }; }
+            get { return new AccountType[] { AccountType.Future }; }
         }
 
         public override TRXExtraTradingRequestType ExtraTradingRequestType
@@ -29,7 +29,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
         public override List<TRXMarket> Markets
         {
-            get { return new List<TRXMarket> { TRXMarket.SSE, TRXMarket.SZSE, TRXMarket.SHFE, TRXMarket.DCE }; }
+            get { return new List<TRXMarket> { TRXMarket.SH_A, TRXMarket.SZ_A, TRXMarket.SHFE, TRXMarket.DCE }; }
         }
 
         public override List<TRXSide> Sides
@@ -60,8 +60,8 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 Market = this.Market.GetValueOrDefault(),
                 PriceType = this.PriceType,
                 Price = this.PriceType == TRXPriceType.LIMIT
-                    || this.PriceType == TRXPriceType.FAK
-                    || this.PriceType == TRXPriceType.FOK ? EntrustPrice : 0,
+                    || this.PriceType == TRXPriceType.BEST_OR_CANCEL
+                    || this.PriceType == TRXPriceType.FILL_OR_KILL ? EntrustPrice : 0,
                 Quantity = EntrustQty,
                 Symbol = Future != null ? Future.Symbol : Symbol,
                 Side = SelectedSide,

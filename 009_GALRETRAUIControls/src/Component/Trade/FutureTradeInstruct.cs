@@ -40,10 +40,10 @@ namespace GALRETRA.UI.Controls.Component.Trade
         /// </summary>
         public override List<TRXMarket> Markets => new List<TRXMarket>()
         {
-            TRXMarket.ZhengZhou,
-            TRXMarket.ShangHai,
-            TRXMarket.DaLian,
-            TRXMarket.ZhongJin,
+            TRXMarket.CZCE,
+            TRXMarket.SHFE,
+            TRXMarket.DCE,
+            TRXMarket.CFFEX,
             TRXMarket.Guangzhou
         };
 
@@ -52,8 +52,8 @@ namespace GALRETRA.UI.Controls.Component.Trade
         /// </summary>
         public override List<TRXSide> Sides => new List<TRXSide>()
         {
-            TRXSide.Buy,
-            TRXSide.Sell
+            TRXSide.BUY,
+            TRXSide.SELL
         };
 
         public override string TradeName => "买入/卖出";
@@ -95,14 +95,14 @@ namespace GALRETRA.UI.Controls.Component.Trade
             // QtyType picks which remainder is checked; other values check neither.
             switch (InstructOrderModel.QtyType)
             {
-                case TRXInstructionQtyType.ByVolume:
+                case TRXInstructionQtyType.InstructionQty:
                     if (InstructOrderModel.EnableQty < EntrustQty)
                     {
                         Toast.Show("[指令余量]不足");
                         return false;
                     }
                     break;
-                case TRXInstructionQtyType.ByAmount:
+                case TRXInstructionQtyType.InstructionAmount:
                     if (InstructOrderModel.EnableAmount < EntrustAmount)
                     {
                         Toast.Show("[指令余额]不足");
@@ -143,7 +143,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                     {
                         TradeUnit = TradeUnit,
                         Market = Market.GetValueOrDefault(),
-                        PriceType = TRXPriceType.Limit,
+                        PriceType = TRXPriceType.LIMIT,
                         Price = EntrustPrice,
                         Quantity = EntrustQty,
                         Symbol = Future != null ? Future.Symbol : Symbol,
@@ -167,7 +167,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
             {
                 TradeUnit = TradeUnit,
                 Market = Market.GetValueOrDefault(),
-                PriceType = TRXPriceType.Limit,
+                PriceType = TRXPriceType.LIMIT,
                 Price = EntrustPrice,
                 Quantity = EntrustQty,
                 Symbol = Future != null ? Future.Symbol : Symbol,

@@ -21,7 +21,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
         public override AccountType[] AccountTypes
         {
-            get { return new AccountType[] { AccountType.MARGIN }; }
+            get { return new AccountType[] { AccountType.Margin }; }
         }
     }
 
@@ -36,7 +36,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
         public override AccountType[] AccountTypes
         {
-            get { return new AccountType[] { AccountType.MARGIN }; }
+            get { return new AccountType[] { AccountType.Margin }; }
         }
     }
 
@@ -51,7 +51,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
         public override AccountType[] AccountTypes
         {
-            get { return new AccountType[] { AccountType.MARGIN }; }
+            get { return new AccountType[] { AccountType.Margin }; }
         }
 
         public override TRXExtraTradingRequestType ExtraTradingRequestType
@@ -61,7 +61,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
         public override List<TRXMarket> Markets
         {
-            get { return new List<TRXMarket> { TRXMarket.SSE, TRXMarket.SZSE, TRXMarket.SHFE, TRXMarket.DCE }; }
+            get { return new List<TRXMarket> { TRXMarket.SH_A, TRXMarket.SZ_A, TRXMarket.SHFE, TRXMarket.DCE }; }
         }
 
         public override List<TRXSide> Sides
@@ -92,9 +92,9 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 Market = this.Market.GetValueOrDefault(),
                 PriceType = this.PriceType,
                 Price = this.PriceType == TRXPriceType.LIMIT
-                || this.PriceType == TRXPriceType.FAK
-                || this.PriceType == TRXPriceType.FOK
-                || this.Market == TRXMarket.SSE || this.Market == TRXMarket.SZSE ? EntrustPrice : 0,
+                || this.PriceType == TRXPriceType.BEST_OR_CANCEL
+                || this.PriceType == TRXPriceType.FILL_OR_KILL
+                || this.Market == TRXMarket.SH_A || this.Market == TRXMarket.SZ_A ? EntrustPrice : 0,
                 Quantity = EntrustQty,
                 Symbol = Stock != null ? Stock.Symbol : Symbol,
                 Side = SelectedSide,
@@ -104,7 +104,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
             // MarginSide picks the request: cash repay, security repay, or otherwise an extended
             // order. The trxSingleOrderEx built above is sent only in that last case.
-            if (this.MarginSide == Side.CASH_REPAY)
+            if (this.MarginSide == Side.CashRepay)
             {
                 HttpChannel.CreditCashRepay(new TRXCreditCashRepayRequest
                 {
@@ -120,7 +120,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 RaiseOrderSuccess(TradeType.CashRepay);
 
             }
-            else if (this.MarginSide == Side.STOCK_REPAY)
+            else if (this.MarginSide == Side.StockRepay)
             {
                 HttpChannel.CreditSecurityRepay(new TRXCreditSecurityRepayRequest()
                 {

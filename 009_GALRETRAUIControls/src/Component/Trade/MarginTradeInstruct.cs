@@ -42,10 +42,10 @@ namespace GALRETRA.UI.Controls.Component.Trade
         /// </summary>
         public override List<TRXMarket> Markets => new List<TRXMarket>()
         {
-            TRXMarket.Shanghai,
-            TRXMarket.Shenzhen,
-            TRXMarket.ShanghaiSHEquity,
-            TRXMarket.ShenzhenQiQuan
+            TRXMarket.SH_A,
+            TRXMarket.SZ_A,
+            TRXMarket.SH_A,
+            TRXMarket.SZ_OPTION
         };
 
         /// <summary>
@@ -53,8 +53,8 @@ namespace GALRETRA.UI.Controls.Component.Trade
         /// </summary>
         public override List<TRXSide> Sides => new List<TRXSide>()
         {
-            TRXSide.Buy,
-            TRXSide.Sell
+            TRXSide.BUY,
+            TRXSide.SELL
         };
 
         public override string TradeName => "买入/卖出";
@@ -98,14 +98,14 @@ namespace GALRETRA.UI.Controls.Component.Trade
             // other QtyType values skip both.
             switch (InstructOrderModel.QtyType)
             {
-                case TRXInstructionQtyType.ByVolume:
+                case TRXInstructionQtyType.InstructionQty:
                     if (InstructOrderModel.EnableQty < EntrustQty)
                     {
                         Toast.Show("[指令余量]不足");
                         return false;
                     }
                     break;
-                case TRXInstructionQtyType.ByAmount:
+                case TRXInstructionQtyType.InstructionAmount:
                     if (InstructOrderModel.EnableAmount < EntrustAmount)
                     {
                         Toast.Show("[指令余额]不足");
@@ -141,14 +141,14 @@ namespace GALRETRA.UI.Controls.Component.Trade
                     TradeUnit = TradeUnit,
                     Market = Market.GetValueOrDefault(),
                     PriceType = PriceType,
-                    Price = PriceType == TRXPriceType.Limit || PriceType == TRXPriceType.BOC || PriceType == TRXPriceType.BOK || Market == TRXMarket.Shanghai || Market == TRXMarket.Shenzhen ? EntrustPrice : 0,
+                    Price = PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.BEST_OR_CANCEL || PriceType == TRXPriceType.BOK || Market == TRXMarket.SH_A || Market == TRXMarket.SZ_A ? EntrustPrice : 0,
                     Quantity = EntrustQty,
                     Symbol = Stock != null ? Stock.Symbol : Symbol,
                     Side = SelectedSide,
                     InstructionId = InstructOrderModel.Content.InstructionId,
                     AlgoParameters = algoParameters,
                     CreditPositionType = InstructOrderModel.PositionType,
-                    ContractID = SelectedSide == TRXSide.BuyToReturn || SelectedSide == TRXSide.SellToRepay || SelectedSide == TRXSide.SpecialBuyToReturn || SelectedSide == TRXSide.SpecialSellToRepay ? InstructOrderModel.Content.ContractId : null
+                    ContractID = SelectedSide == TRXSide.BuyRepay || SelectedSide == TRXSide.SellRepay || SelectedSide == TRXSide.SpecialBuyToReturn || SelectedSide == TRXSide.SpecialSellToRepay ? InstructOrderModel.Content.ContractId : null
                 });
                 RaiseOrderSuccess(TradeType.Algo);
             }
@@ -195,13 +195,13 @@ namespace GALRETRA.UI.Controls.Component.Trade
                     TradeUnit = TradeUnit,
                     Market = Market.GetValueOrDefault(),
                     PriceType = PriceType,
-                    Price = PriceType == TRXPriceType.Limit || PriceType == TRXPriceType.BOC || PriceType == TRXPriceType.BOK || Market == TRXMarket.Shanghai || Market == TRXMarket.Shenzhen ? EntrustPrice : 0,
+                    Price = PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.BEST_OR_CANCEL || PriceType == TRXPriceType.BOK || Market == TRXMarket.SH_A || Market == TRXMarket.SZ_A ? EntrustPrice : 0,
                     Quantity = EntrustQty,
                     Symbol = Stock != null ? Stock.Symbol : Symbol,
                     Side = SelectedSide,
                     InstructionId = InstructOrderModel.Content.InstructionId,
                     CreditPositionType = InstructOrderModel.PositionType,
-                    ContractID = SelectedSide == TRXSide.BuyToReturn || SelectedSide == TRXSide.SellToRepay || SelectedSide == TRXSide.SpecialBuyToReturn || SelectedSide == TRXSide.SpecialSellToRepay ? InstructOrderModel.Content.ContractId : null
+                    ContractID = SelectedSide == TRXSide.BuyRepay || SelectedSide == TRXSide.SellRepay || SelectedSide == TRXSide.SpecialBuyToReturn || SelectedSide == TRXSide.SpecialSellToRepay ? InstructOrderModel.Content.ContractId : null
                 });
                 RaiseOrderSuccess(TradeType.Normal);
             }

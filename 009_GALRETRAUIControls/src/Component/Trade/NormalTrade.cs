@@ -14,19 +14,19 @@ namespace GALRETRA.UI.Controls.Component.Trade
     {
         public NormalTrade() : base()
         {
-            SelectedSide = TRXSide.TRX_SIDE_BUY;
+            SelectedSide = TRXSide.BUY;
         }
 
-        public override AccountType[] AccountTypes => new AccountType[] { GALRETRA.UI.Structs.AccountType.Normal };
+        public override AccountType[] AccountTypes => new AccountType[] { GALRETRA.UI.Structs.AccountType.Stock };
 
-        public override TRXExtraTradingRequestType ExtraTradingRequestType => TRXExtraTradingRequestType.TRX_EXTRA_TRADING_REQUEST_TYPE_NONE;
+        public override TRXExtraTradingRequestType ExtraTradingRequestType => TRXExtraTradingRequestType.UnknownTradingRequestType;
 
         public override List<TRXMarket> Markets => new List<TRXMarket> { TRXMarket.TRX_MARKET_NORMAL, TRXMarket.TRX_MARKET_OTC, TRXMarket.TRX_MARKET_OPTION, TRXMarket.TRX_MARKET_DUMMY };
 
         public override List<TRXSide> Sides => new List<TRXSide>()
         {
-            TRXSide.TRX_SIDE_BUY,
-            TRXSide.TRX_SIDE_SELL
+            TRXSide.BUY,
+            TRXSide.SELL
         };
 
         public override string TradeName => "现货交易";
@@ -42,7 +42,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
             TradeUnit = TradeUnit,
             Market = Market.GetValueOrDefault(),
             PriceType = PriceType,
-            Price = (PriceType == TRXPriceType.TRX_PRICE_LIMIT || PriceType == TRXPriceType.TRX_PRICE_FIVE || PriceType == TRXPriceType.TRX_PRICE_RIVAL) ? EntrustPrice : 0,
+            Price = (PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.BEST5_OR_CANCEL || PriceType == TRXPriceType.FAR_BEST) ? EntrustPrice : 0,
             Quantity = EntrustQty,
             Symbol = Stock != null ? Stock.Symbol : Symbol,
             Side = SelectedSide

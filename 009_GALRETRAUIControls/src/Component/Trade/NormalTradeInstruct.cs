@@ -20,9 +20,9 @@ namespace GALRETRA.UI.Controls.Component.Trade
             instructOrderModel.OnEnableQtyChanged += InstructOrderModel_OnEnableQtyChanged;
         }
 
-        public override AccountType[] AccountTypes => new AccountType[] { GALRETRA.UI.Structs.AccountType.Normal };
+        public override AccountType[] AccountTypes => new AccountType[] { GALRETRA.UI.Structs.AccountType.Stock };
 
-        public override TRXExtraTradingRequestType ExtraTradingRequestType => TRXExtraTradingRequestType.TRX_EXTRA_TRADING_REQUEST_TYPE_NONE;
+        public override TRXExtraTradingRequestType ExtraTradingRequestType => TRXExtraTradingRequestType.UnknownTradingRequestType;
 
         public override List<TRXMarket> Markets
         {
@@ -36,7 +36,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         {
             get
             {
-                return new List<TRXSide>() { TRXSide.TRX_SIDE_BUY, TRXSide.TRX_SIDE_SELL };
+                return new List<TRXSide>() { TRXSide.BUY, TRXSide.SELL };
             }
         }
 
@@ -81,14 +81,14 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 // EnableQty, and an amount-type one checks EnableAmount. Any other type passes.
                 switch (this.InstructOrderModel.QtyType)
                 {
-                    case TRXInstructionQtyType.TRX_INSTRUCTION_QTY_QUANTITY:
+                    case TRXInstructionQtyType.InstructionQty:
                         if (this.InstructOrderModel.EnableQty < this.EntrustQty)
                         {
                             Toast.Show("[指令余量]不足");
                             return false;
                         }
                         break;
-                    case TRXInstructionQtyType.TRX_INSTRUCTION_QTY_AMOUNT:
+                    case TRXInstructionQtyType.InstructionAmount:
                         if (this.InstructOrderModel.EnableAmount < this.EntrustAmount)
                         {
                             Toast.Show("[指令余额]不足");
@@ -129,7 +129,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                         TradeUnit = TradeUnit,
                         Market = Market.GetValueOrDefault(),
                         PriceType = PriceType,
-                        Price = PriceType == TRXPriceType.TRX_PRICE_LIMIT || PriceType == TRXPriceType.TRX_PRICE_FIVE || PriceType == TRXPriceType.TRX_PRICE_RIVAL ? EntrustPrice : 0,
+                        Price = PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.BEST5_OR_CANCEL || PriceType == TRXPriceType.FAR_BEST ? EntrustPrice : 0,
                         Quantity = EntrustQty,
                         Symbol = Stock != null ? Stock.Symbol : Symbol,
                         Side = SelectedSide,
@@ -151,7 +151,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 TradeUnit = TradeUnit,
                 Market = Market.GetValueOrDefault(),
                 PriceType = PriceType,
-                Price = (PriceType == TRXPriceType.TRX_PRICE_LIMIT || PriceType == TRXPriceType.TRX_PRICE_FIVE || PriceType == TRXPriceType.TRX_PRICE_RIVAL || Market.GetValueOrDefault() == TRXMarket.TRX_MARKET_NORMAL || Market.GetValueOrDefault() == TRXMarket.TRX_MARKET_OTC) ? EntrustPrice : 0,
+                Price = (PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.BEST5_OR_CANCEL || PriceType == TRXPriceType.FAR_BEST || Market.GetValueOrDefault() == TRXMarket.TRX_MARKET_NORMAL || Market.GetValueOrDefault() == TRXMarket.TRX_MARKET_OTC) ? EntrustPrice : 0,
                 Quantity = EntrustQty,
                 Symbol = Stock != null ? Stock.Symbol : Symbol,
                 Side = SelectedSide,

@@ -10,7 +10,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         public OptionTrade()
         {
             IsOption = true;
-            this.SelectedSide = TRXSide.S_BUY;
+            this.SelectedSide = TRXSide.BUY;
         }
 
         public override AccountType[] AccountTypes
@@ -37,10 +37,10 @@ namespace GALRETRA.UI.Controls.Component.Trade
             get
             {
                 return new List<TRXMarket>() {
-                    TRXMarket.M_CFFEX,
-                    TRXMarket.M_CZCE,
-                    TRXMarket.M_DCE,
-                    TRXMarket.M_SHFE
+                    TRXMarket.CFFEX,
+                    TRXMarket.CZCE,
+                    TRXMarket.DCE,
+                    TRXMarket.SHFE
                 };
             }
         }
@@ -49,7 +49,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         {
             get
             {
-                return new List<TRXSide>() { TRXSide.S_BUY, TRXSide.S_SELL };
+                return new List<TRXSide>() { TRXSide.BUY, TRXSide.SELL };
             }
         }
 
@@ -73,7 +73,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 TradeUnit = this.TradeUnit,
                 Market = this.Market.GetValueOrDefault(),
                 PriceType = this.PriceType,
-                Price = PriceType == TRXPriceType.PT_LIMIT || PriceType == TRXPriceType.PT_BEST || PriceType == TRXPriceType.PT_FIVELEVEL ? this.EntrustPrice : 0,
+                Price = PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.PT_BEST || PriceType == TRXPriceType.BEST5_OR_CANCEL ? this.EntrustPrice : 0,
                 Quantity = this.EntrustQty,
                 Symbol = Future != null ? Future.Symbol : Symbol,
                 Side = SelectedSide,

@@ -38,10 +38,10 @@ namespace GALRETRA.UI.Controls.Component.Trade
         /// </summary>
         public override List<TRXMarket> Markets => new List<TRXMarket>()
         {
-            TRXMarket.Shanghai,
-            TRXMarket.Shenzhen,
-            TRXMarket.ShanghaiSHEquity,
-            TRXMarket.ShenzhenQiQuan
+            TRXMarket.SH_A,
+            TRXMarket.SZ_A,
+            TRXMarket.SH_A,
+            TRXMarket.SZ_OPTION
         };
 
         /// <summary>
@@ -49,8 +49,8 @@ namespace GALRETRA.UI.Controls.Component.Trade
         /// </summary>
         public override List<TRXSide> Sides => new List<TRXSide>()
         {
-            TRXSide.Buy,
-            TRXSide.Sell
+            TRXSide.BUY,
+            TRXSide.SELL
         };
 
         public override string TradeName => "买入/卖出";
@@ -92,14 +92,14 @@ namespace GALRETRA.UI.Controls.Component.Trade
             // Checks the remainder matching QtyType; unknown types pass to the base checks.
             switch (InstructOrderModel.QtyType)
             {
-                case TRXInstructionQtyType.ByVolume:
+                case TRXInstructionQtyType.InstructionQty:
                     if (InstructOrderModel.EnableQty < EntrustQty)
                     {
                         Toast.Show("[指令余量]不足");
                         return false;
                     }
                     break;
-                case TRXInstructionQtyType.ByAmount:
+                case TRXInstructionQtyType.InstructionAmount:
                     if (InstructOrderModel.EnableAmount < EntrustAmount)
                     {
                         Toast.Show("[指令余额]不足");
@@ -133,7 +133,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                     TradeUnit = TradeUnit,
                     Market = Market.GetValueOrDefault(),
                     PriceType = PriceType,
-                    Price = PriceType == TRXPriceType.Limit || PriceType == TRXPriceType.BOC || PriceType == TRXPriceType.BOK ? EntrustPrice : 0,
+                    Price = PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.BEST_OR_CANCEL || PriceType == TRXPriceType.BOK ? EntrustPrice : 0,
                     Quantity = EntrustQty,
                     Symbol = Stock != null ? Stock.Symbol : Symbol,
                     Side = SelectedSide,
@@ -155,7 +155,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 TradeUnit = TradeUnit,
                 Market = Market.GetValueOrDefault(),
                 PriceType = PriceType,
-                Price = PriceType == TRXPriceType.Limit || PriceType == TRXPriceType.BOC || PriceType == TRXPriceType.BOK ? EntrustPrice : 0,
+                Price = PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.BEST_OR_CANCEL || PriceType == TRXPriceType.BOK ? EntrustPrice : 0,
                 Quantity = EntrustQty,
                 Symbol = Stock != null ? Stock.Symbol : Symbol,
                 Side = SelectedSide,

@@ -11,7 +11,7 @@ using GALRETRA.UI.Net.Broadcast;
 using GALRETRA.UI.Net.Broadcast.Models;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
-using GALRETRA.UI.Utility.AppLog;
+using static GALRETRA.UI.Utility.AppLog;
 using Newtonsoft.Json;
 
 namespace GALRETRA.UI.Controls.Component.UdpCancel
@@ -84,7 +84,7 @@ namespace GALRETRA.UI.Controls.Component.UdpCancel
 
         private void OnOrderReport(TRXOrderReport report, DataOp? op)
         {
-            if (report.OrderStatus == TRXOrderStatus.OS_CANCELED || report.OrderStatus == TRXOrderStatus.OS_PARTIALLY_CANCELED)
+            if (report.OrderStatus == TRXOrderStatus.CANCELED || report.OrderStatus == TRXOrderStatus.CANCELED)
             {
                 if (cancelOrderMap.TryGetValue(report.OrderID, out string orderGuid))
                 {
@@ -104,7 +104,7 @@ namespace GALRETRA.UI.Controls.Component.UdpCancel
                         IsCancelReject = false
                     };
                     MessageManager.Instance.UdpBroadcast.SendData(message, SysType.Type2);
-                    if (report.OrderStatus == TRXOrderStatus.OS_CANCELED)
+                    if (report.OrderStatus == TRXOrderStatus.CANCELED)
                     {
                         cancelOrderMap.TryRemove(report.OrderID, out _);
                     }
@@ -142,8 +142,8 @@ namespace GALRETRA.UI.Controls.Component.UdpCancel
             if (cancelOrder.ClientId == LoginInfo.UserName && cancelOrder.ClientGuid == MessageManager.Instance.UdpBroadcast.Guid)
             {
                 string symbol = cancelOrder.MdSymbol.Split('.').FirstOrDefault();
-                var orderReports = DataCoach.Instance.GetOrderReports().Where(i => i.Symbol == symbol && i.Side == TRXSide.S_BUY && i.TradeUnit == cancelOrder.Account
-                    && (i.OrderStatus == TRXOrderStatus.OS_ALIVE || i.OrderStatus == TRXOrderStatus.OS_PARTIALLY_FILLED)).OrderByDescending(i => i.LeavesQty).ToList();
+                var orderReports = DataCoach.Instance.GetOrderReports().Where(i => i.Symbol == symbol && i.Side == TRXSide.BUY && i.TradeUnit == cancelOrder.Account
+                    && (i.OrderStatus == TRXOrderStatus.OS_ALIVE || i.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED)).OrderByDescending(i => i.LeavesQty).ToList();
                 long total = 0;
                 foreach (var item in orderReports)
                 {

@@ -849,7 +849,7 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
         {
             // HKEx quantities step by the stock's own lot size. Other exchanges use the trading
             // rule's lot size.
-            if (stock.Exchange == Exchange.HKEx)
+            if (stock.Exchange == Exchange.HK)
             {
                 QuantityStepSize = stock.LotSize;
             }
@@ -875,7 +875,7 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
         {
             if (tradingRule != null)
             {
-                if (exchange == Exchange.HKEx)
+                if (exchange == Exchange.HK)
                 {
                     // Ranges are inclusive at both ends. When ranges overlap at a boundary, the
                     // last matching rule wins.

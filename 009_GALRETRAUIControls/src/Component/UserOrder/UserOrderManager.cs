@@ -27,9 +27,9 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
             Algo.AlgoTemplateManager.Instance.Init();
             this.TradeTypes = this.Enums<TradeType>().ToList();
             //新建Sqlite快捷下单数据库
-            SqliteHelper.Instance(DBFileType.GALRETRA_UI_HotKeyOrder).CreateTable<Model.UserOrder>();
+            SqliteHelper.Instance(DBFileType.Durable).CreateTable<Model.UserOrder>();
             //读取快捷下单记录
-            UserOrders = SqliteHelper.Instance(DBFileType.GALRETRA_UI_HotKeyOrder).QueryList<Model.UserOrder>(i => i.ClientID == LoginInfo.UserName).ToDispatcherObservableCollection();
+            UserOrders = SqliteHelper.Instance(DBFileType.Durable).QueryList<Model.UserOrder>(i => i.ClientID == LoginInfo.UserName).ToDispatcherObservableCollection();
             foreach (Model.UserOrder item in UserOrders)
             {
                 // Loaded orders take their hotkey pair from their position in the list, matching
@@ -133,8 +133,8 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
                     // Each save replaces the whole table for this database: it clears every stored
                     // UserOrder, then writes the current list back, so the table always mirrors
                     // UserOrders, including its order.
-                    SqliteHelper.Instance(DBFileType.GALRETRA_UI_HotKeyOrder).Clear<Model.UserOrder>();
-                    SqliteHelper.Instance(DBFileType.GALRETRA_UI_HotKeyOrder).AddList(UserOrders, false);
+                    SqliteHelper.Instance(DBFileType.Durable).Clear<Model.UserOrder>();
+                    SqliteHelper.Instance(DBFileType.Durable).AddList(UserOrders, false);
                 }, false, 300, false);
             }
             // Flipping the value makes every call a real change, so the delayed save is armed each
@@ -211,7 +211,7 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
             // the order's trade type tab. Unify and future accounts leave the view unchanged.
             switch (DataCoach.Instance.GetAccount(userOrder.TradeUnits[0]).AccountType)
             {
-                case AccountType.CashAccount:
+                case AccountType.Stock:
                     MessageHub.PubAppMsg(new Models.ViewModelMessage(Models.MenuItemType.NormalTrade, nameof(Models.SingleTrade.SelectedTabIndex), (int)userOrder.TradeType));
                     break;
 
@@ -222,7 +222,7 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
                 case AccountType.UnifyAccount:
                     break;
 
-                case AccountType.FutureAccount:
+                case AccountType.Future:
                     break;
 
             }
@@ -332,7 +332,7 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
                 {
                     // An empty position stands in when no order is set or no holding is found, so
                     // the quantity reads as zero rather than null.
-                    position = DataCoach.Instance.GetPostion(UserOrder.Symbol, this.TradeUnit, UserOrder.Market, TRXSide.Buy, TRXOptionPositionType.CALL);
+                    position = DataCoach.Instance.GetPostion(UserOrder.Symbol, this.TradeUnit, UserOrder.Market, TRXSide.BUY, TRXOptionPositionType.CALL);
                 }
                 if (position is null)
                 {
@@ -454,26 +454,26 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
             // Side None means "set to": the computed quantity is the target holding, and the order
             // is the difference. For example, a target of 1000 while holding 300 buys 700, and
             // holding 1500 sells 500. An equal holding places nothing.
-            if (this.UserOrder.Side == Side.None)
+            if (this.UserOrder.Side == Side.UNKNOWN)
             {
                 if (this.EntrustQty > this.Position.LatestQty)
                 {
                     this.EntrustQty -= this.Position.LatestQty;
                     // The field is written directly and the notification is raised by hand, so the
                     // side always refreshes even when it is unchanged.
-                    this.productGroupSide = Side.Buy;
+                    this.productGroupSide = Side.BUY;
                     this.RaisePropertyChanged(() => this.ProductGroupSide);
                 }
                 else if (this.EntrustQty < this.Position.LatestQty)
                 {
                     this.EntrustQty = this.Position.LatestQty - this.EntrustQty;
-                    this.productGroupSide = Side.Sell;
+                    this.productGroupSide = Side.SELL;
                     this.RaisePropertyChanged(() => this.ProductGroupSide);
                 }
                 else
                 {
                     this.EntrustQty = 0;
-                    this.productGroupSide = Side.None;
+                    this.productGroupSide = Side.UNKNOWN;
                     this.RaisePropertyChanged(() => this.ProductGroupSide);
                 }
             }

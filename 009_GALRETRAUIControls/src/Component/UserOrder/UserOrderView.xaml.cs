@@ -1,5 +1,4 @@
 using GALRETRA.UI.Utility;
-using GALRETRA.UI.Utility.Xml;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,6 +1,7 @@
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Structs;
 using System;
+using GALRETRA.UI.Utility;
 
 namespace GALRETRA.UI.Controls.ETF.Structs
 {

@@ -129,10 +129,10 @@ namespace GALRETRA.UI.Controls.Models.ColumnIndex
         private ColumnDataManager()
         {
             // 建表
-            SqliteHelper.Instance(DBFileType.Setting).CreateTable<ColumnDataTable>();
+            SqliteHelper.Instance(DBFileType.Durable).CreateTable<ColumnDataTable>();
 
             // 查询基础信息
-            foreach (var item in SqliteHelper.Instance(DBFileType.Setting)
+            foreach (var item in SqliteHelper.Instance(DBFileType.Durable)
                 .QueryList<ColumnDataTable>())
             {
                 ColumnIndexListMap.Add(item.Key, item.ColumnDataList);
@@ -172,7 +172,7 @@ namespace GALRETRA.UI.Controls.Models.ColumnIndex
                 {
                     ColumnIndexListMap.Add(key, new ColumnDataList(key));
 
-                    SqliteHelper.Instance(DBFileType.Setting)
+                    SqliteHelper.Instance(DBFileType.Durable)
                         .Add(new ColumnDataTable()
                         {
                             Key = key,
@@ -208,7 +208,7 @@ namespace GALRETRA.UI.Controls.Models.ColumnIndex
                 };
 
                 SqliteHelper
-                    .Instance(DBFileType.Setting)
+                    .Instance(DBFileType.Durable)
                     .Update(columnDataTable, false);
             });
         }
@@ -281,9 +281,9 @@ namespace GALRETRA.UI.Controls.Models.ColumnIndex
 
                 // The menu text check prevents adding the item and the bindings twice for the same
                 // grid.
-                if (!dg.ContextMenu.Items.OfType<MenuItem>().Any(i => i.Header?.ToString() == "标题显示状态"))
+                if (!dg.ContextMenu.Items.OfType<System.Windows.Controls.MenuItem>().Any(i => i.Header?.ToString() == "标题显示状态"))
                 {
-                    var menuItem = new MenuItem();
+                    var menuItem = new System.Windows.Controls.MenuItem();
                     menuItem.Click += (sender_, e_) =>
                     {
                         List<Visibility> visibilities;

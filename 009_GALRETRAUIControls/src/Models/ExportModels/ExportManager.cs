@@ -49,19 +49,19 @@ namespace GALRETRA.UI.Controls.Models.ExportModels
                     }
                 }
 
-                SqliteHelper.Instance(DBFileType.ConfigDB).CreateTable<ExportSetting>();
-                ExportSetting = SqliteHelper.Instance(DBFileType.ConfigDB).Query<ExportSetting>(i => i.UserName == LoginInfo.UserName);
+                SqliteHelper.Instance(DBFileType.Durable).CreateTable<ExportSetting>();
+                ExportSetting = SqliteHelper.Instance(DBFileType.Durable).Query<ExportSetting>(i => i.UserName == LoginInfo.UserName);
                 // When no row is found, any rows under this user name are deleted before the new
                 // one is added, so the user keeps exactly one settings row.
                 if (ExportSetting == null)
                 {
-                    SqliteHelper.Instance(DBFileType.ConfigDB).Delete<ExportSetting>(i => i.UserName == LoginInfo.UserName);
+                    SqliteHelper.Instance(DBFileType.Durable).Delete<ExportSetting>(i => i.UserName == LoginInfo.UserName);
 
                     ExportSetting = new ExportSetting
                     {
                         UserName = LoginInfo.UserName
                     };
-                    SqliteHelper.Instance(DBFileType.ConfigDB).Add(ExportSetting, false);
+                    SqliteHelper.Instance(DBFileType.Durable).Add(ExportSetting, false);
                 }
                 foreach (ExportItem exportItem in ExportItemList)
                 {
@@ -147,7 +147,7 @@ namespace GALRETRA.UI.Controls.Models.ExportModels
         /// </summary>
         private void ExportSetting_ExportSettingChanged(ExportSetting exportSetting, string propertyName)
         {
-            SqliteHelper.Instance(DBFileType.ConfigDB).Update(ExportSetting, false);
+            SqliteHelper.Instance(DBFileType.Durable).Update(ExportSetting, false);
 
             if (exportSetting.IsRunning && propertyName == nameof(ExportSetting.IsRunning))
             {
@@ -351,7 +351,7 @@ namespace GALRETRA.UI.Controls.Models.ExportModels
             }
             switch (ExportSetting.ExportType)
             {
-                case ExportType.Excel:
+                case ExportType.Xlsx:
                     ExportXlsx(Title, exports, ExportSetting.IsExportByDate);
                     break;
                 case ExportType.Csv:

@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 
 
@@ -18,6 +19,10 @@ namespace GALRETRA.UI.Controls.Models.ExportModels
         /// </summary>
         List<int> TradeUnits { get; set; }
 
+        /// <summary>
+        /// 导出数据，键为交易单元
+        /// </summary>
+        IDictionary Export(bool isGroupbyUnit);
 
     }
 }

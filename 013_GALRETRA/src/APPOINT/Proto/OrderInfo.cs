@@ -57,7 +57,7 @@ namespace GALRETRA.APPOINT.Proto {
         /// Order is the default value. Like every default in this class, it is never written to the
         /// wire, and a decoder that gets no field 8 falls back to it.
         /// </summary>
-        private global::GALRETRA.APPOINT.Proto.ExpireDayType expireDayType_ = global::GALRETRA.APPOINT.Proto.ExpireDayType.Order;
+        private global::GALRETRA.APPOINT.Proto.ExpireDayType expireDayType_ = global::GALRETRA.APPOINT.Proto.ExpireDayType.UnKnownExpireDayType;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         public global::GALRETRA.APPOINT.Proto.ExpireDayType ExpireDayType {
             get { return expireDayType_; }
@@ -93,7 +93,7 @@ namespace GALRETRA.APPOINT.Proto {
         /// CRE is the default value. It is left out of WriteTo, CalculateSize, GetHashCode and
         /// MergeFrom(OrderInfo) in the same way as zero and the empty string.
         /// </summary>
-        private global::GALRETRA.APPOINT.Proto.Exchange exchange_ = global::GALRETRA.APPOINT.Proto.Exchange.CRE;
+        private global::GALRETRA.APPOINT.Proto.Exchange exchange_ = global::GALRETRA.APPOINT.Proto.Exchange.UnKnown;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         public global::GALRETRA.APPOINT.Proto.Exchange Exchange {
             get { return exchange_; }
@@ -106,7 +106,7 @@ namespace GALRETRA.APPOINT.Proto {
         /// <summary>
         /// INIT is the default status, so a record still in INIT encodes no field 12.
         /// </summary>
-        private global::GALRETRA.APPOINT.Proto.OrderStatus status_ = global::GALRETRA.APPOINT.Proto.OrderStatus.INIT;
+        private global::GALRETRA.APPOINT.Proto.OrderStatus status_ = global::GALRETRA.APPOINT.Proto.OrderStatus.Invalid;
         /// <summary>
         /// 预约状态
         /// </summary>
@@ -394,12 +394,12 @@ namespace GALRETRA.APPOINT.Proto {
             if (SymbolName.Length != 0) hash ^= SymbolName.GetHashCode();
             if (Quantity != 0) hash ^= Quantity.GetHashCode();
             if (Expire != 0) hash ^= Expire.GetHashCode();
-            if (ExpireDayType != global::GALRETRA.APPOINT.Proto.ExpireDayType.Order) hash ^= ExpireDayType.GetHashCode();
+            if (ExpireDayType != global::GALRETRA.APPOINT.Proto.ExpireDayType.UnKnownExpireDayType) hash ^= ExpireDayType.GetHashCode();
             // This uses the same bitwise comparer as Equals, so NaN gets a stable hash.
             if (Rate != 0D) hash ^= pbc::ProtobufEqualityComparers.BitwiseDoubleEqualityComparer.GetHashCode(Rate);
             if (AppointType.Length != 0) hash ^= AppointType.GetHashCode();
-            if (Exchange != global::GALRETRA.APPOINT.Proto.Exchange.CRE) hash ^= Exchange.GetHashCode();
-            if (Status != global::GALRETRA.APPOINT.Proto.OrderStatus.INIT) hash ^= Status.GetHashCode();
+            if (Exchange != global::GALRETRA.APPOINT.Proto.Exchange.UnKnown) hash ^= Exchange.GetHashCode();
+            if (Status != global::GALRETRA.APPOINT.Proto.OrderStatus.Invalid) hash ^= Status.GetHashCode();
             if (TransferQuantity != 0) hash ^= TransferQuantity.GetHashCode();
             if (TransferExpire != 0) hash ^= TransferExpire.GetHashCode();
             if (TransferRate != 0D) hash ^= pbc::ProtobufEqualityComparers.BitwiseDoubleEqualityComparer.GetHashCode(TransferRate);
@@ -458,7 +458,7 @@ namespace GALRETRA.APPOINT.Proto {
                 output.WriteRawTag(56);
                 output.WriteInt32(Expire);
             }
-            if (ExpireDayType != global::GALRETRA.APPOINT.Proto.ExpireDayType.Order) {
+            if (ExpireDayType != global::GALRETRA.APPOINT.Proto.ExpireDayType.UnKnownExpireDayType) {
                 output.WriteRawTag(64);
                 output.WriteEnum((int)ExpireDayType);
             }
@@ -472,11 +472,11 @@ namespace GALRETRA.APPOINT.Proto {
                 output.WriteRawTag(82);
                 output.WriteString(AppointType);
             }
-            if (Exchange != global::GALRETRA.APPOINT.Proto.Exchange.CRE) {
+            if (Exchange != global::GALRETRA.APPOINT.Proto.Exchange.UnKnown) {
                 output.WriteRawTag(88);
                 output.WriteEnum((int)Exchange);
             }
-            if (Status != global::GALRETRA.APPOINT.Proto.OrderStatus.INIT) {
+            if (Status != global::GALRETRA.APPOINT.Proto.OrderStatus.Invalid) {
                 output.WriteRawTag(96);
                 output.WriteEnum((int)Status);
             }
@@ -557,7 +557,7 @@ namespace GALRETRA.APPOINT.Proto {
             if (Expire != 0) {
                 size += 1 + pb::CodedOutputStream.ComputeInt32Size(Expire);
             }
-            if (ExpireDayType != global::GALRETRA.APPOINT.Proto.ExpireDayType.Order) {
+            if (ExpireDayType != global::GALRETRA.APPOINT.Proto.ExpireDayType.UnKnownExpireDayType) {
                 size += 1 + pb::CodedOutputStream.ComputeEnumSize((int)ExpireDayType);
             }
             if (Rate != 0D) {
@@ -567,10 +567,10 @@ namespace GALRETRA.APPOINT.Proto {
             if (AppointType.Length != 0) {
                 size += 1 + pb::CodedOutputStream.ComputeStringSize(AppointType);
             }
-            if (Exchange != global::GALRETRA.APPOINT.Proto.Exchange.CRE) {
+            if (Exchange != global::GALRETRA.APPOINT.Proto.Exchange.UnKnown) {
                 size += 1 + pb::CodedOutputStream.ComputeEnumSize((int)Exchange);
             }
-            if (Status != global::GALRETRA.APPOINT.Proto.OrderStatus.INIT) {
+            if (Status != global::GALRETRA.APPOINT.Proto.OrderStatus.Invalid) {
                 size += 1 + pb::CodedOutputStream.ComputeEnumSize((int)Status);
             }
             if (TransferQuantity != 0) {
@@ -634,7 +634,7 @@ namespace GALRETRA.APPOINT.Proto {
             if (other.Expire != 0) {
                 Expire = other.Expire;
             }
-            if (other.ExpireDayType != global::GALRETRA.APPOINT.Proto.ExpireDayType.Order) {
+            if (other.ExpireDayType != global::GALRETRA.APPOINT.Proto.ExpireDayType.UnKnownExpireDayType) {
                 ExpireDayType = other.ExpireDayType;
             }
             if (other.Rate != 0D) {
@@ -643,10 +643,10 @@ namespace GALRETRA.APPOINT.Proto {
             if (other.AppointType.Length != 0) {
                 AppointType = other.AppointType;
             }
-            if (other.Exchange != global::GALRETRA.APPOINT.Proto.Exchange.CRE) {
+            if (other.Exchange != global::GALRETRA.APPOINT.Proto.Exchange.UnKnown) {
                 Exchange = other.Exchange;
             }
-            if (other.Status != global::GALRETRA.APPOINT.Proto.OrderStatus.INIT) {
+            if (other.Status != global::GALRETRA.APPOINT.Proto.OrderStatus.Invalid) {
                 Status = other.Status;
             }
             if (other.TransferQuantity != 0) {

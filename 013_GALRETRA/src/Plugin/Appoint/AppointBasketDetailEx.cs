@@ -1,5 +1,6 @@
 using DotNetty.ProCli;
 using GALRETRA.APPOINT.Proto;
+using GALRETRA.UI.CSS;
 
 namespace GALRETRA.Plugin.Appoint
 {
@@ -24,7 +25,7 @@ namespace GALRETRA.Plugin.Appoint
             }
             set {
                 key = value;
-                OnPropertyChanged("Key");
+                RaisePropertyChanged("Key");
             }
         }
 
@@ -38,7 +39,7 @@ namespace GALRETRA.Plugin.Appoint
             set
             {
                 content = value;
-                OnPropertyChanged("Content");
+                RaisePropertyChanged("Content");
             }
         }
 

@@ -1,6 +1,7 @@
 using System.Linq;
 using DotNetty.ProCli;
 using GALRETRA.APPOINT.Proto;
+using GALRETRA.UI.CSS;
 
 namespace GALRETRA.Plugin.Appoint
 {
@@ -26,7 +27,7 @@ namespace GALRETRA.Plugin.Appoint
             }
             set {
                 key = value;
-                OnPropertyChanged("Key");
+                RaisePropertyChanged("Key");
             }
         }
 
@@ -40,7 +41,7 @@ namespace GALRETRA.Plugin.Appoint
             set
             {
                 content = value;
-                OnPropertyChanged("Content");
+                RaisePropertyChanged("Content");
             }
         }
 

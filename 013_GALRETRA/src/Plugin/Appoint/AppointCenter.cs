@@ -9,7 +9,7 @@ using GALRETRA.UI.Framework;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
-using GALRETRA.UI.Utility.AppLog;
+using AppLog = GALRETRA.UI.Utility.AppLog;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -18,7 +18,6 @@ using System.Net;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading.Tasks;
-using AppointLogger = GALRETRA.UI.Utility.AppLog.AppointLogger;
 
 namespace GALRETRA.Plugin.Appoint
 {
@@ -59,7 +58,7 @@ namespace GALRETRA.Plugin.Appoint
             InitCallback();
 
             Read += AppointManager_Read;
-            HeartBeatMessage = HeartBeatMessage;
+            HeartBeatMessage = new HeartBeat();
 
             // Runs whenever a channel becomes available; the token is cleared first so no request
             // goes out with the previous session's token before the new login answers.
@@ -71,7 +70,7 @@ namespace GALRETRA.Plugin.Appoint
                 }
 
                 Token = 0;
-                AppointLogger.Info($"LoginRequest channel:{Channel}");
+                AppLog.AppointLogger.Info($"LoginRequest channel:{Channel}");
                 var account = UIClient.Instance.ClientUserInfo.LoginWebSetting;
                 var address = $"{account.IP}:{account.Port}";
                 // The credential depends on the local calendar day, so a login made after midnight
@@ -145,7 +144,7 @@ namespace GALRETRA.Plugin.Appoint
 
         public void Start()
         {
-            AppointLogger.Info($"ChannelStatus={ChannelStatus}");
+            AppLog.AppointLogger.Info($"ChannelStatus={ChannelStatus}");
             if (ChannelStatus == ChannelState.Connected)
             {
                 return;
@@ -285,11 +284,11 @@ namespace GALRETRA.Plugin.Appoint
                 WriteAndFlushAsync(package);
                 // The login body carries the signed credential, so it is kept out of the log.
                 var logged = request is LoginRequest ? string.Empty : request.ToString();
-                AppointLogger.Info($"[Request][{package.Type}][{package.RequestId}]{logged}");
+                AppLog.AppointLogger.Info($"[Request][{package.Type}][{package.RequestId}]{logged}");
             }
             catch (Exception e)
             {
-                AppointLogger.Error(e.Message);
+                AppLog.AppointLogger.Error(e.Message);
             }
         }
 
@@ -319,7 +318,7 @@ namespace GALRETRA.Plugin.Appoint
                 // ahead of it.
                 var item = GetResetItem(package);
 
-                AppointLogger.Info($"[Request][{package.Type}][{package.RequestId}]{request}");
+                AppLog.AppointLogger.Info($"[Request][{package.Type}][{package.RequestId}]{request}");
 
                 if (item.ManualReset.WaitOne(timeout))
                 {
@@ -334,7 +333,7 @@ namespace GALRETRA.Plugin.Appoint
             }
             catch (Exception e)
             {
-                AppointLogger.Error($"发送请求{request}失败:{e.Message}", e);
+                AppLog.AppointLogger.Error($"发送请求{request}失败:{e.Message}", e);
                 throw;
             }
             finally
@@ -369,7 +368,7 @@ namespace GALRETRA.Plugin.Appoint
             }
             catch (Exception e)
             {
-                AppointLogger.Error(e.ToString());
+                AppLog.AppointLogger.Error(e.ToString());
             }
         }
 
@@ -387,7 +386,7 @@ namespace GALRETRA.Plugin.Appoint
                 }
                 catch (Exception e)
                 {
-                    AppointLogger.Error(e.ToString());
+                    AppLog.AppointLogger.Error(e.ToString());
                 }
             });
         }
@@ -415,11 +414,11 @@ namespace GALRETRA.Plugin.Appoint
                     throw new Exception("无效的约券平台地址:" + url);
                 }
                 await Connect(new IPEndPoint(ipEndPoint, port));
-                AppointLogger.Info($"URL={url}");
+                AppLog.AppointLogger.Info($"URL={url}");
             }
             catch (Exception e)
             {
-                AppointLogger.Error(e.Message);
+                AppLog.AppointLogger.Error(e.Message);
             }
         }
 
@@ -486,7 +485,7 @@ namespace GALRETRA.Plugin.Appoint
                 {
                     message = parser.ToString();
                 }
-                AppointLogger.Info($"[Response][{response.Type}][{response.RequestId}]{message}");
+                AppLog.AppointLogger.Info($"[Response][{response.Type}][{response.RequestId}]{message}");
                 if (item != null)
                 {
                     // Message must be set before Set(), because the waiting thread reads it as
@@ -509,13 +508,13 @@ namespace GALRETRA.Plugin.Appoint
                     }
                     catch (Exception ex)
                     {
-                        AppointLogger.Error(ex.Message);
+                        AppLog.AppointLogger.Error(ex.Message);
                     }
                 });
             }
             catch (Exception e)
             {
-                AppointLogger.Error(e.ToString());
+                AppLog.AppointLogger.Error(e.ToString());
             }
         }
 

@@ -1,22 +1,11 @@
 using DotNetty.ProCli;
 using GALRETRA.APPOINT.Proto;
+using GALRETRA.UI.CSS;
 using System;
 using System.Linq;
 
 namespace GALRETRA.Plugin.Appoint
 {
-    /// <summary>
-    /// Minimal INotifyPropertyChanged base shared by the observable wrappers below.
-    /// </summary>
-    public class NotifyPropertyChanged : System.ComponentModel.INotifyPropertyChanged
-    {
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-        public void OnPropertyChanged(string name)
-        {
-            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(name));
-        }
-    }
-
     /// <summary>
     /// Observable wrapper publishing one reservable stock to the data store.
     /// </summary>
@@ -38,7 +27,7 @@ namespace GALRETRA.Plugin.Appoint
             get => content; set
             {
                 content = value;
-                this.OnPropertyChanged(nameof(Content));
+                this.RaisePropertyChanged(nameof(Content));
             }
         }
 
@@ -49,7 +38,7 @@ namespace GALRETRA.Plugin.Appoint
             get => key; set
             {
                 key = value;
-                this.OnPropertyChanged(nameof(Key));
+                this.RaisePropertyChanged(nameof(Key));
             }
         }
         public object UtilsHelper { get; }
@@ -59,7 +48,7 @@ namespace GALRETRA.Plugin.Appoint
             get => isSelf; set
             {
                 isSelf = value;
-                this.OnPropertyChanged(nameof(IsSelf));
+                this.RaisePropertyChanged(nameof(IsSelf));
             }
         }
 

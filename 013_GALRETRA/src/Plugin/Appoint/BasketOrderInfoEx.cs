@@ -1,5 +1,6 @@
 using DotNetty.ProCli;
 using GALRETRA.APPOINT.Proto;
+using GALRETRA.UI.CSS;
 using System.Linq;
 
 namespace GALRETRA.Plugin.Appoint
@@ -22,7 +23,7 @@ namespace GALRETRA.Plugin.Appoint
             set
             {
                 content = value;
-                this.OnPropertyChanged(nameof(Content));
+                this.RaisePropertyChanged(nameof(Content));
             }
         }
 
@@ -35,7 +36,7 @@ namespace GALRETRA.Plugin.Appoint
             get => key; set
             {
                 key = value;
-                this.OnPropertyChanged(nameof(Key));
+                this.RaisePropertyChanged(nameof(Key));
             }
         }
 

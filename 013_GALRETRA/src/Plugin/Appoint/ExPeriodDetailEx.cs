@@ -1,5 +1,6 @@
 using DotNetty.ProCli;
 using GALRETRA.APPOINT.Proto;
+using GALRETRA.UI.CSS;
 using System.Linq;
 
 namespace GALRETRA.Plugin.Appoint
@@ -25,7 +26,7 @@ namespace GALRETRA.Plugin.Appoint
             get => key; set
             {
                 key = value;
-                OnPropertyChanged(nameof(Key));
+                RaisePropertyChanged(nameof(Key));
             }
         }
 
@@ -34,7 +35,7 @@ namespace GALRETRA.Plugin.Appoint
             get => content; set
             {
                 content = value;
-                OnPropertyChanged(nameof(Content));
+                RaisePropertyChanged(nameof(Content));
             }
         }
 

@@ -1,5 +1,6 @@
 using DotNetty.ProCli;
 using GALRETRA.APPOINT.Proto;
+using GALRETRA.UI.CSS;
 using GALRETRA.UI.Utility;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,7 +24,7 @@ namespace GALRETRA.Plugin.Appoint
             set
             {
                 this.content = value;
-                this.OnPropertyChanged("Content");
+                this.RaisePropertyChanged("Content");
             }
         }
 
@@ -35,7 +36,7 @@ namespace GALRETRA.Plugin.Appoint
             set
             {
                 this.key = value;
-                this.OnPropertyChanged("Key");
+                this.RaisePropertyChanged("Key");
             }
         }
 

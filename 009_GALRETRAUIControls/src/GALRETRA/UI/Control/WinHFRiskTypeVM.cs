@@ -20,7 +20,7 @@ namespace GALRETRA.UI.Control
         /// CheckData without the user picking either.
         /// </summary>
         GALRETRA.UI.Controls.RiskDirectionType? selectedRiskOrderSide = GALRETRA.UI.Controls.RiskDirectionType.All;
-        RiskQuota? selectedRiskQuota = RiskQuota.One;
+        RiskQuota? selectedRiskQuota = RiskQuota.Single;
 
         public WinHFRiskTypeVM(RskRule rskRule, WindowBase windowBase, RskRuleEditorType rskRuleEditorType) : base(rskRule, windowBase, rskRuleEditorType)
         {
@@ -155,11 +155,11 @@ namespace GALRETRA.UI.Control
                 }
                 else if (Quota == "Single")
                 {
-                    this.SelectedRiskQuota = RiskQuota.One;
+                    this.SelectedRiskQuota = RiskQuota.Single;
                 }
                 else
                 {
-                    this.SelectedRiskQuota = RiskQuota.One;
+                    this.SelectedRiskQuota = RiskQuota.Single;
                 }
             }
 

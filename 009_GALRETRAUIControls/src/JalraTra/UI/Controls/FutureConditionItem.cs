@@ -29,11 +29,11 @@ namespace JalraTra.UI.Controls
         /// 是否选择主力合约
         /// </summary>
         bool isNearBy = true;
-        com.galretra.api.TRXOpenClose openClose = com.galretra.api.TRXOpenClose.TRXOpenCloseOpen;
-        com.galretra.api.TRXSide side = com.galretra.api.TRXSide.TRXSideBuy;
+        com.galretra.api.TRXOpenClose openClose = com.galretra.api.TRXOpenClose.OPEN;
+        com.galretra.api.TRXSide side = com.galretra.api.TRXSide.BUY;
         List<com.galretra.api.TRXSide> sides = new List<com.galretra.api.TRXSide>() {
-            com.galretra.api.TRXSide.TRXSideBuy,
-            com.galretra.api.TRXSide.TRXSideSell
+            com.galretra.api.TRXSide.BUY,
+            com.galretra.api.TRXSide.SELL
         };
         long strategyLegID;
         /// <summary>

@@ -4,7 +4,6 @@ using System.Linq;
 using com.galretra.api;
 using com.galretra.api.impl;
 using GALRETRA.UI.Controls.Models.ExportModels.Converters;
-using GALRETRA.UI.Controls.Models.ExportModels.DtModels;
 using GALRETRA.UI.Framework;
 using GALRETRA.UI.Utility;
 

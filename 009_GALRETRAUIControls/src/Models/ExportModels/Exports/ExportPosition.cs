@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using com.galretra.api;
 using GALRETRA.UI.Controls.Models.ExportModels.Converters;
-using GALRETRA.UI.Controls.Models.ExportModels.DtModels;
 using GALRETRA.UI.Framework;
 using GALRETRA.UI.Utility;
 

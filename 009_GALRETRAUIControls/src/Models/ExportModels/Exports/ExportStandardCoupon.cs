@@ -1,6 +1,5 @@
 using com.galretra.api;
 using GALRETRA.UI.Controls.Models.ExportModels.Converters;
-using GALRETRA.UI.Controls.Models.ExportModels.DtModels;
 using GALRETRA.UI.Framework;
 using GALRETRA.UI.Utility;
 using System;

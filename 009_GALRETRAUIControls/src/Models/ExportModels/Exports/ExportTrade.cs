@@ -1,5 +1,4 @@
 using com.galretra.api;
-using com.galretra.api.TRXMarketData;
 using GALRETRA.UI.Framework;
 using GALRETRA.UI.Controls.Models.ExportModels.Converters;
 using System;

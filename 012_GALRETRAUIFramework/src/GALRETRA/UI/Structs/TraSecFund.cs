@@ -108,11 +108,11 @@ namespace GALRETRA.UI.Structs {
                 // Throws if TRXBalance is null. A trade unit with no entry has no rights rather
                 // than failing.
                 if (!LoginInfo.AccountPermission.ContainsKey(TRXBalance.TradeUnit)) {
-                    return Permission.None;
+                    return Permission.Unknow;
                 }
                 // Permissions for the unit are OR-combined into one flag set; an empty list yields
-                // Permission.None.
-                return LoginInfo.AccountPermission[TRXBalance.TradeUnit].Aggregate(Permission.None, (Permission current, Permission item) => {
+                // Permission.Unknow.
+                return LoginInfo.AccountPermission[TRXBalance.TradeUnit].Aggregate(Permission.Unknow, (Permission current, Permission item) => {
                     return current | item;
                 });
             }

@@ -1,5 +1,6 @@
 using DotNetty.ProCli;
 using GALRETRA.APPOINT.Proto;
+using GALRETRA.UI.CSS;
 using GALRETRA.Plugin.Appoint.Signature;
 using GALRETRA.UI.Utility;
 

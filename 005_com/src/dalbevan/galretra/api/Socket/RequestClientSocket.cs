@@ -456,16 +456,15 @@ namespace com.dalbevan.galretra.api.Socket
             com.galretra.api.Logger.AsynLogger.INSTANCE.Info(Thread.CurrentThread.Name + " is exiting.");
         }
 
+        private static int urlCount;
+
         /// <summary>
-        /// Returns a time-based name with a random part to lower the chance of clashes, for example
-        /// "140509123@48211". The seed is the time of day, so calls within the same millisecond
-        /// produce the same number.
+        /// Returns a time-based name with a process-wide counter, for example "140509123@48",
+        /// so calls within the same millisecond get different names.
         /// </summary>
         private string NextURL()
         {
-            Random r = new Random((int)DateTime.Now.TimeOfDay.TotalMilliseconds);
-
-            int n = r.Next(100, 200000);
+            int n = Interlocked.Increment(ref urlCount);
 
             return string.Format("{0:HHmmssfff}@{1}", DateTime.Now, n);
         }

@@ -8,7 +8,7 @@ namespace JalraTra.UI.Controls.Models
         /// <summary>
         /// 投机或套保类型
         /// </summary>
-        com.galretra.api.TRXHedgeFlag hedgeFlag = com.galretra.api.TRXHedgeFlag.TRXHedgeFlagSpeculation;
+        com.galretra.api.TRXHedgeFlag hedgeFlag = com.galretra.api.TRXHedgeFlag.Speculation;
         /// <summary>
         /// Offset and StrategyValue start at zero and carry no range check here.
         /// </summary>
