@@ -39,7 +39,7 @@ namespace GALRETRA.UI.Controls
 
             // Only margin accounts are offered; the first one is preselected so Import and Sure
             // have an account to use.
-            var productsEx = TradeProxy.Instance.GetProductList(x => x.AccountType == AccountType.margin).ToList();
+            var productsEx = TradeProxy.Instance.GetProductList(x => x.AccountType == AccountType.Margin).ToList();
             if (productsEx.IsNullOrEmpty() == false)
             {
                 Accounts = productsEx.ToList();

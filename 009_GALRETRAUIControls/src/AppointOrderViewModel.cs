@@ -206,7 +206,7 @@ namespace GALRETRA.UI.Controls
                 }
                 catch (Exception ex)
                 {
-                    AppointLogger.Error(ex.Message);
+                    AppLog.AppointLogger.Error(ex.Message);
 
                     // Local fallback when the query fails. The settlement lag is taken from a
                     // "T+n" booking mode (default 2), plus one day after 09:30. For example, "T+1"
@@ -354,7 +354,7 @@ namespace GALRETRA.UI.Controls
             }
             catch (Exception ex)
             {
-                AppointLogger.Error(ex.Message);
+                AppLog.AppointLogger.Error(ex.Message);
                 Toast.Show(ex.Message);
             }
         }

@@ -26,7 +26,7 @@ namespace GALRETRA.UI.Controls
         public AskBidPriceType AskPriceType
         {
             get { return askPriceType; }
-            set { Set(nameof(AskPriceType), ref askPriceType, value); }
+            set { Set(() => AskPriceType, ref askPriceType, value); }
         }
         AskBidPriceType bidPriceType = AskBidPriceType.BidPrice1;
         /// <summary>
@@ -36,7 +36,7 @@ namespace GALRETRA.UI.Controls
         public AskBidPriceType BidPriceType
         {
             get { return bidPriceType; }
-            set { Set(nameof(BidPriceType), ref bidPriceType, value); }
+            set { Set(() => BidPriceType, ref bidPriceType, value); }
         }
         int buyHeelPlate;
         /// <summary>
@@ -45,7 +45,7 @@ namespace GALRETRA.UI.Controls
         public int BuyHeelPlate
         {
             get { return buyHeelPlate; }
-            set { Set(nameof(BuyHeelPlate), ref buyHeelPlate, value); }
+            set { Set(() => BuyHeelPlate, ref buyHeelPlate, value); }
         }
         int interval;
         /// <summary>
@@ -61,14 +61,14 @@ namespace GALRETRA.UI.Controls
                 {
                     value = 2;
                 }
-                Set(nameof(Interval), ref interval, value);
+                Set(() => Interval, ref interval, value);
             }
         }
         bool isAutoCancel;
         public bool IsAutoCancel
         {
             get { return isAutoCancel; }
-            set { Set(nameof(IsAutoCancel), ref isAutoCancel, value); }
+            set { Set(() => IsAutoCancel, ref isAutoCancel, value); }
         }
         int sellHeelPlate;
         /// <summary>
@@ -77,7 +77,7 @@ namespace GALRETRA.UI.Controls
         public int SellHeelPlate
         {
             get { return sellHeelPlate; }
-            set { Set(nameof(SellHeelPlate), ref sellHeelPlate, value); }
+            set { Set(() => SellHeelPlate, ref sellHeelPlate, value); }
         }
         int taskCount;
         /// <summary>
@@ -94,7 +94,7 @@ namespace GALRETRA.UI.Controls
                 {
                     value = 30;
                 }
-                Set(nameof(TaskCount), ref taskCount, value);
+                Set(() => TaskCount, ref taskCount, value);
             }
         }
     }

@@ -11,7 +11,7 @@ namespace GALRETRA.UI.Controls
         public AutoCancelConfig AutoCancelConfig
         {
             get { return autoCancelConfig; }
-            set { Set(nameof(AutoCancelConfig), ref autoCancelConfig, value); }
+            set { Set(() => AutoCancelConfig, ref autoCancelConfig, value); }
         }
 
         /// <summary>

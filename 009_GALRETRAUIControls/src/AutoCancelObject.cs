@@ -49,7 +49,7 @@ namespace GALRETRA.UI.Controls {
             // A strategy ID of the form "AutoCancel:<id>" points at another order, whose report
             // replaces the one found by client order ID. This runs after the subscription check
             // above, so that check used the client-order report.
-            if (singleOrder is com.galretra.api.impl.TRXSingleOrderEx tRXSingleOrder && !tRXSingleOrder.StrategyID.IsEmpty() && long.TryParse(tRXSingleOrder.StrategyID.Replace("AutoCancel:", ""), out var orderId) && orderId > 0) {
+            if (singleOrder is com.galretra.api.TRXSingleOrderEx tRXSingleOrder && !tRXSingleOrder.StrategyID.IsEmpty() && long.TryParse(tRXSingleOrder.StrategyID.Replace("AutoCancel:", ""), out var orderId) && orderId > 0) {
                 OrderReport = DataCoach.Instance.GetOrderInfo(orderId, 0L)?.TRXOrderReport;
             }
             DataCoach.Instance.SubMarketData(() => this.MdSymbol, this.OnMarket);

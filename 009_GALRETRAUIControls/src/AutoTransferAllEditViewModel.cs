@@ -105,7 +105,7 @@ namespace GALRETRA.UI.Controls
 				// Defaults equal the lowest values Check accepts: 60 seconds and 10000.
 				autoTransferAllItem.Interval = 60;
 				autoTransferAllItem.DiffThreshold = 10000;
-				autoTransferAllItem.MinAmountSystem = SelfPeerSystemType.SELF_PEER_SY_INVALID;
+				autoTransferAllItem.MinAmountSystem = SelfPeerSystemType.UnKnownnSelfPeerSystemType;
 				autoTransferAllItem.MinAmount = 0;
 				autoTransferAllItems.Add(autoTransferAllItem);
 			}

@@ -163,7 +163,7 @@ namespace GALRETRA.UI.Controls
 
             SelfPeerSystemTypes = LinqExtend.Enums<SelfPeerSystemType>(this).ToList();
             // Starts as SELF_PEER_SY_INVALID, and Check does not require a market to be chosen.
-            SelfPeerSystemType = SelfPeerSystemType.SELF_PEER_SY_INVALID;
+            SelfPeerSystemType = SelfPeerSystemType.UnKnownnSelfPeerSystemType;
 
             InitAccounts();
         }

@@ -11,6 +11,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows;
 using Chloe.Annotations;
+using com.galretra.api;
 
 namespace GALRETRA.UI.Controls
 {
@@ -390,11 +391,11 @@ namespace GALRETRA.UI.Controls
             // every other type maps to CLINCH.
             switch (orderType)
             {
-                case TRXPriceType.NONE:
+                case TRXPriceType.UNKNOWN:
                     break;
                 case TRXPriceType.LIMIT:
-                case TRXPriceType.FAK:
-                case TRXPriceType.FOK:
+                case TRXPriceType.BEST_OR_CANCEL:
+                case TRXPriceType.FILL_OR_KILL:
                     InstructionPriceType = TRXInstructionPriceType.InstructionLimitPrice;
                     break;
                 default:

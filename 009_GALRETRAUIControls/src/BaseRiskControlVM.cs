@@ -97,7 +97,7 @@ namespace GALRETRA.UI.Controls
             {
                 // The filtered list is rebuilt only for a non-null customer. Setting null keeps
                 // showing the previous customer's rules.
-                Set(nameof(CsrCustomerGlobal), ref csrCustomerGlobal, value);
+                Set(() => CsrCustomerGlobal, ref csrCustomerGlobal, value);
                 if (value != null)
                 {
                     // The old collection is cleared before it is replaced. Any other holder of the
@@ -118,7 +118,7 @@ namespace GALRETRA.UI.Controls
             get { return csrCustomerProduct; }
             set
             {
-                Set(nameof(CsrCustomerProduct), ref csrCustomerProduct, value);
+                Set(() => CsrCustomerProduct, ref csrCustomerProduct, value);
                 if (value != null)
                 {
                     // Changing the customer rebuilds the product picker. It clears the shown
@@ -138,7 +138,7 @@ namespace GALRETRA.UI.Controls
             get { return csrProduct; }
             set
             {
-                Set(nameof(CsrProduct), ref csrProduct, value);
+                Set(() => CsrProduct, ref csrProduct, value);
                 if (value != null)
                 {
                     // Product rules are filtered by ProductID alone and are not ordered again.
@@ -158,7 +158,7 @@ namespace GALRETRA.UI.Controls
             get { return csrProductBindList; }
             set
             {
-                Set(nameof(CsrProductBindList), ref csrProductBindList, value);
+                Set(() => CsrProductBindList, ref csrProductBindList, value);
             }
         }
 
@@ -248,7 +248,7 @@ namespace GALRETRA.UI.Controls
         public DispatcherObservableCollection<RskRule> SecurityGlobalCollection
         {
             get { return securityGlobalCollection; }
-            set { Set(nameof(SecurityGlobalCollection), ref securityGlobalCollection, value); }
+            set { Set(() => SecurityGlobalCollection, ref securityGlobalCollection, value); }
         }
 
         /// <summary>
@@ -257,7 +257,7 @@ namespace GALRETRA.UI.Controls
         public DispatcherObservableCollection<RskRule> SecurityProductCollection
         {
             get { return securityProductCollection; }
-            set { Set(nameof(SecurityProductCollection), ref securityProductCollection, value); }
+            set { Set(() => SecurityProductCollection, ref securityProductCollection, value); }
         }
 
         /// <summary>
@@ -266,7 +266,7 @@ namespace GALRETRA.UI.Controls
         public RskRule SelectedSecGlobalRisk
         {
             get { return selectedSecGlobalRisk; }
-            set { Set(nameof(SelectedSecGlobalRisk), ref selectedSecGlobalRisk, value); }
+            set { Set(() => SelectedSecGlobalRisk, ref selectedSecGlobalRisk, value); }
         }
 
         /// <summary>
@@ -275,7 +275,7 @@ namespace GALRETRA.UI.Controls
         public RskRule SelectedSecProductRisk
         {
             get { return selectedSecProductRisk; }
-            set { Set(nameof(SelectedSecProductRisk), ref selectedSecProductRisk, value); }
+            set { Set(() => SelectedSecProductRisk, ref selectedSecProductRisk, value); }
         }
 
         /// <summary>

@@ -394,7 +394,15 @@ namespace GALRETRA.UI.Controls
         /// <summary>
         /// 股票信息
         /// </summary>
-        public EX_Stock Stock => stock;
+        public EX_Stock Stock
+        {
+            get => stock;
+            set
+            {
+                Set(() => Stock, ref stock, value);
+                OnStockChanged();
+            }
+        }
         /// <summary>
         /// 股票代码回调事件
         /// </summary>

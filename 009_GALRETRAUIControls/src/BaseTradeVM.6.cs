@@ -11,6 +11,7 @@ using GALRETRA.UI.Framework.DataStructs;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
+using com.galretra.api;
 
 namespace GALRETRA.UI.Controls
 {
@@ -212,7 +213,7 @@ namespace GALRETRA.UI.Controls
 				&& i.TRXOrderReport.OrderStatus != TRXOrderStatus.IS_AMENDED
 				&& i.TRXOrderReport.OrderStatus != TRXOrderStatus.PARTIAL_FILLED
 				&& i.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED
-				&& i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELLED);
+				&& i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED);
 			if (!selOrders.IsEmpty())
 			{
 				foreach (var item in selOrders)
@@ -269,7 +270,7 @@ namespace GALRETRA.UI.Controls
 			}
 			// ALL_STATE shows the selected algo order itself. Any other filter builds a fresh
 			// holder whose children are the matching orders, newest first.
-			if (AlgoOrderChildFilterIndex != OrderFilter.ALL_STATE)
+			if (AlgoOrderChildFilterIndex != OrderFilter.All)
 			{
 				SelectedTraClientOrderAlgoFilterRes = new OrderInfo();
 				var res = SelectedTraClientOrderAlgo.ChildrenHasMap.Values
@@ -281,10 +282,10 @@ namespace GALRETRA.UI.Controls
 								return i.TRXOrderReport.OrderStatus == TRXOrderStatus.NEW;
 							case OrderFilter.PART_ORDER_STATE:
 								return i.TRXOrderReport.OrderStatus == TRXOrderStatus.PARTIAL_FILLED;
-							case OrderFilter.END_STATE:
+							case OrderFilter.Completed:
 								return i.TRXOrderReport.OrderStatus == TRXOrderStatus.FILLED
 								|| i.TRXOrderReport.OrderStatus == TRXOrderStatus.IS_AMENDED
-								|| i.TRXOrderReport.OrderStatus == TRXOrderStatus.CANCELLED
+								|| i.TRXOrderReport.OrderStatus == TRXOrderStatus.CANCELED
 								|| i.TRXOrderReport.OrderStatus == TRXOrderStatus.AMENDING;
 							case OrderFilter.WAIT_CONFIRM:
 								return i.TRXOrderReport.OrderStatus == TRXOrderStatus.INIT
@@ -374,14 +375,14 @@ namespace GALRETRA.UI.Controls
 				case '0':
 				case '1':
 				case '3':
-					return new Tuple<Exchange, TRXMarket?>(Exchange.SZ, TRXMarket.SZ);
+					return new Tuple<Exchange, TRXMarket?>(Exchange.SZ, TRXMarket.SZ_A);
 				case '9':
-					return new Tuple<Exchange, TRXMarket?>(Exchange.SH, TRXMarket.SHB);
+					return new Tuple<Exchange, TRXMarket?>(Exchange.SH, TRXMarket.SH_B);
 				case '4':
 				case '8':
-					return new Tuple<Exchange, TRXMarket?>(Exchange.BJ, TRXMarket.BJ);
+					return new Tuple<Exchange, TRXMarket?>(Exchange.BJ, TRXMarket.BJ_A);
 				default:
-					return new Tuple<Exchange, TRXMarket?>(Exchange.SH, TRXMarket.SH);
+					return new Tuple<Exchange, TRXMarket?>(Exchange.SH, TRXMarket.SH_A);
 			}
 		}
 		#endregion

@@ -277,7 +277,7 @@ public abstract partial class BaseTradeVM : BaseViewModel
             {
                 fund.ConnectStatus = (tranconnet?.ConnStatus).GetValueOrDefault();
                 fund.Status = (tranconnet?.Status).GetValueOrDefault();
-                fund.TRXBalance = DataCoach.Instance.GetDataList<com.galretra.api.TRXBalance>().FirstOrDefault(j => j.TradeUnit == item.AccountID) ?? new com.galretra.api.impl.TRXBalanceEx
+                fund.TRXBalance = DataCoach.Instance.GetDataList<com.galretra.api.TRXBalance>().FirstOrDefault(j => j.TradeUnit == item.AccountID) ?? new com.galretra.api.TRXBalanceEx
                 {
                     TradeUnit = item.AccountID
 
@@ -289,7 +289,7 @@ public abstract partial class BaseTradeVM : BaseViewModel
                 {
                     ConnectStatus = (tranconnet?.ConnStatus).GetValueOrDefault(),
                     Status = (tranconnet?.Status).GetValueOrDefault(),
-                    TRXBalance = DataCoach.Instance.GetDataList<com.galretra.api.TRXBalance>().FirstOrDefault(j => j.TradeUnit == item.AccountID) ?? new com.galretra.api.impl.TRXBalanceEx
+                    TRXBalance = DataCoach.Instance.GetDataList<com.galretra.api.TRXBalance>().FirstOrDefault(j => j.TradeUnit == item.AccountID) ?? new com.galretra.api.TRXBalanceEx
                     {
                         TradeUnit = item.AccountID
                     }

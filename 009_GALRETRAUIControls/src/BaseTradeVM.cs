@@ -201,7 +201,12 @@ namespace GALRETRA.UI.Controls
         /**
          * 生成下单信息
          */
-        public abstract com.galretra.api.impl.TRXSingleOrderEx CreateInsertInfo();
+        public virtual com.galretra.api.TRXSingleOrderEx CreateInsertInfo()
+        {
+            // Screens that place no single orders, such as the instruction screens, keep this:
+            // callers skip a null order.
+            return null;
+        }
 
         /**
          * 委托已发送事件
@@ -879,17 +884,25 @@ namespace GALRETRA.UI.Controls
         /**
          * 交易所
          */
-        public abstract GALRETRA.UI.Structs.Exchange[] ExChangedArray
+        public virtual GALRETRA.UI.Structs.Exchange[] ExChangedArray
         {
-            get;
+            get { return EnumExtend.GetEnumValues<GALRETRA.UI.Structs.Exchange>().ToArray(); }
         }
 
         /**
          * 市场
          */
-        public abstract com.galretra.api.TRXMarket[] MarketTypeArray
+        public virtual com.galretra.api.TRXMarket[] MarketTypeArray
         {
-            get;
+            get { return EnumExtend.GetEnumValues<com.galretra.api.TRXMarket>().Where(i => i != com.galretra.api.TRXMarket.Unknown_Destination).ToArray(); }
+        }
+
+        /**
+         * 方向，委托和成交列表只显示这些方向
+         */
+        public virtual com.galretra.api.TRXSide[] SideFilterList
+        {
+            get { return EnumExtend.GetEnumValues<com.galretra.api.TRXSide>().ToArray(); }
         }
 
         /**

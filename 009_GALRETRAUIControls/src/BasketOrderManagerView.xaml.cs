@@ -63,7 +63,7 @@ namespace GALRETRA.UI.Controls
         {
             foreach (Implementation implementation in ImplementationVM.ImplementationList)
             {
-                HttpChannel.ApproveBasketOrder(implementation.AccountID, implementation.BasketID, TRXApprovalStatus.Approval);
+                HttpChannel.ApproveBasketOrder(implementation.AccountID, implementation.BasketID, TRXApprovalStatus.APPROVED);
             }
         }
 

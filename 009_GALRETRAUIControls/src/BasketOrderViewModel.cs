@@ -39,7 +39,7 @@ namespace GALRETRA.UI.Controls
             }
 
             // The unknown value is excluded so the user cannot send it as the day type.
-            ExpireDayTypeSource = LinqExtend.Enums<ExpireDayType>(this).Where(x=>x!= ExpireDayType.ExpireDayUnknown).ToList();
+            ExpireDayTypeSource = LinqExtend.Enums<ExpireDayType>(this).Where(x=>x!= ExpireDayType.UnKnownExpireDayType).ToList();
         }
 
         #region SelectedAccount

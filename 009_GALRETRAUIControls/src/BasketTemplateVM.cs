@@ -49,7 +49,7 @@ namespace GALRETRA.UI.Controls
                     {
                         try
                         {
-                            SqliteHelper.Instance(DBFileType.LOCATION).UpdateList(SelectedBasket.Children);
+                            SqliteHelper.Instance(DBFileType.Durable).UpdateList(SelectedBasket.Children);
                         }
                         catch (Exception ex)
                         {
@@ -935,6 +935,18 @@ namespace GALRETRA.UI.Controls
             if (template != null && template == SelectedBasket && e.PropertyName != nameof(Description))
             {
                 this.DelaySave<BasketTemplate>(sender);
+            }
+        }
+
+        /// <summary>
+        /// A changed leg of the selected basket is saved; the new-order form is not a stored leg.
+        /// </summary>
+        private void Order_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            var leg = sender as BasketLegTemplate;
+            if (leg != null && leg != NewOrderTemplate && leg.BasketTemplate == SelectedBasket)
+            {
+                this.DelaySave<BasketLegTemplate>(sender);
             }
         }
 

@@ -92,7 +92,7 @@ namespace GALRETRA.UI.Controls {
             // Sends one NormalOrders call per leg in list order. The dialog then closes with true
             // without checking any per-leg result.
             foreach (var leg in this.VM.Legs) {
-                HttpChannel.NormalOrders(new com.galretra.api.impl.TRXSingleOrderEx {
+                HttpChannel.NormalOrders(new com.galretra.api.TRXSingleOrderEx {
                     CreditPositionType = leg.PositionType,
                     ExtraTradingType = this.extraTrading,
                     Market = (com.galretra.api.TRXMarket) leg.MarketType,

@@ -33,11 +33,11 @@ namespace GALRETRA.UI.Controls
             AskBidPriceType.OnePrice,
             AskBidPriceType.LastPrice,
 
-            AskBidPriceType.Bid1,
-            AskBidPriceType.Bid2,
-            AskBidPriceType.Bid3,
-            AskBidPriceType.Bid4,
-            AskBidPriceType.Bid5
+            AskBidPriceType.BidPrice1,
+            AskBidPriceType.BidPrice2,
+            AskBidPriceType.BidPrice3,
+            AskBidPriceType.BidPrice4,
+            AskBidPriceType.BidPrice5
         };
 
         /// <summary>
@@ -186,7 +186,7 @@ namespace GALRETRA.UI.Controls
                 switch (this.RepayType)
                 {
                     case TRXSide.SELL:
-                        Net.HttpChannel.PlaceExtraOrder(new com.galretra.api.impl.TRXSingleOrderEx()
+                        Net.HttpChannel.PlaceExtraOrder(new com.galretra.api.TRXSingleOrderEx()
                         {
                             CreditPositionType = i.CreditPositionType,
                             Market = i.Market,

@@ -94,31 +94,31 @@ namespace GALRETRA.UI.Controls
                     break;
                 case "insstatus":
                     var Status = (StrategyStatusType)value;
-                    if(Status== StrategyStatusType.STS_RUNNING)
+                    if(Status== StrategyStatusType.StrategyStatusNormal)
                     {
                         str = "正常";
                     }
-                    else if (Status == StrategyStatusType.STS_WAITING)
+                    else if (Status == StrategyStatusType.StrategyStatusPending)
                     {
                         str = "待报";
                     }
-                    else if (Status == StrategyStatusType.STS_PAUSED)
+                    else if (Status == StrategyStatusType.StrategyStatusSuspended)
                     {
                         str = "暂停";
                     }
-                    else if (Status == StrategyStatusType.STS_REJECTED)
+                    else if (Status == StrategyStatusType.StrategyStatusRejected)
                     {
                         str = "拒单";
                     }
-                    else if (Status == StrategyStatusType.STS_STOPPED)
+                    else if (Status == StrategyStatusType.StrategyStatusStopped)
                     {
                         str = "停止";
                     }
-                    else if (Status == StrategyStatusType.STS_FINISHED)
+                    else if (Status == StrategyStatusType.StrategyStatusComplete)
                     {
                         str = "完成";
                     }
-                    else if (Status == StrategyStatusType.STS_DELETED)
+                    else if (Status == StrategyStatusType.StrategyStatusRemoved)
                     {
                         str = "删除";
                     }

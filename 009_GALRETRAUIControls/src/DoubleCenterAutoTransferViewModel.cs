@@ -106,13 +106,13 @@ public class DoubleCenterAutoTransferViewModel : BaseViewModel
     {
         if (MessageBoxEx.Show("全部启动?", MessageBoxButton.YesNo, MessageBoxImage.Information) != MessageBoxResult.Yes)
             return;
-        SetAllStatus(com.cytatix.jalratra.common.netcomm.proto.CashBalanceTaskActionType.START);
+        SetAllStatus(com.cytatix.jalratra.common.netcomm.proto.CashBalanceTaskActionType.CashBalanceTaskActionStart);
     }
     private void OnStopAll(object o)
     {
         if (MessageBoxEx.Show("全部停止?", MessageBoxButton.YesNo, MessageBoxImage.Information) != MessageBoxResult.Yes)
             return;
-        SetAllStatus(com.cytatix.jalratra.common.netcomm.proto.CashBalanceTaskActionType.STOP);
+        SetAllStatus(com.cytatix.jalratra.common.netcomm.proto.CashBalanceTaskActionType.CashBalanceTaskActionStop);
     }
     /// <summary>
     /// Sends one request per listed task, reusing each task's own threshold, interval, side and
@@ -212,7 +212,7 @@ public class DoubleCenterAutoTransferViewModel : BaseViewModel
     private void OnCreate(object o)
     {
         var win = new AutoTransferEditView();
-        win.ViewModel.ActionType = com.cytatix.jalratra.common.netcomm.proto.CashBalanceTaskActionType.START;
+        win.ViewModel.ActionType = com.cytatix.jalratra.common.netcomm.proto.CashBalanceTaskActionType.CashBalanceTaskActionStart;
         win.ShowDialog();
     }
 
@@ -226,7 +226,7 @@ public class DoubleCenterAutoTransferViewModel : BaseViewModel
             return;
         if (MessageBoxEx.Show("确认停止?", "", MessageBoxButton.YesNo, MessageBoxImage.Information) != MessageBoxResult.Yes)
             return;
-        HttpChannel.TwoMarketAccountCashBalanceInstrument(SelectedTask.Account, SelectedTask.DiffThreshold, SelectedTask.Interval, com.cytatix.jalratra.common.netcomm.proto.CashBalanceTaskActionType.STOP,
+        HttpChannel.TwoMarketAccountCashBalanceInstrument(SelectedTask.Account, SelectedTask.DiffThreshold, SelectedTask.Interval, com.cytatix.jalratra.common.netcomm.proto.CashBalanceTaskActionType.CashBalanceTaskActionStop,
             SelectedTask.SelfPeerSystemType, SelectedTask.MinAmount);
     }
 
@@ -242,7 +242,7 @@ public class DoubleCenterAutoTransferViewModel : BaseViewModel
         win.ViewModel.Account = SelectedTask.Account;
         win.ViewModel.Interval = SelectedTask.Interval;
         win.ViewModel.DiffThreshold = SelectedTask.DiffThreshold;
-        win.ViewModel.ActionType = com.cytatix.jalratra.common.netcomm.proto.CashBalanceTaskActionType.START;
+        win.ViewModel.ActionType = com.cytatix.jalratra.common.netcomm.proto.CashBalanceTaskActionType.CashBalanceTaskActionStart;
         win.ViewModel.SelfPeerSystemType = SelectedTask.SelfPeerSystemType;
         win.ViewModel.MinAmount = SelectedTask.MinAmount;
         win.ShowDialog();

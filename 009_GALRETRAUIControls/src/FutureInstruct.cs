@@ -38,7 +38,7 @@ namespace GALRETRA.UI.Controls
         {
             get
             {
-                return TRXExtraTradingRequestType_Unknown;
+                return TRXExtraTradingRequestType.UnknownTradingRequestType;
             }
         }
 
@@ -55,8 +55,8 @@ namespace GALRETRA.UI.Controls
         public override List<TRXSide> Sides =>
             new List<TRXSide>
             {
-                TRXSide_Buy,
-                TRXSide_Sell,
+                TRXSide.BUY,
+                TRXSide.SELL,
             };
 
         public override string TradeName => "期货指令";

@@ -202,7 +202,7 @@ namespace GALRETRA.UI.Controls
             }
             // Only a RUNNING strategy may be modified. After a confirmed edit, OnStartOrStop sends
             // Refresh for it.
-            if (SelectedItem.Content.Status != com.cytatix.jalratra.common.netcomm.proto.StrategyStatusType.RUNNING)
+            if (SelectedItem.Content.Status != com.cytatix.jalratra.common.netcomm.proto.StrategyStatusType.StrategyStatusNormal)
             {
                 Toast.Show("当前状态不允许修改");
                 return;
@@ -253,7 +253,7 @@ namespace GALRETRA.UI.Controls
             }
             // Only ERROR or FINISHED strategies can be removed. The row itself disappears when the
             // server pushes REMOVED, not here.
-            if (SelectedItem.Content.Status == StrategyStatusType.ERROR || SelectedItem.Content.Status == StrategyStatusType.FINISHED)
+            if (SelectedItem.Content.Status == StrategyStatusType.StrategyStatusRejected || SelectedItem.Content.Status == StrategyStatusType.StrategyStatusComplete)
             {
                 if (MessageBoxEx.Show($"确定删除策略:策略ID[{SelectedItem.Content.StrategyId}]", "提示", MessageBoxButton.YesNo, MessageBoxImage.Asterisk) ==
                     MessageBoxResult.Yes)
@@ -297,7 +297,7 @@ namespace GALRETRA.UI.Controls
             {
                 return;
             }
-            if (SelectedItem.Content.Status == StrategyStatusType.STOPED)
+            if (SelectedItem.Content.Status == StrategyStatusType.StrategyStatusStopped)
             {
                 //启动
                 HttpChannel.T0SendStrategyInstructionAction(new TRXStrategyInstructionActionRequest
@@ -307,7 +307,7 @@ namespace GALRETRA.UI.Controls
                     TradeUnit = SelectedItem.Content.Account,
                 });
             }
-            else if (SelectedItem.Content.Status == StrategyStatusType.RUNNING)
+            else if (SelectedItem.Content.Status == StrategyStatusType.StrategyStatusNormal)
             {
                 //展开
                 HttpChannel.T0SendStrategyInstructionAction(new TRXStrategyInstructionActionRequest
@@ -362,12 +362,12 @@ namespace GALRETRA.UI.Controls
             {
                 return;
             }
-            if (arg1.Status == StrategyStatusType.ERROR)
+            if (arg1.Status == StrategyStatusType.StrategyStatusRejected)
             {
                 Toast.Show(arg1.Remark);
                 return;
             }
-            if (arg1.Status == StrategyStatusType.REMOVED)
+            if (arg1.Status == StrategyStatusType.StrategyStatusRemoved)
             {
                 // A REMOVED message for an id that is not in the list is ignored.
                 if (dicts.ContainsKey(arg1.StrategyId))
@@ -383,7 +383,7 @@ namespace GALRETRA.UI.Controls
             {
                 // An INITED update for a known strategy keeps the status already shown rather than
                 // falling back to INITED.
-                if (arg1.Status == StrategyStatusType.INITED)
+                if (arg1.Status == StrategyStatusType.StrategyStatusPending)
                 {
                     arg1.Status = dicts[arg1.StrategyId].Content.Status;
                 }

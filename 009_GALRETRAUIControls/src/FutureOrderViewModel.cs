@@ -376,7 +376,7 @@ namespace GALRETRA.UI.Controls
         private bool OnOrderConfirmView(object o)
         {
             // Without a Control there is nothing to show, so the order counts as not confirmed.
-            if (!(o is Control control))
+            if (!(o is System.Windows.Controls.Control control))
             {
                 return false;
             }

@@ -116,7 +116,7 @@
 
                 DispatcherHelper.UIDispatcher.Invoke(() =>
                 {
-                    if (arg1.Status == StrategyStatusType.Err)
+                    if (arg1.Status == StrategyStatusType.StrategyStatusRejected)
                     {
                         Toast.Show(arg1.Remark);
                         return;
@@ -162,7 +162,7 @@
                         ClientStrategyID = HttpChannel.CreateKey(),
                         StrategyName = viewModel.StrategyName,
                         StrategySupplier = viewModel.StrategySupplier.ID,
-                        StrategyOperationType = StrategyOperationType.Add,
+                        StrategyOperationType = StrategyOperationType.StrategyInsertOperation,
                         StrategyType = StrategyType.Hfq,
                         StartTime = viewModel.BeginDate,
                         EndTime = viewModel.EndDate,
@@ -201,7 +201,7 @@
                         ClientStrategyID = HttpChannel.CreateKey(),
                         StrategyName = viewModel.StrategyName,
                         StrategySupplier = viewModel.StrategySupplier.ID,
-                        StrategyOperationType = StrategyOperationType.Change,
+                        StrategyOperationType = StrategyOperationType.StrategyUpdateOperation,
                         StrategyType = StrategyType.Hfq,
                         StartTime = viewModel.BeginDate,
                         EndTime = viewModel.EndDate,
@@ -236,7 +236,7 @@
                         ClientStrategyID = instruction.ClientStrategyId,
                         StrategyName = instruction.StrategyName,
                         StrategySupplier = instruction.StrategySupplierEx.ID,
-                        StrategyOperationType = StrategyOperationType.Change,
+                        StrategyOperationType = StrategyOperationType.StrategyUpdateOperation,
                         StrategyType = StrategyType.Hfq,
                         StartTime = instruction.StartTime.ToDateTimeFromyyyyMMddHHmmssfff(),
                         EndTime = instruction.EndTime.ToDateTimeFromyyyyMMddHHmmssfff(),
@@ -270,7 +270,7 @@
                         ClientStrategyID = instruction.ClientStrategyId,
                         StrategyName = instruction.StrategyName,
                         StrategySupplier = instruction.StrategySupplierEx.ID,
-                        StrategyOperationType = StrategyOperationType.Change,
+                        StrategyOperationType = StrategyOperationType.StrategyUpdateOperation,
                         StrategyType = StrategyType.Hfq,
                         StartTime = instruction.StartTime.ToDateTimeFromyyyyMMddHHmmssfff(),
                         EndTime = instruction.EndTime.ToDateTimeFromyyyyMMddHHmmssfff(),
@@ -305,7 +305,7 @@
                         ClientStrategyID = instruction.ClientStrategyId,
                         StrategyName = instruction.StrategyName,
                         StrategySupplier = StrategySupplier.GALRETRA,
-                        StrategyOperationType = StrategyOperationType.Change,
+                        StrategyOperationType = StrategyOperationType.StrategyUpdateOperation,
                         StrategyType = StrategyType.Hfq,
                         StartTime = instruction.StartTime.ToDateTimeFromyyyyMMddHHmmssfff(),
                         EndTime = instruction.EndTime.ToDateTimeFromyyyyMMddHHmmssfff(),

@@ -15,7 +15,7 @@ namespace GALRETRA.UI.Controls
         public IPOIssueType IPOIssueType
         {
             // Throws if IPOSecurity is null, so read it only after a security is assigned.
-            get { return IPOSecurity.IssueType; }
+            get { return (IPOIssueType)IPOSecurity.IssueType; }
         }
 
         private IPOQuota ipoQuota;

@@ -190,7 +190,7 @@ namespace GALRETRA.UI.Controls
                 // back to "AutoCancel:" followed by the order ID.
                 return new BasketLegTemplate()
                 {
-                    IsLock = priceType == Framework.PriceType.Limit
+                    IsLock = priceType == Framework.PriceType.LIMIT
                           || priceType == Framework.PriceType.BestPrice
                           || priceType == Framework.PriceType.Market,
                     Stock = i.Stock,

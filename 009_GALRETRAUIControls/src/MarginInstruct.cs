@@ -37,15 +37,15 @@ namespace GALRETRA.UI.Controls
         {
             get
             {
-                return TRXExtraTradingRequestType_Unknown;
+                return TRXExtraTradingRequestType.UnknownTradingRequestType;
             }
         }
 
         public override List<TRXMarket> Markets =>
             new List<TRXMarket>
             {
-                TRXMarket_SHSE,
-                TRXMarket_SZSE,
+                TRXMarket.SH_A,
+                TRXMarket.SZ_A,
                 TRXMarket_HKSE,
                 TRXMarket_HKFE,
             };
@@ -53,10 +53,10 @@ namespace GALRETRA.UI.Controls
         public override List<TRXSide> Sides =>
             new List<TRXSide>
             {
-                TRXSide_Buy,
-                TRXSide_SellShort,
-                TRXSide_BuyCover,
-                TRXSide_Sell,
+                TRXSide.BUY,
+                TRXSide.ShortSell,
+                TRXSide.BuyRepay,
+                TRXSide.SELL,
                 TRXSide_SellGiveUp,
                 TRXSide_BuyCoverGiveUp,
             };

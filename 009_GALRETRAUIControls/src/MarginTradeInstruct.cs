@@ -107,7 +107,7 @@ namespace GALRETRA.UI.Controls
                             result = false;
                         }
                         break;
-                    case TRXInstructionQtyType.TRXInstructionQtyType_Amount:
+                    case TRXInstructionQtyType.InstructionAmount:
                         if (InstructOrderModel.EnableAmount < EntrustAmount)
                         {
                             CSS.Toast.Show("[指令余额]不足");

@@ -32,12 +32,12 @@ namespace GALRETRA.UI.Controls
     /// </summary>
     public class GroupTargetTypeAttribute : Attribute
     {
-        public GroupTargetTypeAttribute(Side[] sides)
+        public GroupTargetTypeAttribute(params Side[] sides)
         {
             this.Sides = sides;
         }
 
-        public GroupTargetTypeAttribute(GroupTargetType[] groupTargetTypes) 
+        public GroupTargetTypeAttribute(params GroupTargetType[] groupTargetTypes) 
         {
             this.GroupTargetTypes = groupTargetTypes;
         }

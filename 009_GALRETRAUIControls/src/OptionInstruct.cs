@@ -28,7 +28,7 @@ namespace GALRETRA.UI.Controls
         {
             get
             {
-                return TRXExtraTradingRequestType_Unknown;
+                return TRXExtraTradingRequestType.UnknownTradingRequestType;
             }
         }
 

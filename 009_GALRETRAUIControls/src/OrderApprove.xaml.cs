@@ -99,12 +99,12 @@ namespace GALRETRA.UI.Controls
             {
                 foreach (TRXOrderReportEx order in Orders)
                 {
-                    HttpChannel.ApproveOrder(order.TradeUnit, order.OrderID, TRXApprovalStatus.Approval);
+                    HttpChannel.ApproveOrder(order.TradeUnit, order.OrderID, TRXApprovalStatus.APPROVED);
                 }
             }
             else if (OrderType == ApproveOrderType.Basket)
             {
-                HttpChannel.ApproveBasketOrder(Orders.First().TradeUnit, Orders.First().BasketID, TRXApprovalStatus.Approval);
+                HttpChannel.ApproveBasketOrder(Orders.First().TradeUnit, Orders.First().BasketID, TRXApprovalStatus.APPROVED);
             }
             obj.Close();
         }

@@ -54,7 +54,7 @@ namespace GALRETRA.UI.Controls
             {
                 positionTemplate.Template = TryFindResource("futureTemplate") as ControlTemplate;
             }
-            else if (AccountType == AccountType.Options)
+            else if (AccountType == AccountType.Option)
             {
                 positionTemplate.Template = TryFindResource("optionTemplate") as ControlTemplate;
             }

@@ -12,7 +12,7 @@ namespace GALRETRA.UI.Controls
     /// </summary>
     public class RiskControlOptionVM : BaseRiskControlVM
     {
-        public override RuleType RuleType => RuleType.期权风控;
+        public override RuleType RuleType => RuleType.Option;
 
         /// <summary>
         /// Only added rules with symbol sets do anything. Edits and deletes never send symbols from

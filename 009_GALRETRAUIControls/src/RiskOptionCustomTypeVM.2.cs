@@ -21,7 +21,7 @@ namespace GALRETRA.UI.Controls
         /// <summary>
         /// Options use the SECURITY scope, so only custom types with that scope are loaded here.
         /// </summary>
-        public override RiskScope RiskScope => RiskScope.SECURITY;
+        public override RiskScope RiskScope => RiskScope.COMMON_STOCK;
         public override string Symbol => Target?.ContractID;
 
         public override void DoAddCustomSets(EX_SecurityCustomSets ex_SecurityCustomSets)

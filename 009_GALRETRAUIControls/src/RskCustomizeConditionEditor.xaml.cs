@@ -83,14 +83,14 @@ namespace GALRETRA.UI.Controls
             }
 
             Condition.PropertyChanged += Condition_PropertyChanged;
-            TipVisibility = Condition.RuleConditionType == APIStructs.RuleConditionType.基金类型 ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
+            TipVisibility = Condition.RuleConditionType == APIStructs.RuleConditionType.FundType ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
         }
 
         private void Condition_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
             if(e.PropertyName == nameof(APIStructs.RskCustomizeCondition.RuleConditionType))
             {
-                TipVisibility = Condition.RuleConditionType == APIStructs.RuleConditionType.基金类型 ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
+                TipVisibility = Condition.RuleConditionType == APIStructs.RuleConditionType.FundType ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
             }
         }
 
@@ -162,13 +162,13 @@ namespace GALRETRA.UI.Controls
             if (!Check())
                 return;
 
-            if (Condition.RuleConditionType != APIStructs.RuleConditionType.基金类型 && !Condition.CompareValue.IsNumberic())
+            if (Condition.RuleConditionType != APIStructs.RuleConditionType.FundType && !Condition.CompareValue.IsNumberic())
             {
                 Toast.Show("比较值必须为数字");
                 return;
             }
 
-            if (Condition.RuleConditionType == APIStructs.RuleConditionType.基金类型)
+            if (Condition.RuleConditionType == APIStructs.RuleConditionType.FundType)
             {
                 if (fundTypeMap.TryGetValue(Condition.CompareValue, out var fundType))
                 {

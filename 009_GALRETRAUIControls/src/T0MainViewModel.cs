@@ -242,7 +242,7 @@ namespace GALRETRA.UI.Controls
                     {
                         // A delete report for a template not in the list falls to the else branch
                         // and is rebuilt from the report's Template.
-                        if (strategyTemplate.OperationType == StrategyOperationType.Del)
+                        if (strategyTemplate.OperationType == StrategyOperationType.StrategyDeleteAction)
                         {
                             DataSource.Remove(clientTemplate);
                         }
@@ -555,7 +555,7 @@ namespace GALRETRA.UI.Controls
                     TradeUnit = SelectedItem.Product.Account.AccountID,
                     StrategyName = SelectedItem.TemplateName,
                     StrategySupplier = SelectedItem.SelectedT0Strategy.ID,
-                    StrategyOperationType = StrategyOperationType.Add,
+                    StrategyOperationType = StrategyOperationType.StrategyInsertOperation,
                     StrategyType = StrategyType.Return_T0,
                     StrategyExecution = execution,
                     Legs = new List<TRXStrategyInstructionLeg>()
@@ -612,7 +612,7 @@ namespace GALRETRA.UI.Controls
             // 策略必须唯一性
             if (DataCoach.Instance.GetData<StrategyInstruction>().Any(x => x.StrategySupplier == SelectedItem.SelectedT0Strategy.ID
              && x.Account == selectedItem.Product.Account.AccountID
-             && (x.Status == StrategyStatusType.NotReported || x.Status == StrategyStatusType.Processing || x.Status == StrategyStatusType.PartiallyExecuted)
+             && (x.Status == StrategyStatusType.StrategyStatusPending || x.Status == StrategyStatusType.Processing || x.Status == StrategyStatusType.PartiallyExecuted)
             ))
             {
                 info = "相同交易单元,相同策略不允许重复下达";

@@ -15,7 +15,7 @@ namespace GALRETRA.UI.Controls
             Ex_Destination = item;
             // Currency.无 is left out of the currency choices.
             CurrencyList = this.Enums<Currency>().Where(i => i != Currency.Unknown).ToList();
-            // TRXMarket.XNONE is left out of the market choices.
+            // TRXMarket.Unknown_Destination is left out of the market choices.
             ExDestinationList = this.Enums<TRXMarket>().Where(i => i != TRXMarket.Unknown_Destination).ToList();
             IsAdd = editorType == EditorType.Add;
 

@@ -121,12 +121,12 @@ namespace GALRETRA.UI.Controls
                     switch (SelectedIndex)
                     {
                         case 0:
-                            HttpChannel.QueryMonitorMessage(TRXMonitorMessageType.MSG_TYPE_RISK_MSG, customerId: value.CustomerID); break;
+                            HttpChannel.QueryMonitorMessage(TRXMonitorMessageType.RiskWarningMsgType, customerId: value.CustomerID); break;
                         case 1:
-                            HttpChannel.QueryMonitorMessage(TRXMonitorMessageType.MSG_TYPE_CLIENT_LOGIN, customerId: value.CustomerID);
+                            HttpChannel.QueryMonitorMessage(TRXMonitorMessageType.ClientLoginStatusType, customerId: value.CustomerID);
                             break;
                         case 2:
-                            HttpChannel.QueryMonitorMessage(TRXMonitorMessageType.MSG_TYPE_CONN, customerId: value.CustomerID);
+                            HttpChannel.QueryMonitorMessage(TRXMonitorMessageType.AccountConnStateMsgType, customerId: value.CustomerID);
                             break;
                     }
                     if (UcOrderStatusHisViewModel != null)

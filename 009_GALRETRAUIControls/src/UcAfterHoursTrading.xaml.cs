@@ -43,9 +43,9 @@ namespace GALRETRA.UI.Controls
         /// come from the selected Stock when there is one, and otherwise from the typed Symbol and
         /// the chosen Market.
         /// </summary>
-        public override com.galretra.api.impl.TRXSingleOrderEx CreateInsertInfo()
+        public override com.galretra.api.TRXSingleOrderEx CreateInsertInfo()
         {
-            com.galretra.api.impl.TRXSingleOrderEx jxstockNewOrder = new com.galretra.api.impl.TRXSingleOrderEx()
+            com.galretra.api.TRXSingleOrderEx jxstockNewOrder = new com.galretra.api.TRXSingleOrderEx()
             {
                 TradeUnit = Product.Item2.AccountID,
                 Quantity = EntrustVolume,

@@ -38,7 +38,7 @@ namespace GALRETRA.UI.Controls
                         {
                             id = DataCoach.Instance.GetDataList<Mon_AlertMsg>().Select(i => i.MsgUID).Max();
                         }
-                        HttpChannel.QueryMonitorMessage(TRXMonitorMessageType.PROCESS_ALARM_HISTORY, id);
+                        HttpChannel.QueryMonitorMessage(TRXMonitorMessageType.AlertMessageType, id);
                         // Polls every 30 seconds.
                         Thread.Sleep(30000);
                     }

@@ -127,10 +127,10 @@ namespace GALRETRA.UI.Controls
 
         #endregion
 
-        public override com.galretra.api.impl.TRXSingleOrderEx CreateInsertInfo()
+        public override com.galretra.api.TRXSingleOrderEx CreateInsertInfo()
         {
             // Product.Item2 must be set before an order is built; a null Product throws here.
-            var insertInfo = new com.galretra.api.impl.TRXSingleOrderEx() { TradeUnit = Product.Item2.AccountID, Quantity = EntrustVolume };
+            var insertInfo = new com.galretra.api.TRXSingleOrderEx() { TradeUnit = Product.Item2.AccountID, Quantity = EntrustVolume };
             insertInfo.Side = IsBuy ? com.galretra.api.TRXSide.BUY : com.galretra.api.TRXSide.SELL;
             // A picked Stock wins over the typed Symbol and Market, so both fields come from the
             // same source.

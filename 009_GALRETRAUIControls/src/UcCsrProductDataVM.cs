@@ -162,7 +162,7 @@ namespace GALRETRA.UI.Controls
                     .Sum(j => j)
                     +
                     DataCoach.Instance.GetData<CsrAccount>()
-                    .Where(j => j.ProductID == i.ProductID&&j.AccountType==AccountType.期货)
+                    .Where(j => j.ProductID == i.ProductID&&j.AccountType==AccountType.Future)
                     .Select(j => DataCoach.Instance.GetBalacne(j.AccountID)?.TotalAsset??0)
                     .Sum(j => j);
                     // The imported futures figures are added on top of the account-based totals.

@@ -27,7 +27,7 @@ namespace GALRETRA.UI.Controls
             this.ExETFSecurity = exETFSecurity;
             this.IsAdd = editorType == EditorType.Add;
             DestinationList = LinqExtend.Enums<TRXMarket>(this).Where(i => i != TRXMarket.Unknown_Destination).ToList();
-            StatusList = LinqExtend.Enums<ETFStatus>(this).Where(i => i != ETFStatus.NULL).ToList();
+            StatusList = LinqExtend.Enums<ETFStatus>(this).Where(i => i != ETFStatus.Unknow).ToList();
 
             // Save closes the dialog with true only when validation returns no message; otherwise
             // the window stays open.

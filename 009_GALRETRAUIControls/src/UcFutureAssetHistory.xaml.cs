@@ -13,6 +13,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
+using UserType = GALRETRA.UI.Structs.UserType;
 
 namespace GALRETRA.UI.Controls
 {

@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using AccountType = GALRETRA.UI.Structs.AccountType;
 
 namespace GALRETRA.UI.Controls
 {
@@ -64,7 +65,7 @@ namespace GALRETRA.UI.Controls
                     return true;
                 }
             }).ToList();
-            CsrAccountList = res.Where(x => x.AccountType == AccountType.Futures).ToList().ConvertAll(i => new KeyValuePair<CsrAccount, Visibility>(i, Visibility.Visible));
+            CsrAccountList = res.Where(x => x.AccountType == AccountType.Future).ToList().ConvertAll(i => new KeyValuePair<CsrAccount, Visibility>(i, Visibility.Visible));
             SelectedCsrAccount = CsrAccountList.FirstOrDefault();
         }
 
@@ -110,7 +111,7 @@ namespace GALRETRA.UI.Controls
                         var account = TradeProxy.Instance.GetCsrAccount(x.TradeUnit);
                         // Drops positions whose account is unknown or not a futures account; the
                         // filter is a case-sensitive substring match on the symbol.
-                        if (account != null && account.AccountType == AccountType.Futures && x.Symbol.Contains(Filter))
+                        if (account != null && account.AccountType == AccountType.Future && x.Symbol.Contains(Filter))
                         {
                             csrPosition.Add(new GALRETRA.UI.Framework.TRXPositionExt(x));
                         }

@@ -228,7 +228,7 @@ namespace GALRETRA.UI.Controls
                 {
                     // Stays 0 if the price type is none of the three handled below.
                     double price = 0;
-                    if(futureConfig.FutureSettingOrderPriceType == FutureSettingOrderPriceType.Normal)
+                    if(futureConfig.FutureSettingOrderPriceType == FutureSettingOrderPriceType.Last)
                     {
                         price = md.LastPrice;
                     } else if(futureConfig.FutureSettingOrderPriceType == FutureSettingOrderPriceType.Ask)

@@ -20,7 +20,7 @@ namespace GALRETRA.UI.Controls
         public UcHistoryCashRepayViewModel(DataGrid dataGrid)
             : base(dataGrid)
         {
-            DataCoach.Instance.SubSingleEvent<com.galretra.api.impl.TRXCreditCashRepayReportList>((a1, a2) =>
+            DataCoach.Instance.SubSingleEvent<com.galretra.api.TRXCreditCashRepayReportList>((a1, a2) =>
             {
                 OnTRXCreditCashRepayReportList(a1);
             }, true);
@@ -59,11 +59,11 @@ namespace GALRETRA.UI.Controls
         protected override void FilterChange(string filter)
         {
             ItemsSource.Clear();
-            foreach (com.galretra.api.impl.TRXCreditCashRepayReportList kv in Coach)
+            foreach (com.galretra.api.TRXCreditCashRepayReportList kv in Coach)
                 OnTRXCreditCashRepayReportList(kv, true);
         }
 
-        private void OnTRXCreditCashRepayReportList(com.galretra.api.impl.TRXCreditCashRepayReportList obj, bool isRefrush = false)
+        private void OnTRXCreditCashRepayReportList(com.galretra.api.TRXCreditCashRepayReportList obj, bool isRefrush = false)
         {
             // Pages belonging to an older search are ignored, including their IsLast, so they
             // cannot end the current load.

@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using com.galretra.api;
 
 namespace GALRETRA.UI.Controls
 {
@@ -49,8 +50,8 @@ namespace GALRETRA.UI.Controls
         {
             // Same account rule as the borrowable list: no customer means all credit cash
             // accounts, and the second line drops the other account types.
-            var cashaccountList = obj.Where(i => (i.AccountType == AccountType.CreditCash && (SelectedCustomer?.CustomerID ?? 0) == 0) || SelectedCustomer?.CustomerID == i?.CustomerID).ToList();
-            cashaccountList = cashaccountList.Where(i => i.AccountType == AccountType.CreditCash).ToList();
+            var cashaccountList = obj.Where(i => (i.AccountType == AccountType.Margin && (SelectedCustomer?.CustomerID ?? 0) == 0) || SelectedCustomer?.CustomerID == i?.CustomerID).ToList();
+            cashaccountList = cashaccountList.Where(i => i.AccountType == AccountType.Margin).ToList();
             CsrAccountList = cashaccountList.ConvertAll(i => new KeyValuePair<CsrAccount, Visibility>(i, Visibility.Visible));
             SelectedCsrAccount = CsrAccountList.FirstOrDefault();
         }

@@ -17,7 +17,7 @@ namespace GALRETRA.UI.Controls
         {
             // Each page of results arrives through this subscription; the search ends only when a
             // page with IsLast arrives.
-            DataCoach.Instance.SubSingleEvent<com.galretra.api.impl.TRXUICreditAssetList>((a1, a2) =>
+            DataCoach.Instance.SubSingleEvent<com.galretra.api.TRXUICreditAssetList>((a1, a2) =>
                 {
                     OnTRXOrderReportList(a1);
                 }, true);
@@ -44,7 +44,7 @@ namespace GALRETRA.UI.Controls
         protected override void FilterChange(string filter)
         {
             ItemsSource.Clear();
-            foreach (com.galretra.api.impl.TRXUICreditAssetList kv in Coach)
+            foreach (com.galretra.api.TRXUICreditAssetList kv in Coach)
                 OnTRXOrderReportList(kv, true);
         }
 
@@ -58,7 +58,7 @@ namespace GALRETRA.UI.Controls
             SelectedCsrAccount = CsrAccountList.FirstOrDefault();
         }
 
-        private void OnTRXOrderReportList(com.galretra.api.impl.TRXUICreditAssetList obj, bool isRefrush = false)
+        private void OnTRXOrderReportList(com.galretra.api.TRXUICreditAssetList obj, bool isRefrush = false)
         {
             if (obj.CreditAssets != null)
             {

@@ -20,7 +20,7 @@ namespace GALRETRA.UI.Controls
             : base(dataGrid)
         {
             // Each page of repayment reports arrives here; loading ends at the page marked IsLast.
-            DataCoach.Instance.SubSingleEvent<com.galretra.api.impl.TRXCreditSecurityRepayReportList>((a1, a2) =>
+            DataCoach.Instance.SubSingleEvent<com.galretra.api.TRXCreditSecurityRepayReportList>((a1, a2) =>
             {
                 OnTRXCreditSecurityRepayReportList(a1);
             }, true);
@@ -63,11 +63,11 @@ namespace GALRETRA.UI.Controls
         protected override void FilterChange(string filter)
         {
             ItemsSource.Clear();
-            foreach (com.galretra.api.impl.TRXCreditSecurityRepayReportList kv in Coach)
+            foreach (com.galretra.api.TRXCreditSecurityRepayReportList kv in Coach)
                 OnTRXCreditSecurityRepayReportList(kv, true);
         }
 
-        private void OnTRXCreditSecurityRepayReportList(com.galretra.api.impl.TRXCreditSecurityRepayReportList obj, bool isRefrush = false)
+        private void OnTRXCreditSecurityRepayReportList(com.galretra.api.TRXCreditSecurityRepayReportList obj, bool isRefrush = false)
         {
             if (obj.Reports != null)
             {

@@ -47,10 +47,10 @@ namespace GALRETRA.UI.Controls
             requestID.Clear();
             Coach.Clear();
             ItemsSource = new List<InstructOrderModel>();
-            requestID.Add(HttpChannel.QueryInstructionOrderHistory(InstructioQueryType.INSTRUCTIO_ORDER_TYPE_ORDERS,
+            requestID.Add(HttpChannel.QueryInstructionOrderHistory(InstructioQueryType.InstructionQuery,
                 SelectedDate.Date, EndDate.Date,
                 SelectedCustomer?.CustomerID ?? 0, 0));
-            requestID.Add(HttpChannel.QueryInstructionOrderHistory(InstructioQueryType.INSTRUCTIO_ORDER_TYPE_BASKETS,
+            requestID.Add(HttpChannel.QueryInstructionOrderHistory(InstructioQueryType.BasketQuery,
                 SelectedDate.Date, EndDate.Date,
                 SelectedCustomer?.CustomerID ?? 0, 0));
             // Reports success if at least one query returned a positive id.

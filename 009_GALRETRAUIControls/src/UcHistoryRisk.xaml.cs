@@ -69,7 +69,7 @@ namespace GALRETRA.UI.Controls
             ItemsSource = new List<RiskWarningMsgModel>();
             // The request covers only the selected day. SelectedCustomer must be non-null here,
             // because CustomerID is read without a null check.
-            queryMonitorMessageID = HttpChannel.QueryMonitorMessageHistory(TRXMonitorMessageType.X_RiskWarnings, SelectedDate, SelectedDate, 0, SelectedCustomer.CustomerID);
+            queryMonitorMessageID = HttpChannel.QueryMonitorMessageHistory(TRXMonitorMessageType.RiskWarningMsgType, SelectedDate, SelectedDate, 0, SelectedCustomer.CustomerID);
             return queryMonitorMessageID > 0;
         }
 

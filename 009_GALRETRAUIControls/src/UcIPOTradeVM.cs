@@ -226,9 +226,9 @@ namespace GALRETRA.UI.Controls
             {
                 case OrderFilter.QUERY_FILTER_PENDING_ORDER:
                     return orderInfo.OrderStatus == TRXOrderStatus.NEW;
-                case OrderFilter.QUERY_FILTER_DONE_ORDER:
+                case OrderFilter.Completed:
                     return (orderInfo.OrderStatus == TRXOrderStatus.FILLED || orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED);
-                case OrderFilter.QUERY_FILTER_CANCEL_ORDER:
+                case OrderFilter.Cancel:
                     // The cancelled group also counts the DCC cancel and DCC modify statuses.
                     return (orderInfo.OrderStatus == TRXOrderStatus.CANCELED || orderInfo.OrderStatus == TRXOrderStatus.OrderStatusCancelRejected || orderInfo.OrderStatus == TRXOrderStatus.OrderStatusDCCCancel || orderInfo.OrderStatus == TRXOrderStatus.OrderStatusDCCModify);
             }

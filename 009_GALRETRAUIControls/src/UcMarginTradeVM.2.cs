@@ -107,7 +107,7 @@ namespace GALRETRA.UI.Controls
                 if (this.IsLockRepayType)
                     return;
                 this.Set<RepayType>((System.Linq.Expressions.Expression<Func<RepayType>>)(() => this.SelectedRepayType), ref this.selectedRepayType, value, false);
-                this.ContractVisibility = value == RepayType.UI_CONTRACT_REPAY ? Visibility.Visible : Visibility.Collapsed;
+                this.ContractVisibility = value == RepayType.Contract ? Visibility.Visible : Visibility.Collapsed;
                 double? nullable;
                 // Direct repay clears any chosen contract and pays the sum of every financing
                 // debt's TotalDebit. For example, debts of 1000 and 250.5 give 1250.5. A null
@@ -385,7 +385,7 @@ namespace GALRETRA.UI.Controls
             // contract repay.
             if (this.SelectedMarginTradeType == Side.SellRepay || this.SelectedMarginTradeType == Side.CashRepay)
             {
-                if (this.SelectedRepayType == RepayType.UI_CONTRACT_REPAY)
+                if (this.SelectedRepayType == RepayType.Contract)
                 {
                     if (this.OrderTraFinDebit == null) {
                         if (isShowToast)
@@ -399,7 +399,7 @@ namespace GALRETRA.UI.Controls
             // contract repay.
             if (this.SelectedMarginTradeType == Side.BuyRepay || this.SelectedMarginTradeType == Side.StockRepay)
             {
-                if (this.SelectedRepayType == RepayType.UI_CONTRACT_REPAY)
+                if (this.SelectedRepayType == RepayType.Contract)
                 {
                     if (this.OrderTraMarginDebit == null) {
                         if (isShowToast)
@@ -481,11 +481,11 @@ namespace GALRETRA.UI.Controls
             };
             // ContractID is set only for contract repay with a chosen contract. Otherwise it is
             // left unset, so the repayment is not tied to a specific contract.
-            if (this.SelectedMarginTradeType == Side.BuyRepay && this.SelectedRepayType == RepayType.UI_CONTRACT_REPAY && this.OrderTraMarginDebit != null)
+            if (this.SelectedMarginTradeType == Side.BuyRepay && this.SelectedRepayType == RepayType.Contract && this.OrderTraMarginDebit != null)
             {
                 result.ContractID = this.OrderTraMarginDebit.Content.TRXUISecurityLiability.ContractCode;
             }
-            else if (this.SelectedMarginTradeType == Side.SellRepay && this.SelectedRepayType == RepayType.UI_CONTRACT_REPAY && this.OrderTraFinDebit != null)
+            else if (this.SelectedMarginTradeType == Side.SellRepay && this.SelectedRepayType == RepayType.Contract && this.OrderTraFinDebit != null)
             {
                 result.ContractID = this.OrderTraFinDebit.TRXUIFinancingLiability.ContractCode;
             }

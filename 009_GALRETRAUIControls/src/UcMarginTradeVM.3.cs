@@ -104,7 +104,7 @@ namespace GALRETRA.UI.Controls
                     // Partially filled orders count as completed here.
                     return orderInfo.OrderStatus == TRXOrderStatus.FILLED || orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED;
 
-                case OrderFilter.Failed:
+                case OrderFilter.Cancel:
                     return orderInfo.OrderStatus == TRXOrderStatus.EXPIRED ||
                         orderInfo.OrderStatus == TRXOrderStatus.REJECTED ||
                         orderInfo.OrderStatus == TRXOrderStatus.DoneForDay ||

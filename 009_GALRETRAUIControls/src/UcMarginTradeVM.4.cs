@@ -207,7 +207,7 @@ namespace GALRETRA.UI.Controls
         {
             // Repaying by contract needs a chosen contract. For any other repay type, ContractID
             // is sent as null.
-            if (SelectedRepayType == RepayType.ContractRepay && OrderTraFinDebit == null)
+            if (SelectedRepayType == RepayType.Contract && OrderTraFinDebit == null)
             {
                 Toast.Show("请选择[还款合约]");
                 return;
@@ -223,7 +223,7 @@ namespace GALRETRA.UI.Controls
             HttpChannel.CreditCashRepay(new com.galretra.api.impl.TRXCreditCashRepayRequest()
             {
                 Amount = CashRepayAmount,
-                ContractID = SelectedRepayType == RepayType.ContractRepay ? OrderTraFinDebit?.TRXUIFinancingLiability.ContractCode : null,
+                ContractID = SelectedRepayType == RepayType.Contract ? OrderTraFinDebit?.TRXUIFinancingLiability.ContractCode : null,
                 CreditPositionType = CreditPositionType.GetValueOrDefault(),
                 TradeUnit = Product.Item2.AccountID
             });
@@ -331,7 +331,7 @@ namespace GALRETRA.UI.Controls
 
             HttpChannel.CreditSecurityRepay(new com.galretra.api.impl.TRXCreditSecurityRepayRequest()
             {
-                ContractID = SelectedRepayType == RepayType.ContractRepay ? OrderTraMarginDebit?.Content.TRXUISecurityLiability.ContractCode : null,
+                ContractID = SelectedRepayType == RepayType.Contract ? OrderTraMarginDebit?.Content.TRXUISecurityLiability.ContractCode : null,
                 CreditPositionType = CreditPositionType.GetValueOrDefault(),
                 Market = Stock.Destination.GetValueOrDefault(),
                 Quantity = (long)StockRepayCount,
@@ -354,7 +354,7 @@ namespace GALRETRA.UI.Controls
             var selection = TransferModelIn.Source.Where(i => i.IsSelected).Select(i => i.Content);
             if (!selection.IsEmpty())
             {
-                var source = TransformView.Show(selection, com.galretra.api.impl.TRXCollateralActionType.TransferIn, SelectedTraSecFund.TRXBalance.TradeUnit);
+                var source = TransformView.Show(selection, com.galretra.api.impl.TRXCollateralActionType.FromNormalAccountToCredit, SelectedTraSecFund.TRXBalance.TradeUnit);
 
                 if (!source.IsEmpty())
                 {
@@ -366,7 +366,7 @@ namespace GALRETRA.UI.Controls
                         if (data.Quantity > 0)
                             HttpChannel.PlaceColleteralOrder(new com.galretra.api.impl.TRXCollateralInOrOutOrder()
                             {
-                                Action = com.galretra.api.impl.TRXCollateralActionType.TransferIn,
+                                Action = com.galretra.api.impl.TRXCollateralActionType.FromNormalAccountToCredit,
                                 CreditTradeUnit = SelectedTraSecFund.TRXBalance.TradeUnit,
                                 Market = data.TRXPosition.Market,
                                 NormalTradeUnit = data.TRXPosition.TradeUnit,
@@ -396,7 +396,7 @@ namespace GALRETRA.UI.Controls
             var selection = TransferModelOut.Source.Where(i => i.IsSelected).Select(i => i.Content);
             if (!selection.IsEmpty())
             {
-                var source = TransformView.Show(selection, com.galretra.api.impl.TRXCollateralActionType.TransferOut, related.AccountID);
+                var source = TransformView.Show(selection, com.galretra.api.impl.TRXCollateralActionType.FromCreditToNormalAccount, related.AccountID);
                 if (!source.IsEmpty())
                 {
                     SelectedTabIndex = 4;
@@ -405,7 +405,7 @@ namespace GALRETRA.UI.Controls
                         if (data.Quantity > 0)
                             HttpChannel.PlaceColleteralOrder(new com.galretra.api.impl.TRXCollateralInOrOutOrder()
                             {
-                                Action = com.galretra.api.impl.TRXCollateralActionType.TransferOut,
+                                Action = com.galretra.api.impl.TRXCollateralActionType.FromCreditToNormalAccount,
                                 NormalTradeUnit = related.AccountID,
                                 Market = data.TRXPosition.Market,
                                 CreditTradeUnit = SelectedTraSecFund.TRXBalance.TradeUnit,

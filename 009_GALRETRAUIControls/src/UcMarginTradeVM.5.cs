@@ -54,13 +54,13 @@ namespace GALRETRA.UI.Controls
             // one item at a time.
             DataCoach.Instance.SubEvent<EX_MarginSecurity>(DoEX_MarginSecurity);//当前融资融券支持的证券
             DataCoach.Instance.SubEvent<com.galretra.api.TRXBorrowingSecurity>(OnTRXBorrowingSecurity);//当前融资融券支持的证券
-            DataCoach.Instance.SubEvent<com.galretra.api.impl.TRXCollateralOrderReportList>(OnTRXCollateralOrderReportList);
+            DataCoach.Instance.SubEvent<com.galretra.api.TRXCollateralOrderReportList>(OnTRXCollateralOrderReportList);
             DataCoach.Instance.SubEvent<EX_CollateralSecurity>(OnTRXCollateralSecurity);
             DataCoach.Instance.SubEvent<com.galretra.api.impl.TRXCreditCashRepayReport>(OnTRXCreditCashRepayReport);
             DataCoach.Instance.SubEvent<com.galretra.api.impl.TRXCreditSecurityRepayReport>(OnTRXCreditSecurityRepayReport);
-            DataCoach.Instance.SubEvent<com.galretra.api.impl.TRXUICreditAsset>(OnTRXUICreditAsset);
-            DataCoach.Instance.SubEvent<com.galretra.api.impl.TRXUIFinancingLiability>(OnTRXUIFinancingLiability);
-            DataCoach.Instance.SubEvent<com.galretra.api.impl.TRXUISecurityLiability>(OnTRXUISecurityLiability);
+            DataCoach.Instance.SubEvent<com.galretra.api.TRXUICreditAsset>(OnTRXUICreditAsset);
+            DataCoach.Instance.SubEvent<com.galretra.api.TRXUIFinancingLiability>(OnTRXUIFinancingLiability);
+            DataCoach.Instance.SubEvent<com.galretra.api.TRXUISecurityLiability>(OnTRXUISecurityLiability);
 
             DataCoach.Instance.SubSingleEvent<com.galretra.api.impl.TRXCollateralOrderReport>(OnTRXCollateralOrderReport);
             DataCoach.Instance.SubSingleEvent<com.galretra.api.TRXPosition>(OnTRXPosition);
@@ -197,7 +197,7 @@ namespace GALRETRA.UI.Controls
             // matches. Newest orders come first.
             TraClientCollateralOrderComCollection.Children = CollateralOrderInfos.Where(i => (i.TRXOrderReport.NormalTradeUnit == SelectedTraSecFund.TRXBalance.TradeUnit || i.TRXOrderReport.CreditTradeUnit == SelectedTraSecFund.TRXBalance.TradeUnit) && CheckOrderFilter(i.TRXOrderReport)).OrderByDescending(i => i.TRXOrderReport.OrderTime).ToDispatcherObservableCollection();
         }
-        private void OnTRXCollateralOrderReportList(List<com.galretra.api.impl.TRXCollateralOrderReportList> obj)
+        private void OnTRXCollateralOrderReportList(List<com.galretra.api.TRXCollateralOrderReportList> obj)
         {
             // Each list is a full snapshot, so the cache is rebuilt from scratch. Null orders,
             // other markets and orders of unknown funds are left out.

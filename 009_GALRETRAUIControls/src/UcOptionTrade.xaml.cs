@@ -39,7 +39,7 @@ namespace GALRETRA.UI.Controls
                     var vm = new UcOptionTradeViewModel();
                     // Only option-stock accounts qualify. The first match becomes the selected
                     // account, and with no match the selection is explicitly null.
-                    var data = TradeProxy.Instance.GetTraSecFunds(x => { return x.AccountType == AccountType.OptionStock; });
+                    var data = TradeProxy.Instance.GetTraSecFunds(x => { return x.AccountType == AccountType.Option; });
                     if (!data.IsEmpty())
                     {
                         vm.SelectedItem = data.First();

@@ -148,7 +148,7 @@ namespace GALRETRA.UI.Controls
 
                 if (tmp1 == null)
                 {
-                    tmp1 = new Mon_ProcessStatus { ProcessCode = i.ProcessCode, ProcessStatus = SystemStatus.Status_NotInit };
+                    tmp1 = new Mon_ProcessStatus { ProcessCode = i.ProcessCode, ProcessStatus = SystemStatus.UnknownSysStatus };
                 }
 
                 return new ProcessStatusModel { Content = tmp1 };

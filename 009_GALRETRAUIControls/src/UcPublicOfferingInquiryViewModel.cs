@@ -524,7 +524,7 @@ namespace GALRETRA.UI.Controls
                         Toast.Show("代码[" + selectorItem.Content.IPOSecurity.IpoSymbol + "]询价数量为[0]");
                         return;
                     }
-                    HttpChannel.PlaceExtraOrder(new com.galretra.api.impl.TRXSingleOrderEx()
+                    HttpChannel.PlaceExtraOrder(new com.galretra.api.TRXSingleOrderEx()
                     {
                         ExtraTradingType = TRXExtraTradingRequestType.TRX_ETT_HiddenPlacingIPOOrder,
                         Market = com.galretra.api.impl.Utils.Convert(selectorItem.Content.IPOSecurity.Destintion),

@@ -404,19 +404,18 @@ namespace GALRETRA.UI.Controls
         }
 
         /// <summary>
-        /// The Filled filter also shows partially filled orders, and Rejected covers cancel
-        /// rejections and the LEFT_ statuses; any other filter value shows every order.
+        /// The Completed filter also shows partially filled orders, and Cancel covers cancelled and
+        /// rejected orders, cancel rejections and the LEFT_ statuses; any other filter value shows
+        /// every order.
         /// </summary>
         private bool CheckOrderFilter(TRXOrderReport orderInfo)
         {
             switch (NormalOrderFilterIndex)
             {
-                case OrderFilter.Cancel:
-                    return orderInfo.OrderStatus == TRXOrderStatus.CANCELED;
-                case OrderFilter.Filled:
+                case OrderFilter.Completed:
                     return orderInfo.OrderStatus == TRXOrderStatus.FILLED || orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED;
-                case OrderFilter.Rejected:
-                    return orderInfo.OrderStatus == TRXOrderStatus.REJECTED || orderInfo.OrderStatus == TRXOrderStatus.TRX_ORDER_STATUS_LEFT_CANCELED || orderInfo.OrderStatus == TRXOrderStatus.TRX_ORDER_STATUS_CANCEL_REJECTED || orderInfo.OrderStatus == TRXOrderStatus.TRX_ORDER_STATUS_LEFT_CANCEL_REJECTED;
+                case OrderFilter.Cancel:
+                    return orderInfo.OrderStatus == TRXOrderStatus.CANCELED || orderInfo.OrderStatus == TRXOrderStatus.REJECTED || orderInfo.OrderStatus == TRXOrderStatus.TRX_ORDER_STATUS_LEFT_CANCELED || orderInfo.OrderStatus == TRXOrderStatus.TRX_ORDER_STATUS_CANCEL_REJECTED || orderInfo.OrderStatus == TRXOrderStatus.TRX_ORDER_STATUS_LEFT_CANCEL_REJECTED;
                 default:
                     return true;
             }

@@ -43,10 +43,10 @@ namespace GALRETRA.UI.Controls
         {
             // A customer ID of zero means no customer is chosen, so every credit cash account is
             // kept; otherwise only that customer's accounts pass the first filter.
-            var cashaccountList = obj.Where(i => (i.AccountType == AccountType.CreditCash && (SelectedCustomer?.CustomerID ?? 0) == 0) || SelectedCustomer?.CustomerID == i?.CustomerID).ToList();
+            var cashaccountList = obj.Where(i => (i.AccountType == AccountType.Margin && (SelectedCustomer?.CustomerID ?? 0) == 0) || SelectedCustomer?.CustomerID == i?.CustomerID).ToList();
             // The second pass is needed because the customer branch above lets any account type
             // through.
-            cashaccountList = cashaccountList.Where(i => i.AccountType == AccountType.CreditCash).ToList();
+            cashaccountList = cashaccountList.Where(i => i.AccountType == AccountType.Margin).ToList();
             CsrAccountList = cashaccountList.ConvertAll(i => new KeyValuePair<CsrAccount, Visibility>(i, Visibility.Visible));
             SelectedCsrAccount = CsrAccountList.FirstOrDefault();
         }

@@ -3,6 +3,7 @@ using System.Linq;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
+using GALRETRA.UI.Framework;
 
 namespace GALRETRA.UI.Controls
 {

@@ -11,7 +11,7 @@ namespace GALRETRA.UI.Controls
     {
         public override RuleType RuleType
         {
-            get => RuleType.StockOrder;
+            get => RuleType.Security;
         }
     }
 }

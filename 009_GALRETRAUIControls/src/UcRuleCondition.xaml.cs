@@ -41,14 +41,14 @@ namespace GALRETRA.UI.Controls
         public System.Collections.ObjectModel.ObservableCollection<APIStructs.RskCustomizeCondition> RskCustomizeConditions
         {
             get { return rskCustomizeConditions; }
-            set { Set(ref rskCustomizeConditions, value, nameof(RskCustomizeConditions)); }
+            set { Set(ref rskCustomizeConditions, value, propertyName: nameof(RskCustomizeConditions)); }
         }
 
         APIStructs.RskCustomizeCondition selectedRskCustomizeCondition;
         public APIStructs.RskCustomizeCondition SelectedRskCustomizeCondition
         {
             get { return selectedRskCustomizeCondition; }
-            set { Set(ref selectedRskCustomizeCondition, value, nameof(SelectedRskCustomizeCondition)); }
+            set { Set(ref selectedRskCustomizeCondition, value, propertyName: nameof(SelectedRskCustomizeCondition)); }
         }
 
         private ICommand addCommand;

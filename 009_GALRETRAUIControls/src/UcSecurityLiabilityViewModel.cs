@@ -107,7 +107,7 @@ namespace GALRETRA.UI.Controls
         {
             SummaryPageModel = ItemsSource.GroupBy(i=>new { i.TRXUISecurityLiability.StockAccount, i.TRXUISecurityLiability.PositionType, i.TRXUISecurityLiability.TradeUnit, i.Product, i.Stock, i.TRXUISecurityLiability.Symbol, i.TRXUISecurityLiability.Market }).Select(i => new GALRETRA.UI.Framework.DataStructs.SecurityLiability()
             {
-                TRXUISecurityLiability = new com.galretra.api.impl.TRXUISecurityLiability
+                TRXUISecurityLiability = new com.galretra.api.TRXUISecurityLiability
                 {
                     AnnualRate = i.Sum(j => j.TRXUISecurityLiability.AnnualRate) / i.Count(),
                     BondUsed = i.Sum(j => j.TRXUISecurityLiability.BondUsed),

@@ -194,7 +194,7 @@ namespace GALRETRA.UI.Controls
                             order.BasketID == 0 &&
                             order.TRXOrderReport.ParentOrderID == 0 &&
                             !order.TRXOrderReport.IsParentOrder &&
-                            order.TRXOrderReport.Side != TRXSide.OPENING_MERGE &&
+                            order.TRXOrderReport.Side != TRXSide.Merge &&
                             order.TRXOrderReport.Side != TRXSide.Split)
             {
                 if (order.TRXOrderReport.Side == TRXSide.BUY ||

@@ -105,7 +105,7 @@ namespace GALRETRA.UI.Controls
                 }
                 // Rows are kept when the trade unit's text contains the filter. Each total starts
                 // from any HK value the balance already carries.
-                ItemsSource.AddRange(obj.Balances.Where(i => i.TradeUnit.ToString().Contains(this.Filter)).Select(i => new TraSecFund() { TRXBalance = i, TotalAssetWithHK = i.TotalAsset + ((i as com.galretra.api.impl.TRXBalanceEx)?.HKMarketValue ?? 0) }));
+                ItemsSource.AddRange(obj.Balances.Where(i => i.TradeUnit.ToString().Contains(this.Filter)).Select(i => new TraSecFund() { TRXBalance = i, TotalAssetWithHK = i.TotalAsset + ((i as com.galretra.api.TRXBalanceEx)?.HKMarketValue ?? 0) }));
                 SetHKBalance();
             }
             if (obj.IsLast)
@@ -133,9 +133,9 @@ namespace GALRETRA.UI.Controls
                 // of the same trade unit; for example, 10 × 200 × 0.91 = 1820.
                 foreach (TraSecFund item in ItemsSource)
                 {
-                    (item.TRXBalance as com.galretra.api.impl.TRXBalanceEx).HKMarketValue = TRXPositions.Where(i => i.Value.TradeUnit == item.TRXBalance.TradeUnit && (i.Value.Market == com.galretra.api.TRXMarket.MARKET_SEHK || i.Value.Market == com.galretra.api.TRXMarket.MARKET_HKG2)).Sum(i => i.Value.LastPrice * i.Value.LatestQty * rate);
+                    (item.TRXBalance as com.galretra.api.TRXBalanceEx).HKMarketValue = TRXPositions.Where(i => i.Value.TradeUnit == item.TRXBalance.TradeUnit && (i.Value.Market == com.galretra.api.TRXMarket.MARKET_SEHK || i.Value.Market == com.galretra.api.TRXMarket.MARKET_HKG2)).Sum(i => i.Value.LastPrice * i.Value.LatestQty * rate);
 
-                    item.TotalAssetWithHK = item.TRXBalance.TotalAsset + (item.TRXBalance as com.galretra.api.impl.TRXBalanceEx)?.HKMarketValue ?? 0;
+                    item.TotalAssetWithHK = item.TRXBalance.TotalAsset + (item.TRXBalance as com.galretra.api.TRXBalanceEx)?.HKMarketValue ?? 0;
                 }
 
 

@@ -20,7 +20,7 @@ namespace GALRETRA.UI.Controls
         public UcSystemCreditAssetVM()
         {
             //信用资产动态
-            DataCoach.Instance.SubSingleEvent<com.galretra.api.impl.TRXUICreditAssetList>((a1, a2) =>
+            DataCoach.Instance.SubSingleEvent<com.galretra.api.TRXUICreditAssetList>((a1, a2) =>
             {
                 OnTRXOrderReportList(a1);
             }, true);
@@ -44,7 +44,7 @@ namespace GALRETRA.UI.Controls
             // The filter is applied again from the raw batches in Coach. Passing isRefrush=true
             // stops those batches from being cached a second time.
             ItemsSource.Clear();
-            foreach (com.galretra.api.impl.TRXUICreditAssetList item in Coach.Cast<com.galretra.api.impl.TRXUICreditAssetList>())
+            foreach (com.galretra.api.TRXUICreditAssetList item in Coach.Cast<com.galretra.api.TRXUICreditAssetList>())
             {
                 OnTRXOrderReportList(item, true);
             }
@@ -63,7 +63,7 @@ namespace GALRETRA.UI.Controls
         }
 
 
-        private void OnTRXOrderReportList(com.galretra.api.impl.TRXUICreditAssetList obj, bool isRefrush = false)
+        private void OnTRXOrderReportList(com.galretra.api.TRXUICreditAssetList obj, bool isRefrush = false)
         {
             if (obj.CreditAssets != null)
             {

@@ -36,8 +36,8 @@ namespace GALRETRA.UI.Controls {
         public override void OnCsrAccount(List<CsrAccount> obj) {
             // With no customer chosen, only credit securities accounts are kept; with a customer
             // chosen, the next line still narrows the list to that account type.
-            var accounts = obj.Where(i => (i.AccountType == AccountType.AccountTypeCreditSecuritys && (SelectedCustomer?.CustomerID ?? 0) == 0) || SelectedCustomer?.CustomerID == i?.CustomerID).ToList();
-            accounts = accounts.Where(i => i.AccountType == AccountType.AccountTypeCreditSecuritys).ToList();
+            var accounts = obj.Where(i => (i.AccountType == AccountType.Margin && (SelectedCustomer?.CustomerID ?? 0) == 0) || SelectedCustomer?.CustomerID == i?.CustomerID).ToList();
+            accounts = accounts.Where(i => i.AccountType == AccountType.Margin).ToList();
             // There is no "all" placeholder here; the first credit account is selected, or null if
             // there are none, which sends AccountID 0.
             CsrAccountList = accounts.ConvertAll(i => new KeyValuePair<CsrAccount, Visibility>(i, Visibility.Visible));

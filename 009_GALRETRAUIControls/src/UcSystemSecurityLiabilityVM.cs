@@ -11,6 +11,7 @@ using static GALRETRA.UI.CSS.LoadingView;
 using GALRETRA.UI.Utility;
 using System.Windows;
 using GALRETRA.UI.Structs;
+using com.galretra.api;
 
 namespace GALRETRA.UI.Controls
 {

@@ -30,7 +30,7 @@ namespace GALRETRA.UI.Controls
         public DispatcherObservableCollection<UnfinishedOrderModel> UnfinishedOrderList
         {
             get => unfinishedOrderList;
-            set => Set(nameof(UnfinishedOrderList), ref unfinishedOrderList, value);
+            set => Set(() => UnfinishedOrderList, ref unfinishedOrderList, value);
         }
 
         DispatcherObservableCollection<UnfinishedOrderModel> unfinishedOrderList = new DispatcherObservableCollection<UnfinishedOrderModel>();

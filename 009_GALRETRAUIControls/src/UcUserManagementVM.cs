@@ -169,7 +169,7 @@ namespace GALRETRA.UI.Controls
             }
 
             sysUser.Status = UserStatus.Deleted;
-            var result = HttpChannel.UploadSysUser(sysUser);
+            HttpChannel.UploadSysUser(sysUser);
         }
 
         private void OnFreezeUser(SysUser sysUser)
@@ -181,7 +181,7 @@ namespace GALRETRA.UI.Controls
 
             sysUser.Status = UserStatus.Frozen;
 
-            var result = HttpChannel.UploadSysUser(sysUser);
+            HttpChannel.UploadSysUser(sysUser);
         }
 
         private void OnModifyUser(SysUser sysUser)
@@ -256,7 +256,7 @@ namespace GALRETRA.UI.Controls
             }
 
             sysUser.Status = UserStatus.Normal;
-            var result = HttpChannel.UploadSysUser(sysUser);
+            HttpChannel.UploadSysUser(sysUser);
         }
     }
 }

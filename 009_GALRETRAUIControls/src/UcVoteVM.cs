@@ -334,7 +334,7 @@ namespace GALRETRA.UI.Controls
             {
                 foreach (var item in VoteBillList)
                 {
-                    com.galretra.api.impl.TRXSingleOrderEx trxSingleOrder = new com.galretra.api.impl.TRXSingleOrderEx
+                    com.galretra.api.TRXSingleOrderEx trxSingleOrder = new com.galretra.api.TRXSingleOrderEx
                     {
                         ContractNO = item.Vote.MeetingSequence,
                         ExtraTradingType = com.galretra.api.impl.TRXExtraTradingRequestType.ExtraTradingCoHoldingVoting,
@@ -468,7 +468,7 @@ namespace GALRETRA.UI.Controls
                 {
                     traSecFund.ConnectStatus = trxTradeUnitConnStatusNotice?.ConnStatus ?? default; ;
                     traSecFund.Status = trxTradeUnitConnStatusNotice?.Status ?? default; ;
-                    traSecFund.TRXBalance = DataCoach.Instance.GetDataList<com.galretra.api.TRXBalance>().FirstOrDefault(j => j.TradeUnit == item.AccountID) ?? new com.galretra.api.impl.TRXBalanceEx { TradeUnit = item.AccountID };
+                    traSecFund.TRXBalance = DataCoach.Instance.GetDataList<com.galretra.api.TRXBalance>().FirstOrDefault(j => j.TradeUnit == item.AccountID) ?? new com.galretra.api.TRXBalanceEx { TradeUnit = item.AccountID };
                 }
                 else
                 {
@@ -476,7 +476,7 @@ namespace GALRETRA.UI.Controls
                     {
                         ConnectStatus = trxTradeUnitConnStatusNotice?.ConnStatus ?? default,
                         Status = trxTradeUnitConnStatusNotice?.Status ?? default,
-                        TRXBalance = DataCoach.Instance.GetDataList<com.galretra.api.TRXBalance>().FirstOrDefault(j => j.TradeUnit == item.AccountID) ??new com.galretra.api.impl.TRXBalanceEx{TradeUnit  =item.AccountID }
+                        TRXBalance = DataCoach.Instance.GetDataList<com.galretra.api.TRXBalance>().FirstOrDefault(j => j.TradeUnit == item.AccountID) ??new com.galretra.api.TRXBalanceEx{TradeUnit  =item.AccountID }
                     });
                 }
             }

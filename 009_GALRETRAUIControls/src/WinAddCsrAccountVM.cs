@@ -58,8 +58,8 @@ namespace GALRETRA.UI.Controls
             {
                 if (e.PropertyName == nameof(CsrAccount.AccountType))
                 {
-                    FutVisible = (sender as CsrAccount)?.AccountType == AccountType.FuturesAccount ? Visibility.Visible : Visibility.Collapsed;
-                    OptVisible = (sender as CsrAccount)?.AccountType == AccountType.OptionAccount ? Visibility.Visible : Visibility.Collapsed;
+                    FutVisible = (sender as CsrAccount)?.AccountType == AccountType.Future ? Visibility.Visible : Visibility.Collapsed;
+                    OptVisible = (sender as CsrAccount)?.AccountType == AccountType.Option ? Visibility.Visible : Visibility.Collapsed;
                 }
 
                 if (e.PropertyName == nameof(CsrAccount.SysTradeProcess))

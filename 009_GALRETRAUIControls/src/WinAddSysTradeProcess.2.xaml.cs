@@ -282,7 +282,7 @@ namespace GALRETRA.UI.Controls
 
             // Only processes with GroupID -1 or the same group as this process are offered as
             // dependencies, ordered by ProcessID.
-            if (EditorType == EditorType.New)
+            if (EditorType == EditorType.Add)
             {
                 foreach (var i in AllSysTradeProcessList)
                 {

@@ -16,7 +16,7 @@ namespace GALRETRA.UI.Controls
     {
         public List<RiskAction> RiskActionList { get; set; } = new List<RiskAction>();
         public List<SelectorItem<SelfMatchingType>> SelfMatchingTypeList { get; set; } = new List<SelectorItem<SelfMatchingType>>();
-        RiskAction riskAction = RiskAction.阻止;
+        RiskAction riskAction = RiskAction.Rejected;
         public WinJRiskTypeVM(RskRule rskRule, WindowBase win, RskRuleEditorType rskRuleEditorType) : base(rskRule, win, rskRuleEditorType)
         {
             Title = "防对敲控制";

@@ -56,7 +56,7 @@ namespace GALRETRA.UI.Controls
             // section by Sort.
             foreach (var item in LinqExtend.Enums<MenuItemType>(this)
                 .Select(i => new { MenuItemAttribute = i.GetAttribute<MenuItemAttribute>(), MenuItemType = i })
-                .Where(i => i.MenuItemAttribute != null && i.MenuItemAttribute.IsUsed && i.MenuItemType >= MenuItemType.首页)
+                .Where(i => i.MenuItemAttribute != null && i.MenuItemAttribute.IsUsed && i.MenuItemType >= MenuItemType.NormalTrade)
                 .GroupBy(i => i.MenuItemAttribute.MenuType)
                 .OrderBy(i => i.Key))
             {

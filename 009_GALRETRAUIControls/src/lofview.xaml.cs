@@ -251,7 +251,7 @@ namespace GALRETRA.UI.Controls
                     return;
                 if (!this.OnOrderConfirmView(o))
                     return;
-                var order = new global::com.galretra.api.impl.TRXSingleOrderEx();
+                var order = new global::com.galretra.api.TRXSingleOrderEx();
 
                 if (SelectedOpt.Key == "1")
                 {

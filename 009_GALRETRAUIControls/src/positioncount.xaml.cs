@@ -214,7 +214,7 @@ namespace GALRETRA.UI.Controls
             // control's trade unit, plus symbol where checked.
             DataCoach.Instance.SubSingleEvent<com.galretra.api.TRXBalance>(OnBalance);
             DataCoach.Instance.SubSingleEvent<com.galretra.api.TRXPosition>(OnPosition);
-            DataCoach.Instance.SubSingleEvent<com.galretra.api.impl.TRXUICreditAsset>(OnCreditAsset);
+            DataCoach.Instance.SubSingleEvent<com.galretra.api.TRXUICreditAsset>(OnCreditAsset);
             DataCoach.Instance.SubSingleEvent<com.galretra.api.TRXBorrowingSecurity>(OnBorrowingSecurity);
 
             // The symbol is read through a delegate, so it follows whatever the stock field holds
@@ -363,7 +363,7 @@ namespace GALRETRA.UI.Controls
             AvailableQty = Stock.CalPurchasableQuantity(price, availableCash, 0.001, TradeUnit);
         }
 
-        private void OnCreditAsset(com.galretra.api.impl.TRXUICreditAsset creditAsset, GALRETRA.UI.Structs.DataOp? dataOp)
+        private void OnCreditAsset(com.galretra.api.TRXUICreditAsset creditAsset, GALRETRA.UI.Structs.DataOp? dataOp)
         {
             Dispatcher.Invoke(() =>
             {
@@ -392,12 +392,12 @@ namespace GALRETRA.UI.Controls
                         // Cash is capped by the smallest of this type's borrowing cash,
                         // AvailableMarginBuy and AvailableMargin / ratio, then divided by price
                         // and truncated: min(100,000, 80,000, 30,000 / 0.5 = 60,000) / 12 = 5,000.
-                        AvailableQty = (long)(new[] { DataCoach.Instance.GetBalacne(TradeUnit).NormalBorrowingCash, DataCoach.Instance.GetData<com.galretra.api.impl.TRXUICreditAsset>().FirstOrDefault(i => i.TradeUnit == TradeUnit).AvailableMarginBuy, DataCoach.Instance.GetBalacne(TradeUnit).AvailableMargin / finRatio }.Min() / price);
+                        AvailableQty = (long)(new[] { DataCoach.Instance.GetBalacne(TradeUnit).NormalBorrowingCash, DataCoach.Instance.GetData<com.galretra.api.TRXUICreditAsset>().FirstOrDefault(i => i.TradeUnit == TradeUnit).AvailableMarginBuy, DataCoach.Instance.GetBalacne(TradeUnit).AvailableMargin / finRatio }.Min() / price);
                         break;
 
                     // Same as Margin but capped by SpecialBorrowingCash.
                     case com.galretra.api.TRXCreditPositionType.SpecialPosition:
-                        AvailableQty = (long)(new[] { DataCoach.Instance.GetBalacne(TradeUnit).SpecialBorrowingCash, DataCoach.Instance.GetData<com.galretra.api.impl.TRXUICreditAsset>().FirstOrDefault(i => i.TradeUnit == TradeUnit).AvailableMarginBuy, DataCoach.Instance.GetBalacne(TradeUnit).AvailableMargin / finRatio }.Min() / price);
+                        AvailableQty = (long)(new[] { DataCoach.Instance.GetBalacne(TradeUnit).SpecialBorrowingCash, DataCoach.Instance.GetData<com.galretra.api.TRXUICreditAsset>().FirstOrDefault(i => i.TradeUnit == TradeUnit).AvailableMarginBuy, DataCoach.Instance.GetBalacne(TradeUnit).AvailableMargin / finRatio }.Min() / price);
                         break;
                 }
             }
@@ -461,7 +461,7 @@ namespace GALRETRA.UI.Controls
                 // 20,000 / 10 = 2,000, borrowable 1,500, 9,000 / 0.5 = 18,000 gives 1,500.
                 AvailableQty = new long[]
                 {
-                    (long)(DataCoach.Instance.GetData<com.galretra.api.impl.TRXUICreditAsset>().FirstOrDefault(i => i.TradeUnit == TradeUnit).AvailableToShortSell / price),
+                    (long)(DataCoach.Instance.GetData<com.galretra.api.TRXUICreditAsset>().FirstOrDefault(i => i.TradeUnit == TradeUnit).AvailableToShortSell / price),
                     DataCoach.Instance.GetData<com.galretra.api.TRXBorrowingSecurity>().FirstOrDefault(i => i.Symbol == symbol && i.Market == Market && i.PositionType == PositionType && (i.TradeUnit == TradeUnit || i.TradeUnit == 0))?.AvailableToBorrowQty ?? 0,
                     (long)(DataCoach.Instance.GetBalacne(TradeUnit).AvailableMargin / finRatio)
                 }.Min();

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Threading;
 
 namespace GALRETRA.UI.Utility
@@ -17,7 +16,6 @@ namespace GALRETRA.UI.Utility
         private readonly bool invoking;
         private readonly Timer timer;
         private T value;
-        private bool hasValue;
 
         /// <param name="needDefault">true: the action also runs once for the default value, one
         /// delay after the notifier is made.</param>
@@ -63,23 +61,9 @@ namespace GALRETRA.UI.Utility
                 {
                     return;
                 }
-                AddCallBack(value);
+                this.value = value;
+                Restart();
             }
-        }
-
-        /// <summary>
-        /// The last value set, or nothing before the first set.
-        /// </summary>
-        public IEnumerable<T> Context => hasValue ? new[] { value } : Enumerable.Empty<T>();
-
-        /// <summary>
-        /// Takes the value and restarts the delay, whatever IsForceRefrush says.
-        /// </summary>
-        public void AddCallBack(T value)
-        {
-            this.value = value;
-            hasValue = true;
-            Restart();
         }
 
         private void Restart()

@@ -21,11 +21,6 @@ namespace GALRETRA.UI.Utility
         {
         }
 
-        public DispatcherObservableCollection(List<T> list)
-            : base(list)
-        {
-        }
-
         protected override void ClearItems()
         {
             DispatcherHelper.InvokeOnUI(() =>

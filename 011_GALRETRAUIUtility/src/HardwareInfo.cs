@@ -12,19 +12,11 @@ namespace GALRETRA.UI.Utility
     public static class HardwareInfo
     {
         /// <summary>
-        /// The MAC of the first working network adapter that is not a loopback, as "00:1A:2B:..".
+        /// The MAC as Machine.GetMacAddress gives it ("unknow" when it cannot be read).
         /// </summary>
         public static string MacId()
         {
-            try
-            {
-                var adapter = UpAdapters().FirstOrDefault();
-                return adapter == null ? string.Empty : string.Join(":", adapter.GetPhysicalAddress().GetAddressBytes().Select(i => i.ToString("X2")));
-            }
-            catch (Exception)
-            {
-                return string.Empty;
-            }
+            return Machine.GetMacAddress();
         }
 
         /// <summary>

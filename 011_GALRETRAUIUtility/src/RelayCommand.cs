@@ -33,7 +33,6 @@ namespace GALRETRA.UI.Utility
         {
             this.execute = execute ?? throw new ArgumentNullException(nameof(execute));
             this.canExecute = canExecute;
-            Priority = priority;
         }
 
         /// <summary>
@@ -43,10 +42,7 @@ namespace GALRETRA.UI.Utility
         {
             executeWithParameter = execute ?? throw new ArgumentNullException(nameof(execute));
             this.canExecute = canExecute;
-            Priority = priority;
         }
-
-        public Priority Priority { get; }
 
         public event EventHandler CanExecuteChanged
         {
@@ -101,18 +97,12 @@ namespace GALRETRA.UI.Utility
         {
             this.execute = execute ?? throw new ArgumentNullException(nameof(execute));
             this.canExecute = canExecute;
-            Priority = priority;
         }
 
         public RelayCommand(Action<T> execute, RelayCommandType commandType)
             : this(execute)
         {
-            CommandType = commandType;
         }
-
-        public Priority Priority { get; }
-
-        public RelayCommandType CommandType { get; }
 
         public event EventHandler CanExecuteChanged
         {

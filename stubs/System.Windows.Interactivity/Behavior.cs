@@ -25,15 +25,6 @@ namespace System.Windows.Interactivity
             }
         }
 
-        protected Type AssociatedType
-        {
-            get
-            {
-                ReadPreamble();
-                return associatedType;
-            }
-        }
-
         public void Attach(DependencyObject dependencyObject)
         {
             if (dependencyObject == AssociatedObject)

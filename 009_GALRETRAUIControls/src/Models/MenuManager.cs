@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using GALRETRA.UI.CSS;
+using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
 
@@ -23,6 +24,7 @@ namespace GALRETRA.UI.Controls.Models
         private MenuManager()
         {
             RefrushCommand = new RelayCommand(DoRefrushCommand, () => Content.Content is IViewRefrush refrush && refrush.EnabledRefrush);
+            MessageHub.SubAppMsg<ViewModelMessage>(OnViewModelMessage, Prism.Events.ThreadOption.UIThread);
         }
 
         public static MenuManager Instance { get; private set; }
@@ -138,6 +140,17 @@ namespace GALRETRA.UI.Controls.Models
             if (Content.Content is IViewRefrush refrush && refrush.IsUse)
             {
                 refrush.Refrush();
+            }
+        }
+
+        /// <summary>
+        /// Sets the property on the view model of the menu item's screen, when that screen is open.
+        /// </summary>
+        private void OnViewModelMessage(ViewModelMessage message)
+        {
+            if (views.TryGetValue(message.MenuItemType, out var view))
+            {
+                view.DataContext?.GetType().GetProperty(message.PropertyName)?.SetValue(view.DataContext, message.Value);
             }
         }
 

@@ -23,7 +23,7 @@ namespace GALRETRA.UI.Controls.OptionCore
                         {TRXOptionPositionType.LongPosition,"权利方" },
                         {TRXOptionPositionType.ShortPosition,"义务方" },
                         {TRXOptionPositionType.CoveredPosition,"备兑方" },
-                        {TRXOptionPositionType.DEFAULT,"-" }
+                        {TRXOptionPositionType.UnknownOptionPositionType,"-" }
                 };
             }
         }

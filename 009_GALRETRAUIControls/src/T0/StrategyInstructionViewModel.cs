@@ -185,7 +185,7 @@ namespace GALRETRA.UI.Controls.T0
 
                 // Closing out is allowed only once the strategy is Stoped or Finished, so it
                 // cannot race orders the running strategy still places.
-                if (SelectedItem.Status != StrategyStatusType.Stoped && SelectedItem.Status != StrategyStatusType.Finished)
+                if (SelectedItem.Status != StrategyStatusType.StrategyStatusStopped && SelectedItem.Status != StrategyStatusType.StrategyStatusComplete)
                 {
                     throw new Exception("当前状态无法一键平仓，请停止策略后再执行此操作");
                 }
@@ -446,7 +446,7 @@ namespace GALRETRA.UI.Controls.T0
                 {
                     // Only checked legs that are Running are suspended; others are skipped without
                     // a message.
-                    if (item.Status != StrategyStatusType.Running || !item.IsChecked)
+                    if (item.Status != StrategyStatusType.StrategyStatusNormal || !item.IsChecked)
                     {
                         continue;
                     }
@@ -473,7 +473,7 @@ namespace GALRETRA.UI.Controls.T0
                 return;
             }
 
-            if (SelectedItem.Status != StrategyStatusType.Running)
+            if (SelectedItem.Status != StrategyStatusType.StrategyStatusNormal)
             {
                 Toast.Show("当前状态无法暂停");
                 return;
@@ -504,7 +504,7 @@ namespace GALRETRA.UI.Controls.T0
             }
 
             // The whole strategy can be resumed only from Suspend.
-            if (SelectedItem.Status != StrategyStatusType.Suspend)
+            if (SelectedItem.Status != StrategyStatusType.StrategyStatusSuspended)
             {
                 Toast.Show("当前状态无法恢复");
                 return;
@@ -549,7 +549,7 @@ namespace GALRETRA.UI.Controls.T0
                         continue;
                     }
                     // Checked legs not in Suspend get a toast each and are skipped.
-                    if (item.Status != StrategyStatusType.Suspend)
+                    if (item.Status != StrategyStatusType.StrategyStatusSuspended)
                     {
                         Toast.Show("{0}当前状态无法暂停".F(item.StrategyId));
                         continue;
@@ -576,8 +576,8 @@ namespace GALRETRA.UI.Controls.T0
             {
                 return;
             }
-            if (SelectedItem.Status == StrategyStatusType.Finished ||
-                SelectedItem.Status == StrategyStatusType.Stoped)
+            if (SelectedItem.Status == StrategyStatusType.StrategyStatusComplete ||
+                SelectedItem.Status == StrategyStatusType.StrategyStatusStopped)
             {
                 Toast.Show("当前状态无法停止!");
                 return;
@@ -629,7 +629,7 @@ namespace GALRETRA.UI.Controls.T0
             DispatcherHelper.UIDispatcher.Invoke(() =>
             {
                 // A rejected instruction only shows its remark and is never added or merged.
-                if (arg1.Status == StrategyStatusType.Rejected)
+                if (arg1.Status == StrategyStatusType.StrategyStatusRejected)
                 {
                     Toast.Show(arg1.Remark);
                     return;

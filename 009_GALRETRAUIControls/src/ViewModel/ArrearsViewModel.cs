@@ -75,13 +75,13 @@ namespace GALRETRA.UI.Controls.ViewModel
                 // afterwards enter as new rows. With no option accounts, the list stays empty and
                 // no request is sent.
                 Clear();
-                var productListItems = TradeProxy.Instance.GetProductList(x => x.AccountType == AccountType.OptionAcc);
+                var productListItems = TradeProxy.Instance.GetProductList(x => x.AccountType == AccountType.Option);
                 if (productListItems.IsEmpty())
                     return;
 
                 foreach (var item in productListItems)
                 {
-                    HttpChannel.SendForceRefreshRequest(TRXForceRefreshQueryType.FORCE_REFRESH_OP_GapsReport, item.Account.AccountID);
+                    HttpChannel.SendForceRefreshRequest(TRXForceRefreshQueryType.ForceRefreshOptionExerciseGap, item.Account.AccountID);
                 }
             }
             catch (Exception ex)

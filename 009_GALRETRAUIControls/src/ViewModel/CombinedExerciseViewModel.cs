@@ -148,7 +148,7 @@ namespace GALRETRA.UI.Controls.ViewModel
                 // from the first leg's Destination only.
                 HttpChannel.PlaceOptionCombinationExerciseOrder(new TRXOptionCombinationExerciseOrder()
                 {
-                    Side = TRXSide.SIDE_OPTION_COMBINATION_EXERCISE,
+                    Side = TRXSide.CombinationExercise,
                     Leg1Symbol = Option1.SecurityID,
                     Leg2Symbol = Option2.SecurityID,
                     Quantity = EntrustQty,

@@ -12,6 +12,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Windows.Input;
+using AccountType = GALRETRA.UI.Structs.AccountType;
 
 namespace GALRETRA.UI.Controls.ViewModel
 {
@@ -107,7 +108,7 @@ namespace GALRETRA.UI.Controls.ViewModel
         protected override void OnRefresh()
         {
             Clear();
-            var productList = TradeProxy.Instance.GetProductList(x => x.AccountType == AccountType.EnumAccountTypeHedge);
+            var productList = TradeProxy.Instance.GetProductList(x => x.AccountType == AccountType.Option);
             foreach (var item in productList)
             {
                 HttpChannel.QueryOptionCombinationPositionRequest(item.Account.AccountID);
@@ -117,7 +118,7 @@ namespace GALRETRA.UI.Controls.ViewModel
         protected override void Query()
         {
             Clear();
-            var productList = TradeProxy.Instance.GetProductList(x => x.AccountType == AccountType.EnumAccountTypeHedge);
+            var productList = TradeProxy.Instance.GetProductList(x => x.AccountType == AccountType.Option);
             foreach (var item in productList)
             {
                 HttpChannel.QueryOptionCombinationPositionRequest(item.Account.AccountID);

@@ -6,6 +6,7 @@ using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
 using System.Collections.Concurrent;
 using System.Threading.Tasks;
+using AccountType = GALRETRA.UI.Structs.AccountType;
 
 namespace GALRETRA.UI.Controls.ViewModel
 {
@@ -40,14 +41,14 @@ namespace GALRETRA.UI.Controls.ViewModel
         {
             Clear();
 
-            var productList = TradeProxy.Instance.GetProductList(x => x.AccountType == AccountType.EnumAccountTypeHedge);
+            var productList = TradeProxy.Instance.GetProductList(x => x.AccountType == AccountType.Option);
             if (productList.IsEmpty()) return;
 
             foreach (var item in productList)
             {
                 // Asks the server to re-push hedge holdings for each hedge account. No hedge
                 // account means no request is sent.
-                HttpChannel.SendForceRefreshRequest(TRXForceRefreshQueryType.EnumForceRefreshQueryTypeQueryOptionHedgeHolding, item.Account.AccountID);
+                HttpChannel.SendForceRefreshRequest(TRXForceRefreshQueryType.ForceRefreshOptionCoverStocks, item.Account.AccountID);
             }
         }
 

@@ -9,6 +9,7 @@ using GALRETRA.UI.Utility;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using AccountType = GALRETRA.UI.Structs.AccountType;
 
 namespace GALRETRA.UI.Controls.ViewModel
 {
@@ -74,12 +75,12 @@ namespace GALRETRA.UI.Controls.ViewModel
         protected override void Query()
         {
             Clear();
-            var productList = TradeProxy.Instance.GetProductList(x => x.AccountType == AccountType.EnumAccountTypeHedge);
+            var productList = TradeProxy.Instance.GetProductList(x => x.AccountType == AccountType.Option);
             if (productList.IsEmpty()) return;
 
             foreach (var item in productList)
             {
-                HttpChannel.SendForceRefreshRequest(TRXForceRefreshQueryType.EnumForceRefreshQueryTypeQueryOptionExerciseAssignment, item.Account.AccountID);
+                HttpChannel.SendForceRefreshRequest(TRXForceRefreshQueryType.ForceRefreshOptionExerciseAssigns, item.Account.AccountID);
             }
         }
 

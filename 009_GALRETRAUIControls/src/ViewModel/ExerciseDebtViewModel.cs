@@ -7,6 +7,8 @@ using GALRETRA.UI.Utility;
 using Prism.Commands;
 using System;
 using System.Collections.Concurrent;
+using com.galretra.api.impl;
+using AccountType = GALRETRA.UI.Structs.AccountType;
 
 namespace GALRETRA.UI.Controls.ViewModel
 {
@@ -70,7 +72,7 @@ namespace GALRETRA.UI.Controls.ViewModel
             try
             {
                 Clear();
-                var productList = TradeProxy.Instance.GetProductList(x => x.AccountType == AccountType.EnumAccountTypeHedge);
+                var productList = TradeProxy.Instance.GetProductList(x => x.AccountType == AccountType.Option);
                 if (productList.IsEmpty()) return;
 
                 foreach (var item in productList)

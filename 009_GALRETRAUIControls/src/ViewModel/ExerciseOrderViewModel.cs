@@ -160,7 +160,7 @@ namespace GALRETRA.UI.Controls.ViewModel
                     {
                         // An exercise is sent as a limit order with price 0, and the side is
                         // Exercise, not Buy or Sell. IsBuy is never read when building it.
-                        HttpChannel.NormalOptionOrder(new com.galretra.api.impl.TRXSingleOrderEx()
+                        HttpChannel.NormalOptionOrder(new com.galretra.api.TRXSingleOrderEx()
                         {
                             ClientOrderID = HttpChannel.CreateKey(),
                             TradeUnit = Product.Account.AccountID,

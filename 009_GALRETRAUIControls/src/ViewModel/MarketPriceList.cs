@@ -65,7 +65,7 @@ namespace GALRETRA.UI.Controls.ViewModel
                 new MarketPrice(){ Name = "全额成交或撤销限价申报", PriceType = com.galretra.api.TRXPriceType.LIMIT_FILL_OR_KILL },
                 new MarketPrice(){ Name = "对手方最优价格", PriceType = com.galretra.api.TRXPriceType.FAR_BEST },
                 new MarketPrice(){ Name="本方最优价格", PriceType = com.galretra.api.TRXPriceType.NEAR_BEST},
-                new MarketPrice(){ Name = "最优五档即时成交剩余撤销", PriceType = com.galretra.api.TRXPriceType.BestFiveFAK},
+                new MarketPrice(){ Name = "最优五档即时成交剩余撤销", PriceType = com.galretra.api.TRXPriceType.BEST5_OR_CANCEL},
                 new MarketPrice(){ Name = "即时成交剩余撤销", PriceType = com.galretra.api.TRXPriceType.BEST_OR_CANCEL },
                 new MarketPrice(){ Name = "全额成交或撤单", PriceType = com.galretra.api.TRXPriceType.FILL_OR_KILL },
             };

@@ -5,6 +5,7 @@ using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
 using System.Windows.Markup;
+using AccountType = GALRETRA.UI.Structs.AccountType;
 
 namespace GALRETRA.UI.Controls.ViewModel
 {
@@ -31,7 +32,7 @@ namespace GALRETRA.UI.Controls.ViewModel
             foreach (var item in list)
             {
                 // One forced refresh request is sent per option account.
-                HttpChannel.SendForceRefreshRequest(com.galretra.api.impl.TRXForceRefreshQueryType.TRXQueryExerciseDivery, item.Account.AccountID);
+                HttpChannel.SendForceRefreshRequest(com.galretra.api.impl.TRXForceRefreshQueryType.ForceRefreshOptionExerciseDeliverys, item.Account.AccountID);
             }
         }
          
@@ -45,7 +46,7 @@ namespace GALRETRA.UI.Controls.ViewModel
 
             foreach (var item in list)
             {
-                HttpChannel.SendForceRefreshRequest(com.galretra.api.impl.TRXForceRefreshQueryType.TRXQueryExerciseDivery, item.Account.AccountID);
+                HttpChannel.SendForceRefreshRequest(com.galretra.api.impl.TRXForceRefreshQueryType.ForceRefreshOptionExerciseDeliverys, item.Account.AccountID);
             }
         }
 

@@ -414,7 +414,7 @@ namespace GALRETRA.UI.Controls.ViewModel
                 // parameter cancels silently.
                 if (!OnOrderConfirmView(o)) return;
 
-                HttpChannel.NormalOptionOrder(new com.galretra.api.impl.TRXSingleOrderEx()
+                HttpChannel.NormalOptionOrder(new com.galretra.api.TRXSingleOrderEx()
                 {
                     TradeUnit = Product.Account.AccountID,
                     Symbol = Option.SecurityID,
@@ -449,7 +449,7 @@ namespace GALRETRA.UI.Controls.ViewModel
 
         private bool OnOrderConfirmView(object o)
         {
-            var cl = o as Control;
+            var cl = o as System.Windows.Controls.Control;
             if (cl == null)
                 return false;
             // The view is rebound to this view model so the dialog shows the pending order values.

@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
+using GALRETRA.UI.Structs;
 
 namespace GALRETRA.UI.Controls.ViewModel
 {

@@ -43,7 +43,7 @@ namespace GALRETRA.UI.Controls.ViewModel
 
             // Usable quantity arrives asynchronously through this report subscription, not from
             // the query call in GetUsableQty.
-            DataCoach.Instance.SubSingleEvent<OptionCoveredTransferAvailableSecurityReport>(OnOptionCoveredSecuritiesReport, isInit: false);
+            DataCoach.Instance.SubSingleEvent<OptionCoveredTransferAvailableSecurityReport>(OnOptionCoveredSecuritiesReport, isHistory: false);
         }
 
 
@@ -287,7 +287,7 @@ namespace GALRETRA.UI.Controls.ViewModel
         /// <returns></returns>
         private bool OnOrderConfirmView(object o)
         {
-            var c = o as Control;
+            var c = o as System.Windows.Controls.Control;
             if (c == null) return false;
 
             // The confirm view binds to this view model through the passed control.

@@ -19,7 +19,5 @@ namespace LiveCharts.Wpf
         public double StrokeThickness { get; set; }
 
         public Brush Fill { get; set; }
-
-        public Geometry PointGeometry { get; set; }
     }
 }

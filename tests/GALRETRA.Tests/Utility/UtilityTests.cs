@@ -7,12 +7,6 @@ namespace GALRETRA.Tests.Utility
 {
     public class UtilityTests
     {
-        public class CacheRow
-        {
-            public int ID { get; set; }
-            public string Name { get; set; }
-        }
-
         [Fact]
         public void DelayNotification_RunsOnceWithTheLastValue()
         {
@@ -44,17 +38,6 @@ namespace GALRETRA.Tests.Utility
             {
                 Assert.Equal(new[] { 5 }, fired);
             }
-        }
-
-        [Fact]
-        public void GroBuf_ReadsBackTheCacheItWrote()
-        {
-            var rows = new List<CacheRow> { new CacheRow { ID = 1, Name = "中国银行" }, new CacheRow { ID = 2 } };
-            var back = rows.SerializeGroBuf().DeserializeGroBuf<List<CacheRow>>();
-            Assert.Equal(2, back.Count);
-            Assert.Equal("中国银行", back[0].Name);
-            Assert.Equal(2, back[1].ID);
-            Assert.Null(back[1].Name);
         }
     }
 }

@@ -159,8 +159,6 @@ namespace com.galretra.api
     {
         public int ClientID { get; set; }
         public int TradeUnit { get; set; }
-        public string SenderCompID { get; set; }
-        public string PositionAccount { get; set; }
         public long OrderID { get; set; }
         public long ClientOrderID { get; set; }
         public long ParentOrderID { get; set; }
@@ -238,7 +236,6 @@ namespace com.galretra.api
     public class TRXPosition
     {
         public int TradeUnit { get; set; }
-        public string SenderCompID { get; set; }
         public string Symbol { get; set; }
         public TRXMarket Market { get; set; }
         public string MarketCode { get; set; }
@@ -436,7 +433,6 @@ namespace com.galretra.api
     {
         public long RequestID { get; set; }
         public bool IsLast { get; set; }
-        public bool HasError { get; set; }
         public string ErrorMessage { get; set; }
         public List<TRXUICreditAsset> CreditAssets { get; set; }
     }
@@ -469,7 +465,6 @@ namespace com.galretra.api
     {
         public long RequestID { get; set; }
         public bool IsLast { get; set; }
-        public bool HasError { get; set; }
         public string ErrorMessage { get; set; }
         public List<TRXUIFinancingLiability> FinancingLiabilities { get; set; }
     }
@@ -485,7 +480,6 @@ namespace com.galretra.api
     {
         public long RequestID { get; set; }
         public bool IsLast { get; set; }
-        public bool HasError { get; set; }
         public string ErrorMessage { get; set; }
         public List<TRXUISecurityLiability> SecurityLiabilities { get; set; }
     }

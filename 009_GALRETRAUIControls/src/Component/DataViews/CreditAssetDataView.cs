@@ -1,6 +1,7 @@
 using com.galretra.api.impl;
 using GALRETRA.UI.Structs;
 using System.Linq;
+using com.galretra.api;
 
 namespace GALRETRA.UI.Controls.Component.DataViews
 {

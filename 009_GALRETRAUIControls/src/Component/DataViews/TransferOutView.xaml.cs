@@ -106,7 +106,7 @@ namespace GALRETRA.UI.Controls.Component.DataViews
                     if(_position.TradeUnit == this.TradeUnit)
                     {
                         var secu = DataCoach.Instance.GetCollateralSecurity(_position.Symbol + "." + _position.Market.GetMarketName());
-                        if (secu?.Status == SecurityStatus.SecurityNormal)
+                        if (secu?.Status == SecurityStatus.Normal)
                         {
                             this.TransferModel.Source.Add(new SelectorItem<TraSecPosition>()
                             {
@@ -142,7 +142,7 @@ namespace GALRETRA.UI.Controls.Component.DataViews
                 account = DataCoach.Instance.GetDataList<CsrAccount>().FirstOrDefault(i => i?.AccountType == GALRETRA.UI.Structs.AccountType.Stock && i.ProductID == account.ProductID);
 
                 // The dialog returns the quantities to move. An empty result sends nothing.
-                var trans = TransformView.Show(source, TRXCollateralActionType.TRX_COLLATERAL_ACTION_OUT_COLLATERAL, account.AccountID);
+                var trans = TransformView.Show(source, TRXCollateralActionType.FromCreditToNormalAccount, account.AccountID);
 
                 if (!trans.IsEmpty())
                 {
@@ -154,7 +154,7 @@ namespace GALRETRA.UI.Controls.Component.DataViews
                         {
                             HttpChannel.PlaceColleteralOrder(new TRXCollateralInOrOutOrder
                             {
-                                Action = TRXCollateralActionType.TRX_COLLATERAL_ACTION_OUT_COLLATERAL,
+                                Action = TRXCollateralActionType.FromCreditToNormalAccount,
                                 CreditTradeUnit = TradeUnit,
                                 Market = position.TRXPosition.Market,
                                 NormalTradeUnit = account.AccountID,

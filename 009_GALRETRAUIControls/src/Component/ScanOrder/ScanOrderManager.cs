@@ -123,7 +123,7 @@ namespace GALRETRA.UI.Controls.Component.ScanOrder
                     {
                         switch (ScanOrderSetting.DisposalType)
                         {
-                            case DisposalType.Move:
+                            case DisposalType.Compress:
                                 {
                                     //移动昨天的
                                     var keepPath = Path.Combine(ScanOrderSetting.ScanPath, $"{ScanOrderSetting.LastDate:yyyy-MM-dd}");
@@ -301,7 +301,7 @@ namespace GALRETRA.UI.Controls.Component.ScanOrder
                                                 logger.Info("mult import file" + file.Name);
                                             }
                                             //移动文件
-                                            MoveToDirectory(file, scanOrder.IsError ? ScanOrderDirectory.ErrorFiles : ScanOrderDirectory.ImportSuccess);
+                                            MoveToDirectory(file, scanOrder.IsError ? ScanOrderDirectory.ErrorFiles : ScanOrderDirectory.Completed);
                                         }
                                     }
                                 }

@@ -89,14 +89,14 @@ namespace GALRETRA.UI.Controls.Component.Trade
     {
         public FundCombinationSplitTrade() : base()
         {
-            SelectedSide = TRXSide.TRX_SIDE_BUY_SPLIT;
+            SelectedSide = TRXSide.Split;
         }
 
         public override GALRETRA.UI.Structs.AccountType[] AccountTypes => new GALRETRA.UI.Structs.AccountType[] { GALRETRA.UI.Structs.AccountType.Margin, GALRETRA.UI.Structs.AccountType.OverNight, GALRETRA.UI.Structs.AccountType.Backstage, GALRETRA.UI.Structs.AccountType.Stock };
 
         public override List<TRXMarket> Markets => new List<TRXMarket> { TRXMarket.TRX_MARKET_NORMAL, TRXMarket.TRX_MARKET_OTC, TRXMarket.TRX_MARKET_OPTION, TRXMarket.TRX_MARKET_DUMMY };
 
-        public override List<TRXSide> Sides => new List<TRXSide>() { TRXSide.TRX_SIDE_BUY_SPLIT, TRXSide.TRX_SIDE_BUY_COMBINE };
+        public override List<TRXSide> Sides => new List<TRXSide>() { TRXSide.Split, TRXSide.Merge };
 
 
         public override string TradeName => "拆分/合并";

@@ -24,7 +24,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
         public override TRXExtraTradingRequestType ExtraTradingRequestType
         {
-            get { return TRXExtraTradingRequestType.PlaceOrder; }
+            get { return TRXExtraTradingRequestType.UnknownTradingRequestType; }
         }
 
         public override List<TRXMarket> Markets

@@ -56,7 +56,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
         public override TRXExtraTradingRequestType ExtraTradingRequestType
         {
-            get { return TRXExtraTradingRequestType.PlaceOrder; }
+            get { return TRXExtraTradingRequestType.UnknownTradingRequestType; }
         }
 
         public override List<TRXMarket> Markets
@@ -109,7 +109,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 HttpChannel.CreditCashRepay(new TRXCreditCashRepayRequest
                 {
                     Amount = EntrustAmount,
-                    ContractID = SelectedRepayType == RepayType.FIFO ? ContractID : null,
+                    ContractID = SelectedRepayType == RepayType.Sort ? ContractID : null,
                     CreditPositionType = this.PositionType,
                     TradeUnit = TradeUnit,
                 }
@@ -125,7 +125,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 HttpChannel.CreditSecurityRepay(new TRXCreditSecurityRepayRequest()
                 {
                     StockAccount = StockAccount,
-                    ContractID = SelectedRepayType == RepayType.FIFO ? ContractID : null,
+                    ContractID = SelectedRepayType == RepayType.Sort ? ContractID : null,
                     CreditPositionType = this.PositionType,
                     Market = Stock == null ? this.Market.GetValueOrDefault() : Stock.Destination.GetValueOrDefault(),
                     Quantity = EntrustQty,

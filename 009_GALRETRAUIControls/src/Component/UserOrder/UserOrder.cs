@@ -352,7 +352,7 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
             DateTime endTime = AlgoTemplate.EndTime;
             // A Now-type template ignores its stored times. With During = 30 and a send at 10:00,
             // the window runs from 10:00 to 10:30.
-            if (AlgoTemplate.StartTimeType == StartTimeType.Now)
+            if (AlgoTemplate.StartTimeType == 0)
             {
                 startTime = DateTime.Now;
                 endTime = DateTime.Now.AddMinutes(AlgoTemplate.During);

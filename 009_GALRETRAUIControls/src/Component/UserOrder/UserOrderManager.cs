@@ -27,10 +27,10 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
             Algo.AlgoTemplateManager.Instance.Init();
             this.TradeTypes = this.Enums<TradeType>().ToList();
             //新建Sqlite快捷下单数据库
-            SqliteHelper.Instance(DBFileType.Durable).CreateTable<Model.UserOrder>();
+            SqliteHelper.Instance(DBFileType.Durable).CreateTable<UserOrder>();
             //读取快捷下单记录
-            UserOrders = SqliteHelper.Instance(DBFileType.Durable).QueryList<Model.UserOrder>(i => i.ClientID == LoginInfo.UserName).ToDispatcherObservableCollection();
-            foreach (Model.UserOrder item in UserOrders)
+            UserOrders = SqliteHelper.Instance(DBFileType.Durable).QueryList<UserOrder>(i => i.ClientID == LoginInfo.UserName).ToDispatcherObservableCollection();
+            foreach (UserOrder item in UserOrders)
             {
                 // Loaded orders take their hotkey pair from their position in the list, matching
                 // the assignment made on every save.
@@ -59,8 +59,8 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
             // The command stays disabled while IsHotKeyDown is true, and DoOrderCommand sets that
             // flag before placing the order, so a held or repeated key cannot fire the same quick
             // order again until something clears the flag.
-            this.OrderCommand = new RelayCommand<Model.UserOrder>(this.DoOrderCommand, order => !order.IsHotKeyDown);
-            this.DeleteUserOrder = new RelayCommand<Model.UserOrder>(this.DoDeleteUserOrder);
+            this.OrderCommand = new RelayCommand<UserOrder>(this.DoOrderCommand, order => !order.IsHotKeyDown);
+            this.DeleteUserOrder = new RelayCommand<UserOrder>(this.DoDeleteUserOrder);
             this.ClearAllUserOrder = new RelayCommand(this.DoClearAllUserOrder);
             this.ModifyAlgoTemplate = new RelayCommand(this.DoModifyAlgoTemplate);
         }
@@ -79,7 +79,7 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
             new Tuple<HotKeySetting, HotKeySetting>(HotKeySetting.F20,HotKeySetting.F30),
         };
 
-        public DispatcherObservableCollection<Model.UserOrder> UserOrders { get; set; } = new DispatcherObservableCollection<Model.UserOrder>();
+        public DispatcherObservableCollection<UserOrder> UserOrders { get; set; } = new DispatcherObservableCollection<UserOrder>();
         private static readonly object syncObject = new object();
         static UserOrderManager instance;
         public static UserOrderManager Instance
@@ -116,7 +116,7 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
         {
             if (isReSort)
             {
-                foreach (Model.UserOrder item in UserOrders)
+                foreach (UserOrder item in UserOrders)
                 {
                     // The position in the list decides both Sort and the hotkey pair. The first
                     // order gets F11/F21, the second F12/F22, and so on.
@@ -133,7 +133,7 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
                     // Each save replaces the whole table for this database: it clears every stored
                     // UserOrder, then writes the current list back, so the table always mirrors
                     // UserOrders, including its order.
-                    SqliteHelper.Instance(DBFileType.Durable).Clear<Model.UserOrder>();
+                    SqliteHelper.Instance(DBFileType.Durable).Clear<UserOrder>();
                     SqliteHelper.Instance(DBFileType.Durable).AddList(UserOrders, false);
                 }, false, 300, false);
             }
@@ -147,7 +147,7 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
             // Only properties that are stored in the database trigger a save. Properties marked
             // NotMapped are skipped. The list order is unchanged here, so sort and hotkeys are not
             // reassigned.
-            if (Attribute.GetCustomAttribute(typeof(Model.UserOrder).GetProperty(e.PropertyName), typeof(NotMappedAttribute)) == null)
+            if (Attribute.GetCustomAttribute(typeof(UserOrder).GetProperty(e.PropertyName), typeof(NotMappedAttribute)) == null)
             {
                 SaveUserOrders(false);
             }
@@ -179,9 +179,9 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
             set => this.Set(() => this.IsAutoSplit, ref this.isAutoSplit, value);
         }
 
-        private Model.UserOrder selectedUserOrder;
+        private UserOrder selectedUserOrder;
 
-        public Model.UserOrder SelectedUserOrder
+        public UserOrder SelectedUserOrder
         {
             get { return this.selectedUserOrder; }
             set { this.Set(() => this.SelectedUserOrder, ref selectedUserOrder, value); }
@@ -191,9 +191,9 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
 
         public RelayCommand ClearAllUserOrder { get; set; }
 
-        public RelayCommand<Model.UserOrder> OrderCommand { get; set; }
+        public RelayCommand<UserOrder> OrderCommand { get; set; }
 
-        public RelayCommand<Model.UserOrder> DeleteUserOrder { get; set; }
+        public RelayCommand<UserOrder> DeleteUserOrder { get; set; }
 
         public RelayCommand ModifyAlgoTemplate { get; set; }
 
@@ -202,7 +202,7 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
             UcAlgorithmOrder.Show();
         }
 
-        private void DoOrderCommand(Model.UserOrder userOrder)
+        private void DoOrderCommand(UserOrder userOrder)
         {
             userOrder.IsHotKeyDown = true;
             userOrder.Order();
@@ -212,11 +212,11 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
             switch (DataCoach.Instance.GetAccount(userOrder.TradeUnits[0]).AccountType)
             {
                 case AccountType.Stock:
-                    MessageHub.PubAppMsg(new Models.ViewModelMessage(Models.MenuItemType.NormalTrade, nameof(Models.SingleTrade.SelectedTabIndex), (int)userOrder.TradeType));
+                    MessageHub.PubAppMsg(new Models.ViewModelMessage(Models.MenuItemType.NormalTrade, nameof(BaseTradeVM.SelectedTabIndex), (int)userOrder.TradeType));
                     break;
 
                 case AccountType.LeverageAccount:
-                    MessageHub.PubAppMsg(new Models.ViewModelMessage(Models.MenuItemType.MarginTrade, nameof(Models.SingleTrade.SelectedTabIndex), (int)userOrder.TradeType));
+                    MessageHub.PubAppMsg(new Models.ViewModelMessage(Models.MenuItemType.MarginTrade, nameof(BaseTradeVM.SelectedTabIndex), (int)userOrder.TradeType));
                     break;
 
                 case AccountType.UnifyAccount:
@@ -228,7 +228,7 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
             }
         }
 
-        public void Add(Model.UserOrder userOrder)
+        public void Add(UserOrder userOrder)
         {
             // The limit equals the number of hotkey pairs, ten, so every stored order can be given
             // one.
@@ -245,7 +245,7 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
             }
         }
 
-        private void DoDeleteUserOrder(Model.UserOrder obj)
+        private void DoDeleteUserOrder(UserOrder obj)
         {
             if (MessageBoxEx.Show($"是否删除快捷下单:{obj.StockName}", MessageBoxButton.YesNo, MessageBoxImage.Asterisk) == MessageBoxResult.Yes)
             {
@@ -275,7 +275,7 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
     {
         public long HighAmount { get; set; } = 1000000;
 
-        public UserOrderProductData(Model.UserOrder userOrder, int tradeUnit)
+        public UserOrderProductData(UserOrder userOrder, int tradeUnit)
         {
             this.TradeUnit = tradeUnit;
             this.UserOrder = userOrder;
@@ -366,7 +366,7 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
 
         public int TradeUnit { get; }
 
-        public Model.UserOrder UserOrder { get; }
+        public UserOrder UserOrder { get; }
 
         public void Cal()
         {
@@ -583,12 +583,12 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
         {
             switch (e.PropertyName)
             {
-                case nameof(Model.UserOrder.IsBuy):
-                case nameof(Model.UserOrder.IsSell):
-                case nameof(Model.UserOrder.IsSetTo):
+                case nameof(UserOrder.IsBuy):
+                case nameof(UserOrder.IsSell):
+                case nameof(UserOrder.IsSetTo):
                     break;
                 case "Stock":
-                case nameof(Model.UserOrder.Market):
+                case nameof(UserOrder.Market):
                     // A change of symbol or market points to a different holding, so bound views
                     // re-read Position.
                     this.RaisePropertyChanged(() => this.Position);

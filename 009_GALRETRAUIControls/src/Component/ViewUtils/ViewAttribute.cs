@@ -6,7 +6,7 @@ namespace GALRETRA.UI.Controls.Component.ViewUtils
 {
     public class ViewAttribute : System.Attribute
     {
-        public ViewAttribute(string title, string icon, object sort, bool isInMainMenu = true)
+        public ViewAttribute(string title, string icon, object sort = null, bool isInMainMenu = true)
         {
             this.Title = title;
             this.Icon = Application.Current.FindResource(icon) as PathGeometry;

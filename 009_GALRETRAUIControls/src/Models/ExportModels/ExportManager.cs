@@ -288,7 +288,7 @@ namespace GALRETRA.UI.Controls.Models.ExportModels
                         Type type = exportItem.Type;
                         // Without grouping, only the first entry's value is written. An empty map
                         // gives null data, which produces a header-only file.
-                        var datas = (IEnumerable<dynamic>)((IEnumerable)(map)).ToList().FirstOrDefault()?.Value;
+                        var datas = (IEnumerable<dynamic>)((IEnumerable)(map)).Cast<dynamic>().FirstOrDefault()?.Value;
                         ExportExcel(exportTitle, type, datas);
                     }
                 }
@@ -312,7 +312,7 @@ namespace GALRETRA.UI.Controls.Models.ExportModels
         {
             var pros = type.GetProperties().Select(i => new { Property = i, Export = i.GetAttribute<ExportAttribute>(true) }).Where(i => i.Export != null).ToList();
 
-            List<object> head = pros.Select(i => i.Export.Header).ToList();
+            List<object> head = pros.Select(i => (object)i.Export.Header).ToList();
             List<List<object>> exports = datas?.Select(i =>
             {
                 return pros.Select(j =>

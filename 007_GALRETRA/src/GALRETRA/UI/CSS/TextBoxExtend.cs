@@ -18,10 +18,5 @@ namespace GALRETRA.UI.CSS
         {
             return (bool)obj.GetValue(HasFoucsingProperty);
         }
-
-        public static void SetHasFoucsing(TextBox obj, bool value)
-        {
-            obj.SetValue(HasFoucsingProperty, value);
-        }
     }
 }

@@ -45,19 +45,19 @@ namespace JalraTra.UI.Controls
         public com.galretra.api.impl.TRXExecutionPriceType ExecutionPriceType
         {
             get { return executionPriceType; }
-            set { Set(nameof(ExecutionPriceType), ref executionPriceType, value); }
+            set { Set(() => ExecutionPriceType, ref executionPriceType, value); }
         }
         public com.galretra.api.impl.TRXExecutionPriceType ExecutionPriceType1
         {
             get { return executionPriceType1; }
-            set { Set(nameof(ExecutionPriceType1), ref executionPriceType1, value); }
+            set { Set(() => ExecutionPriceType1, ref executionPriceType1, value); }
         }
         public List<com.galretra.api.impl.TRXExecutionPriceType> ExecutionPriceTypes
         {
             get { return executionPriceTypes; }
             set
             {
-                Set(nameof(ExecutionPriceTypes), ref executionPriceTypes, value);
+                Set(() => ExecutionPriceTypes, ref executionPriceTypes, value);
             }
         }
         public EX_Future Future
@@ -65,7 +65,7 @@ namespace JalraTra.UI.Controls
             get { return future; }
             set
             {
-                Set(nameof(Future), ref future, value);
+                Set(() => Future, ref future, value);
                 // Subscribers are notified after Set, so they read the new Future; the event fires
                 // even when the same contract is assigned again.
                 onFututureChanged?.Invoke(Future);
@@ -85,7 +85,7 @@ namespace JalraTra.UI.Controls
             get { return isNearBy; }
             set
             {
-                Set(nameof(IsNearBy), ref isNearBy, value);
+                Set(() => IsNearBy, ref isNearBy, value);
             }
         }
         public com.galretra.api.TRXOpenClose OpenClose
@@ -93,20 +93,20 @@ namespace JalraTra.UI.Controls
             get { return openClose; }
             set
             {
-                Set(nameof(OpenClose), ref openClose, value);
+                Set(() => OpenClose, ref openClose, value);
             }
         }
         public com.galretra.api.TRXSide Side
         {
             get { return side; }
-            set { Set(nameof(Side), ref side, value); }
+            set { Set(() => Side, ref side, value); }
         }
         public List<com.galretra.api.TRXSide> Sides
         {
             get { return sides; }
             set
             {
-                Set(nameof(Sides), ref sides, value);
+                Set(() => Sides, ref sides, value);
             }
         }
 
@@ -143,7 +143,7 @@ namespace JalraTra.UI.Controls
             get { return strategyLegID; }
             set
             {
-                Set(nameof(StrategyLegID), ref strategyLegID, value);
+                Set(() => StrategyLegID, ref strategyLegID, value);
             }
         }
 
@@ -152,7 +152,7 @@ namespace JalraTra.UI.Controls
             get { return withdrawOffset; }
             set
             {
-                Set(nameof(WithdrawOffset), ref withdrawOffset, value);
+                Set(() => WithdrawOffset, ref withdrawOffset, value);
             }
         }
         public int WithdrawTime
@@ -160,7 +160,7 @@ namespace JalraTra.UI.Controls
             get { return withdrawTime; }
             set
             {
-                Set(nameof(WithdrawTime), ref withdrawTime, value);
+                Set(() => WithdrawTime, ref withdrawTime, value);
             }
         }
     }

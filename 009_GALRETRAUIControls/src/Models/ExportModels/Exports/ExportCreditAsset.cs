@@ -24,7 +24,7 @@ namespace GALRETRA.UI.Controls.Models.ExportModels.Exports
         /// constructor is the only place they can be set. A new column needs both a property and an
         /// assignment here, or it exports as zero.
         /// </summary>
-        public ExportCreditAsset(com.galretra.api.impl.TRXUICreditAsset creditAsset)
+        public ExportCreditAsset(com.galretra.api.TRXUICreditAsset creditAsset)
         {
             TradeUnit = creditAsset.TradeUnit;
             GuarantyAsset = creditAsset.GuarantyAsset;
@@ -185,11 +185,11 @@ namespace GALRETRA.UI.Controls.Models.ExportModels.Exports
         {
             if(isGroupbyUnit)
             {
-                return DataCoach.Instance.GetDataList<com.galretra.api.impl.TRXUICreditAsset>().Select(i => new ExportCreditAsset(i)).GroupBy(i => i.TradeUnit).ToDictionary(i => i.Key, i => i.ToList());
+                return DataCoach.Instance.GetDataList<com.galretra.api.TRXUICreditAsset>().Select(i => new ExportCreditAsset(i)).GroupBy(i => i.TradeUnit).ToDictionary(i => i.Key, i => i.ToList());
             }
             // The constant key 0 puts all rows into one group. Any caller that looks for key 0
             // must handle its absence when there is no data.
-            return DataCoach.Instance.GetDataList<com.galretra.api.impl.TRXUICreditAsset>().Select(i => new ExportCreditAsset(i)).GroupBy(i => 0).ToDictionary(i => i.Key, i => i.ToList());
+            return DataCoach.Instance.GetDataList<com.galretra.api.TRXUICreditAsset>().Select(i => new ExportCreditAsset(i)).GroupBy(i => 0).ToDictionary(i => i.Key, i => i.ToList());
         }
     }
 }

@@ -19,7 +19,7 @@ namespace GALRETRA.UI.Controls.Models.ExportModels.Exports
         /// The short name is not carried on the contract itself. It is looked up from market data
         /// by symbol and market when the row is built.
         /// </summary>
-        public ExportFinancingLiability(com.galretra.api.impl.TRXUIFinancingLiability financingLiability)
+        public ExportFinancingLiability(com.galretra.api.TRXUIFinancingLiability financingLiability)
         {
             TradeUnit = financingLiability.TradeUnit;
             ContractCode = financingLiability.ContractCode;
@@ -140,9 +140,9 @@ namespace GALRETRA.UI.Controls.Models.ExportModels.Exports
         {
             if(isGroupbyUnit)
             {
-                return DataCoach.Instance.GetDataList<com.galretra.api.impl.TRXUIFinancingLiability>().Select(i => new ExportFinancingLiability(i)).GroupBy(i => i.TradeUnit).ToDictionary(i => i.Key, i => i.ToList());
+                return DataCoach.Instance.GetDataList<com.galretra.api.TRXUIFinancingLiability>().Select(i => new ExportFinancingLiability(i)).GroupBy(i => i.TradeUnit).ToDictionary(i => i.Key, i => i.ToList());
             }
-            return DataCoach.Instance.GetDataList<com.galretra.api.impl.TRXUIFinancingLiability>().Select(i => new ExportFinancingLiability(i)).GroupBy(i => 0).ToDictionary(i => i.Key, i => i.ToList());
+            return DataCoach.Instance.GetDataList<com.galretra.api.TRXUIFinancingLiability>().Select(i => new ExportFinancingLiability(i)).GroupBy(i => 0).ToDictionary(i => i.Key, i => i.ToList());
         }
     }
 }

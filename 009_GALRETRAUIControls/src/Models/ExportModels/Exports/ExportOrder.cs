@@ -63,9 +63,9 @@ namespace GALRETRA.UI.Controls.Models.ExportModels.Exports
             this.Side =orderReport.Side;
             this.AvgPrice =orderReport.AvgPrice;
             this.Price =orderReport.Price;
-            this.Quantity =orderReport.Quantity;
-            this.CumQty =orderReport.CumQty;
-            this.LeavesQty =orderReport.LeavesQty;
+            this.Quantity =(long)orderReport.Quantity;
+            this.CumQty =(long)orderReport.CumQty;
+            this.LeavesQty =(long)orderReport.LeavesQty;
             this.TotalTradingAmount =orderReport.TotalTradingAmount;
             this.PriceType =orderReport.PriceType;
             // Line breaks and commas in the message become spaces so the message stays in one CSV

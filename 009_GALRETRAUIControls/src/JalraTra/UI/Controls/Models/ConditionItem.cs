@@ -20,7 +20,7 @@ namespace JalraTra.UI.Controls.Models
         public com.galretra.api.TRXHedgeFlag HedgeFlag
         {
             get { return hedgeFlag; }
-            set { Set(nameof(HedgeFlag), ref hedgeFlag, value); }
+            set { Set(() => HedgeFlag, ref hedgeFlag, value); }
         }
         /// <summary>
         /// 偏移
@@ -30,7 +30,7 @@ namespace JalraTra.UI.Controls.Models
             get { return offset; }
             set
             {
-                Set(nameof(Offset), ref offset, value);
+                Set(() => Offset, ref offset, value);
             }
         }
         /// <summary>
@@ -41,7 +41,7 @@ namespace JalraTra.UI.Controls.Models
             get { return strategyValue; }
             set
             {
-                Set(nameof(StrategyValue), ref strategyValue, value);
+                Set(() => StrategyValue, ref strategyValue, value);
             }
         }
     }

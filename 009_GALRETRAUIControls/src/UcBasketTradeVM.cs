@@ -1,0 +1,31 @@
+using GALRETRA.UI.CSS;
+
+namespace GALRETRA.UI.Controls
+{
+    /// <summary>
+    /// 篮子交易：篮子模板及所在页签
+    /// </summary>
+    public class UcBasketTradeVM : BaseViewModel, ITabIndex
+    {
+        private int tabSelectedIndex;
+
+        public UcBasketTradeVM()
+        {
+            BasketTemplateVM = new BasketTemplateVM(this);
+        }
+
+        /// <summary>
+        /// 篮子模板
+        /// </summary>
+        public BasketTemplateVM BasketTemplateVM { get; }
+
+        /// <summary>
+        /// 当前页签
+        /// </summary>
+        public int TabSelectedIndex
+        {
+            get => tabSelectedIndex;
+            set => Set(() => TabSelectedIndex, ref tabSelectedIndex, value);
+        }
+    }
+}

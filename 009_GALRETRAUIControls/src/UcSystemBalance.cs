@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+namespace GALRETRA.UI.Controls
+{
+    /// <summary>
+    /// 资金查询(系统)
+    /// </summary>
+    public class UcSystemBalance : UserControl
+    {
+        public UcSystemBalance()
+        {
+            DataContext = new UcSystemBalanceVM();
+        }
+    }
+}
