@@ -280,7 +280,7 @@ namespace GALRETRA.UI.Controls
                 {
                     // Only registered for auto-cancel when that feature is on; each slice is
                     // registered separately.
-                    AutoCancelManager.Instance.AddOrder(_insertInfo, cancelCount: 0);
+                    AutoCancelManager.Instance.AddOrder(_insertInfo, taskCount: 0);
                 }
             }
         }

@@ -145,7 +145,7 @@ namespace GALRETRA.UI.Controls
                                     market: item.TRXPosition.Market,
                                     quantity: volume,
                                     side: SelectedBasketSide,
-                                    positionType: TRXCreditPositionType.UNLIMIT));
+                                    creditPositionType: TRXCreditPositionType.UNLIMIT));
                             }
                         }
                     }

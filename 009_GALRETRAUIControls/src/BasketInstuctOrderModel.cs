@@ -295,7 +295,7 @@ namespace GALRETRA.UI.Controls
             // later cancels skip the prompt. Answering no returns and keeps the selection.
             if (DataCoach.Instance.GetUserConfig()?.IsTipOnCancelOrder == true)
             {
-                if (MessageBoxEx.Show("是否撤单选中母单的所有在途子单?", MessageBoxButton.YesNo, MessageBoxImage.Asterisk, checkAction: () =>
+                if (MessageBoxEx.Show("是否撤单选中母单的所有在途子单?", MessageBoxButton.YesNo, MessageBoxImage.Asterisk, noTipAction: () =>
                 {
                     DataCoach.Instance.GetUserConfig().IsTipOnCancelOrder = false;
                 }) != MessageBoxResult.Yes)

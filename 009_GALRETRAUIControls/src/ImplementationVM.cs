@@ -315,7 +315,7 @@ namespace GALRETRA.UI.Controls
             if (DataCoach.Instance.GetUserConfig()?.IsTipOnCancelOrder == true)
             {
                 if (MessageBoxEx.Show($"是否对篮子名称: [{this.SelectedImplementation.BasketName}], 篮子编号: [{this.SelectedImplementation.BasketID}],进行撤单?", MessageBoxButton.YesNo, 
-                    onReminded:()=> DataCoach.Instance.GetUserConfig().IsTipOnCancelOrder = false) != MessageBoxResult.Yes)
+                    noTipAction:()=> DataCoach.Instance.GetUserConfig().IsTipOnCancelOrder = false) != MessageBoxResult.Yes)
                 {
                     return;
                 }
@@ -364,7 +364,7 @@ namespace GALRETRA.UI.Controls
             if(DataCoach.Instance.GetUserConfig()?.IsTipOnCancelOrder == true)
             {
                 if (MessageBoxEx.Show("是否撤单选中的订单?", MessageBoxButton.YesNo, 
-                    onReminded:()=> DataCoach.Instance.GetUserConfig().IsTipOnCancelOrder = false) != MessageBoxResult.Yes)
+                    noTipAction:()=> DataCoach.Instance.GetUserConfig().IsTipOnCancelOrder = false) != MessageBoxResult.Yes)
                 {
                     return;
                 }
@@ -404,7 +404,7 @@ namespace GALRETRA.UI.Controls
             if (DataCoach.Instance.GetUserConfig()?.IsTipOnCancelOrder == true)
             {
                 if (MessageBoxEx.Show("是否撤单选中的订单?", MessageBoxButton.YesNo,
-                    onReminded: () => DataCoach.Instance.GetUserConfig().IsTipOnCancelOrder = false) != MessageBoxResult.Yes)
+                    noTipAction: () => DataCoach.Instance.GetUserConfig().IsTipOnCancelOrder = false) != MessageBoxResult.Yes)
                 {
                     return;
                 }
@@ -443,7 +443,7 @@ namespace GALRETRA.UI.Controls
             if (DataCoach.Instance.GetUserConfig()?.IsTipOnCancelOrder == true)
             {
                 if (MessageBoxEx.Show("是否撤单选中母单的所有在途子单?", MessageBoxButton.YesNo, 
-                    onReminded:()=> DataCoach.Instance.GetUserConfig().IsTipOnCancelOrder = false) != MessageBoxResult.Yes)
+                    noTipAction:()=> DataCoach.Instance.GetUserConfig().IsTipOnCancelOrder = false) != MessageBoxResult.Yes)
                 {
                     return;
                 }
@@ -469,7 +469,7 @@ namespace GALRETRA.UI.Controls
             if (DataCoach.Instance.GetUserConfig()?.IsTipOnCancelOrder == true)
             {
                 if (MessageBoxEx.Show("是否撤单代码:[" + obj.Stock.Symbol + "],名称:[" + obj.Stock.ShortName + "]?", MessageBoxButton.YesNo,
-                    onReminded: () => DataCoach.Instance.GetUserConfig().IsTipOnCancelOrder = false) != MessageBoxResult.Yes)
+                    noTipAction: () => DataCoach.Instance.GetUserConfig().IsTipOnCancelOrder = false) != MessageBoxResult.Yes)
                 {
                     return;
                 }

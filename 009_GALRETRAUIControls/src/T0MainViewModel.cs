@@ -456,7 +456,7 @@ namespace GALRETRA.UI.Controls
 
                 TRXStrategyTemplateRequest request = new TRXStrategyTemplateRequest
                 {
-                    RequestID = HttpChannel.GetKey(operation: "OnDelTemplate"),
+                    RequestID = HttpChannel.GetKey(message: "OnDelTemplate"),
                     OperationType = TRXStrategyOperationType.StrategyDeleteAction,
                     Template = strategy,
                     TemplateID = SelectedItem.TemplateId,

@@ -314,7 +314,7 @@ namespace GALRETRA.UI.Controls.T0
                 // the template.
                 var request = new TRXStrategyTemplateRequest
                 {
-                    RequestID = HttpChannel.GetKey(flag: "OnSure"),
+                    RequestID = HttpChannel.GetKey(message: "OnSure"),
                     OperationType = this.OptType,
                     Template = template,
                     TradeUnit = Product.Account.AccountID,
