@@ -7,25 +7,6 @@ using System;
 namespace GALRETRA.UI.Structs
 {
     /// <summary>
-    /// 校验描述
-    /// </summary>
-    public class CheckAttribute : Attribute
-    {
-        /// <summary>
-        /// 名称
-        /// </summary>
-        public string Name { get; set; }
-
-        /// <summary>
-        /// Name is the label given to the checked field.
-        /// </summary>
-        public CheckAttribute(string name)
-        {
-            Name = name;
-        }
-    }
-
-    /// <summary>
     /// T+0银行视图模型
     /// </summary>
     public class CsrBank : NotifyPropertyChanged
@@ -354,18 +335,18 @@ namespace GALRETRA.UI.Structs
                     switch (value.Destination)
                     {
                         // Swaps between the plain market and its ETF form. For example, an ETF on
-                        // SH_A gives a fee Destination of LX_MARKET_SH_ETF, and the reverse. Any
+                        // SH_A gives a fee Destination of SH_ETF, and the reverse. Any
                         // other market leaves Destination unchanged.
                         case TRXMarket.SH_A:
-                            Destination = TRXMarket.LX_MARKET_SH_ETF;
+                            Destination = TRXMarket.SH_ETF;
                             break;
                         case TRXMarket.SZ_A:
-                            Destination = TRXMarket.LX_MARKET_SZ_ETF;
+                            Destination = TRXMarket.SZ_ETF;
                             break;
-                        case TRXMarket.LX_MARKET_SH_ETF:
+                        case TRXMarket.SH_ETF:
                             Destination = TRXMarket.SH_A;
                             break;
-                        case TRXMarket.LX_MARKET_SZ_ETF:
+                        case TRXMarket.SZ_ETF:
                             Destination = TRXMarket.SZ_A;
                             break;
                     }

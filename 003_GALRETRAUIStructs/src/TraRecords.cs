@@ -51,18 +51,4 @@ namespace GALRETRA.UI.Structs
         /// </summary>
         public DateTime ChangeTime { get; set; }
     }
-
-    /// <summary>
-    /// 算法指令的路由
-    /// </summary>
-    public class AlrarixRouter
-    {
-    }
-
-    /// <summary>
-    /// 算法指令的参数
-    /// </summary>
-    public class AlgoParam
-    {
-    }
 }

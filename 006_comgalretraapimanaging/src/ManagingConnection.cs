@@ -516,7 +516,7 @@ namespace com.galretra.api.managing
         {
             CheckLoginStatus();
 
-            // The argument check runs only for POSITION_COMB. A split request goes out without it
+            // The argument check runs only for Merge. A split request goes out without it
             // and relies on the server to reject bad input.
             if (order.Side == TRXSide.Merge)
                 Utils.Check(order);

@@ -522,7 +522,7 @@ namespace GALRETRA.UI.Controls
       else if (md.IsStop())
         this.StockStatus = StockStatus.Stop;
       else
-        this.StockStatus = StockStatus.Normal;
+        this.StockStatus = StockStatus.None;
     }
   }
 }

@@ -22,6 +22,7 @@ using System.Windows.Controls.Primitives;
 using com.cytatix.jalratra.common.netcomm.proto;
 using Chloe.SQLite;
 using Prism.Events;
+using AccountType = GALRETRA.UI.Structs.AccountType;
 namespace GALRETRA.UI.Controls
 {
     public partial class BasketTemplateVM : BaseViewModel, IVewAsync

@@ -18,6 +18,7 @@ using System.Linq;
 using System.Text;
 using System.Windows;
 using System.Windows.Input;
+using AccountType = GALRETRA.UI.Structs.AccountType;
 
 namespace GALRETRA.UI.Controls
 {
@@ -288,7 +289,7 @@ namespace GALRETRA.UI.Controls
             EditTemplate = new Controls.T0.T0StrategyTemplate();
             EditTemplate.OptType = TRXStrategyOperationType.StrategyUpdateOperation;
             // AcctType is 1 for credit accounts and 0 for all others.
-            if (SelectedItem.Product.Account.AccountType == AccountType.Credit)
+            if (SelectedItem.Product.Account.AccountType == AccountType.Margin)
             {
                 EditTemplate.AcctType = 1;
             }
@@ -369,7 +370,7 @@ namespace GALRETRA.UI.Controls
                     };
 
                     this.orderInfoViewModel = new OrderInfoViewModel(filter);
-                    this.orderInfoViewModel.AccountType = AccountType.Normal;
+                    this.orderInfoViewModel.AccountType = AccountType.Stock;
                     this.orderInfoViewModel.OrderPanelVisibility = Visibility.Collapsed;
                 }
 

@@ -5,10 +5,11 @@ namespace GALRETRA.UI.Controls
     /// <summary>
     /// 用户管理
     /// </summary>
-    public class UcCsrUser : UserControl
+    public partial class UcCsrUser : UserControl
     {
         public UcCsrUser()
         {
+            InitializeComponent();
             DataContext = new UcCsrUserVM();
         }
     }

@@ -12,6 +12,7 @@ using System.Windows.Controls;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Utility;
+using AccountType = GALRETRA.UI.Structs.AccountType;
 
 namespace GALRETRA.UI.Controls
 {

@@ -5,10 +5,11 @@ namespace GALRETRA.UI.Controls
     /// <summary>
     /// 资金查询(系统)
     /// </summary>
-    public class UcSystemBalance : UserControl
+    public partial class UcSystemBalance : UserControl
     {
         public UcSystemBalance()
         {
+            InitializeComponent();
             DataContext = new UcSystemBalanceVM();
         }
     }

@@ -4,7 +4,7 @@ using com.galretra.api.impl;
 namespace GALRETRA.UI.Structs.APIStructs
 {
     /// <summary>
-    /// Catch-up settings; the two enum fields map to and from the wire enums through Convert.
+    /// Catch-up settings; the two enum fields map to and from the wire enums by value (casts).
     /// </summary>
     public class TRXCatchUpParameters
     {
@@ -17,11 +17,11 @@ namespace GALRETRA.UI.Structs.APIStructs
         }
         public TRXCatchUpParameters(CatchUpParameters catchUpParameters)
         {
-            OrderType = Utils.Convert(catchUpParameters.OrderType);
+            OrderType = (TRXPairTradingOrdType)catchUpParameters.OrderType;
             ShiftTicks = catchUpParameters.ShiftTicks;
             Intervals = catchUpParameters.Intervals;
             Counts = catchUpParameters.Counts;
-            OddLotWay = Utils.Convert(catchUpParameters.OddLotWay);
+            OddLotWay = (TRXOddLotWay)catchUpParameters.OddLotWay;
         }
         public TRXPairTradingOrdType OrderType { get; set; }
 
@@ -42,8 +42,8 @@ namespace GALRETRA.UI.Structs.APIStructs
             {
                 Counts = Counts,
                 Intervals = Intervals,
-                OddLotWay = Utils.Convert(OddLotWay),
-                OrderType = Utils.Convert(OrderType),
+                OddLotWay = (OddLotWay)OddLotWay,
+                OrderType = (PairTradingOrdType)OrderType,
                 ShiftTicks = ShiftTicks
             };
         }

@@ -29,7 +29,7 @@ namespace GALRETRA.UI.Structs.APIStructs
             Qty = leg.Qty;
             OrderBookMinQty = leg.OrderBookMinQty;
             HedgeFlag = Utils.Convert(leg.HedgeFlag);
-            OrderType = Utils.Convert(leg.OrderType);
+            OrderType = (TRXPairTradingOrdType)leg.OrderType;
             PriceShiftTicks = leg.PriceShiftTicks;
             PriceDepth = leg.PriceDepth;
             // The wire flag maps to Passive when true and Active otherwise; Convert maps back the
@@ -100,7 +100,7 @@ namespace GALRETRA.UI.Structs.APIStructs
                 MaxTradedQty = MaxTradedQty,
                 OpenClose = Utils.Convert(OpenClose),
                 OrderBookMinQty = OrderBookMinQty,
-                OrderType = Utils.Convert(OrderType),
+                OrderType = (PairTradingOrdType)OrderType,
                 PriceDepth = PriceDepth,
                 PriceShiftTicks = PriceShiftTicks,
                 Qty = Qty,

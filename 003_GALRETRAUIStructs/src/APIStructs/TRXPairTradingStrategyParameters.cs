@@ -41,14 +41,14 @@ namespace GALRETRA.UI.Structs.APIStructs
             // which Convert would fail on.
             ValidTimes = strategyParameters.ValidTimes.Split(';').Select(i => TRXPairTime.Parse(i)).ToObservableCollection();
             EnablePassiveCatchUpParameters = strategyParameters.EnablePassiveCatchUpParameters;
-            AlgoOrderType = Utils.Convert(strategyParameters.AlgoOrderType);
+            AlgoOrderType = (TRXAlgoOrdType)strategyParameters.AlgoOrderType;
             MarketDepthPercent = strategyParameters.MarketDepthPercent;
             EnableActiveCatchUpParameters = strategyParameters.EnableActiveCatchUpParameters;
             ActiveCatchUpParameters = new TRXCatchUpParameters(strategyParameters.ActiveCatchUpParameters);
             PassiveCatchUpParameters = new TRXCatchUpParameters(strategyParameters.PassiveCatchUpParameters);
             Basis = strategyParameters.Basis;
             EnableAlgoOrder = strategyParameters.EnableAlgoOrder;
-            CompareSign = Utils.Convert(strategyParameters.CompareSign);
+            CompareSign = (TRXCompareSign)strategyParameters.CompareSign;
             PassiveOrderCancelInteval = strategyParameters.PassiveOrderCancelInteval;
             TradingLot = strategyParameters.TradingLot;
             MaxLot = strategyParameters.MaxLot;
@@ -110,11 +110,11 @@ namespace GALRETRA.UI.Structs.APIStructs
         {
             ActiveCatchUpParameters = ActiveCatchUpParameters.Convert(),
             ActiveOrderCancelInteval = ActiveOrderCancelInteval,
-            AlgoOrderType = Utils.Convert(AlgoOrderType),
+            AlgoOrderType = (AlgoOrdType)AlgoOrderType,
             Basis = Basis,
             BasisBuffer = BasisBuffer,
             BasisFormula = BasisFormula,
-            CompareSign = Utils.Convert(CompareSign),
+            CompareSign = (CompareSign)CompareSign,
             EnableActiveCatchUpParameters = EnableActiveCatchUpParameters,
             EnableAlgoOrder = EnableAlgoOrder,
             EnablePassiveCatchUpParameters = EnablePassiveCatchUpParameters,

@@ -20,6 +20,7 @@ namespace GALRETRA.UI.Controls.ETF
     using com.cytatix.jalratra.common.netcomm.proto;
     using com.galretra.api;
     using com.galretra.api.impl;
+using AccountType = GALRETRA.UI.Structs.AccountType;
 
     /// <summary>
     /// ETF

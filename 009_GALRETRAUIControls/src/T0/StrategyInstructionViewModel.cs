@@ -14,6 +14,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using Utils = GALRETRA.UI.Framework.Utils;
+using AccountType = GALRETRA.UI.Structs.AccountType;
 
 namespace GALRETRA.UI.Controls.T0
 {

@@ -20,6 +20,7 @@ namespace GALRETRA.UI.Controls.T0
     using System.Windows.Forms;
     using System.Windows.Input;
     using GALRETRA.UI.Controls.Converters;
+using AccountType = GALRETRA.UI.Structs.AccountType;
 
     public class T0StrategyTemplate : T0StrategyTemplateData
     {
@@ -124,14 +125,14 @@ namespace GALRETRA.UI.Controls.T0
                     {
                         // Cash accounts offer exactly one entry side and one exit side.
                         // SelectedIndex is pinned to 0, the only valid position.
-                        Products = TradeProxy.Instance.GetProductList(x => x?.AccountType == AccountType.Cash);
+                        Products = TradeProxy.Instance.GetProductList(x => x?.AccountType == AccountType.Stock);
                         OpenSideSource = new ObservableCollection<Side>() { Side.Buy };
                         CloseSideSource = new ObservableCollection<Side>() { Side.Sell };
                         SelectedIndex = 0;
                     }
                     else
                     {
-                        Products = TradeProxy.Instance.GetProductList(x => x?.AccountType == AccountType.Credit);
+                        Products = TradeProxy.Instance.GetProductList(x => x?.AccountType == AccountType.Margin);
                         // Any non-zero type is treated as a credit account. Each side list puts
                         // the plain side first, then the credit side.
                         OpenSideSource = new ObservableCollection<Side>() {Side.Buy, Side.BuyCrdTpoFrmPs};
@@ -647,7 +648,7 @@ namespace GALRETRA.UI.Controls.T0
 
                         // The credit sides are honoured only for a credit product. Any other text
                         // in these columns falls back to Buy and Sell.
-                        if (Product != null && Product.Account.AccountType == AccountType.Credit)
+                        if (Product != null && Product.Account.AccountType == AccountType.Margin)
                         {
                             if (sheet.Cell(row, 4).GetString() == "融券卖出")
                             {

@@ -9,6 +9,7 @@ using GALRETRA.UI.Framework;
 using GALRETRA.UI.Structs.APIStructs;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
+using AccountType = GALRETRA.UI.Structs.AccountType;
 
 namespace GALRETRA.UI.Controls.ViewModel
 {
@@ -282,7 +283,7 @@ namespace GALRETRA.UI.Controls.ViewModel
                         x => (this.OptionOrderViewModel != null) ? this.OptionOrderViewModel.FilterOrderInfo(x) : false)
                     {
                         OrderPanelVisibility = Visibility.Visible,
-                        AccountType = AccountType.ACCOUNT_OPTION_TRADE
+                        AccountType = AccountType.Option
                     };
                 }
                 return orderInfoViewModel;
@@ -389,7 +390,7 @@ namespace GALRETRA.UI.Controls.ViewModel
                     {
                         if (selectedItem.CsrProduct != null)
                         {
-                            Product = TradeProxy.Instance.GetProduct(selectedItem.CsrProduct.ProductID, AccountType.ACCOUNT_OPTION_TRADE);
+                            Product = TradeProxy.Instance.GetProduct(selectedItem.CsrProduct.ProductID, AccountType.Option);
                         }
                         else
                         {
@@ -448,7 +449,7 @@ namespace GALRETRA.UI.Controls.ViewModel
                 {
                     tradeReportViewModel = new TradeReportViewModel(x => OptionOrderViewModel.FilterTradeReport(x))
                     {
-                        AccountType = AccountType.ACCOUNT_OPTION_TRADE
+                        AccountType = AccountType.Option
 
                     };
                 }
@@ -512,7 +513,7 @@ namespace GALRETRA.UI.Controls.ViewModel
             if (Product == null)
                 return;
 
-            this.StockProduct = TradeProxy.Instance.GetProduct(Product.Product.ProductID, AccountType.ACCOUNT_COMMON_STOCK);
+            this.StockProduct = TradeProxy.Instance.GetProduct(Product.Product.ProductID, AccountType.Stock);
         }
 
         void OnCombinedOptionPositionDoubleClick(OptionCombinationPositionEx x)

@@ -101,8 +101,7 @@ namespace com.galretra.api
     public enum TRXMarket
     {
         /// <summary>
-        /// Zero means no market; the market values run from 1 to 17 with no gaps, so the next
-        /// market added would take 18.
+        /// Zero means no market; the market values run from 1 to 19 with no gaps.
         /// </summary>
         Unknown_Destination = 0,
         [Description("上海A股")]
@@ -139,6 +138,10 @@ namespace com.galretra.api
         BJ_A = 16,
         [Description("北京B股")]
         BJ_B = 17,
+        [Description("上海ETF")]
+        SH_ETF = 18,
+        [Description("深圳ETF")]
+        SZ_ETF = 19,
     }
 
     /// <summary>

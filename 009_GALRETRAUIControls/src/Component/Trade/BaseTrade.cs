@@ -15,6 +15,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Media;
+using AccountType = GALRETRA.UI.Structs.AccountType;
 
 namespace GALRETRA.UI.Controls.Component.Trade
 {

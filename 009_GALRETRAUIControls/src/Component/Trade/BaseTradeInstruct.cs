@@ -16,6 +16,7 @@ using System.Reflection;
 using System.Windows;
 using System.Windows.Media;
 using Side = com.cytatix.jalratra.common.netcomm.proto.Side;
+using AccountType = GALRETRA.UI.Structs.AccountType;
 
 namespace GALRETRA.UI.Controls.Component.Trade
 {
@@ -308,7 +309,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         /// <summary>
         /// 账户类型
         /// </summary>
-        public override AccountType[] AccountTypes => new AccountType[] { AccountType.Normal };
+        public override AccountType[] AccountTypes => new AccountType[] { AccountType.Stock };
 
         /// <summary>
         /// 全部金额
@@ -1004,23 +1005,23 @@ namespace GALRETRA.UI.Controls.Component.Trade
             // halt needs only md.IsStop(), whether or not the stock is flagged as suspended.
             if (IsLowerLimitPrice)
             {
-                StockStatus = StockStatus.Lower;
+                StockStatus = StockStatus.DownLimit;
             }
             else if (IsUpperLimitPrice)
             {
-                StockStatus = StockStatus.Upper;
+                StockStatus = StockStatus.UpLimit;
             }
             else if (Stock != null && Stock.IsSuspended && md.IsStop())
             {
-                StockStatus = StockStatus.Halted;
+                StockStatus = StockStatus.Stop;
             }
             else if (md.IsStop())
             {
-                StockStatus = StockStatus.Halted;
+                StockStatus = StockStatus.Stop;
             }
             else
             {
-                StockStatus = StockStatus.Normal;
+                StockStatus = StockStatus.None;
             }
         }
     }
