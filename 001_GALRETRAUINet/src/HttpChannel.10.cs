@@ -19,8 +19,8 @@ namespace GALRETRA.UI.Net
         {
             // The final argument true selects a key for a table-wide Select. The item is null
             // because a plain load carries no row.
-            var key = GetKey(null, DataOp.Select, JsonMsgNames.RskRule, null, true);
-            JsonReqMsg<RskRule> req = new JsonReqMsg<RskRule>(DataOp.Select, key.Key, null) { Source = source };
+            var key = GetKey(null, DataOp.QUYF, JsonMsgNames.RskRule, null, true);
+            JsonReqMsg<RskRule> req = new JsonReqMsg<RskRule>(DataOp.QUYF, key.Key, null) { Source = source };
             // The log text is built in a lambda, so the indented JSON is only produced when Info
             // logging is on.
             AppLog.ManageLogger.Info(() => { return $"[Client]:[{key.MsgFullName}] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.Indent); });
@@ -31,10 +31,10 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void GetRskRule(int customerID, string source = "")
         {
-            var key = GetKey(null, DataOp.Select, JsonMsgNames.RskRule, null, true);
+            var key = GetKey(null, DataOp.QUYF, JsonMsgNames.RskRule, null, true);
             // The filter travels as a text condition in Content, so the payload type changes from
             // the entity to string.
-            JsonReqMsg<string> req = new JsonReqMsg<string>(DataOp.Select, key.Key, null) { Source = source,Content=$"[customerID] = {customerID}"};
+            JsonReqMsg<string> req = new JsonReqMsg<string>(DataOp.QUYF, key.Key, null) { Source = source,Content=$"[customerID] = {customerID}"};
             AppLog.ManageLogger.Info(() => { return $"[Client]:[{key.MsgFullName}] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.Indent); });
             Client.SendJsonRequest(key.MsgFullName, req);
         }
@@ -45,8 +45,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void GetRskSymbolSet(string source = "")
         {
-            var key = GetKey(null, DataOp.Select, JsonMsgNames.RskSymbolSet, null, true);
-            JsonReqMsg<List<RskSymbolSet>> req = new JsonReqMsg<List<RskSymbolSet>>(DataOp.Select, key.Key, null) { Source = source };
+            var key = GetKey(null, DataOp.QUYF, JsonMsgNames.RskSymbolSet, null, true);
+            JsonReqMsg<List<RskSymbolSet>> req = new JsonReqMsg<List<RskSymbolSet>>(DataOp.QUYF, key.Key, null) { Source = source };
             AppLog.ManageLogger.Info(() => { return $"[Client]:[{key.MsgFullName}] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.Indent); });
             Client.SendJsonRequest(key.MsgFullName, req);
         }
@@ -55,8 +55,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void GetRskSymbolSet(int customerID, string source = "")
         {
-            var key = GetKey(null, DataOp.Select, JsonMsgNames.RskSymbolSet, null, true);
-            JsonReqMsg<string> req = new JsonReqMsg<string>(DataOp.Select, key.Key, null) { Content = $"[customerID] = {customerID}", Source = source };
+            var key = GetKey(null, DataOp.QUYF, JsonMsgNames.RskSymbolSet, null, true);
+            JsonReqMsg<string> req = new JsonReqMsg<string>(DataOp.QUYF, key.Key, null) { Content = $"[customerID] = {customerID}", Source = source };
             AppLog.ManageLogger.Info(() => { return $"[Client]:[{key.MsgFullName}] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.Indent); });
             Client.SendJsonRequest(key.MsgFullName, req);
         }
@@ -65,8 +65,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void GetRskTemplate(string source = "")
         {
-            var key = GetKey(null, DataOp.Select, JsonMsgNames.RskTemplate, null, true);
-            JsonReqMsg<RskTemplate> req = new JsonReqMsg<RskTemplate>(DataOp.Select, key.Key, null) { Source = source };
+            var key = GetKey(null, DataOp.QUYF, JsonMsgNames.RskTemplate, null, true);
+            JsonReqMsg<RskTemplate> req = new JsonReqMsg<RskTemplate>(DataOp.QUYF, key.Key, null) { Source = source };
             AppLog.ManageLogger.Info(() => { return $"[Client]:[{key.MsgFullName}] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.Indent); });
             Client.SendJsonRequest(key.MsgFullName, req);
         }
@@ -75,8 +75,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void GetRskType(string source = "")
         {
-            var key = GetKey(null, DataOp.Select, JsonMsgNames.RskType, null, true);
-            JsonReqMsg<RskType> req = new JsonReqMsg<RskType>(DataOp.Select, key.Key, null) { Source = source };
+            var key = GetKey(null, DataOp.QUYF, JsonMsgNames.RskType, null, true);
+            JsonReqMsg<RskType> req = new JsonReqMsg<RskType>(DataOp.QUYF, key.Key, null) { Source = source };
             AppLog.ManageLogger.Info(() => { return $"[Client]:[{key.MsgFullName}] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.Indent); });
             Client.SendJsonRequest(key.MsgFullName, req);
         }
@@ -85,11 +85,11 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void GetRskTemplate(List<string> list, string source = "")
         {
-            var key = GetKey(null, DataOp.Select, JsonMsgNames.RskTemplate, null, true);
+            var key = GetKey(null, DataOp.QUYF, JsonMsgNames.RskTemplate, null, true);
             // Each type code is wrapped in single quotes with embedded quotes doubled, so "a'b"
             // goes out as 'a''b'; a list of "X" and "Y" yields [typeCode] in ('X','Y'). An empty
             // list yields "in ()", and a null entry yields ''.
-            JsonReqMsg<string> req = new JsonReqMsg<string>(DataOp.Select, key.Key, null) { Content = $"[typeCode] in ({string.Join(",", list.Select(i => "'" + i?.Replace("'", "''") + "'"))})", Source = source };
+            JsonReqMsg<string> req = new JsonReqMsg<string>(DataOp.QUYF, key.Key, null) { Content = $"[typeCode] in ({string.Join(",", list.Select(i => "'" + i?.Replace("'", "''") + "'"))})", Source = source };
             AppLog.ManageLogger.Info(() => { return $"[Client]:[{key.MsgFullName}] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.Indent); });
             Client.SendJsonRequest(key.MsgFullName, req);
         }
@@ -98,10 +98,10 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void GetRskTypeByEnable(string source = "")
         {
-            var key = GetKey(null, DataOp.Select, JsonMsgNames.RskType, null, true);
+            var key = GetKey(null, DataOp.QUYF, JsonMsgNames.RskType, null, true);
             // Only types with enabled = 1 are requested, and everything else matches the
             // unfiltered GetRskType.
-            JsonReqMsg<string> req = new JsonReqMsg<string>(DataOp.Select, key.Key, null) { Content = "[enabled] = 1", Source = source };
+            JsonReqMsg<string> req = new JsonReqMsg<string>(DataOp.QUYF, key.Key, null) { Content = "[enabled] = 1", Source = source };
             AppLog.ManageLogger.Info(() => { return $"[Client]:[{key.MsgFullName}] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.Indent); });
             Client.SendJsonRequest(key.MsgFullName, req);
         }
@@ -112,8 +112,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void UploadExSecurityCustomSets(EX_SecurityCustomSets item)
         {
-            var key = GetKey(item, DataOp.Insert, JsonMsgNames.EX_SecurityCustomSets);
-            JsonReqMsg<EX_SecurityCustomSets> req = new JsonReqMsg<EX_SecurityCustomSets>(DataOp.Insert, key.Key, item);
+            var key = GetKey(item, DataOp.ADD, JsonMsgNames.ExSecurityCustomSet);
+            JsonReqMsg<EX_SecurityCustomSets> req = new JsonReqMsg<EX_SecurityCustomSets>(DataOp.ADD, key.Key, item);
             AppLog.ManageLogger.Info(() => { return $"[Client]:[{key.MsgFullName}] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.Indent); });
             Client.SendJsonRequest(key.MsgFullName, req);
         }
@@ -122,10 +122,10 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void UploadExSecurityCustomType(EX_SecurityCustomType item)
         {
-            var key = GetKey(item, DataOp.Insert,JsonMsgNames.EX_SecurityCustomType);
+            var key = GetKey(item, DataOp.ADD,JsonMsgNames.ExSecurityCustomType);
             // CustomTypeCode is sent as the primary key, while the custom-sets upload above sends
             // none.
-            JsonReqMsg<EX_SecurityCustomType> req = new JsonReqMsg<EX_SecurityCustomType>(DataOp.Insert, key.Key, item) { OpPrimaryKey = item.CustomTypeCode };
+            JsonReqMsg<EX_SecurityCustomType> req = new JsonReqMsg<EX_SecurityCustomType>(DataOp.ADD, key.Key, item) { OpPrimaryKey = item.CustomTypeCode };
             AppLog.ManageLogger.Info(() => { return $"[Client]:[{key.MsgFullName}] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.Indent); });
             Client.SendJsonRequest(key.MsgFullName, req);
         }
@@ -136,8 +136,8 @@ namespace GALRETRA.UI.Net
         {
             // The optional message is passed into GetKey and has no other effect here. RuleID is
             // sent as the operation's primary key.
-            var key = GetKey(item, DataOp.Insert, JsonMsgNames.RskRule, message: message);
-            JsonReqMsg<RskRule> req = new JsonReqMsg<RskRule>(DataOp.Insert, key.Key, item) { OpPrimaryKey = item.RuleID.ToString() };
+            var key = GetKey(item, DataOp.ADD, JsonMsgNames.RskRule, message: message);
+            JsonReqMsg<RskRule> req = new JsonReqMsg<RskRule>(DataOp.ADD, key.Key, item) { OpPrimaryKey = item.RuleID.ToString() };
             AppLog.ManageLogger.Info(() => { return $"[Client]:[{key.MsgFullName}] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.Indent); });
             Client.SendJsonRequest(key.MsgFullName, req);
         }
@@ -147,8 +147,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void UploadRskRule(Dictionary<string,object> dic)
         {
-            var key = GetKey(dic, DataOp.CustomSqlChange, JsonMsgNames.RskRule);
-            JsonReqMsg<Dictionary<string,object>> req = new JsonReqMsg<Dictionary<string,object>>(DataOp.CustomSqlChange, key.Key, dic);
+            var key = GetKey(dic, DataOp.UPDP, JsonMsgNames.RskRule);
+            JsonReqMsg<Dictionary<string,object>> req = new JsonReqMsg<Dictionary<string,object>>(DataOp.UPDP, key.Key, dic);
             AppLog.ManageLogger.Info(() => { return $"[Client]:[{key.MsgFullName}] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.Indent); });
             Client.SendJsonRequest(key.MsgFullName, req);
         }
@@ -158,8 +158,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void UploadRskSymbolSet(RskSymbolSet item)
         {
-            var key = GetKey(item, DataOp.Insert, JsonMsgNames.RskSymbolSet);
-            JsonReqMsg<RskSymbolSet> req = new JsonReqMsg<RskSymbolSet>(DataOp.Insert, key.Key, item) { OpPrimaryKey = item.RuleID.ToString() };
+            var key = GetKey(item, DataOp.ADD, JsonMsgNames.RskSymbolSet);
+            JsonReqMsg<RskSymbolSet> req = new JsonReqMsg<RskSymbolSet>(DataOp.ADD, key.Key, item) { OpPrimaryKey = item.RuleID.ToString() };
             AppLog.ManageLogger.Info(() => { return $"[Client]:[{key.MsgFullName}] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.Indent); });
             Client.SendJsonRequest(key.MsgFullName, req);
         }
@@ -170,8 +170,8 @@ namespace GALRETRA.UI.Net
         {
             // This is sent as an Insert even though it is described as an update. The template
             // code is the primary key the server uses to tell the records apart.
-            var key = GetKey(item, DataOp.Insert, JsonMsgNames.RskTemplate);
-            JsonReqMsg<RskTemplate> req = new JsonReqMsg<RskTemplate>(DataOp.Insert, key.Key, item) { OpPrimaryKey = item.TemplateCode };
+            var key = GetKey(item, DataOp.ADD, JsonMsgNames.RskTemplate);
+            JsonReqMsg<RskTemplate> req = new JsonReqMsg<RskTemplate>(DataOp.ADD, key.Key, item) { OpPrimaryKey = item.TemplateCode };
             AppLog.ManageLogger.Info(() => { return $"[Client]:[{key.MsgFullName}] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.Indent); });
             Client.SendJsonRequest(key.MsgFullName, req);
         }
@@ -180,8 +180,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void UploadRskType(RskType item)
         {
-            var key = GetKey(item, DataOp.Insert, JsonMsgNames.RskType);
-            JsonReqMsg<RskType> req = new JsonReqMsg<RskType>(DataOp.Insert, key.Key, item) { OpPrimaryKey = item.TypeCode };
+            var key = GetKey(item, DataOp.ADD, JsonMsgNames.RskType);
+            JsonReqMsg<RskType> req = new JsonReqMsg<RskType>(DataOp.ADD, key.Key, item) { OpPrimaryKey = item.TypeCode };
             AppLog.ManageLogger.Info(() => { return $"[Client]:[{key.MsgFullName}] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.Indent); });
             Client.SendJsonRequest(key.MsgFullName, req);
         }
@@ -214,38 +214,6 @@ namespace GALRETRA.UI.Net
             {
                 Toast.Show(e.Message);
                 AppLog.TradeLogger.Error(e);
-            }
-        }
-
-        public static Tuple<int, List<long>> BasketOrders(TRXBasketOrder basketOrder)
-        {
-            // The basket ID is cast down to int because ClientBasketID is an int here, while each
-            // leg keeps the full long key from GetKey.
-            int clientBasketId = (int)GetKey(null, true);
-            basketOrder.ClientBasketID = clientBasketId;
-            // Legs are only numbered when present, but the success path below still reads Legs, so
-            // a basket without legs throws inside the try and ends up reported as a failure.
-            if (basketOrder.Legs != null)
-            {
-                foreach (var item in basketOrder.Legs)
-                {
-                    item.ClientOrderID = GetKey(null, true);
-                }
-            }
-
-            try
-            {
-                Client.Connection.PlaceBasketOrder(basketOrder);
-                // On success the caller gets the basket ID together with the leg IDs in leg order,
-                // so replies can be matched to each leg. On any exception it gets null instead of
-                // a tuple, and callers must check for that.
-                return new Tuple<int, List<long>>(clientBasketId, basketOrder.Legs.Select(i => i.ClientOrderID).ToList());
-            }
-            catch (Exception e)
-            {
-                Toast.Show(e.Message);
-                AppLog.TradeLogger.Error(e);
-                return null;
             }
         }
 

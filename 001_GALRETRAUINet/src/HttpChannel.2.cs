@@ -18,8 +18,8 @@ namespace GALRETRA.UI.Net
         public static void CheckPwdCsrAccount(UserAccount userAccount)
         {
             userAccount.AccountPwd = Client.Connection.Encrypt(userAccount.AccountPwd);
-            KeyGroup key = GetKey(userAccount, new DataOp?(DataOp.CASH_COMMON_QUERY), JsonMsgNames.CheckPwdCsrAccount, null, false, "CheckPwdCsrAccount");
-            JsonReqMsg<UserAccount> msg = new JsonReqMsg<UserAccount>(new DataOp?(DataOp.CASH_COMMON_QUERY), key.Key, userAccount);
+            KeyGroup key = GetKey(userAccount, new DataOp?(DataOp.NONE), JsonMsgNames.AccountPwdCheck, null, false, "CheckPwdCsrAccount");
+            JsonReqMsg<UserAccount> msg = new JsonReqMsg<UserAccount>(new DataOp?(DataOp.NONE), key.Key, userAccount);
             // Unlike the other requests here, only the message name is logged. The body, which
             // holds the password field, is never written to the log.
             GALRETRA.UI.Utility.AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}]", key.MsgFullName));
@@ -72,21 +72,21 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DataSynCsrAccount(UserAccount userAccount)
         {
-            KeyGroup key = GetKey(userAccount, new DataOp?(DataOp.CASH_COMMON_QUERY), JsonMsgNames.DataSynCsrAccount, null, false, "DataSynCsrAccount");
-            JsonReqMsg<UserAccount> msg = new JsonReqMsg<UserAccount>(new DataOp?(DataOp.CASH_COMMON_QUERY), key.Key, userAccount);
+            KeyGroup key = GetKey(userAccount, new DataOp?(DataOp.NONE), JsonMsgNames.AccountSync, null, false, "DataSynCsrAccount");
+            JsonReqMsg<UserAccount> msg = new JsonReqMsg<UserAccount>(new DataOp?(DataOp.NONE), key.Key, userAccount);
             GALRETRA.UI.Utility.AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, GALRETRA.UI.Utility.JsonHelper.SwifterToJson(msg, JsonFormatterOptions.MultiReferencingNull)));
             Client.SendJsonRequest(key.MsgFullName, msg);
         }
 
         /// <summary>
-        /// Deletes are sent as DataOp.DELETE with a string body. The row filter travels in Content
+        /// Deletes are sent as DataOp.DEL with a string body. The row filter travels in Content
         /// and the record's ID in OpPrimaryKey. AccountID is a value inserted unquoted into the
         /// filter.
         /// </summary>
         public static void DeleteCsrAccount(CsrAccount csrAccount)
         {
-            KeyGroup key = GetKey(csrAccount, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteCsrAccount, null, isShow: true, methodName: "DeleteCsrAccount");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
+            KeyGroup key = GetKey(csrAccount, new DataOp?(DataOp.DEL), JsonMsgNames.CsrAccount, null, isShow: true, methodName: "DeleteCsrAccount");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
             {
                 Content = string.Format("[accountID]={0}", csrAccount.AccountID),
                 OpPrimaryKey = csrAccount.AccountID.ToString()
@@ -102,8 +102,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteRskCustomizeCondition(RskCustomizeCondition condition)
         {
-            KeyGroup key = GetKey(condition, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteRskCustomizeCondition, null, isShow: true, methodName: "DeleteRskCustomizeCondition");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
+            KeyGroup key = GetKey(condition, new DataOp?(DataOp.DEL), JsonMsgNames.RskCustomizeCondition, null, isShow: true, methodName: "DeleteRskCustomizeCondition");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
             {
                 Content = $"[conditionID]={condition.ConditionID}",
                 OpPrimaryKey = condition.ConditionID.ToString()
@@ -118,8 +118,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteCsrCustomer(CsrCustomer csrCustomer)
         {
-            KeyGroup key = GetKey(csrCustomer, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteCsrCustomer, null, isShow: true, methodName: "DeleteCsrCustomer");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
+            KeyGroup key = GetKey(csrCustomer, new DataOp?(DataOp.DEL), JsonMsgNames.CsrCustomer, null, isShow: true, methodName: "DeleteCsrCustomer");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
             {
                 Content = string.Format("[customerID]={0}", csrCustomer.CustomerID),
                 OpPrimaryKey = csrCustomer.CustomerID.ToString()
@@ -133,8 +133,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteCsrProduct(CsrProduct csrProduct)
         {
-            KeyGroup key = GetKey(csrProduct, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteCsrProduct, null, isShow: true, methodName: "DeleteCsrProduct");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
+            KeyGroup key = GetKey(csrProduct, new DataOp?(DataOp.DEL), JsonMsgNames.CsrProduct, null, isShow: true, methodName: "DeleteCsrProduct");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
             {
                 Content = string.Format("[productID]={0}", csrProduct.ProductID),
                 OpPrimaryKey = csrProduct.ProductID.ToString()
@@ -149,8 +149,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteCsrProductCharge(CsrProductCharge csrProductCharge, string source = "")
         {
-            KeyGroup key = GetKey(csrProductCharge, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteCsrProductCharge, null, isShow: true, methodName: "DeleteCsrProductCharge");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
+            KeyGroup key = GetKey(csrProductCharge, new DataOp?(DataOp.DEL), JsonMsgNames.CsrProductCharge, null, isShow: true, methodName: "DeleteCsrProductCharge");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
             {
                 Content = string.Format("[productID]={0} and [destination]='{1}' and [mdSymbol]='{2}'", csrProductCharge.ProductID, EscapeQuotes(csrProductCharge.Destination), EscapeQuotes(csrProductCharge.MDSymbol)),
                 Source = source,
@@ -166,8 +166,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteCsrProductData(CsrProductData csrProductData)
         {
-            KeyGroup key = GetKey(csrProductData, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteCsrProductData, null, isShow: true, methodName: "DeleteCsrProductData");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
+            KeyGroup key = GetKey(csrProductData, new DataOp?(DataOp.DEL), JsonMsgNames.CsrProductData, null, isShow: true, methodName: "DeleteCsrProductData");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
             {
                 Content = string.Format("[productID]={0}", csrProductData.ProductID),
                 OpPrimaryKey = csrProductData.ProductID.ToString()
@@ -183,8 +183,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteCsrShareHolder(CsrShareHolder csrShareHolder, string source = "")
         {
-            KeyGroup key = GetKey(csrShareHolder, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteCsrShareHolder, null, isShow: true, methodName: "DeleteCsrShareHolder");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
+            KeyGroup key = GetKey(csrShareHolder, new DataOp?(DataOp.DEL), JsonMsgNames.CsrShareholder, null, isShow: true, methodName: "DeleteCsrShareHolder");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
             {
                 Content = string.Format("[accountID]={0} and [destination]='{1}'", csrShareHolder.AccountID, EscapeQuotes(csrShareHolder.Destination)),
                 Source = source
@@ -199,8 +199,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteCsrShareHolder(int accountID, IEnumerable<CsrShareHolder> list, string source = "")
         {
-            KeyGroup key = GetKey(list, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteCsrShareHolder, null, isShow: true, methodName: "DeleteCsrShareHolder");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
+            KeyGroup key = GetKey(list, new DataOp?(DataOp.DEL), JsonMsgNames.CsrShareholder, null, isShow: true, methodName: "DeleteCsrShareHolder");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
             {
                 Content = string.Format("[accountID]={0}", accountID),
                 Source = source
@@ -214,8 +214,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteExchange(EX_Exchange item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExchange, null, isShow: true, methodName: "DeleteExchange");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
+            KeyGroup key = GetKey(item, new DataOp?(DataOp.DEL), JsonMsgNames.Exchange, null, isShow: true, methodName: "DeleteExchange");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
             {
                 Content = $"[exchange]='{EscapeQuotes(item.Exchange)}'"
             };
@@ -228,8 +228,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteExchangeRate(EX_ExchangeRate item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExchangeRate, null, isShow: true, methodName: "DeleteExchangeRate");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
+            KeyGroup key = GetKey(item, new DataOp?(DataOp.DEL), JsonMsgNames.ExExchangeRate, null, isShow: true, methodName: "DeleteExchangeRate");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
             {
                 Content = $"[destination]='{EscapeQuotes(item.Destination)}' and [currency]='{EscapeQuotes(item.Currency)}' and [tradingDay]=to_date('{item.TradingDay.Date:yyyy-MM-dd}','YYYY-MM-DD')"
             };
@@ -239,8 +239,8 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteExDestination(EX_Destination item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExDestination, null, isShow: true, methodName: "DeleteExDestination");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
+            KeyGroup key = GetKey(item, new DataOp?(DataOp.DEL), JsonMsgNames.ExDestination, null, isShow: true, methodName: "DeleteExDestination");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
             {
                 Content = $"[destination]='{EscapeQuotes(item.Destination)}'"
             };
@@ -253,8 +253,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteExETFBasket(EX_ETFBasket exETFBasket)
         {
-            KeyGroup key = GetKey(exETFBasket, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExETFBasket, null, isShow: true, methodName: "DeleteExETFBasket");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
+            KeyGroup key = GetKey(exETFBasket, new DataOp?(DataOp.DEL), JsonMsgNames.ExETFBasket, null, isShow: true, methodName: "DeleteExETFBasket");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
             {
                 Content = "[mdSymbol]='" + EscapeQuotes(exETFBasket.MdSymbol) + "' and [mdETFSymbol] = '" + EscapeQuotes(exETFBasket.MdETFSymbol) + "'"
             };
@@ -267,8 +267,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteExETFSecurity(EX_ETFSecurity exETFSecurity)
         {
-            KeyGroup key = GetKey(exETFSecurity, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExETFSecurity, null, isShow: true, methodName: "DeleteExETFSecurity");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
+            KeyGroup key = GetKey(exETFSecurity, new DataOp?(DataOp.DEL), JsonMsgNames.ExETFSecurity, null, isShow: true, methodName: "DeleteExETFSecurity");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
             {
                 Content = "[mdETFSymbol]='" + EscapeQuotes(exETFSecurity.MdETFSymbol) + "'"
             };
@@ -278,8 +278,8 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteExFutureType(EX_FutureType item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExFutureType, null, isShow: true, methodName: "DeleteExFutureType");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
+            KeyGroup key = GetKey(item, new DataOp?(DataOp.DEL), JsonMsgNames.ExFutureType, null, isShow: true, methodName: "DeleteExFutureType");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
             {
                 Content = "[futureProductID]='" + EscapeQuotes(item.FutureProductID) + "'"
             };
@@ -289,8 +289,8 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteExMarginSecurity(EX_MarginSecurity item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExMarginSecurity, null, isShow: true, methodName: "DeleteExMarginSecurity");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
+            KeyGroup key = GetKey(item, new DataOp?(DataOp.DEL), JsonMsgNames.ExMarginSecurity, null, isShow: true, methodName: "DeleteExMarginSecurity");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
             {
                 Content = "[mdSymbol]='" + EscapeQuotes(item.MdSymbol) + "'"
             };
@@ -304,8 +304,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteExPriceLimit(EX_PriceLimit exPriceLimit)
         {
-            KeyGroup key = GetKey(exPriceLimit, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExPriceLimit, null, isShow: true, methodName: "DeleteExPriceLimit");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
+            KeyGroup key = GetKey(exPriceLimit, new DataOp?(DataOp.DEL), JsonMsgNames.ExPriceLimit, null, isShow: true, methodName: "DeleteExPriceLimit");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
             {
                 Content = "[typeCode]='" + EscapeQuotes(exPriceLimit.TypeCode) + "'",
                 OpPrimaryKey = exPriceLimit.TypeCode.ToString()
@@ -316,8 +316,8 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteExSecurityType(EX_SecurityType item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExSecurityType, null, isShow: true, methodName: "DeleteExSecurityType");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
+            KeyGroup key = GetKey(item, new DataOp?(DataOp.DEL), JsonMsgNames.ExSecurityType, null, isShow: true, methodName: "DeleteExSecurityType");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
             {
                 Content = $"[securityTypeCode]='{EscapeQuotes(item.SecurityTypeCode)}'"
             };
@@ -327,8 +327,8 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteExSessionRule(EX_SessionRule item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExSessionRule, null, isShow: true, methodName: "DeleteExSessionRule");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
+            KeyGroup key = GetKey(item, new DataOp?(DataOp.DEL), JsonMsgNames.ExSessionRule, null, isShow: true, methodName: "DeleteExSessionRule");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
             {
                 Content = $"[sessionRuleCode]='{EscapeQuotes(item.SessionRuleCode)}'"
             };
@@ -338,8 +338,8 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteExStock(EX_Stock item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExStock, null, isShow: true, methodName: "DeleteExStock");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
+            KeyGroup key = GetKey(item, new DataOp?(DataOp.DEL), JsonMsgNames.ExStock, null, isShow: true, methodName: "DeleteExStock");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
             {
                 Content = "[mdSymbol]='" + EscapeQuotes(item.MdSymbol) + "'"
             };
@@ -353,8 +353,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteExTradingDay(EX_TradingDay item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExTradingDay, null, isShow: true, methodName: "DeleteExTradingDay");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
+            KeyGroup key = GetKey(item, new DataOp?(DataOp.DEL), JsonMsgNames.ExTradingDay, null, isShow: true, methodName: "DeleteExTradingDay");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
             {
                 Content = $"[exchange]='{EscapeQuotes(item.Exchange)}'"
             };
@@ -364,8 +364,8 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteExTradingRule(EX_TradingRule item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteExTradingRule, null, isShow: true, methodName: "DeleteExTradingRule");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
+            KeyGroup key = GetKey(item, new DataOp?(DataOp.DEL), JsonMsgNames.ExTradingRule, null, isShow: true, methodName: "DeleteExTradingRule");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
             {
                 Content = $"[tradingRuleCode]='{EscapeQuotes(item.TradingRuleCode)}'"
             };
@@ -375,8 +375,8 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteOption(EX_Option item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteOption, null, isShow: true, methodName: "DeleteOption");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
+            KeyGroup key = GetKey(item, new DataOp?(DataOp.DEL), JsonMsgNames.ExOption, null, isShow: true, methodName: "DeleteOption");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
             {
                 Content = "[mdSymbol]='" + EscapeQuotes(item.MdSymbol) + "'"
             };
@@ -386,8 +386,8 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteOptionType(EX_OptionType item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteOptionType, null, isShow: true, methodName: "DeleteOptionType");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
+            KeyGroup key = GetKey(item, new DataOp?(DataOp.DEL), JsonMsgNames.ExOptionType, null, isShow: true, methodName: "DeleteOptionType");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
             {
                 Content = string.Format("[optionTypeCode]='{0}'", EscapeQuotes(item.OptionTypeCode))
             };
@@ -401,8 +401,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteSaftyConfigs(EX_SaftyConfigs item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteSaftyConfigs, null, isShow: true, methodName: "DeleteSaftyConfigs");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
+            KeyGroup key = GetKey(item, new DataOp?(DataOp.DEL), JsonMsgNames.ExSaftyConfigs, null, isShow: true, methodName: "DeleteSaftyConfigs");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
             {
                 Content = string.Format("[accountID]='{0}'", EscapeQuotes(item.AccountID))
             };
@@ -415,8 +415,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteSysDesk(SysDesk sysDesk)
         {
-            KeyGroup key = GetKey(sysDesk, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteSysDesk, null, isShow: true, methodName: "DeleteSysDesk");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
+            KeyGroup key = GetKey(sysDesk, new DataOp?(DataOp.DEL), JsonMsgNames.SysDesk, null, isShow: true, methodName: "DeleteSysDesk");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
             {
                 Content = $"[deskID]='{EscapeQuotes(sysDesk.DeskID)}'"
             };
@@ -429,8 +429,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteSysRole(SysRole sysRole)
         {
-            KeyGroup key = GetKey(sysRole, new DataOp?(DataOp.DELETE), JsonMsgNames.DeleteSysRole, null, isShow: true, methodName: "DeleteSysRole");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DELETE), key.Key, null)
+            KeyGroup key = GetKey(sysRole, new DataOp?(DataOp.DEL), JsonMsgNames.SysRole, null, isShow: true, methodName: "DeleteSysRole");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
             {
                 Content = string.Format("[roleID]={0}", sysRole.RoleID),
                 OpPrimaryKey = sysRole.RoleID.ToString()

@@ -18,8 +18,8 @@ namespace GALRETRA.UI.Net
         /// <param name="sysTradeGroup"></param>
         public static void DeleteSysTradeGroup(SysTradeGroup sysTradeGroup)
         {
-            var keys = GetKey(sysTradeGroup, DataOp.Del, JsonMsgNames.SysTradeGroup);
-            var jsonMsg = new JsonReqMsg<string>(DataOp.Del, keys.Key)
+            var keys = GetKey(sysTradeGroup, DataOp.DEL, JsonMsgNames.SysTradeGroup);
+            var jsonMsg = new JsonReqMsg<string>(DataOp.DEL, keys.Key)
             {
                 Content = string.Format("[groupID]={0}", sysTradeGroup.GroupID),
                 OpPrimaryKey = sysTradeGroup.GroupID.ToString()
@@ -37,8 +37,8 @@ namespace GALRETRA.UI.Net
         /// <param name="sysTradeProcess"></param>
         public static void DeleteSysTradeProcess(SysTradeProcess sysTradeProcess)
         {
-            KeyGroup keys = GetKey(sysTradeProcess, DataOp.Del, JsonMsgNames.SysTradeProcess);
-            var jsonMsg = new JsonReqMsg<string>(DataOp.Del, keys.Key)
+            KeyGroup keys = GetKey(sysTradeProcess, DataOp.DEL, JsonMsgNames.SysTradeProcess);
+            var jsonMsg = new JsonReqMsg<string>(DataOp.DEL, keys.Key)
             {
                 Content = string.Format("[processID]={0}", sysTradeProcess.ProcessID),
                 OpPrimaryKey = sysTradeProcess.ProcessID.ToString()
@@ -57,8 +57,8 @@ namespace GALRETRA.UI.Net
         {
             // The whole ETFSyncInfo object is both the key source and the payload, sent as a
             // Multiple operation.
-            var keys = GetKey(ETFSyncInfo, DataOp.Multiple, JsonMsgNames.EtfSyncInfo);
-            var jsonMsg = new JsonReqMsg<ETFSyncInfo>(DataOp.Multiple, keys.Key, ETFSyncInfo);
+            var keys = GetKey(ETFSyncInfo, DataOp.NONE, JsonMsgNames.ETFDataSync);
+            var jsonMsg = new JsonReqMsg<ETFSyncInfo>(DataOp.NONE, keys.Key, ETFSyncInfo);
             AppLog.ManageLogger.Info(() => "[Client]:[" + keys.MsgFullName + "] " + JsonHelper.SwifterToJson(jsonMsg));
             Client.SendJsonRequest(keys.MsgFullName, jsonMsg);
         }
@@ -71,8 +71,8 @@ namespace GALRETRA.UI.Net
         public static void FundAndSecurityFlowSync(AccountFundAndSecuritySync item)
         {
             // The sync item is both the key source and the payload, sent as a Multiple operation.
-            KeyGroup keys = GetKey(item, DataOp.Multiple, JsonMsgNames.AccountFundAndSecuritySync);
-            var msg = new JsonReqMsg<AccountFundAndSecuritySync>(DataOp.Multiple, keys.Key, item);
+            KeyGroup keys = GetKey(item, DataOp.NONE, JsonMsgNames.FundAndSecurityFlowSync);
+            var msg = new JsonReqMsg<AccountFundAndSecuritySync>(DataOp.NONE, keys.Key, item);
             AppLog.ManageLogger.Info(() => "[Client]:[" + keys.MsgFullName + "] " + JsonHelper.SwifterToJson(msg));
             Client.SendJsonRequest(keys.MsgFullName, msg);
         }
@@ -85,9 +85,9 @@ namespace GALRETRA.UI.Net
         {
             // condition is used for the key lookup and also sent as the payload. With the defaults
             // it is an empty string.
-            KeyGroup keys = GetKey(condition, DataOp.Qry, JsonMsgNames.ArchiveResult);
+            KeyGroup keys = GetKey(condition, DataOp.QUYF, JsonMsgNames.EodArchiveResult);
             // Source is set from the caller and defaults to empty.
-            var msg = new JsonReqMsg<string>(DataOp.Qry, keys.Key, condition) { Source = source };
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, keys.Key, condition) { Source = source };
             AppLog.ManageLogger.Info(() => "[Client]:[" + keys.MsgFullName + "] " + JsonHelper.SwifterToJson(msg));
             Client.SendJsonRequest(keys.MsgFullName, msg);
         }
@@ -101,11 +101,11 @@ namespace GALRETRA.UI.Net
         public static void GetCollateralSecurity(DateTime dateTime, string source = "")
         {
             // No payload object goes into the key lookup. The time filter travels only in Content.
-            KeyGroup keys = GetKey(null, DataOp.Qry, JsonMsgNames.CollateralSecurity);
+            KeyGroup keys = GetKey(null, DataOp.QUYF, JsonMsgNames.EXCollateralSecurity);
 
             // The payload is null, so the request carries only Source and the Content filter built
             // next.
-            var msg = new JsonReqMsg<string>(DataOp.Qry, keys.Key, null)
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, keys.Key, null)
             {
                 Source = source,
                 Content = $"[updateTime] > to_timestamp('{dateTime.AddSeconds(1):yyyy-MM-dd HH:mm:ss.fff}', 'YYYY-MM-DD HH24:MI:SS.ff3')"
@@ -121,8 +121,8 @@ namespace GALRETRA.UI.Net
         /// <param name="source"></param>
         public static void GetCsrAccount(List<int> list, string source = "")
         {
-            KeyGroup keys = GetKey(null, DataOp.Qry, JsonMsgNames.CsrAccount);
-            var msg = new JsonReqMsg<string>(DataOp.Qry, keys.Key, null)
+            KeyGroup keys = GetKey(null, DataOp.QUYF, JsonMsgNames.CsrAccount);
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, keys.Key, null)
             {
                 Content = "[accountID] in (" + string.Join(",", list) + ")",
                 Source = source
@@ -136,9 +136,9 @@ namespace GALRETRA.UI.Net
         /// <param name="source"></param>
         public static void GetCsrAccount(string source = "")
         {
-            KeyGroup keys = GetKey(null, DataOp.Qry, JsonMsgNames.CsrAccount);
+            KeyGroup keys = GetKey(null, DataOp.QUYF, JsonMsgNames.CsrAccount);
             // With no Content, the request carries no filter, only Source.
-            var msg = new JsonReqMsg<CsrAccount>(DataOp.Qry, keys.Key, null)
+            var msg = new JsonReqMsg<CsrAccount>(DataOp.QUYF, keys.Key, null)
             {
                 Source = source
             };
@@ -154,8 +154,8 @@ namespace GALRETRA.UI.Net
         {
             // This call passes false as the last GetKey argument, unlike GetCsrAccount, which uses
             // the default.
-            KeyGroup keys = GetKey(null, DataOp.Qry, JsonMsgNames.CsrAccount, null, false);
-            var msg = new JsonReqMsg<string>(DataOp.Qry, keys.Key, null)
+            KeyGroup keys = GetKey(null, DataOp.QUYF, JsonMsgNames.CsrAccount, null, false);
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, keys.Key, null)
             {
                 Content = $"[accountID]='{id}'",
                 Source = source
@@ -171,8 +171,8 @@ namespace GALRETRA.UI.Net
         /// <param name="source"></param>
         public static void GetCsrBank(int accountId, string source = "")
         {
-            var keys = GetKey(null, DataOp.Qry, JsonMsgNames.CsrBank);
-            var msg = new JsonReqMsg<string>(DataOp.Qry, keys.Key, null)
+            var keys = GetKey(null, DataOp.QUYF, JsonMsgNames.CsrBank);
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, keys.Key, null)
             {
                 Content = $"[accountID] = {accountId}",
                 Source = source
@@ -191,9 +191,9 @@ namespace GALRETRA.UI.Net
         {
             // isShow is passed straight to GetKey. Every customer overload forwards it the same
             // way.
-            KeyGroup keys = GetKey(null, DataOp.Qry, JsonMsgNames.CsrCustomer, null, isShow);
+            KeyGroup keys = GetKey(null, DataOp.QUYF, JsonMsgNames.CsrCustomer, null, isShow);
             // A single customer becomes "[customerID]='5'".
-            var msg = new JsonReqMsg<string>(DataOp.Qry, keys.Key, null) { Source = source, Content = $"[customerID]='{customID}'" };
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, keys.Key, null) { Source = source, Content = $"[customerID]='{customID}'" };
             AppLog.ManageLogger.Info(() => "[Client]:[" + keys.MsgFullName + "] " + JsonHelper.SwifterToJson(msg));
             Client.SendJsonRequest(keys.MsgFullName, msg);
         }
@@ -206,8 +206,8 @@ namespace GALRETRA.UI.Net
         /// <param name="isShow"></param>
         public static void GetCsrCustomer(List<int> list, string source = "", bool isShow = true)
         {
-            KeyGroup keys = GetKey(null, DataOp.Qry, JsonMsgNames.CsrCustomer, null, isShow);
-            var msg = new JsonReqMsg<string>(DataOp.Qry, keys.Key, null)
+            KeyGroup keys = GetKey(null, DataOp.QUYF, JsonMsgNames.CsrCustomer, null, isShow);
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, keys.Key, null)
             {
                 Source = source,
                 Content = "[customerID] in (" + string.Join(",", list) + ")"
@@ -222,9 +222,9 @@ namespace GALRETRA.UI.Net
         /// <param name="isShow"></param>
         public static void GetCsrCustomer(string source = "", bool isShow = true)
         {
-            KeyGroup keys = GetKey(null, DataOp.Qry, JsonMsgNames.CsrCustomer, null, isShow);
+            KeyGroup keys = GetKey(null, DataOp.QUYF, JsonMsgNames.CsrCustomer, null, isShow);
             // With no Content, the request carries no filter, only Source.
-            var msg = new JsonReqMsg<CsrCustomer>(DataOp.Qry, keys.Key, null)
+            var msg = new JsonReqMsg<CsrCustomer>(DataOp.QUYF, keys.Key, null)
             {
                 Source = source
             };
@@ -239,8 +239,8 @@ namespace GALRETRA.UI.Net
         /// <param name="isShow"></param>
         public static void GetCsrProduct(string source = "", bool isShow = true)
         {
-            KeyGroup keys = GetKey(null, DataOp.Qry, JsonMsgNames.CsrProduct, null, isShow);
-            var msg = new JsonReqMsg<CsrProduct>(DataOp.Qry, keys.Key, null)
+            KeyGroup keys = GetKey(null, DataOp.QUYF, JsonMsgNames.CsrProduct, null, isShow);
+            var msg = new JsonReqMsg<CsrProduct>(DataOp.QUYF, keys.Key, null)
             {
                 Source = source
             };
@@ -256,10 +256,10 @@ namespace GALRETRA.UI.Net
         /// <param name="isShow"></param>
         public static void GetCsrProduct(List<int> list, string source = "", bool isShow = true)
         {
-            KeyGroup keys = GetKey(null, DataOp.Qry, JsonMsgNames.CsrProduct, null, isShow);
+            KeyGroup keys = GetKey(null, DataOp.QUYF, JsonMsgNames.CsrProduct, null, isShow);
             // This builds the same message as the parameterless overload; list does not appear in
             // the request.
-            var msg = new JsonReqMsg<string>(DataOp.Qry, keys.Key, null)
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, keys.Key, null)
             {
                 Source = source
             };
@@ -275,8 +275,8 @@ namespace GALRETRA.UI.Net
         public static void GetCsrProductByCustomerID(int id, string source = "")
         {
             // The last GetKey argument is fixed at true here rather than taken from a parameter.
-            KeyGroup keys = GetKey(null, DataOp.Qry, JsonMsgNames.CsrProduct, null, true);
-            var msg = new JsonReqMsg<string>(DataOp.Qry, keys.Key, null)
+            KeyGroup keys = GetKey(null, DataOp.QUYF, JsonMsgNames.CsrProduct, null, true);
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, keys.Key, null)
             {
                 Content = $"[customerID]='{id}'",
                 Source = source
@@ -291,8 +291,8 @@ namespace GALRETRA.UI.Net
         /// <param name="source"></param>
         public static void GetCsrProductByProductID(int id, string source = "")
         {
-            KeyGroup keys = GetKey(null, DataOp.Qry, JsonMsgNames.CsrProduct, null, true);
-            var msg = new JsonReqMsg<string>(DataOp.Qry, keys.Key, null)
+            KeyGroup keys = GetKey(null, DataOp.QUYF, JsonMsgNames.CsrProduct, null, true);
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, keys.Key, null)
             {
                 Content = $"[productID]='{id}'",
                 Source = source
@@ -308,9 +308,9 @@ namespace GALRETRA.UI.Net
         /// <param name="isShow"></param>
         public static void GetCsrProductCharge(string source = "", bool isShow = true)
         {
-            var keys = GetKey(null, DataOp.Qry, JsonMsgNames.CsrProductCharge, null, isShow);
+            var keys = GetKey(null, DataOp.QUYF, JsonMsgNames.CsrProductCharge, null, isShow);
             // Unlike the ID-based overloads, no Content filter is set.
-            var msg = new JsonReqMsg<string>(DataOp.Qry, keys.Key, null) { Source = source };
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, keys.Key, null) { Source = source };
 
             AppLog.ManageLogger.Info(() => "[Client]:[" + keys.MsgFullName + "] " + JsonHelper.SwifterToJson(msg));
             Client.SendJsonRequest(keys.MsgFullName, msg);
@@ -322,8 +322,8 @@ namespace GALRETRA.UI.Net
         /// <param name="source"></param>
         public static void GetCsrProductChargeByCustomerID(int customerID, string source = "", bool isShow = true)
         {
-            KeyGroup keys = GetKey(null, DataOp.Qry, JsonMsgNames.CsrProductCharge, null, isShow);
-            var msg = new JsonReqMsg<string>(DataOp.Qry, keys.Key, null)
+            KeyGroup keys = GetKey(null, DataOp.QUYF, JsonMsgNames.CsrProductCharge, null, isShow);
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, keys.Key, null)
             {
                 Content = $"[customerID]={customerID}",
                 Source = source
@@ -338,8 +338,8 @@ namespace GALRETRA.UI.Net
         /// <param name="source"></param>
         public static void GetCsrProductChargeByProductID(int productId, string source = "", bool isShow = true)
         {
-            KeyGroup keys = GetKey(null, DataOp.Qry, JsonMsgNames.CsrProductCharge, null, isShow);
-            var msg = new JsonReqMsg<string>(DataOp.Qry, keys.Key, null)
+            KeyGroup keys = GetKey(null, DataOp.QUYF, JsonMsgNames.CsrProductCharge, null, isShow);
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, keys.Key, null)
             {
                 Content = $"[productId]={productId}",
                 Source = source
@@ -355,8 +355,8 @@ namespace GALRETRA.UI.Net
         public static void GetCsrProductData(string source = "")
         {
             // With no Content, the request carries no filter, only Source.
-            KeyGroup keys = GetKey(null, DataOp.Qry, JsonMsgNames.CsrProductData);
-            var msg = new JsonReqMsg<string>(DataOp.Qry, keys.Key, null)
+            KeyGroup keys = GetKey(null, DataOp.QUYF, JsonMsgNames.CsrProductData);
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, keys.Key, null)
             {
                 Source = source
             };
@@ -371,8 +371,8 @@ namespace GALRETRA.UI.Net
         /// <param name="source"></param>
         public static void GetCsrProductDataByCustomerID(int id, string source = "")
         {
-            KeyGroup keys = GetKey(null, DataOp.Qry, JsonMsgNames.CsrProductData);
-            var msg = new JsonReqMsg<string>(DataOp.Qry, keys.Key, null)
+            KeyGroup keys = GetKey(null, DataOp.QUYF, JsonMsgNames.CsrProductData);
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, keys.Key, null)
             {
                 Content = $"[customerID]='{id}'",
                 Source = source
@@ -389,8 +389,8 @@ namespace GALRETRA.UI.Net
         /// <param name="isShow"></param>
         public static void GetCsrShareHolder(int accountID, string source = "", bool isShow = true)
         {
-            KeyGroup keys = GetKey(null, DataOp.Qry, JsonMsgNames.CsrShareHolder, null, isShow);
-            var msg = new JsonReqMsg<string>(DataOp.Qry, keys.Key, null)
+            KeyGroup keys = GetKey(null, DataOp.QUYF, JsonMsgNames.CsrShareholder, null, isShow);
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, keys.Key, null)
             {
                 Content = $"[accountID]={accountID}",
                 Source = source
@@ -407,8 +407,8 @@ namespace GALRETRA.UI.Net
         /// <param name="isShow"></param>
         public static void GetCsrShareHolder(IEnumerable<int> accountIDs, string source = "", bool isShow = true)
         {
-            KeyGroup keys = GetKey(null, DataOp.Qry, JsonMsgNames.CsrShareHolder, null, isShow);
-            var msg = new JsonReqMsg<string>(DataOp.Qry, keys.Key, null)
+            KeyGroup keys = GetKey(null, DataOp.QUYF, JsonMsgNames.CsrShareholder, null, isShow);
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, keys.Key, null)
             {
                 Content = "[accountID] in (" + string.Join(",", accountIDs) + ")",
                 Source = source
@@ -425,8 +425,8 @@ namespace GALRETRA.UI.Net
         /// <param name="isShow"></param>
         public static void GetCsrShareHolder(List<int> list, string source = "", bool isShow = true)
         {
-            KeyGroup keys = GetKey(null, DataOp.Qry, JsonMsgNames.CsrShareHolder, null, isShow);
-            var msg = new JsonReqMsg<string>(DataOp.Qry, keys.Key, null)
+            KeyGroup keys = GetKey(null, DataOp.QUYF, JsonMsgNames.CsrShareholder, null, isShow);
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, keys.Key, null)
             {
                 Content = "[accountID] in (" + string.Join(",", list) + ")",
                 Source = source
@@ -441,8 +441,8 @@ namespace GALRETRA.UI.Net
         public static void GetCsrShareHolder(string source = "")
         {
             // This overload always passes true to GetKey and takes no isShow parameter.
-            KeyGroup keys = GetKey(null, DataOp.Qry, JsonMsgNames.CsrShareHolder, null, true);
-            var msg = new JsonReqMsg<CsrShareHolder>(DataOp.Qry, keys.Key, null)
+            KeyGroup keys = GetKey(null, DataOp.QUYF, JsonMsgNames.CsrShareholder, null, true);
+            var msg = new JsonReqMsg<CsrShareHolder>(DataOp.QUYF, keys.Key, null)
             {
                 Source = source
             };
@@ -458,8 +458,8 @@ namespace GALRETRA.UI.Net
         public static void GetCsrUser(string source = "")
         {
             // With no Content, the request carries no filter, only Source.
-            KeyGroup keys = GetKey(null, DataOp.Qry, JsonMsgNames.CsrUser);
-            var msg = new JsonReqMsg<CsrUser>(DataOp.Qry, keys.Key, null)
+            KeyGroup keys = GetKey(null, DataOp.QUYF, JsonMsgNames.CsrUser);
+            var msg = new JsonReqMsg<CsrUser>(DataOp.QUYF, keys.Key, null)
             {
                 Source = source
             };
@@ -474,8 +474,8 @@ namespace GALRETRA.UI.Net
         /// <param name="source"></param>
         public static void GetCsrUser(long userId, string source = "")
         {
-            KeyGroup keys = GetKey(null, DataOp.Qry, JsonMsgNames.CsrUser);
-            var msg = new JsonReqMsg<string>(DataOp.Qry, keys.Key, null)
+            KeyGroup keys = GetKey(null, DataOp.QUYF, JsonMsgNames.CsrUser);
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, keys.Key, null)
             {
                 Content = $"[userID] = {userId}",
                 Source = source
@@ -491,8 +491,8 @@ namespace GALRETRA.UI.Net
         /// <param name="source"></param>
         public static void GetCsrUserByCustomerID(long customerID, string source = "")
         {
-            KeyGroup keys = GetKey(null, DataOp.Qry, JsonMsgNames.CsrUser);
-            var msg = new JsonReqMsg<string>(DataOp.Qry, keys.Key, null)
+            KeyGroup keys = GetKey(null, DataOp.QUYF, JsonMsgNames.CsrUser);
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, keys.Key, null)
             {
                 Content = $"[customerID] = {customerID}",
                 Source = source

@@ -30,8 +30,8 @@ namespace GALRETRA.UI.Net
         {
             // The key is registered without the order item. The account, order and trading day are
             // identified only by the filter in Content.
-            var groupKey = GetKey(null, DataOp.Auot, JsonMsgNames.C_Query_T_HistoryTransacton);
-            var obj = new JsonReqMsg<string>(DataOp.Auot, groupKey.Key)
+            var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.HisTransaction);
+            var obj = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key)
             {
                 Content = $"[accountID]={item.AccountID} and [orderID] = {item.OrderId} and [tradingDay] = to_date('{item.TradingDay.Date:yyyy-MM-dd}', 'YYYY-MM-DD')",
                 Source = source
@@ -50,8 +50,8 @@ namespace GALRETRA.UI.Net
         /// <param name="source"></param>
         public static void GetMonAccountConn(string source = "")
         {
-            var groupKey = GetKey(null, DataOp.Auot, JsonMsgNames.S_Query_T_MonAccountConn);
-            var obj = new JsonReqMsg<CsrCustomer>(DataOp.Auot, groupKey.Key)
+            var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.MonAccountConn);
+            var obj = new JsonReqMsg<CsrCustomer>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
@@ -65,8 +65,8 @@ namespace GALRETRA.UI.Net
         /// <param name="source"></param>
         public static void GetMonAlertMsg(string source = "")
         {
-            var groupKey = GetKey(null, DataOp.Auot, JsonMsgNames.S_Query_T_MonAlertMsg);
-            var obj = new JsonReqMsg<CsrCustomer>(DataOp.Auot, groupKey.Key)
+            var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.MonAlertMsg);
+            var obj = new JsonReqMsg<CsrCustomer>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
@@ -80,8 +80,8 @@ namespace GALRETRA.UI.Net
         /// <param name="source"></param>
         public static void GetMonClientConn(string source = "")
         {
-            var groupKey = GetKey(null, DataOp.Auot, JsonMsgNames.S_Query_T_MonClientConn);
-            var obj = new JsonReqMsg<CsrCustomer>(DataOp.Auot, groupKey.Key)
+            var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.MonClientConn);
+            var obj = new JsonReqMsg<CsrCustomer>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
@@ -95,8 +95,8 @@ namespace GALRETRA.UI.Net
         /// <param name="source"></param>
         public static void GetMonClientLogin(string source = "")
         {
-            var groupKey = GetKey(null, DataOp.Auot, JsonMsgNames.S_Query_T_MonClientLogin);
-            var obj = new JsonReqMsg<CsrCustomer>(DataOp.Auot, groupKey.Key)
+            var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.MonClientLogin);
+            var obj = new JsonReqMsg<CsrCustomer>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
@@ -110,8 +110,8 @@ namespace GALRETRA.UI.Net
         /// <param name="source"></param>
         public static void GetMonFixConnStatus(string source = "")
         {
-            var groupKey = GetKey(null, DataOp.Auot, JsonMsgNames.S_Query_T_MonFixConnStatus);
-            var obj = new JsonReqMsg<CsrCustomer>(DataOp.Auot, groupKey.Key)
+            var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.MonFixConnStatus);
+            var obj = new JsonReqMsg<CsrCustomer>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
@@ -125,8 +125,8 @@ namespace GALRETRA.UI.Net
         /// <param name="source"></param>
         public static void GetMonProcessConn(string source = "")
         {
-            var groupKey = GetKey(null, DataOp.Auot, JsonMsgNames.S_Query_T_MonProcessConn);
-            var obj = new JsonReqMsg<CsrCustomer>(DataOp.Auot, groupKey.Key)
+            var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.MonProcessConn);
+            var obj = new JsonReqMsg<CsrCustomer>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
@@ -140,8 +140,8 @@ namespace GALRETRA.UI.Net
         /// <param name="source"></param>
         public static void GetMonProcessStatus(string source = "")
         {
-            var groupKey = GetKey(null, DataOp.Auot, JsonMsgNames.S_Query_T_MonProcessStatus);
-            var obj = new JsonReqMsg<CsrCustomer>(DataOp.Auot, groupKey.Key)
+            var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.MonProcessStatus);
+            var obj = new JsonReqMsg<CsrCustomer>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
@@ -154,10 +154,10 @@ namespace GALRETRA.UI.Net
         /// <param name="source"></param>
         public static void GetMonRiskWarningMsg(string source = "")
         {
-            var groupKey = GetKey(null, DataOp.Auot, JsonMsgNames.S_Query_T_MonRiskWarningMsg);
+            var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.MonRiskWarningMsg);
             // The content type here is string, unlike the other monitoring queries, which use
             // CsrCustomer.
-            var obj = new JsonReqMsg<string>(DataOp.Auot, groupKey.Key)
+            var obj = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
@@ -174,8 +174,8 @@ namespace GALRETRA.UI.Net
         public static void GetOption(string source = "", bool isShow = true)
         {
             // isShow is forwarded to the key registration. It is not part of the request body.
-            var groupKey = GetKey(null, DataOp.Auot, JsonMsgNames.OptionSrv, null, isShow);
-            var obj = new JsonReqMsg<string>(DataOp.Auot, groupKey.Key)
+            var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.ExOption, null, isShow);
+            var obj = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
@@ -188,8 +188,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void GetOptionType(string source = "", bool isShow = true)
         {
-            var groupKey = GetKey(null, DataOp.Auot, JsonMsgNames.OptionTypeSrv, null, isShow);
-            var obj = new JsonReqMsg<string>(DataOp.Auot, groupKey.Key)
+            var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.ExOptionType, null, isShow);
+            var obj = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
@@ -207,8 +207,8 @@ namespace GALRETRA.UI.Net
         public static void GetSaftyConfigs(string source = "", bool isShow = true)
         {
             // The method name is passed explicitly here instead of relying on the caller name.
-            var groupKey = GetKey(null, DataOp.Auot, JsonMsgNames.S_Query_T_SaftyConfigs, null, isShow, "GetSaftyConfigs");
-            var obj = new JsonReqMsg<EX_SaftyConfigs>(DataOp.Auot, groupKey.Key)
+            var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.ExSaftyConfigs, null, isShow, "GetSaftyConfigs");
+            var obj = new JsonReqMsg<EX_SaftyConfigs>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
@@ -218,8 +218,8 @@ namespace GALRETRA.UI.Net
 
         public static void GetSysConfig(string source = "")
         {
-            var groupKey = GetKey(null, DataOp.Auot, JsonMsgNames.SysConfigSrv);
-            var obj = new JsonReqMsg<string>(DataOp.Auot, groupKey.Key)
+            var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.SysConfig);
+            var obj = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
@@ -229,8 +229,8 @@ namespace GALRETRA.UI.Net
 
         public static void GetSysDesk(string source = "")
         {
-            var groupKey = GetKey(null, DataOp.Auot, JsonMsgNames.SysDeskSrv);
-            var obj = new JsonReqMsg<SysDesk>(DataOp.Auot, groupKey.Key)
+            var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.SysDesk);
+            var obj = new JsonReqMsg<SysDesk>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
@@ -240,17 +240,17 @@ namespace GALRETRA.UI.Net
 
         public static void GetSysMenu()
         {
-            var groupKey = GetKey(null, DataOp.Auot, JsonMsgNames.SysMenuSrv);
+            var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.SysMenu);
             // No Source is set, so the request carries the constructor's default.
-            var obj = new JsonReqMsg<string>(DataOp.Auot, groupKey.Key);
+            var obj = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key);
             AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(obj, JsonFormatterOptions.Indent)}"; });
             Client.SendJsonRequest(groupKey.MsgFullName, obj);
         }
 
         public static void GetSysRole(string source = "")
         {
-            var groupKey = GetKey(null, DataOp.Auot, JsonMsgNames.SysRoleSrv);
-            var obj = new JsonReqMsg<SysRole>(DataOp.Auot, groupKey.Key)
+            var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.SysRole);
+            var obj = new JsonReqMsg<SysRole>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
@@ -260,8 +260,8 @@ namespace GALRETRA.UI.Net
 
         public static void GetSysTradeGroup(string source = "")
         {
-            var groupKey = GetKey(null, DataOp.Auot, JsonMsgNames.SysTradeGroupSrv);
-            var obj = new JsonReqMsg<SysTradeGroup>(DataOp.Auot, groupKey.Key)
+            var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.SysTradeGroup);
+            var obj = new JsonReqMsg<SysTradeGroup>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
@@ -271,8 +271,8 @@ namespace GALRETRA.UI.Net
 
         public static void GetSysTradeProcess(string source = "")
         {
-            var groupKey = GetKey(null, DataOp.Auot, JsonMsgNames.SysTradeProcessSrv);
-            var obj = new JsonReqMsg<SysTradeProcess>(DataOp.Auot, groupKey.Key)
+            var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.SysTradeProcess);
+            var obj = new JsonReqMsg<SysTradeProcess>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
@@ -282,11 +282,11 @@ namespace GALRETRA.UI.Net
 
         public static void GetSysTradeProcess(int groupID, string source = "")
         {
-            var groupKey = GetKey(null, DataOp.Auot, JsonMsgNames.SysTradeProcessSrv);
+            var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.SysTradeProcess);
             // This overload sends a string filter that limits the query to one group and to the
             // Connectivity and TradeServer process types. The overload without groupID sends a
             // typed request with no filter.
-            var obj = new JsonReqMsg<string>(DataOp.Auot, groupKey.Key)
+            var obj = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key)
             {
                 Content = $"[groupID] = {groupID} and ([processType] = 'Connectivity' or [processType] = 'TradeServer')",
                 Source = source
@@ -297,8 +297,8 @@ namespace GALRETRA.UI.Net
 
         public static void GetSysUser(string source = "")
         {
-            var groupKey = GetKey(null, DataOp.Auot, JsonMsgNames.SysUserSrv);
-            var obj = new JsonReqMsg<SysUser>(DataOp.Auot, groupKey.Key)
+            var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.SysUser);
+            var obj = new JsonReqMsg<SysUser>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
@@ -308,10 +308,10 @@ namespace GALRETRA.UI.Net
 
         public static void GetSysUser(int userId, string source = "")
         {
-            var groupKey = GetKey(null, DataOp.Auot, JsonMsgNames.SysUserSrv);
+            var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.SysUser);
             // This overload sends a string filter for a single userID. The overload without userId
             // sends a typed request with no filter.
-            var obj = new JsonReqMsg<string>(DataOp.Auot, groupKey.Key)
+            var obj = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source,
                 Content = $"[userID] = {userId}"
@@ -333,8 +333,8 @@ namespace GALRETRA.UI.Net
         {
             // orderKey goes both into the key registration and into the request constructor, so
             // the entry and the request carry the same value.
-            var groupKey = GetKey(orderKey, DataOp.Auot, JsonMsgNames.S_Query_T_TraClientOrder);
-            var obj = new JsonReqMsg<string>(DataOp.Auot, groupKey.Key, orderKey)
+            var groupKey = GetKey(orderKey, DataOp.QUYF, JsonMsgNames.TraClientOrder);
+            var obj = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key, orderKey)
             {
                 Source = source
             };
@@ -352,8 +352,8 @@ namespace GALRETRA.UI.Net
             // The cast to object makes the condition bind to the object-typed key parameter rather
             // than to a string-typed overload. The same condition is also passed as the third
             // constructor argument.
-            var groupKey = GetKey((object)condition, DataOp.Auot, JsonMsgNames.S_Query_T_TraTransaction);
-            var obj = new JsonReqMsg<string>(DataOp.Auot, groupKey.Key, condition)
+            var groupKey = GetKey((object)condition, DataOp.QUYF, JsonMsgNames.TraTransaction);
+            var obj = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key, condition)
             {
                 Source = source
             };
@@ -368,10 +368,10 @@ namespace GALRETRA.UI.Net
         /// <param name="source"></param>
         public static void GetTraOrderStatusHis(string orderID, string source = "")
         {
-            var groupKey = GetKey(null, DataOp.Auot, JsonMsgNames.S_Query_T_TraOrderStatusHis);
+            var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.TraOrderActionRecord);
             // The key is registered without the orderID. The order is identified only by the
             // filter in Content.
-            var obj = new JsonReqMsg<string>(DataOp.Auot, groupKey.Key)
+            var obj = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source,
                 Content = "[orderID] = '" + orderID?.Replace("'", "''") + "'"
@@ -386,10 +386,10 @@ namespace GALRETRA.UI.Net
         {
             // With a null client nothing is sent and no key is created.
             if (client is null) return;
-            var key = GetKey(null, DataOp.Auot, JsonMsgNames.UserPermissionSrv);
-            // The key is created with DataOp.Auot but the message carries DataOp.AppLogin. It is
-            // sent through the client passed in, not the static Client.
-            var obj = new JsonReqMsg<string>(DataOp.AppLogin, key.Key);
+            var key = GetKey(null, DataOp.QUYF, JsonMsgNames.UserPermission);
+            // The key and the message both carry DataOp.QUYF. It is sent through the client
+            // passed in, not the static Client.
+            var obj = new JsonReqMsg<string>(DataOp.QUYF, key.Key);
             AppLog.ManageLogger.Info(() => { return $"[Client]:[{key.MsgFullName}] {JsonHelper.SwifterToJson(obj, JsonFormatterOptions.Indent)}"; });
             client.SendJsonRequest(key.MsgFullName, obj);
         }
@@ -467,8 +467,8 @@ namespace GALRETRA.UI.Net
                 ReadNewPassword = newPassword
             };
             // The UserInfo object itself is passed when the key is created.
-            var data = GetKey(info, DataOp.Save, JsonMsgNames.S_Save_T_UserInfo);
-            var obj = new JsonReqMsg<UserInfo>(DataOp.Save, data.Key)
+            var data = GetKey(info, DataOp.UPDF, JsonMsgNames.UserPwdModify);
+            var obj = new JsonReqMsg<UserInfo>(DataOp.UPDF, data.Key)
             {
                 Source = source,
                 Content = info

@@ -91,11 +91,11 @@ namespace GALRETRA.UI.Net
         }
 
         /// <summary>
-        /// 发布网络数据（回报）：同上，不带消息类型、操作与来源
+        /// 发布网络数据（回报）：同上，不带消息类型与来源
         /// </summary>
-        public static void PubMsg<T>(List<T> value, bool isLast = true, bool isHistory = false)
+        public static void PubMsg<T>(List<T> value, bool isLast = true, bool isHistory = false, DataOp? askedDataType = null)
         {
-            PubMsg(value, null, null, null, 0, null, null, isLast, isHistory);
+            PubMsg(value, null, askedDataType, null, 0, null, null, isLast, isHistory);
         }
 
         /// <summary>
@@ -105,11 +105,11 @@ namespace GALRETRA.UI.Net
         /// <param name="source"></param>
         public static void SetAccountClearing(AccountClearing item, string source = "")
         {
-            // Clearing requests are sent with DataOp.Select, not Insert; the key from GetKey and
+            // Clearing requests are sent with DataOp.QUYF, not ADD; the key from GetKey and
             // the request body are both built with that same operation, so changing one without
             // the other gives a key that does not match the request.
-            var keygroup = GetKey(item, DataOp.Select, JsonMsgNames.SetAccountClearing, null, true);
-            JsonReqMsg<AccountClearing> req = new JsonReqMsg<AccountClearing>(DataOp.Select, keygroup.Key, item) { Source = source };
+            var keygroup = GetKey(item, DataOp.QUYF, JsonMsgNames.AccountClearing, null, true);
+            JsonReqMsg<AccountClearing> req = new JsonReqMsg<AccountClearing>(DataOp.QUYF, keygroup.Key, item) { Source = source };
             // The logger takes a lambda, so the request is serialized to indented JSON only when
             // the logger evaluates it.
             ManageLogger.Info(() => "[Client]:[" + keygroup.MsgFullName + "] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.PrintOption));
@@ -125,10 +125,10 @@ namespace GALRETRA.UI.Net
         /// <param name="source"></param>
         public static void SetCollateralClearing(CollateralClearing item, string source = "")
         {
-            // Sent with DataOp.Select like the other clearing requests; the same operation must be
+            // Sent with DataOp.QUYF like the other clearing requests; the same operation must be
             // used for the key and the request.
-            var keygroup = GetKey(item, DataOp.Select, JsonMsgNames.SetCollateralClearing, null, true);
-            JsonReqMsg<CollateralClearing> req = new JsonReqMsg<CollateralClearing>(DataOp.Select, keygroup.Key, item) { Source = source };
+            var keygroup = GetKey(item, DataOp.QUYF, JsonMsgNames.CollateralClearing, null, true);
+            JsonReqMsg<CollateralClearing> req = new JsonReqMsg<CollateralClearing>(DataOp.QUYF, keygroup.Key, item) { Source = source };
             ManageLogger.Info(() => "[Client]:[" + keygroup.MsgFullName + "] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.PrintOption));
             Client.SendJsonRequest(keygroup.MsgFullName, req);
         }
@@ -140,10 +140,10 @@ namespace GALRETRA.UI.Net
         /// <param name="source"></param>
         public static void SetOrderClearing(OrderClearing item, string source = "")
         {
-            // Sent with DataOp.Select like the other clearing requests; the same operation must be
+            // Sent with DataOp.QUYF like the other clearing requests; the same operation must be
             // used for the key and the request.
-            var keygroup = GetKey(item, DataOp.Select, JsonMsgNames.SetOrderClearing, null, true);
-            JsonReqMsg<OrderClearing> req = new JsonReqMsg<OrderClearing>(DataOp.Select, keygroup.Key, item) { Source = source };
+            var keygroup = GetKey(item, DataOp.QUYF, JsonMsgNames.OrderClearing, null, true);
+            JsonReqMsg<OrderClearing> req = new JsonReqMsg<OrderClearing>(DataOp.QUYF, keygroup.Key, item) { Source = source };
             ManageLogger.Info(() => "[Client]:[" + keygroup.MsgFullName + "] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.PrintOption));
             Client.SendJsonRequest(keygroup.MsgFullName, req);
         }
@@ -156,9 +156,9 @@ namespace GALRETRA.UI.Net
         public static void SetTradeClearing(TransClearing item, string source = "")
         {
             // The method is named for trade clearing but carries a TransClearing item; it is sent
-            // with DataOp.Select like the other clearing requests.
-            var keygroup = GetKey(item, DataOp.Select, JsonMsgNames.SetTradeClearing, null, true);
-            JsonReqMsg<TransClearing> req = new JsonReqMsg<TransClearing>(DataOp.Select, keygroup.Key, item) { Source = source };
+            // with DataOp.QUYF like the other clearing requests.
+            var keygroup = GetKey(item, DataOp.QUYF, JsonMsgNames.TransClearing, null, true);
+            JsonReqMsg<TransClearing> req = new JsonReqMsg<TransClearing>(DataOp.QUYF, keygroup.Key, item) { Source = source };
             ManageLogger.Info(() => "[Client]:[" + keygroup.MsgFullName + "] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.PrintOption));
             Client.SendJsonRequest(keygroup.MsgFullName, req);
         }
@@ -169,10 +169,10 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void UpdateExchangeRate(EX_ExchangeRate item)
         {
-            // Exchange rate updates go out as DataOp.Insert, and no source is attached, unlike the
+            // Exchange rate updates go out as DataOp.ADD, and no source is attached, unlike the
             // clearing requests.
-            var keygroup = GetKey(item, DataOp.Insert, JsonMsgNames.UpdateExchangeRate, null, true);
-            JsonReqMsg<EX_ExchangeRate> req = new JsonReqMsg<EX_ExchangeRate>(DataOp.Insert, keygroup.Key, item);
+            var keygroup = GetKey(item, DataOp.ADD, JsonMsgNames.ExExchangeRate, null, true);
+            JsonReqMsg<EX_ExchangeRate> req = new JsonReqMsg<EX_ExchangeRate>(DataOp.ADD, keygroup.Key, item);
             ManageLogger.Info(() => "[Client]:[" + keygroup.MsgFullName + "] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.PrintOption));
             Client.SendJsonRequest(keygroup.MsgFullName, req);
         }
@@ -183,8 +183,8 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void UpdateRskCustomizeCondition(RskCustomizeCondition item)
         {
-            var keygroup = GetKey(item, DataOp.Insert, JsonMsgNames.UpdateRskCustomizeCondition, null, true);
-            JsonReqMsg<RskCustomizeCondition> req = new JsonReqMsg<RskCustomizeCondition>(DataOp.Insert, keygroup.Key, item);
+            var keygroup = GetKey(item, DataOp.ADD, JsonMsgNames.RskCustomizeCondition, null, true);
+            JsonReqMsg<RskCustomizeCondition> req = new JsonReqMsg<RskCustomizeCondition>(DataOp.ADD, keygroup.Key, item);
             ManageLogger.Info(() => "[Client]:[" + keygroup.MsgFullName + "] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.PrintOption));
             Client.SendJsonRequest(keygroup.MsgFullName, req);
         }
@@ -195,11 +195,11 @@ namespace GALRETRA.UI.Net
         /// <param name="dic"></param>
         public static void UPDFCsrAccount(Dictionary<string, object> dic)
         {
-            // This goes to the same message name as UploadCsrAccount but with DataOp.Remove and a
+            // This goes to the same message name as UploadCsrAccount but with DataOp.UPDF and a
             // loose dictionary instead of a CsrAccount, so the server tells the two apart by the
             // operation.
-            var keygroup = GetKey(dic, DataOp.Remove, JsonMsgNames.UploadCsrAccount, null, true);
-            JsonReqMsg<Dictionary<string, object>> req = new JsonReqMsg<Dictionary<string, object>>(DataOp.Remove, keygroup.Key, dic);
+            var keygroup = GetKey(dic, DataOp.UPDF, JsonMsgNames.CsrAccount, null, true);
+            JsonReqMsg<Dictionary<string, object>> req = new JsonReqMsg<Dictionary<string, object>>(DataOp.UPDF, keygroup.Key, dic);
             ManageLogger.Info(() => "[Client]:[" + keygroup.MsgFullName + "] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.PrintOption));
             Client.SendJsonRequest(keygroup.MsgFullName, req);
         }
@@ -210,10 +210,10 @@ namespace GALRETRA.UI.Net
         /// <param name="csrAccount"></param>
         public static void UploadCsrAccount(CsrAccount csrAccount)
         {
-            var keygroup = GetKey(csrAccount, DataOp.Insert, JsonMsgNames.UploadCsrAccount, null, true);
+            var keygroup = GetKey(csrAccount, DataOp.ADD, JsonMsgNames.CsrAccount, null, true);
             // OpPrimaryKey carries the account ID as text; AccountID must be set, since a null
             // item or null ID would fail before anything is logged or sent.
-            JsonReqMsg<CsrAccount> req = new JsonReqMsg<CsrAccount>(DataOp.Insert, keygroup.Key, csrAccount) { OpPrimaryKey = csrAccount.AccountID.ToString() };
+            JsonReqMsg<CsrAccount> req = new JsonReqMsg<CsrAccount>(DataOp.ADD, keygroup.Key, csrAccount) { OpPrimaryKey = csrAccount.AccountID.ToString() };
             ManageLogger.Info(() => "[Client]:[" + keygroup.MsgFullName + "] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.PrintOption));
             Client.SendJsonRequest(keygroup.MsgFullName, req);
         }
@@ -224,9 +224,9 @@ namespace GALRETRA.UI.Net
         /// <param name="csrCustomer"></param>
         public static void UploadCsrCustomer(CsrCustomer csrCustomer)
         {
-            var keygroup = GetKey(csrCustomer, DataOp.Insert, JsonMsgNames.UploadCsrCustomer, null, true);
+            var keygroup = GetKey(csrCustomer, DataOp.ADD, JsonMsgNames.CsrCustomer, null, true);
             // OpPrimaryKey carries the customer ID as text, so CustomerID must be set.
-            JsonReqMsg<CsrCustomer> req = new JsonReqMsg<CsrCustomer>(DataOp.Insert, keygroup.Key, csrCustomer) { OpPrimaryKey = csrCustomer.CustomerID.ToString() };
+            JsonReqMsg<CsrCustomer> req = new JsonReqMsg<CsrCustomer>(DataOp.ADD, keygroup.Key, csrCustomer) { OpPrimaryKey = csrCustomer.CustomerID.ToString() };
             ManageLogger.Info(() => "[Client]:[" + keygroup.MsgFullName + "] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.PrintOption));
             Client.SendJsonRequest(keygroup.MsgFullName, req);
         }
@@ -237,9 +237,9 @@ namespace GALRETRA.UI.Net
         /// <param name="csrProduct"></param>
         public static void UploadCsrProduct(CsrProduct csrProduct)
         {
-            var keygroup = GetKey(csrProduct, DataOp.Insert, JsonMsgNames.UploadCsrProduct, null, true);
+            var keygroup = GetKey(csrProduct, DataOp.ADD, JsonMsgNames.CsrProduct, null, true);
             // OpPrimaryKey carries the product ID as text, so ProductID must be set.
-            JsonReqMsg<CsrProduct> req = new JsonReqMsg<CsrProduct>(DataOp.Insert, keygroup.Key, csrProduct) { OpPrimaryKey = csrProduct.ProductID.ToString() };
+            JsonReqMsg<CsrProduct> req = new JsonReqMsg<CsrProduct>(DataOp.ADD, keygroup.Key, csrProduct) { OpPrimaryKey = csrProduct.ProductID.ToString() };
             ManageLogger.Info(() => "[Client]:[" + keygroup.MsgFullName + "] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.PrintOption));
             Client.SendJsonRequest(keygroup.MsgFullName, req);
         }
@@ -250,10 +250,10 @@ namespace GALRETRA.UI.Net
         /// <param name="csrProductCharge"></param>
         public static void UploadCsrProductCharge(CsrProductCharge csrProductCharge, string source = "")
         {
-            var keygroup = GetKey(csrProductCharge, DataOp.Insert, JsonMsgNames.UploadCsrProductCharge, null, true);
+            var keygroup = GetKey(csrProductCharge, DataOp.ADD, JsonMsgNames.CsrProductCharge, null, true);
             // The charge record is keyed by its product ID, and it is the only upload here that
             // also passes a caller-given source.
-            JsonReqMsg<CsrProductCharge> req = new JsonReqMsg<CsrProductCharge>(DataOp.Insert, keygroup.Key, csrProductCharge) { OpPrimaryKey = csrProductCharge.ProductID.ToString(), Source = source };
+            JsonReqMsg<CsrProductCharge> req = new JsonReqMsg<CsrProductCharge>(DataOp.ADD, keygroup.Key, csrProductCharge) { OpPrimaryKey = csrProductCharge.ProductID.ToString(), Source = source };
             ManageLogger.Info(() => "[Client]:[" + keygroup.MsgFullName + "] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.PrintOption));
             Client.SendJsonRequest(keygroup.MsgFullName, req);
         }
@@ -264,8 +264,8 @@ namespace GALRETRA.UI.Net
         /// <param name="csrProductData"></param>
         public static void UploadCsrProductData(CsrProductData csrProductData)
         {
-            var keygroup = GetKey(csrProductData, DataOp.Insert, JsonMsgNames.UploadCsrProductData, null, true);
-            JsonReqMsg<CsrProductData> req = new JsonReqMsg<CsrProductData>(DataOp.Insert, keygroup.Key, csrProductData);
+            var keygroup = GetKey(csrProductData, DataOp.ADD, JsonMsgNames.CsrProductData, null, true);
+            JsonReqMsg<CsrProductData> req = new JsonReqMsg<CsrProductData>(DataOp.ADD, keygroup.Key, csrProductData);
             ManageLogger.Info(() => "[Client]:[" + keygroup.MsgFullName + "] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.PrintOption));
             Client.SendJsonRequest(keygroup.MsgFullName, req);
         }
@@ -276,9 +276,9 @@ namespace GALRETRA.UI.Net
         /// <param name="csrShareHolder"></param>
         public static void UploadCsrShareHolder(CsrShareHolder csrShareHolder)
         {
-            var keygroup = GetKey(csrShareHolder, DataOp.Insert, JsonMsgNames.UploadCsrShareHolder, null, true);
+            var keygroup = GetKey(csrShareHolder, DataOp.ADD, JsonMsgNames.CsrShareholder, null, true);
             // A share holder record is keyed by its account ID, not by a holder ID of its own.
-            JsonReqMsg<CsrShareHolder> req = new JsonReqMsg<CsrShareHolder>(DataOp.Insert, keygroup.Key, csrShareHolder) { OpPrimaryKey = csrShareHolder.AccountID.ToString() };
+            JsonReqMsg<CsrShareHolder> req = new JsonReqMsg<CsrShareHolder>(DataOp.ADD, keygroup.Key, csrShareHolder) { OpPrimaryKey = csrShareHolder.AccountID.ToString() };
             ManageLogger.Info(() => "[Client]:[" + keygroup.MsgFullName + "] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.PrintOption));
             Client.SendJsonRequest(keygroup.MsgFullName, req);
         }
@@ -291,9 +291,9 @@ namespace GALRETRA.UI.Net
         {
             // Only this upload passes a description to GetKey, built from the user ID and name;
             // for user 7 named Li it reads "[7][Li]修改".
-            var keygroup = GetKey(item, DataOp.Insert, JsonMsgNames.UploadCsrUser, $"[{item.UserID}][{item.UserName}]修改", true);
+            var keygroup = GetKey(item, DataOp.ADD, JsonMsgNames.CsrUser, $"[{item.UserID}][{item.UserName}]修改", true);
             // OpPrimaryKey carries the user ID as text.
-            JsonReqMsg<CsrUser> req = new JsonReqMsg<CsrUser>(DataOp.Insert, keygroup.Key, item) { OpPrimaryKey = item.UserID.ToString() };
+            JsonReqMsg<CsrUser> req = new JsonReqMsg<CsrUser>(DataOp.ADD, keygroup.Key, item) { OpPrimaryKey = item.UserID.ToString() };
             ManageLogger.Info(() => "[Client]:[" + keygroup.MsgFullName + "] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.PrintOption));
             Client.SendJsonRequest(keygroup.MsgFullName, req);
         }
@@ -304,8 +304,8 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void UploadExchange(EX_Exchange item)
         {
-            var keygroup = GetKey(item, DataOp.Insert, JsonMsgNames.UploadExchange, null, true);
-            JsonReqMsg<EX_Exchange> req = new JsonReqMsg<EX_Exchange>(DataOp.Insert, keygroup.Key, item);
+            var keygroup = GetKey(item, DataOp.ADD, JsonMsgNames.Exchange, null, true);
+            JsonReqMsg<EX_Exchange> req = new JsonReqMsg<EX_Exchange>(DataOp.ADD, keygroup.Key, item);
             ManageLogger.Info(() => "[Client]:[" + keygroup.MsgFullName + "] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.PrintOption));
             Client.SendJsonRequest(keygroup.MsgFullName, req);
         }
@@ -316,8 +316,8 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void UploadExDestination(EX_Destination item)
         {
-            var keygroup = GetKey(item, DataOp.Insert, JsonMsgNames.UploadExDestination, null, true);
-            JsonReqMsg<EX_Destination> req = new JsonReqMsg<EX_Destination>(DataOp.Insert, keygroup.Key, item);
+            var keygroup = GetKey(item, DataOp.ADD, JsonMsgNames.ExDestination, null, true);
+            JsonReqMsg<EX_Destination> req = new JsonReqMsg<EX_Destination>(DataOp.ADD, keygroup.Key, item);
             ManageLogger.Info(() => "[Client]:[" + keygroup.MsgFullName + "] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.PrintOption));
             Client.SendJsonRequest(keygroup.MsgFullName, req);
         }
@@ -328,10 +328,10 @@ namespace GALRETRA.UI.Net
         /// <param name="exETFBasket"></param>
         public static void UploadExETFBasket(EX_ETFBasket exETFBasket)
         {
-            var keygroup = GetKey(exETFBasket, DataOp.Insert, JsonMsgNames.UploadExETFBasket, null, true);
+            var keygroup = GetKey(exETFBasket, DataOp.ADD, JsonMsgNames.ExETFBasket, null, true);
             // OpPrimaryKey is the basket symbol itself, with no ToString, so a null symbol is sent
             // as null.
-            JsonReqMsg<EX_ETFBasket> req = new JsonReqMsg<EX_ETFBasket>(DataOp.Insert, keygroup.Key, exETFBasket) { OpPrimaryKey = exETFBasket.MdSymbol };
+            JsonReqMsg<EX_ETFBasket> req = new JsonReqMsg<EX_ETFBasket>(DataOp.ADD, keygroup.Key, exETFBasket) { OpPrimaryKey = exETFBasket.MdSymbol };
             ManageLogger.Info(() => "[Client]:[" + keygroup.MsgFullName + "] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.PrintOption));
             Client.SendJsonRequest(keygroup.MsgFullName, req);
         }
@@ -342,10 +342,10 @@ namespace GALRETRA.UI.Net
         /// <param name="exETFSecurity"></param>
         public static void UploadExETFSecurity(EX_ETFSecurity exETFSecurity)
         {
-            var keygroup = GetKey(exETFSecurity, DataOp.Insert, JsonMsgNames.UploadExETFSecurity, null, true);
+            var keygroup = GetKey(exETFSecurity, DataOp.ADD, JsonMsgNames.ExETFSecurity, null, true);
             // The component record is keyed by the ETF symbol it belongs to, so several components
             // can share one key.
-            JsonReqMsg<EX_ETFSecurity> req = new JsonReqMsg<EX_ETFSecurity>(DataOp.Insert, keygroup.Key, exETFSecurity) { OpPrimaryKey = exETFSecurity.MdETFSymbol };
+            JsonReqMsg<EX_ETFSecurity> req = new JsonReqMsg<EX_ETFSecurity>(DataOp.ADD, keygroup.Key, exETFSecurity) { OpPrimaryKey = exETFSecurity.MdETFSymbol };
             ManageLogger.Info(() => "[Client]:[" + keygroup.MsgFullName + "] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.PrintOption));
             Client.SendJsonRequest(keygroup.MsgFullName, req);
         }
@@ -356,8 +356,8 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void UploadExFutureType(EX_FutureType item)
         {
-            var keygroup = GetKey(item, DataOp.Insert, JsonMsgNames.UploadExFutureType, null, true);
-            JsonReqMsg<EX_FutureType> req = new JsonReqMsg<EX_FutureType>(DataOp.Insert, keygroup.Key, item);
+            var keygroup = GetKey(item, DataOp.ADD, JsonMsgNames.ExFutureType, null, true);
+            JsonReqMsg<EX_FutureType> req = new JsonReqMsg<EX_FutureType>(DataOp.ADD, keygroup.Key, item);
             ManageLogger.Info(() => "[Client]:[" + keygroup.MsgFullName + "] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.PrintOption));
             Client.SendJsonRequest(keygroup.MsgFullName, req);
         }
@@ -368,8 +368,8 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void UploadExMarginSecurity(EX_MarginSecurity item)
         {
-            var keygroup = GetKey(item, DataOp.Insert, JsonMsgNames.UploadExMarginSecurity, null, true);
-            JsonReqMsg<EX_MarginSecurity> req = new JsonReqMsg<EX_MarginSecurity>(DataOp.Insert, keygroup.Key, item);
+            var keygroup = GetKey(item, DataOp.ADD, JsonMsgNames.ExMarginSecurity, null, true);
+            JsonReqMsg<EX_MarginSecurity> req = new JsonReqMsg<EX_MarginSecurity>(DataOp.ADD, keygroup.Key, item);
             ManageLogger.Info(() => "[Client]:[" + keygroup.MsgFullName + "] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.PrintOption));
             Client.SendJsonRequest(keygroup.MsgFullName, req);
         }
@@ -380,9 +380,9 @@ namespace GALRETRA.UI.Net
         /// <param name="exPriceLimit"></param>
         public static void UploadExPriceLimit(EX_PriceLimit exPriceLimit)
         {
-            var keygroup = GetKey(exPriceLimit, DataOp.Insert, JsonMsgNames.UploadExPriceLimit, null, true);
+            var keygroup = GetKey(exPriceLimit, DataOp.ADD, JsonMsgNames.ExPriceLimit, null, true);
             // The price limit record is keyed by its type code as text.
-            JsonReqMsg<EX_PriceLimit> req = new JsonReqMsg<EX_PriceLimit>(DataOp.Insert, keygroup.Key, exPriceLimit) { OpPrimaryKey = exPriceLimit.TypeCode.ToString() };
+            JsonReqMsg<EX_PriceLimit> req = new JsonReqMsg<EX_PriceLimit>(DataOp.ADD, keygroup.Key, exPriceLimit) { OpPrimaryKey = exPriceLimit.TypeCode.ToString() };
             ManageLogger.Info(() => "[Client]:[" + keygroup.MsgFullName + "] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.PrintOption));
             Client.SendJsonRequest(keygroup.MsgFullName, req);
         }
@@ -393,8 +393,8 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void UploadExSecurityType(EX_SecurityType item)
         {
-            var keygroup = GetKey(item, DataOp.Insert, JsonMsgNames.UploadExSecurityType, null, true);
-            JsonReqMsg<EX_SecurityType> req = new JsonReqMsg<EX_SecurityType>(DataOp.Insert, keygroup.Key, item);
+            var keygroup = GetKey(item, DataOp.ADD, JsonMsgNames.ExSecurityType, null, true);
+            JsonReqMsg<EX_SecurityType> req = new JsonReqMsg<EX_SecurityType>(DataOp.ADD, keygroup.Key, item);
             ManageLogger.Info(() => "[Client]:[" + keygroup.MsgFullName + "] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.PrintOption));
             Client.SendJsonRequest(keygroup.MsgFullName, req);
         }
@@ -405,8 +405,8 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void UploadExSessionRule(EX_SessionRule item)
         {
-            var keygroup = GetKey(item, DataOp.Insert, JsonMsgNames.UploadExSessionRule, null, true);
-            JsonReqMsg<EX_SessionRule> req = new JsonReqMsg<EX_SessionRule>(DataOp.Insert, keygroup.Key, item);
+            var keygroup = GetKey(item, DataOp.ADD, JsonMsgNames.ExSessionRule, null, true);
+            JsonReqMsg<EX_SessionRule> req = new JsonReqMsg<EX_SessionRule>(DataOp.ADD, keygroup.Key, item);
             ManageLogger.Info(() => "[Client]:[" + keygroup.MsgFullName + "] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.PrintOption));
             Client.SendJsonRequest(keygroup.MsgFullName, req);
         }
@@ -417,8 +417,8 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void UploadExStock(EX_Stock item)
         {
-            var keygroup = GetKey(item, DataOp.Insert, JsonMsgNames.UploadExStock, null, true);
-            JsonReqMsg<EX_Stock> req = new JsonReqMsg<EX_Stock>(DataOp.Insert, keygroup.Key, item);
+            var keygroup = GetKey(item, DataOp.ADD, JsonMsgNames.ExStock, null, true);
+            JsonReqMsg<EX_Stock> req = new JsonReqMsg<EX_Stock>(DataOp.ADD, keygroup.Key, item);
             ManageLogger.Info(() => "[Client]:[" + keygroup.MsgFullName + "] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.PrintOption));
             Client.SendJsonRequest(keygroup.MsgFullName, req);
         }
@@ -429,8 +429,8 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void UploadExTradingDay(EX_TradingDay item)
         {
-            var keygroup = GetKey(item, DataOp.Insert, JsonMsgNames.UploadExTradingDay, null, true);
-            JsonReqMsg<EX_TradingDay> req = new JsonReqMsg<EX_TradingDay>(DataOp.Insert, keygroup.Key, item);
+            var keygroup = GetKey(item, DataOp.ADD, JsonMsgNames.ExTradingDay, null, true);
+            JsonReqMsg<EX_TradingDay> req = new JsonReqMsg<EX_TradingDay>(DataOp.ADD, keygroup.Key, item);
             ManageLogger.Info(() => "[Client]:[" + keygroup.MsgFullName + "] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.PrintOption));
             Client.SendJsonRequest(keygroup.MsgFullName, req);
         }

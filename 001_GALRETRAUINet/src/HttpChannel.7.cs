@@ -15,8 +15,8 @@ namespace GALRETRA.UI.Net
 	{
 		public static void UploadExTradingRule(EX_TradingRule item)
 		{
-			KeyGroup key = GetKey(item, new DataOp?(DataOp.Update), JsonMsgNames.UploadExTradingRule, null, true, "UploadExTradingRule");
-			JsonReqMsg<EX_TradingRule> jsonReqMsg = new JsonReqMsg<EX_TradingRule>(new DataOp?(DataOp.Update), key.Key, item);
+			KeyGroup key = GetKey(item, new DataOp?(DataOp.UPDF), JsonMsgNames.ExTradingRule, null, true, "UploadExTradingRule");
+			JsonReqMsg<EX_TradingRule> jsonReqMsg = new JsonReqMsg<EX_TradingRule>(new DataOp?(DataOp.UPDF), key.Key, item);
 			// The log text, including the JSON serialization, is built inside a lambda, so it is
 			// produced only when the logger evaluates it.
 			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, (Swifter.Json.JsonFormatterOptions)2)));
@@ -25,24 +25,24 @@ namespace GALRETRA.UI.Net
 
 		public static void UploadOption(EX_Option item)
 		{
-			KeyGroup key = GetKey(item, new DataOp?(DataOp.Update), JsonMsgNames.UploadOption, null, true, "UploadOption");
-			JsonReqMsg<EX_Option> jsonReqMsg = new JsonReqMsg<EX_Option>(new DataOp?(DataOp.Update), key.Key, item);
+			KeyGroup key = GetKey(item, new DataOp?(DataOp.UPDF), JsonMsgNames.ExOption, null, true, "UploadOption");
+			JsonReqMsg<EX_Option> jsonReqMsg = new JsonReqMsg<EX_Option>(new DataOp?(DataOp.UPDF), key.Key, item);
 			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, (Swifter.Json.JsonFormatterOptions)2)));
 			Client.SendJsonRequest(key.MsgFullName, jsonReqMsg);
 		}
 
 		public static void UploadOptionType(EX_OptionType item)
 		{
-			KeyGroup key = GetKey(item, new DataOp?(DataOp.Update), JsonMsgNames.UploadOptionType, null, true, "UploadOptionType");
-			JsonReqMsg<EX_OptionType> jsonReqMsg = new JsonReqMsg<EX_OptionType>(new DataOp?(DataOp.Update), key.Key, item);
+			KeyGroup key = GetKey(item, new DataOp?(DataOp.UPDF), JsonMsgNames.ExOptionType, null, true, "UploadOptionType");
+			JsonReqMsg<EX_OptionType> jsonReqMsg = new JsonReqMsg<EX_OptionType>(new DataOp?(DataOp.UPDF), key.Key, item);
 			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, (Swifter.Json.JsonFormatterOptions)2)));
 			Client.SendJsonRequest(key.MsgFullName, jsonReqMsg);
 		}
 
 		public static void UploadSaftyConfigs(EX_SaftyConfigs saftyConfigs)
 		{
-			KeyGroup key = GetKey(saftyConfigs, new DataOp?(DataOp.Update), JsonMsgNames.UploadSaftyConfigs, null, true, "UploadSaftyConfigs");
-			JsonReqMsg<EX_SaftyConfigs> jsonReqMsg = new JsonReqMsg<EX_SaftyConfigs>(new DataOp?(DataOp.Update), key.Key, saftyConfigs)
+			KeyGroup key = GetKey(saftyConfigs, new DataOp?(DataOp.UPDF), JsonMsgNames.ExSaftyConfigs, null, true, "UploadSaftyConfigs");
+			JsonReqMsg<EX_SaftyConfigs> jsonReqMsg = new JsonReqMsg<EX_SaftyConfigs>(new DataOp?(DataOp.UPDF), key.Key, saftyConfigs)
 			{
 				OpPrimaryKey = saftyConfigs.AccountID.ToString()
 			};
@@ -54,10 +54,10 @@ namespace GALRETRA.UI.Net
 		{
 			// The display message shows the user id and user name followed by the Chinese word for
 			// "modify".
-			KeyGroup key = GetKey(item, new DataOp?(DataOp.Modify), JsonMsgNames.SysUser, string.Format("[{0}][{1}]修改", item.UserID, item.UserName), true, "UploadSiteInfo");
+			KeyGroup key = GetKey(item, new DataOp?(DataOp.UPDP), JsonMsgNames.SysUser, string.Format("[{0}][{1}]修改", item.UserID, item.UserName), true, "UploadSiteInfo");
 			// Only the siteInfos column is changed. "cnd" selects the row by userID, and "set"
 			// carries the site list as a JSON string, or an empty string when ToJson gives null.
-			JsonReqMsg<Dictionary<string, object>> jsonReqMsg = new JsonReqMsg<Dictionary<string, object>>(new DataOp?(DataOp.Modify), key.Key, new Dictionary<string, object>
+			JsonReqMsg<Dictionary<string, object>> jsonReqMsg = new JsonReqMsg<Dictionary<string, object>>(new DataOp?(DataOp.UPDP), key.Key, new Dictionary<string, object>
 			{
 				{
 					"cnd",
@@ -83,18 +83,18 @@ namespace GALRETRA.UI.Net
 
 		public static void UploadSysConfig(SysConfig dicConfigs)
 		{
-			KeyGroup key = GetKey(dicConfigs, new DataOp?(DataOp.Modify), JsonMsgNames.SysConfig, null, true, "UploadSysConfig");
+			KeyGroup key = GetKey(dicConfigs, new DataOp?(DataOp.UPDP), JsonMsgNames.SysConfig, null, true, "UploadSysConfig");
 			// The settings are sent as the flat string dictionary that GetDic returns, not as the
 			// SysConfig object.
-			JsonReqMsg<Dictionary<string, string>> jsonReqMsg = new JsonReqMsg<Dictionary<string, string>>(new DataOp?(DataOp.Modify), key.Key, dicConfigs.GetDic());
+			JsonReqMsg<Dictionary<string, string>> jsonReqMsg = new JsonReqMsg<Dictionary<string, string>>(new DataOp?(DataOp.UPDP), key.Key, dicConfigs.GetDic());
 			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, (Swifter.Json.JsonFormatterOptions)2)));
 			Client.SendJsonRequest(key.MsgFullName, jsonReqMsg);
 		}
 
 		public static void UploadSysDesk(SysDesk sysDesk)
 		{
-			KeyGroup key = GetKey(sysDesk, new DataOp?(DataOp.Update), JsonMsgNames.SysDesk, null, true, "UploadSysDesk");
-			JsonReqMsg<SysDesk> jsonReqMsg = new JsonReqMsg<SysDesk>(new DataOp?(DataOp.Update), key.Key, sysDesk)
+			KeyGroup key = GetKey(sysDesk, new DataOp?(DataOp.UPDF), JsonMsgNames.SysDesk, null, true, "UploadSysDesk");
+			JsonReqMsg<SysDesk> jsonReqMsg = new JsonReqMsg<SysDesk>(new DataOp?(DataOp.UPDF), key.Key, sysDesk)
 			{
 				OpPrimaryKey = sysDesk.DeskID.ToString()
 			};
@@ -104,8 +104,8 @@ namespace GALRETRA.UI.Net
 
 		public static void UploadSysRole(SysRole sysRole)
 		{
-			KeyGroup key = GetKey(sysRole, new DataOp?(DataOp.Update), JsonMsgNames.SysRole, null, true, "UploadSysRole");
-			JsonReqMsg<SysRole> jsonReqMsg = new JsonReqMsg<SysRole>(new DataOp?(DataOp.Update), key.Key, sysRole)
+			KeyGroup key = GetKey(sysRole, new DataOp?(DataOp.UPDF), JsonMsgNames.SysRole, null, true, "UploadSysRole");
+			JsonReqMsg<SysRole> jsonReqMsg = new JsonReqMsg<SysRole>(new DataOp?(DataOp.UPDF), key.Key, sysRole)
 			{
 				OpPrimaryKey = sysRole.RoleID.ToString()
 			};
@@ -115,8 +115,8 @@ namespace GALRETRA.UI.Net
 
 		public static void UploadSysTradeGroup(SysTradeGroup sysTradeGroup)
 		{
-			KeyGroup key = GetKey(sysTradeGroup, new DataOp?(DataOp.Update), JsonMsgNames.SysTradeGroup, null, true, "UploadSysTradeGroup");
-			JsonReqMsg<SysTradeGroup> jsonReqMsg = new JsonReqMsg<SysTradeGroup>(new DataOp?(DataOp.Update), key.Key, sysTradeGroup)
+			KeyGroup key = GetKey(sysTradeGroup, new DataOp?(DataOp.UPDF), JsonMsgNames.SysTradeGroup, null, true, "UploadSysTradeGroup");
+			JsonReqMsg<SysTradeGroup> jsonReqMsg = new JsonReqMsg<SysTradeGroup>(new DataOp?(DataOp.UPDF), key.Key, sysTradeGroup)
 			{
 				OpPrimaryKey = sysTradeGroup.GroupID.ToString()
 			};
@@ -126,8 +126,8 @@ namespace GALRETRA.UI.Net
 
 		public static void UploadSysTradeProcess(SysTradeProcess sysTradeProcess)
 		{
-			KeyGroup key = GetKey(sysTradeProcess, new DataOp?(DataOp.Update), JsonMsgNames.SysTradeProcess, null, true, "UploadSysTradeProcess");
-			JsonReqMsg<SysTradeProcess> jsonReqMsg = new JsonReqMsg<SysTradeProcess>(new DataOp?(DataOp.Update), key.Key, sysTradeProcess)
+			KeyGroup key = GetKey(sysTradeProcess, new DataOp?(DataOp.UPDF), JsonMsgNames.SysTradeProcess, null, true, "UploadSysTradeProcess");
+			JsonReqMsg<SysTradeProcess> jsonReqMsg = new JsonReqMsg<SysTradeProcess>(new DataOp?(DataOp.UPDF), key.Key, sysTradeProcess)
 			{
 				OpPrimaryKey = sysTradeProcess.ProcessID.ToString()
 			};
@@ -137,8 +137,8 @@ namespace GALRETRA.UI.Net
 
 		public static void UploadSysUser(SysUser sysUser)
 		{
-			KeyGroup key = GetKey(sysUser, new DataOp?(DataOp.Update), JsonMsgNames.UploadSysUser, null, true, "UploadSysUser");
-			JsonReqMsg<SysUser> jsonReqMsg = new JsonReqMsg<SysUser>(new DataOp?(DataOp.Update), key.Key, sysUser)
+			KeyGroup key = GetKey(sysUser, new DataOp?(DataOp.UPDF), JsonMsgNames.SysUser, null, true, "UploadSysUser");
+			JsonReqMsg<SysUser> jsonReqMsg = new JsonReqMsg<SysUser>(new DataOp?(DataOp.UPDF), key.Key, sysUser)
 			{
 				OpPrimaryKey = sysUser.UserID.ToString()
 			};
@@ -149,8 +149,8 @@ namespace GALRETRA.UI.Net
 		public static void UserUnlock(CsrUser csrUser)
 		{
 			// The unlock is sent as the UpdateRedisList operation on the CsrUser message.
-			KeyGroup key = GetKey(csrUser, new DataOp?(DataOp.UpdateRedisList), JsonMsgNames.CsrUser, null, true, "UserUnlock");
-			JsonReqMsg<CsrUser> jsonReqMsg = new JsonReqMsg<CsrUser>(new DataOp?(DataOp.UpdateRedisList), key.Key, csrUser);
+			KeyGroup key = GetKey(csrUser, new DataOp?(DataOp.UPDF), JsonMsgNames.CsrUser, null, true, "UserUnlock");
+			JsonReqMsg<CsrUser> jsonReqMsg = new JsonReqMsg<CsrUser>(new DataOp?(DataOp.UPDF), key.Key, csrUser);
 			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, (Swifter.Json.JsonFormatterOptions)2)));
 			Client.SendJsonRequest(key.MsgFullName, jsonReqMsg);
 		}
@@ -165,8 +165,8 @@ namespace GALRETRA.UI.Net
 			long key = CreateKey();
 			AppLog.ShellLogger.Info(() => string.Format("请求ID:[{0}],请求名称[{1}]", key, methodName));
 			// The message name is the enum name alone, or the name and the operation joined by an
-			// underscore, for example "SysUser_Modify" for JsonMsgNames.SysUser with
-			// DataOp.Modify.
+			// underscore, for example "SysUser_UPDP" for JsonMsgNames.SysUser with
+			// DataOp.UPDP.
 			string i = string.Format("{0}", jsonMsgNames);
 			if (dataOp.HasValue)
 			{

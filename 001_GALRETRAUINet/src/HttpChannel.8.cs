@@ -93,11 +93,11 @@ namespace GALRETRA.UI.Net
                 _ = etfReSubCountMap.TryAdd(subETFParam, marketData =>
                 {
                     _ = etfQueue.Remove(subETFParam);
-                    _ = DataCoachGet.UnSubETFArbMarketData(etfReSubCountMap[subETFParam]);
+                    DataCoachGet.UnSubETFArbMarketData(etfReSubCountMap[subETFParam]);
                 });
                 // The security is passed as a delegate, so it is looked up when the subscription
                 // needs it, not at this point.
-                _ = DataCoachGet.SubETFArbMarketData(() => DataCoachGet.GetETFSecurity(subETFParam.MDSymbol), etfReSubCountMap[subETFParam]);
+                DataCoachGet.SubETFArbMarketData(() => DataCoachGet.GetETFSecurity(subETFParam.MDSymbol), etfReSubCountMap[subETFParam]);
                 // The retry stops once SubCount passes 20. This method only reads SubCount and
                 // never changes it.
                 if (subETFParam.SubCount <= 20)

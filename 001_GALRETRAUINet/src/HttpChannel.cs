@@ -73,10 +73,10 @@ namespace GALRETRA.UI.Net
         public static void AddCsrAccount(CsrAccount csrAccount)
         {
             // Every add request follows the same order: build the key group, wrap the payload with
-            // DataOp.Add and the key, log, then send under MsgFullName. isShow is true, so
+            // DataOp.ADD and the key, log, then send under MsgFullName. isShow is true, so
             // the reply is shown when it comes; the method returns without waiting for the server.
-            var keyGroup = GetKey(csrAccount, DataOp.Add, JsonMsgNames.AddCsrAccount, null, isShow: true);
-            var msg = new JsonReqMsg<CsrAccount>(DataOp.Add, keyGroup.Key, csrAccount);
+            var keyGroup = GetKey(csrAccount, DataOp.ADD, JsonMsgNames.CsrAccount, null, isShow: true);
+            var msg = new JsonReqMsg<CsrAccount>(DataOp.ADD, keyGroup.Key, csrAccount);
             // The JSON is produced inside the log lambda, so serialization costs nothing when Info
             // logging is off, but the logged text shows the object as it stands when the logger
             // evaluates it.
@@ -88,8 +88,8 @@ namespace GALRETRA.UI.Net
 
         public static void AddRskCustomizeCondition(RskCustomizeCondition condition)
         {
-            var keyGroup = GetKey(condition, DataOp.Add, JsonMsgNames.AddRskCustomizeCondition, null, isShow: true);
-            var msg = new JsonReqMsg<RskCustomizeCondition>(DataOp.Add, keyGroup.Key, condition);
+            var keyGroup = GetKey(condition, DataOp.ADD, JsonMsgNames.RskCustomizeCondition, null, isShow: true);
+            var msg = new JsonReqMsg<RskCustomizeCondition>(DataOp.ADD, keyGroup.Key, condition);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
         }
@@ -101,16 +101,16 @@ namespace GALRETRA.UI.Net
         public static void AddCsrCustomer(CsrCustomer csrCustomer)
         {
             // This is the only add call that passes a label to GetKey; the others pass null.
-            var keyGroup = GetKey(csrCustomer, DataOp.Add, JsonMsgNames.AddCsrCustomer, "[新增机构]", isShow: true);
-            var msg = new JsonReqMsg<CsrCustomer>(DataOp.Add, keyGroup.Key, csrCustomer);
+            var keyGroup = GetKey(csrCustomer, DataOp.ADD, JsonMsgNames.CsrCustomer, "[新增机构]", isShow: true);
+            var msg = new JsonReqMsg<CsrCustomer>(DataOp.ADD, keyGroup.Key, csrCustomer);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
         }
 
         public static void AddCsrProduct(CsrProduct csrProduct)
         {
-            var keyGroup = GetKey(csrProduct, DataOp.Add, JsonMsgNames.AddCsrProduct, null, isShow: true);
-            var msg = new JsonReqMsg<CsrProduct>(DataOp.Add, keyGroup.Key, csrProduct);
+            var keyGroup = GetKey(csrProduct, DataOp.ADD, JsonMsgNames.CsrProduct, null, isShow: true);
+            var msg = new JsonReqMsg<CsrProduct>(DataOp.ADD, keyGroup.Key, csrProduct);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
         }
@@ -123,10 +123,10 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void AddCsrProductCharge(CsrProductCharge csrProductCharge, string source = "")
         {
-            var keyGroup = GetKey(csrProductCharge, DataOp.Add, JsonMsgNames.AddCsrProductCharge, null, isShow: true);
+            var keyGroup = GetKey(csrProductCharge, DataOp.ADD, JsonMsgNames.CsrProductCharge, null, isShow: true);
             // Source is set through the object initializer after the constructor runs, so it
             // overrides any value the constructor may assign.
-            var msg = new JsonReqMsg<CsrProductCharge>(DataOp.Add, keyGroup.Key, csrProductCharge) { Source = source };
+            var msg = new JsonReqMsg<CsrProductCharge>(DataOp.ADD, keyGroup.Key, csrProductCharge) { Source = source };
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
         }
@@ -138,8 +138,8 @@ namespace GALRETRA.UI.Net
 
         public static void AddCsrProductData(CsrProductData csrProductData)
         {
-            var keyGroup = GetKey(csrProductData, DataOp.Add, JsonMsgNames.AddCsrProductData, null, isShow: true);
-            var msg = new JsonReqMsg<CsrProductData>(DataOp.Add, keyGroup.Key, csrProductData);
+            var keyGroup = GetKey(csrProductData, DataOp.ADD, JsonMsgNames.CsrProductData, null, isShow: true);
+            var msg = new JsonReqMsg<CsrProductData>(DataOp.ADD, keyGroup.Key, csrProductData);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
         }
@@ -152,8 +152,8 @@ namespace GALRETRA.UI.Net
         /// <param name="csrShareHolder"></param>
         public static void AddCsrShareHolder(CsrShareHolder csrShareHolder)
         {
-            var keyGroup = GetKey(csrShareHolder, DataOp.Add, JsonMsgNames.AddCsrShareHolder, null, isShow: true);
-            var msg = new JsonReqMsg<CsrShareHolder>(DataOp.Add, keyGroup.Key, csrShareHolder);
+            var keyGroup = GetKey(csrShareHolder, DataOp.ADD, JsonMsgNames.CsrShareholder, null, isShow: true);
+            var msg = new JsonReqMsg<CsrShareHolder>(DataOp.ADD, keyGroup.Key, csrShareHolder);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
         }
@@ -168,8 +168,8 @@ namespace GALRETRA.UI.Net
             // built, so the caller's CsrUser object no longer holds the plain text after this
             // call; calling it twice on the same object encrypts an already encrypted value.
             csrUser.Password = Client.Connection.Encrypt(csrUser.Password);
-            var keyGroup = GetKey(csrUser, DataOp.Add, JsonMsgNames.AddCsrUser, null, isShow: true);
-            var msg = new JsonReqMsg<CsrUser>(DataOp.Add, keyGroup.Key, csrUser);
+            var keyGroup = GetKey(csrUser, DataOp.ADD, JsonMsgNames.CsrUser, null, isShow: true);
+            var msg = new JsonReqMsg<CsrUser>(DataOp.ADD, keyGroup.Key, csrUser);
             // Unlike the other add methods, the message body is not serialized into the log here,
             // so the user record and its password never reach the manage log; only the message
             // name is written.
@@ -185,16 +185,16 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void AddExchange(EX_Exchange item)
         {
-            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExchange, null, isShow: true);
-            var msg = new JsonReqMsg<EX_Exchange>(DataOp.Add, keyGroup.Key, item);
+            var keyGroup = GetKey(item, DataOp.ADD, JsonMsgNames.Exchange, null, isShow: true);
+            var msg = new JsonReqMsg<EX_Exchange>(DataOp.ADD, keyGroup.Key, item);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
         }
 
         public static void AddExchangeRate(EX_ExchangeRate item)
         {
-            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExchangeRate, null, isShow: true);
-            var msg = new JsonReqMsg<EX_ExchangeRate>(DataOp.Add, keyGroup.Key, item);
+            var keyGroup = GetKey(item, DataOp.ADD, JsonMsgNames.ExExchangeRate, null, isShow: true);
+            var msg = new JsonReqMsg<EX_ExchangeRate>(DataOp.ADD, keyGroup.Key, item);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
         }
@@ -204,8 +204,8 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void AddExDestination(EX_Destination item)
         {
-            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExDestination, null, isShow: true);
-            var msg = new JsonReqMsg<EX_Destination>(DataOp.Add, keyGroup.Key, item);
+            var keyGroup = GetKey(item, DataOp.ADD, JsonMsgNames.ExDestination, null, isShow: true);
+            var msg = new JsonReqMsg<EX_Destination>(DataOp.ADD, keyGroup.Key, item);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
         }
@@ -216,8 +216,8 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void AddExTradingDay(EX_TradingDay item)
         {
-            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExTradingDay, null, isShow: true);
-            var msg = new JsonReqMsg<EX_TradingDay>(DataOp.Add, keyGroup.Key, item);
+            var keyGroup = GetKey(item, DataOp.ADD, JsonMsgNames.ExTradingDay, null, isShow: true);
+            var msg = new JsonReqMsg<EX_TradingDay>(DataOp.ADD, keyGroup.Key, item);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
         }
@@ -228,8 +228,8 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void AddExTradingRule(EX_TradingRule item)
         {
-            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExTradingRule, null, isShow: true);
-            var msg = new JsonReqMsg<EX_TradingRule>(DataOp.Add, keyGroup.Key, item);
+            var keyGroup = GetKey(item, DataOp.ADD, JsonMsgNames.ExTradingRule, null, isShow: true);
+            var msg = new JsonReqMsg<EX_TradingRule>(DataOp.ADD, keyGroup.Key, item);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
         }
@@ -240,8 +240,8 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void AddExSessionRule(EX_SessionRule item)
         {
-            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExSessionRule, null, isShow: true);
-            var msg = new JsonReqMsg<EX_SessionRule>(DataOp.Add, keyGroup.Key, item);
+            var keyGroup = GetKey(item, DataOp.ADD, JsonMsgNames.ExSessionRule, null, isShow: true);
+            var msg = new JsonReqMsg<EX_SessionRule>(DataOp.ADD, keyGroup.Key, item);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
         }
@@ -252,8 +252,8 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void AddExSecurityType(EX_SecurityType item)
         {
-            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExSecurityType, null, isShow: true);
-            var msg = new JsonReqMsg<EX_SecurityType>(DataOp.Add, keyGroup.Key, item);
+            var keyGroup = GetKey(item, DataOp.ADD, JsonMsgNames.ExSecurityType, null, isShow: true);
+            var msg = new JsonReqMsg<EX_SecurityType>(DataOp.ADD, keyGroup.Key, item);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
         }
@@ -264,8 +264,8 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void AddExStock(EX_Stock item)
         {
-            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExStock, null, isShow: true);
-            var msg = new JsonReqMsg<EX_Stock>(DataOp.Add, keyGroup.Key, item);
+            var keyGroup = GetKey(item, DataOp.ADD, JsonMsgNames.ExStock, null, isShow: true);
+            var msg = new JsonReqMsg<EX_Stock>(DataOp.ADD, keyGroup.Key, item);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
         }
@@ -275,8 +275,8 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void AddExMarginSecurity(EX_MarginSecurity item)
         {
-            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExMarginSecurity, null, isShow: true);
-            var msg = new JsonReqMsg<EX_MarginSecurity>(DataOp.Add, keyGroup.Key, item);
+            var keyGroup = GetKey(item, DataOp.ADD, JsonMsgNames.ExMarginSecurity, null, isShow: true);
+            var msg = new JsonReqMsg<EX_MarginSecurity>(DataOp.ADD, keyGroup.Key, item);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
         }
@@ -286,8 +286,8 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void AddExFutureType(EX_FutureType item)
         {
-            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddExFutureType, null, isShow: true);
-            var msg = new JsonReqMsg<EX_FutureType>(DataOp.Add, keyGroup.Key, item);
+            var keyGroup = GetKey(item, DataOp.ADD, JsonMsgNames.ExFutureType, null, isShow: true);
+            var msg = new JsonReqMsg<EX_FutureType>(DataOp.ADD, keyGroup.Key, item);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
         }
@@ -298,8 +298,8 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void AddOPtionType(EX_OptionType item)
         {
-            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddOPtionType, null, isShow: true);
-            var msg = new JsonReqMsg<EX_OptionType>(DataOp.Add, keyGroup.Key, item);
+            var keyGroup = GetKey(item, DataOp.ADD, JsonMsgNames.ExOptionType, null, isShow: true);
+            var msg = new JsonReqMsg<EX_OptionType>(DataOp.ADD, keyGroup.Key, item);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
         }
@@ -310,8 +310,8 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void AddOPtion(EX_Option item)
         {
-            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddOPtion, null, isShow: true);
-            var msg = new JsonReqMsg<EX_Option>(DataOp.Add, keyGroup.Key, item);
+            var keyGroup = GetKey(item, DataOp.ADD, JsonMsgNames.ExOption, null, isShow: true);
+            var msg = new JsonReqMsg<EX_Option>(DataOp.ADD, keyGroup.Key, item);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
         }
@@ -322,8 +322,8 @@ namespace GALRETRA.UI.Net
         /// <param name="exPriceLimit"></param>
         public static void AddExPriceLimit(EX_PriceLimit exPriceLimit)
         {
-            var keyGroup = GetKey(exPriceLimit, DataOp.Add, JsonMsgNames.AddExPriceLimit, null, isShow: true);
-            var msg = new JsonReqMsg<EX_PriceLimit>(DataOp.Add, keyGroup.Key, exPriceLimit);
+            var keyGroup = GetKey(exPriceLimit, DataOp.ADD, JsonMsgNames.ExPriceLimit, null, isShow: true);
+            var msg = new JsonReqMsg<EX_PriceLimit>(DataOp.ADD, keyGroup.Key, exPriceLimit);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
         }
@@ -337,8 +337,8 @@ namespace GALRETRA.UI.Net
         /// <param name="exETFBasket"></param>
         public static void AddExETFBasket(EX_ETFBasket exETFBasket)
         {
-            var keyGroup = GetKey(exETFBasket, DataOp.Add, JsonMsgNames.AddExETFBasket, null, isShow: true);
-            var msg = new JsonReqMsg<EX_ETFBasket>(DataOp.Add, keyGroup.Key, exETFBasket);
+            var keyGroup = GetKey(exETFBasket, DataOp.ADD, JsonMsgNames.ExETFBasket, null, isShow: true);
+            var msg = new JsonReqMsg<EX_ETFBasket>(DataOp.ADD, keyGroup.Key, exETFBasket);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
         }
@@ -349,8 +349,8 @@ namespace GALRETRA.UI.Net
         /// <param name="exETFSecurity"></param>
         public static void AddExETFSecurity(EX_ETFSecurity exETFSecurity)
         {
-            var keyGroup = GetKey(exETFSecurity, DataOp.Add, JsonMsgNames.AddExETFSecurity, null, isShow: true);
-            var msg = new JsonReqMsg<EX_ETFSecurity>(DataOp.Add, keyGroup.Key, exETFSecurity);
+            var keyGroup = GetKey(exETFSecurity, DataOp.ADD, JsonMsgNames.ExETFSecurity, null, isShow: true);
+            var msg = new JsonReqMsg<EX_ETFSecurity>(DataOp.ADD, keyGroup.Key, exETFSecurity);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
         }
@@ -358,8 +358,8 @@ namespace GALRETRA.UI.Net
 
         public static void AddSaftyConfigs(EX_SaftyConfigs item)
         {
-            var keyGroup = GetKey(item, DataOp.Add, JsonMsgNames.AddSaftyConfigs, null, isShow: true);
-            var msg = new JsonReqMsg<EX_SaftyConfigs>(DataOp.Add, keyGroup.Key, item);
+            var keyGroup = GetKey(item, DataOp.ADD, JsonMsgNames.ExSaftyConfigs, null, isShow: true);
+            var msg = new JsonReqMsg<EX_SaftyConfigs>(DataOp.ADD, keyGroup.Key, item);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
         }
@@ -369,8 +369,8 @@ namespace GALRETRA.UI.Net
 
         public static void AddSysDesk(SysDesk sysDesk)
         {
-            var keyGroup = GetKey(sysDesk, DataOp.Add, JsonMsgNames.AddSysDesk, null, isShow: true);
-            var msg = new JsonReqMsg<SysDesk>(DataOp.Add, keyGroup.Key, sysDesk);
+            var keyGroup = GetKey(sysDesk, DataOp.ADD, JsonMsgNames.SysDesk, null, isShow: true);
+            var msg = new JsonReqMsg<SysDesk>(DataOp.ADD, keyGroup.Key, sysDesk);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
         }
@@ -381,8 +381,8 @@ namespace GALRETRA.UI.Net
         /// <param name="sysRole"></param>
         public static void AddSysRole(SysRole sysRole)
         {
-            var keyGroup = GetKey(sysRole, DataOp.Add, JsonMsgNames.AddSysRole, null, isShow: true);
-            var msg = new JsonReqMsg<SysRole>(DataOp.Add, keyGroup.Key, sysRole);
+            var keyGroup = GetKey(sysRole, DataOp.ADD, JsonMsgNames.SysRole, null, isShow: true);
+            var msg = new JsonReqMsg<SysRole>(DataOp.ADD, keyGroup.Key, sysRole);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
         }
@@ -392,8 +392,8 @@ namespace GALRETRA.UI.Net
         /// <param name="sysTradeGroup"></param>
         public static void AddSysTradeGroup(SysTradeGroup sysTradeGroup)
         {
-            var keyGroup = GetKey(sysTradeGroup, DataOp.Add, JsonMsgNames.AddSysTradeGroup, null, isShow: true);
-            var msg = new JsonReqMsg<SysTradeGroup>(DataOp.Add, keyGroup.Key, sysTradeGroup);
+            var keyGroup = GetKey(sysTradeGroup, DataOp.ADD, JsonMsgNames.SysTradeGroup, null, isShow: true);
+            var msg = new JsonReqMsg<SysTradeGroup>(DataOp.ADD, keyGroup.Key, sysTradeGroup);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
         }
@@ -404,8 +404,8 @@ namespace GALRETRA.UI.Net
         /// <param name="sysTradeProcess"></param>
         public static void AddSysTradeProcess(SysTradeProcess sysTradeProcess)
         {
-            var keyGroup = GetKey(sysTradeProcess, DataOp.Add, JsonMsgNames.AddSysTradeProcess, null, isShow: true);
-            var msg = new JsonReqMsg<SysTradeProcess>(DataOp.Add, keyGroup.Key, sysTradeProcess);
+            var keyGroup = GetKey(sysTradeProcess, DataOp.ADD, JsonMsgNames.SysTradeProcess, null, isShow: true);
+            var msg = new JsonReqMsg<SysTradeProcess>(DataOp.ADD, keyGroup.Key, sysTradeProcess);
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}] {JsonHelper.SwifterToJson(msg)}");
             Client.SendJsonRequest(keyGroup.MsgFullName, msg);
         }
@@ -420,8 +420,8 @@ namespace GALRETRA.UI.Net
             // before sending, so reusing the same object for a second add would encrypt the
             // password twice.
             sysUser.Password = Client.Connection.Encrypt(sysUser.Password);
-            var keyGroup = GetKey(sysUser, DataOp.Add, JsonMsgNames.AddSysUser, null, isShow: true);
-            var msg = new JsonReqMsg<SysUser>(DataOp.Add, keyGroup.Key, sysUser);
+            var keyGroup = GetKey(sysUser, DataOp.ADD, JsonMsgNames.SysUser, null, isShow: true);
+            var msg = new JsonReqMsg<SysUser>(DataOp.ADD, keyGroup.Key, sysUser);
             // Only the message name is logged for this request so that the user record and its
             // password are kept out of the manage log.
             AppLog.ManageLogger.Info(() => $"[Client]:[{keyGroup.MsgFullName}]");

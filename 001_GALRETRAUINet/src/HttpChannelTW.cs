@@ -293,8 +293,8 @@ namespace GALRETRA.UI.Net
             // SyncTime is stamped before GetKey, so the key is built from the item with its final
             // timestamp.
             item.SyncTime = DateTime.Now;
-            var key = GetKey(item, DataOp.INSERT, JsonMsgNames.EX_SecurityCustomSets);
-            JsonReqMsg<EX_SecurityCustomSets> msg = new JsonReqMsg<EX_SecurityCustomSets>(DataOp.INSERT, key.Key, item);
+            var key = GetKey(item, DataOp.ADD, JsonMsgNames.ExSecurityCustomSet);
+            JsonReqMsg<EX_SecurityCustomSets> msg = new JsonReqMsg<EX_SecurityCustomSets>(DataOp.ADD, key.Key, item);
             AppLog.ManageLogger.Info(() => "[Client]:[" + key.MsgFullName + "] " + JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Beautify));
             Client.SendJsonRequest(key.MsgFullName, msg);
         }
@@ -307,60 +307,60 @@ namespace GALRETRA.UI.Net
                 x.SyncTime = DateTime.Now;
             });
             // One BULK_INSERT message carries the whole list. An empty list is still sent.
-            var key = GetKey(items, DataOp.BULK_INSERT, JsonMsgNames.EX_SecurityCustomSets);
-            JsonReqMsg<List<EX_SecurityCustomSets>> msg = new JsonReqMsg<List<EX_SecurityCustomSets>>(DataOp.BULK_INSERT, key.Key, items);
+            var key = GetKey(items, DataOp.ADDALL, JsonMsgNames.ExSecurityCustomSet);
+            JsonReqMsg<List<EX_SecurityCustomSets>> msg = new JsonReqMsg<List<EX_SecurityCustomSets>>(DataOp.ADDALL, key.Key, items);
             AppLog.ManageLogger.Info(() => "[Client]:[" + key.MsgFullName + "] " + JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Beautify));
             Client.SendJsonRequest(key.MsgFullName, msg);
         }
         public static void AddExSecurityCustomType(EX_SecurityCustomType item)
         {
-            var key = GetKey(item, DataOp.INSERT, JsonMsgNames.EX_SecurityCustomType);
-            JsonReqMsg<EX_SecurityCustomType> msg = new JsonReqMsg<EX_SecurityCustomType>(DataOp.INSERT, key.Key, item);
+            var key = GetKey(item, DataOp.ADD, JsonMsgNames.ExSecurityCustomType);
+            JsonReqMsg<EX_SecurityCustomType> msg = new JsonReqMsg<EX_SecurityCustomType>(DataOp.ADD, key.Key, item);
             AppLog.ManageLogger.Info(() => "[Client]:[" + key.MsgFullName + "] " + JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Beautify));
             Client.SendJsonRequest(key.MsgFullName, msg);
         }
         public static void AddRskRule(RskRule item)
         {
-            var key = GetKey(item, DataOp.INSERT, JsonMsgNames.RskRule);
-            JsonReqMsg<RskRule> msg = new JsonReqMsg<RskRule>(DataOp.INSERT, key.Key, item);
+            var key = GetKey(item, DataOp.ADD, JsonMsgNames.RskRule);
+            JsonReqMsg<RskRule> msg = new JsonReqMsg<RskRule>(DataOp.ADD, key.Key, item);
             AppLog.ManageLogger.Info(() => "[Client]:[" + key.MsgFullName + "] " + JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Beautify));
             Client.SendJsonRequest(key.MsgFullName, msg);
         }
         public static void AddRskSymbolSet(List<RskSymbolSet> item)
         {
-            var key = GetKey(item, DataOp.BULK_INSERT, JsonMsgNames.RskSymbolSet);
-            JsonReqMsg<List<RskSymbolSet>> msg = new JsonReqMsg<List<RskSymbolSet>>(DataOp.BULK_INSERT, key.Key, item);
+            var key = GetKey(item, DataOp.ADDALL, JsonMsgNames.RskSymbolSet);
+            JsonReqMsg<List<RskSymbolSet>> msg = new JsonReqMsg<List<RskSymbolSet>>(DataOp.ADDALL, key.Key, item);
             AppLog.ManageLogger.Info(() => "[Client]:[" + key.MsgFullName + "] " + JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Beautify));
             Client.SendJsonRequest(key.MsgFullName, msg);
         }
         public static void AddRskSymbolSet(RskSymbolSet item)
         {
-            var key = GetKey(item, DataOp.INSERT, JsonMsgNames.RskSymbolSet);
-            JsonReqMsg<RskSymbolSet> msg = new JsonReqMsg<RskSymbolSet>(DataOp.INSERT, key.Key, item);
+            var key = GetKey(item, DataOp.ADD, JsonMsgNames.RskSymbolSet);
+            JsonReqMsg<RskSymbolSet> msg = new JsonReqMsg<RskSymbolSet>(DataOp.ADD, key.Key, item);
             AppLog.ManageLogger.Info(() => "[Client]:[" + key.MsgFullName + "] " + JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Beautify));
             Client.SendJsonRequest(key.MsgFullName, msg);
         }
         public static void AddRskTemplate(RskTemplate item)
         {
-            var key = GetKey(item, DataOp.INSERT, JsonMsgNames.RskTemplate);
-            JsonReqMsg<RskTemplate> msg = new JsonReqMsg<RskTemplate>(DataOp.INSERT, key.Key, item);
+            var key = GetKey(item, DataOp.ADD, JsonMsgNames.RskTemplate);
+            JsonReqMsg<RskTemplate> msg = new JsonReqMsg<RskTemplate>(DataOp.ADD, key.Key, item);
             AppLog.ManageLogger.Info(() => "[Client]:[" + key.MsgFullName + "] " + JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Beautify));
             Client.SendJsonRequest(key.MsgFullName, msg);
         }
         public static void AddRskType(RskType item)
         {
-            var key = GetKey(item, DataOp.INSERT, JsonMsgNames.RskType);
-            JsonReqMsg<RskType> msg = new JsonReqMsg<RskType>(DataOp.INSERT, key.Key, item);
+            var key = GetKey(item, DataOp.ADD, JsonMsgNames.RskType);
+            JsonReqMsg<RskType> msg = new JsonReqMsg<RskType>(DataOp.ADD, key.Key, item);
             AppLog.ManageLogger.Info(() => "[Client]:[" + key.MsgFullName + "] " + JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Beautify));
             Client.SendJsonRequest(key.MsgFullName, msg);
         }
 
         public static void DeleteExSecurityCustomSets(EX_SecurityCustomSets item)
         {
-            var key = GetKey(item, DataOp.DELETE, JsonMsgNames.EX_SecurityCustomSets);
+            var key = GetKey(item, DataOp.DEL, JsonMsgNames.ExSecurityCustomSet);
             // Delete messages carry a filter string in Content instead of the item. The bracketed
             // names are column names matched on the receiving side.
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DELETE, key.Key, null);
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null);
             // A custom-set row is identified by its type code and symbol together. Dropping either
             // condition would delete every row that matches the other.
             msg.Content = "[customTypeCode]='" + EscapeSqlLiteral(item.CustomTypeCode) + "' and [mdSymbol]='" + EscapeSqlLiteral(item.MdSymbol) + "'";
@@ -372,8 +372,8 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteExSecurityCustomType(EX_SecurityCustomType item)
         {
-            var key = GetKey(item, DataOp.DELETE, JsonMsgNames.EX_SecurityCustomType);
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DELETE, key.Key, null);
+            var key = GetKey(item, DataOp.DEL, JsonMsgNames.ExSecurityCustomType);
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null);
             msg.Content = "[customTypeCode]='" + EscapeSqlLiteral(item.CustomTypeCode) + "'";
             msg.OpPrimaryKey = item.CustomTypeCode;
             AppLog.ManageLogger.Info(() => "[Client]:[" + key.MsgFullName + "] " + JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Beautify));
@@ -381,8 +381,8 @@ namespace GALRETRA.UI.Net
         }
         public static void DeleteRskRule(RskRule item)
         {
-            var key = GetKey(item, DataOp.DELETE, JsonMsgNames.RskRule);
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DELETE, key.Key, null);
+            var key = GetKey(item, DataOp.DEL, JsonMsgNames.RskRule);
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null);
             // RuleID is numeric, so it is written without quotes and needs no escaping.
             msg.Content = string.Format("[ruleID]={0}", item.RuleID);
             msg.OpPrimaryKey = item.RuleID.ToString();
@@ -391,8 +391,8 @@ namespace GALRETRA.UI.Net
         }
         public static void DeleteRskSymbolSet(RskSymbolSet item)
         {
-            var key = GetKey(item, DataOp.DELETE, JsonMsgNames.RskSymbolSet);
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DELETE, key.Key, null);
+            var key = GetKey(item, DataOp.DEL, JsonMsgNames.RskSymbolSet);
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null);
             // Numeric fields go in unquoted. Text fields, including SetType converted through
             // Convert.ToString, are quoted and escaped. No OpPrimaryKey is set for this single-row
             // delete.
@@ -403,8 +403,8 @@ namespace GALRETRA.UI.Net
         }
         public static void DeleteRskSymbolSet(List<RskSymbolSet> list, int ruleID)
         {
-            var key = GetKey(list, DataOp.DELETE, JsonMsgNames.RskSymbolSet);
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DELETE, key.Key, null);
+            var key = GetKey(list, DataOp.DEL, JsonMsgNames.RskSymbolSet);
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null);
             // The filter uses only ruleID, so every symbol set under that rule is deleted,
             // whatever the list holds. The list is used only to build the key.
             msg.Content = string.Format("[ruleID]={0}", ruleID);
@@ -414,8 +414,8 @@ namespace GALRETRA.UI.Net
         }
         public static void DeleteRskTemplate(RskTemplate item)
         {
-            var key = GetKey(item, DataOp.DELETE, JsonMsgNames.RskTemplate);
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DELETE, key.Key, null);
+            var key = GetKey(item, DataOp.DEL, JsonMsgNames.RskTemplate);
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null);
             msg.Content = "[templateCode]='" + EscapeSqlLiteral(item.TemplateCode) + "'";
             msg.OpPrimaryKey = item.TemplateCode;
             AppLog.ManageLogger.Info(() => "[Client]:[" + key.MsgFullName + "] " + JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Beautify));
@@ -423,8 +423,8 @@ namespace GALRETRA.UI.Net
         }
         public static void DeleteRskType(RskType item)
         {
-            var key = GetKey(item, DataOp.DELETE, JsonMsgNames.RskType);
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DELETE, key.Key, null);
+            var key = GetKey(item, DataOp.DEL, JsonMsgNames.RskType);
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null);
             msg.Content = "[typeCode]='" + EscapeSqlLiteral(item.TypeCode) + "'";
             msg.OpPrimaryKey = item.TypeCode;
             AppLog.ManageLogger.Info(() => "[Client]:[" + key.MsgFullName + "] " + JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Beautify));
@@ -437,40 +437,40 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void GetExSecurityCustomSets(string source = "")
         {
-            var key = GetKey(null, DataOp.SELECT, JsonMsgNames.EX_SecurityCustomSets);
-            JsonReqMsg<EX_SecurityCustomSets> msg = new JsonReqMsg<EX_SecurityCustomSets>(DataOp.SELECT, key.Key, null) { Source = source };
+            var key = GetKey(null, DataOp.QUYF, JsonMsgNames.ExSecurityCustomSet);
+            JsonReqMsg<EX_SecurityCustomSets> msg = new JsonReqMsg<EX_SecurityCustomSets>(DataOp.QUYF, key.Key, null) { Source = source };
             AppLog.ManageLogger.Info(() => "[Client]:[" + key.MsgFullName + "] " + JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Beautify));
             Client.SendJsonRequest(key.MsgFullName, msg);
         }
         public static void GetExSecurityCustomSets(int customerID, string source = "")
         {
-            var key = GetKey(null, DataOp.SELECT, JsonMsgNames.EX_SecurityCustomSets);
+            var key = GetKey(null, DataOp.QUYF, JsonMsgNames.ExSecurityCustomSet);
             // The customerID filter is numeric and unquoted. This overload uses a string payload
             // type so that Content can hold the filter.
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.SELECT, key.Key, null) { Content = string.Format("[customerID]={0}", customerID), Source = source };
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.QUYF, key.Key, null) { Content = string.Format("[customerID]={0}", customerID), Source = source };
             AppLog.ManageLogger.Info(() => "[Client]:[" + key.MsgFullName + "] " + JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Beautify));
             Client.SendJsonRequest(key.MsgFullName, msg);
         }
         public static void GetExSecurityCustomType(string source = "")
         {
-            var key = GetKey(null, DataOp.SELECT, JsonMsgNames.EX_SecurityCustomType);
-            JsonReqMsg<EX_SecurityCustomType> msg = new JsonReqMsg<EX_SecurityCustomType>(DataOp.SELECT, key.Key, null) { Source = source };
+            var key = GetKey(null, DataOp.QUYF, JsonMsgNames.ExSecurityCustomType);
+            JsonReqMsg<EX_SecurityCustomType> msg = new JsonReqMsg<EX_SecurityCustomType>(DataOp.QUYF, key.Key, null) { Source = source };
             AppLog.ManageLogger.Info(() => "[Client]:[" + key.MsgFullName + "] " + JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Beautify));
             Client.SendJsonRequest(key.MsgFullName, msg);
         }
         public static void GetExSecurityCustomType(int customerID, string source = "")
         {
-            var key = GetKey(null, DataOp.SELECT, JsonMsgNames.EX_SecurityCustomType);
+            var key = GetKey(null, DataOp.QUYF, JsonMsgNames.ExSecurityCustomType);
             // This filter has spaces around "=", unlike the EX_SecurityCustomSets filter. Both
             // text forms go to the server as written.
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.SELECT, key.Key, null) { Source = source, Content = string.Format("[customerID] = {0}", customerID) };
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.QUYF, key.Key, null) { Source = source, Content = string.Format("[customerID] = {0}", customerID) };
             AppLog.ManageLogger.Info(() => "[Client]:[" + key.MsgFullName + "] " + JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Beautify));
             Client.SendJsonRequest(key.MsgFullName, msg);
         }
         public static void GetFullSecurityCustomType(string source = "")
         {
-            var key = GetKey(null, DataOp.SELECT, JsonMsgNames.FullSecurityCustomType);
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.SELECT, key.Key, null) { Source = source };
+            var key = GetKey(null, DataOp.QUYF, JsonMsgNames.FullSecurityCustomType);
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.QUYF, key.Key, null) { Source = source };
             AppLog.ManageLogger.Info(() => "[Client]:[" + key.MsgFullName + "] " + JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Beautify));
             Client.SendJsonRequest(key.MsgFullName, msg);
         }

@@ -28,17 +28,17 @@ namespace GALRETRA.UI.Net
         {
             if (isLogig)
             {
-                AppLog.ShellLogger.Info($"[{ ServerType.ChartServerAg.GetDescription()}]连接恢复");
+                AppLog.ShellLogger.Info($"[{ ServerType.Market.GetDescription()}]连接恢复");
             }
-            // The ON state is published on every connect, including the first.
-            MessageHub.PubAppMsg(new KeyValuePair<ServerType, NetState>(ServerType.ChartServerAg, NetState.ON));
+            // The Connect state is published on every connect, including the first.
+            MessageHub.PubAppMsg(new KeyValuePair<ServerType, NetState>(ServerType.Market, NetState.Connect));
             isLogig = true;
         }
 
         public void OnDisconnected(string errorMessage)
         {
-            AppLog.ShellLogger.Info($"[{ ServerType.ChartServerAg.GetDescription()}]连接断开");
-            MessageHub.PubAppMsg(new KeyValuePair<ServerType, NetState>(ServerType.ChartServerAg, NetState.OFF));
+            AppLog.ShellLogger.Info($"[{ ServerType.Market.GetDescription()}]连接断开");
+            MessageHub.PubAppMsg(new KeyValuePair<ServerType, NetState>(ServerType.Market, NetState.UnConnect));
         }
 
         public void OnMarketData(com.dalbevan.galretra.mdapi.MarketData marketData)

@@ -50,20 +50,20 @@ namespace GALRETRA.UI.Net
                 return;
             }
             #endregion
-            GALRETRA.UI.Structs.NetState state = GALRETRA.UI.Structs.NetState.连接断开;
-            // Each server type reports the state of its own socket; an unknown type stays 连接断开
+            GALRETRA.UI.Structs.NetState state = GALRETRA.UI.Structs.NetState.UnConnect;
+            // Each server type reports the state of its own socket; an unknown type stays UnConnect
             // even though a connection was just restored.
-            if (severType == TRXServerType.交易接口)
+            if (severType == TRXServerType.Authentification)
             {
-                state = client.Connection.IsAuthSocketConnected ? GALRETRA.UI.Structs.NetState.连接正常 : GALRETRA.UI.Structs.NetState.连接断开;
+                state = client.Connection.IsAuthSocketConnected ? GALRETRA.UI.Structs.NetState.Connect : GALRETRA.UI.Structs.NetState.UnConnect;
             }
-            else if (severType == TRXServerType.资管账户交易)
+            else if (severType == TRXServerType.Trading)
             {
-                state = client.Connection.IsTradingSocketConnected ? GALRETRA.UI.Structs.NetState.连接正常 : GALRETRA.UI.Structs.NetState.连接断开;
+                state = client.Connection.IsTradingSocketConnected ? GALRETRA.UI.Structs.NetState.Connect : GALRETRA.UI.Structs.NetState.UnConnect;
             }
-            else if (severType == TRXServerType.资管账户查询)
+            else if (severType == TRXServerType.Querying)
             {
-                state = client.Connection.IsQuerySocketConnected ? GALRETRA.UI.Structs.NetState.连接正常 : GALRETRA.UI.Structs.NetState.连接断开;
+                state = client.Connection.IsQuerySocketConnected ? GALRETRA.UI.Structs.NetState.Connect : GALRETRA.UI.Structs.NetState.UnConnect;
             }
             // The cast assumes TRXServerType and the UI ServerType enum share the same numeric
             // values.
@@ -92,7 +92,7 @@ namespace GALRETRA.UI.Net
             }
             #endregion
             GALRETRA.UI.Utility.AppLog.ShellLogger.Warn("[" + severType.GetDescription() + "]连接断开");
-            MessageHub.PubAppMsg(new KeyValuePair<GALRETRA.UI.Structs.ServerType, GALRETRA.UI.Structs.NetState>((GALRETRA.UI.Structs.ServerType)severType, GALRETRA.UI.Structs.NetState.连接断开));
+            MessageHub.PubAppMsg(new KeyValuePair<GALRETRA.UI.Structs.ServerType, GALRETRA.UI.Structs.NetState>((GALRETRA.UI.Structs.ServerType)severType, GALRETRA.UI.Structs.NetState.UnConnect));
         }
 
         public void OnLogin(TRXLoginResponse loginResponse)
@@ -159,8 +159,8 @@ namespace GALRETRA.UI.Net
                     Destination = i.Market,
                     FloatRatio = i.FloatRate,
                     MdSymbol = $"{i.Symbol}.{i.Market.GetMarketName()}",
-                    SellBuyStatus = i.FundStatus,
-                    Status = i.Status.Convert(),
+                    SellBuyStatus = (FundStatus)i.FundStatus,
+                    Status = (com.cytatix.jalratra.common.netcomm.proto.SecurityStatus)i.Status,
                     Symbol = i.Symbol,
                     TradingDay = i.TradingDay,
                     UpdateTime = i.UpdateTime
@@ -222,7 +222,7 @@ namespace GALRETRA.UI.Net
                 ShortName = i.FullName,
                 IsTrading = i.IsTrading,
                 ExtensionType = i.ExtensionType
-            }).ToList(), askedDataType: DataOp.query, isLast: report.IsLast);
+            }).ToList(), askedDataType: DataOp.QUYF, isLast: report.IsLast);
         }
 
         public void OnQueryHistoryBalance(TRXBalanceList report)
@@ -455,17 +455,7 @@ namespace GALRETRA.UI.Net
                 // Maps the server's user type to the local enum by name; a name with no local
                 // match leaves FirstOrDefault at the enum's default value.
                 LoginInfo.UserType = this.Enums<UserType>().FirstOrDefault(i => i.ToString() == report.UserType.ToString());
-                // The real type is kept before the downgrade below so code that needs the actual
-                // account type can still read it.
                 LoginInfo.TrueUserType = LoginInfo.UserType;
-                #region 用户类型为资管时候，界面都当营业部
-                // Every type ordered at or after 资管 in the enum is shown with the 经纪 interface;
-                // this depends on the enum's numeric order.
-                if (LoginInfo.UserType >= UserType.资管)
-                {
-                    LoginInfo.UserType = UserType.经纪;
-                }
-                #endregion
             }
             else
             {

@@ -9,39 +9,41 @@ namespace GALRETRA.UI.Net
     public static class TypeExtend
     {
         /// <summary>
-        /// Several venue variants collapse to one code, e.g. all three ShSha values give "SH".
+        /// Several venue variants collapse to one code, e.g. SH_A, SH_B, SH_OPTION and SH_ETF all give "SH".
         /// Unlisted values give an empty string, never null.
         /// </summary>
         public static string GetMarketName(this TRXMarket marketType)
         {
             switch (marketType)
             {
-                case TRXMarket.ShSha:
-                case TRXMarket.ShShaArca:
-                case TRXMarket.ShShaOrdibook:
+                case TRXMarket.SH_A:
+                case TRXMarket.SH_B:
+                case TRXMarket.SH_OPTION:
+                case TRXMarket.SH_ETF:
                     return "SH";
-                case TRXMarket.SzShe:
-                case TRXMarket.SzSheNasdaq:
-                case TRXMarket.SzSheOrdibook:
+                case TRXMarket.SZ_A:
+                case TRXMarket.SZ_B:
+                case TRXMarket.SZ_OPTION:
+                case TRXMarket.SZ_ETF:
                     return "SZ";
-                case TRXMarket.Ehk:
-                case TRXMarket.EhkBand:
+                case TRXMarket.SH_HK:
+                case TRXMarket.SZ_HK:
                     return "HK";
-                case TRXMarket.Cffex:
+                case TRXMarket.CFFEX:
                     return "CFFEX";
-                case TRXMarket.Shfe:
+                case TRXMarket.SHFE:
                     return "SHFE";
-                case TRXMarket.Czce:
+                case TRXMarket.CZCE:
                     return "CZCE";
-                case TRXMarket.Dce:
+                case TRXMarket.DCE:
                     return "DCE";
-                case TRXMarket.Ine:
+                case TRXMarket.INE:
                     return "INE";
-                case TRXMarket.SgeNq:
-                case TRXMarket.SgeNqOrdibook:
+                case TRXMarket.NQ_A:
+                case TRXMarket.NQ_B:
                     return "NQ";
-                case TRXMarket.Bsea:
-                case TRXMarket.BseaOrdibook:
+                case TRXMarket.BJ_A:
+                case TRXMarket.BJ_B:
                     return "BJ";
                 default:
                     return string.Empty;
@@ -55,16 +57,19 @@ namespace GALRETRA.UI.Net
         {
             switch (marketType)
             {
-                case ExDestination.Szse:
-                case ExDestination.Nasdaq:
-                case ExDestination.NasdaqProsper:
+                case ExDestination.SzA:
+                case ExDestination.SzB:
+                case ExDestination.SzOption:
                     return "SZ";
-                case ExDestination.Sse:
-                case ExDestination.SseSorp:
-                case ExDestination.SseArca:
+                case ExDestination.ShA:
+                case ExDestination.ShB:
+                case ExDestination.ShOption:
                     return "SH";
-                case ExDestination.Hkex:
-                case ExDestination.HkexBand:
+                case ExDestination.Hk:
+                case ExDestination.HkSh:
+                case ExDestination.HkSz:
+                case ExDestination.ShHk:
+                case ExDestination.SzHk:
                     return "HK";
                 case ExDestination.Cffex:
                     return "CFFEX";

@@ -324,7 +324,7 @@ namespace GALRETRA.UI.Net
                 var mymsg = msg13_List.Messages?.Select(i => new Mon_ClientLogin()
                 {
                     UserID = i.ClientId,
-                    LoginSite = i.LoginSite.ToObject<LoginSite>(),
+                    LoginSite = i.LoginSite.ToObject<SiteInfo>(),
                     LoginStatus = i.LoginStatus.ToEnum<LoginStatus>().GetValueOrDefault(),
                     LoginTime = i.LoginTime.ToDateTimeExact(),
                     RandomFlag = i.RandomFlag,
@@ -375,7 +375,7 @@ namespace GALRETRA.UI.Net
                 List<EX_Stock> mymsg = msg15_List.Messages?.Select(ParseStock).ToList();
                 // The eleventh argument, SecuritySize, is passed only for the security list, so
                 // its receivers can tell the total count across pages.
-                HttpChannel.PubMsg(mymsg, null, DataOp.Add, null, 0, "DataCoach", null, msg15_List.IsLast, false, msg15_List.IsSuccess, msg15_List.SecuritySize);
+                HttpChannel.PubMsg(mymsg, null, DataOp.ADD, null, 0, "DataCoach", null, msg15_List.IsLast, false, msg15_List.IsSuccess, msg15_List.SecuritySize);
                 if (msg15_List.IsSuccess == false) Toast.Show(msg15_List.Text);
             }
             ///<summary>
@@ -413,7 +413,7 @@ namespace GALRETRA.UI.Net
                     TradingDay = Utils.ToDateTimeFromYYYYMMdd(i.TradingDay),
                     UpdateTime = Utils.ToDateTimeFromyyyyMMddHHmmssfff(i.UpdateTime)
                 }).ToList();
-                HttpChannel.PubMsg(mymsg, null, DataOp.Add, null, 0, "DataCoach", null, msg17_List.IsLast, false, msg17_List.IsSuccess);
+                HttpChannel.PubMsg(mymsg, null, DataOp.ADD, null, 0, "DataCoach", null, msg17_List.IsLast, false, msg17_List.IsSuccess);
                 if (msg17_List.IsSuccess == false) Toast.Show(msg17_List.Text);
             }
             ///<summary>
@@ -427,7 +427,7 @@ namespace GALRETRA.UI.Net
                 AppLog.ManageLogger.Info(() => "[[Sever][QuerySecuritiesInfo]:" + JsonHelper.SwifterToJson(msg18_List, Swifter.Json.JsonFormatterOptions.PrettyNonUnicode));
 
                 List<EX_ETFSecurity> mymsg = msg18_List.Messages?.Select(ParseETF).ToList();
-                HttpChannel.PubMsg(mymsg, null, DataOp.Add, null, 0, "DataCoach", null, msg18_List.IsLast, false, msg18_List.IsSuccess);
+                HttpChannel.PubMsg(mymsg, null, DataOp.ADD, null, 0, "DataCoach", null, msg18_List.IsLast, false, msg18_List.IsSuccess);
                 if (msg18_List.IsSuccess == false) Toast.Show(msg18_List.Text);
                 else if (msg18_List.IsLast && LoginInfo.IsLoginCompleted) Toast.Show("[ETF同步]完成");
             }
@@ -439,7 +439,7 @@ namespace GALRETRA.UI.Net
             {
                 AppLog.TradeLogger.Info(() => "[[Sever][ClientCollateralSecurityList]:" + JsonHelper.SwifterToJson(msg19_List, Swifter.Json.JsonFormatterOptions.PrettyNonUnicode));
                 List<EX_CollateralSecurity> mymsg = msg19_List.Reports?.Select(ParseCollateralSecurity).ToList();
-                HttpChannel.PubMsg(mymsg, null, DataOp.Add, null, 0, "DataCoach", null, msg19_List.IsLast, false, msg19_List.IsSuccess);
+                HttpChannel.PubMsg(mymsg, null, DataOp.ADD, null, 0, "DataCoach", null, msg19_List.IsLast, false, msg19_List.IsSuccess);
                 if (msg19_List.IsSuccess == false) Toast.Show(msg19_List.Text);
             }
             ///<summary>
@@ -464,12 +464,12 @@ namespace GALRETRA.UI.Net
                 {
                     Account = i.Account,
                     OrderId = i.OrderId,
-                    Side = i.Side,
-                    Currency = i.Currency,
-                    Status = i.Status,
+                    Side = (Structs.TransferSide)i.Side,
+                    Currency = (Structs.Currency)i.Currency,
+                    Status = (Structs.TransferStatus)i.Status,
                     RequestId = i.RequestId,
                     Text = i.Text.Replace("\n", "").Replace(" ", "").Replace("\t", "").Replace("\r", ""),
-                    TransactTime = i.TransactTime.ToDateTimeFromyyyyMMddHHmmssfff(),
+                    TransactTime = Utils.ToDateTimeFromyyyyMMddHHmmssfff(i.TransactTime),
                     Amount = i.Amount
                 }).ToList();
                 HttpChannel.PubMsg(mymsg, null, null, null, 0, "DataCoach", null, msg21_List.IsLast, false, msg21_List.IsSuccess);
@@ -487,16 +487,15 @@ namespace GALRETRA.UI.Net
                 AppLog.ManageLogger.Info(() => "[[Sever][NonTradeableCashRecordReportList]:" + JsonHelper.SwifterToJson(msg50_List, Swifter.Json.JsonFormatterOptions.PrettyNonUnicode));
                 List<TraFundTransferFlow> mymsg = msg50_List.Messages?.Select(i => new TraFundTransferFlow()
                 {
-                    Time = i.RecordTime.ToDateTimeFromyyyyMMddHHmmssfff(),
-                    Source = i.Source,
-                    Summary = i.Summary,
-                    Operator = i.Operator,
-                    ApplyFlag = i.ApplyFlag,
-                    Note = i.Note,
-                    Amount = i.Amount,
-                    RecordGroupId = i.RecordGroupId,
+                    TransferType = i.TransferType,
                     Account = i.Account,
-                    RequestId = i.RequestId
+                    AvailableAmount = i.AvailableAmount,
+                    Amount = i.Amount,
+                    BusinessName = i.BusinessName,
+                    Currency = (Structs.Currency)i.Currency,
+                    BusinessType = i.BusinessType,
+                    RecordId = i.RecordId,
+                    BusinessTime = Utils.ToDateTimeFromyyyyMMddHHmmssfff(i.BusinessTime)
                 }).ToList();
                 HttpChannel.PubMsg(mymsg, null, null, null, 0, "DataCoach", null, msg50_List.IsLast, msg50_List.IsHistory, msg50_List.IsSuccess);
                 if (msg50_List.IsSuccess == false) Toast.Show(msg50_List.Text);
@@ -516,15 +515,15 @@ namespace GALRETRA.UI.Net
                     {
                         Account = msg21.Account,
                         OrderId = msg21.OrderId,
-                        Side=msg21.Side,
-                        Currency=msg21.Currency,
-                        Status=msg21.Status,
+                        Side=(Structs.TransferSide)msg21.Side,
+                        Currency=(Structs.Currency)msg21.Currency,
+                        Status=(Structs.TransferStatus)msg21.Status,
                         RequestId=msg21.RequestId,
                         Text=msg21.Text.Replace("\n", "").Replace(" ", "").Replace("\t", "").Replace("\r", ""),
-                        TransactTime=msg21.TransactTime.ToDateTimeFromyyyyMMddHHmmssfff(),
+                        TransactTime=Utils.ToDateTimeFromyyyyMMddHHmmssfff(msg21.TransactTime),
                         Amount=msg21.Amount
                     }
-                }, null, DataOp.Add, null, 0, "DataCoach", null, true, false, true);
+                }, null, DataOp.ADD, null, 0, "DataCoach", null, true, false, true);
             }
             ///<summary>
             ///客户未完成定单查询响应
@@ -533,7 +532,7 @@ namespace GALRETRA.UI.Net
             if (msg22_List != null)
             {
                 AppLog.TradeLogger.Info(() => "[[Sever][ClientUnfinishedOrderList]:" + JsonHelper.SwifterToJson(msg22_List, Swifter.Json.JsonFormatterOptions.PrettyNonUnicode));
-                HttpChannel.PubMsg(msg22_List.Reports.ToList(), null, DataOp.Add, null, 0, "DataCoach", null, msg22_List.IsLast, msg22_List.IsHistory, msg22_List.IsSuccess);
+                HttpChannel.PubMsg(msg22_List.Reports.ToList(), null, DataOp.ADD, null, 0, "DataCoach", null, msg22_List.IsLast, msg22_List.IsHistory, msg22_List.IsSuccess);
                 if (msg22_List.IsSuccess == false) Toast.Show(msg22_List.Text);
             }
             ///<summary>
@@ -1071,7 +1070,7 @@ namespace GALRETRA.UI.Net
                 AppLog.TradeLogger.Info(() => "[[Server][LogHelper.TradeLogger]:" + JsonHelper.SwifterToJson(msg56, Swifter.Json.JsonFormatterOptions.PrettyNonUnicode));
                 // IsHistory is passed as true and IsSuccess as true whatever the message holds, so
                 // receivers treat these as successful history pages.
-                HttpChannel.PubMsg(new List<SettledCashAndSecurityRecordReportList>() { msg56 }, null, DataOp.Add, null, 0, "DataCoach", null, msg56.IsLast, true, true);
+                HttpChannel.PubMsg(new List<SettledCashAndSecurityRecordReportList>() { msg56 }, null, DataOp.ADD, null, 0, "DataCoach", null, msg56.IsLast, true, true);
             }
 
             ///<summary>
@@ -1082,7 +1081,7 @@ namespace GALRETRA.UI.Net
             if (msg57 != null)
             {
                 AppLog.TradeLogger.Info(() => "[[Server][LogHelper.TradeLogger]:" + JsonHelper.SwifterToJson(msg57, Swifter.Json.JsonFormatterOptions.PrettyNonUnicode));
-                HttpChannel.PubMsg(new List<ClientFutureAssetReportList>() { msg57 }, null, DataOp.Add, null, 0, "DataCoach", null, msg57.IsLast, true, true);
+                HttpChannel.PubMsg(new List<ClientFutureAssetReportList>() { msg57 }, null, DataOp.ADD, null, 0, "DataCoach", null, msg57.IsLast, true, true);
             }
             #endregion
             ///<summary>
@@ -1092,7 +1091,7 @@ namespace GALRETRA.UI.Net
             if (msg58 != null)
             {
                 AppLog.TradeLogger.Info(() => "[[Server][RedemptionTradeRecordReportList]:" + JsonHelper.SwifterToJson(msg58, Swifter.Json.JsonFormatterOptions.PrettyNonUnicode));
-                HttpChannel.PubMsg(msg58.Messages.ToList(), null, DataOp.Add, null, 0, "DataCoach", null, msg58.IsLast, false, msg58.IsSuccess);
+                HttpChannel.PubMsg(msg58.Messages.ToList(), null, DataOp.ADD, null, 0, "DataCoach", null, msg58.IsLast, false, msg58.IsSuccess);
             }
 
             #region 交易订阅
@@ -1106,7 +1105,7 @@ namespace GALRETRA.UI.Net
             {
                 AppLog.TradeLogger.Info(() => "[[Sever][TRXStrategyOrderReport]:" + JsonHelper.SwifterToJson(msg59, Swifter.Json.JsonFormatterOptions.PrettyNonUnicode));
                 // This passes no IsLast, history or success arguments, so PubMsg's defaults apply.
-                HttpChannel.PubMsg(new List<StrategyOrderReport>() { msg59 }, null, DataOp.Add, null, 0, "DataCoach", null);
+                HttpChannel.PubMsg(new List<StrategyOrderReport>() { msg59 }, null, DataOp.ADD, null, 0, "DataCoach", null);
             }
 
             ///<summary>
@@ -1116,7 +1115,7 @@ namespace GALRETRA.UI.Net
             if (msg60_list != null)
             {
                 AppLog.TradeLogger.Info(() => "[[Sever][ClientOrderApprovalLogReportList]:" + JsonHelper.SwifterToJson(msg60_list, Swifter.Json.JsonFormatterOptions.PrettyNonUnicode));
-                HttpChannel.PubMsg(new List<OrderApprovalLogReportList>() { msg60_list }, null, DataOp.Add, null, 0, "DataCoach", null, msg60_list.IsLast, true, msg60_list.IsSuccess);
+                HttpChannel.PubMsg(new List<OrderApprovalLogReportList>() { msg60_list }, null, DataOp.ADD, null, 0, "DataCoach", null, msg60_list.IsLast, true, msg60_list.IsSuccess);
             }
 
             ///<summary>
@@ -1127,9 +1126,9 @@ namespace GALRETRA.UI.Net
             {
                 AppLog.TradeLogger.Info(() => "[[Sever][ClientStrategyOrderReportList]:" + JsonHelper.SwifterToJson(msg59_list, Swifter.Json.JsonFormatterOptions.PrettyNonUnicode));
                 if (!msg59_list.IsHistory)
-                    HttpChannel.PubMsg(msg59_list.Messages.ToList(), null, DataOp.Add, null, 0, "DataCoach", null, msg59_list.IsLast, false, msg59_list.IsSuccess);
+                    HttpChannel.PubMsg(msg59_list.Messages.ToList(), null, DataOp.ADD, null, 0, "DataCoach", null, msg59_list.IsLast, false, msg59_list.IsSuccess);
                 else
-                    HttpChannel.PubMsg(new List<ClientStrategyOrderReportList>() { msg59_list }, null, DataOp.Add, null, 0, "DataCoach", null, msg59_list.IsLast, msg59_list.IsHistory, msg59_list.IsSuccess);
+                    HttpChannel.PubMsg(new List<ClientStrategyOrderReportList>() { msg59_list }, null, DataOp.ADD, null, 0, "DataCoach", null, msg59_list.IsLast, msg59_list.IsHistory, msg59_list.IsSuccess);
             }
             #endregion
             #region 极速资金
@@ -1151,12 +1150,12 @@ namespace GALRETRA.UI.Net
                     {
                         Status = msg60.Status,
                         Balance = msg60.Balance,
-                        Source = msg60.Source,
+                        Source = (Structs.CashTransferSource)msg60.Source,
                         EntrustNo = msg60.EntrustNo,
                         FundAccount = msg60.FundAccount,
                         BankName = msg60.BankName,
                         RejectReason = msg60.RejectReason.Replace("\n","").Replace(" ","").Replace("\t","").Replace("\r",""),
-                        TransferTime = msg60.TransferTime.ToDateTimeFromyyyyMMddHHmmssfff(),
+                        TransferTime = Utils.ToDateTimeFromyyyyMMddHHmmssfff(msg60.TransferTime),
                         PostBalance = msg60.PostBalance,
                         BankErrorInfo = msg60.BankErrorInfo,
                         TradeName = msg60.TradeName
@@ -1212,7 +1211,7 @@ namespace GALRETRA.UI.Net
                             }
                         }
 
-                        HttpChannel.PubMsg(twoMarketAccountCashExlist, null, DataOp.Add, null, 0, "DataCoach", null, true, false, true);
+                        HttpChannel.PubMsg(twoMarketAccountCashExlist, null, DataOp.ADD, null, 0, "DataCoach", null, true, false, true);
                     }
                 }
                 else
@@ -1243,7 +1242,7 @@ namespace GALRETRA.UI.Net
                         // branches.
                         twoMarketAccountCashBalanceTaskEx.SelfPeerSystemType = msg63.Task.MinAmountSystem;
 
-                        HttpChannel.PubMsg(new List<TwoMarketAccountCashBalanceTaskEx>() { twoMarketAccountCashBalanceTaskEx }, null, DataOp.Add, null, 0, "DataCoach", null, true, false, true);
+                        HttpChannel.PubMsg(new List<TwoMarketAccountCashBalanceTaskEx>() { twoMarketAccountCashBalanceTaskEx }, null, DataOp.ADD, null, 0, "DataCoach", null, true, false, true);
                     }
                 }
                 else
@@ -1271,7 +1270,7 @@ namespace GALRETRA.UI.Net
                         twoMarketAccountCashBalanceTaskEx.SelfPeerSystemType = msg64.Task.MinAmountSystem;
                         twoMarketAccountCashBalanceTaskEx.MinAmount = msg64.Task.MinAmount;
 
-                        HttpChannel.PubMsg(new List<TwoMarketAccountCashBalanceTaskEx>() { twoMarketAccountCashBalanceTaskEx }, null, DataOp.Add, null, 0, "DataCoach", null, true, false, true);
+                        HttpChannel.PubMsg(new List<TwoMarketAccountCashBalanceTaskEx>() { twoMarketAccountCashBalanceTaskEx }, null, DataOp.ADD, null, 0, "DataCoach", null, true, false, true);
                     }
                 }
                 else
@@ -1288,7 +1287,7 @@ namespace GALRETRA.UI.Net
             {
                 AppLog.ManageLogger.Info(() => "[[Sever][ClientUnusualTradeReportList]:" + JsonHelper.SwifterToJson(list, Swifter.Json.JsonFormatterOptions.PrettyNonUnicode));
                 // IsHistory is forced to true for this list whatever the message says.
-                HttpChannel.PubMsg(new List<ClientUnusualTradeReportList>() { list }, null, DataOp.Add, null, 0, "DataCoach", null, list.IsLast, true, list.IsSuccess);
+                HttpChannel.PubMsg(new List<ClientUnusualTradeReportList>() { list }, null, DataOp.ADD, null, 0, "DataCoach", null, list.IsLast, true, list.IsSuccess);
                 if (list.IsSuccess == false) Toast.Show(list.Text);
             }
             #endregion

@@ -24,7 +24,7 @@ namespace GALRETRA.UI.Net
         {
             return new EX_Stock
             {
-                Destination = i.Destination.Convert(),
+                Destination = Utils.Convert(i.Destination),
                 Exchange = i.Exchange.ToEnum<Exchange>().GetValueOrDefault(),
                 FloatShares = i.OnMarketShares,
                 FullName = i.FullName,
@@ -32,7 +32,7 @@ namespace GALRETRA.UI.Net
                 IsNewStock = i.IsNewIpo,
                 IsST = i.IsSt,
                 IsSuspended = i.IsSuspended,
-                ListDate = i.ListDate.ToDateTimeFromYYYYMMdd(),
+                ListDate = Utils.ToDateTimeFromYYYYMMdd(i.ListDate),
                 LotSize = i.LotSize,
                 MdSymbol = i.SymbolWithSuffix,
                 PreClosePrice = i.PreClose,
@@ -42,7 +42,7 @@ namespace GALRETRA.UI.Net
                 Symbol = i.Symbol,
                 TotalShares = i.TotalShares,
                 TradingRuleCode = i.TradingRule.ToEnum<TradeRuleType>().GetValueOrDefault(),
-                UpdateTime = i.UpdateTime.ToDateTimeFromyyyyMMddHHmmssfff(),
+                UpdateTime = Utils.ToDateTimeFromyyyyMMddHHmmssfff(i.UpdateTime),
                 UnderlyingSymbol = i.UnderlyingSymbol,
                 NotradePrice = i.NotradePrice,
                 BondCrdesc = i.ExtensionType?.BondCrdesc,
@@ -62,7 +62,7 @@ namespace GALRETRA.UI.Net
             return new EX_ETFSecurity
             {
                 CrossMarket = i.CrossMarket,
-                Destination = i.Destination.Convert(),
+                Destination = Utils.Convert(i.Destination),
                 EnableTrading = i.EnableTrading,
                 EstimateCashComponet = i.EstimatedCashComponent,
                 FundID = i.FundId,
@@ -73,22 +73,22 @@ namespace GALRETRA.UI.Net
                 PreCashComponent = i.PreCashComponent,
                 PreNAV = i.PreNAV,
                 PreNAVperCU = i.PreNAVPerCU,
-                PreTradingDay = i.PreTradingDay.ToDateTimeFromYYYYMMdd(),
+                PreTradingDay = Utils.ToDateTimeFromYYYYMMdd(i.PreTradingDay),
                 Publish = i.Publish,
                 Recordnum = i.Legs?.Count ?? default(int),
-                Status = i.Status,
+                Status = (Structs.ETFStatus)i.Status,
                 Symbol = i.Symbol,
                 SzCreationLimit = i.SzCreationLimit,
                 SzRedemptionLimit = i.SzRedemptionLimit,
-                TradingDay = i.TradingDay.ToDateTimeFromYYYYMMdd(),
+                TradingDay = Utils.ToDateTimeFromYYYYMMdd(i.TradingDay),
                 Legs = i.Legs?.Select(j => new EX_ETFBasket
                 {
                     MdETFSymbol = i.FundIdWithSuffix,
-                    Destination = j.Destination.Convert(),
+                    Destination = Utils.Convert(j.Destination),
                     DiscountRatio = j.DiscountRatio,
                     PremiumRatio = j.PremiumRatio,
                     Quantity = j.Quantity,
-                    ReplaceFlag = j.ReplaceFlag,
+                    ReplaceFlag = (Structs.ETFReplaceFlag)j.ReplaceFlag,
                     ShCashSubstitute = j.ShCashSubstitution,
                     SzCreationCashSubstitute = j.SzCreationCashSubstitution,
                     SzRedemptionCashSubstitute = j.SzRedemptionCashSubstitution,
@@ -96,7 +96,7 @@ namespace GALRETRA.UI.Net
                     MdSymbol = j.SymbolWithSuffix,
                     ShortName = ""
                 }).ToDispatcherObservableCollection(),
-                UpdateTime = i.UpdateTime.ToDateTimeFromyyyyMMddHHmmssfff()
+                UpdateTime = Utils.ToDateTimeFromyyyyMMddHHmmssfff(i.UpdateTime)
             };
         }
 
@@ -110,14 +110,14 @@ namespace GALRETRA.UI.Net
                 AssetPrice = i.AssetPrice,
                 ConversionRate = i.ConversionRate,
                 DeskId = i.DeskId,
-                Destination = i.Destination.Convert(),
+                Destination = Utils.Convert(i.Destination),
                 FloatRatio = i.FloatRate,
                 MdSymbol = i.SymbolWithSuffix,
-                SellBuyStatus = i.FundStatus,
+                SellBuyStatus = (Structs.FundStatus)i.FundStatus,
                 Status = i.Status,
                 Symbol = i.Symbol,
-                TradingDay = i.TradingDay.ToDateTimeFromYYYYMMdd(),
-                UpdateTime = i.UpdatingTime.ToDateTimeFromyyyyMMddHHmmssfff()
+                TradingDay = Utils.ToDateTimeFromYYYYMMdd(i.TradingDay),
+                UpdateTime = Utils.ToDateTimeFromyyyyMMddHHmmssfff(i.UpdatingTime)
             };
         }
 

@@ -249,7 +249,7 @@ namespace GALRETRA.UI.Net
             try
             {
                 AppLog.ManageLogger.Info(() => "[Server]:[" + e.MessageName + "]" + e.Content);
-                if (jsonMessage.JsonRepMsg.Flag == ResultFlag.Failed)
+                if (jsonMessage.JsonRepMsg.Flag == ResultFlag.FAIL)
                 {
                     if (jsonMessage.JsonRepMsg.Text.IsEmpty())
                     {
@@ -273,14 +273,6 @@ namespace GALRETRA.UI.Net
                 else
                 {
                     var _result = jsonMessage.JsonRepMsg;
-                    // A successful Kill marks the user object sent with the request as offline
-                    // locally. No reply data is needed for this.
-                    if (jsonMessage.JsonMsgNames == JsonMsgNames.Kill)
-                    {
-                        var csrUser = option?.Data as CsrUser;
-                        if (csrUser != null) csrUser.Status = UserStatus.OffLine;
-                    }
-
                     AppLog.ShellLogger.Info(
                         () =>
                             string.Format("耗时:[{0}] 请求ID:[{1}] [{2}_{3}] 请求完成",
@@ -301,7 +293,7 @@ namespace GALRETRA.UI.Net
                         // With no content, or for an insert, the server does not return the rows.
                         // The payload is rebuilt from the object the request carried in its
                         // option.
-                        if (_result.Content == null || jsonMessage.DataOp == DataOp.Insert)
+                        if (_result.Content == null || jsonMessage.DataOp == DataOp.ADD)
                         {
                             data = option?.Data;
                             if (type != data?.GetType())
@@ -310,7 +302,7 @@ namespace GALRETRA.UI.Net
                                 // first property whose Column attribute marks it as the primary
                                 // key, converted to the mapped type. ToInt32(0) and ToInt64(0)
                                 // fall back to 0 when the text does not parse.
-                                if (jsonMessage.DataOp == DataOp.Insert)
+                                if (jsonMessage.DataOp == DataOp.ADD)
                                 {
                                     var tp = data != null
                                         ? data.GetType().GetProperties()

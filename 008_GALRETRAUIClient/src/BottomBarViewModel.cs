@@ -117,7 +117,7 @@ namespace GALRETRA.UI.Client
 
         private void OnOfflineNotice(KeyValuePair<ServerType, NetState> obj)
         {
-            if (obj.Value == NetState.Offline && obj.Key != ServerType.Market)
+            if (obj.Value == NetState.UnConnect && obj.Key != ServerType.Market)
             {
                 ReConnect.Value = obj.Value;
             }

@@ -24,6 +24,7 @@ using GALRETRA.UI.Framework.Models;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
 using static GALRETRA.UI.Utility.AppLog;
+using UserType = GALRETRA.UI.Structs.UserType;
 
 namespace GALRETRA.UI.Client
 {
@@ -234,7 +235,7 @@ namespace GALRETRA.UI.Client
                 {
                     // A spreadsheet is only accepted when the stock basket menu is available,
                     // because the drop opens that page to import it.
-                    if (MenuManager.Instance.NavMenu.Contains(m => m.MenuType == MenuType.StockBasket))
+                    if (MenuManager.Instance.NavMenu.Contains(m => m.MenuType == MenuType.BasketTrade))
                     {
                         e.Effects = DragDropEffects.All;
                         continue;
@@ -266,7 +267,7 @@ namespace GALRETRA.UI.Client
                 {
                     // The basket page is opened first so that Content holds a UcBasketTrade whose
                     // view model can import the file.
-                    MenuManager.Instance.SetContent(MenuItemType.StockBasket, null, true);
+                    MenuManager.Instance.SetContent(MenuItemType.BasketTrade, null, true);
                     ((UcBasketTradeVM)((UcBasketTrade)MenuManager.Instance.Content.Content).DataContext).BasketTemplateVM.DoImportCommand(i);
                 }
                 else if (i.EndsWith(".tdx"))
@@ -282,28 +283,28 @@ namespace GALRETRA.UI.Client
         {
             // The single ViewLayout row is read again and overwritten with the current layout on
             // every close.
-            var data = SqliteHelper.Instance(DBFileType.User).Query<ViewLayout>();
+            var data = SqliteHelper.Instance(DBFileType.Durable).Query<ViewLayout>();
             var layout = ViewManager.Instance.GetLayout();
             data.Layout = layout;
-            SqliteHelper.Instance(DBFileType.User).Update(data, false);
+            SqliteHelper.Instance(DBFileType.Durable).Update(data, false);
         }
 
         private void MainWindow_Loaded(object sender, RoutedEventArgs e)
         {
             UcAutoCancelViewModel.Instance.TryRun();
-            SqliteHelper.Instance(DBFileType.User).CreateTable<ViewLayout>();
-            var data = SqliteHelper.Instance(DBFileType.User).Query<ViewLayout>();
+            SqliteHelper.Instance(DBFileType.Durable).CreateTable<ViewLayout>();
+            var data = SqliteHelper.Instance(DBFileType.Durable).Query<ViewLayout>();
             // On first run there is no stored layout row, so an empty one is added. This lets
             // Closed always update an existing row.
             if (data == null)
             {
                 data = new ViewLayout();
-                SqliteHelper.Instance(DBFileType.User).Add(data, false);
+                SqliteHelper.Instance(DBFileType.Durable).Add(data, false);
             }
 
-            // A saved layout is restored only for the Recommend user type. Other users start with
+            // A saved layout is restored only for the Trade user type. Other users start with
             // the default view layout.
-            if (LoginInfo.UserType == UserType.Recommend)
+            if (LoginInfo.UserType == UserType.Trade)
             {
                 ViewManager.Instance.SetLayout(data.Layout);
             }
@@ -336,7 +337,7 @@ namespace GALRETRA.UI.Client
                         if (MenuManager.Instance.Contains(MenuItemType.Home))
                         {
                             //开启配股提示
-                            if (DataCoach.Instance.GetData<TRXPosition>().Where(i => i.As<TRXPositionEx>().StockPositionType == TRXStockPositionType.POSITION_TYPE_RIGHTS_OFFERING).Sum(i => i.AvailableQty) > 0)
+                            if (DataCoach.Instance.GetData<TRXPosition>().Where(i => i.As<TRXPositionEx>().StockPositionType == TRXStockPositionType.RightsOfferingPositionType).Sum(i => i.AvailableQty) > 0)
                             {
                                 // Each reminder appears at most once per calendar day. The
                                 // callback records today's time, so the date check here stops it
@@ -348,13 +349,13 @@ namespace GALRETRA.UI.Client
                                         DataCoach.Instance.GetUserConfig().TipRightsOfferingPositionTypeTime = DateTime.Now;
                                     }) == MessageBoxResult.Yes)
                                     {
-                                        MenuManager.Instance.SetContent(MenuItemType.IssueSharesDistribution, null, true);
+                                        MenuManager.Instance.SetContent(MenuItemType.AdditionalRightsIssue, null, true);
                                     }
                                 }
                             }
 
                             //开启配债提示
-                            if (DataCoach.Instance.GetData<TRXPosition>().Where(i => i.As<TRXPositionEx>().StockPositionType == TRXStockPositionType.POSITION_BOND_ALLOTED).Sum(i => i.AvailableQty) > 0)
+                            if (DataCoach.Instance.GetData<TRXPosition>().Where(i => i.As<TRXPositionEx>().StockPositionType == TRXStockPositionType.BondPositionType).Sum(i => i.AvailableQty) > 0)
                             {
                                 if (DataCoach.Instance.GetUserConfig().TipBondPositionTypeTime.Date != DateTime.Now.Date)
                                 {
@@ -363,7 +364,7 @@ namespace GALRETRA.UI.Client
                                         DataCoach.Instance.GetUserConfig().TipBondPositionTypeTime = DateTime.Now;
                                     }) == MessageBoxResult.Yes)
                                     {
-                                        MenuManager.Instance.SetContent(MenuItemType.IssueSharesDistribution, null, true);
+                                        MenuManager.Instance.SetContent(MenuItemType.AdditionalRightsIssue, null, true);
                                     }
                                 }
                             }
@@ -380,7 +381,7 @@ namespace GALRETRA.UI.Client
                                         DataCoach.Instance.GetUserConfig().TipWinLottery = DateTime.Now;
                                     }) == MessageBoxResult.Yes)
                                     {
-                                        MenuManager.Instance.SetContent(MenuItemType.StockIPO, null, true);
+                                        MenuManager.Instance.SetContent(MenuItemType.IPOTrade, null, true);
                                     }
                                 }
                             }
@@ -597,11 +598,11 @@ namespace GALRETRA.UI.Client
 
         private void Instance_OnHotKeyEvent(object sender, HotKeySetting hotKeySetting)
         {
-            if (hotKeySetting == HotKeySetting.ShowConsole)
+            if (hotKeySetting == HotKeySetting.Console)
             {
                 DoHideConsoleCommand();
             }
-            else if (hotKeySetting == HotKeySetting.ShowLog)
+            else if (hotKeySetting == HotKeySetting.Log)
             {
                 DoHideLogCommand();
             }

@@ -1,3 +1,4 @@
+using System;
 using GALRETRA.UI.Client.ViewModels;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Controls;
@@ -23,7 +24,7 @@ namespace GALRETRA.UI.Client
             InitializeComponent();
             // Administrators never see the risk indicator, and none of its handlers or data are
             // attached for them.
-            if (LoginInfo.UserType != UserType.管理员)
+            if (LoginInfo.UserType != UserType.Admin)
             {
                 DataContext = RiskBallViewModel.Instance;
                 SizeChanged += MainWindow_SizeChanged;

@@ -30,7 +30,7 @@ namespace GALRETRA.UI.Client
             ModifyPasswordCommand = new RelayCommand(DoModifyPasswordCommand);
             // System settings can only run for an administrator; the hotkey path checks
             // CanExecute, so it keeps the same rule.
-            SysSettingCommand = new RelayCommand(DoSysSettingCommand, () => LoginInfo.UserType == UserType.管理员);
+            SysSettingCommand = new RelayCommand(DoSysSettingCommand, () => LoginInfo.UserType == UserType.Admin);
             UserSettingCommand = new RelayCommand(DoUserSettingCommand);
             LogoutCommand = new RelayCommand(DoLogoutCommand);
             ChangedPopupIsOpendCommand = new RelayCommand(DoChangedPopupIsOpendCommand);
@@ -49,9 +49,9 @@ namespace GALRETRA.UI.Client
             get
             {
                 var sysConfig = DataCoach.Instance.GetDataList<SysConfig>().FirstOrDefault();
-                // The agreement entry shows only for an investor in the 模拟测试 environment; a
+                // The agreement entry shows only for a trade user in the TEST environment; a
                 // missing SysConfig row hides it.
-                if (!(sysConfig?.EnvType == EnvType.模拟测试) || LoginInfo.UserType != UserType.投资者)
+                if (!(sysConfig?.EnvType == EnvType.TEST) || LoginInfo.UserType != UserType.Trade)
                 {
                     return Visibility.Collapsed;
                 }
@@ -182,37 +182,37 @@ namespace GALRETRA.UI.Client
             // same dialogs as its title-bar command.
             HotKeyManager.Instance.KeyDownEvent += (o, e) =>
             {
-                if (e == HotKeySetting.锁定交易界面)
+                if (e == HotKeySetting.Lock)
                 {
                     DoLockCommand();
                 }
-                else if (e == HotKeySetting.注销)
+                else if (e == HotKeySetting.Logout)
                 {
                     DoLogoutCommand();
                 }
-                else if (e == HotKeySetting.修改密码)
+                else if (e == HotKeySetting.MPassword)
                 {
                     DoModifyPasswordCommand();
                 }
-                else if (e == HotKeySetting.刷新行情)
+                else if (e == HotKeySetting.Refrush)
                 {
                     if (MenuManager.Instance.RefrushCommand.CanExecute(null))
                     {
                         MenuManager.Instance.RefrushCommand.Execute(null);
                     }
                 }
-                else if (e == HotKeySetting.用户设置)
+                else if (e == HotKeySetting.UserConfig)
                 {
                     DoUserSettingCommand();
                 }
-                else if (e == HotKeySetting.系统设置)
+                else if (e == HotKeySetting.SysConfig)
                 {
                     if (SysSettingCommand.CanExecute(null))
                     {
                         SysSettingCommand.Execute(null);
                     }
                 }
-                else if (e == HotKeySetting.关于)
+                else if (e == HotKeySetting.About)
                 {
                     DoAboutCommand();
                 }

@@ -279,16 +279,16 @@ namespace GALRETRA.UI.Framework {
 
         private static bool SyncUserPermission(AppBootInfo appBootInfo) {
 
-            if (LoginInfo.UserType != UserType.Risk) {
+            if ((LoginInfo.UserType & (UserType.SysAdmin | UserType.Admin)) == 0) {
                 // Blocks the boot thread until the client reports logged in, with no time limit.
                 while (!Client.IsLogin) {
                     Thread.Sleep(100);
                 }
                 HttpChannel.GetCsrUser(LoginInfo.UserName, "HttpChannel");
                 if (SemaphoreHelper.Wait("UserInfoKey", 20000) == false) {
-                    // Operators may continue when user info times out; other user types are logged
-                    // out.
-                    if (LoginInfo.UserType != UserType.Operator) {
+                    // Administrators may continue when user info times out; other user types are
+                    // logged out.
+                    if ((LoginInfo.UserType & (UserType.SysAdmin | UserType.Admin)) == 0) {
                         Toast.Show("获取[用户信息]超时");
                         AppLog.ShellLogger.Error("获取[用户信息]超时");
                         HttpChannel.Client.Logout();
@@ -313,8 +313,8 @@ namespace GALRETRA.UI.Framework {
                 HttpChannel.Client.Logout();
                 return false;
             }
-            // Risk users need no trade units; all others need at least one account permission.
-            if (LoginInfo.AccountPermission.IsNotEmpty() || LoginInfo.UserType == UserType.Risk) {
+            // Administrators need no trade units; all others need at least one account permission.
+            if (LoginInfo.AccountPermission.IsNotEmpty() || (LoginInfo.UserType & (UserType.SysAdmin | UserType.Admin)) != 0) {
                 return true;
             }
             else {

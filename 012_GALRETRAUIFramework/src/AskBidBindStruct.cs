@@ -104,10 +104,6 @@ namespace GALRETRA.UI.Framework {
 
         public string TurnoverStr {
             get {
-                // SPECIAL rows show a blank instead of a volume.
-                if (AskBidPriceType == AskBidPriceType.SPECIAL)
-                    return String.Empty;
-
                 return Turnover.ToString("N0");
             }
         }

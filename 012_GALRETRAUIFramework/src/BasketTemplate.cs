@@ -255,7 +255,7 @@ namespace GALRETRA.UI.Framework
                     // For Weight and Average baskets each leg gets weight × total ÷ price, cut
                     // down to a whole number; e.g. 0.25 × 100000 ÷ 12.5 gives 2000. A leg with
                     // zero price gets 0 instead of a division by zero.
-                    Children.Foreach(i => i.Quantity = i.Price == 0 ? 0 : (long)(i.Weight * value / i.Price));
+                    Children.ForEach(i => i.Quantity = i.Price == 0 ? 0 : (long)(i.Weight * value / i.Price));
                 }
             }
             get

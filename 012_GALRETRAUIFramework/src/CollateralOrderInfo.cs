@@ -29,7 +29,7 @@ namespace GALRETRA.UI.Framework
             // Any change to the list refreshes the summed Quantity and announces the change.
             // Handlers are removed before adding them again so each child keeps exactly one
             // subscription.
-            Children.CollectionChanged += delegate (object sender, NotifyCollectionChangedEventArgs e)
+            ((INotifyCollectionChanged)Children).CollectionChanged += delegate (object sender, NotifyCollectionChangedEventArgs e)
             {
                 RaisePropertyChanged(() => Quantity, false);
                 OnChildrenChanged?.Invoke(this);

@@ -89,12 +89,12 @@ namespace GALRETRA.UI.Framework
                 }
             }
 
-            // Runs on a pool thread so the caller is not blocked; non-traders leave at once.
+            // Runs on a pool thread so the caller is not blocked; non-administrators leave at once.
             Task.Run(() =>
             {
                 try
                 {
-                    if (LoginInfo.UserType != UserType.USER_TYPE_LOG_TRADER) return;
+                    if ((LoginInfo.UserType & adminRoles) == 0) return;
                     while (true)
                     {
                         // Waits a full minute before the first check, and skips a round while the

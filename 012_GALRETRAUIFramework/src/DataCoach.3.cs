@@ -8,6 +8,7 @@ using com.galretra.api.impl;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
+using UserType = GALRETRA.UI.Structs.UserType;
 using GALRETRA.UI.Structs.Units;
 using GALRETRA.UI.Utility;
 using Microsoft.Win32;
@@ -107,13 +108,13 @@ namespace GALRETRA.UI.Framework
                                     // DataCoach are merged.
                                     if (!obj.Source.IsEmpty() && !obj.Source.Contains("DataCoach"))
                                         break;
-                                    // For account managers, each product's real NAV is requested
-                                    // as soon as its product row arrives.
-                                    if (type == typeof(CsrProduct) && LoginInfo.UserType == UserType.客户经理) {
+                                    // Each product's real NAV is requested as soon as its
+                                    // product row arrives.
+                                    if (type == typeof(CsrProduct)) {
                                         foreach(var p in obj.Data.Cast<CsrProduct>())
                                             HttpChannel.QueryRealNavRequestOrBuilder(p.ProductID, p.CustomerID);
                                     }
-                                    if (type == typeof(CsrAccount) && LoginInfo.UserType != UserType.运作用户) {
+                                    if (type == typeof(CsrAccount) && (LoginInfo.UserType & adminRoles) == 0) {
                                         // The source tag decides how much follow-up data is
                                         // fetched. "DataCoach" pulls products, customers,
                                         // shareholders and ETF creation records.
@@ -135,7 +136,7 @@ namespace GALRETRA.UI.Framework
                                             HttpChannel.GetCsrShareHolder((from i in obj.Data.Cast<CsrAccount>() select i.AccountID).Distinct().ToList(), "DataCoach");
                                         }
                                     }
-                                    if (type == typeof(CsrUser) && LoginInfo.UserType != UserType.运作用户) {
+                                    if (type == typeof(CsrUser) && (LoginInfo.UserType & adminRoles) == 0) {
                                         // user can be null if the logged-in id is not in this
                                         // page. CheckSiteInfo then receives null, and Name becomes
                                         // null through ?.
@@ -143,7 +144,7 @@ namespace GALRETRA.UI.Framework
                                         CheckSiteInfo(user);
                                         LoginInfo.Name = user?.UserName;
                                     }
-                                    if (type == typeof(SysUser) && LoginInfo.UserType == UserType.运作用户)
+                                    if (type == typeof(SysUser) && (LoginInfo.UserType & adminRoles) != 0)
                                         LoginInfo.Name = obj.Data.Cast<SysUser>().FirstOrDefault(i => i.UserID == LoginInfo.UserName)?.UserName;
                                     if (type == typeof(RskType)) {
                                         HttpChannel.GetRskTemplate((from i in obj.Data.Cast<RskType>() select i.TypeCode).Distinct().ToList(), "DataCoach");
@@ -218,7 +219,7 @@ namespace GALRETRA.UI.Framework
                                 {
                                     if (StopStocks.IsEmpty())
                                         return;
-                                    if (!item.IsStop() && item.ExchangeStatus != ExchangeStatus.MarketClose)
+                                    if (!item.IsStop() && item.ExchangeStatus != ExchangeStatus.Close)
                                         if (StopStocks.TryRemove(item.Symbol + "." + item.Market, out var sec))
                                         {
                                             sec.IsSuspended = false;

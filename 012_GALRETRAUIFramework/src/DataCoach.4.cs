@@ -61,7 +61,7 @@ namespace GALRETRA.UI.Framework
 
         public void WriteConsole(string message, bool isJson = false)
         {
-            WriteMessage(message, ConsoleFlowDocument, isHistory: false, isJson: isJson);
+            WriteMessage(message, ConsoleFlowDocument, showTime: false, isJson: isJson);
         }
 
         #endregion
@@ -325,7 +325,7 @@ namespace GALRETRA.UI.Framework
             });
             SetNetState();
             //订阅快讯内容
-            Toast.OnToast += message => WriteMessage(message, LogFlowDocument, isHistory: true, isJson: false);
+            Toast.OnToast += message => WriteMessage(message, LogFlowDocument, showTime: true, isJson: false);
             MessageHub.SubAppMsg<KeyValuePair<ServerType, NetState>>(ns =>
             {
                 NetStates.AddOrUpdate(ns.Key, ns.Value, (key, value) => ns.Value);
@@ -391,7 +391,7 @@ namespace GALRETRA.UI.Framework
                         // For these roles, batches flagged "SLOW" are only logged and then
                         // dropped; they are neither stored nor passed on. Other roles handle them
                         // like any other batch.
-                        if (LoginInfo.AdministratorRole == 1 || LoginInfo.SubAdministratorRole == 1 || LoginInfo.SubAccount == 1 || LoginInfo.UserType.Contains(1))
+                        if ((LoginInfo.UserType & adminRoles) != 0)
                         {
                             switch (data.StrNetCommID)
                             {
@@ -413,7 +413,7 @@ namespace GALRETRA.UI.Framework
                             {
                                 // Each batch is stored and handed to its subscribers by OnNetData.
                                 OnNetData((dynamic)data);
-                                if (LoginInfo.AdministratorRole == 1 || LoginInfo.SubAdministratorRole == 1 || LoginInfo.SubAccount == 1 || LoginInfo.UserType.Contains(1))
+                                if ((LoginInfo.UserType & adminRoles) != 0)
                                 {
                                     this.Debug(type.Name + "更新速度：" + data.Watch.ElapsedMilliseconds);
                                 }

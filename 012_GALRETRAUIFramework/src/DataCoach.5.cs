@@ -21,6 +21,8 @@ using GALRETRA.UI.Structs.APIStructs;
 using GALRETRA.UI.Utility;
 using Newtonsoft.Json;
 using com.cytatix.jalratra.common.netcomm.proto;
+using ExDestination = com.cytatix.jalratra.common.netcomm.proto.ExDestination;
+using AccountType = GALRETRA.UI.Structs.AccountType;
 
 namespace GALRETRA.UI.Framework
 {
@@ -500,7 +502,7 @@ namespace GALRETRA.UI.Framework
         }
         public EX_Stock GetStock(string symbol, ExDestination destination)
         {
-            return GetStock(symbol, destination.Convert());
+            return GetStock(symbol, Utils.Convert(destination));
         }
 
         public SysDesk GetDesk(int deskID)

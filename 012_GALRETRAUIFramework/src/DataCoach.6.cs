@@ -2,6 +2,7 @@ using GALRETRA.UI.CSS;
 using GALRETRA.UI.Framework.Units.Job;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
+using GALRETRA.UI.Utility;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,10 +19,10 @@ namespace GALRETRA.UI.Framework
         /// </summary>
         private void InitActions()
         {
-            // Each entry pairs a startup request with the lowest role allowed to run it; the value
+            // Each entry pairs a startup request with the roles allowed to run it; the value
             // is nullable. The same request may appear twice, once per role with different
-            // arguments (for example GetCsrAccount with the permitted account keys for 团队, and
-            // with no filter for 管理员). Each lambda is a separate delegate, so these pairs are
+            // arguments (for example GetCsrAccount with the permitted account keys for the trading
+            // roles, and with no filter for the administrators). Each lambda is a separate delegate, so these pairs are
             // distinct keys and do not collide. Adding the same method group (such as
             // HttpChannel.QueryFuture) a second time would compare equal and make the initializer
             // throw ArgumentException. The lambdas read LoginInfo only when they are invoked, not
@@ -31,86 +32,86 @@ namespace GALRETRA.UI.Framework
             // midnight queries the new day.
             initActions = new Dictionary<Action, UserType?>() {
 #region 权限设置
-                {()=>HttpChannel.GetRskTemplate("DataCoach"),UserType.团队},
-                {()=>HttpChannel.GetRskTemplate("DataCoach"),UserType.管理员},
+                {()=>HttpChannel.GetRskTemplate("DataCoach"),tradeRoles},
+                {()=>HttpChannel.GetRskTemplate("DataCoach"),adminRoles},
 
-                {()=>HttpChannel.GetCsrAccount(LoginInfo.AccountPermission?.Select(i => i.Key).ToList(),"DataCoach"),UserType.团队},
-                {()=>HttpChannel.GetCsrAccount("DataCoach"),UserType.管理员},
+                {()=>HttpChannel.GetCsrAccount(LoginInfo.AccountPermission?.Select(i => i.Key).ToList(),"DataCoach"),tradeRoles},
+                {()=>HttpChannel.GetCsrAccount("DataCoach"),adminRoles},
 
-                {()=>HttpChannel.GetCsrCustomer("DataCoach",true),UserType.管理员},
-                {()=>HttpChannel.GetCsrProduct("DataCoach",true),UserType.管理员},
-                {()=>HttpChannel.GetCsrProductChargeByCustomerID(LoginInfo.CsrCustomer.CustomerID,"DataCoach",true),UserType.基金},
-                {()=>HttpChannel.GetCsrProductCharge("",true),UserType.管理员},
-                {()=>HttpChannel.GetCsrProductData("DataCoach"),UserType.管理员},
-                {()=>HttpChannel.GetCsrProductDataByCustomerID(LoginInfo.CsrCustomer.CustomerID,"DataCoach"),UserType.基金},
-                {()=>HttpChannel.GetCsrShareHolder("DataCoach"),UserType.管理员},
-                {()=>HttpChannel.GetCsrUser(LoginInfo.UserName.Value,"DataCoach"),UserType.客户},
-                {()=>HttpChannel.GetCsrUser("DataCoach"),UserType.管理员},
-                {()=>HttpChannel.GetCsrUserByCustomerID(LoginInfo.CsrCustomer.CustomerID,"DataCoach"),UserType.团队},
+                {()=>HttpChannel.GetCsrCustomer("DataCoach",true),allRoles},
+                {()=>HttpChannel.GetCsrProduct("DataCoach",true),allRoles},
+                {()=>HttpChannel.GetCsrProductChargeByCustomerID(LoginInfo.CsrCustomer.CustomerID,"DataCoach",true),tradeRoles},
+                {()=>HttpChannel.GetCsrProductCharge("",true),adminRoles},
+                {()=>HttpChannel.GetCsrProductData("DataCoach"),adminRoles},
+                {()=>HttpChannel.GetCsrProductDataByCustomerID(LoginInfo.CsrCustomer.CustomerID,"DataCoach"),tradeRoles},
+                {()=>HttpChannel.GetCsrShareHolder("DataCoach"),allRoles},
+                {()=>HttpChannel.GetCsrUser(LoginInfo.UserName,"DataCoach"),tradeRoles},
+                {()=>HttpChannel.GetCsrUser("DataCoach"),adminRoles},
+                {()=>HttpChannel.GetCsrUserByCustomerID(LoginInfo.CsrCustomer.CustomerID,"DataCoach"),tradeRoles},
 
-                {()=>HttpChannel.GetExSecurityCustomSets(LoginInfo.CsrCustomer.CustomerID,"DataCoach"),UserType.团队},
-                {()=>HttpChannel.GetExSecurityCustomSets("DataCoach"),UserType.管理员},
-                {()=>HttpChannel.GetExSecurityCustomType(LoginInfo.CsrCustomer.CustomerID,"DataCoach"),UserType.团队},
-                {()=>HttpChannel.GetExSecurityCustomType("DataCoach"),UserType.管理员},
-                {()=>HttpChannel.GetFullSecurityCustomType(""),UserType.团队},
-                {()=>HttpChannel.GetExSecurityType("DataCoach"),UserType.超级管理员},
+                {()=>HttpChannel.GetExSecurityCustomSets(LoginInfo.CsrCustomer.CustomerID,"DataCoach"),tradeRoles},
+                {()=>HttpChannel.GetExSecurityCustomSets("DataCoach"),adminRoles},
+                {()=>HttpChannel.GetExSecurityCustomType(LoginInfo.CsrCustomer.CustomerID,"DataCoach"),tradeRoles},
+                {()=>HttpChannel.GetExSecurityCustomType("DataCoach"),adminRoles},
+                {()=>HttpChannel.GetFullSecurityCustomType(""),allRoles},
+                {()=>HttpChannel.GetExSecurityType("DataCoach"),allRoles},
 
-                {()=>HttpChannel.GetOption("DataCoach",true),UserType.超级管理员},
-                {()=>HttpChannel.GetOptionType("DataCoach",true),UserType.超级管理员},
-                {()=>HttpChannel.GetFutureType("DataCoach",true),UserType.超级管理员},
-                {()=>HttpChannel.GetFuture("DataCoach",true),UserType.代理},
+                {()=>HttpChannel.GetOption("DataCoach",true),allRoles},
+                {()=>HttpChannel.GetOptionType("DataCoach",true),allRoles},
+                {()=>HttpChannel.GetFutureType("DataCoach",true),allRoles},
+                {()=>HttpChannel.GetFuture("DataCoach",true),allRoles},
                
-                {()=>HttpChannel.GetRskRule(LoginInfo.CsrCustomer.CustomerID,"DataCoach"),UserType.团队},
-                {()=>HttpChannel.GetRskRule("DataCoach"),UserType.管理员},
-                {()=>HttpChannel.GetRskSymbolSet(LoginInfo.CsrCustomer.CustomerID,"DataCoach"),UserType.团队},
-                {()=>HttpChannel.GetRskSymbolSet("DataCoach"),UserType.管理员},
-                {()=>HttpChannel.GetRskTypeByEnable("DataCoach"),UserType.代理},
+                {()=>HttpChannel.GetRskRule(LoginInfo.CsrCustomer.CustomerID,"DataCoach"),tradeRoles},
+                {()=>HttpChannel.GetRskRule("DataCoach"),adminRoles},
+                {()=>HttpChannel.GetRskSymbolSet(LoginInfo.CsrCustomer.CustomerID,"DataCoach"),tradeRoles},
+                {()=>HttpChannel.GetRskSymbolSet("DataCoach"),adminRoles},
+                {()=>HttpChannel.GetRskTypeByEnable("DataCoach"),allRoles},
 
-                {()=>HttpChannel.GetSysConfig("DataCoach"),UserType.超级管理员},
-                {()=>HttpChannel.GetSysDesk("DataCoach"),UserType.代理},
-                {()=>HttpChannel.GetSysRole("DataCoach"),UserType.管理员},
-                {()=>HttpChannel.GetSysTradeGroup("DataCoach"),UserType.管理员},
-                {()=>HttpChannel.GetSysTradeProcess(LoginInfo.CsrCustomer.GroupID,"DataCoach"),UserType.基金},
-                {()=>HttpChannel.GetSysTradeProcess("DataCoach"),UserType.管理员},
-                {()=>HttpChannel.GetSysUser("DataCoach"),UserType.管理员},
-                {()=>HttpChannel.GetSaftyConfigs("DataCoach",true),UserType.管理员},
+                {()=>HttpChannel.GetSysConfig("DataCoach"),allRoles},
+                {()=>HttpChannel.GetSysDesk("DataCoach"),adminRoles},
+                {()=>HttpChannel.GetSysRole("DataCoach"),adminRoles},
+                {()=>HttpChannel.GetSysTradeGroup("DataCoach"),adminRoles},
+                {()=>HttpChannel.GetSysTradeProcess(LoginInfo.CsrCustomer.GroupID,"DataCoach"),tradeRoles},
+                {()=>HttpChannel.GetSysTradeProcess("DataCoach"),adminRoles},
+                {()=>HttpChannel.GetSysUser("DataCoach"),adminRoles},
+                {()=>HttpChannel.GetSaftyConfigs("DataCoach",true),adminRoles},
                    
-                {HttpChannel.GetExStockExtend_Main,UserType.代理},
+                {HttpChannel.GetExStockExtend_Main,allRoles},
 
-                {()=>HttpChannel.QueryAvailableLoaningSecurity(),UserType.基金},
-                {()=>HttpChannel.QueryBalance(),UserType.超级管理员},
-                {()=>HttpChannel.QueryCollateralOrder(),UserType.基金},
-                {()=>HttpChannel.QueryCollateralSecurity(),UserType.基金},
-                {()=>HttpChannel.QueryCreditAsset(),UserType.超级管理员},
-                {()=>HttpChannel.QueryCreditCashRepay(),UserType.基金},
-                {()=>HttpChannel.QueryCreditSecurityRepay(),UserType.基金},
-                {()=>HttpChannel.QueryFinDebit(),UserType.基金},
-                {()=>HttpChannel.QueryIPOQuota(),UserType.客户},
-                {()=>HttpChannel.QueryIPOSecurities(),UserType.客户},
-                {()=>HttpChannel.QueryMarginDebit(),UserType.基金},
-                {()=>HttpChannel.QueryMonitorMessage(),UserType.基金},
-                {()=>HttpChannel.QueryOptionAssetRequest(),UserType.客户},
-                {()=>HttpChannel.QueryOptions(),UserType.客户},
-                {()=>HttpChannel.QueryOptionStrategies(),UserType.客户},
-                {()=>HttpChannel.QueryOrders(),UserType.基金},
-                {()=>HttpChannel.QueryPosition(),UserType.基金},
-                {()=>HttpChannel.QueryStandardSecuritiesPosition(),UserType.客户},
-                {()=>HttpChannel.QueryTrades(),UserType.基金},
-                {()=>HttpChannel.QueryUnfinishedOrder(),UserType.客户},
-                {HttpChannel.QueryStrategyOrderReport,UserType.客户},
-                {()=>HttpChannel.QueryInstructionOrder(LoginInfo.TrueUserType.ToString().ToEnum<com.cytatix.jalratra.common.netcomm.proto.UserType>().GetValueOrDefault() , com.cytatix.jalratra.common.netcomm.proto.InstructioQueryType.帐户指令单),UserType.客户},
-                {()=>HttpChannel.QueryInstructionOrder(LoginInfo.TrueUserType.ToString().ToEnum<com.cytatix.jalratra.common.netcomm.proto.UserType>().GetValueOrDefault() , com.cytatix.jalratra.common.netcomm.proto.InstructioQueryType.算法交易指令单),UserType.客户},
-                {HttpChannel.QueryFuture,UserType.超级管理员},
-                {()=>HttpChannel.QueryOptionCombinationPositionRequest(),UserType.客户},
-                {HttpChannel.QueryT0Strategy, UserType.客户},
-                {QueryMonitorMessage,UserType.管理员},
-                {QueryUserInfo,UserType.客户},
-                {QueryTradeUnitStatus,UserType.客户},
-                {()=>HttpChannel.QueryRefApplyCompact(0,DateTime.Now.Date,DateTime.Now.Date,0,true),UserType.客户},
-                {()=>HttpChannel.QueryApplyingNewIPOResultRequest(DateTime.Now,DateTime.Now,0,0),UserType.客户},
+                {()=>HttpChannel.QueryAvailableLoaningSecurity(),tradeRoles},
+                {()=>HttpChannel.QueryBalance(),tradeRoles},
+                {()=>HttpChannel.QueryCollateralOrder(),tradeRoles},
+                {()=>HttpChannel.QueryCollateralSecurity(),tradeRoles},
+                {()=>HttpChannel.QueryCreditAsset(),tradeRoles},
+                {()=>HttpChannel.QueryCreditCashRepay(),tradeRoles},
+                {()=>HttpChannel.QueryCreditSecurityRepay(),tradeRoles},
+                {()=>HttpChannel.QueryFinDebit(),tradeRoles},
+                {()=>HttpChannel.QueryIPOQuota(),tradeRoles},
+                {()=>HttpChannel.QueryIPOSecurities(),tradeRoles},
+                {()=>HttpChannel.QueryMarginDebit(),tradeRoles},
+                {()=>QueryMonitorMessage(),adminRoles},
+                {()=>HttpChannel.QueryOptionAssetRequest(),tradeRoles},
+                {()=>HttpChannel.QueryOptions(),allRoles},
+                {()=>HttpChannel.QueryOptionStrategies(),tradeRoles},
+                {()=>HttpChannel.QueryOrders(),tradeRoles},
+                {()=>HttpChannel.QueryPosition(),tradeRoles},
+                {()=>HttpChannel.QueryStandardSecuritiesPosition(),tradeRoles},
+                {()=>HttpChannel.QueryTrades(),tradeRoles},
+                {()=>HttpChannel.QueryUnfinishedOrder(),tradeRoles},
+                {HttpChannel.QueryStrategyOrderReport,tradeRoles},
+                {()=>HttpChannel.QueryInstructionOrder(LoginInfo.TrueUserType.ToString().ToEnum<com.cytatix.jalratra.common.netcomm.proto.UserType>().GetValueOrDefault() , com.cytatix.jalratra.common.netcomm.proto.InstructioQueryType.InstructionQuery),tradeRoles},
+                {()=>HttpChannel.QueryInstructionOrder(LoginInfo.TrueUserType.ToString().ToEnum<com.cytatix.jalratra.common.netcomm.proto.UserType>().GetValueOrDefault() , com.cytatix.jalratra.common.netcomm.proto.InstructioQueryType.BasketQuery),tradeRoles},
+                {HttpChannel.QueryFuture,allRoles},
+                {()=>HttpChannel.QueryOptionCombinationPositionRequest(),tradeRoles},
+                {HttpChannel.QueryT0Strategy, tradeRoles},
+                {QueryMonitorMessage,adminRoles},
+                {QueryUserInfo,tradeRoles},
+                {QueryTradeUnitStatus,tradeRoles},
+                {()=>HttpChannel.QueryRefApplyCompact(0,DateTime.Now.Date,DateTime.Now.Date,0,true),tradeRoles},
+                {()=>HttpChannel.QueryApplyingNewIPOResultRequest(DateTime.Now,DateTime.Now,0,0),tradeRoles},
 
-                {()=>HttpChannel.GetRskCustomizeCondition(LoginInfo.CsrCustomer.CustomerID,true),UserType.团队},
-                {()=>HttpChannel.GetRskCustomizeCondition(true),UserType.管理员},
+                {()=>HttpChannel.GetRskCustomizeCondition(LoginInfo.CsrCustomer.CustomerID,true),tradeRoles},
+                {()=>HttpChannel.GetRskCustomizeCondition(true),adminRoles},
 #endregion
             };
         }

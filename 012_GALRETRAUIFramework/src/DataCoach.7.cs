@@ -7,6 +7,8 @@ using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Structs.APIStructs;
 using GALRETRA.UI.Utility;
+using Currency = com.cytatix.jalratra.common.netcomm.proto.Currency;
+using ExDestination = com.cytatix.jalratra.common.netcomm.proto.ExDestination;
 using System;
 using System.Collections.Concurrent;
 

@@ -110,7 +110,7 @@ namespace GALRETRA.UI.Framework
                 // The resource name must match the embedded template exactly. If it does not, the
                 // stream is null and the workbook constructor throws inside the loading view.
                 sheetStream = assembly.GetManifestResourceStream($"GALRETRA.UI.Framework.Resources.篮子模板.xlsx");
-                LoadingView.Show((Action<Action<string>> changeTitle) =>
+                LoadingView.Show((Action<string> changeTitle) =>
                 {
                     // The workbook is opened inside the LoadingView callback, so it uses the
                     // template stream opened above.
@@ -145,7 +145,7 @@ namespace GALRETRA.UI.Framework
                     }
                     excel.SaveAs(sfd.FileName);
                     Toast.Show($"导出[{name}]成功");
-                }, $"导出[{sfd.SafeFileName}]", null, time: 5000);
+                }, $"导出[{sfd.SafeFileName}]", null, timeout: 5000);
             }
             catch (Exception ex)
             {
@@ -195,7 +195,7 @@ namespace GALRETRA.UI.Framework
             if (FileIsUsed(sfd.FileName)) return;
             string filePath = sfd.FileName;
 
-            LoadingView.Show((Action<Action<string>> changeTitle) =>
+            LoadingView.Show((Action<string> changeTitle) =>
             {
                 List<IEnumerable<object>> rows = new();
 
@@ -227,7 +227,7 @@ namespace GALRETRA.UI.Framework
                 sheet.Columns(1, rows.FirstOrDefault()?.Count() ?? 0).AdjustToContents();
                 excel.SaveAs(filePath);
                 Toast.Show($"导出[{name}]成功");
-            }, $"导出[{filePath}]", null, time: 5000);
+            }, $"导出[{filePath}]", null, timeout: 5000);
         }
 
         /// <summary>
@@ -315,7 +315,7 @@ namespace GALRETRA.UI.Framework
                 return temp;
             }).ToList();
 
-            LoadingView.Show((Action<Action<string>> changeTitle) =>
+            LoadingView.Show((Action<string> changeTitle) =>
             {
                 using var excel = new XLWorkbook(XLEventTracking.Disabled);
                 excel.Style.Font.FontName = "Microsoft YaHei";
@@ -353,7 +353,7 @@ namespace GALRETRA.UI.Framework
                 sheet.Columns(1, count).AdjustToContents();
                 excel.SaveAs(sfd.FileName);
                 Toast.Show($"导出[{name}]成功");
-            }, $"导出[{sfd.SafeFileName}]", null, time: 5000);
+            }, $"导出[{sfd.SafeFileName}]", null, timeout: 5000);
         }
 
         /// <summary>
@@ -463,7 +463,7 @@ namespace GALRETRA.UI.Framework
 
             if (sfd.ShowDialog() != true || FileIsUsed(sfd.FileName)) return;
 
-            LoadingView.Show((Action<Action<string>> changeTitle) =>
+            LoadingView.Show((Action<string> changeTitle) =>
             {                
                 List<IEnumerable<object>> rows = new();
 
@@ -488,7 +488,7 @@ namespace GALRETRA.UI.Framework
                 sheet.Columns(1, rows.FirstOrDefault()?.Count() ?? 0).AdjustToContents();
                 excel.SaveAs(sfd.FileName);
                 Toast.Show($"导出[{name}]成功");
-            }, $"导出[{sfd.SafeFileName}]", null, time: 5000);
+            }, $"导出[{sfd.SafeFileName}]", null, timeout: 5000);
         }
 
         /// <summary>

@@ -160,7 +160,7 @@ namespace GALRETRA.UI.Framework
 			get { return isUnComplete; }
 			set {
 				Set(() => IsUnComplete, ref isUnComplete, value);
-				Children.Foreach(i => i.IsSelected = false);
+				Children.ForEach(i => i.IsSelected = false);
 				// Changing the filter clears child selection and rebuilds the view, newest
 				// transact time first.
 				ItemsSource = Children.Where(ChildrenPredicate).OrderByDescending(i => i.TRXOrderReport?.TransactTime).ToDispatcherObservableCollection();
@@ -180,8 +180,8 @@ namespace GALRETRA.UI.Framework
 			get { return product; }
 			set {
 				product = value;
-				// The approval column is shown only for products managed in Master mode.
-				ApprovalVisibility = value?.ManageModel == ManageModel.Master ? Visibility.Visible : Visibility.Collapsed;
+				// The approval column is shown only for products managed in Advisor mode.
+				ApprovalVisibility = value?.ManageModel == ManageModel.Advisor ? Visibility.Visible : Visibility.Collapsed;
 			}
 		}
 

@@ -129,7 +129,7 @@ namespace GALRETRA.UI.Framework
             get
             {
                 var a = lKXOrderInfo;
-                return a != null && a.ExtraTradingType != ExtraTradingType.DEFAULT;
+                return a != null && a.ExtraTradingType != TRXExtraTradingRequestType.UnknownTradingRequestType;
             }
         }
 
@@ -237,7 +237,7 @@ namespace GALRETRA.UI.Framework
                 // pending cancel and pending new. Each contributes Quantity minus CumQty.
                 // Example: a child with 1000 ordered and 300 filled adds 700. This throws if any
                 // child has a null report.
-                return Children.Where(i => i.TRXOrderReport.OrderStatus == TRXOrderStatus.NEW || i.TRXOrderReport.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED || i.TRXOrderReport.OrderStatus == TRXOrderStatus.PENDING_CANCEL || i.TRXOrderReport.OrderStatus == TRXOrderStatus.PENDING_NEW).Sum(i => i.TRXOrderReport.Quantity - i.TRXOrderReport.CumQty);
+                return (long)Children.Where(i => i.TRXOrderReport.OrderStatus == TRXOrderStatus.NEW || i.TRXOrderReport.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED || i.TRXOrderReport.OrderStatus == TRXOrderStatus.PENDING_CANCEL || i.TRXOrderReport.OrderStatus == TRXOrderStatus.PENDING_NEW).Sum(i => i.TRXOrderReport.Quantity - i.TRXOrderReport.CumQty);
             }
         }
 
@@ -252,7 +252,7 @@ namespace GALRETRA.UI.Framework
             get
             {
                 // Throws when Product is null, meaning no report, account or product.
-                return Product.Item1.ManageModel == ManageModel.MAM ? 270 : 150;
+                return Product.Item1.ManageModel == ManageModel.Advisor ? 270 : 150;
             }
         }
 
@@ -292,17 +292,17 @@ namespace GALRETRA.UI.Framework
                 // Without a stock, an IPO security is looked up by symbol and market, then by
                 // scanning all IPO data. A new, uncached EX_Stock holding only the name and
                 // destination is returned.
-                IPOSecurity iPOSecurity = DataCoach.Instance.GetIPOSecurity(TRXOrderReport?.Symbol, (TRXOrderReport?.Market).GetValueOrDefault().Convert());
+                IPOSecurity iPOSecurity = DataCoach.Instance.GetIPOSecurity(TRXOrderReport?.Symbol, Utils.Convert((TRXOrderReport?.Market).GetValueOrDefault()));
                 if (iPOSecurity == null)
                 {
-                    iPOSecurity = DataCoach.Instance.GetData<IPOSecurity>().FirstOrDefault((i) => i.IpoSymbol == TRXOrderReport?.Symbol && i.Destintion == (TRXOrderReport?.Market).GetValueOrDefault().Convert());
+                    iPOSecurity = DataCoach.Instance.GetData<IPOSecurity>().FirstOrDefault((i) => i.IpoSymbol == TRXOrderReport?.Symbol && i.Destintion == Utils.Convert((TRXOrderReport?.Market).GetValueOrDefault()));
                 }
                 if (iPOSecurity != null)
                 {
                     return new EX_Stock
                     {
                         ShortName = iPOSecurity.Name,
-                        Destination = iPOSecurity.Destintion.Convert()
+                        Destination = Utils.Convert(iPOSecurity.Destintion)
                     };
                 }
                 return stock;

@@ -21,6 +21,7 @@ namespace GALRETRA.UI.Framework
     public class SqliteHelper
     {
         private const string dbPath = "DB";
+        private static readonly DbCommandInterceptor interceptor = new DbCommandInterceptor();
         private static readonly ConcurrentDictionary<DBFileType, SqliteHelper> instances = new ConcurrentDictionary<DBFileType, SqliteHelper>();
 
         private readonly string dbFile;
@@ -211,7 +212,8 @@ namespace GALRETRA.UI.Framework
         #endregion
 
         /// <summary>
-        /// Runs func on a new context of this file, after the queued writes.
+        /// Runs func on a new context of this file, after the queued writes. Every command goes through the
+        /// DbCommandInterceptor, which logs it.
         /// </summary>
         public TResult Begin<TResult>(Func<DbContext, TResult> func)
         {
@@ -223,6 +225,7 @@ namespace GALRETRA.UI.Framework
         {
             using (var db = new SQLiteContext(new SQLiteConnectionFactory($"Data Source={dbFile}")))
             {
+                db.Session.AddInterceptor(interceptor);
                 return func(db);
             }
         }

@@ -226,11 +226,11 @@ namespace GALRETRA.UI.Framework
 
         private bool CheckTradeUnit(Impl.TRXCollateralOrderReport orderReport)
         {
-            if (ActionType == Impl.TRXCollateralActionType.Normal)
+            if (ActionType == Impl.TRXCollateralActionType.FromNormalAccountToCredit)
             {
                 return TRXPosition.TradeUnit == orderReport.NormalTradeUnit;
             }
-            if (ActionType == Impl.TRXCollateralActionType.Credit)
+            if (ActionType == Impl.TRXCollateralActionType.FromCreditToNormalAccount)
             {
                 return TRXPosition.TradeUnit == orderReport.CreditTradeUnit;
             }

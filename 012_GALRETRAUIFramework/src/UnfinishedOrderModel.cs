@@ -25,7 +25,7 @@ namespace GALRETRA.UI.Framework {
 
         public TRXMarket Market {
             get {
-                return ClientUnfinishedOrderReport.ExDestination;
+                return Utils.Convert(ClientUnfinishedOrderReport.ExDestination);
             }
         }
 
@@ -52,7 +52,7 @@ namespace GALRETRA.UI.Framework {
         /// </summary>
         public string SideString {
             get {
-                return ClientUnfinishedOrderReport.Side != Side.SELL ? "买入" : "卖出";
+                return ClientUnfinishedOrderReport.Side != com.cytatix.jalratra.common.netcomm.proto.Side.Sell ? "买入" : "卖出";
             }
         }
 

@@ -44,7 +44,8 @@ namespace DotNetty.ProCli
         public IMessage HeartBeatMessage { get; set; }
 
         /// <summary>
-        /// Called with the channel once it is connected, and with null once it is closed.
+        /// Called with the channel once it is connected (an exception it throws is logged), and
+        /// with null once it is closed.
         /// </summary>
         public Action<IChannel> OnChannel { get; set; }
 
@@ -103,7 +104,14 @@ namespace DotNetty.ProCli
                 ChannelStatus = ChannelState.Connected;
             }
             log.Info($"connected to {endPoint}");
-            OnChannel?.Invoke(connected);
+            try
+            {
+                OnChannel?.Invoke(connected);
+            }
+            catch (Exception e)
+            {
+                log.Error(e.ToString());
+            }
         }
 
         /// <summary>

@@ -99,11 +99,11 @@ namespace GALRETRA.UI.Client.ViewModels
         {
             switch (message.MessageStatus)
             {
-                case MessageStatus.Add:
+                case MessageStatus.New:
                     if (MessageMap.TryAdd(message.GetHashCode(), message))
                         MessageList.Add(message);
                     break;
-                case MessageStatus.Remove:
+                case MessageStatus.Close:
                     MessageObject value;
                     if (MessageMap.TryRemove(message.GetHashCode(), out value))
                         MessageList.Remove(value);

@@ -25,10 +25,10 @@ namespace GALRETRA.UI.Client.ViewModels
         {
             if (DesignerHelper.IsInDesignModeStatic)
                 return;
-            SqliteHelper.Instance(DBFileType.SYS).CreateTable<ReadedRisk>();
-            SqliteHelper.Instance(DBFileType.SYS).CreateTable<ReadedOrder>();
-            ReadedRisks = SqliteHelper.Instance(DBFileType.SYS).QueryList<ReadedRisk>().ToList();
-            ReadedOrders = SqliteHelper.Instance(DBFileType.SYS).QueryList<ReadedOrder>().ToList();
+            SqliteHelper.Instance(DBFileType.Durable).CreateTable<ReadedRisk>();
+            SqliteHelper.Instance(DBFileType.Durable).CreateTable<ReadedOrder>();
+            ReadedRisks = SqliteHelper.Instance(DBFileType.Durable).QueryList<ReadedRisk>().ToList();
+            ReadedOrders = SqliteHelper.Instance(DBFileType.Durable).QueryList<ReadedOrder>().ToList();
             DataCoach.Instance.SubEvent<Mon_RiskWarningMsg>(OnMon_RiskWarningMsg);
             DataCoach.Instance.SubEvent<TRXOrderReportList>(t => OnTRXOrderReportList(t));
             DataCoach.Instance.SubSingleEvent<TRXOrderReport>(OnTRXOrderReport, false);
@@ -155,7 +155,7 @@ namespace GALRETRA.UI.Client.ViewModels
             {
                 OrderID = i.Content.OrderID.ToString()
             }).Distinct().ToArray();
-            SqliteHelper.Instance(DBFileType.SYS).AddList(readedModels);
+            SqliteHelper.Instance(DBFileType.Durable).AddList(readedModels);
             ReadedOrders.AddRange(readedModels);
             OnTRXOrderReportList(DataCoach.Instance.GetDataList<TRXOrderReportList>());
         }
@@ -166,7 +166,7 @@ namespace GALRETRA.UI.Client.ViewModels
             {
                 MsgUID = i.Content.MsgUID.ToString()
             }).Distinct().ToArray();
-            SqliteHelper.Instance(DBFileType.SYS).AddList(readedModels);
+            SqliteHelper.Instance(DBFileType.Durable).AddList(readedModels);
             ReadedRisks.AddRange(readedModels);
             OnMon_RiskWarningMsg(DataCoach.Instance.GetDataList<Mon_RiskWarningMsg>());
         }
@@ -177,7 +177,7 @@ namespace GALRETRA.UI.Client.ViewModels
             {
                 MsgUID = i.Content.MsgUID.ToString()
             }).Distinct().ToArray();
-            SqliteHelper.Instance(DBFileType.SYS).AddList(readedModels);
+            SqliteHelper.Instance(DBFileType.Durable).AddList(readedModels);
             ReadedRisks.AddRange(readedModels);
             OnMon_RiskWarningMsg(DataCoach.Instance.GetDataList<Mon_RiskWarningMsg>());
         }

@@ -22,7 +22,7 @@ namespace GALRETRA.UI.Client.Views
 
         public static bool Show()
         {
-            if (DataCoach.Instance.GetDataList<SysConfig>().FirstOrDefault().EnvType != EnvType.UAT || LoginInfo.UserType != UserType.HighNetWorth)
+            if (DataCoach.Instance.GetDataList<SysConfig>().FirstOrDefault().EnvType != EnvType.TEST || LoginInfo.UserType != UserType.Trade)
             {
                 return true;
             }

@@ -8,6 +8,7 @@ namespace GALRETRA.UI.Framework.DataStructs
     using GALRETRA.UI.Structs;
     using GALRETRA.UI.CSS;
     using com.galretra.api.impl;
+    using ETFReplaceFlag = GALRETRA.UI.Structs.ETFReplaceFlag;
 
     /// <summary>
     /// One ETF constituent row during creation; it tracks executed and latest quantities, cash

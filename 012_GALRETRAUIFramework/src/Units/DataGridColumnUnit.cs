@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
+using GALRETRA.UI.CSS;
 using GALRETRA.UI.Utility;
 using Newtonsoft.Json;
 

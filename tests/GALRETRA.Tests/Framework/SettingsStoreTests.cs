@@ -51,6 +51,29 @@ namespace GALRETRA.Tests.Framework
         }
 
         /// <summary>
+        /// After login every command is logged; logging a query must not read away the rows it returns.
+        /// </summary>
+        [Fact]
+        public void QueriesAfterLoginStillReturnTheirRows()
+        {
+            var store = SqliteHelper.Instance(DBFileType.Durable);
+            store.Initialize();
+            store.CreateTable<SqlConfig>();
+            var sqlConfig = new SqlConfig { DBUnCompleted = 4 };
+            store.Add(sqlConfig, false);
+
+            LoginInfo.IsLoginCompleted = true;
+            try
+            {
+                Assert.Equal(4, store.Query<SqlConfig>(i => i.ID == sqlConfig.ID).DBUnCompleted);
+            }
+            finally
+            {
+                LoginInfo.IsLoginCompleted = false;
+            }
+        }
+
+        /// <summary>
         /// DataCoach stores new server rows through UpdateList, so a row without a stored match is inserted.
         /// </summary>
         [Fact]

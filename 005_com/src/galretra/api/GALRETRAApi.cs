@@ -338,10 +338,10 @@ namespace com.galretra.api
                     {
                         order.StockAccount = leg.StockAccount;
                     }
+                    order.ClOrdId = leg.ClientOrderID;
                     TRXBasketLegEx legEx = leg as TRXBasketLegEx;
                     if (legEx != null)
                     {
-                        order.ClOrdId = legEx.ClientOrderID;
                         order.OpenClose = Utils.Convert(legEx.OpenClose);
                         order.HedgeFlag = Utils.Convert(legEx.HedgeFlag);
                         order.IsCovered = legEx.IsCovered;

@@ -96,11 +96,11 @@ namespace com.galretra.api
         public TRXCreditPositionType CreditPositionType { get; set; }
         public TRXHKOrderLotType HKStockLotType { get; set; }
         public string StockAccount { get; set; }
+        public long ClientOrderID { get; set; }
     }
 
     public class TRXBasketLegEx : TRXBasketLeg
     {
-        public long ClientOrderID { get; set; }
         public string ContractID { get; set; }
         public TRXOpenClose OpenClose { get; set; }
         public TRXHedgeFlag HedgeFlag { get; set; }

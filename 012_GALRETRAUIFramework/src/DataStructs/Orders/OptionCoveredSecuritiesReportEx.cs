@@ -203,7 +203,7 @@ namespace GALRETRA.UI.Framework.DataStructs.Orders
                 this.Symbol = report.Symbol;
                 this.Market = Utils.Convert(report.Destination);
                 this.Quantity = report.Quantity;
-                this.Side = Utils.Convert(report.Side);
+                this.Side = (TRXOptionCoveredSecuritiesFrozenSide)report.Side;
                 // Status is written among the other fields inside the lock, so readers in other
                 // locked sections do not see a half-applied report.
                 this.Status = tempStatus;

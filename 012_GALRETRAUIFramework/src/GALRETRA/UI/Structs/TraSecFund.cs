@@ -46,9 +46,9 @@ namespace GALRETRA.UI.Structs {
 
         public Visibility ApprovalVisibility {
             get {
-                // The approval column is shown only for products under the FARS manage model; a
+                // The approval column is shown only for products under the Advisor manage model; a
                 // missing account or product collapses it.
-                return CsrProduct?.ManageModel == ManageModel.FARS ? Visibility.Visible : Visibility.Collapsed;
+                return CsrProduct?.ManageModel == ManageModel.Advisor ? Visibility.Visible : Visibility.Collapsed;
             }
         }
 

@@ -6,6 +6,7 @@ using System.Reactive.Concurrency;
 using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
+using System.Threading;
 using ZeroMQ;
 using ZeroMQ.Monitoring;
 
@@ -23,17 +24,18 @@ namespace com.dalbevan.galretra.api.Socket
 
         public event EventHandler<ConnectionStateChangedEventArgs> ConnectionStateChanged;
 
+        private static int monitorCount;
+
         /// <summary>
-        /// Each instance appends a clock suffix so two monitors in one context do not share an
-        /// inproc endpoint. Two instances created within the same ten-thousandth of a second would
-        /// get the same name.
+        /// Each instance appends a clock suffix and a process-wide counter so two monitors in one
+        /// context do not share an inproc endpoint.
         /// </summary>
         protected string monitorURL = "inproc://monitor_";
 
         public AlrarixSocket(ZContext context)
         {
             this.context = context;
-            this.monitorURL += DateTime.Now.ToString("HH_mm_ss_ffff");
+            this.monitorURL += DateTime.Now.ToString("HH_mm_ss_ffff") + "_" + Interlocked.Increment(ref monitorCount);
         }
 
         /// <summary>

@@ -1,0 +1,191 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Xunit;
+
+namespace GALRETRA.Tests.Net
+{
+    using com.dalbevan.galretra.mdapi;
+    using com.galretra.api;
+    using com.galretra.api.impl;
+    using GALRETRA.UI.Net;
+    using GALRETRA.UI.Structs;
+    using GALRETRA.UI.Structs.APIStructs;
+    using GALRETRA.UI.Utility;
+
+    /// <summary>
+    /// UIClient is one per process and HttpChannel is static, so the stand-ins start once and the
+    /// client logs in once, with user 1001 (trade unit 5001). ClientUserInfo's address settings
+    /// (WebSettingItem) and UserConfig derive from the CSS BaseViewModel, whose fields are WPF types
+    /// that Mono cannot load; so the fixture does what HttpChannel.Login and UIClient.Login do with
+    /// them: it registers the callbacks, sends the same login request on UIClient's connection and
+    /// connects UIClient's market-data API.
+    /// </summary>
+    public class NetFixture : IDisposable
+    {
+        public readonly string UserFile = Path.GetTempFileName();
+        public readonly TradingServer.Server TradingServer;
+        public readonly MarketDataServer.Server MarketDataServer;
+        public readonly ConcurrentQueue<TRXUILoginResponse> Logins = new ConcurrentQueue<TRXUILoginResponse>();
+        public readonly UIClient Client;
+        private readonly Action<NetData<List<TRXUILoginResponse>>> onLogin;
+
+        public NetFixture()
+        {
+            File.WriteAllLines(UserFile, new[] { "1001,123456,Trade,5001,1000000" });
+            int managingPort = FreePort(), marketPort = FreePort();
+            TradingServer = new TradingServer.Server(managingPort, FreePort(), FreePort(), UserFile, "GALRETRA", 200);
+            TradingServer.Start();
+            MarketDataServer = new MarketDataServer.Server(marketPort, "quotes.csv", 100);
+            MarketDataServer.Start();
+
+            onLogin = data => data.Data.ForEach(Logins.Enqueue);
+            MessageHub.SubNetMsg(onLogin);
+            // The login window's user name, which TradeCallback.OnUILogin makes the client's ID.
+            LoginInfo.UserName = 1001;
+            Client = HttpChannel.Client;
+            Client.Reigster(new TradeCallback(Client));
+            Client.Reigster(new MarketDataCallback(Client));
+            Client.Connection.Login(new TRXLoginRequest
+            {
+                ClientId = 1001,
+                Password = "123456",
+                LoginURL = "127.0.0.1:" + managingPort,
+                IP = "127.0.0.1",
+                MAC = "00-00-00-00-00-00",
+                HardDrive = "disk",
+                Text = ""
+            });
+            Client.MarketDataApi.Connect("127.0.0.1", marketPort);
+        }
+
+        public void Dispose()
+        {
+            UIClient.Instance.Logout();
+            TradingServer.Dispose();
+            MarketDataServer.Dispose();
+            File.Delete(UserFile);
+        }
+
+        private static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+    }
+
+    public class NetTests : IClassFixture<NetFixture>
+    {
+        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(5);
+        private readonly NetFixture fixture;
+
+        public NetTests(NetFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        [Fact]
+        public void LoginLogsInUIClient()
+        {
+            Assert.Same(UIClient.Instance, fixture.Client);
+            // TradeCallback.OnUILogin marks the client logged in with the session it got.
+            Assert.True(UIClient.Instance.IsLogin);
+            Assert.True(UIClient.Instance.SessionID > 0);
+            // TradeCallback publishes the server's answer for the login window.
+            Assert.True(SpinWait.SpinUntil(() => fixture.Logins.Any(), Wait));
+            Assert.True(fixture.Logins.First().IsSuccess);
+        }
+
+        [Fact]
+        public void AddedCsrAccountIsReturnedByTheAccountsQuery()
+        {
+            var replies = new ConcurrentQueue<NetData<List<CsrAccount>>>();
+            Action<NetData<List<CsrAccount>>> onAccounts = replies.Enqueue;
+            MessageHub.SubNetMsg(onAccounts);
+            try
+            {
+                HttpChannel.AddCsrAccount(new CsrAccount { AccountName = "net-test", CustomerID = 3, ProductID = 4 });
+                Assert.True(SpinWait.SpinUntil(() => replies.Any(r => r.DataOp == DataOp.ADD), Wait));
+                // The key the server gave is written into the account's primary key.
+                var added = replies.First(r => r.DataOp == DataOp.ADD).Data.Single();
+                Assert.True(added.AccountID > 0);
+
+                HttpChannel.GetCsrAccount("NetTests");
+                Assert.True(SpinWait.SpinUntil(() => replies.Any(r => r.DataOp == DataOp.QUYF && r.Source == "NetTests"), Wait));
+                var accounts = replies.First(r => r.DataOp == DataOp.QUYF && r.Source == "NetTests").Data;
+                var account = accounts.Single(a => a.AccountName == "net-test");
+                Assert.Equal(3, account.CustomerID);
+                Assert.Equal(4, account.ProductID);
+            }
+            finally
+            {
+                MessageHub.UnSubNetMsg(onAccounts);
+            }
+        }
+
+        /// <summary>
+        /// Only the order reports are watched: TradeCallback.OnTradeEvent reads the UserConfig
+        /// (a BaseViewModel, see NetFixture), which Mono cannot load.
+        /// </summary>
+        [Fact]
+        public void OrderReachesTheServerAndItsReportsComeBackThroughTradeCallback()
+        {
+            var orders = new ConcurrentQueue<TRXOrderReport>();
+            Action<NetData<List<TRXOrderReport>>> onOrders = data => data.Data.ForEach(orders.Enqueue);
+            MessageHub.SubNetMsg(onOrders);
+            try
+            {
+                var order = new TRXSingleOrder
+                {
+                    TradeUnit = 5001,
+                    Symbol = "600000",
+                    Market = TRXMarket.SH_A,
+                    Side = TRXSide.BUY,
+                    PriceType = TRXPriceType.LIMIT,
+                    Price = 10.5,
+                    Quantity = 100
+                };
+                var result = HttpChannel.NormalOrders(order);
+                Assert.True(result.Item1, result.Item2?.Message);
+                Assert.NotEqual(0, order.ClientOrderID);
+
+                Assert.True(SpinWait.SpinUntil(() => orders.Any(o => o.ClientOrderID == order.ClientOrderID && o.OrderStatus == TRXOrderStatus.FILLED), Wait));
+                Assert.Contains(orders, o => o.ClientOrderID == order.ClientOrderID && o.OrderStatus == TRXOrderStatus.NEW);
+                var filled = orders.First(o => o.ClientOrderID == order.ClientOrderID && o.OrderStatus == TRXOrderStatus.FILLED);
+                Assert.Equal(100, filled.CumQty);
+            }
+            finally
+            {
+                MessageHub.UnSubNetMsg(onOrders);
+            }
+        }
+
+        [Fact]
+        public void SubscribedStockDeliversQuotationsThroughMarketDataCallback()
+        {
+            var quotes = new ConcurrentQueue<MarketData>();
+            Action<NetData<List<MarketData>>> onQuotes = data => data.Data.ForEach(quotes.Enqueue);
+            MessageHub.SubNetMsg(onQuotes);
+            try
+            {
+                Assert.True(SpinWait.SpinUntil(() => UIClient.Instance.MarketDataApi.IsConnected, Wait));
+                HttpChannel.SubStock("600000.SH");
+
+                Assert.True(SpinWait.SpinUntil(() => quotes.Any(q => q.Symbol == "600000"), Wait));
+                Assert.Equal(10.35, quotes.First(q => q.Symbol == "600000").LastPrice);
+            }
+            finally
+            {
+                MessageHub.UnSubNetMsg(onQuotes);
+            }
+        }
+    }
+}
