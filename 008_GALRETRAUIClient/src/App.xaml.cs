@@ -275,7 +275,7 @@ namespace GALRETRA.UI.Client
             try
             {
                 var np = Process.GetCurrentProcess().Id;
-                var list = Process.GetProcesses().Where(p => p.ProcessName == "GALRETRA" && (!p.ProcessName.Contains("vshost")) && p.Id != np).ToList();
+                var list = Process.GetProcesses().Where(p => p.ProcessName == "GALRETRA.UI.Client" && (!p.ProcessName.Contains("vshost")) && p.Id != np).ToList();
                 if (list.Count > 0)
                 {
                     foreach (var process in list)

@@ -5,7 +5,7 @@ namespace GALRETRA.UI.Controls
     using GALRETRA.UI.Framework;
     using GALRETRA.UI.Structs;
     using GALRETRA.UI.Utility;
-    using GALRETRA.UI.Utility.AppLog;
+    using static GALRETRA.UI.Utility.AppLog;
     using NPOI.SS.UserModel;
     using NPOI.XSSF.UserModel;
     using Prism.Commands;

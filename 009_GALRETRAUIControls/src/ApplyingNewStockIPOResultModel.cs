@@ -29,7 +29,7 @@ namespace GALRETRA.UI.Controls
                 {
                     case IPOReportStatus.Reported:
                         return "已申报";
-                    case IPOReportStatus.Unreported:
+                    case IPOReportStatus.NotReported:
                         return "未申报";
                     default:
                         // Status values not listed show as a dash.
@@ -54,9 +54,9 @@ namespace GALRETRA.UI.Controls
             {
                 switch (ApplyingNewStockIPOResult.IpoStatus)
                 {
-                    case IPOStatus.InsufficientSubscription:
+                    case IPOStatus.CashShort:
                         return "认购资金不足额";
-                    case IPOStatus.SufficientSubscription:
+                    case IPOStatus.CashOk:
                         return "认购资金足额";
                     case IPOStatus.Unprocessed:
                         return "未处理状态";

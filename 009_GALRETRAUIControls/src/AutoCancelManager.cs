@@ -16,6 +16,7 @@ using GALRETRA.UI.Net;
 using GALRETRA.UI.Utility;
 using GALRETRA.UI.Framework;
 using System.Collections.ObjectModel;
+using NotifyPropertyChanged = GALRETRA.UI.CSS.NotifyPropertyChanged;
 
 namespace GALRETRA.UI.Controls
 {

@@ -14,6 +14,7 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Threading;
 using GALRETRA.UI.Framework.Units;
+using static GALRETRA.UI.Net.HttpChannel;
 
 namespace GALRETRA.UI.Controls
 {

@@ -62,7 +62,7 @@ namespace GALRETRA.UI.Controls
 
         public DateTime EndTime
         {
-            get => Content.EndTime.ToDateTimeFromyyyyMMddHHmmssfff();
+            get => com.galretra.api.impl.Utils.ToDateTimeFromyyyyMMddHHmmssfff(Content.EndTime);
         }
 
         public TRXInstructionStatus InstructionStatus
@@ -111,7 +111,7 @@ namespace GALRETRA.UI.Controls
 
         public DateTime StartTime
         {
-            get => Content.StartTime.ToDateTimeFromyyyyMMddHHmmssfff();
+            get => com.galretra.api.impl.Utils.ToDateTimeFromyyyyMMddHHmmssfff(Content.StartTime);
         }
 
         public System.Windows.Media.Brush StatusBrush { get => InstructionStatus.ToBrush(); }

@@ -14,6 +14,8 @@ namespace GALRETRA.UI.Controls
     using GALRETRA.UI.CSS;
     using GALRETRA.UI.Framework;
     using GALRETRA.UI.Structs;
+using ExDestination = com.cytatix.jalratra.common.netcomm.proto.ExDestination;
+using Side = com.cytatix.jalratra.common.netcomm.proto.Side;
 
     /// <summary>
     /// Turns enum and protobuf values into display text, picked by the lower-cased
@@ -63,11 +65,11 @@ namespace GALRETRA.UI.Controls
                         CreditPositionType creditType = (CreditPositionType)value;
                         try
                         {
-                            if (creditType == CreditPositionType.CREDIT_POSITION_TYPE_NORMAL)
+                            if (creditType == CreditPositionType.NormalPosition)
                             {
                                 str = "普通头寸";
                             }
-                            else if (creditType == CreditPositionType.CREDIT_POSITION_TYPE_SPECIAL)
+                            else if (creditType == CreditPositionType.SpecialPosition)
                             {
                                 str = "专项头寸"; ;
                             }

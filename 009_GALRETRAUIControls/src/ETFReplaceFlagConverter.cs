@@ -18,19 +18,19 @@ namespace GALRETRA.UI.Controls
             {
                 var x = (com.cytatix.jalratra.common.netcomm.proto.ETFReplaceFlag)value;
 
-                if (x == com.cytatix.jalratra.common.netcomm.proto.ETFReplaceFlag.CashSubstitution)
+                if (x == com.cytatix.jalratra.common.netcomm.proto.ETFReplaceFlag.CashReplace)
                 {
                     return "现金替代";
                 }
-                else if (x == com.cytatix.jalratra.common.netcomm.proto.ETFReplaceFlag.CanNotAllowReplace)
+                else if (x == com.cytatix.jalratra.common.netcomm.proto.ETFReplaceFlag.NotAllowCashReplace)
                 {
                     return "禁止现金替代";
                 }
-                else if (x == com.cytatix.jalratra.common.netcomm.proto.ETFReplaceFlag.MandatoryCashSubstitution)
+                else if (x == com.cytatix.jalratra.common.netcomm.proto.ETFReplaceFlag.OnlyCashReplace)
                 {
                     return "必须现金替代";
                 }
-                else if (x == com.cytatix.jalratra.common.netcomm.proto.ETFReplaceFlag.RefundCashSubstitution)
+                else if (x == com.cytatix.jalratra.common.netcomm.proto.ETFReplaceFlag.RefundCashReplace)
                 {
                     // The leading space is part of the returned label as shown.
                     return " 退补现金替代";

@@ -358,7 +358,7 @@ namespace GALRETRA.UI.Controls
 
         public TRXCreditPositionType CreditPositionType
         {
-            get { return Content.CreditPositionType.Convert(); }
+            get { return com.galretra.api.impl.Utils.Convert(Content.CreditPositionType); }
         }
 
         public TRXRefSourceType RefSourceType
@@ -383,12 +383,12 @@ namespace GALRETRA.UI.Controls
 
         public DateTime CreateDate
         {
-            get { return Content.CreateDate.ToDateTimeFromYYYYMMdd(); }
+            get { return com.galretra.api.impl.Utils.ToDateTimeFromYYYYMMdd(Content.CreateDate); }
         }
 
         public DateTime ValidDate
         {
-            get { return Content.ValidDate.ToDateTimeFromYYYYMMdd(); }
+            get { return com.galretra.api.impl.Utils.ToDateTimeFromYYYYMMdd(Content.ValidDate); }
         }
 
         public CsrProduct Product

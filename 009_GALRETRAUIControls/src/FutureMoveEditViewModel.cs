@@ -567,14 +567,14 @@ namespace GALRETRA.UI.Controls
                     TradeUnit = Product.Account.AccountID,
                     StrategyName = strategName,
                     StrategySupplier = StrategySupplier.SupplierAthena,
-                    StrategyType = StrategyType.StrategyTypeT0,
+                    StrategyType = StrategyType.T0Strategy,
                     StartTime = DateTime.Now.Date,
                     EndTime = DateTime.MaxValue.Date,
                     StrategyOperationType = StrategyOperationType
                      ,
                     StrategyExecution = new StrategyExecution()
                     {
-                        CompareSign = CompareSign.SignGT
+                        CompareSign = CompareSign.Gt
                            ,
                         CompareValue = StrategyValue
                            ,
@@ -739,8 +739,8 @@ namespace GALRETRA.UI.Controls
 
         private void Set(FutureConditionItem ci, StrategyInstructionLeg leg)
         {
-            ci.Future = DataCoach.Instance.GetFuture(leg.Symbol, leg.Destination.Convert());
-            ci.Side = leg.Side.Convert();
+            ci.Future = DataCoach.Instance.GetFuture(leg.Symbol, com.galretra.api.impl.Utils.Convert(leg.Destination));
+            ci.Side = com.galretra.api.impl.Utils.Convert(leg.Side);
             ci.StrategyLegID = leg.StrategyLegId;
             ci.ExecutionPriceType = leg.ExecutionPriceType.Convert();
             ci.ExecutionPriceType1 = leg.SupplementPriceType.Convert();

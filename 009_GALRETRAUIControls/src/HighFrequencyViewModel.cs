@@ -112,7 +112,7 @@
             /// </summary>
             private void OnStrategyInstruction(StrategyInstruction arg1, DataOp? arg2)
             {
-                if (arg1 == null || arg1.StrategyType != StrategyType.Hfq) return;
+                if (arg1 == null || arg1.StrategyType != StrategyType.HighFrequencyQuant) return;
 
                 DispatcherHelper.UIDispatcher.Invoke(() =>
                 {
@@ -163,7 +163,7 @@
                         StrategyName = viewModel.StrategyName,
                         StrategySupplier = viewModel.StrategySupplier.ID,
                         StrategyOperationType = StrategyOperationType.StrategyInsertOperation,
-                        StrategyType = StrategyType.Hfq,
+                        StrategyType = StrategyType.HighFrequencyQuant,
                         StartTime = viewModel.BeginDate,
                         EndTime = viewModel.EndDate,
                         TradeUnit = viewModel.Account.Account.AccountID,
@@ -188,8 +188,8 @@
                 viewModel.StrategyName = SelectedItem.StrategyName;
                 viewModel.StrategySupplier = SelectedItem.StrategySupplierEx;
                 viewModel.Account = TradeProxy.Instance.GetTraSecFundByAccountID(SelectedItem.Account);
-                viewModel.BeginDate = SelectedItem.StartTime.ToDateTimeFromyyyyMMddHHmmssfff();
-                viewModel.EndDate = SelectedItem.EndTime.ToDateTimeFromyyyyMMddHHmmssfff();
+                viewModel.BeginDate = com.galretra.api.impl.Utils.ToDateTimeFromyyyyMMddHHmmssfff(SelectedItem.StartTime);
+                viewModel.EndDate = com.galretra.api.impl.Utils.ToDateTimeFromyyyyMMddHHmmssfff(SelectedItem.EndTime);
 
                 bool? r = set.ShowDialog();
 
@@ -202,11 +202,11 @@
                         StrategyName = viewModel.StrategyName,
                         StrategySupplier = viewModel.StrategySupplier.ID,
                         StrategyOperationType = StrategyOperationType.StrategyUpdateOperation,
-                        StrategyType = StrategyType.Hfq,
+                        StrategyType = StrategyType.HighFrequencyQuant,
                         StartTime = viewModel.BeginDate,
                         EndTime = viewModel.EndDate,
                         TradeUnit = viewModel.Account.Account.AccountID,
-                        Status = SelectedItem.Status.Convert(),
+                        Status = com.galretra.api.impl.Utils.Convert(SelectedItem.Status),
                         Legs = new List<TRXStrategyInstructionLeg>() { }
                     };
 
@@ -237,9 +237,9 @@
                         StrategyName = instruction.StrategyName,
                         StrategySupplier = instruction.StrategySupplierEx.ID,
                         StrategyOperationType = StrategyOperationType.StrategyUpdateOperation,
-                        StrategyType = StrategyType.Hfq,
-                        StartTime = instruction.StartTime.ToDateTimeFromyyyyMMddHHmmssfff(),
-                        EndTime = instruction.EndTime.ToDateTimeFromyyyyMMddHHmmssfff(),
+                        StrategyType = StrategyType.HighFrequencyQuant,
+                        StartTime = com.galretra.api.impl.Utils.ToDateTimeFromyyyyMMddHHmmssfff(instruction.StartTime),
+                        EndTime = com.galretra.api.impl.Utils.ToDateTimeFromyyyyMMddHHmmssfff(instruction.EndTime),
                         TradeUnit = instruction.Account,
                         Status = TRXStrategyStatusType.StrategyStatusNormal,
                         Legs = new List<TRXStrategyInstructionLeg>() { }
@@ -271,9 +271,9 @@
                         StrategyName = instruction.StrategyName,
                         StrategySupplier = instruction.StrategySupplierEx.ID,
                         StrategyOperationType = StrategyOperationType.StrategyUpdateOperation,
-                        StrategyType = StrategyType.Hfq,
-                        StartTime = instruction.StartTime.ToDateTimeFromyyyyMMddHHmmssfff(),
-                        EndTime = instruction.EndTime.ToDateTimeFromyyyyMMddHHmmssfff(),
+                        StrategyType = StrategyType.HighFrequencyQuant,
+                        StartTime = com.galretra.api.impl.Utils.ToDateTimeFromyyyyMMddHHmmssfff(instruction.StartTime),
+                        EndTime = com.galretra.api.impl.Utils.ToDateTimeFromyyyyMMddHHmmssfff(instruction.EndTime),
                         Status = TRXStrategyStatusType.StrategyStatusComplete,
                         TradeUnit = instruction.Account,
                         Legs = new List<TRXStrategyInstructionLeg>() { }
@@ -304,11 +304,11 @@
                         StrategyID = instruction.StrategyId,
                         ClientStrategyID = instruction.ClientStrategyId,
                         StrategyName = instruction.StrategyName,
-                        StrategySupplier = StrategySupplier.GALRETRA,
+                        StrategySupplier = StrategySupplier.ThirdPartyGalretra,
                         StrategyOperationType = StrategyOperationType.StrategyUpdateOperation,
-                        StrategyType = StrategyType.Hfq,
-                        StartTime = instruction.StartTime.ToDateTimeFromyyyyMMddHHmmssfff(),
-                        EndTime = instruction.EndTime.ToDateTimeFromyyyyMMddHHmmssfff(),
+                        StrategyType = StrategyType.HighFrequencyQuant,
+                        StartTime = com.galretra.api.impl.Utils.ToDateTimeFromyyyyMMddHHmmssfff(instruction.StartTime),
+                        EndTime = com.galretra.api.impl.Utils.ToDateTimeFromyyyyMMddHHmmssfff(instruction.EndTime),
                         Status = TRXStrategyStatusType.StrategyStatusSuspended,
                         TradeUnit = instruction.Account,
                         Legs = new List<TRXStrategyInstructionLeg>() { }

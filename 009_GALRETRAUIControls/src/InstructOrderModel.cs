@@ -445,10 +445,10 @@ namespace GALRETRA.UI.Controls {
 			// removes it. A duplicate untraded report for the same order adds it twice.
 			switch (order.Status)
 			{
-				case TRXSecurityRepayStatus.CreditSecurityRepay_UnTrade:
+				case TRXSecurityRepayStatus.NEW:
 					FrezzQty += order.OrderQty;
 					break;
-				case TRXSecurityRepayStatus.CreditSecurityRepay_Wrong:
+				case TRXSecurityRepayStatus.REJECTED:
 					FrezzQty -= order.OrderQty;
 					break;
 			}
@@ -466,7 +466,7 @@ namespace GALRETRA.UI.Controls {
 			// Traded quantity counts the full OrderQty of every stored report, including untraded
 			// ones, and is refreshed only when a part or all traded report arrives.
 			if (order.Status == TRXSecurityRepayStatus.CreditSecurityRepay_PartTraded
-				|| order.Status == TRXSecurityRepayStatus.CreditSecurityRepay_AllTraded)
+				|| order.Status == TRXSecurityRepayStatus.FILLED)
 				TradeQty = CreditSecurityRepayMap.Values.Sum(i => i.TRXCreditSecurityRepayReport.OrderQty);
 		}
 

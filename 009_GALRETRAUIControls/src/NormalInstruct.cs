@@ -77,7 +77,7 @@ namespace GALRETRA.UI.Controls
             // A MarketMaking HK price type is sent as a CBBC lot type; every other price type is
             // sent as Normal.
             TRXHKOrderLotType hKTraderType = HKPriceType == PriceType.MarketMaking ?
-                    TRXHKOrderLotType.CBBC : TRXHKOrderLotType.Normal;
+                    TRXHKOrderLotType.CBBC : TRXHKOrderLotType.BoardLot;
             // StartTime and EndTime carry only a time of day, so both are pinned to today's date;
             // an instruction built just before midnight gets the date of that moment.
             TRXInstructionOrder instructionRequest =
@@ -119,7 +119,7 @@ namespace GALRETRA.UI.Controls
             if (UcAlgorithmOrder.Show(top) == true)
             {
                 TRXHKOrderLotType hKTraderType = HKPriceType == PriceType.MarketMaking ?
-                    TRXHKOrderLotType.CBBC : TRXHKOrderLotType.Normal;
+                    TRXHKOrderLotType.CBBC : TRXHKOrderLotType.BoardLot;
                 TRXInstructionOrder instructionRequest =
                        new TRXInstructionOrder()
                        {

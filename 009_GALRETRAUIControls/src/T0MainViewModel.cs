@@ -155,7 +155,7 @@ namespace GALRETRA.UI.Controls
             foreach (StrategyTemplateLeg leg in strategyTemplate.Legs)
             {
                 // 查找品种
-                var stock = DataCoach.Instance.GetStock(leg.Symbol, leg.Destination.Convert());
+                var stock = DataCoach.Instance.GetStock(leg.Symbol, com.galretra.api.impl.Utils.Convert(leg.Destination));
 
                 // Legs whose symbol cannot be resolved to a stock are dropped silently, so the
                 // client template can hold fewer legs than the server one.
@@ -168,9 +168,9 @@ namespace GALRETRA.UI.Controls
                 // 允许成交波动幅度
                 strategyLeg.Voliatility = leg.PriceVolatility;
                 // 开仓方向
-                strategyLeg.OpenSide = TRXConverter.Convert(leg.Side.Convert());
+                strategyLeg.OpenSide = TRXConverter.Convert(com.galretra.api.impl.Utils.Convert(leg.Side));
                 // 平仓方向
-                strategyLeg.CloseSide = TRXConverter.Convert(leg.OtherSide.Convert());
+                strategyLeg.CloseSide = TRXConverter.Convert(com.galretra.api.impl.Utils.Convert(leg.OtherSide));
 
                 // 信用仓类型
                 strategyLeg.CreditPositionType = leg.CreditPositionType;

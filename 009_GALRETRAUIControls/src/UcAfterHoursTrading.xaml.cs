@@ -30,7 +30,7 @@ namespace GALRETRA.UI.Controls
             BatchOrderCommand = new RelayCommand(DoBatchOrderCommand);
         }
 
-        public override AccountType[] AccountType => new AccountType[] { AccountType.Stock, AccountType.Credits }; 
+        public override AccountType[] AccountType => new AccountType[] { GALRETRA.UI.Structs.AccountType.Stock, GALRETRA.UI.Structs.AccountType.Margin }; 
 
         public RelayCommand BatchOrderCommand { get; set; }
 

@@ -44,7 +44,7 @@ namespace GALRETRA.UI.Controls
 			{
 				return new AccountType[1]
 				{
-					AccountType.Market
+					GALRETRA.UI.Structs.AccountType.Market
 				};
 			}
 		}

@@ -92,7 +92,7 @@ namespace GALRETRA.UI.Controls
         /// <summary>
         /// The screen serves only these four account kinds.
         /// </summary>
-        public override AccountType[] AccountType => new[] { AccountType.Futures, AccountType.Margin, AccountType.Option, AccountType.Stock };
+        public override AccountType[] AccountType => new[] { GALRETRA.UI.Structs.AccountType.Future, GALRETRA.UI.Structs.AccountType.Margin, GALRETRA.UI.Structs.AccountType.Option, GALRETRA.UI.Structs.AccountType.Stock };
         private Visibility marketDataViewVisibility;
 
         public Visibility MarketDataViewVisibility
@@ -250,12 +250,12 @@ namespace GALRETRA.UI.Controls
             {
                 InstructManager.TradeUnit = SelectedTraSecFund.Account.AccountID;
             }
-            FutureVisibility = SelectedTraSecFund?.Account.AccountType == AccountType.Futures ? Visibility.Visible : Visibility.Collapsed;
-            MarginVisibility = SelectedTraSecFund?.Account.AccountType == AccountType.Margin ? Visibility.Visible : Visibility.Collapsed;
-            OptionVisibility = SelectedTraSecFund?.Account.AccountType == AccountType.Option ? Visibility.Visible : Visibility.Collapsed;
-            StockVisibility = SelectedTraSecFund?.Account.AccountType == AccountType.Stock ? Visibility.Visible : Visibility.Collapsed;
+            FutureVisibility = SelectedTraSecFund?.Account.AccountType == GALRETRA.UI.Structs.AccountType.Future ? Visibility.Visible : Visibility.Collapsed;
+            MarginVisibility = SelectedTraSecFund?.Account.AccountType == GALRETRA.UI.Structs.AccountType.Margin ? Visibility.Visible : Visibility.Collapsed;
+            OptionVisibility = SelectedTraSecFund?.Account.AccountType == GALRETRA.UI.Structs.AccountType.Option ? Visibility.Visible : Visibility.Collapsed;
+            StockVisibility = SelectedTraSecFund?.Account.AccountType == GALRETRA.UI.Structs.AccountType.Stock ? Visibility.Visible : Visibility.Collapsed;
             // Futures accounts hide the position view; every other account kind shows it.
-            PositionVisibility = SelectedTraSecFund?.Account.AccountType == AccountType.Futures ? Visibility.Collapsed : Visibility.Visible;
+            PositionVisibility = SelectedTraSecFund?.Account.AccountType == GALRETRA.UI.Structs.AccountType.Future ? Visibility.Collapsed : Visibility.Visible;
         }
 
         protected override void OnProductChanged()
@@ -390,10 +390,10 @@ namespace GALRETRA.UI.Controls
             {
                 switch (SelectedTraSecFund.Account.AccountType)
                 {
-                    case AccountType.Stock://普通账户
+                    case GALRETRA.UI.Structs.AccountType.Stock://普通账户
                         normalTrade = new NormalTradeInstruct(instructOrderModel);
                         break;
-                    case AccountType.Margin://信用账户
+                    case GALRETRA.UI.Structs.AccountType.Margin://信用账户
                         // Margin accounts pick the form by side: stock repayment, cash repayment,
                         // or ordinary margin trade.
                         if (instructOrderModel.Side == TRXSide.BuyRepay)
@@ -409,10 +409,10 @@ namespace GALRETRA.UI.Controls
                             normalTrade = new MarginTradeInstruct(instructOrderModel);
                         }
                         break;
-                    case AccountType.Futures://期货账户
+                    case GALRETRA.UI.Structs.AccountType.Future://期货账户
                         normalTrade = new FutureTradeInstruct(instructOrderModel);
                         break;
-                    case AccountType.Option://期权账户
+                    case GALRETRA.UI.Structs.AccountType.Option://期权账户
                         normalTrade = new OptionTradeInstruct(instructOrderModel);
                         break;
                 }

@@ -257,7 +257,7 @@ namespace GALRETRA.UI.Controls
                 // Compacts and liabilities are both grouped by (account, symbol, market, credit
                 // position type). Liabilities pair with compacts only when all four parts match.
                 var RefApplyCompacts = DataCoach.Instance.GetDataList<com.cytatix.jalratra.common.netcomm.proto.RefApplyCompact>().Where(i => i.Account == SelectedTraSecFund.Account.AccountID)
-                    .Select(i => new { k = new Tuple<int, string, TRXMarket, TRXCreditPositionType>(i.Account, i.Symbol, i.Destination.Convert(), i.CreditPositionType.Convert()), v = i })
+                    .Select(i => new { k = new Tuple<int, string, TRXMarket, TRXCreditPositionType>(i.Account, i.Symbol, com.galretra.api.impl.Utils.Convert(i.Destination), com.galretra.api.impl.Utils.Convert(i.CreditPositionType)), v = i })
                     .GroupBy(i => i.k)
                     .ToDictionary(i => i.Key, i => i.Select(j => j.v));
 

@@ -173,7 +173,7 @@ namespace GALRETRA.UI.Controls
                                                               return !(obj.Select(j => $"{j.TradeUnit}{j.Symbol}{j.Market}{j.PositionType}").Contains($"{i.TRXBorrowingSecurity.TradeUnit}{i.TRXBorrowingSecurity.Symbol}{i.TRXBorrowingSecurity.Market}{i.TRXBorrowingSecurity.PositionType}")
                                                                   && (FilterBorrowingSecurity.IsEmpty() || i.TRXBorrowingSecurity.Symbol.Contains(FilterBorrowingSecurity))
                                                                   && (i.TRXBorrowingSecurity.TradeUnit == AccountID || i.TRXBorrowingSecurity.TradeUnit == default(int))
-                                                                  && (i.TRXBorrowingSecurity.SecurityStatus != com.galretra.api.TRXSecurityStatus.Valid));
+                                                                  && (i.TRXBorrowingSecurity.SecurityStatus != com.galretra.api.TRXSecurityStatus.Normal));
                                                           }).ToList();
                     TRXBorrowingSecurityList.RemoveRange(noExit);
                     // Loanable quantities depend on the merged list, so they are recomputed only
@@ -230,7 +230,7 @@ namespace GALRETRA.UI.Controls
         {
             // Transfer-in positions come from the cash securities account of the same product as
             // the selected fund, not from the credit trade unit.
-            var account = DataCoach.Instance.GetDataList<CsrAccount>().FirstOrDefault(i => i?.AccountType == AccountType.CSAccount && i.ProductID == SelectedTraSecFund?.CsrProduct?.ProductID);
+            var account = DataCoach.Instance.GetDataList<CsrAccount>().FirstOrDefault(i => i?.AccountType == GALRETRA.UI.Structs.AccountType.CSAccount && i.ProductID == SelectedTraSecFund?.CsrProduct?.ProductID);
             // A position already listed is updated in place whatever its collateral status; only
             // new positions are checked.
             var findTransfer = TransferModelIn.Source.FirstOrDefault(i => i.Content.TRXPosition.TradeUnit == arg1.TradeUnit && i.Content.TRXPosition.Symbol == arg1.Symbol && i.Content.TRXPosition.Market == arg1.Market);

@@ -198,7 +198,7 @@ namespace GALRETRA.UI.Controls
                 if (value != null)
                 {
                     this.Symbol = value.IPOSecurity.IpoSymbol;
-                    this.Market = value.IPOSecurity.Destintion.Convert();
+                    this.Market = com.galretra.api.impl.Utils.Convert(value.IPOSecurity.Destintion);
                     this.Price = value.IPOSecurity.LowPrice;
                     this.Quantity = (int)value.IPOSecurity.HighAmount;
                 }
@@ -470,7 +470,7 @@ namespace GALRETRA.UI.Controls
                     HttpChannel.PlaceExtraOrder(new TRXSingleOrderEx()
                     {
                         ExtraTradingType = TRXExtraTradingRequestType.IPO,
-                        Market = item.Content.IPOSecurity.Destintion.Convert(),
+                        Market = com.galretra.api.impl.Utils.Convert(item.Content.IPOSecurity.Destintion),
                         PriceType = TRXPriceType.LIMIT,
                         Quantity = item.Content.Quantity,
                         Side = TRXSide.BUY, // 只支持买
@@ -556,7 +556,7 @@ namespace GALRETRA.UI.Controls
             {
                 // Only rows for the selected trade unit and the supported markets are kept;
                 // existing rows with the same Symbol are updated in place rather than added again.
-                foreach (ApplyingNewStockIPOResult item in list.Messages.Where(i => i.Account == SelectedTraSecFund.Content.TRXBalance.TradeUnit && Markets.Contains(i.Destintion.Convert())))
+                foreach (ApplyingNewStockIPOResult item in list.Messages.Where(i => i.Account == SelectedTraSecFund.Content.TRXBalance.TradeUnit && Markets.Contains(com.galretra.api.impl.Utils.Convert(i.Destintion))))
                 {
                     var tmp = ApplyingNewStockIPOResultList.FirstOrDefault(i => i.ApplyingNewStockIPOResult.Symbol == item.Symbol);
                     if (tmp == null)

@@ -113,8 +113,8 @@ namespace GALRETRA.UI.Controls
         public TRXRefCompactType RefCompactType => Content.RefCompactType;
         public TRXRefType RefType => Content.RefType;
         public TRXRefCompactStatus RefCompactStatus => Content.RefCompactStatus;
-        public DateTime CreateDate => Content.CreateDate.ToDateTimeFromYYYYMMdd();
-        public DateTime ValidDate => Content.ValidDate.ToDateTimeFromYYYYMMdd();
+        public DateTime CreateDate => com.galretra.api.impl.Utils.ToDateTimeFromYYYYMMdd(Content.CreateDate);
+        public DateTime ValidDate => com.galretra.api.impl.Utils.ToDateTimeFromYYYYMMdd(Content.ValidDate);
         public CsrProduct Product => DataCoach.Instance.GetProduct(DataCoach.Instance.GetAccount(Content.Account)?.ProductID ?? 0);
         public EX_Stock Stock => DataCoach.Instance.GetStock(Content.Symbol, Content.Destination);
     }

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Framework;
+using GALRETRA.UI.Structs.APIStructs;
 using GALRETRA.UI.Utility;
 using Newtonsoft.Json;
 

@@ -11,6 +11,7 @@ namespace GALRETRA.UI.Controls
     public class VoteBill : NotifyPropertyChanged
     {
         private BillStatus billStatus;
+        private long voteCount;
 
         /// <summary>
         /// Static, so one handler hears status changes of every bill; raised by the BillStatus
@@ -19,6 +20,15 @@ namespace GALRETRA.UI.Controls
         public static event Action<VoteBill> BillStatusChangedEvent;
 
         public EX_Vote Vote { get; set; }
+
+        /// <summary>
+        /// 累积投票的票数
+        /// </summary>
+        public long VoteCount
+        {
+            get => voteCount;
+            set => Set(() => VoteCount, ref voteCount, value);
+        }
 
         public BillStatus BillStatus
         {

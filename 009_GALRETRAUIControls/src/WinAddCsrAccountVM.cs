@@ -231,7 +231,7 @@ namespace GALRETRA.UI.Controls
                 if (accountDeskCodeList.Any(i => i == CsrAccount.AccountDeskCode))
                 {
                     var data = DataCoach.Instance.GetData<CsrAccount>();
-                    if (data != null && data.Any(x => x.AccountDeskCode == CsrAccount.AccountDeskCode && x.AccountStatus == AccountStatus.Valid))
+                    if (data != null && data.Any(x => x.AccountDeskCode == CsrAccount.AccountDeskCode && x.AccountStatus == AccountStatus.Normal))
                     {
                         Toast.Show($"[资金账号({CsrAccount.AccountDeskCode})]已经被占用");
                         return;

@@ -219,7 +219,7 @@ namespace GALRETRA.UI.Controls
             HttpChannel.TransferUnderlyingCash(new com.galretra.api.impl.TRXTransferUnderlyingCash()
             {
                 TradeUnit = CsrAccount.AccountID,
-                Curerncy = com.cytatix.jalratra.common.netcomm.proto.Currency.RMB,
+                Curerncy = com.cytatix.jalratra.common.netcomm.proto.Currency.Cny,
                 Amount = Amount,
                 Side = TransferSide,
                 BankNo = "0"

@@ -21,7 +21,7 @@ namespace GALRETRA.UI.Framework
         /// 初始化数据，
         /// * 查询证券信息及交易所相关基础数据
         /// * 按用户类型执行登录初始化任务
-        /// * 交易员定时查询监控消息
+        /// * 管理员定时查询监控消息
         /// </summary>
         public void Init()
         {

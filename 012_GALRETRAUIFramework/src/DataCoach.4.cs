@@ -53,6 +53,7 @@ namespace GALRETRA.UI.Framework
         {
             Type[] types = new Type[] { typeof(TRXOrderReportList), typeof(TRXTradeReportList), typeof(TRXPosition), typeof(TRXBalance) };
             Types = new ConcurrentDictionary<Type, WaitLogin>(dataTypes.Where(i => types.Contains(i.Key) && i.Value.CheckRoleType(LoginInfo.UserType)).ToDictionary(key => key.Key, value => new WaitLogin { DBFileType = value.Value.DBFileType }));
+            waitLogins = new ConcurrentDictionary<Type, WaitLogin>(Types);
             HttpChannel.QueryBalance();
             HttpChannel.QueryOrders(LoginInfo.AccountPermission.Select(i => i.Key));
             HttpChannel.QueryPosition();
@@ -269,8 +270,8 @@ namespace GALRETRA.UI.Framework
         /// <returns>是否已经有数据库</returns>
         private bool InitDatas()
         {
-            // Only types allowed for the current user type wait for their first batch of data; see
-            // the clearing step in the queue handler.
+            // Only types allowed for the current user type are waited for until their last page;
+            // a copy (waitLogins) marks them for the clearing step in the queue handler.
             Types = new ConcurrentDictionary<Type, WaitLogin>(dataTypes.Where(i => i.Value.CheckRoleType(LoginInfo.UserType)).ToDictionary(key => key.Key, value => new WaitLogin { DBFileType = value.Value.DBFileType }));
             SqliteHelper.Instance(DBFileType.Durable).CreateTable<SqlConfig>();
             var sqlConfig = SqliteHelper.Instance(DBFileType.Durable).Query<SqlConfig>();
@@ -288,6 +289,7 @@ namespace GALRETRA.UI.Framework
                 var handles = Types.Where(i => i.Key.Name.Contains("EX_"));
                 Types.RemoveRange(handles);
             }
+            waitLogins = new ConcurrentDictionary<Type, WaitLogin>(Types);
             foreach (var kvp in dataTypes.Where(item => item.Value.DBFileType != DBFileType.None))
             {
                 dbCoach.AddListObject(SqliteHelper.Instance(kvp.Value.DBFileType).QueryListByType(kvp.Key));
@@ -373,7 +375,7 @@ namespace GALRETRA.UI.Framework
                         // stored rows before the new data is written. TryRemove makes sure this
                         // happens only once per type. Null-type data has no file to clear, and
                         // Temporary files are cleared by type rather than with DeleteDBAllDatas.
-                        if (Types.TryRemove(type, out var result))
+                        if (waitLogins.TryRemove(type, out var result))
                         {
                             switch (result.DBFileType)
                             {

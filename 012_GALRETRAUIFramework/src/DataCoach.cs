@@ -556,6 +556,11 @@ namespace GALRETRA.UI.Framework
         public ConcurrentDictionary<Type, WaitLogin> Types { get; private set; }
 
         /// <summary>
+        /// Types whose stored rows are still to be cleared by their first batch.
+        /// </summary>
+        private ConcurrentDictionary<Type, WaitLogin> waitLogins;
+
+        /// <summary>
         /// Gets the brush.
         /// </summary>
         /// <value>

@@ -5,7 +5,7 @@ namespace GALRETRA.UI.Controls.Models {
     using GALRETRA.UI.Net;
     using GALRETRA.UI.Structs;
     using GALRETRA.UI.Utility;
-    using GALRETRA.UI.Utility.AppLog;
+    using static GALRETRA.UI.Utility.AppLog;
     using Prism.Commands;
     using Newtonsoft.Json;
     using com.dalbevan.galretra.mdapi;
@@ -320,7 +320,7 @@ namespace GALRETRA.UI.Controls.Models {
                 if (!allData.IsEmpty()) {
                     this.CalCanRemQtyAndGapQty(allData.FirstOrDefault(
                            x => {
-                               return x.Symbol == value.Symbol && x.ExDestination.Convert() == value.Destination && x.Account == this.accountId;
+                               return x.Symbol == value.Symbol && com.galretra.api.impl.Utils.Convert(x.ExDestination) == value.Destination && x.Account == this.accountId;
                            }
                         ));
                 }

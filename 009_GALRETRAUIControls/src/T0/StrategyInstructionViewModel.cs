@@ -262,7 +262,7 @@ namespace GALRETRA.UI.Controls.T0
                             Quantity = lotQty,
                             Position = position,
                             IsAdjust = adjustQty > 0,
-                            CreditPositionType = item.CreditPositionType.Convert()
+                            CreditPositionType = com.galretra.api.impl.Utils.Convert(item.CreditPositionType)
                         });
                     }
                 }
@@ -621,7 +621,7 @@ namespace GALRETRA.UI.Controls.T0
         private void OnStrategyTemplate(StrategyInstruction arg1, DataOp? arg2)
         {
             //消息不处理
-            if (arg1.StrategyType != StrategyType.T0)
+            if (arg1.StrategyType != StrategyType.T0Strategy)
             {
                 return;
             }

@@ -189,7 +189,7 @@ namespace GALRETRA.UI.Controls.T0
             T0StrategyInfoList.Add(strategySupplier);
             
             strategySupplier = new StrategySupplierEx();
-            strategySupplier.ID = com.cytatix.jalratra.common.netcomm.proto.StrategySupplier.StrategyKepler;
+            strategySupplier.ID = com.cytatix.jalratra.common.netcomm.proto.StrategySupplier.ThirdPartyKepler;
             strategySupplier.Name = "Kepler高频策略";
             HighFrequencyQuantList.Add(strategySupplier);
 

@@ -423,7 +423,7 @@ using AccountType = GALRETRA.UI.Structs.AccountType;
             // Lendable securities open a leg with the available-to-borrow quantity, the credit
             // entry side and the credit exit side.
             item.UsableQty = BorrowingSecurity.TRXBorrowingSecurity.AvailableToBorrowQty;
-            item.CreditPositionType = BorrowingSecurity.TRXBorrowingSecurity.PositionType.Convert();
+            item.CreditPositionType = com.galretra.api.impl.Utils.Convert(BorrowingSecurity.TRXBorrowingSecurity.PositionType);
             item.OpenSide = Side.BuyCrdTpoFrmPs;
             item.CloseSide = Side.BuyDdit;
             this.DataSource.Insert(0, item);

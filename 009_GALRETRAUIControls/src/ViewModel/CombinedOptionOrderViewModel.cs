@@ -347,10 +347,10 @@ namespace GALRETRA.UI.Controls.ViewModel
                 return;
             }
 
-            Option1 = DataCoach.Instance.GetOption(position.Content.Leg1Symbol, position.Content.Destination.Convert());
-            Option2 = DataCoach.Instance.GetOption(position.Content.Leg2Symbol, position.Content.Destination.Convert());
-            HoldType1 = position.Content.Leg1PositionType.Convert();
-            HoldType2 = position.Content.Leg2PositionType.Convert();
+            Option1 = DataCoach.Instance.GetOption(position.Content.Leg1Symbol, com.galretra.api.impl.Utils.Convert(position.Content.Destination));
+            Option2 = DataCoach.Instance.GetOption(position.Content.Leg2Symbol, com.galretra.api.impl.Utils.Convert(position.Content.Destination));
+            HoldType1 = com.galretra.api.impl.Utils.Convert(position.Content.Leg1PositionType);
+            HoldType2 = com.galretra.api.impl.Utils.Convert(position.Content.Leg2PositionType);
         }
 
         void SelectedCombCodeChanged()

@@ -48,7 +48,7 @@ namespace GALRETRA.UI.Controls.ViewModel
             }
             // The option is resolved before deduplication, so an update also triggers a lookup
             // even though only Content is copied.
-            item.Option = DataCoach.Instance.GetOption(item.Content.Symbol, item.Content.Destination.Convert());
+            item.Option = DataCoach.Instance.GetOption(item.Content.Symbol, com.galretra.api.impl.Utils.Convert(item.Content.Destination));
             // The key is the string for account plus position type cast to OptionPositionType,
             // followed by symbol and destination. A later report with the same key replaces the
             // row's content.

@@ -529,8 +529,8 @@ namespace GALRETRA.UI.Controls.ViewModel
 
             CombinedOptionOrderViewModel.SelectedCombCode = x.Content.CombStrategyCode;
             CombinedOptionOrderViewModel.PositionComCode = x.Content.CombStrategyId;
-            CombinedOptionOrderViewModel.Option1 = DataCoach.Instance.GetOption(x.Content.Leg1Symbol, x.Content.Destination.Convert());
-            CombinedOptionOrderViewModel.Option2 = DataCoach.Instance.GetOption(x.Content.Leg2Symbol, x.Content.Destination.Convert());
+            CombinedOptionOrderViewModel.Option1 = DataCoach.Instance.GetOption(x.Content.Leg1Symbol, com.galretra.api.impl.Utils.Convert(x.Content.Destination));
+            CombinedOptionOrderViewModel.Option2 = DataCoach.Instance.GetOption(x.Content.Leg2Symbol, com.galretra.api.impl.Utils.Convert(x.Content.Destination));
             CombinedOptionOrderViewModel.HoldType1 = x.Content.Leg1PositionType;
             CombinedOptionOrderViewModel.HoldType2 = x.Content.Leg2PositionType;
             CombinedOptionOrderViewModel.EntrustQty = (int)x.Content.AvailableQty;

@@ -14,6 +14,12 @@ namespace GALRETRA.UI.Controls.Component.AutoCancel
     public class AutoCancelOrder : NotifyPropertyChanged
     {
         /// <summary>
+        /// Prefix of the StrategyID of an order re-placed by auto-cancel; the rest is the ID of the
+        /// order it replaces.
+        /// </summary>
+        public const string key = "AutoCancel";
+
+        /// <summary>
         /// TradeUnit is read from the task once here and never refreshed. The task must not be
         /// null, since it is dereferenced.
         /// </summary>

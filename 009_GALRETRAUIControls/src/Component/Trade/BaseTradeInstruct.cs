@@ -163,7 +163,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
             // exchange, or an unknown market, is looked up as HK.
             switch (instructOrderModel.Content.PriceType)
             {
-                case InstructionPriceType.IpT_FIX:
+                case InstructionPriceType.InstructionLimitPrice:
 
                     PriceTypeList = new TRXPriceType[] { TRXPriceType.LIMIT };
 
@@ -171,7 +171,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
                     break;
 
-                case InstructionPriceType.IpT_AGENT:
+                case InstructionPriceType.InstructionMarketPrice:
 
                     var m = GetSymbolEM();
 
@@ -244,7 +244,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
             // This runs last and overrides the price type picked from PriceTypeList above with the
             // instruction's own order type.
-            PriceType = instructOrderModel.Content.OrderType.Convert();
+            PriceType = com.galretra.api.impl.Utils.Convert(instructOrderModel.Content.OrderType);
         }
 
         #region 属性成员
@@ -853,7 +853,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         public override bool CheckOrder()
         {
             // Instructions past the Transact status can no longer place orders.
-            if (InstructOrderModel.InstructionStatus > InstructionStatus.Transact)
+            if (InstructOrderModel.InstructionStatus > InstructionStatus.InstructionTrade)
             {
                 Toast.Show("指令状态已终止不能继续下单");
 
@@ -906,7 +906,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         {
             // Only fixed-price instructions set bounds. Otherwise MaxPrice and MinPrice stay at 0,
             // which CheckOrder only reads for fixed-price instructions.
-            if (instructionOrder.PriceType == InstructionPriceType.IpT_FIX)
+            if (instructionOrder.PriceType == InstructionPriceType.InstructionLimitPrice)
             {
                 if (isBuy)
                 {

@@ -565,6 +565,12 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
         [NotMapped]
         public string MDSymbol { get => Symbol + "." + Market.GetMarketName(); }
 
+        /// <summary>
+        /// 证券名称，未知证券为空
+        /// </summary>
+        [NotMapped]
+        public string StockName { get => DataCoach.Instance.GetStock(Symbol, Market)?.ShortName; }
+
         private Visibility positionTypeVisibility;
         /// <summary>
         /// 上下方向的可视化状态

@@ -583,9 +583,9 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
         {
             switch (e.PropertyName)
             {
-                case nameof(UserOrder.IsBuy):
-                case nameof(UserOrder.IsSell):
-                case nameof(UserOrder.IsSetTo):
+                case nameof(BaseTradeVM.IsBuy):
+                case nameof(BaseTradeVM.IsSell):
+                case nameof(BaseTradeVM.IsSetTo):
                     break;
                 case "Stock":
                 case nameof(UserOrder.Market):
