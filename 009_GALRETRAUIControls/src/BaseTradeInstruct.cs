@@ -83,11 +83,11 @@ namespace GALRETRA.UI.Controls
       // price type except limit_price and no_specific_price that the market supports.
       switch (instructOrderModel.Content.PriceType)
       {
-        case InstructionPriceType.Limited:
+        case InstructionPriceType.InstructionLimitPrice:
           this.PriceTypeList = (IEnumerable<TRXPriceType>)new TRXPriceType[1] { TRXPriceType.UNKNOWN };
           this.PriceType = this.PriceTypeList.FirstOrDefault<TRXPriceType>();
           break;
-        case InstructionPriceType.Market:
+        case InstructionPriceType.InstructionMarketPrice:
           Tuple<Exchange, TRXMarket?> symbolEm = this.GetSymbolEM();
           this.PriceTypeList = ((IEnumerable<TRXPriceType>) this.Enums<TRXPriceType>()).Where<TRXPriceType>((Func<TRXPriceType, bool>) (i =>
           {

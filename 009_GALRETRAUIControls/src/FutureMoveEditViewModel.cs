@@ -677,7 +677,7 @@ namespace GALRETRA.UI.Controls
             // The available-quantity check runs even when an earlier check already failed. Its
             // message replaces the earlier one, so for new strategies "可用数不足" can hide the first
             // error.
-            if (StrategyOperationType == StrategyOperationType.Add)
+            if (StrategyOperationType == StrategyOperationType.StrategyInsertOperation)
             {
                 TRXPosition p = GetNearbyPosition();
                 // Only new strategies are checked against the available quantity. A modified
@@ -810,7 +810,7 @@ namespace GALRETRA.UI.Controls
                 Qty = Quantity,
                 Side = item.Side
             };
-            if (StrategyOperationType == StrategyOperationType.Add)
+            if (StrategyOperationType == StrategyOperationType.StrategyInsertOperation)
             {
                 // LeavesQty is set only for new strategies. Modified legs leave it to the server.
                 legOpen.LeavesQty = (int)Quantity;

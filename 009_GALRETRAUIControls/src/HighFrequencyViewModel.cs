@@ -285,7 +285,7 @@
 
             /// <summary>
             /// Sends PAUSE for each checked row. Unlike start and stop, the supplier is always set
-            /// to StrategySupplier.GALRETRA rather than the row's own supplier.
+            /// to StrategySupplier.ThirdPartyGalretra rather than the row's own supplier.
             /// </summary>
             private void OnSuspend(object o)
             {

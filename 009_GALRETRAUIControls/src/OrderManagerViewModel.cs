@@ -145,7 +145,7 @@ namespace GALRETRA.UI.Controls {
                 return false;
             }).OrderByDescending(i => i.TRXOrderReport.OrderTime).ToDispatcherObservableCollection();
             if (sel != null && SelectedTraClientOrderAlgo == null) {
-                SelectedTraClientOrderAlgo = TraClientAlgoOrderComCollection.FirstOrDefault(i => i.TRXOrderReport.OrderID == sel);
+                SelectedTraClientOrderAlgo = TraClientAlgoOrderComCollection.Children.FirstOrDefault(i => i.TRXOrderReport.OrderID == sel);
             } else {
                 // Self-assignment still runs the setter, which re-filters the child grid for the
                 // current algo order.
@@ -201,7 +201,7 @@ namespace GALRETRA.UI.Controls {
                     : true : false;
             }).OrderByDescending(i => i.TRXOrderReport.OrderTime).ToDispatcherObservableCollection();
             if (sel != null && SelectedTraClientOrderAlgo == null) {
-                SelectedTraClientOrderAlgo = TraClientAlgoOrderComCollection.FirstOrDefault(i => i.TRXOrderReport.OrderID == sel);
+                SelectedTraClientOrderAlgo = TraClientAlgoOrderComCollection.Children.FirstOrDefault(i => i.TRXOrderReport.OrderID == sel);
             }
             if (!selLsit.IsEmpty()) {
                 SetSels(selLsit, TraClientAlgoOrderComCollection);

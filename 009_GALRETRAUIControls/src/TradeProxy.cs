@@ -35,9 +35,9 @@ namespace GALRETRA.UI.Controls
         /// <summary>
         /// The account with its product; null when the account is not loaded.
         /// </summary>
-        public ProductListItem GetProductListItemByAccountID(int accountID)
+        public ProductListItem GetProductListItemByAccountID(long accountID)
         {
-            var account = GetCsrAccount(accountID);
+            var account = GetCsrAccount((int)accountID);
             return account == null ? null : new ProductListItem(DataCoach.Instance.GetProduct(account.ProductID), account);
         }
 

@@ -206,7 +206,7 @@ namespace GALRETRA.UI.Controls
             this.OkCommand = new RelayCommand<Window>((win) =>
             {
                 var ret = this.CheckData();
-                if (!ret.IsNullOrWhiteSpace())
+                if (!string.IsNullOrWhiteSpace(ret))
                 {
                     Toast.Show(ret);
                     return;
