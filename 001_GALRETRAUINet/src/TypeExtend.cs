@@ -26,6 +26,7 @@ namespace GALRETRA.UI.Net
                 case TRXMarket.SZ_OPTION:
                 case TRXMarket.SZ_ETF:
                     return "SZ";
+                case TRXMarket.HK:
                 case TRXMarket.SH_HK:
                 case TRXMarket.SZ_HK:
                     return "HK";

@@ -3951,6 +3951,8 @@ namespace com.galretra.api.managing
                         asset.ShortSellMarketValue = report.ShortSellMarketValue;
                         asset.ShortSellProfit = report.ShortSellProfit;
                         asset.OtherCommission = report.OtherCommission;
+                        asset.OtherAmount = report.OtherAmount;
+                        asset.OtherInterest = report.OtherInterest;
                         asset.NoFillMarginBuyAmount = report.NoFillMarginBuyAmount;
                         asset.NoFillShortSellAmount = report.NoFillShortSellAmount;
                         asset.CollateralConversionAsset = report.CollateralConversionAsset; 

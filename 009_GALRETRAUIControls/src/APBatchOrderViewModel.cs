@@ -141,7 +141,7 @@ namespace GALRETRA.UI.Controls
                             continue;
                         }
                         string exchange = GetValue(row, 2);//"证券市场"
-                        GALRETRA.APPOINT.Proto.Exchange ex = GALRETRA.APPOINT.Proto.Exchange.Shanghai;
+                        GALRETRA.APPOINT.Proto.Exchange ex = GALRETRA.APPOINT.Proto.Exchange.Sh;
                         if (string.IsNullOrEmpty(exchange))
                         {
                             continue;
@@ -158,11 +158,11 @@ namespace GALRETRA.UI.Controls
                             {
                                 if (exchange == "上海")
                                 {
-                                    ex = GALRETRA.APPOINT.Proto.Exchange.Shanghai;
+                                    ex = GALRETRA.APPOINT.Proto.Exchange.Sh;
                                 }
                                 else if (exchange == "深圳")
                                 {
-                                    ex = GALRETRA.APPOINT.Proto.Exchange.Shenzhen;
+                                    ex = GALRETRA.APPOINT.Proto.Exchange.Sz;
                                 }
                             }
                         }
@@ -309,19 +309,19 @@ namespace GALRETRA.UI.Controls
                                         SymbolName = symbolName,
                                         Exchange = ex,
                                         AppointType = appointType,
-                                        ExpireDayType = GALRETRA.APPOINT.Proto.ExpireDayType.Default,
+                                        ExpireDayType = GALRETRA.APPOINT.Proto.ExpireDayType.UnKnownExpireDayType,
                                     };
                                     // The date type text must match one of these two labels
-                                    // exactly; anything else leaves Default and is rejected below.
+                                    // exactly; anything else leaves UnKnownExpireDayType and is rejected below.
                                     if (appointExpireDayType == "仅该日有效")
                                     {
-                                        request.ExpireDayType = GALRETRA.APPOINT.Proto.ExpireDayType.OnlyDay;
+                                        request.ExpireDayType = GALRETRA.APPOINT.Proto.ExpireDayType.Today;
                                     }
                                     else if (appointExpireDayType == "该日(含)前有效")
                                     {
-                                        request.ExpireDayType = GALRETRA.APPOINT.Proto.ExpireDayType.BeforeDay;
+                                        request.ExpireDayType = GALRETRA.APPOINT.Proto.ExpireDayType.TodayAndBefore;
                                     }
-                                    if (request.ExpireDayType == GALRETRA.APPOINT.Proto.ExpireDayType.Default)
+                                    if (request.ExpireDayType == GALRETRA.APPOINT.Proto.ExpireDayType.UnKnownExpireDayType)
                                     {
                                         if (OnCheckImportMsg(n + 1, "无效的约定日期类型" + appointExpireDayType) == false)
                                         {

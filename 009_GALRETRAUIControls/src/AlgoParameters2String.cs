@@ -24,7 +24,7 @@ namespace GALRETRA.UI.Controls
             // same formatting below.
             if (value is AlgoParameters algoParm)
             {
-                value = algoParm.Convert();
+                value = com.galretra.api.impl.Utils.Convert(algoParm);
             }
             if (value is TRXAlgoParameters algoParameters)
             {

@@ -38,7 +38,7 @@ namespace GALRETRA.UI.Controls
         private List<GALRETRA.APPOINT.Proto.ExpireDayType> expireDayTypeSource;
         private DateTime startDate;
         private DateTime endDate;
-        private GALRETRA.APPOINT.Proto.ExpireDayType selectedExpireDayType = GALRETRA.APPOINT.Proto.ExpireDayType.OnlyDay;
+        private GALRETRA.APPOINT.Proto.ExpireDayType selectedExpireDayType = GALRETRA.APPOINT.Proto.ExpireDayType.Today;
 
         public AppointOrderViewModel(Window window)
         {
@@ -53,9 +53,9 @@ namespace GALRETRA.UI.Controls
                 this.SelectedAccount = this.Accounts.FirstOrDefault();
             }
 
-            // Default is left out because the batch import treats it as invalid too; OnlyDay is
+            // UnKnownExpireDayType is left out because the batch import treats it as invalid too; Today is
             // preselected.
-            ExpireDayTypeSource = this.Enums<GALRETRA.APPOINT.Proto.ExpireDayType>().Where(x => x != GALRETRA.APPOINT.Proto.ExpireDayType.Default).ToList();
+            ExpireDayTypeSource = this.Enums<GALRETRA.APPOINT.Proto.ExpireDayType>().Where(x => x != GALRETRA.APPOINT.Proto.ExpireDayType.UnKnownExpireDayType).ToList();
 
         }
         /// <summary>

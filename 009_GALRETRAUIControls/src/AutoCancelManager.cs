@@ -76,7 +76,7 @@ namespace GALRETRA.UI.Controls
         private readonly List<TRXSide> enableSides =
             new List<TRXSide>
             {
-                TRXSide.BUY, TRXSide.ShortSell, TRXSide.ShortSellExempt, TRXSide.ShortSell
+                TRXSide.BUY, TRXSide.ShortSell, TRXSide.ShortSell
             };
 
         /// <summary>
@@ -232,7 +232,7 @@ namespace GALRETRA.UI.Controls
             // auto cancel is switched off in the config.
             if (AutoCancelConfig.IsAutoCancel | isForce)
             {
-                if (basketOrder.Legs.Any(i => i.PriceType != TRXPriceType.LIMIT && i.PriceType != TRXPriceType.Market && i.PriceType != TRXPriceType.ProtectedLimit))
+                if (basketOrder.Legs.Any(i => i.PriceType != TRXPriceType.LIMIT))
                 {
                     Toast.Show("篮子订单包含非限价单,自动撤补未生效");
                     return;
@@ -296,7 +296,7 @@ namespace GALRETRA.UI.Controls
                     OpenClose = i.OpenClose,
                     Price = i.Price,
                     PriceType = i.PriceType,
-                    Quantity = i.Quantity,
+                    Quantity = (long)i.Quantity,
                     Side = i.Side,
                     Symbol = i.Symbol,
                     StrategyID = i.As<TRXOrderReportEx>().StrategyID
@@ -322,7 +322,7 @@ namespace GALRETRA.UI.Controls
             {
                 // The side check joins the price type check with AND, so an unsupported price type
                 // is refused only for the listed sides.
-                if (singleOrder.PriceType != TRXPriceType.LIMIT && singleOrder.PriceType != TRXPriceType.Market && singleOrder.PriceType != TRXPriceType.ProtectedLimit && enableSides.Contains(singleOrder.Side))
+                if (singleOrder.PriceType != TRXPriceType.LIMIT && enableSides.Contains(singleOrder.Side))
                 {
                     Toast.Show("篮子订单包含非限价单,自动撤补未生效");
                     return false;
@@ -418,7 +418,7 @@ namespace GALRETRA.UI.Controls
                         Symbol = order.TRXOrderReport.Symbol,
                         Price = order.TRXOrderReport.Price,
                         PriceType = order.TRXOrderReport.PriceType,
-                        Quantity = order.TRXOrderReport.LeavesQty,
+                        Quantity = (long)order.TRXOrderReport.LeavesQty,
                         Side = order.TRXOrderReport.Side,
                         HKStockLotType = order.TRXOrderReport.HKStockLotType,
                         CreditPositionType = order.TRXOrderReport.CreditPositionType,

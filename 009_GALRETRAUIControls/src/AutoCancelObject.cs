@@ -23,15 +23,11 @@ namespace GALRETRA.UI.Controls {
             // returns the raw quote.
             switch (singleOrder.Side) {
                 case com.galretra.api.TRXSide.BUY:
-                case com.galretra.api.TRXSide.BuyExempted:
-                case com.galretra.api.TRXSide.BuyMinus:
                     this.AskBidPriceType = AutoCancelManager.Instance.AutoCancelConfig.AskPriceType;
                     this.HeelPlate = AutoCancelManager.Instance.AutoCancelConfig.BuyHeelPlate;
                     break;
 
                 case com.galretra.api.TRXSide.SELL:
-                case com.galretra.api.TRXSide.SellExempted:
-                case com.galretra.api.TRXSide.SellMinus:
                     this.AskBidPriceType = AutoCancelManager.Instance.AutoCancelConfig.BidPriceType;
                     this.HeelPlate = AutoCancelManager.Instance.AutoCancelConfig.SellHeelPlate;
                     break;
@@ -62,15 +58,11 @@ namespace GALRETRA.UI.Controls {
             this.Stock = DataCoach.Instance.GetStock(this.MdSymbol);
             switch (leg.Side) {
                 case com.galretra.api.TRXSide.BUY:
-                case com.galretra.api.TRXSide.BuyExempted:
-                case com.galretra.api.TRXSide.BuyMinus:
                     this.AskBidPriceType = AutoCancelManager.Instance.AutoCancelConfig.AskPriceType;
                     this.HeelPlate = AutoCancelManager.Instance.AutoCancelConfig.BuyHeelPlate;
                     break;
 
                 case com.galretra.api.TRXSide.SELL:
-                case com.galretra.api.TRXSide.SellExempted:
-                case com.galretra.api.TRXSide.SellMinus:
                     this.AskBidPriceType = AutoCancelManager.Instance.AutoCancelConfig.BidPriceType;
                     this.HeelPlate = AutoCancelManager.Instance.AutoCancelConfig.SellHeelPlate;
                     break;
@@ -104,7 +96,7 @@ namespace GALRETRA.UI.Controls {
                 }
 
                 if (orderInfo != null) {
-                    var i = orderInfo.TRXOrderReport.LeavesQty;
+                    var i = (long)orderInfo.TRXOrderReport.LeavesQty;
                     // A zero remainder returns before the division by the lot size.
                     if (i == 0) {
                         return i;
@@ -112,7 +104,7 @@ namespace GALRETRA.UI.Controls {
                     return (i / lotSize) * lotSize;
                 }
                 else {
-                    var r = (this.OrderReport.Quantity - this.OrderReport.CumQty);
+                    var r = (long)(this.OrderReport.Quantity - this.OrderReport.CumQty);
                     if (r == 0) {
                         return r;
                     }
@@ -122,8 +114,8 @@ namespace GALRETRA.UI.Controls {
         }
 
         /// <summary>
-        /// Only Side.Sell is checked against the available position, and SellExempted and SellMinus
-        /// pass. A missing position counts as 0 available.
+        /// Only TRXSide.SELL is checked against the available position; other sides pass. A missing
+        /// position counts as 0 available.
         /// </summary>
         public bool EnableSell {
             get {

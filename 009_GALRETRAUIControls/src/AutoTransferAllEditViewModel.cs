@@ -184,7 +184,7 @@ namespace GALRETRA.UI.Controls
 			var accounts = Accounts.Where(x => x.IsChecked).Select(x=>x.Content).ToList();
 			foreach(var account in accounts)
 			{
-				HttpChannel.TwoMarketAccountCashBalanceInstrument(account.Account, account.DiffThreshold, account.Interval, com.cytatix.jalratra.common.netcomm.proto.CashBalanceTaskActionType.CASH_BLANCE_TASK_ACTION_UPDATE, account.MinAmountSystem,account.MinAmount);
+				HttpChannel.TwoMarketAccountCashBalanceInstrument(account.Account, account.DiffThreshold, account.Interval, com.cytatix.jalratra.common.netcomm.proto.CashBalanceTaskActionType.CashBalanceTaskActionStart, account.MinAmountSystem,account.MinAmount);
 			}
 			OnCancel(null);
 			// Saving runs after the dialog closes and writes every account, checked or not, so

@@ -33,15 +33,15 @@ namespace GALRETRA.UI.Controls
                 // PriceTypeList, so the field can stay null while locked.
                 if (IsLockPriceType) return;
                 // 等于涨跌停或者港股通或者科创板
-                if (Market == TRXMarket.TRX_MARKET_HKG ||
-                    Market == TRXMarket.TRX_MARKET_HK_CONNECT ||
+                if (Market == TRXMarket.SH_HK ||
+                    Market == TRXMarket.SZ_HK ||
                     value == TRXPriceType.LIMIT ||
                     value == TRXPriceType.BEST5_OR_CANCEL ||
                     value == TRXPriceType.BEST5_OR_LIMIT ||
                     Stock?.SecurityTypeCode == StockType.SH_CS_STAR ||
                     Market == TRXMarket.TRX_MARKET_B_SHARES_HK ||//港股B股
-                    Market == TRXMarket.TRX_MARKET_B_SHARES_SH ||//沪B股
-                    Market == TRXMarket.TRX_MARKET_B_SHARES_SZ //深B股
+                    Market == TRXMarket.SH_B ||//沪B股
+                    Market == TRXMarket.SZ_B //深B股
                     )
                 {
                     // Limit, best-five and best-five-limit orders, every Hong Kong and B-share

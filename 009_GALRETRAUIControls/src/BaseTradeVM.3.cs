@@ -219,7 +219,7 @@ namespace GALRETRA.UI.Controls
                         //委托持仓校验
                         if (Stock != null && Stock.SecurityTypeCode != StockType.Restructuring && Stock.SecurityTypeCode != StockType.NormalBonds
                             && DataCoach.Instance.GetPostion(_insertInfo.Symbol, _insertInfo.TradeUnit, _insertInfo.Market, 0,
-                                                                    TRXOptionPositionType.ErrorValue).As<TRXPositionEx>()?.StockPositionType != TRXStockPositionType.Emergent)
+                                                                    TRXOptionPositionType.UnknownOptionPositionType).As<TRXPositionEx>()?.StockPositionType != TRXStockPositionType.Emergent)
                         {
                             _insertInfo.ExtraTradingType = TRXExtraTradingRequestType.K7_Naked_Position_Size;
                         }

@@ -287,7 +287,7 @@ namespace GALRETRA.UI.Controls
                     case OrderFilter.Completed:
                         return orderInfo.OrderStatus == TRXOrderStatus.FILLED
                             || orderInfo.OrderStatus == TRXOrderStatus.REJECTED
-                            || orderInfo.OrderStatus == TRXOrderStatus.Closed
+                            || orderInfo.OrderStatus == TRXOrderStatus.EXPIRED
                             || orderInfo.OrderStatus == TRXOrderStatus.EXPIRED;
 
                     case OrderFilter.All:
@@ -312,7 +312,7 @@ namespace GALRETRA.UI.Controls
                 case OrderFilter.Completed:
                     return orderInfo.OrderStatus == TRXOrderStatus.FILLED
                         || orderInfo.OrderStatus == TRXOrderStatus.REJECTED
-                        || orderInfo.OrderStatus == TRXOrderStatus.Closed
+                        || orderInfo.OrderStatus == TRXOrderStatus.EXPIRED
                         || orderInfo.OrderStatus == TRXOrderStatus.EXPIRED;
 
                 case OrderFilter.All:

@@ -145,7 +145,7 @@ namespace GALRETRA.UI.Controls
                                     market: item.TRXPosition.Market,
                                     quantity: volume,
                                     side: SelectedBasketSide,
-                                    creditPositionType: TRXCreditPositionType.UNLIMIT));
+                                    creditPositionType: TRXCreditPositionType.Unknown));
                             }
                         }
                     }
@@ -156,7 +156,7 @@ namespace GALRETRA.UI.Controls
                             market: item.TRXPosition.Market,
                             proportion: item.TRXPosition.MarketValue / sum,
                             side: SelectedBasketSide,
-                            positionType: TRXCreditPositionType.UNLIMIT));
+                            positionType: TRXCreditPositionType.Unknown));
                     }
                 }
             }
@@ -436,7 +436,7 @@ namespace GALRETRA.UI.Controls
 
             // Only selected orders in PENDINGAMEND status, which this command treats as paused
             // algo orders, are resumed.
-            IEnumerable<OrderInfo> orders = ((ObservableNode<OrderInfo>)selectable).Children.Where(i => i.IsSelected == true && i.TRXOrderReport.OrderStatus == TRXOrderStatus.PENDINGAMEND);
+            IEnumerable<OrderInfo> orders = ((ObservableNode<OrderInfo>)selectable).Children.Where(i => i.IsSelected == true && i.TRXOrderReport.OrderStatus == TRXOrderStatus.SUSPENDED);
             if (!orders.IsEmpty())
             {
                 foreach (OrderInfo obj in orders)

@@ -34,7 +34,7 @@ namespace GALRETRA.UI.Controls
 					{
 						// Market-style price types and options are saved with the invalid-price
 						// marker rather than the entered price.
-						if (PriceType == TRXPriceType.MARKET || PriceType == TRXPriceType.BEST_MINE || PriceType == TRXPriceType.BEST_MATCH
+						if (PriceType == TRXPriceType.MARKET || PriceType == TRXPriceType.NEAR_BEST || PriceType == TRXPriceType.FAR_BEST
 							|| Stock?.SecurityTypeCode == StockType.OPTION)
 						{
 							singleOrderInfo.Price = Ufx.PRICE_INVALID;
@@ -80,7 +80,7 @@ namespace GALRETRA.UI.Controls
 						Price = singleOrderInfo.Price,
 						PriceType = singleOrderInfo.PriceType,
 						Quantity = ProductGroupTrade.EntrustAmount,
-						Side = IsSetTo ? Side.SET_HK_TO_SAVE : singleOrderInfo.Side,
+						Side = IsSetTo ? Side.SetTo : singleOrderInfo.Side,
 						Symbol = singleOrderInfo.Symbol,
 						TargetRatio = ProductGroupTrade.TargetRatio,
 						TradeUnits = accountIDList.Select(i => i.ProductGroupItem.AccountID).ToList()
@@ -189,7 +189,7 @@ namespace GALRETRA.UI.Controls
 				Market = arg.Item2.GetValueOrDefault();
 				// HKEX maps to TRXMarket.HK. A missing market also falls back to HK. INVALID is
 				// never offered.
-				PriceTypeList = this.Enums<TRXPriceType>().Where(i => i != TRXPriceType.INVALID && i.GetAttribute<PriceTypeLimitAttribute>().Types.Contains(arg.Item1 == Exchange.HK ? TRXMarket.HK : arg.Item2 ?? TRXMarket.HK));
+				PriceTypeList = this.Enums<TRXPriceType>().Where(i => i != TRXPriceType.UNKNOWN && i.GetAttribute<PriceTypeLimitAttribute>().Types.Contains(arg.Item1 == Exchange.HK ? TRXMarket.HK : arg.Item2 ?? TRXMarket.HK));
 			}
 
 			return res.ToList();
@@ -211,7 +211,7 @@ namespace GALRETRA.UI.Controls
 				&& i.TRXOrderReport.OrderStatus != TRXOrderStatus.NEW
 				&& i.TRXOrderReport.OrderStatus != TRXOrderStatus.AMENDING
 				&& i.TRXOrderReport.OrderStatus != TRXOrderStatus.IS_AMENDED
-				&& i.TRXOrderReport.OrderStatus != TRXOrderStatus.PARTIAL_FILLED
+				&& i.TRXOrderReport.OrderStatus != TRXOrderStatus.PARTIALLY_FILLED
 				&& i.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED
 				&& i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED);
 			if (!selOrders.IsEmpty())
@@ -281,16 +281,16 @@ namespace GALRETRA.UI.Controls
 							case OrderFilter.NORMAL_STATE:
 								return i.TRXOrderReport.OrderStatus == TRXOrderStatus.NEW;
 							case OrderFilter.PART_ORDER_STATE:
-								return i.TRXOrderReport.OrderStatus == TRXOrderStatus.PARTIAL_FILLED;
+								return i.TRXOrderReport.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED;
 							case OrderFilter.Completed:
 								return i.TRXOrderReport.OrderStatus == TRXOrderStatus.FILLED
 								|| i.TRXOrderReport.OrderStatus == TRXOrderStatus.IS_AMENDED
 								|| i.TRXOrderReport.OrderStatus == TRXOrderStatus.CANCELED
 								|| i.TRXOrderReport.OrderStatus == TRXOrderStatus.AMENDING;
 							case OrderFilter.WAIT_CONFIRM:
-								return i.TRXOrderReport.OrderStatus == TRXOrderStatus.INIT
+								return i.TRXOrderReport.OrderStatus == TRXOrderStatus.PENDING_NEW
 								|| i.TRXOrderReport.OrderStatus == TRXOrderStatus.WAIT_ENQUIRY
-								|| i.TRXOrderReport.OrderStatus == TRXOrderStatus.ROUTING;
+								|| i.TRXOrderReport.OrderStatus == TRXOrderStatus.PENDING_NEW;
 						}
 						// Filter values not handled above keep every child.
 						return true;

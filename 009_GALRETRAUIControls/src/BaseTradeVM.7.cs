@@ -389,9 +389,9 @@ public abstract partial class BaseTradeVM : BaseViewModel
                     case com.galretra.api.TRXPriceType.MARKET_PRICE:
                     case com.galretra.api.TRXPriceType.MARKET_NEXT_PRICE:
                     case com.galretra.api.TRXPriceType.NEAR_BEST:
-                    case com.galretra.api.TRXPriceType.OPPONENT_5_PRICE:
                     case com.galretra.api.TRXPriceType.BEST5_OR_CANCEL:
-                    case com.galretra.api.TRXPriceType.OPPONENT_BEST_PRICE_IOC:
+                    case com.galretra.api.TRXPriceType.BEST5_OR_CANCEL:
+                    case com.galretra.api.TRXPriceType.BEST_OR_CANCEL:
                     case com.galretra.api.TRXPriceType.OTHER:
                         // Price types without a fixed price are valued at the day's extreme: a buy
                         // at the highest price and a sell at the lowest, giving an upper bound for

@@ -225,7 +225,7 @@ namespace GALRETRA.UI.Controls
 
 
         #region SelectedExpireDayType
-        ExpireDayType selectedExpireDayType = ExpireDayType.ExpireDayCalendar;
+        ExpireDayType selectedExpireDayType = ExpireDayType.Today;
         public ExpireDayType SelectedExpireDayType
         {
             get { return selectedExpireDayType; }

@@ -1052,7 +1052,7 @@ namespace GALRETRA.UI.Controls
                     Toast.Show("[产品]不能为空");
                     return false;
                 }
-                if (leg.Product.Item2.AccountType == Structs.AccountType.Margin && leg.PositionType == TRXCreditPositionType.DEFAULTTYPE)
+                if (leg.Product.Item2.AccountType == Structs.AccountType.Margin && leg.PositionType == TRXCreditPositionType.Unknown)
                 {
                     Toast.Show($"名称:[{leg.Stock.ShortName}],头寸类型不能为[{leg.PositionType.GetDescription()}]!");
                     return false;
@@ -1261,7 +1261,7 @@ namespace GALRETRA.UI.Controls
                 var tradeUnit = DataCoach.Instance.GetDataList<TRXTradeUnitConnStatusNotice>().FirstOrDefault(j => j.TradeUnit == i.Item2.AccountID);
                 // Only accounts whose trade unit has reported a status other than SHUTDOWN or
                 // UNRECOGNIZED are offered. Units that have sent no notice are excluded.
-                return i.Item2?.AccountType == AccountType && tradeUnit != null && tradeUnit.Status != TRXTradeUnitStatus.SHUTDOWN && tradeUnit.Status != TRXTradeUnitStatus.Unknown;
+                return i.Item2?.AccountType == AccountType && tradeUnit != null && tradeUnit.Status != TRXTradeUnitStatus.Frozen && tradeUnit.Status != TRXTradeUnitStatus.Unknown;
             });
             if (!BasketTemplateList.IsEmpty())
             {
@@ -1429,13 +1429,13 @@ namespace GALRETRA.UI.Controls
                         TradeUnit = NewOrderTemplate.AccountID,
                         Legs = legs.Select(i =>
                        {
-                           var creditPositionType = i.Product.Item2.AccountType == Structs.AccountType.Margin ? i.PositionType : TRXCreditPositionType.DEFAULTTYPE;
+                           var creditPositionType = i.Product.Item2.AccountType == Structs.AccountType.Margin ? i.PositionType : TRXCreditPositionType.Unknown;
                            // Cover sides are always sent with the default position type, whatever
                            // the leg holds.
                            if (i.TRXSide is TRXSide.COVERTODAY or TRXSide.BuyRepay)
                            {
                                //券商不允许指定清仓/平仓的方向头寸
-                               creditPositionType = TRXCreditPositionType.DEFAULTTYPE;
+                               creditPositionType = TRXCreditPositionType.Unknown;
                            }
                            return new TRXBasketLeg
                            {
@@ -1666,7 +1666,7 @@ namespace GALRETRA.UI.Controls
             {
                 BasketName = SelectedBasket.Name,
                 DispatcherId = Dispatcher?.UserID ?? 0,
-                InstructionStatus = InstructionStatus.NOTACTIVE,
+                InstructionStatus = InstructionStatus.InstructionCreation,
                 Text = "",
                 TraderId = Trader?.UserID ?? 0,
                 TradeUnit = NewOrderTemplate.AccountID,
@@ -1683,9 +1683,9 @@ namespace GALRETRA.UI.Controls
                     InstructionPrice = i.Price,
                     Market = i.MarketType,
                     Symbol = i.Symbol,
-                    CreditPositionType = i.Product.Item2.AccountType == Structs.AccountType.Margin ? i.PositionType : TRXCreditPositionType.DEFAULTTYPE,
+                    CreditPositionType = i.Product.Item2.AccountType == Structs.AccountType.Margin ? i.PositionType : TRXCreditPositionType.Unknown,
                     Side = i.TRXSide,
-                    InstructionStatus = TRXInstructionStatus.NOTACTIVE,
+                    InstructionStatus = TRXInstructionStatus.InstructionCreation,
                     TradeUnit = i.Product.Item2.AccountID,
                     QtyType = TRXInstructionQtyType.InstructionQty,
                     StartTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, StartTime.Hours, StartTime.Minutes, StartTime.Seconds),
@@ -1731,7 +1731,7 @@ namespace GALRETRA.UI.Controls
                 {
                     BasketName = SelectedBasket.Name,
                     DispatcherId = Dispatcher?.UserID ?? 0,
-                    InstructionStatus = InstructionStatus.NOTACTIVE,
+                    InstructionStatus = InstructionStatus.InstructionCreation,
                     Text = "",
                     TraderId = Trader?.UserID ?? 0,
                     TradeUnit = NewOrderTemplate.AccountID,
@@ -1749,9 +1749,9 @@ namespace GALRETRA.UI.Controls
                         InstructionPrice = i.Price,
                         Market = i.MarketType,
                         Symbol = i.Symbol,
-                        CreditPositionType = i.Product.Item2.AccountType == Structs.AccountType.Margin ? i.PositionType : TRXCreditPositionType.DEFAULTTYPE,
+                        CreditPositionType = i.Product.Item2.AccountType == Structs.AccountType.Margin ? i.PositionType : TRXCreditPositionType.Unknown,
                         Side = i.TRXSide,
-                        InstructionStatus = TRXInstructionStatus.NOTACTIVE,
+                        InstructionStatus = TRXInstructionStatus.InstructionCreation,
                         TradeUnit = i.Product.Item2.AccountID,
                         QtyType = TRXInstructionQtyType.InstructionQty,
                         StartTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, StartTime.Hours, StartTime.Minutes, StartTime.Seconds),
@@ -1803,11 +1803,11 @@ namespace GALRETRA.UI.Controls
                     TradeUnit = NewOrderTemplate.AccountID,
                     Legs = legs.Select(i =>
                     {
-                        var creditPositionType = i.Product.Item2.AccountType == Structs.AccountType.Margin ? i.PositionType : TRXCreditPositionType.DEFAULTTYPE;
+                        var creditPositionType = i.Product.Item2.AccountType == Structs.AccountType.Margin ? i.PositionType : TRXCreditPositionType.Unknown;
                         if (i.TRXSide is TRXSide.COVERTODAY or TRXSide.BuyRepay)
                         {
                             //券商不允许指定清仓/平仓的方向头寸
-                            creditPositionType = TRXCreditPositionType.DEFAULTTYPE;
+                            creditPositionType = TRXCreditPositionType.Unknown;
                         }
                         return new TRXBasketLeg
                         {

@@ -16,6 +16,7 @@ namespace GALRETRA.UI.Controls
     using GALRETRA.UI.Structs;
 using ExDestination = com.cytatix.jalratra.common.netcomm.proto.ExDestination;
 using Side = com.cytatix.jalratra.common.netcomm.proto.Side;
+using Currency = com.cytatix.jalratra.common.netcomm.proto.Currency;
 
     /// <summary>
     /// Turns enum and protobuf values into display text, picked by the lower-cased

@@ -363,22 +363,22 @@ namespace GALRETRA.UI.Controls
 
         public TRXRefSourceType RefSourceType
         {
-            get { return Content.RefSourceType; }
+            get { return (TRXRefSourceType)Content.RefSourceType; }
         }
 
         public TRXRefCompactType RefCompactType
         {
-            get { return Content.RefCompactType; }
+            get { return (TRXRefCompactType)Content.RefCompactType; }
         }
 
         public TRXRefType RefType
         {
-            get { return Content.RefType; }
+            get { return (TRXRefType)Content.RefType; }
         }
 
         public TRXRefCompactStatus RefCompactStatus
         {
-            get { return Content.RefCompactStatus; }
+            get { return (TRXRefCompactStatus)Content.RefCompactStatus; }
         }
 
         public DateTime CreateDate

@@ -207,12 +207,12 @@ namespace GALRETRA.UI.Controls
                 if (SelectedOpt == "1")
                 {
                     trxsingleOrderEx.Side = TRXSide.Creation;
-                    trxsingleOrderEx.ExtraTradingType = TRXExtraTradingRequestType.FundPurchaseRedeem;
+                    trxsingleOrderEx.ExtraTradingType = TRXExtraTradingRequestType.SHFundCR;
                 }
                 else if (SelectedOpt == "2")
                 {
                     trxsingleOrderEx.Side = TRXSide.Redemption;
-                    trxsingleOrderEx.ExtraTradingType = TRXExtraTradingRequestType.FundPurchaseRedeem;
+                    trxsingleOrderEx.ExtraTradingType = TRXExtraTradingRequestType.SHFundCR;
                 }
                 else
                     trxsingleOrderEx.ExtraTradingType = TRXExtraTradingRequestType.FundSubscription;

@@ -422,7 +422,7 @@ namespace GALRETRA.UI.Controls
             Product = TradeProxy.Instance.GetProductListItemByAccountID(item.Content.Account);
             StrategyValue = item.Content.StrategyExecution.CompareValue;
             Interval = item.Content.StrategyExecution.Frequency;
-            HedgeFlag = item.Content.Legs[0].HedgeFlag.Convert();
+            HedgeFlag = com.galretra.api.impl.Utils.Convert(item.Content.Legs[0].HedgeFlag);
             Lotsize = item.Content.StrategyExecution.LotSize;
             MaxSupplementNum = item.Content.StrategyExecution.MaxSupplementNum;
             NoCancelToLimit = item.Content.StrategyExecution.NoCancelToLimit;
@@ -431,7 +431,7 @@ namespace GALRETRA.UI.Controls
             StrategyInstructionLeg legFoward = null;
             // The opening leg is identified by its open/close flag rather than by list position,
             // since a saved instruction may store the legs in either order.
-            if (item.Content.Legs[0].OpenClose == OpenClose.OCOpen)
+            if (item.Content.Legs[0].OpenClose == com.cytatix.jalratra.common.netcomm.proto.OpenClose.Open)
             {
                 legFoward = item.Content.Legs[0];
                 legNear = item.Content.Legs[1];
@@ -594,7 +594,7 @@ namespace GALRETRA.UI.Controls
                 legClose.OpenClose = TRXOpenClose.CLOSE;
                 // The strategy and leg IDs are set only on Modify so that the server can match an
                 // existing strategy. On Add they stay unset.
-                if (StrategyOperationType == StrategyOperationType.Modify)
+                if (StrategyOperationType == StrategyOperationType.StrategyUpdateOperation)
                 {
                     tro.StrategyID = StrategyID;
                     legOpen.StrategyID = StrategyID;
@@ -742,8 +742,8 @@ namespace GALRETRA.UI.Controls
             ci.Future = DataCoach.Instance.GetFuture(leg.Symbol, com.galretra.api.impl.Utils.Convert(leg.Destination));
             ci.Side = com.galretra.api.impl.Utils.Convert(leg.Side);
             ci.StrategyLegID = leg.StrategyLegId;
-            ci.ExecutionPriceType = leg.ExecutionPriceType.Convert();
-            ci.ExecutionPriceType1 = leg.SupplementPriceType.Convert();
+            ci.ExecutionPriceType = com.galretra.api.impl.Utils.Convert(leg.ExecutionPriceType);
+            ci.ExecutionPriceType1 = com.galretra.api.impl.Utils.Convert(leg.SupplementPriceType);
             ci.Offset = leg.PriceOffset;
         }
 
@@ -803,7 +803,7 @@ namespace GALRETRA.UI.Controls
             var legOpen = new TRXStrategyInstructionLeg()
             {
                 StrategyLegID = item.StrategyLegID,
-                SecurityType = SecurityType.SecFuture,
+                SecurityType = com.cytatix.jalratra.common.netcomm.proto.SecurityType.Future,
                 Market = item.Future.Market,
                 Symbol = item.Future.Symbol,
                 TradeUnit = Product.Account.AccountID,

@@ -83,7 +83,7 @@ namespace GALRETRA.UI.Controls
                         {
                             return false;
                         }
-                        if (rp.StrategyType != TRXStrategyType.FutureMove )
+                        if (rp.StrategyType != TRXStrategyType.FuturesExtension )
                         {
                             return false;
                         }
@@ -189,7 +189,7 @@ namespace GALRETRA.UI.Controls
                 btSure = { Content = "展期并启动" }
             };
 
-            (dialog.DataContext as FutureMoveEditViewModel).StrategyOperationType = StrategyOperationType.AddAndRun;
+            (dialog.DataContext as FutureMoveEditViewModel).StrategyOperationType = StrategyOperationType.StrategyInsertOperation;
             dialog.Owner = Application.Current.MainWindow;
             dialog.Show();
         }
@@ -302,7 +302,7 @@ namespace GALRETRA.UI.Controls
                 //启动
                 HttpChannel.T0SendStrategyInstructionAction(new TRXStrategyInstructionActionRequest
                 {
-                    ActionType = TRXStrategyActionType.Start,
+                    ActionType = TRXStrategyActionType.StrategyResumeAction,
                     StrategyId = SelectedItem.Content.StrategyId,
                     TradeUnit = SelectedItem.Content.Account,
                 });
@@ -358,7 +358,7 @@ namespace GALRETRA.UI.Controls
         {
             // This callback receives every strategy type, so anything other than FutureMove is
             // ignored.
-            if (arg1.StrategyType != StrategyType.FutureMove)
+            if (arg1.StrategyType != StrategyType.FuturesExtension)
             {
                 return;
             }

@@ -55,7 +55,7 @@ namespace GALRETRA.UI.Controls
 
             // Limit is the default. Note that OnOrder always sends Limit, whatever is selected
             // here.
-            var priceTypes = new List<TRXPriceType>() { TRXPriceType.LIMIT, TRXPriceType.MarketLimit };
+            var priceTypes = new List<TRXPriceType>() { TRXPriceType.LIMIT };
             PriceTypeSource = priceTypes;
             SelectedPriceType = priceTypes.First();
         }

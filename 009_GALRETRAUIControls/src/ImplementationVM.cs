@@ -196,7 +196,7 @@ namespace GALRETRA.UI.Controls
                     Stock = i.Stock,
                     MarketType = i.TRXOrderReport.Market,
                     Product = new Tuple<CsrProduct, CsrAccount>(product, account),
-                    Quantity = i.TRXOrderReport.Quantity - i.TRXOrderReport.CumQty,
+                    Quantity = (long)(i.TRXOrderReport.Quantity - i.TRXOrderReport.CumQty),
                     Symbol = i.TRXOrderReport.Symbol,
                     TRXHKOrderLotType = i.TRXOrderReport.HKStockLotType,
                     TRXSide = i.TRXOrderReport.Side,

@@ -202,7 +202,7 @@ namespace GALRETRA.UI.Controls {
 				// status arrives.
 				if (value == 1)
 				{
-					if (Content.InstructionStatus != com.cytatix.jalratra.common.netcomm.proto.InstructionStatus.INSTRUCTION_STATUS_COMPLETED)
+					if (Content.InstructionStatus != com.cytatix.jalratra.common.netcomm.proto.InstructionStatus.InstructionFilled)
 					{
 						if (LoginInfo.TrueUserType == UserType.User_Type_Trader)
 						{
@@ -332,7 +332,7 @@ namespace GALRETRA.UI.Controls {
 
 		public override string ToString()
 		{
-			if (Side == TRXSide.SIDE_RED)
+			if (Side == TRXSide.Redemption)
 				return $"方向 [{Side.GetDescription()}],委托金额 [{Content.InstructionAmount:N2}]";
 
 			var oo = OpenClose == TRXOpenClose.UNKNOWN ? "" : " 开平 [" + OpenClose.GetDescription() + "],";

@@ -92,16 +92,16 @@ namespace GALRETRA.UI.Controls
                 case Side.StockRepay:
                     yh.ContractId = SecurityLiability?.TRXUISecurityLiability?.ContractCode;
                     break;
-                case Side.RepayMargin:
+                case Side.CashRepay:
                     yh.ContractId = FinancingLiability?.TRXUIFinancingLiability?.ContractCode;
                     break;
-                case Side.DirectRepayMargin:
+                case Side.CashRepay:
                     yh.ContractId = FinancingLiability?.TRXUIFinancingLiability?.ContractCode;
                     // Direct margin repayment is always sent as an amount-type instruction,
                     // whatever InstructionQtyType holds.
                     yh.QtyType = TRXInstructionQtyType.InstructionAmount;
                     break;
-                case Side.DirectRepayStock:
+                case Side.StockRepay:
                     yh.ContractId = SecurityLiability?.TRXUISecurityLiability?.ContractCode;
                     break;
                 default:

@@ -3,6 +3,7 @@ using com.galretra.api.impl;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Framework;
 using GALRETRA.UI.Net;
+using GALRETRA.UI.Structs;
 using System;
 using System.Collections.Generic;
 
@@ -16,12 +17,12 @@ namespace GALRETRA.UI.Controls
     {
         public override AccountType[] AccountTypes
         {
-            get { return new[] {AccountType.Normal}; }
+            get { return new[] {AccountType.Stock}; }
         }
 
         public override TRXExtraTradingRequestType ExtraTradingRequestType
         {
-            get { return TRXExtraTradingRequestType.SpotStock; }
+            get { return TRXExtraTradingRequestType.UnknownTradingRequestType; }
         }
 
         public override List<TRXMarket> Markets
@@ -32,7 +33,7 @@ namespace GALRETRA.UI.Controls
                 {
                     TRXMarket.SH_A,
                     TRXMarket.SZ_A,
-                    TRXMarket.HKE,
+                    TRXMarket.HK,
                     TRXMarket.HGE,
                     TRXMarket.CIB,
                     TRXMarket.CSS
@@ -46,8 +47,8 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         public List<TRXMarket> HKMarkets { get; set; } = new List<TRXMarket>
         {
-            TRXMarket.Other,
-            TRXMarket.HKE,
+            TRXMarket.Unknown_Destination,
+            TRXMarket.HK,
         };
 
         public override List<TRXSide> Sides
@@ -158,7 +159,7 @@ namespace GALRETRA.UI.Controls
             {
                 // This runs after base.OnStockChanged so that Other replaces any market the base
                 // class set; DoOrder then sends Other for HK listings.
-                Market = TRXMarket.Other;
+                Market = TRXMarket.Unknown_Destination;
             }
         }
     }

@@ -22,11 +22,11 @@ namespace GALRETRA.UI.Controls
             MarketPriceList marketPriceList = null;
             // Each market has its own price-type list; any other market has none and shows
             // nothing.
-            if (orderReport.Market == com.galretra.api.TRXMarket.Sh165)
+            if (orderReport.Market == com.galretra.api.TRXMarket.SH_OPTION)
             {
                 marketPriceList = MarketPriceList.GetSHOptionMarketPriceList();
             }
-            else if (orderReport.Market == com.galretra.api.TRXMarket.Sz179)
+            else if (orderReport.Market == com.galretra.api.TRXMarket.SZ_OPTION)
             {
                 marketPriceList = MarketPriceList.GetSZOptionMarketPriceList();
             }

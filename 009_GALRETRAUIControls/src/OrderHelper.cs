@@ -14,7 +14,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         public static bool CheckCancelOrderInfo(OrderInfo orderInfo)
         {
-            return orderInfo.TRXOrderReport.OrderStatus != TRXOrderStatus.TRXOrderStatus_Cancelled &&
+            return orderInfo.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED &&
                    orderInfo.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED &&
                    orderInfo.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED &&
                    orderInfo.TRXOrderReport.OrderStatus != TRXOrderStatus.TRXOrderStatus_CancelRejected &&

@@ -219,7 +219,7 @@ namespace GALRETRA.UI.Controls
 				}
 				// A strategy order here is one with Market AllMarkets and a non-blank StrategyID.
 				// The cast assumes every report is a TRXOrderReportEx.
-				var hasStrategyOrder = orderInfos.Select(x => x.TRXOrderReport).Cast<TRXOrderReportEx>().ToList().Any(x => x.Market == TRXMarket.AllMarkets && !string.IsNullOrWhiteSpace(x.StrategyID));
+				var hasStrategyOrder = orderInfos.Select(x => x.TRXOrderReport).Cast<TRXOrderReportEx>().ToList().Any(x => x.Market == TRXMarket.Unknown_Destination && !string.IsNullOrWhiteSpace(x.StrategyID));
 				if (hasStrategyOrder)
 				{
 					var r = MessageBoxEx.Show("包含策略单，是否继续操作?", "提示", MessageBoxButton.YesNo, MessageBoxImage.Asterisk);
@@ -446,7 +446,7 @@ namespace GALRETRA.UI.Controls
 					order.Price = cancelAndOrder.OrderPrice;
 					// The replacement is a limit order for only the unfilled remainder. For
 					// example, an order of 10 with 4 filled is re-sent for 6 at the new price.
-					order.Quantity = orderInfo.TRXOrderReport.LeavesQty;
+					order.Quantity = (long)orderInfo.TRXOrderReport.LeavesQty;
 					CancelAndOrderDicts.TryRemove(orderInfo.OrderID, out CancelAndOrderItem removed);
 					HttpChannel.NormalFutureOrder(order);
 				}

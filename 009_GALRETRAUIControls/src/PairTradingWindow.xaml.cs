@@ -67,7 +67,7 @@ namespace GALRETRA.UI.Controls
             Import = new RelayCommand(DoImport);
             Save = new RelayCommand<Window>(DoSave);
             // The unknown sign is left out so it cannot be picked as a comparison.
-            CompareSignList = this.Enums<com.galretra.api.impl.TRXCompareSign>().Where(i => i != com.galretra.api.impl.TRXCompareSign.BFC_TRXCompareSign_Unkown).ToList();
+            CompareSignList = this.Enums<com.galretra.api.impl.TRXCompareSign>().Where(i => i != com.galretra.api.impl.TRXCompareSign.UnknownCompareSign).ToList();
             InitTipsMap();
             
         }

@@ -7,6 +7,7 @@ namespace GALRETRA.UI.Controls
     using GALRETRA.UI.Framework;
     using GALRETRA.UI.Net;
     using GALRETRA.UI.Utility;
+    using DataOp = GALRETRA.UI.Structs.DataOp;
     using Prism.Commands;
     using System;
     using System.Collections.Concurrent;
@@ -205,7 +206,7 @@ namespace GALRETRA.UI.Controls
 
             if (SelectedStatus == PrepaidFilter.Other)
             {
-                if (report.OrderStatus == OrdStatus.Expired || report.OrderStatus == OrdStatus.Rejected || report.OrderStatus == OrdStatus.OrdStatus_UNDEFINED)
+                if (report.OrderStatus == OrdStatus.Expired || report.OrderStatus == OrdStatus.Rejected || report.OrderStatus == OrdStatus.UnknownStatus)
                 {
                     return true;
                 }

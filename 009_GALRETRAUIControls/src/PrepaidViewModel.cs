@@ -73,17 +73,17 @@ namespace GALRETRA.UI.Controls
 
         private TRXCreditPositionType selectedCreditPositionType;
 
-        private List<TRXCreditPositionType> tRXCreditPositionTypes = new List<TRXCreditPositionType>() { TRXCreditPositionType.CPT_Credit };
+        private List<TRXCreditPositionType> tRXCreditPositionTypes = new List<TRXCreditPositionType>() { TRXCreditPositionType.NormalPosition };
 
         private Visibility creditPositionType;
 
         public PrepaidViewModel(AccountType accountType = AccountType.Stock)
         {
             AccountType = accountType;
-            TRXCreditPositionTypes = new List<TRXCreditPositionType>() { TRXCreditPositionType.CPT_HighFinancing, TRXCreditPositionType.CPT_Credit };
+            TRXCreditPositionTypes = new List<TRXCreditPositionType>() { TRXCreditPositionType.SpecialPosition, TRXCreditPositionType.NormalPosition };
             // The field initialiser's list is replaced at this point. High-financing is the
             // default credit type, and it is sent even on cash-account orders.
-            SelectedCreditPositionType = TRXCreditPositionType.CPT_HighFinancing;
+            SelectedCreditPositionType = TRXCreditPositionType.SpecialPosition;
             SetSideSource(accountType);
             DataCoach.Instance.SubEvent<CsrAccount>(OnCsrAccount);
             DataCoach.Instance.SubEvent<CsrProduct>(OnCsrProduct);
@@ -521,7 +521,7 @@ namespace GALRETRA.UI.Controls
                     };
                     if (strategyOrder.PriceType == TRXPriceType.LIMIT)
                     {
-                        strategyOrder.StrategyOrderType = TRXStrategyOrderType.SOD_NormalLimit;
+                        strategyOrder.StrategyOrderType = TRXStrategyOrderType.HiddenOrderBeforeMarketOpen;
                     }
                     else
                     {
@@ -687,7 +687,7 @@ namespace GALRETRA.UI.Controls
                 // sent with price zero, whatever was typed.
                 if (strategyOrder.PriceType == TRXPriceType.LIMIT)
                 {
-                    strategyOrder.StrategyOrderType = TRXStrategyOrderType.SOD_NormalLimit;
+                    strategyOrder.StrategyOrderType = TRXStrategyOrderType.HiddenOrderBeforeMarketOpen;
                 }
                 else
                 {
@@ -997,7 +997,7 @@ namespace GALRETRA.UI.Controls
                 var positions = DataCoach.Instance.GetData<TRXBorrowingSecurity>();
                 if (positions != null)
                 {
-                    TRXBorrowingSecurity position = positions.FirstOrDefault(x => x.Symbol == Stock.Symbol && x.Market == Stock.Destination && x.TradeUnit == this.SelectedTraSecFund.TRXBalance.TradeUnit && x.PositionType == TRXCreditPositionType.CPT_Credit);
+                    TRXBorrowingSecurity position = positions.FirstOrDefault(x => x.Symbol == Stock.Symbol && x.Market == Stock.Destination && x.TradeUnit == this.SelectedTraSecFund.TRXBalance.TradeUnit && x.PositionType == TRXCreditPositionType.NormalPosition);
                     if (position != null)
                     {
                         return;

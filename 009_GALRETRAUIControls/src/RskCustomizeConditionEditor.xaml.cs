@@ -64,11 +64,11 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         public RskCustomizeConditionEditorViewModel(APIStructs.RskCustomizeCondition condition, EditorType editorType)
         {
-            RuleConditionTypes = this.Enums<APIStructs.RuleConditionType>().Where(i => i != APIStructs.RuleConditionType.None).ToList();
+            RuleConditionTypes = this.Enums<APIStructs.RuleConditionType>().Where(i => i != APIStructs.RuleConditionType.Unknown).ToList();
             RuleCompareSigns = this.Enums<RuleCompareSign>().ToList();
             Condition = condition;
             EditorType = editorType;
-            FundTypes = this.Enums<FundType>().Where(i => i != FundType.None).ToList();
+            FundTypes = this.Enums<FundType>().Where(i => i != FundType.UnknownFundType).ToList();
             // Maps each fund type's description back to the enum. Two fund types sharing one
             // description would make ToDictionary throw here.
             fundTypeMap = FundTypes.ToDictionary(i => i.GetDescription(), i => i);
@@ -203,7 +203,7 @@ namespace GALRETRA.UI.Controls
                 Toast.Show("请输入正确的比较值");
                 return false;
             }
-            if (Condition.RuleConditionType == APIStructs.RuleConditionType.None)
+            if (Condition.RuleConditionType == APIStructs.RuleConditionType.Unknown)
             {
                 Toast.Show("请选择规则条件类型");
                 return false;

@@ -362,7 +362,7 @@ namespace GALRETRA.UI.Controls
                     // lazily on first binding.
                     Func<OrderInfo, bool> filter = (x) => 
                     {
-                        if (x.TRXOrderReport.StrategyType == TRXStrategyType.Return_T0)
+                        if (x.TRXOrderReport.StrategyType == TRXStrategyType.T0Strategy)
                         {
                             return true;
                         }
@@ -411,7 +411,7 @@ namespace GALRETRA.UI.Controls
 
                         var fastStrategy = fastStrategyList.FirstOrDefault(y => y.StrategyId.ToString() ==  tr.StrategyID);
 
-                        if (fastStrategy == null || fastStrategy.StrategyType != StrategyType.Return_T0)
+                        if (fastStrategy == null || fastStrategy.StrategyType != StrategyType.T0Strategy)
                             return false;
 
                         return true;
@@ -557,7 +557,7 @@ namespace GALRETRA.UI.Controls
                     StrategyName = SelectedItem.TemplateName,
                     StrategySupplier = SelectedItem.SelectedT0Strategy.ID,
                     StrategyOperationType = StrategyOperationType.StrategyInsertOperation,
-                    StrategyType = StrategyType.Return_T0,
+                    StrategyType = StrategyType.T0Strategy,
                     StrategyExecution = execution,
                     Legs = new List<TRXStrategyInstructionLeg>()
                 };
@@ -613,7 +613,7 @@ namespace GALRETRA.UI.Controls
             // 策略必须唯一性
             if (DataCoach.Instance.GetData<StrategyInstruction>().Any(x => x.StrategySupplier == SelectedItem.SelectedT0Strategy.ID
              && x.Account == selectedItem.Product.Account.AccountID
-             && (x.Status == StrategyStatusType.StrategyStatusPending || x.Status == StrategyStatusType.Processing || x.Status == StrategyStatusType.PartiallyExecuted)
+             && (x.Status == StrategyStatusType.StrategyStatusPending || x.Status == StrategyStatusType.StrategyStatusNormal || x.Status == StrategyStatusType.StrategyStatusNormal)
             ))
             {
                 info = "相同交易单元,相同策略不允许重复下达";

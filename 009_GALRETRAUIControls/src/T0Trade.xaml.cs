@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Controls;
+using GALRETRA.UI.CSS;
 using GALRETRA.UI.Utility;
 
 namespace GALRETRA.UI.Controls

@@ -119,7 +119,7 @@ namespace GALRETRA.UI.Controls
             this.Filter = func;
             // Subscribing before the initial load catches reports arriving meanwhile; the TradeID
             // check drops any overlap.
-            DataCoach.Instance.SubSingleEvent<TRXTradeReport>(OnTRXTradeReport, isUnique: false);
+            DataCoach.Instance.SubSingleEvent<TRXTradeReport>(OnTRXTradeReport);
             Refresh();
         }
 

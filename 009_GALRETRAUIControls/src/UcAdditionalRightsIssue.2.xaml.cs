@@ -129,7 +129,7 @@ namespace GALRETRA.UI.Controls
             // additional-issue subscription request types. The order's TradeUnit is compared
             // against the account ID.
             return SelectedTraSecFund != null
-                && (order.TRXOrderReport.ExtraTradingType == TRXExtraTradingRequestType.AdditionalIssuesSubscriptionApplication
+                && (order.TRXOrderReport.ExtraTradingType == TRXExtraTradingRequestType.AdditionalIssue
                 || order.TRXOrderReport.ExtraTradingType == TRXExtraTradingRequestType.AdditionalIssuesCreditSubscriptionApplication)
                 && order.TRXOrderReport.TradeUnit == SelectedTraSecFund.Account.AccountID;
         }

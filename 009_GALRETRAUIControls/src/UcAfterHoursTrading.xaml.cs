@@ -36,7 +36,7 @@ namespace GALRETRA.UI.Controls
 
         public override Exchange[] ExChangedArray => new Exchange[] { Exchange.UNKNOWN,Exchange.SH };
         public override bool IsOrderEX => true;
-        public override com.galretra.api.impl.TRXExtraTradingRequestType TRXExtraTrading => com.galretra.api.impl.TRXExtraTradingRequestType.TypeAh;
+        public override com.galretra.api.impl.TRXExtraTradingRequestType TRXExtraTrading => com.galretra.api.impl.TRXExtraTradingRequestType.STARMarketAfterHourTrading;
 
         /// <summary>
         /// The after-hours type is set explicitly on every order built here. The symbol and market
@@ -55,7 +55,7 @@ namespace GALRETRA.UI.Controls
                 Market = Stock == null ? Market.GetValueOrDefault() : Stock.Destination.ToString().ToEnum<com.galretra.api.TRXMarket>().GetValueOrDefault(),
                 PriceType = this.PriceType.GetValueOrDefault()
             };
-            jxstockNewOrder.ExtraTradingType = com.galretra.api.impl.TRXExtraTradingRequestType.TypeAh;
+            jxstockNewOrder.ExtraTradingType = com.galretra.api.impl.TRXExtraTradingRequestType.STARMarketAfterHourTrading;
             return jxstockNewOrder;
         }
 

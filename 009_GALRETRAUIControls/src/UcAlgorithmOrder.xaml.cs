@@ -70,16 +70,16 @@ namespace GALRETRA.UI.Controls
             AlgoTemplate model = e.Item as AlgoTemplate;
             if (model != null)
             {
-                // Templates whose supplier is AlgoSupplier._ always pass; any other supplier
+                // Templates whose supplier is AlgoSupplier.SelfAlgo always pass; any other supplier
                 // passes only when the account's ThirdAlgoSupplier list contains it, so a null
                 // account or null list hides every third-party template.
-                e.Accepted = model.AlgoSupplier != AlgoSupplier._ ? Account?.ThirdAlgoSupplier?.Contains(model.AlgoSupplier) == true : true;
+                e.Accepted = model.AlgoSupplier != AlgoSupplier.SelfAlgo ? Account?.ThirdAlgoSupplier?.Contains(model.AlgoSupplier) == true : true;
             }
             else if (e.Item is AlgoSupplier supplier)
             {
                 // The same rule applies to supplier entries shown in the list, keeping suppliers
                 // and templates consistent.
-                e.Accepted = supplier != AlgoSupplier._ ? Account?.ThirdAlgoSupplier?.Contains(supplier) == true : true;
+                e.Accepted = supplier != AlgoSupplier.SelfAlgo ? Account?.ThirdAlgoSupplier?.Contains(supplier) == true : true;
             }
         }
     }

@@ -80,7 +80,7 @@ namespace GALRETRA.UI.Controls
             // A template is picked up front only if at least one template comes from LDJY or from
             // a supplier listed on the account. Even then, the first template in the whole list is
             // taken, not the first one that matched.
-            if (!this.AlgoTemplateList.Where(i => i.AlgoSupplier == AlgoSupplier.LDJY || Account?.ThirdAlgoSupplier?.Contains(i.AlgoSupplier) == true).IsEmpty())
+            if (!this.AlgoTemplateList.Where(i => Account?.ThirdAlgoSupplier?.Contains(i.AlgoSupplier) == true).IsEmpty())
             {
                 this.SelectedAlgoTemplate = this.AlgoTemplateList.FirstOrDefault();
                 // Assigning SelectedAlgoType to itself re-runs its setter, so anything that setter
@@ -329,11 +329,11 @@ namespace GALRETRA.UI.Controls
             this.AlgoParameters.DisplayOrderSize = this.CurrentTemplate.DisplayOrderSize;
             // Only one supplier extension is serialized. It is ZC's or KFKJ's, and every other
             // supplier gets the Galretra one.
-            if (this.CurrentTemplate.AlgoSupplier == AlgoSupplier.ZC)
+            if (this.CurrentTemplate.AlgoSupplier == AlgoSupplier.ThirdPartyZiCheng)
             {
                 this.AlgoParameters.ExtendParam = this.CurrentTemplate.ZiChengExtend.ToString();
             }
-            else if (this.CurrentTemplate.AlgoSupplier == AlgoSupplier.KFKJ)
+            else if (this.CurrentTemplate.AlgoSupplier == AlgoSupplier.ThirdPartyKaFang)
             {
                 this.AlgoParameters.ExtendParam = this.CurrentTemplate.KafangExtend.ToString();
             }

@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using GALRETRA.UI.CSS;
 using GALRETRA.UI.Utility;
 
 namespace GALRETRA.UI.Controls

@@ -140,7 +140,7 @@ namespace GALRETRA.UI.Controls
 				base.Set<TRXBlockTradeType>((() => SelectedBlockTradeType), ref this.selectedBlockTradeType, value);
 				// The three OTC types show the execution fields. Every other type shows the
 				// contact fields instead.
-				if (value != TRXBlockTradeType.OTCExecution && value != TRXBlockTradeType.DiscretionaryOTCExchange && value != TRXBlockTradeType.FixedPriceOTCExchange)
+				if (value != TRXBlockTradeType.ExecutionOrders && value != TRXBlockTradeType.IntentOrders && value != TRXBlockTradeType.PricingOrders)
 				{
 					this.UnExecutionOrdersVisibility = Visibility.Visible;
 					this.ExecutionOrdersVisibility = Visibility.Collapsed;
@@ -199,7 +199,7 @@ namespace GALRETRA.UI.Controls
 			                           where i != TRXBlockTradeType.UnknownBlockTradeType
 			                           select i).ToList();
 			this.StockLiquidityTypes = (from i in Enum.GetValues(typeof(TRXStockLiquidityType)).Cast<TRXStockLiquidityType>()
-			                            where i != TRXStockLiquidityType.Unknown
+			                            where i != TRXStockLiquidityType.UnknownStockLiquidityType
 			                            select i).ToList();
 			this.SelectedBlockTradeType = this.BlockTradeTypeList.FirstOrDefault();
 			// Subscribed after the initial selection. The handler reacts only to Stock changes.
@@ -216,7 +216,7 @@ namespace GALRETRA.UI.Controls
 			bool flag = base.CheckOrder(isAlgo, true);
 			if (flag)
 			{
-				if (this.SelectedBlockTradeType == TRXBlockTradeType.OTCExecution)
+				if (this.SelectedBlockTradeType == TRXBlockTradeType.ExecutionOrders)
 				{
 					if (CounterSeatNO.IsEmpty())
 					{
@@ -290,9 +290,9 @@ namespace GALRETRA.UI.Controls
 			// other types carry contact name and phone.
 			switch (this.SelectedBlockTradeType)
 			{
-			case TRXBlockTradeType.OTCExecution:
-			case TRXBlockTradeType.DiscretionaryOTCExchange:
-			case TRXBlockTradeType.FixedPriceOTCExchange:
+			case TRXBlockTradeType.ExecutionOrders:
+			case TRXBlockTradeType.IntentOrders:
+			case TRXBlockTradeType.PricingOrders:
 				tRXSingleOrderEx.CounterSeatNO = this.CounterSeatNO;
 				tRXSingleOrderEx.ContractNO = this.ContractNO;
 				break;
@@ -320,7 +320,7 @@ namespace GALRETRA.UI.Controls
 						this.BlockTradeTypeList = new List<TRXBlockTradeType>
 						{
 							TRXBlockTradeType.OrdinaryBlockTrade,
-							TRXBlockTradeType.OTCExecution
+							TRXBlockTradeType.ExecutionOrders
 						};
 					}
 					else
@@ -329,7 +329,7 @@ namespace GALRETRA.UI.Controls
 						{
 							TRXBlockTradeType.OrdinaryBlockTrade,
 							TRXBlockTradeType.FoundersBlockTrade,
-							TRXBlockTradeType.OTCExecution
+							TRXBlockTradeType.ExecutionOrders
 						};
 					}
 				}

@@ -2,7 +2,6 @@ using GALRETRA.UI.CSS;
 using GALRETRA.UI.Framework;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
-using WindowDialogResult = GALRETRA.UI.Structs.WindowDialogResult;
 using GALRETRA.UI.Net;
 using System.Windows;
 

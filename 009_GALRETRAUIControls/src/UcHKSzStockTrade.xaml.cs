@@ -78,10 +78,10 @@ namespace GALRETRA.UI.Controls
                     int i = ucEntrustPriceBuy.Text.IndexOf(".");
                     switch (userConfig.PriceFocusing)
                     {
-                        case PriceFocusing.Integer:
+                        case PriceFocusing.PointBehind:
                             ucEntrustPriceBuy.Select(i + 1, ucEntrustPriceBuy.Text.Length - (i));
                             break;
-                        case PriceFocusing.Decimal:
+                        case PriceFocusing.PointFront:
                             ucEntrustPriceBuy.Select(i - 1, 1);
                             break;
                     }

@@ -10,6 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using APIStructs = GALRETRA.UI.Structs.APIStructs;
+using ExDestination = com.cytatix.jalratra.common.netcomm.proto.ExDestination;
 
 namespace GALRETRA.UI.Controls
 {
@@ -274,7 +275,7 @@ namespace GALRETRA.UI.Controls
                     {
                         ExtraTradingType = TRXExtraTradingRequestType.IPO,
                         Market = Utils.Convert(item.Content.IPOSecurity.Destintion),
-                        PriceType = TRXPriceType.TRXPrice,
+                        PriceType = TRXPriceType.LIMIT,
                         Quantity = item.Content.Quantity,
                         Side = TRXSide.BUY,
                         Symbol = item.Content.IPOSecurity.IpoSymbol,

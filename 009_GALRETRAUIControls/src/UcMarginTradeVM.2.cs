@@ -373,10 +373,10 @@ namespace GALRETRA.UI.Controls
             // Short sell placed directly, not through algo, must use a limit price.
             if (!isAlgo && this.SelectedMarginTradeType == Side.ShortSell)
             {
-                if (this.PriceType != TRXPriceType.TRX_PTP_LIMIT)
+                if (this.PriceType != TRXPriceType.LIMIT)
                 {
                     if (isShowToast)
-                        Toast.Show($"[{this.SelectedMarginTradeType.GetDescription()}]直接下单仅支持[{TRXPriceType.TRX_PTP_LIMIT.GetDescription()}]");
+                        Toast.Show($"[{this.SelectedMarginTradeType.GetDescription()}]直接下单仅支持[{TRXPriceType.LIMIT.GetDescription()}]");
                     return false;
                 }
             }

@@ -107,7 +107,7 @@ namespace GALRETRA.UI.Controls
                 case OrderFilter.Cancel:
                     return orderInfo.OrderStatus == TRXOrderStatus.EXPIRED ||
                         orderInfo.OrderStatus == TRXOrderStatus.REJECTED ||
-                        orderInfo.OrderStatus == TRXOrderStatus.DoneForDay ||
+                        orderInfo.OrderStatus == TRXOrderStatus.EXPIRED ||
                         orderInfo.OrderStatus == TRXOrderStatus.CANCELED;
 
                 case OrderFilter.All:
@@ -142,7 +142,7 @@ namespace GALRETRA.UI.Controls
                     // This clears the price for non-limit price types outside the listed HK
                     // markets, except for the price types named here and for equity options. The
                     // condition tests Limit twice.
-                    if (PriceType != TRXPriceType.LIMIT && Market != TRXMarket.HKSEHK && Market != TRXMarket.SZ_HK && Market != TRXMarket.SH_HK && Market != TRXMarket.HKSEHKHL
+                    if (PriceType != TRXPriceType.LIMIT && Market != TRXMarket.SH_HK && Market != TRXMarket.SZ_HK && Market != TRXMarket.SH_HK && Market != TRXMarket.SZ_HK
                         && PriceType != TRXPriceType.LIMIT && PriceType != TRXPriceType.LowerLimit5 && PriceType != TRXPriceType.ThisSidePrior5 && Stock?.SecurityTypeCode != StockType.EquityOption)
                     {
                         // A price of 0 is sent instead of the price shown in the order form.

@@ -271,8 +271,8 @@ namespace GALRETRA.UI.Controls
         {
             // Disabled securities are dropped. An empty filter keeps every remaining symbol, and
             // the symbol match is case-sensitive.
-            MarginSecurityList = obj.Where(i => i.Slo_Status != SecurityStatus.Disable && (FilterMarginSecurity.IsEmpty() || i.Symbol.Contains(FilterMarginSecurity))).Select(i => new MarginSecurity() { EX_MarginSecurity = i });
-            FinancingSecurityList = obj.Where(i => i.Fin_Status != SecurityStatus.Disable && (FilterFinancingSecurity.IsEmpty() || i.Symbol.Contains(FilterFinancingSecurity))).Select(i => new MarginSecurity() { EX_MarginSecurity = i });
+            MarginSecurityList = obj.Where(i => i.Slo_Status != SecurityStatus.Suspend && (FilterMarginSecurity.IsEmpty() || i.Symbol.Contains(FilterMarginSecurity))).Select(i => new MarginSecurity() { EX_MarginSecurity = i });
+            FinancingSecurityList = obj.Where(i => i.Fin_Status != SecurityStatus.Suspend && (FilterFinancingSecurity.IsEmpty() || i.Symbol.Contains(FilterFinancingSecurity))).Select(i => new MarginSecurity() { EX_MarginSecurity = i });
         }
 
         private void DoRefrushCollateralSecurity()

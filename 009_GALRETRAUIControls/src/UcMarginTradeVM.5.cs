@@ -85,7 +85,7 @@ namespace GALRETRA.UI.Controls
                 return;
             // Keep the current side if it is already short-sell or stock repay; only other sides
             // are switched to stock repay.
-            if (SelectedMarginTradeType != Side.MarginSell && SelectedMarginTradeType != Side.StockRepay)
+            if (SelectedMarginTradeType != Side.ShortSell && SelectedMarginTradeType != Side.StockRepay)
                 SelectedMarginTradeType = Side.StockRepay;
             SelectedRepayType = RepayType.Order;
             if (TraMarginDebitCollection != null)
@@ -111,7 +111,7 @@ namespace GALRETRA.UI.Controls
         {
             if (SelectedSummaryTraMarginDebit == null)
                 return;
-            if (SelectedMarginTradeType != Side.MarginSell && SelectedMarginTradeType != Side.StockRepay)
+            if (SelectedMarginTradeType != Side.ShortSell && SelectedMarginTradeType != Side.StockRepay)
                 SelectedMarginTradeType = Side.StockRepay;
             SelectedRepayType = RepayType.Total;
             Int64 entrustVolume = SelectedSummaryTraMarginDebit.SummaryReturnable;
@@ -214,7 +214,7 @@ namespace GALRETRA.UI.Controls
         private void OnTRXCollateralSecurity(List<EX_CollateralSecurity> obj)
         {
             // Delisted securities are always hidden. The newest updates come first.
-            CollateralSecurityList = obj.Where(i => (FilterCollateralSecurity.IsEmpty() || i.Symbol.Contains(FilterCollateralSecurity)) && i.Status != com.cytatix.jalratra.common.netcomm.proto.SecurityStatus.Delist).Select(i => new CollateralSecurity() { TRXCollateralSecurity = i }).OrderByDescending(i => i.TRXCollateralSecurity.UpdateTime);
+            CollateralSecurityList = obj.Where(i => (FilterCollateralSecurity.IsEmpty() || i.Symbol.Contains(FilterCollateralSecurity)) && i.Status != com.cytatix.jalratra.common.netcomm.proto.SecurityStatus.Discard).Select(i => new CollateralSecurity() { TRXCollateralSecurity = i }).OrderByDescending(i => i.TRXCollateralSecurity.UpdateTime);
         }
         private void OnTRXCreditCashRepayReport(List<com.galretra.api.impl.TRXCreditCashRepayReport> obj)
         {

@@ -223,7 +223,7 @@ namespace GALRETRA.UI.Controls
             Leg1Type = com.galretra.api.impl.Utils.Convert(report.Leg1Type);
             Leg2Type = com.galretra.api.impl.Utils.Convert(report.Leg2Type);
             ErrorMsg = report.ErrorMsg;
-            StrategyType = com.galretra.api.impl.Utils.Convert(report.StrategyType);
+            StrategyType = (com.galretra.api.impl.TRXOptionStrategyType)report.StrategyType;
             StrategyCombId = report.StrategyCombId;
             // Status is written after the other fields, so a listener on Status sees the rest of
             // the report already applied.

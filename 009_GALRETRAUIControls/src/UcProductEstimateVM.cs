@@ -119,7 +119,7 @@ namespace GALRETRA.UI.Controls
             {
                 foreach (var item in position.Positions)
                 {
-                    if ((item.Market == TRXMarket.TRXHK || item.Market == TRXMarket.TRXHKOption))
+                    if ((item.Market == TRXMarket.SH_HK || item.Market == TRXMarket.SZ_HK))
                     {
                         // A later record with the same key replaces the earlier one, so each
                         // holding is counted once.
@@ -215,7 +215,7 @@ namespace GALRETRA.UI.Controls
                 
                 foreach (var item in ItemsSource)
                 {
-                    var hkPosition = TRXPositions.Select(i => i.Value).Where(i => (DataCoach.Instance.GetAccount(i.TradeUnit)?.ProductID == item.Product.ProductID) && (i.Market == TRXMarket.TRXHK || i.Market == TRXMarket.TRXHKOption)).ToList();
+                    var hkPosition = TRXPositions.Select(i => i.Value).Where(i => (DataCoach.Instance.GetAccount(i.TradeUnit)?.ProductID == item.Product.ProductID) && (i.Market == TRXMarket.SH_HK || i.Market == TRXMarket.SZ_HK)).ToList();
 
                     item.HKMarketValue = hkPosition.Sum(i => i.LastPrice * i.LatestQty * rate);
                     

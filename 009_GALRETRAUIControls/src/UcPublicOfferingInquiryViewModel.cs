@@ -55,7 +55,7 @@ namespace GALRETRA.UI.Controls
                 com.galretra.api.TRXMarket.SZ_A,
                 com.galretra.api.TRXMarket.SH_A,
                 com.galretra.api.TRXMarket.TRX_MARKET_NDQ,
-                com.galretra.api.TRXMarket.TRX_MARKET_HK
+                com.galretra.api.TRXMarket.HK
             });
             GALRETRA.UI.Framework.DataCoach.Instance.SubEvent<GALRETRA.UI.Structs.CsrAccount>(new Action<List<CsrAccount>>(this.OnCsrAccount));
             GALRETRA.UI.Framework.DataCoach.Instance.SubEvent<com.galretra.api.TRXBalance>(new Action<List<com.galretra.api.TRXBalance>>(this.OnTRXBalance));
@@ -264,7 +264,7 @@ namespace GALRETRA.UI.Controls
         {
             // Only hidden IPO placing orders are tracked. A report whose OrderID is already held
             // is ignored, so repeated pushes of the same order add nothing.
-            if (obj == null || (obj.TRXOrderReport as TRXOrderReportEx)?.ExtraTradingType != TRXExtraTradingRequestType.TRX_ETT_HiddenPlacingIPOOrder || OrderInfos.Contains<OrderInfo>((Func<OrderInfo, bool>)(i => i.TRXOrderReport.OrderID == obj.TRXOrderReport.OrderID)))
+            if (obj == null || (obj.TRXOrderReport as TRXOrderReportEx)?.ExtraTradingType != TRXExtraTradingRequestType.IpoQuote || OrderInfos.Contains<OrderInfo>((Func<OrderInfo, bool>)(i => i.TRXOrderReport.OrderID == obj.TRXOrderReport.OrderID)))
                 return;
             this.OrderInfos.Add(obj);
             int tradeUnit = obj.TRXOrderReport.TradeUnit;
@@ -294,7 +294,7 @@ namespace GALRETRA.UI.Controls
             // This keeps IPO placing orders that are not in a basket (BasketID 0) and belong to a
             // trade unit in the account list. Orders already held, matched by OrderID, are
             // skipped, so a repeated full push does not duplicate rows.
-            foreach (GALRETRA.UI.Framework.OrderInfo incoming in Enumerable.ToList<OrderInfo>(Enumerable.Where<OrderInfo>((global::System.Collections.Generic.IEnumerable<OrderInfo>)obj, (Func<OrderInfo, bool>)(i => i?.TRXOrderReport != null && i.TRXOrderReport.ExtraTradingType == TRXExtraTradingRequestType.TRX_ETT_HiddenPlacingIPOOrder && i.BasketID == 0 && this.TraSecFundCollection.Contains<CSS.SelectorItem<GALRETRA.UI.Structs.TraSecFund>>(j => j.Content.TRXBalance.TradeUnit == i.TRXOrderReport.TradeUnit)))))
+            foreach (GALRETRA.UI.Framework.OrderInfo incoming in Enumerable.ToList<OrderInfo>(Enumerable.Where<OrderInfo>((global::System.Collections.Generic.IEnumerable<OrderInfo>)obj, (Func<OrderInfo, bool>)(i => i?.TRXOrderReport != null && i.TRXOrderReport.ExtraTradingType == TRXExtraTradingRequestType.IpoQuote && i.BasketID == 0 && this.TraSecFundCollection.Contains<CSS.SelectorItem<GALRETRA.UI.Structs.TraSecFund>>(j => j.Content.TRXBalance.TradeUnit == i.TRXOrderReport.TradeUnit)))))
             {
                 if (!OrderInfos.Contains<OrderInfo>((Func<OrderInfo, bool>)(i => i.TRXOrderReport.OrderID == incoming.TRXOrderReport.OrderID)))
                     OrderInfos.Add(incoming);
@@ -482,9 +482,9 @@ namespace GALRETRA.UI.Controls
                     // The order is a limit buy sent as a hidden IPO placing order, which is the
                     // type the order handlers filter on. That is why it later shows up in this
                     // screen's order list.
-                    order.ExtraTradingType = TRXExtraTradingRequestType.TRX_ETT_HiddenPlacingIPOOrder;
+                    order.ExtraTradingType = TRXExtraTradingRequestType.IpoQuote;
                     order.Market = this.Market.GetValueOrDefault();
-                    order.PriceType = TRXPriceType.TRX_SPT_LIMIT;
+                    order.PriceType = TRXPriceType.LIMIT;
                     order.Quantity = this.Quantity;
                     order.Side = TRXSide.BUY;
                     order.Symbol = this.Symbol;
@@ -526,9 +526,9 @@ namespace GALRETRA.UI.Controls
                     }
                     HttpChannel.PlaceExtraOrder(new com.galretra.api.TRXSingleOrderEx()
                     {
-                        ExtraTradingType = TRXExtraTradingRequestType.TRX_ETT_HiddenPlacingIPOOrder,
+                        ExtraTradingType = TRXExtraTradingRequestType.IpoQuote,
                         Market = com.galretra.api.impl.Utils.Convert(selectorItem.Content.IPOSecurity.Destintion),
-                        PriceType = TRXPriceType.TRX_SPT_LIMIT,
+                        PriceType = TRXPriceType.LIMIT,
                         Quantity = selectorItem.Content.Quantity,
                         Side = TRXSide.BUY,
                         Symbol = selectorItem.Content.IPOSecurity.IpoSymbol,

@@ -223,7 +223,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         public string Symbol { get => symbol; set => Set(ref symbol, value); }
 
-        public List<TRXMarket> Markets { get; } = new List<TRXMarket>() { TRXMarket.TRX_MARKET_HKSE, TRXMarket.SH_A, TRXMarket.SZ_A, TRXMarket.TRX_MARKET_IBM };
+        public List<TRXMarket> Markets { get; } = new List<TRXMarket>() { TRXMarket.HK, TRXMarket.SH_A, TRXMarket.SZ_A, TRXMarket.TRX_MARKET_IBM };
 
         private TRXMarket? market;
         /// <summary>
@@ -415,7 +415,7 @@ namespace GALRETRA.UI.Controls
                 case OrderFilter.Completed:
                     return orderInfo.OrderStatus == TRXOrderStatus.FILLED || orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED;
                 case OrderFilter.Cancel:
-                    return orderInfo.OrderStatus == TRXOrderStatus.CANCELED || orderInfo.OrderStatus == TRXOrderStatus.REJECTED || orderInfo.OrderStatus == TRXOrderStatus.TRX_ORDER_STATUS_LEFT_CANCELED || orderInfo.OrderStatus == TRXOrderStatus.TRX_ORDER_STATUS_CANCEL_REJECTED || orderInfo.OrderStatus == TRXOrderStatus.TRX_ORDER_STATUS_LEFT_CANCEL_REJECTED;
+                    return orderInfo.OrderStatus == TRXOrderStatus.CANCELED || orderInfo.OrderStatus == TRXOrderStatus.REJECTED || orderInfo.OrderStatus == TRXOrderStatus.CANCELED || orderInfo.OrderStatus == TRXOrderStatus.TRX_ORDER_STATUS_CANCEL_REJECTED || orderInfo.OrderStatus == TRXOrderStatus.TRX_ORDER_STATUS_LEFT_CANCEL_REJECTED;
                 default:
                     return true;
             }

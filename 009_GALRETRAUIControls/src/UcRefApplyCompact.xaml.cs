@@ -109,10 +109,10 @@ namespace GALRETRA.UI.Controls
         }
         public RefApplyCompact Content { get; set; }
         public TRXCreditPositionType CreditPositionType => Utils.Convert(Content.CreditPositionType);
-        public TRXRefSourceType RefSourceType => Content.RefSourceType;
-        public TRXRefCompactType RefCompactType => Content.RefCompactType;
-        public TRXRefType RefType => Content.RefType;
-        public TRXRefCompactStatus RefCompactStatus => Content.RefCompactStatus;
+        public TRXRefSourceType RefSourceType => (TRXRefSourceType)Content.RefSourceType;
+        public TRXRefCompactType RefCompactType => (TRXRefCompactType)Content.RefCompactType;
+        public TRXRefType RefType => (TRXRefType)Content.RefType;
+        public TRXRefCompactStatus RefCompactStatus => (TRXRefCompactStatus)Content.RefCompactStatus;
         public DateTime CreateDate => com.galretra.api.impl.Utils.ToDateTimeFromYYYYMMdd(Content.CreateDate);
         public DateTime ValidDate => com.galretra.api.impl.Utils.ToDateTimeFromYYYYMMdd(Content.ValidDate);
         public CsrProduct Product => DataCoach.Instance.GetProduct(DataCoach.Instance.GetAccount(Content.Account)?.ProductID ?? 0);

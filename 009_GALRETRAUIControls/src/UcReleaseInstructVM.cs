@@ -206,7 +206,7 @@ namespace GALRETRA.UI.Controls
                 // and the full quantity available to borrow.
                 if (value != null)
                 {
-                    CurrentTrade.MarginSide = GALRETRA.UI.Structs.Side.担保品;
+                    CurrentTrade.MarginSide = GALRETRA.UI.Structs.Side.CollateralTransIn;
                     CurrentTrade.Stock = value.Stock;
                     CurrentTrade.PositionType = value.TRXBorrowingSecurity.PositionType;
                     CurrentTrade.EntrustQty = value.TRXBorrowingSecurity.AvailableToBorrowQty;

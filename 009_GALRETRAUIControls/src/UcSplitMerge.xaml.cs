@@ -11,7 +11,6 @@ using GALRETRA.UI.Utility;
 using System;
 using System.Windows;
 using com.galretra.api.impl;
-using SortDescriptionEx = GALRETRA.UI.Framework.SortDescriptionEx;
 
 namespace GALRETRA.UI.Controls
 {

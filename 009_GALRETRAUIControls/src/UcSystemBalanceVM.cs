@@ -1,5 +1,6 @@
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Framework;
+using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
 using System;
@@ -133,7 +134,7 @@ namespace GALRETRA.UI.Controls
                 // of the same trade unit; for example, 10 × 200 × 0.91 = 1820.
                 foreach (TraSecFund item in ItemsSource)
                 {
-                    (item.TRXBalance as com.galretra.api.TRXBalanceEx).HKMarketValue = TRXPositions.Where(i => i.Value.TradeUnit == item.TRXBalance.TradeUnit && (i.Value.Market == com.galretra.api.TRXMarket.MARKET_SEHK || i.Value.Market == com.galretra.api.TRXMarket.MARKET_HKG2)).Sum(i => i.Value.LastPrice * i.Value.LatestQty * rate);
+                    (item.TRXBalance as com.galretra.api.TRXBalanceEx).HKMarketValue = TRXPositions.Where(i => i.Value.TradeUnit == item.TRXBalance.TradeUnit && (i.Value.Market == com.galretra.api.TRXMarket.SH_HK || i.Value.Market == com.galretra.api.TRXMarket.SZ_HK)).Sum(i => i.Value.LastPrice * i.Value.LatestQty * rate);
 
                     item.TotalAssetWithHK = item.TRXBalance.TotalAsset + (item.TRXBalance as com.galretra.api.TRXBalanceEx)?.HKMarketValue ?? 0;
                 }
@@ -149,7 +150,7 @@ namespace GALRETRA.UI.Controls
             {
                 foreach (var item in position.Positions)
                 {
-                    if (item.Market == com.galretra.api.TRXMarket.MARKET_SEHK || item.Market == com.galretra.api.TRXMarket.MARKET_HKG2)
+                    if (item.Market == com.galretra.api.TRXMarket.SH_HK || item.Market == com.galretra.api.TRXMarket.SZ_HK)
                     {
                         // The symbol, trade unit and market are joined with no separator to form
                         // the dictionary key.

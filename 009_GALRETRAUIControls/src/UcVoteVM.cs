@@ -337,7 +337,7 @@ namespace GALRETRA.UI.Controls
                     com.galretra.api.TRXSingleOrderEx trxSingleOrder = new com.galretra.api.TRXSingleOrderEx
                     {
                         ContractNO = item.Vote.MeetingSequence,
-                        ExtraTradingType = com.galretra.api.impl.TRXExtraTradingRequestType.ExtraTradingCoHoldingVoting,
+                        ExtraTradingType = com.galretra.api.impl.TRXExtraTradingRequestType.OnlineVoting,
                         Market = item.Vote.Destination,
                         Price = item.Vote.ProposalCode,
                         PriceType = com.galretra.api.TRXPriceType.LIMIT,
@@ -495,7 +495,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         private void OnTRXOrderReport(OrderInfo obj, DataOp? dataOp = null)
         {
-            if (obj != null && obj.BasketID == 0 && TraSecFundCollection.Contains(j => j.TRXBalance.TradeUnit == obj.TRXOrderReport.TradeUnit) && obj.TRXOrderReport?.ExtraTradingType == com.galretra.api.impl.TRXExtraTradingRequestType.ExtraTradingCoHoldingVoting)
+            if (obj != null && obj.BasketID == 0 && TraSecFundCollection.Contains(j => j.TRXBalance.TradeUnit == obj.TRXOrderReport.TradeUnit) && obj.TRXOrderReport?.ExtraTradingType == com.galretra.api.impl.TRXExtraTradingRequestType.OnlineVoting)
             {
                 if (!OrderMap.ContainsKey(obj.TRXOrderReport.OrderID))
                 {
@@ -531,7 +531,7 @@ namespace GALRETRA.UI.Controls
         {
             if (obj != null && TraClientOrderComCollection != null && !TraSecFundCollection.IsEmpty())
             {
-                foreach (var item in obj.Where(i => i != null && i.TRXOrderReport.ExtraTradingType == com.galretra.api.impl.TRXExtraTradingRequestType.ExtraTradingCoHoldingVoting && TraSecFundCollection.Contains(j =>
+                foreach (var item in obj.Where(i => i != null && i.TRXOrderReport.ExtraTradingType == com.galretra.api.impl.TRXExtraTradingRequestType.OnlineVoting && TraSecFundCollection.Contains(j =>
                 j.TRXBalance.TradeUnit == i.TRXOrderReport.TradeUnit)).ToList())
                 {
                     if (!OrderMap.ContainsKey(item.TRXOrderReport.OrderID))

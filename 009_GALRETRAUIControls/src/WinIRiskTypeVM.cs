@@ -62,7 +62,7 @@ namespace GALRETRA.UI.Controls
         public override void InitProperty()
         {
             // Only these six sides can be restricted; all other TRXSide values are never offered.
-            TRXSideList = this.Enums<TRXSide>().Where(i => i== TRXSide.BUY || i == TRXSide.SELL || i == TRXSide.RedemptionF||
+            TRXSideList = this.Enums<TRXSide>().Where(i => i== TRXSide.BUY || i == TRXSide.SELL || i == TRXSide.Redemption||
             i== TRXSide.SwitchF || i == TRXSide.Increase || i == TRXSide.Decrease).Select(i =>
             {
                 return new SelectorItem<TRXSide>

@@ -271,7 +271,7 @@ namespace GALRETRA.UI.Controls
                 // size.
                 order.Price = 1;
                 order.Quantity = this.EntrustQty;
-                order.ExtraTradingType = com.galretra.api.impl.TRXExtraTradingRequestType.LOF;
+                order.ExtraTradingType = com.galretra.api.impl.TRXExtraTradingRequestType.LOFCR;
                 HttpChannel.NormalOrders(order);
                 // Clears quantity and symbol only after a send with no exception, so a failed
                 // order keeps its inputs.

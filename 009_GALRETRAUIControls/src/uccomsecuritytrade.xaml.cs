@@ -77,12 +77,12 @@ namespace GALRETRA.UI.Controls
                     var index = ucEntrustPriceBuy.Text.IndexOf(".");
                     switch (userConfig.PriceFocusing)
                     {
-                        case PriceFocusing.Right:
+                        case PriceFocusing.PointBehind:
                             ucEntrustPriceBuy.Select(index + 1, ucEntrustPriceBuy.Text.Length - index);
                             break;
-                        case PriceFocusing.Left:
-                            // With Left, the digit just before the decimal point is selected;
-                            // Right selects every digit after it.
+                        case PriceFocusing.PointFront:
+                            // With PointFront, the digit just before the decimal point is selected;
+                            // PointBehind selects every digit after it.
                             ucEntrustPriceBuy.Select(index - 1, 1);
                             break;
                     }

@@ -16,6 +16,14 @@ namespace GALRETRA.UI.Utility
         {
             return Math.Abs(value - other) < Epsilon;
         }
+
+        /// <summary>
+        /// The whole part of the value; the fraction is dropped, not rounded.
+        /// </summary>
+        public static long ToLong(this double value)
+        {
+            return (long)value;
+        }
     }
 
     /// <summary>

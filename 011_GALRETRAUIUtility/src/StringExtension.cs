@@ -38,6 +38,14 @@ namespace GALRETRA.UI.Utility
             return long.TryParse(value?.Trim(), out var result) ? result : defaultValue;
         }
 
+        /// <summary>
+        /// true when the text is a whole number of four or five digits, as menu and sort codes are.
+        /// </summary>
+        public static bool IsFourDigitInt(this string value)
+        {
+            return value != null && System.Text.RegularExpressions.Regex.IsMatch(value.Trim(), "^[0-9]{4,5}$");
+        }
+
         public static double ToDouble(this string value, double defaultValue = 0)
         {
             return double.TryParse(value?.Trim(), out var result) ? result : defaultValue;

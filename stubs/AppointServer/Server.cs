@@ -10,6 +10,7 @@ using GALRETRA.APPOINT.Proto;
 using Google.Protobuf;
 using System;
 using System.Net;
+using System.Threading.Tasks;
 
 namespace AppointServer
 {
@@ -57,8 +58,12 @@ namespace AppointServer
         public void Dispose()
         {
             channel?.CloseAsync().Wait();
-            bossGroup?.ShutdownGracefullyAsync(TimeSpan.Zero, TimeSpan.Zero).Wait();
-            workerGroup?.ShutdownGracefullyAsync(TimeSpan.Zero, TimeSpan.Zero).Wait();
+            if (bossGroup != null)
+            {
+                Task.WaitAll(
+                    bossGroup.ShutdownGracefullyAsync(TimeSpan.FromMilliseconds(100), TimeSpan.FromSeconds(1)),
+                    workerGroup.ShutdownGracefullyAsync(TimeSpan.FromMilliseconds(100), TimeSpan.FromSeconds(1)));
+            }
         }
 
         private class SessionHandler : ChannelHandlerAdapter

@@ -94,7 +94,7 @@ namespace DotNetty.ProCli
             }
             catch
             {
-                await loop.ShutdownGracefullyAsync(TimeSpan.Zero, TimeSpan.Zero);
+                await loop.ShutdownGracefullyAsync(TimeSpan.FromMilliseconds(100), TimeSpan.FromSeconds(1));
                 throw;
             }
             lock (sync)
@@ -173,7 +173,7 @@ namespace DotNetty.ProCli
                 closing = group;
                 group = null;
             }
-            closing?.ShutdownGracefullyAsync(TimeSpan.Zero, TimeSpan.Zero);
+            closing?.ShutdownGracefullyAsync(TimeSpan.FromMilliseconds(100), TimeSpan.FromSeconds(1));
             log.Info("disconnected");
             OnChannel?.Invoke(null);
         }

@@ -54,11 +54,11 @@ using AccountType = GALRETRA.UI.Structs.AccountType;
             this.ETFCallBack = new CallBackCommand(this.DoETFCallBack);
             this.OptTypes = new Dictionary<TRXExtraTradingRequestType, string>()
             {
-                {TRXExtraTradingRequestType.带佣卖券还款, "沪深ETF单市场与跨市场申赎" },
-                {TRXExtraTradingRequestType.不带佣买券还款, "沪深ETF跨境申赎" },
-                {TRXExtraTradingRequestType.收市, "货币ETF申赎" },
-                {TRXExtraTradingRequestType.强制撤单, "债券ETF申赎" },
-                {TRXExtraTradingRequestType.现金券息, "网上现金认购" }
+                {TRXExtraTradingRequestType.ETFHSMarketCR, "沪深ETF单市场与跨市场申赎" },
+                {TRXExtraTradingRequestType.ETFHSCrossBorderCR, "沪深ETF跨境申赎" },
+                {TRXExtraTradingRequestType.ETFMoneyCR, "货币ETF申赎" },
+                {TRXExtraTradingRequestType.ETFBondCR, "债券ETF申赎" },
+                {TRXExtraTradingRequestType.OnlineCapitalSubscription, "网上现金认购" }
             };
             // The first entry of each dictionary is the default selection.
             this.SelectedOpt = this.OptTypes.First().Key;
@@ -306,7 +306,7 @@ using AccountType = GALRETRA.UI.Structs.AccountType;
 
         public override bool CheckOrder(bool isAlgo, bool isShowToast = true)
         {
-            if (SelectedOpt == TRXExtraTradingRequestType.现金券息)
+            if (SelectedOpt == TRXExtraTradingRequestType.OnlineCapitalSubscription)
             {
                 if (string.IsNullOrEmpty(this.Symbol))
                 {
@@ -371,7 +371,7 @@ using AccountType = GALRETRA.UI.Structs.AccountType;
 
         public override TRXSingleOrderEx CreateInsertInfo()
         {
-            if (SelectedOpt == TRXExtraTradingRequestType.现金券息)
+            if (SelectedOpt == TRXExtraTradingRequestType.OnlineCapitalSubscription)
             {
                 return new TRXSingleOrderEx
                 {
@@ -433,7 +433,7 @@ using AccountType = GALRETRA.UI.Structs.AccountType;
             if (this.CheckOrder(false))
             {
                 var needOrder = false;
-                if (SelectedOpt == TRXExtraTradingRequestType.现金券息)
+                if (SelectedOpt == TRXExtraTradingRequestType.OnlineCapitalSubscription)
                 {
                     needOrder = MessageBoxEx.Show(string.Format("是否确认下单?\r\n代码[{0}], 委托金额[{1:N0}]", this.Symbol, this.EntrustVolume)) == MessageBoxResult.Yes;
                 }
@@ -597,7 +597,7 @@ using AccountType = GALRETRA.UI.Structs.AccountType;
                 {
                     return;
                 }
-                if (orderInfo.TRXOrderReport.Side == TRXSide.Creation || orderInfo.TRXOrderReport.Side == TRXSide.Redemption || orderInfo.TRXOrderReport.ExtraTradingType == TRXExtraTradingRequestType.现金券息)
+                if (orderInfo.TRXOrderReport.Side == TRXSide.Creation || orderInfo.TRXOrderReport.Side == TRXSide.Redemption || orderInfo.TRXOrderReport.ExtraTradingType == TRXExtraTradingRequestType.OnlineCapitalSubscription)
                 {
                     // OrderID is the key, so an order reported again is neither listed twice nor
                     // given a second trade bucket. The empty bucket lets later trades for this

@@ -12,12 +12,12 @@ namespace GALRETRA.UI.Controls.OptionCore
                 // repeated key makes the initializer throw on first use.
                 return new System.Collections.Generic.Dictionary<TRXOptionStrategyType, string>()
                 {
-                    {TRXOptionStrategyType.BULL,"认购牛市价差" },
-                {TRXOptionStrategyType.BEAR,"认沽牛市价差" },
-                {TRXOptionStrategyType.CALL_BEAR,"认购熊市价差" },
-                {TRXOptionStrategyType.PUT_BEAR,"认沽熊市价差" },
-                {TRXOptionStrategyType.STRADDLE,"跨式空头" },
-                {TRXOptionStrategyType.STRANGLE,"宽跨式空头" }
+                    {TRXOptionStrategyType.BullCallSpread,"认购牛市价差" },
+                {TRXOptionStrategyType.BullPutSpread,"认沽牛市价差" },
+                {TRXOptionStrategyType.BearCallSpread,"认购熊市价差" },
+                {TRXOptionStrategyType.BearPutSpread,"认沽熊市价差" },
+                {TRXOptionStrategyType.SellStraddle,"跨式空头" },
+                {TRXOptionStrategyType.SellStrangle,"宽跨式空头" }
             };
             }
         }

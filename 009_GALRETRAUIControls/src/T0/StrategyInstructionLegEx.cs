@@ -12,6 +12,7 @@ namespace GALRETRA.UI.Controls.T0
 	using GALRETRA.UI.CSS;
 	using GALRETRA.UI.Framework;
 	using GALRETRA.UI.Structs;
+	using Side = com.cytatix.jalratra.common.netcomm.proto.Side;
 
 	/// <summary>
 	/// View model for one strategy leg. Scalar fields mirror a StrategyInstructionLeg; the totals,
@@ -213,9 +214,9 @@ namespace GALRETRA.UI.Controls.T0
 			var buyOrders = this.orderInfos.Where(x => x.Value.TRXOrderReport.Side == TRXSide.BUY || x.Value.TRXOrderReport.Side == TRXSide.ShortSell).ToList();
 			var sellOrders = this.orderInfos.Where(x => x.Value.TRXOrderReport.Side == TRXSide.SELL || x.Value.TRXOrderReport.Side == TRXSide.BuyRepay).ToList();
 
-			this.TotalBuyQty = buyOrders.Sum(x => x.Value.TRXOrderReport.CumQty);
+			this.TotalBuyQty = (long)buyOrders.Sum(x => x.Value.TRXOrderReport.CumQty);
 			this.TotalBuyAmount = buyOrders.Sum(x => x.Value.TRXOrderReport.TotalTradingAmount);
-			this.TotalSellQty = sellOrders.Sum(x => x.Value.TRXOrderReport.CumQty);
+			this.TotalSellQty = (long)sellOrders.Sum(x => x.Value.TRXOrderReport.CumQty);
 			this.TotalSellAmount = sellOrders.Sum(x => x.Value.TRXOrderReport.TotalTradingAmount);
 			// Positive when more was sold than bought, e.g. sold 1500 and bought 1000 gives 500.
 			this.Diff = this.TotalSellQty - this.TotalBuyQty;

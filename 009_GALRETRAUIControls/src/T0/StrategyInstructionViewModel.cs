@@ -13,7 +13,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using Utils = GALRETRA.UI.Framework.Utils;
 using AccountType = GALRETRA.UI.Structs.AccountType;
 
 namespace GALRETRA.UI.Controls.T0
@@ -64,7 +63,7 @@ namespace GALRETRA.UI.Controls.T0
                             return false;
                         }
                         //策略回报
-                        if (x.TRXOrderReport.StrategyType == TRXStrategyType.T0)
+                        if (x.TRXOrderReport.StrategyType == TRXStrategyType.T0Strategy)
                         {
                             if (this.SelectedItem.StrategyId.ToString() == x.TRXOrderReport.StrategyID)
                             {
@@ -234,11 +233,11 @@ namespace GALRETRA.UI.Controls.T0
                     }
                     if (qty > 0)
                     {
-                        tRXSide = item.Side.Convert();
+                        tRXSide = com.galretra.api.impl.Utils.Convert(item.Side);
                     }
                     else
                     {
-                        tRXSide = item.OtherSide.Convert();//使用代理智能单,OtherSide
+                        tRXSide = com.galretra.api.impl.Utils.Convert(item.OtherSide);//使用代理智能单,OtherSide
                     }
                     qty = Math.Abs(qty);
 

@@ -145,7 +145,7 @@ namespace GALRETRA.UI.Controls.T0
         {
             if (orderInfo == null || SelectedItem == null || SelectedLeg == null) return false;
             if (orderInfo.TRXOrderReport == null || SelectedLeg.Stock == null) return false;
-            if (orderInfo.TRXOrderReport.StrategyType != com.galretra.api.impl.TRXStrategyType.FrequencyStrategy) return false;
+            if (orderInfo.TRXOrderReport.StrategyType != com.galretra.api.impl.TRXStrategyType.HighFrequencyQuant) return false;
             // The report is cast to the concrete report type to read Symbol.
             if (((com.galretra.api.TRXOrderReport)orderInfo.TRXOrderReport).Symbol != SelectedLeg.Stock.Symbol) return false;
             return true;
@@ -194,7 +194,7 @@ namespace GALRETRA.UI.Controls.T0
             HighFrequencyQuantList.Add(strategySupplier);
 
             strategySupplier = new StrategySupplierEx();
-            strategySupplier.ID = com.cytatix.jalratra.common.netcomm.proto.StrategySupplier.StrategyT0Lighting;
+            strategySupplier.ID = com.cytatix.jalratra.common.netcomm.proto.StrategySupplier.LightningTrader;
             strategySupplier.Name = "LightningTrader";
             HighFrequencyQuantList.Add(strategySupplier);
 
@@ -388,7 +388,7 @@ namespace GALRETRA.UI.Controls.T0
         {
             try
             {
-                Position = DataCoach.Instance.GetPostion(this.Stock.Symbol, this.TradeUnit, this.Stock.Destination.Value, com.galretra.api.TRXSide.NORMAL, com.galretra.api.impl.TRXOptionPositionType.NONSPECIFIED);
+                Position = DataCoach.Instance.GetPostion(this.Stock.Symbol, this.TradeUnit, this.Stock.Destination.Value, com.galretra.api.TRXSide.UNKNOWN, com.galretra.api.impl.TRXOptionPositionType.UnknownOptionPositionType);
                 // Fills UsableQty only while it is zero, so a quantity given to the constructor is
                 // kept.
                 if (Position != null && UsableQty == 0)

@@ -274,7 +274,7 @@ namespace GALRETRA.UI.Controls.ViewModel
                 {
                     TradeUnit = Product.Account.AccountID,
                     ClientOrderID = HttpChannel.CreateKey(),
-                    Side = IsBuy ? TRXSide.EnumSideBuyOpen : TRXSide.EnumSideSellClose,
+                    Side = IsBuy ? TRXSide.BUY : TRXSide.SELL,
                     Quantity = this.EntrustQty,
                     Leg1Symbol = this.Option1.SecurityID,
                     Leg1PositionType = this.HoldType1,

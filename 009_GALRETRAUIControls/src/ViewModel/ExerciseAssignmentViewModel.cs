@@ -10,6 +10,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using AccountType = GALRETRA.UI.Structs.AccountType;
+using OptionPositionType = com.cytatix.jalratra.common.netcomm.proto.OptionPositionType;
 
 namespace GALRETRA.UI.Controls.ViewModel
 {

@@ -9,6 +9,7 @@ using System;
 using System.Collections.Concurrent;
 using com.galretra.api.impl;
 using AccountType = GALRETRA.UI.Structs.AccountType;
+using ExDestination = com.cytatix.jalratra.common.netcomm.proto.ExDestination;
 
 namespace GALRETRA.UI.Controls.ViewModel
 {
@@ -77,7 +78,7 @@ namespace GALRETRA.UI.Controls.ViewModel
 
                 foreach (var item in productList)
                 {
-                    HttpChannel.SendForceRefreshRequest(TRXForceRefreshQueryType.EnumForceRefreshQueryTypeQueryOptionExerciseDebt, item.Account.AccountID);
+                    HttpChannel.SendForceRefreshRequest(TRXForceRefreshQueryType.ForceRefreshOptionExerciseDebts, item.Account.AccountID);
                 }
             }
             catch (Exception ex)

@@ -300,10 +300,10 @@ namespace GALRETRA.UI.Controls.ViewModel
             {
                 if (positionViewModel == null)
                 {
-                    // isListen is false, so the position list relies on RefreshPosition calls when
+                    // isRefreshPosition is false, so the position list relies on RefreshPosition calls when
                     // the selected fund changes.
                     positionViewModel = new PositionViewModel(x => { return OptionOrderViewModel.FilterTRXPosition(x as TRXPosition); }
-                    , isAll: false, isListen: false)
+                    , isRefreshPosition: false)
                     {
                         OnDoubleClick = p =>
                         {
@@ -527,12 +527,12 @@ namespace GALRETRA.UI.Controls.ViewModel
             SelectedIndex = 3;//订单操作页面
             CombinedOptionOrderViewModel.IsBuy = false;
 
-            CombinedOptionOrderViewModel.SelectedCombCode = x.Content.CombStrategyCode;
+            CombinedOptionOrderViewModel.SelectedCombCode = (com.galretra.api.impl.TRXOptionStrategyType)x.Content.CombStrategyCode;
             CombinedOptionOrderViewModel.PositionComCode = x.Content.CombStrategyId;
             CombinedOptionOrderViewModel.Option1 = DataCoach.Instance.GetOption(x.Content.Leg1Symbol, com.galretra.api.impl.Utils.Convert(x.Content.Destination));
             CombinedOptionOrderViewModel.Option2 = DataCoach.Instance.GetOption(x.Content.Leg2Symbol, com.galretra.api.impl.Utils.Convert(x.Content.Destination));
-            CombinedOptionOrderViewModel.HoldType1 = x.Content.Leg1PositionType;
-            CombinedOptionOrderViewModel.HoldType2 = x.Content.Leg2PositionType;
+            CombinedOptionOrderViewModel.HoldType1 = com.galretra.api.impl.Utils.Convert(x.Content.Leg1PositionType);
+            CombinedOptionOrderViewModel.HoldType2 = com.galretra.api.impl.Utils.Convert(x.Content.Leg2PositionType);
             CombinedOptionOrderViewModel.EntrustQty = (int)x.Content.AvailableQty;
         }
 

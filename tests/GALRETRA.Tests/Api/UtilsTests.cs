@@ -16,6 +16,8 @@ namespace GALRETRA.Tests.Api
         {
             Assert.Equal(ExDestination.SzA, Utils.Convert(TRXMarket.SZ_A));
             Assert.Equal(TRXMarket.SH_OPTION, Utils.Convert(ExDestination.ShOption));
+            Assert.Equal(ExDestination.Hk, Utils.Convert(TRXMarket.HK));
+            Assert.Equal(TRXMarket.HK, Utils.Convert(ExDestination.Hk));
             Assert.Equal(OrdType.HkEnhancedLimit, Utils.Convert(TRXPriceType.HK_ENHANCED_LIMIT));
             Assert.Equal(TRXPriceType.BEST_OR_CANCEL, Utils.Convert(OrdType.BestOrCancel));
             Assert.Equal(Side.CashRepay, Utils.Convert(TRXSide.CashRepay));

@@ -267,19 +267,18 @@ namespace com.galretra.api
                 {
                     req.AlgoParams = Utils.Convert(order.AlgoParameters);
                 }
+                req.CreditPositionType = Utils.Convert(order.CreditPositionType);
+                req.HkOrderLotType = Utils.Convert(order.HKStockLotType);
+                if (!string.IsNullOrEmpty(order.ContractID))
+                {
+                    req.ContractId = order.ContractID;
+                }
 
-                // The extended order also names its credit position, lot type, contract and
-                // stock account.
+                // The extended order also names its instruction, stock account and strategy.
                 TRXSingleOrderEx orderEx = order as TRXSingleOrderEx;
                 if (orderEx != null)
                 {
-                    req.CreditPositionType = Utils.Convert(orderEx.CreditPositionType);
-                    req.HkOrderLotType = Utils.Convert(orderEx.HKStockLotType);
                     req.InstructionId = orderEx.InstructionId;
-                    if (!string.IsNullOrEmpty(orderEx.ContractID))
-                    {
-                        req.ContractId = orderEx.ContractID;
-                    }
                     if (!string.IsNullOrEmpty(orderEx.StockAccount))
                     {
                         req.StockAccount = orderEx.StockAccount;

@@ -101,7 +101,7 @@ namespace com.galretra.api
     public enum TRXMarket
     {
         /// <summary>
-        /// Zero means no market; the market values run from 1 to 19 with no gaps.
+        /// Zero means no market; the market values run from 1 to 20 with no gaps.
         /// </summary>
         Unknown_Destination = 0,
         [Description("上海A股")]
@@ -142,6 +142,8 @@ namespace com.galretra.api
         SH_ETF = 18,
         [Description("深圳ETF")]
         SZ_ETF = 19,
+        [Description("香港")]
+        HK = 20,
     }
 
     /// <summary>

@@ -66,13 +66,13 @@ namespace com.galretra.api
         public TRXHedgeFlag HedgeFlag { get; set; }
         public bool IsCovered { get; set; }
         public TRXAlgoParameters AlgoParameters { get; set; }
+        public string ContractID { get; set; }
+        public TRXCreditPositionType CreditPositionType { get; set; }
+        public TRXHKOrderLotType HKStockLotType { get; set; }
     }
 
     public class TRXSingleOrderEx : TRXSingleOrder
     {
-        public string ContractID { get; set; }
-        public TRXCreditPositionType CreditPositionType { get; set; }
-        public TRXHKOrderLotType HKStockLotType { get; set; }
         public string StockAccount { get; set; }
         public TRXBlockTradeType BlockTradeType { get; set; }
         public TRXExtraTradingRequestType ExtraTradingType { get; set; }
@@ -273,23 +273,23 @@ namespace com.galretra.api
         public double AvailableMargin { get; set; }
         public double NormalBorrowingCash { get; set; }
         public double SpecialBorrowingCash { get; set; }
+        public double InitialBalance { get; set; }
+        public double FrozenBalance { get; set; }
+        public double MarketValue { get; set; }
+        public double NetAsset { get; set; }
+        public double WithdrawableBalance { get; set; }
+        public double HKAvailableBalance { get; set; }
     }
 
     public class TRXBalanceEx : TRXBalance
     {
-        public double InitialBalance { get; set; }
-        public double FrozenBalance { get; set; }
         public double FrozenCash { get; set; }
         public double FrozenMargin { get; set; }
         public double CurrentMargin { get; set; }
-        public double MarketValue { get; set; }
-        public double NetAsset { get; set; }
-        public double WithdrawableBalance { get; set; }
         public double EnableOutAsset { get; set; }
         public double CloseProfit { get; set; }
         public double PositionProfit { get; set; }
         public double Commission { get; set; }
-        public double HKAvailableBalance { get; set; }
         public double HKMarketValue { get; set; }
     }
 
@@ -580,6 +580,8 @@ namespace com.galretra.api
         public double UsedShortSellQuota { get; set; }
         public double LeftShortSellAmount { get; set; }
         public double OtherCommission { get; set; }
+        public double OtherAmount { get; set; }
+        public double OtherInterest { get; set; }
         public double SecuritiesFinancingCost { get; set; }
     }
 

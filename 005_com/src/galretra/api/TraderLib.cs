@@ -62,7 +62,7 @@ public enum TRXOrderStatus {
 /// Each member's PriceTypeLimit attribute lists the markets where that price type may be used. A
 /// price type is offered for a market only if the market appears in its list, so adding a market
 /// means editing every member that should accept it. LIMIT is the widest and covers CFFEX too. The
-/// HK types list only the two HK markets.
+/// HK types list only the HK markets.
 /// </summary>
 public enum TRXPriceType {
 
@@ -123,13 +123,13 @@ public enum TRXPriceType {
     ///增强限价盘
     ///</summary>
     [Description("增强限价盘")]
-    [com.galretra.api.impl.PriceTypeLimit(new TRXMarket[] { TRXMarket.SH_HK, TRXMarket.SZ_HK })]
+    [com.galretra.api.impl.PriceTypeLimit(new TRXMarket[] { TRXMarket.SH_HK, TRXMarket.SZ_HK, TRXMarket.HK })]
     HK_ENHANCED_LIMIT = 9,
     ///<summary>
     ///竞价限价盘
     ///</summary>
     [Description("竞价限价盘")]
-    [com.galretra.api.impl.PriceTypeLimit(new TRXMarket[] { TRXMarket.SH_HK, TRXMarket.SZ_HK })]
+    [com.galretra.api.impl.PriceTypeLimit(new TRXMarket[] { TRXMarket.SH_HK, TRXMarket.SZ_HK, TRXMarket.HK })]
     HK_AUCTION_LIMIT = 10
 }
 /// <summary>

@@ -3,6 +3,7 @@ using GALRETRA.UI.Framework;
 using GALRETRA.UI.Framework.DataStructs;
 using GALRETRA.UI.Structs;
 using System.Linq;
+using MarginSecurity = GALRETRA.UI.Framework.DataStructs.MarginSecurity;
 
 namespace GALRETRA.UI.Controls.Component.DataViews
 {

@@ -22,7 +22,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         {
             // Preselects placing subscription, the first entry of ExtraTradingRequestTypeList, so
             // the selector never starts without a value.
-            SelectedExtraTradingRequestType = TRXExtraTradingRequestType.PlacingSubscription;
+            SelectedExtraTradingRequestType = TRXExtraTradingRequestType.RightsOffering;
         }
 
         /// <summary>
@@ -40,7 +40,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         /// </summary>
         public List<TRXExtraTradingRequestType> ExtraTradingRequestTypeList { get; set; } = new List<TRXExtraTradingRequestType>()
         {
-            TRXExtraTradingRequestType.PlacingSubscription,
+            TRXExtraTradingRequestType.RightsOffering,
             TRXExtraTradingRequestType.Accept
         };
 

@@ -88,7 +88,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         /// Algo orders are allowed for non-futures, and among futures only for ETF contracts on
         /// SH50ETF.
         /// </summary>
-        public bool EnableAglo => Future == null || (Future.FutureTypeCode == FutureContractType.ETF && Future.Market == TRXMarket.SH50ETF);
+        public bool EnableAglo => Future == null || (Future.FutureTypeCode == FutureContractType.ETF && Future.Market == TRXMarket.SH_OPTION);
         public List<TRXHedgeFlag> HedgeFlags { get; set; }
         [JsonProperty]
         public bool IsSimplify { get; set; }
@@ -738,7 +738,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                     TradingRule = DataCoach.Instance.GetTradingRule(value.TradingRuleCode);
                     var em = GetSymbolEM();
                     Market = value.Market;
-                    PriceTypeList = this.Enums<TRXPriceType>().Where(i => i != TRXPriceType.UNKNOWN && i.GetAttribute<PriceTypeLimitAttribute>().Types.Contains(em.Item1 == Exchange.HK ? TRXMarket.HKEX : (em.Item2 ?? TRXMarket.HKEX)));
+                    PriceTypeList = this.Enums<TRXPriceType>().Where(i => i != TRXPriceType.UNKNOWN && i.GetAttribute<PriceTypeLimitAttribute>().Types.Contains(em.Item1 == Exchange.HK ? TRXMarket.HK : (em.Item2 ?? TRXMarket.HK)));
                     if (TradingRule != null)
                     {
                         VolumeStepSize = TradingRule.LotSize;
@@ -819,11 +819,11 @@ namespace GALRETRA.UI.Controls.Component.Trade
                     var em = GetSymbolEM();
                     // An explicit destination wins over the symbol-prefix guess.
                     Market = value.Destination ?? em.Item2.GetValueOrDefault();
-                    PriceTypeList = this.Enums<TRXPriceType>().Where(i => i != TRXPriceType.UNKNOWN && i.GetAttribute<PriceTypeLimitAttribute>().Types.Contains(value.Exchange == Exchange.HK ? TRXMarket.HKEX : (em.Item2.HasValue ? Market.GetValueOrDefault() : TRXMarket.HKEX)));
+                    PriceTypeList = this.Enums<TRXPriceType>().Where(i => i != TRXPriceType.UNKNOWN && i.GetAttribute<PriceTypeLimitAttribute>().Types.Contains(value.Exchange == Exchange.HK ? TRXMarket.HK : (em.Item2.HasValue ? Market.GetValueOrDefault() : TRXMarket.HK)));
                     HKPriceTypeVisibility = value.Exchange == Exchange.HK ? Visibility.Visible : Visibility.Collapsed;
                     // HK-capable panels take the lot size from the stock itself. Others use the
                     // trading rule, falling back to a step of 1.
-                    if (Markets.Contains(TRXMarket.HKEX))
+                    if (Markets.Contains(TRXMarket.HK))
                     {
                         VolumeStepSize = value.LotSize;
                     }
@@ -1086,7 +1086,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 IsEnableMarket = true;
                 var em = GetSymbolEM();
                 Market = em.Item2.GetValueOrDefault();
-                PriceTypeList = this.Enums<TRXPriceType>().Where(i => i != TRXPriceType.UNKNOWN && i.GetAttribute<PriceTypeLimitAttribute>().Types.Contains(em.Item1 == Exchange.HK ? TRXMarket.HKEX : (em.Item2 ?? TRXMarket.HKEX)));
+                PriceTypeList = this.Enums<TRXPriceType>().Where(i => i != TRXPriceType.UNKNOWN && i.GetAttribute<PriceTypeLimitAttribute>().Types.Contains(em.Item1 == Exchange.HK ? TRXMarket.HK : (em.Item2 ?? TRXMarket.HK)));
             }
             return datalist.ToList();
         }
@@ -1420,7 +1420,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         {
             if (TradingRule != null)
             {
-                if (Markets.Contains(TRXMarket.HKEX))
+                if (Markets.Contains(TRXMarket.HK))
                 {
                     foreach (var item in TradingRule.TickRules)
                     {

@@ -121,7 +121,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
             if (instructOrderModel.Content.AlgoParams != null)
             {
-                AlgoParams = instructOrderModel.Content.AlgoParams.Convert();
+                AlgoParams = com.galretra.api.impl.Utils.Convert(instructOrderModel.Content.AlgoParams);
             }
             symbol = instructOrderModel.Symbol;
 
@@ -178,7 +178,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                     PriceTypeList = this.Enums<TRXPriceType>()
                                         .Where(i => i != TRXPriceType.UNKNOWN
                                             && i != TRXPriceType.LIMIT
-                                            && i.GetAttribute<PriceTypeLimitAttribute>().Types.Contains(m.Item1 == Exchange.NQ ? TRXMarket.TRX_M_HK : m.Item2 ?? TRXMarket.TRX_M_HK) == true);
+                                            && i.GetAttribute<PriceTypeLimitAttribute>().Types.Contains(m.Item1 == Exchange.NQ ? TRXMarket.HK : m.Item2 ?? TRXMarket.HK) == true);
 
                     PriceType = PriceTypeList.FirstOrDefault();
 
@@ -929,17 +929,17 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
                 case Side.TReS_Sell: return TRXSide.SELL;
 
-                case Side.TReS_Buy_close: return TRXSide.Buy_Close;
+                case Side.TReS_Buy_close: return TRXSide.BUY;
 
-                case Side.TReS_Sell_close: return TRXSide.Sell_Close;
+                case Side.TReS_Sell_close: return TRXSide.SELL;
 
-                case Side.TReS_Buy_Margin: return TRXSide.Buy_Margin;
+                case Side.TReS_Buy_Margin: return TRXSide.MarginBuy;
 
-                case Side.TReS_Sell_Margin: return TRXSide.Sell_Margin;
+                case Side.TReS_Sell_Margin: return TRXSide.ShortSell;
 
-                case Side.TReS_Buy_Open: return TRXSide.Buy_Open;
+                case Side.TReS_Buy_Open: return TRXSide.BUY;
 
-                case Side.TReS_Sell_Open: return TRXSide.Sell_Open;
+                case Side.TReS_Sell_Open: return TRXSide.SELL;
 
                 case Side.TReS_Buy_close_today: return TRXSide.Buy_close_today;
 

@@ -28,7 +28,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         {
             get
             {
-                return com.galretra.api.impl.TRXExtraTradingRequestType.ETRT_NORMAL;
+                return com.galretra.api.impl.TRXExtraTradingRequestType.UnknownTradingRequestType;
             }
         }
 

@@ -94,7 +94,7 @@ namespace GALRETRA.UI.Controls.Component.UdpCancel
                         ClientOrderID = report.ClientOrderID,
                         OrderID = report.OrderID,
                         TransTime = DateTime.Now,
-                        CancelQty = report.LeavesQty,
+                        CancelQty = (long)report.LeavesQty,
                         ClientId = LoginInfo.UserName,
                         Guid = Guid.NewGuid().ToString(),
                         MdSymbol = report.Symbol,
@@ -143,7 +143,7 @@ namespace GALRETRA.UI.Controls.Component.UdpCancel
             {
                 string symbol = cancelOrder.MdSymbol.Split('.').FirstOrDefault();
                 var orderReports = DataCoach.Instance.GetOrderReports().Where(i => i.Symbol == symbol && i.Side == TRXSide.BUY && i.TradeUnit == cancelOrder.Account
-                    && (i.OrderStatus == TRXOrderStatus.OS_ALIVE || i.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED)).OrderByDescending(i => i.LeavesQty).ToList();
+                    && (i.OrderStatus == TRXOrderStatus.NEW || i.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED)).OrderByDescending(i => i.LeavesQty).ToList();
                 long total = 0;
                 foreach (var item in orderReports)
                 {

@@ -332,7 +332,7 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
                 {
                     // An empty position stands in when no order is set or no holding is found, so
                     // the quantity reads as zero rather than null.
-                    position = DataCoach.Instance.GetPostion(UserOrder.Symbol, this.TradeUnit, UserOrder.Market, TRXSide.BUY, TRXOptionPositionType.CALL);
+                    position = DataCoach.Instance.GetPostion(UserOrder.Symbol, this.TradeUnit, UserOrder.Market, TRXSide.BUY, TRXOptionPositionType.LongPosition);
                 }
                 if (position is null)
                 {

@@ -1,3 +1,4 @@
+using GALRETRA.UI.CSS;
 using GALRETRA.UI.Utility;
 using System.ComponentModel;
 using System.Windows;

@@ -110,6 +110,7 @@ namespace com.galretra.api.impl
                 case TRXMarket.NQ_B: return ExDestination.NqB;
                 case TRXMarket.BJ_A: return ExDestination.BjA;
                 case TRXMarket.BJ_B: return ExDestination.BjB;
+                case TRXMarket.HK: return ExDestination.Hk;
                 default: return ExDestination.UnknownDestination;
             }
         }
@@ -135,6 +136,7 @@ namespace com.galretra.api.impl
                 case ExDestination.NqB: return TRXMarket.NQ_B;
                 case ExDestination.BjA: return TRXMarket.BJ_A;
                 case ExDestination.BjB: return TRXMarket.BJ_B;
+                case ExDestination.Hk: return TRXMarket.HK;
                 default: return TRXMarket.Unknown_Destination;
             }
         }
@@ -340,6 +342,7 @@ namespace com.galretra.api.impl
         public static InstructionPriceType Convert(TRXInstructionPriceType type) => (InstructionPriceType)type;
         public static InstructionQtyType Convert(TRXInstructionQtyType type) => (InstructionQtyType)type;
         public static ExecutionPriceType Convert(TRXExecutionPriceType type) => (ExecutionPriceType)type;
+        public static TRXExecutionPriceType Convert(ExecutionPriceType type) => (TRXExecutionPriceType)type;
         public static StrategyOperationType Convert(TRXStrategyOperationType type) => (StrategyOperationType)type;
         public static StrategyOrderType Convert(TRXStrategyOrderType type) => (StrategyOrderType)type;
         public static OptionStrategyType Convert(TRXOptionStrategyType type) => (OptionStrategyType)type;
@@ -381,6 +384,48 @@ namespace com.galretra.api.impl
                 PxType = parameters.PxType ?? "",
                 EligibleToTrading = parameters.EligibleToTrading,
                 ExtendParam = parameters.ExtendParam ?? ""
+            };
+        }
+
+        /// <summary>
+        /// The reverse of the above; null gives null, and a time that is not "HH:mm:ss" stays
+        /// default(DateTime).
+        /// </summary>
+        public static TRXAlgoParameters Convert(AlgoParameters parameters)
+        {
+            if (parameters == null)
+            {
+                return null;
+            }
+            DateTime.TryParseExact(parameters.StartTime, "HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime startTime);
+            DateTime.TryParseExact(parameters.EndTime, "HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime endTime);
+            return new TRXAlgoParameters
+            {
+                AlgoName = parameters.OrderAlgo,
+                StartTime = startTime,
+                EndTime = endTime,
+                ParticipationRate = parameters.ParticipationRate,
+                Style = parameters.Style,
+                AmAuctionFlag = parameters.AmAuctionFlag,
+                CloseAuctionFlag = parameters.CloseAuctionFlag,
+                CountEligibleVolumeLimitPrice = parameters.CountEligibleVolumeLimitPrice,
+                DisplayOrderSize = (int)parameters.DisplayOrderSize,
+                BuyOnUpLimit = parameters.BuyOnUpLimit,
+                SellOnUpLimit = parameters.SellOnUpLimit,
+                BuyOnDownLimit = parameters.BuyOnDownLimit,
+                SellOnDownLimit = parameters.SellOnDownLimit,
+                CustomizedMinute = parameters.CustomizedMinute,
+                CustomizedPctOfPx = parameters.CustomizedPctOfPx,
+                CancelRate = parameters.CancelRate,
+                ConditionControl = parameters.ConditionControl,
+                ReferenceIndex = parameters.ReferenceIndex,
+                TradingCondition = parameters.TradingCondition,
+                IsAbsolutePx = parameters.IsAbsolutePx,
+                RefPrice = parameters.RefPrice,
+                RelativePriceLimitOffset = parameters.RelativePriceLimitOffset,
+                PxType = parameters.PxType,
+                EligibleToTrading = parameters.EligibleToTrading,
+                ExtendParam = parameters.ExtendParam
             };
         }
 

@@ -10,6 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using Currency = com.cytatix.jalratra.common.netcomm.proto.Currency;
 
 namespace GALRETRA.UI.Controls.Models.ExportModels.Exports
 {
