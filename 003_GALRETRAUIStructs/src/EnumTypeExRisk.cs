@@ -319,7 +319,13 @@ namespace GALRETRA.UI.Structs
         /// 黑名单
         /// </summary>
         [Description("黑名单")]
-        Black
+        Black,
+
+        /// <summary>
+        /// 剩余标的
+        /// </summary>
+        [Description("剩余标的")]
+        Other
     }
 
     /// <summary>

@@ -102,5 +102,9 @@ namespace GALRETRA.UI.Structs
     /// </summary>
     public class DataArchive
     {
+        /// <summary>
+        /// 归档结果
+        /// </summary>
+        public string Text { get; set; }
     }
 }

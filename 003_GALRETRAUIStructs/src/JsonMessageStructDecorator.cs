@@ -282,9 +282,6 @@ JsonMsgMapping((new DataOp[] { DataOp.ADD }), (new Type[] { typeof(Int32) }), ty
 
         [Description("证券扩展信息"), JsonMsgMapping(typeof(List<EX_Stock_Extend>))]
         ExStockExtend,
-
-        [Description("强制下线")]
-        Kill,
     }
 
 }

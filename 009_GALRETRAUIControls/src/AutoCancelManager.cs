@@ -60,7 +60,7 @@ namespace GALRETRA.UI.Controls
         /// <summary>
         /// 不自动撤补的类型
         /// </summary>
-        readonly List<StockType> autoCancelStockTypes = new List<StockType>() { StockType.OP, StockType.FT, StockType.SP, StockType.ETF };
+        readonly List<StockType> autoCancelStockTypes = new List<StockType>() { StockType.SH_FUND_EBS, StockType.SZ_FUND_EBS };
 
         private readonly ConcurrentDictionary<int, Dictionary<string, int>> BaseketSubMarketMap =
             new ConcurrentDictionary<int, Dictionary<string, int>>();

@@ -64,7 +64,7 @@ namespace GALRETRA.UI.Controls
             // The full list of custom types is requested only for managers. It fills
             // FullSecurityCustomTypeList through the callback. For other users that list stays
             // empty, so the non-customer branches of InitProperty find no custom types.
-            if (LoginInfo.UserType == UserType.Manager)
+            if (LoginInfo.UserType == UserType.Admin)
             {
                 DataCoach.Instance.SubEvent<FullSecurityCustomType>(new Action<List<FullSecurityCustomType>>(this.OnFullSecurityCustomType));
                 HttpChannel.GetFullSecurityCustomType("");
@@ -369,7 +369,7 @@ namespace GALRETRA.UI.Controls
             // rule is not tied to one product: products are offered, and accounts cover the whole
             // customer. Otherwise the product list is empty, and accounts are limited to that
             // product.
-            if (LoginInfo.UserType == UserType.Customer && this.RskRule.ProductID == -1)
+            if (LoginInfo.UserType == UserType.Trade && this.RskRule.ProductID == -1)
             {
                 this.CsrProductList = this.GetProductContainsFutureTradeUnit(this.RskRule.CustomerID).Select<CsrProduct, SelectorItem<CsrProduct>>((Func<CsrProduct, SelectorItem<CsrProduct>>)(i =>
                {
@@ -391,7 +391,7 @@ namespace GALRETRA.UI.Controls
                })).ToList<SelectorItem<CsrAccount>>();
                 this.ExSecurityCustomTypeList = DataCoach.Instance.GetDataList<EX_SecurityCustomType>().Where<EX_SecurityCustomType>((Func<EX_SecurityCustomType, bool>)(i => i.Scope == RiskScope.Customer && i.CustomerID == this.RskRule.CustomerID)).ToList<EX_SecurityCustomType>();
             }
-            else if (LoginInfo.UserType == UserType.Customer && this.RskRule.ProductID != -1)
+            else if (LoginInfo.UserType == UserType.Trade && this.RskRule.ProductID != -1)
             {
                 this.CsrProductList = new DispatcherObservableCollection<SelectorItem<CsrProduct>>();
                 this.CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where<CsrAccount>((Func<CsrAccount, bool>)(i => i.AccountType == AccountType.Product && i.CustomerID == this.RskRule.CustomerID && i.ProductID == this.RskRule.ProductID)).Select<CsrAccount, SelectorItem<CsrAccount>>((Func<CsrAccount, SelectorItem<CsrAccount>>)(i =>
@@ -405,7 +405,7 @@ namespace GALRETRA.UI.Controls
                })).ToList<SelectorItem<CsrAccount>>();
                 this.ExSecurityCustomTypeList = DataCoach.Instance.GetDataList<EX_SecurityCustomType>().Where<EX_SecurityCustomType>((Func<EX_SecurityCustomType, bool>)(i => i.Scope == RiskScope.Customer && i.CustomerID == this.RskRule.CustomerID)).ToList<EX_SecurityCustomType>();
             }
-            else if (LoginInfo.UserType != UserType.Customer && this.RskRule.ProductID == -1)
+            else if (LoginInfo.UserType != UserType.Trade && this.RskRule.ProductID == -1)
             {
                 this.CsrProductList = this.GetProductContainsFutureTradeUnit(LoginInfo.CsrCustomer.CustomerID).Select<CsrProduct, SelectorItem<CsrProduct>>((Func<CsrProduct, SelectorItem<CsrProduct>>)(i =>
                {
@@ -430,7 +430,7 @@ namespace GALRETRA.UI.Controls
                 // runs.
                 this.ExSecurityCustomTypeList = this.FullSecurityCustomTypeList.Where<EX_SecurityCustomType>((Func<EX_SecurityCustomType, bool>)(i => i.Scope == RiskScope.Customer && i.CustomerID == LoginInfo.CsrCustomer.CustomerID)).ToList<EX_SecurityCustomType>();
             }
-            else if (LoginInfo.UserType != UserType.Customer && this.RskRule.ProductID != -1)
+            else if (LoginInfo.UserType != UserType.Trade && this.RskRule.ProductID != -1)
             {
                 this.CsrProductList = new DispatcherObservableCollection<SelectorItem<CsrProduct>>();
                 this.CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where<CsrAccount>((Func<CsrAccount, bool>)(i => i.AccountType == AccountType.Product && i.CustomerID == LoginInfo.CsrCustomer.CustomerID && i.ProductID == this.RskRule.ProductID)).Select<CsrAccount, SelectorItem<CsrAccount>>((Func<CsrAccount, SelectorItem<CsrAccount>>)(i =>
@@ -453,7 +453,7 @@ namespace GALRETRA.UI.Controls
                 Code = i.FutureProductID.ToString(),
                 Name = i.FutureProductName,
                 CustomerID = -1,
-                SecurityTypeSource = SecurityTypeSource.CSRFutures
+                SecurityTypeSource = SecurityTypeSource.Common
             }));
             List<CommonSecurityType> list2 = this.ExSecurityCustomTypeList.ConvertAll<CommonSecurityType>((Converter<EX_SecurityCustomType, CommonSecurityType>)(i => new CommonSecurityType()
             {
@@ -461,7 +461,7 @@ namespace GALRETRA.UI.Controls
                 Name = i.CustomTypeName,
                 SortCode = i.SortCode,
                 CustomerID = i.CustomerID,
-                SecurityTypeSource = SecurityTypeSource.CSRCustomFuture
+                SecurityTypeSource = SecurityTypeSource.Custom
             }));
             // Order in the list is: exchange future types, customer custom types, contract types,
             // then main contract types. The contract and main contract entries use the enum name
@@ -484,7 +484,7 @@ namespace GALRETRA.UI.Controls
                 commonSecurityType.Code = type.ToString();
                 commonSecurityType.Name = type.GetDescription<FutureContractType>((string)null, true);
                 commonSecurityType.CustomerID = -1;
-                commonSecurityType.SecurityTypeSource = SecurityTypeSource.CSRFuturesContType;
+                commonSecurityType.SecurityTypeSource = SecurityTypeSource.ContractType;
                 this.CommonSecurityTypeList.Add(new SelectorItem<CommonSecurityType>(commonSecurityType));
             }
             foreach (FutureMainContType mainContType in LinqExtend.Enums<FutureMainContType>((object)this).Where<FutureMainContType>((Func<FutureMainContType, bool>)(x => x != FutureMainContType.All)))
@@ -493,7 +493,7 @@ namespace GALRETRA.UI.Controls
                 commonSecurityType.Code = mainContType.ToString();
                 commonSecurityType.Name = mainContType.GetDescription<FutureMainContType>((string)null, true);
                 commonSecurityType.CustomerID = -1;
-                commonSecurityType.SecurityTypeSource = SecurityTypeSource.CSRMainCont;
+                commonSecurityType.SecurityTypeSource = SecurityTypeSource.HoldSharesMainContType;
                 this.CommonSecurityTypeList.Add(new SelectorItem<CommonSecurityType>(commonSecurityType));
             }
             // The black list is a deep copy, so checking an item in one list never checks it in
@@ -543,7 +543,7 @@ namespace GALRETRA.UI.Controls
             RuleSetType setType = obj.SetType;
             switch (setType)
             {
-                case RuleSetType.Standard:
+                case RuleSetType.Normal:
                 case RuleSetType.Black:
                     // The Add case matches only when oper has a value equal to Add. A null oper
                     // still reaches the Remove test below as the default value.
@@ -558,7 +558,7 @@ namespace GALRETRA.UI.Controls
                         break;
                     this.RskRule.Futures.Remove(this.SelectedFuture);
                     break;
-                case RuleSetType.NotStand:
+                case RuleSetType.White:
                     DataOp? nullable1 = oper;
                     DataOp dataOp1 = DataOp.ADD;
                     if ((nullable1.GetValueOrDefault() == dataOp1 ? (nullable1.HasValue ? 1 : 0) : 0) != 0)
@@ -633,17 +633,17 @@ namespace GALRETRA.UI.Controls
                 return;
             // The rule keeps a single Standard set. One is created if missing, and otherwise the
             // existing one is updated in place.
-            if (!Enumerable.Any<SymbolSet>((IEnumerable<SymbolSet>)this.RskRule.SymbolSets, (Func<SymbolSet, bool>)(i => i.SetType == RuleSetType.Standard)))
+            if (!Enumerable.Any<SymbolSet>((IEnumerable<SymbolSet>)this.RskRule.SymbolSets, (Func<SymbolSet, bool>)(i => i.SetType == RuleSetType.Normal)))
             {
                 SymbolSet symbolSet = new SymbolSet()
                 {
-                    SetType = RuleSetType.Standard,
-                    ValueType = this.IsStandType ? RuleSetValueType.Stand : RuleSetValueType.NotStand,
-                    AccountType = RuleSymbolSetType.Standard
+                    SetType = RuleSetType.Normal,
+                    ValueType = this.IsStandType ? RuleSetValueType.Category : RuleSetValueType.Symbols,
+                    AccountType = RuleSymbolSetType.Stock
                 };
                 // Security types are saved only for Stand. For NotStand the set is kept but holds
                 // no types, and its contracts are held elsewhere.
-                if (symbolSet.ValueType == RuleSetValueType.Stand)
+                if (symbolSet.ValueType == RuleSetValueType.Category)
                 {
                     foreach (SelectorItem<CommonSecurityType> commonSecurityType in this.CommonSecurityTypeList)
                     {
@@ -659,12 +659,12 @@ namespace GALRETRA.UI.Controls
             }
             else
             {
-                SymbolSet symbolSet = this.RskRule.SymbolSets.FirstOrDefault<SymbolSet>((Func<SymbolSet, bool>)(i => i.SetType == RuleSetType.Standard));
-                symbolSet.ValueType = this.IsStandType ? RuleSetValueType.Stand : RuleSetValueType.NotStand;
+                SymbolSet symbolSet = this.RskRule.SymbolSets.FirstOrDefault<SymbolSet>((Func<SymbolSet, bool>)(i => i.SetType == RuleSetType.Normal));
+                symbolSet.ValueType = this.IsStandType ? RuleSetValueType.Category : RuleSetValueType.Symbols;
                 // The types are cleared before they are re-added, so unchecked categories do not
                 // stay in the set.
                 symbolSet.SecurityTypes.Clear();
-                symbolSet.AccountType = RuleSymbolSetType.Standard;
+                symbolSet.AccountType = RuleSymbolSetType.Stock;
                 if (!this.IsStandType)
                     return;
                 foreach (SelectorItem<CommonSecurityType> commonSecurityType in this.CommonSecurityTypeList)
@@ -701,13 +701,13 @@ namespace GALRETRA.UI.Controls
         {
             foreach (SymbolSet symbolSet in this.RskRule.SymbolSets)
             {
-                if (symbolSet.SetType == RuleSetType.Standard)
+                if (symbolSet.SetType == RuleSetType.Normal)
                 {
                     // The backing field is set through Set rather than through
                     // SelectedRuleSetValueType. Loading a saved rule therefore skips the queued
                     // prompt that would clear the current set.
                     this.Set<RuleSetValueType>((Expression<Func<RuleSetValueType>>)(() => this.SelectedRuleSetValueType), ref this.ruleSetValueType, symbolSet.ValueType);
-                    if (symbolSet.ValueType == RuleSetValueType.Stand)
+                    if (symbolSet.ValueType == RuleSetValueType.Category)
                     {
                         this.IsStandType = true;
                         this.IsNotStandType = false;
@@ -771,7 +771,7 @@ namespace GALRETRA.UI.Controls
         {
             switch (ruleSetType)
             {
-                case RuleSetType.Standard:
+                case RuleSetType.Normal:
                 case RuleSetType.Black:
                     // A repeated MdSymbol is refused with a toast before any server call, so one
                     // contract cannot be added twice.
@@ -793,7 +793,7 @@ namespace GALRETRA.UI.Controls
                     }
                     this.RskRule.Futures.Add(this.Future);
                     break;
-                case RuleSetType.NotStand:
+                case RuleSetType.White:
                     if (this.RskRule.FuturesOther.Any<EX_FutureCommon>((Func<EX_FutureCommon, bool>)(i => i.MdSymbol == this.FutureOther.MdSymbol)))
                     {
                         Toast.Show("已经添加相同[证券标的],添加失败!");
@@ -834,12 +834,12 @@ namespace GALRETRA.UI.Controls
             EX_FutureCommon exFutureCommon = new EX_FutureCommon();
             switch (ruleSetType)
             {
-                case RuleSetType.Standard:
+                case RuleSetType.Normal:
                 case RuleSetType.Black:
                     exFutureCommon = this.RskRule.Futures.FirstOrDefault<EX_FutureCommon>((Func<EX_FutureCommon, bool>)(i => i.MdSymbol == this.SelectedFuture.MdSymbol));
                     this.RskRule.Futures.Remove(exFutureCommon);
                     break;
-                case RuleSetType.NotStand:
+                case RuleSetType.White:
                     exFutureCommon = this.RskRule.FuturesOther.FirstOrDefault<EX_FutureCommon>((Func<EX_FutureCommon, bool>)(i => i.MdSymbol == this.SelectedFutureOther.MdSymbol));
                     this.RskRule.FuturesOther.Remove(exFutureCommon);
                     break;
@@ -916,10 +916,10 @@ namespace GALRETRA.UI.Controls
            {
                switch (i)
                {
-                   case RuleSetType.Standard:
+                   case RuleSetType.Normal:
                    case RuleSetType.Black:
                        return this.Future != null;
-                   case RuleSetType.NotStand:
+                   case RuleSetType.White:
                        return this.FutureOther != null;
                    default:
                        return true;
@@ -929,10 +929,10 @@ namespace GALRETRA.UI.Controls
            {
                switch (i)
                {
-                   case RuleSetType.Standard:
+                   case RuleSetType.Normal:
                    case RuleSetType.Black:
                        return this.SelectedFuture != null;
-                   case RuleSetType.NotStand:
+                   case RuleSetType.White:
                        return this.SelectedFutureOther != null;
                    default:
                        return true;
@@ -1060,7 +1060,7 @@ namespace GALRETRA.UI.Controls
                         foreach (EX_FutureCommon future in this.RskRule.Futures)
                         {
                             EX_FutureCommon item = future;
-                            RskSymbolSet rskSymbolSet = DataCoach.Instance.GetDataList<RskSymbolSet>().Distinct<RskSymbolSet>().FirstOrDefault<RskSymbolSet>((Func<RskSymbolSet, bool>)(i => i.MdSymbol == item.MdSymbol && i.RuleID == this.RskRule.RuleID && i.CustomerID == this.RskRule.CustomerID && i.SetType != RuleSetType.NotStand));
+                            RskSymbolSet rskSymbolSet = DataCoach.Instance.GetDataList<RskSymbolSet>().Distinct<RskSymbolSet>().FirstOrDefault<RskSymbolSet>((Func<RskSymbolSet, bool>)(i => i.MdSymbol == item.MdSymbol && i.RuleID == this.RskRule.RuleID && i.CustomerID == this.RskRule.CustomerID && i.SetType != RuleSetType.White));
                             if (rskSymbolSet != null)
                                 HttpChannel.DeleteRskSymbolSet(rskSymbolSet);
                         }
@@ -1080,11 +1080,11 @@ namespace GALRETRA.UI.Controls
             // any cancel.
             switch (this.ruleSetValueType)
             {
-                case RuleSetValueType.Stand:
+                case RuleSetValueType.Category:
                     this.IsStandType = true;
                     this.IsNotStandType = false;
                     break;
-                case RuleSetValueType.NotStand:
+                case RuleSetValueType.Symbols:
                     this.IsStandType = false;
                     this.IsNotStandType = true;
                     break;

@@ -213,7 +213,7 @@ namespace GALRETRA.UI.Controls
             }
 
             // This relies on the enum order, so every ManageModel value below Manager is rejected.
-            if (Product.Item1.ManageModel < ManageModel.Manager)
+            if (Product.Item1.ManageModel < ManageModel.Instruction_Dispatcher)
             {
                 Toast.Show("[非指令模式]");
                 return false;
@@ -260,8 +260,8 @@ namespace GALRETRA.UI.Controls
                     return false;
                 }
 
-                // A zero quantity blocks only CLINCH instructions.
-                if (EntrustQty == 0 && InstructionPriceType == TRXInstructionPriceType.CLINCH)
+                // A zero quantity blocks only market price instructions.
+                if (EntrustQty == 0 && InstructionPriceType == TRXInstructionPriceType.InstructionMarketPrice)
                 {
                     if (Stock != null)
                     {
@@ -278,7 +278,7 @@ namespace GALRETRA.UI.Controls
             // Any other management model needs neither a trader nor a dispatcher.
             switch (Product.Item1.ManageModel)
             {
-                case ManageModel.Manager:
+                case ManageModel.Instruction_Dispatcher:
                     if (Trade == null)
                     {
                         Toast.Show("[交易员]不能为空");
@@ -326,7 +326,7 @@ namespace GALRETRA.UI.Controls
                 IsExplicitOrderType = Product.Item1.AutoApproval;
                 switch (Product.Item1.ManageModel)
                 {
-                    case ManageModel.Manager:
+                    case ManageModel.Instruction_Dispatcher:
                         TradeVisibility = Visibility.Visible;
                         DispatcherVisibility = Visibility.Collapsed;
                         // A trader is preselected only when exactly one is configured; otherwise
@@ -354,9 +354,9 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         protected override void SetEntrustAmount()
         {
-            // When Stock is null, both comparisons are true, so orders without a stock take the
+            // When Stock is null, every comparison is true, so orders without a stock take the
             // price-based branch.
-            if (Stock?.SecurityTypeCode != StockType.FUND && Stock?.SecurityTypeCode != StockType.Cforex)
+            if (Stock?.SecurityTypeCode != StockType.SH_FUND_CEF && Stock?.SecurityTypeCode != StockType.SH_FUND_OEF && Stock?.SecurityTypeCode != StockType.SH_FUND_EBS && Stock?.SecurityTypeCode != StockType.SH_FUND_LOF && Stock?.SecurityTypeCode != StockType.SZ_FUND_CEF && Stock?.SecurityTypeCode != StockType.SZ_FUND_OEF && Stock?.SecurityTypeCode != StockType.SZ_FUND_EBS && Stock?.SecurityTypeCode != StockType.SZ_FUND_LOF)
             {
                 // For example, 2 lots at 3500 with a contract multiplier of 10 give 70000. Without
                 // a future, the factor is 1.
@@ -388,7 +388,7 @@ namespace GALRETRA.UI.Controls
         void BaseInstruct_OnPriceTypeChanged(TRXPriceType orderType)
         {
             // NONE leaves the instruction type unchanged. LIMIT, FAK and FOK map to LIMIT, and
-            // every other type maps to CLINCH.
+            // every other type maps to the market price type.
             switch (orderType)
             {
                 case TRXPriceType.UNKNOWN:
@@ -399,7 +399,7 @@ namespace GALRETRA.UI.Controls
                     InstructionPriceType = TRXInstructionPriceType.InstructionLimitPrice;
                     break;
                 default:
-                    InstructionPriceType = TRXInstructionPriceType.CLINCH;
+                    InstructionPriceType = TRXInstructionPriceType.InstructionMarketPrice;
                     break;
             }
         }

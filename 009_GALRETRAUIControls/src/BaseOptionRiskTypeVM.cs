@@ -40,7 +40,7 @@ namespace GALRETRA.UI.Controls
             DataCoach.Instance.SubSingleEvent<RskSymbolSet>(OnSymBolSet);
             // Custom users load the full custom security type list from the server. The list is
             // filled asynchronously by OnFullSecurityCustomType.
-            if (LoginInfo.UserType == UserType.Custom)
+            if (LoginInfo.UserType == UserType.Trade)
             {
                 DataCoach.Instance.SubEvent<FullSecurityCustomType>(OnFullSecurityCustomType);
                 HttpChannel.GetFullSecurityCustomType();
@@ -342,13 +342,13 @@ namespace GALRETRA.UI.Controls
             RuleThresholdList = RskRule.ThresholdSet.ToDispatcherObservableCollection();
             foreach (SymbolSet symbolSet in RskRule.SymbolSets)
             {
-                if (symbolSet.SetType == RuleSetType.Content)
+                if (symbolSet.SetType == RuleSetType.Normal)
                 {
                     // Writes the backing field through Set instead of the property setter. Loading
                     // the saved value therefore raises the change notification but never runs the
                     // deferred switch handler or its "clear the set" confirmation.
                     Set(() => SelectedRuleSetValueType, ref ruleSetValueType, symbolSet.ValueType);
-                    if (symbolSet.ValueType == RuleSetValueType.Stand)
+                    if (symbolSet.ValueType == RuleSetValueType.Category)
                     {
                         IsStandType = true;
                         IsNotStandType = false;
@@ -514,7 +514,7 @@ namespace GALRETRA.UI.Controls
                 Name = i.OptionTypeName,
                 SortCode = i.SortCode,
                 CustomerID = -1,
-                SecurityTypeSource = SecurityTypeSource.Standard
+                SecurityTypeSource = SecurityTypeSource.Common
             });
             List<CommonSecurityType> exSecurityCustomType = ExSecurityCustomTypeList.ConvertAll(i =>
                 new CommonSecurityType
@@ -576,7 +576,7 @@ namespace GALRETRA.UI.Controls
             }
             switch (obj.SetType)
             {
-                case RuleSetType.Content:
+                case RuleSetType.Normal:
                 case RuleSetType.Black:
                     if (oper == DataOp.ADD)
                     {
@@ -590,7 +590,7 @@ namespace GALRETRA.UI.Controls
                         RskRule.Options.Remove(this.SelectedOption);
                     }
                     break;
-                case RuleSetType.ContentOther:
+                case RuleSetType.White:
                     if (oper == DataOp.ADD)
                     {
                         RskRule.OptionsOther.Add(this.OptionOther);
@@ -648,15 +648,15 @@ namespace GALRETRA.UI.Controls
             // Rules of type "SO" get no Content symbol set from this dialog.
             if (RskRule.TypeCode != "SO")
             {
-                if (!RskRule.SymbolSets.Any(i => i.SetType == RuleSetType.Content))
+                if (!RskRule.SymbolSets.Any(i => i.SetType == RuleSetType.Normal))
                 {
                     SymbolSet symbolSet = new SymbolSet
                     {
-                        SetType = RuleSetType.Content,
-                        ValueType = IsStandType ? RuleSetValueType.Stand : RuleSetValueType.NotStand,
-                        AccountType = RuleSymbolSetType.CommonSecurityType
+                        SetType = RuleSetType.Normal,
+                        ValueType = IsStandType ? RuleSetValueType.Category : RuleSetValueType.Symbols,
+                        AccountType = RuleSymbolSetType.Stock
                     };
-                    if (symbolSet.ValueType == RuleSetValueType.Stand)
+                    if (symbolSet.ValueType == RuleSetValueType.Category)
                     {
                         foreach (SelectorItem<CommonSecurityType> item in CommonSecurityTypeList)
                         {
@@ -675,12 +675,12 @@ namespace GALRETRA.UI.Controls
                 else
                 {
                     SymbolSet symbolSet =
-                        RskRule.SymbolSets.FirstOrDefault(i => i.SetType == RuleSetType.Content);
-                    symbolSet.ValueType = IsStandType ? RuleSetValueType.Stand : RuleSetValueType.NotStand;
+                        RskRule.SymbolSets.FirstOrDefault(i => i.SetType == RuleSetType.Normal);
+                    symbolSet.ValueType = IsStandType ? RuleSetValueType.Category : RuleSetValueType.Symbols;
                     // Security types are cleared first so that unticked ones disappear. In
                     // NotStand mode the list stays empty and the symbols live in Options.
                     symbolSet.SecurityTypes.Clear();
-                    symbolSet.AccountType = RuleSymbolSetType.CommonSecurityType;
+                    symbolSet.AccountType = RuleSymbolSetType.Stock;
                     if (IsStandType)
                     {
                         foreach (SelectorItem<CommonSecurityType> item in CommonSecurityTypeList)
@@ -721,7 +721,7 @@ namespace GALRETRA.UI.Controls
         {
             switch (ruleSetType)
             {
-                case RuleSetType.Content:
+                case RuleSetType.Normal:
                 case RuleSetType.Black:
                     // Duplicates are detected by MdSymbol. The second add of the same symbol is
                     // refused with a toast and nothing is sent.
@@ -745,7 +745,7 @@ namespace GALRETRA.UI.Controls
                     else
                         RskRule.Options.Add(Option);
                     break;
-                case RuleSetType.ContentOther:
+                case RuleSetType.White:
                     if (RskRule.OptionsOther.Any(i => i.MdSymbol == OptionOther.MdSymbol))
                     {
                         Toast.Show("已经添加相同[证券标的],添加失败!");
@@ -789,12 +789,12 @@ namespace GALRETRA.UI.Controls
             EX_Option tempOption = new EX_Option();
             switch (ruleSetType)
             {
-                case RuleSetType.Content:
+                case RuleSetType.Normal:
                 case RuleSetType.Black:
                     tempOption = RskRule.Options.FirstOrDefault(i => i.MdSymbol == SelectedOption.MdSymbol);
                     RskRule.Options.Remove(tempOption);
                     break;
-                case RuleSetType.ContentOther:
+                case RuleSetType.White:
                     tempOption = RskRule.OptionsOther.FirstOrDefault(i => i.MdSymbol == SelectedOptionOther.MdSymbol);
                     RskRule.OptionsOther.Remove(tempOption);
                     break;
@@ -902,10 +902,10 @@ namespace GALRETRA.UI.Controls
                 {
                     switch (i)
                     {
-                        case RuleSetType.Content:
+                        case RuleSetType.Normal:
                         case RuleSetType.Black:
                             return Option != null;
-                        case RuleSetType.ContentOther:
+                        case RuleSetType.White:
                             return OptionOther != null;
                     }
                     return true;
@@ -917,10 +917,10 @@ namespace GALRETRA.UI.Controls
                 {
                     switch (i)
                     {
-                        case RuleSetType.Content:
+                        case RuleSetType.Normal:
                         case RuleSetType.Black:
                             return SelectedOption != null;
-                        case RuleSetType.ContentOther:
+                        case RuleSetType.White:
                             return SelectedOptionOther != null; ;
                     }
                     return true;
@@ -1069,7 +1069,7 @@ namespace GALRETRA.UI.Controls
                     {
                         foreach (var item in RskRule.Options)
                         {
-                            var set = DataCoach.Instance.GetDataList<RskSymbolSet>().Distinct().FirstOrDefault(i => i.MdSymbol == item.MdSymbol && i.RuleID == RskRule.RuleID && i.CustomerID == RskRule.CustomerID && i.SetType != RuleSetType.ContentOther);
+                            var set = DataCoach.Instance.GetDataList<RskSymbolSet>().Distinct().FirstOrDefault(i => i.MdSymbol == item.MdSymbol && i.RuleID == RskRule.RuleID && i.CustomerID == RskRule.CustomerID && i.SetType != RuleSetType.White);
                             if (set != null)
                             {
                                 HttpChannel.DeleteRskSymbolSet(set);
@@ -1089,11 +1089,11 @@ namespace GALRETRA.UI.Controls
             }
             switch (ruleSetValueType)
             {
-                case RuleSetValueType.Stand:
+                case RuleSetValueType.Category:
                     IsStandType = true;
                     IsNotStandType = false;
                     break;
-                case RuleSetValueType.NotStand:
+                case RuleSetValueType.Symbols:
                     IsStandType = false;
                     IsNotStandType = true;
                     break;

@@ -331,7 +331,7 @@ namespace GALRETRA.UI.Controls
                 HttpChannel.GetExSecurityCustomType();
                 HttpChannel.GetRskCustomizeCondition();
             }
-            else if (LoginInfo.UserType == UserType.CSRCUSTOMER)
+            else if (LoginInfo.UserType == UserType.Trade)
             {
                 HttpChannel.GetRskRule(LoginInfo.CsrCustomer.CustomerID);
                 HttpChannel.GetRskSymbolSet(LoginInfo.CsrCustomer.CustomerID);
@@ -365,7 +365,7 @@ namespace GALRETRA.UI.Controls
             if (MessageBoxEx.Show($"是否删除[{rskRule.RuleName}]?", MessageBoxButton.YesNo, MessageBoxImage.Asterisk) == MessageBoxResult.Yes)
             {
                 //如果是代码集合则需要删除SymbolSet下属关联表及代码
-                if (rskRule.SymbolSets.Any(i => i.ValueType == RuleSetValueType.Symbol) && rskRule.Stocks.Count > 0)
+                if (rskRule.SymbolSets.Any(i => i.ValueType == RuleSetValueType.Symbols) && rskRule.Stocks.Count > 0)
                 {
                     var rskSymbolSets = DataCoach.Instance.GetDataList<RskSymbolSet>().Where(i => i.RuleID == rskRule.RuleID).ToList();
                     HttpChannel.DeleteRskSymbolSet(rskSymbolSets, rskRule.RuleID);
@@ -745,7 +745,7 @@ namespace GALRETRA.UI.Controls
         private void InitProperty()
         {
             //客户登录则绑定到全局规则和产品规则
-            if (LoginInfo.UserType == UserType.CSRCUSTOMER)
+            if (LoginInfo.UserType == UserType.Trade)
             {
                 // A customer user is fixed to its own customer for both scopes. This runs before
                 // the lists load, so the setter filters against a still-empty AllSecGlobalList,
@@ -786,16 +786,16 @@ namespace GALRETRA.UI.Controls
                     // if each push delivers new RskRule instances.
                     foreach (var item in rskrule.SymbolSets)
                     {
-                        if (item.ValueType == RuleSetValueType.Symbol)
+                        if (item.ValueType == RuleSetValueType.Symbols)
                         {
-                            if (rskrule.RuleType == RuleType.Stock)
+                            if (rskrule.RuleType == RuleType.Security)
                             {
                                 var symbolSets = PreRskSymbolSets.Where(i => i.RuleID == rskrule.RuleID);
                                 if (!symbolSets.IsNullOrEmpty())
                                 {
                                     foreach (var symbolSet in symbolSets)
                                     {
-                                        if (symbolSet.SetType == RuleSetType.Exclude)
+                                        if (symbolSet.SetType == RuleSetType.White)
                                         {
                                             // An Exclude set fills the *Other list, and every
                                             // other set type fills the main list. The same split
@@ -816,7 +816,7 @@ namespace GALRETRA.UI.Controls
                                 {
                                     foreach (var symbolSet in symbolSets)
                                     {
-                                        if (symbolSet.SetType == RuleSetType.Exclude)
+                                        if (symbolSet.SetType == RuleSetType.White)
                                         {
                                             rskrule.OptionsOther.Add(DataCoach.Instance.GetOption(symbolSet.MdSymbol));
                                         }
@@ -834,7 +834,7 @@ namespace GALRETRA.UI.Controls
                                 {
                                     foreach (var symbolSet in symbolSets)
                                     {
-                                        if (symbolSet.SetType == RuleSetType.Exclude)
+                                        if (symbolSet.SetType == RuleSetType.White)
                                         {
                                             rskrule.FuturesOther.Add(DataCoach.Instance.GetFutureCommon(symbolSet.MdSymbol));
                                         }

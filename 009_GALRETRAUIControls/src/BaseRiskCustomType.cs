@@ -35,9 +35,9 @@ namespace GALRETRA.UI.Controls
         #region ctor
         public BaseRiskCustomType()
         {
-            // A Csr user can only work on their own customer, so it is preselected; other users
+            // A Trade user can only work on their own customer, so it is preselected; other users
             // start with no customer and must pick one.
-            if (LoginInfo.UserType == UserType.Csr)
+            if (LoginInfo.UserType == UserType.Trade)
             {
                 SelectedCsrCustomer = LoginInfo.CsrCustomer;
             }
@@ -289,7 +289,7 @@ namespace GALRETRA.UI.Controls
             // screen and the selected customer.
             ex_SecurityCustomType.Scope = RiskScope;
             ex_SecurityCustomType.CsrCustomer = SelectedCsrCustomer;
-            if (WinSecCustomType.Show(ex_SecurityCustomType) == true)
+            if (WinSecCustomType.Show(ex_SecurityCustomType, EditorType.Add) == true)
             {
                 ex_SecurityCustomType.UserID = LoginInfo.UserName;
 
@@ -350,7 +350,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         private void DoExportStocks()
         {
-            ExcelHelper.ExportTemplate(ExportDataType.CustomSet);
+            ExcelHelper.ExportTemplate(ExportDataType.RiskSecurityCustomType);
         }
 
         /// <summary>
@@ -361,15 +361,15 @@ namespace GALRETRA.UI.Controls
             // The local table is emptied before the request so the reply replaces it instead of
             // merging with stale rows.
             DataCoach.Instance.ClearTable<EX_SecurityCustomSets>();
-            // Risk users load every customer's data; Csr users load only their own customer's.
+            // Admin users load every customer's data; Trade users load only their own customer's.
             // Other user types get nothing, which leaves the table empty.
             switch (LoginInfo.UserType)
             {
-                case UserType.Risk:
+                case UserType.Admin:
                     HttpChannel.GetExSecurityCustomSets();
                     break;
 
-                case UserType.Csr:
+                case UserType.Trade:
                     HttpChannel.GetExSecurityCustomSets(LoginInfo.CsrCustomer.CustomerID);
                     break;
 
@@ -387,11 +387,11 @@ namespace GALRETRA.UI.Controls
             DataCoach.Instance.ClearTable<EX_SecurityCustomType>();
             switch (LoginInfo.UserType)
             {
-                case UserType.Risk:
+                case UserType.Admin:
                     HttpChannel.GetExSecurityCustomType();
                     break;
 
-                case UserType.Csr:
+                case UserType.Trade:
                     HttpChannel.GetExSecurityCustomType(LoginInfo.CsrCustomer.CustomerID);
                     break;
 
@@ -486,7 +486,7 @@ namespace GALRETRA.UI.Controls
                 }
                 // Only these two columns are exported.
                 var propertyNames = new List<string> { "代码", "市场" };
-                ExcelHelper.ExportPartialData(data: data, filename: filename, propertyNames: propertyNames);
+                ExcelHelper.ExportPartialData(dataGrid: data, name: filename, outputColumns: propertyNames);
             });
             CustomerCallBack = new CallBackCommand(DoCustomerCallBack);
         }

@@ -70,7 +70,7 @@ namespace GALRETRA.UI.Controls
         public BaseSecurityRiskTypeVM(RskRule rskRule, WindowBase windowBase, RskRuleEditorType rskRuleEditorType)
         {
             // A 为当前页面是否为修改类型
-            IsModifyType = rskRuleEditorType == RskRuleEditorType.Add || rskRuleEditorType == RskRuleEditorType.CopyRule;
+            IsModifyType = rskRuleEditorType == RskRuleEditorType.Add || rskRuleEditorType == RskRuleEditorType.Add;
             IsAddRule = rskRuleEditorType == RskRuleEditorType.Add;
             // The combo boxes can be changed only when a brand-new rule is being added.
             IsComboBoxEnabled = IsAddRule;
@@ -83,7 +83,7 @@ namespace GALRETRA.UI.Controls
             // Unsubscribed in WindowBase_Closed. Without that, the shared DataCoach would keep
             // calling a closed editor.
             DataCoach.Instance.SubSingleEvent<RskSymbolSet>(OnSymBolSet);
-            if (Structs.LoginInfo.UserType == UserType.ProductFinance)
+            if (Structs.LoginInfo.UserType == UserType.Trade)
             {
                 FullSecurityCustomTypeList = DataCoach.Instance.GetDataList<FullSecurityCustomType>().Cast<EX_SecurityCustomType>().ToList();
             }
@@ -346,13 +346,13 @@ namespace GALRETRA.UI.Controls
         {
             List<EX_SecurityCustomType> retList = new List<EX_SecurityCustomType>();
 
-            if (Structs.LoginInfo.UserType == UserType.CSR)
+            if (Structs.LoginInfo.UserType == UserType.Trade)
             {
-                retList = DataCoach.Instance.GetDataList<EX_SecurityCustomType>().Where(i => i.Scope == RiskScope.Base && i.CustomerID == rskRule.CustomerID).ToList();
+                retList = DataCoach.Instance.GetDataList<EX_SecurityCustomType>().Where(i => i.Scope == RiskScope.COMMON_STOCK && i.CustomerID == rskRule.CustomerID).ToList();
             }
             else
             {
-                retList = DataCoach.Instance.GetDataList<FullSecurityCustomType>().Cast<EX_SecurityCustomType>().Where(i => i.Scope == RiskScope.Base).ToList();
+                retList = DataCoach.Instance.GetDataList<FullSecurityCustomType>().Cast<EX_SecurityCustomType>().Where(i => i.Scope == RiskScope.COMMON_STOCK).ToList();
             }
 
             return retList;
@@ -373,7 +373,7 @@ namespace GALRETRA.UI.Controls
                     Name = i.SecurityTypeName,
                     SortCode = i.SortCode,
                     CustomerID = -1,
-                    SecurityTypeSource = SecurityTypeSource.EXSecurityType
+                    SecurityTypeSource = SecurityTypeSource.Common
                 });
                 retList.AddRange(commonSecurityTypeList.ConvertAll(i => new SelectorItem<CommonSecurityType>
                 {
@@ -391,7 +391,7 @@ namespace GALRETRA.UI.Controls
                     Name = i.CustomTypeName,
                     SortCode = i.SortCode,
                     CustomerID = i.CustomerID,
-                    SecurityTypeSource = SecurityTypeSource.ExCustomType
+                    SecurityTypeSource = SecurityTypeSource.Custom
                 });
                 retList.AddRange(commonSecurityTypeList.ConvertAll(i => new SelectorItem<CommonSecurityType>
                 {
@@ -450,13 +450,13 @@ namespace GALRETRA.UI.Controls
 
             foreach (var item in RskRule.SymbolSets)
             {
-                if (item.SetType == RuleSetType.Standard)
+                if (item.SetType == RuleSetType.Normal)
                 {
                     // Writes the backing field through Set on purpose. This bypasses the property
                     // setter, so loading does not record a previous value or queue the switch
                     // prompt in OnSelectedRuleSetValueType.
                     Set(() => SelectedRuleSetValueType, ref RuleSetValueType, item.ValueType);
-                    if (item.ValueType == RuleSetValueType.Standard)
+                    if (item.ValueType == RuleSetValueType.Category)
                     {
                         IsStandType = true;
                         IsNotStandType = false;
@@ -520,16 +520,16 @@ namespace GALRETRA.UI.Controls
             SetRuleDomainTypeList();
 
             // 4.0 客服的情形
-            if (LoginInfo.UserType == UserType.CSR && RskRule.ProductID == -1)
+            if (LoginInfo.UserType == UserType.Trade && RskRule.ProductID == -1)
             {
                 CsrProductList = DataCoach.Instance.GetDataList<CsrProduct>().Where(i => i.CustomerID == RskRule.CustomerID).Select(i => new SelectorItem<CsrProduct>
                 { Content = i, IsSelected = false }).ToDispatcherObservableCollection();
                 // Only Cash and SPV accounts can be used as a control domain.
                 CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where(i => (i.AccountType == AccountType.Stock || i.AccountType == AccountType.SPV) && i.CustomerID == RskRule.CustomerID).Select(i => new SelectorItem<CsrAccount>
                 { Content = i, IsSelected = false }).ToList();
-                ExSecurityCustomTypeList = DataCoach.Instance.GetDataList<EX_SecurityCustomType>().Where(i => i.Scope == RiskScope.Base && i.CustomerID == RskRule.CustomerID).ToList();
+                ExSecurityCustomTypeList = DataCoach.Instance.GetDataList<EX_SecurityCustomType>().Where(i => i.Scope == RiskScope.COMMON_STOCK && i.CustomerID == RskRule.CustomerID).ToList();
             }
-            else if (LoginInfo.UserType == UserType.CSR && RskRule.ProductID != -1)
+            else if (LoginInfo.UserType == UserType.Trade && RskRule.ProductID != -1)
             {
                 CsrProductList = new DispatcherObservableCollection<SelectorItem<CsrProduct>>();
                 CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where(i =>
@@ -543,10 +543,10 @@ namespace GALRETRA.UI.Controls
                     }
                     return false;
                 }).Select(i => new SelectorItem<CsrAccount> { Content = i, IsSelected = false }).ToList();
-                ExSecurityCustomTypeList = DataCoach.Instance.GetDataList<EX_SecurityCustomType>().Where(i => i.Scope == RiskScope.Base && i.CustomerID == RskRule.CustomerID).ToList();
+                ExSecurityCustomTypeList = DataCoach.Instance.GetDataList<EX_SecurityCustomType>().Where(i => i.Scope == RiskScope.COMMON_STOCK && i.CustomerID == RskRule.CustomerID).ToList();
             }
             // 4.2 产品FT
-            else if (LoginInfo.UserType != UserType.CSR && RskRule.ProductID == -1)
+            else if (LoginInfo.UserType != UserType.Trade && RskRule.ProductID == -1)
             {
                 CsrProductList = DataCoach.Instance.GetDataList<CsrProduct>().Where(i => i.CustomerID == LoginInfo.CsrCustomer.CustomerID).Select(i => new SelectorItem<CsrProduct>
                 { Content = i, IsSelected = false }).ToDispatcherObservableCollection();
@@ -554,9 +554,9 @@ namespace GALRETRA.UI.Controls
                 { Content = i, IsSelected = false }).ToList();
                 // Non-CSR users take custom types from FullSecurityCustomTypeList, which the
                 // constructor fills only for ProductFinance users and which is otherwise empty.
-                ExSecurityCustomTypeList = FullSecurityCustomTypeList.Where(i => i.Scope == RiskScope.Base).ToList();
+                ExSecurityCustomTypeList = FullSecurityCustomTypeList.Where(i => i.Scope == RiskScope.COMMON_STOCK).ToList();
             }
-            else if (LoginInfo.UserType != UserType.CSR && RskRule.ProductID != -1)
+            else if (LoginInfo.UserType != UserType.Trade && RskRule.ProductID != -1)
             {
                 CsrProductList = new DispatcherObservableCollection<SelectorItem<CsrProduct>>();
                 CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where(i =>
@@ -570,7 +570,7 @@ namespace GALRETRA.UI.Controls
                     }
                     return false;
                 }).Select(i => new SelectorItem<CsrAccount> { Content = i, IsSelected = false }).ToList();
-                ExSecurityCustomTypeList = FullSecurityCustomTypeList.Where(i => i.Scope == RiskScope.Base).ToList();
+                ExSecurityCustomTypeList = FullSecurityCustomTypeList.Where(i => i.Scope == RiskScope.COMMON_STOCK).ToList();
             }
 
             // 4.x 证券类型集（字典表）
@@ -585,7 +585,7 @@ namespace GALRETRA.UI.Controls
                 Name = i.SecurityTypeName,
                 SortCode = i.SortCode,
                 CustomerID = -1,
-                SecurityTypeSource = SecurityTypeSource.EXSecurityType
+                SecurityTypeSource = SecurityTypeSource.Common
             });
             // 4.x 集合4 组装有序的标的结构体
             var commonSecurityTypes2 = DataCoach.Instance.GetData<EX_Stock_Extend>().Select(i => i.UlCompcrDesc).Distinct().OrderBy(i => i).Select(i => new CommonSecurityType
@@ -593,7 +593,7 @@ namespace GALRETRA.UI.Controls
                 Code = i,
                 Name = i,
                 CustomerID = -1,
-                SecurityTypeSource = SecurityTypeSource.StockSimple
+                SecurityTypeSource = SecurityTypeSource.Extend
             }).ToList();
             // 4.x 集合3 组装有序的自定义证券集合
             var commonSecurityTypes3 = ExSecurityCustomTypeList.ConvertAll(i => new CommonSecurityType
@@ -602,7 +602,7 @@ namespace GALRETRA.UI.Controls
                 Name = i.CustomTypeName,
                 SortCode = i.SortCode,
                 CustomerID = i.CustomerID,
-                SecurityTypeSource = SecurityTypeSource.ExCustomType
+                SecurityTypeSource = SecurityTypeSource.Custom
             });
             // 4.3 组合证券类型选择集
             CommonSecurityTypeList.AddRange(commonSecurityTypes1.ConvertAll(i => new SelectorItem<CommonSecurityType> { Content = i, IsSelected = false }));
@@ -618,7 +618,7 @@ namespace GALRETRA.UI.Controls
             { Content = i, IsSelected = false }).ToList();
             // 4.6  控制选择图标选择集
             SymbolControlTypeList = LinqExtend.Enums<RuleSymbolControlType>(this).Select(i => new SelectorEnableItem<RuleSymbolControlType>
-            { Content = i, IsSelected = RskRule.RskTemplate != null && RskRule.RskTemplate.CalType.ToString() == i.ToString(), IsEnabled = RskRule.RskTemplate != null && RskRule.RskTemplate.CalType == RuleCalType.Integral }).ToDispatcherObservableCollection();
+            { Content = i, IsSelected = RskRule.RskTemplate != null && RskRule.RskTemplate.CalType.ToString() == i.ToString(), IsEnabled = RskRule.RskTemplate != null && RskRule.RskTemplate.CalType == RuleCalType.Sum }).ToDispatcherObservableCollection();
             // 4.7 规则集值类型集合
             RuleSetValueTypeList = LinqExtend.Enums<RuleSetValueType>(this).ToList();
         }
@@ -637,8 +637,7 @@ namespace GALRETRA.UI.Controls
             switch (obj.SetType)
             {
                 // 交易标的
-                case RuleSetType.Standard:
-                case RuleSetType.InStandard:
+                case RuleSetType.Normal:
                     if (oper == DataOp.ADD)
                     {
                         RskRule.Stocks.Add(Stock);
@@ -649,7 +648,7 @@ namespace GALRETRA.UI.Controls
                     }
                     break;
                 // 非交易标的
-                case RuleSetType.NotInStandard:
+                case RuleSetType.White:
                     if (oper == DataOp.ADD)
                     {
                         RskRule.StocksOther.Add(StockOther);
@@ -788,7 +787,7 @@ namespace GALRETRA.UI.Controls
             // Rules with TypeCode "S" keep their symbol sets untouched here.
             if (RskRule.TypeCode != "S")
             {
-                var ss = ViewToModelGetSymbolSet(RuleSetType.Standard);
+                var ss = ViewToModelGetSymbolSet(RuleSetType.Normal);
                 ViewToModelAddSecurityTypes(ss, commonSecurityTypes);
             }
         }
@@ -800,7 +799,7 @@ namespace GALRETRA.UI.Controls
         protected void ViewToModelAddSecurityTypes(SymbolSet symbolSet, List<List<SelectorItem<CommonSecurityType>>> source)
         {
             // 限制值类型不为规则集
-            if (symbolSet.ValueType != RuleSetValueType.Standard)
+            if (symbolSet.ValueType != RuleSetValueType.Category)
             {
                 return;
             }
@@ -836,7 +835,7 @@ namespace GALRETRA.UI.Controls
                 symbolSet = new SymbolSet { SetType = ruleSetType };
                 RskRule.SymbolSets.Add(symbolSet);
             }
-            symbolSet.ValueType = IsStandType ? RuleSetValueType.Standard : RuleSetValueType.NotInStandard;
+            symbolSet.ValueType = IsStandType ? RuleSetValueType.Category : RuleSetValueType.Symbols;
             // Cleared so the caller rebuilds the list from the current ticks instead of appending
             // duplicates.
             symbolSet.SecurityTypes.Clear();
@@ -857,8 +856,7 @@ namespace GALRETRA.UI.Controls
             switch (ruleSetType)
             {
                 // 交易标的
-                case RuleSetType.Standard:
-                case RuleSetType.InStandard:
+                case RuleSetType.Normal:
                     // The same market symbol cannot appear twice in a list.
                     if (RskRule.Stocks.Any(i => i.MdSymbol == Stock.MdSymbol))
                     {
@@ -879,7 +877,7 @@ namespace GALRETRA.UI.Controls
                     }
                     break;
                 // 非交易标的
-                case RuleSetType.NotInStandard:
+                case RuleSetType.White:
                     if (RskRule.StocksOther.Any(i => i.MdSymbol == StockOther.MdSymbol))
                     {
                         Toast.Show("已经添加相同[证券标的],添加失败!");
@@ -928,15 +926,14 @@ namespace GALRETRA.UI.Controls
             switch (ruleSetType)
             {
                 // 交易标的
-                case RuleSetType.Standard:
-                case RuleSetType.InStandard:
+                case RuleSetType.Normal:
                     tempDes = RskRule.Stocks.FirstOrDefault(i => i.MdSymbol == SelectedStock.MdSymbol);
                     // A selected symbol that is no longer in the list gives null, and Remove then
                     // does nothing.
                     RskRule.Stocks.Remove(tempDes);
                     break;
                 // 非交易标的
-                case RuleSetType.NotInStandard:
+                case RuleSetType.White:
                     tempDes = RskRule.StocksOther.FirstOrDefault(i => i.MdSymbol == SelectedStockOther.MdSymbol);
                     RskRule.StocksOther.Remove(tempDes);
                     break;
@@ -1019,9 +1016,8 @@ namespace GALRETRA.UI.Controls
                 // allowed and do nothing.
                 switch (i)
                 {
-                    case RuleSetType.Standard:
-                    case RuleSetType.InStandard: return Stock != null;
-                    case RuleSetType.NotInStandard: return StockOther != null;
+                    case RuleSetType.Normal: return Stock != null;
+                    case RuleSetType.White: return StockOther != null;
                     case RuleSetType.Other: return true;
                     default: return true;
                 }
@@ -1030,9 +1026,8 @@ namespace GALRETRA.UI.Controls
               {
                   switch (i)
                   {
-                      case RuleSetType.Standard:
-                      case RuleSetType.InStandard: return SelectedStock != null;
-                      case RuleSetType.NotInStandard: return SelectedStockOther != null;
+                      case RuleSetType.Normal: return SelectedStock != null;
+                      case RuleSetType.White: return SelectedStockOther != null;
                       case RuleSetType.Other: return true;
                       default: return true;
                   }
@@ -1155,7 +1150,7 @@ namespace GALRETRA.UI.Controls
                         {
                             foreach (var item in RskRule.Stocks)
                             {
-                                var rskSymbolSet = DataCoach.Instance.GetDataList<RskSymbolSet>().Distinct().FirstOrDefault(i => i.MdSymbol == item.MdSymbol && i.RuleID == RskRule.RuleID && i.CustomerID == RskRule.CustomerID && i.SetType != RuleSetType.NotInStandard);
+                                var rskSymbolSet = DataCoach.Instance.GetDataList<RskSymbolSet>().Distinct().FirstOrDefault(i => i.MdSymbol == item.MdSymbol && i.RuleID == RskRule.RuleID && i.CustomerID == RskRule.CustomerID && i.SetType != RuleSetType.White);
                                 if (rskSymbolSet != null)
                                 {
                                     HttpChannel.DeleteRskSymbolSet(rskSymbolSet);
@@ -1177,11 +1172,11 @@ namespace GALRETRA.UI.Controls
                 // in force.
                 switch (RuleSetValueType)
                 {
-                    case RuleSetValueType.Standard:
+                    case RuleSetValueType.Category:
                         IsStandType = true;
                         IsNotStandType = false;
                         break;
-                    case RuleSetValueType.NotInStandard:
+                    case RuleSetValueType.Symbols:
                         IsStandType = false;
                         IsNotStandType = true;
                         break;
@@ -1201,7 +1196,7 @@ namespace GALRETRA.UI.Controls
                 {
                     // 阈值与控制图标相关
                     i.IsSelected = RskRule.RskTemplate != null && RskRule.RskTemplate.CalType.ToString() == i.Content.ToString();
-                    i.IsEnabled = RskRule.RskTemplate != null && RskRule.RskTemplate.CalType == RuleCalType.Integral;
+                    i.IsEnabled = RskRule.RskTemplate != null && RskRule.RskTemplate.CalType == RuleCalType.Sum;
                 });
                 // When no control type matches the CalType, the rule's own SymbolControlType stays
                 // selected so ViewToModel still finds one.

@@ -349,7 +349,7 @@ namespace GALRETRA.UI.Controls
                     // custom quantity is capped by the available amount, for example available 300
                     // and custom 500 gives 300. A custom quantity of 0 or less leaves the volume
                     // as it was.
-                    if (userConfig.ClickPositionType == ClickPositionType.PositionAmount)
+                    if (userConfig.ClickPositionType == ClickPositionType.AvailableQuantity)
                     {
                         EntrustVolume = value.TRXPosition.AvailableQty;
                     }

@@ -217,7 +217,7 @@ namespace GALRETRA.UI.Controls
                                 break;
                         }
                         //委托持仓校验
-                        if (Stock != null && Stock.SecurityTypeCode != StockType.Restructuring && Stock.SecurityTypeCode != StockType.NormalBonds
+                        if (Stock != null && Stock.SecurityTypeCode != StockType.Restructuring && Stock.SecurityTypeCode != StockType.SH_BOND && Stock.SecurityTypeCode != StockType.SZ_BOND
                             && DataCoach.Instance.GetPostion(_insertInfo.Symbol, _insertInfo.TradeUnit, _insertInfo.Market, 0,
                                                                     TRXOptionPositionType.UnknownOptionPositionType).As<TRXPositionEx>()?.StockPositionType != TRXStockPositionType.Emergent)
                         {

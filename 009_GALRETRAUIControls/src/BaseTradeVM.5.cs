@@ -69,7 +69,7 @@ namespace GALRETRA.UI.Controls
             #region 验证
             // The zero check applies only to the proportional template; the market-value template
             // ignores BatchProportion.
-            if (BatchProportion == 0 && BasketTemplateType == BasketTemplateType.PROPORTITION)
+            if (BatchProportion == 0 && BasketTemplateType == BasketTemplateType.Weight)
             {
                 Toast.Show("[交易比例]不能为[0]");
                 return;
@@ -93,7 +93,7 @@ namespace GALRETRA.UI.Controls
             {
                 if (item.Stock != null)
                 {
-                    if (BasketTemplateType == BasketTemplateType.PROPORTITION)
+                    if (BasketTemplateType == BasketTemplateType.Weight)
                     {
                         // Sell scales the available quantity and any other side scales the latest
                         // quantity, both by BatchProportion as a percentage: available 2,500 at 50
@@ -121,7 +121,7 @@ namespace GALRETRA.UI.Controls
                             long rounded = (volume / lotSize) * lotSize;
                             switch (DataCoach.Instance.GetUserConfig().RoundingType)
                             {
-                                case RoundingType.Plus:
+                                case RoundingType.Up:
                                     // Plus rounds any remainder up to a full lot: 1,250 with lot
                                     // 100 becomes 1,300, so the sell quantity can exceed the
                                     // proportional share.

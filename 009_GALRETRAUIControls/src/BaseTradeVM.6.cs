@@ -148,10 +148,10 @@ namespace GALRETRA.UI.Controls
 				res = DataCoach.Instance.GetData<EX_Stock>()
 					.Where(i =>
 					{
-						// Keeps equity, fund-entered, standby and GEM types only.
+						// Keeps equity and GEM types only.
 						if (filter.IsEmpty() || i.MdSymbol.ToUpper().Contains(filter) || i.PinYin.ToUpper().Contains(filter))
 							if (ExChangedArray.Contains(i.Exchange))
-								if ((i.SecurityTypeCode == StockType.EQUITY || i.SecurityTypeCode == StockType.FUND_ENTERED || i.SecurityTypeCode == StockType.STANDBY || i.SecurityTypeCode == StockType.SZ_CS_GEM))
+								if ((i.SecurityTypeCode == StockType.SH_CS_A || i.SecurityTypeCode == StockType.SZ_CS_A_MAIN || i.SecurityTypeCode == StockType.SZ_CS_A_SME || i.SecurityTypeCode == StockType.SH_CS_STAR || i.SecurityTypeCode == StockType.SZ_CS_GEM))
 									return true;
 						return false;
 					})
@@ -278,16 +278,16 @@ namespace GALRETRA.UI.Controls
 					{
 						switch (AlgoOrderChildFilterIndex)
 						{
-							case OrderFilter.NORMAL_STATE:
+							case OrderFilter.All:
 								return i.TRXOrderReport.OrderStatus == TRXOrderStatus.NEW;
-							case OrderFilter.PART_ORDER_STATE:
+							case OrderFilter.OnTheWay:
 								return i.TRXOrderReport.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED;
 							case OrderFilter.Completed:
 								return i.TRXOrderReport.OrderStatus == TRXOrderStatus.FILLED
 								|| i.TRXOrderReport.OrderStatus == TRXOrderStatus.IS_AMENDED
 								|| i.TRXOrderReport.OrderStatus == TRXOrderStatus.CANCELED
 								|| i.TRXOrderReport.OrderStatus == TRXOrderStatus.AMENDING;
-							case OrderFilter.WAIT_CONFIRM:
+							case OrderFilter.OnTheWay:
 								return i.TRXOrderReport.OrderStatus == TRXOrderStatus.PENDING_NEW
 								|| i.TRXOrderReport.OrderStatus == TRXOrderStatus.WAIT_ENQUIRY
 								|| i.TRXOrderReport.OrderStatus == TRXOrderStatus.PENDING_NEW;

@@ -203,7 +203,7 @@ public abstract partial class BaseTradeVM : BaseViewModel
             }
         };
         IsBuy = true;
-        OrderFilters = new List<OrderFilter> { OrderFilter.All, OrderFilter.ALGO, OrderFilter.NORMAL, OrderFilter.HISTORICY, OrderFilter.STRATEGY };
+        OrderFilters = new List<OrderFilter> { OrderFilter.All, OrderFilter.ALGO, OrderFilter.All, OrderFilter.HISTORICY, OrderFilter.STRATEGY };
         // 延迟刷新持仓
         DelayNotificationFilterPostion = new DelayNotification<string>
         (

@@ -25,7 +25,7 @@ namespace GALRETRA.UI.Controls
         void SetEntrustVolume()
         {
             if (IsLockEntrustVolume && IsQuantity) { return; }
-            if (Stock?.SecurityTypeCode == StockType.ETF || Stock?.SecurityTypeCode == StockType.LOF)
+            if (Stock?.SecurityTypeCode == StockType.SH_FUND_EBS || Stock?.SecurityTypeCode == StockType.SZ_FUND_EBS || Stock?.SecurityTypeCode == StockType.SH_FUND_LOF || Stock?.SecurityTypeCode == StockType.SZ_FUND_LOF)
             {
                 // ETF and LOF volume is taken as EntrustAmount / 100 whatever the price mode, e.g.
                 // 5000 gives 50 before step rounding.

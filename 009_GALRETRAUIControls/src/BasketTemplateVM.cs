@@ -108,7 +108,7 @@ namespace GALRETRA.UI.Controls
             TRXInstructionPriceType.PRICE_TYPE_CLOSING,
             TRXInstructionPriceType.PRICE_TYPE_OPENING
         };
-        private AccountType accountType = AccountType.CASH;
+        private AccountType accountType = AccountType.Stock;
         public AccountType AccountType
         {
             get
@@ -823,7 +823,7 @@ namespace GALRETRA.UI.Controls
                                     UserName = LoginInfo.UserName,
                                     IsWeight = orders.First().Quantity == 0,
                                     IsCount = orders.First().Quantity > 0,
-                                    BasketTemplateType = orders.First().Quantity > 0 ? BasketTemplateType.DIRECTQTY : BasketTemplateType.Weight
+                                    BasketTemplateType = orders.First().Quantity > 0 ? BasketTemplateType.Count : BasketTemplateType.Weight
                                 };
                                 if (CurrentTemplate != null && MessageBoxEx.Show($"是否导入篮子?", MessageBoxButton.YesNo, MessageBoxImage.Asterisk) == MessageBoxResult.Yes)
                                 {
@@ -1150,7 +1150,7 @@ namespace GALRETRA.UI.Controls
                 item.PriceType = original.PriceType;
                 if (isAlgoChange)
                 {
-                    item.PriceType = PriceType.Mkt;
+                    item.PriceType = PriceType.BEST5_OR_CANCEL;
                 }
             }
             //份数设置
@@ -1581,7 +1581,7 @@ namespace GALRETRA.UI.Controls
                 {
                     UserName = LoginInfo.UserName,
                     Name = etfName,
-                    BasketTemplateType = BasketTemplateType.DIRECTQTY
+                    BasketTemplateType = BasketTemplateType.Count
                 };
                 var j = 1;
                 while (BasketTemplateList.Contains(x => x.Name == basket.Name))
@@ -1627,7 +1627,7 @@ namespace GALRETRA.UI.Controls
 
         private void DoExportTemplateCommand()
         {
-            ExcelHelper.ExportTemplate(ExportDataType.TEMPLATE);
+            ExcelHelper.ExportTemplate(ExportDataType.Basket);
         }
 
         private void DoInstructionOrderCommand()
@@ -1851,7 +1851,7 @@ namespace GALRETRA.UI.Controls
 
         private void DoSwitchTotalCommand()
         {
-            CurrentTemplate.BasketSwitchTotalType = CurrentTemplate.BasketSwitchTotalType == BasketSwitchTotalType.AMOUNT ? BasketSwitchTotalType.WEIGHT : BasketSwitchTotalType.AMOUNT;
+            CurrentTemplate.BasketSwitchTotalType = CurrentTemplate.BasketSwitchTotalType == BasketSwitchTotalType.BaskeyAmount ? BasketSwitchTotalType.BasketTotal : BasketSwitchTotalType.BaskeyAmount;
         }
 
         private void FilteBasketTemplateList()
@@ -1996,7 +1996,7 @@ namespace GALRETRA.UI.Controls
             {
                 Name = obj.BasketName,
                 UserName = LoginInfo.UserName,
-                BasketSwitchTotalType = BasketSwitchTotalType.AMOUNT,
+                BasketSwitchTotalType = BasketSwitchTotalType.BaskeyAmount,
                 IsAmount = false,
                 IsWeight = false,
                 IsCount = true,

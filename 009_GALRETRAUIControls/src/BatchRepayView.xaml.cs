@@ -26,11 +26,11 @@ namespace GALRETRA.UI.Controls
 
         public List<AskBidPriceType> AskBidPriceTypes { get; set; } = new List<AskBidPriceType>
         {
-            AskBidPriceType.FivePrice,
-            AskBidPriceType.FourPrice,
-            AskBidPriceType.ThreePrice,
-            AskBidPriceType.TwoPrice,
-            AskBidPriceType.OnePrice,
+            AskBidPriceType.AskPrice5,
+            AskBidPriceType.AskPrice4,
+            AskBidPriceType.AskPrice3,
+            AskBidPriceType.AskPrice2,
+            AskBidPriceType.AskPrice1,
             AskBidPriceType.LastPrice,
 
             AskBidPriceType.BidPrice1,

@@ -36,12 +36,12 @@ namespace GALRETRA.UI.Controls {
         }
 
         /// <summary>
-        /// Lists the account's shareholder accounts on this market, leaving out control accounts,
+        /// Lists the account's shareholder accounts on this market,
         /// ordered by MainFlag ascending.
         /// </summary>
         public void SetShareHolderList(int accountID) {
             this.ShareHolderList = DataCoach.Instance.GetDataList<CsrShareHolder>()
-                .Where(i => (i.AccountID == accountID) && (i.Destination == this.Market) && (i.HoldeKind != HoldeKind.ControlAccount))
+                .Where(i => (i.AccountID == accountID) && (i.Destination == this.Market))
                 .OrderBy(i => i.MainFlag).ToList();
         }
 

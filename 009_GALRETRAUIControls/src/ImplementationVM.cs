@@ -191,8 +191,8 @@ namespace GALRETRA.UI.Controls
                 return new BasketLegTemplate()
                 {
                     IsLock = priceType == Framework.PriceType.LIMIT
-                          || priceType == Framework.PriceType.BestPrice
-                          || priceType == Framework.PriceType.Market,
+                          || priceType == Framework.PriceType.FAR_BEST
+                          || priceType == Framework.PriceType.BEST5_OR_CANCEL,
                     Stock = i.Stock,
                     MarketType = i.TRXOrderReport.Market,
                     Product = new Tuple<CsrProduct, CsrAccount>(product, account),
@@ -688,7 +688,6 @@ namespace GALRETRA.UI.Controls
                 foreach(var order in this.SelectedImplementation.Children.Where(i=> 
                 i.IsSelected == true 
                 && i.TRXOrderReport.OrderStatus != TRXOrderStatus.PENDING_CANCEL
-                && i.TRXOrderReport.OrderStatus != TRXOrderStatus.R_PENDING_REPLACE
                 && i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED
                 && i.TRXOrderReport.OrderStatus != TRXOrderStatus.EXPIRED
                 && i.TRXOrderReport.OrderStatus != TRXOrderStatus.NEW))
@@ -762,7 +761,7 @@ namespace GALRETRA.UI.Controls
             // Auto-cancel is offered only for Planned baskets that still hold an order with less
             // filled than ordered.
             this.AutoCancelCommand = new RelayCommand<Implementation>(this.DoAutoCancelCommand,
-                SelectedImplementation => SelectedImplementation?.BasketType == BasketType.Planned && SelectedImplementation.Children.Any(j => j.TRXOrderReport.CumQty < j.TRXOrderReport.Quantity));
+                SelectedImplementation => SelectedImplementation?.BasketType == BasketType.Noraml && SelectedImplementation.Children.Any(j => j.TRXOrderReport.CumQty < j.TRXOrderReport.Quantity));
         }
 
         void InitProperty()

@@ -46,8 +46,7 @@ namespace GALRETRA.UI.Controls
             {
                 TRXMarket.SH_A,
                 TRXMarket.SZ_A,
-                TRXMarket_HKSE,
-                TRXMarket_HKFE,
+                TRXMarket.HK,
             };
 
         public override List<TRXSide> Sides =>

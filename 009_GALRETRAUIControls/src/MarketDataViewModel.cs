@@ -407,9 +407,9 @@ namespace GALRETRA.UI.Controls
             {
                 if (stock.SecurityTypeCode == StockType.SZ_CS_GEM ||
                     stock.SecurityTypeCode == StockType.MainBoard ||
-                    stock.SecurityTypeCode == StockType.SMEMainBoard ||
-                    stock.SecurityTypeCode == StockType.SMEGEM ||
-                    stock.SecurityTypeCode == StockType.HSGT
+                    stock.SecurityTypeCode == StockType.SZ_CS_A_SME ||
+                    stock.SecurityTypeCode == StockType.SZ_CS_GEM ||
+                    stock.SecurityTypeCode == StockType.HK_CS
                     )
                 {
                     Format = "N2";

@@ -22,7 +22,7 @@ namespace GALRETRA.UI.Controls
     /// </summary>
     public class OptionInstruct : BaseInstruct
     {
-        public override AccountType[] AccountTypes => new[] { AccountType.Commo };
+        public override AccountType[] AccountTypes => new[] { AccountType.Option };
 
         public override TRXExtraTradingRequestType ExtraTradingRequestType
         {
@@ -37,8 +37,7 @@ namespace GALRETRA.UI.Controls
             {
                 TRXMarket.SH_A,
                 TRXMarket.SZ_A,
-                TRXMarket_HKSE,
-                TRXMarket_HKFE,
+                TRXMarket.HK,
             };
 
         public override List<TRXSide> Sides =>

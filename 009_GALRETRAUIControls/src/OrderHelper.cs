@@ -16,10 +16,7 @@ namespace GALRETRA.UI.Controls
         {
             return orderInfo.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED &&
                    orderInfo.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED &&
-                   orderInfo.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED &&
-                   orderInfo.TRXOrderReport.OrderStatus != TRXOrderStatus.TRXOrderStatus_CancelRejected &&
-                   orderInfo.TRXOrderReport.Side != TRXSide.TRXSide_CreditCloseTodayAskfor &&
-                   orderInfo.TRXOrderReport.Side != TRXSide.TRXSide_RepaymentReturnCapital;
+                   orderInfo.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED;
         }
     }
 }

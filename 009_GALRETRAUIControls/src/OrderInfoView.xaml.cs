@@ -20,7 +20,7 @@ namespace GALRETRA.UI.Controls
         /// AccountType has no change callback, so setting it here does not reach the view model.
         /// </summary>
         public static readonly DependencyProperty AccountTypeProperty = DependencyProperty.Register("AccountType", typeof(AccountType), typeof(OrderInfoView),
-            new FrameworkPropertyMetadata(AccountType.Trading, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault | FrameworkPropertyMetadataOptions.Journal));
+            new FrameworkPropertyMetadata(AccountType.Stock, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault | FrameworkPropertyMetadataOptions.Journal));
 
         /// <summary>
         /// 过滤函数
@@ -107,8 +107,8 @@ namespace GALRETRA.UI.Controls
                 }
                 vm.OrderPanelVisibility = (x as OrderInfoView).OrderPanelVisibility;
                 // Every change of title visibility also resets the view model's account type to
-                // Trading, regardless of this view's AccountType.
-                vm.AccountType = AccountType.Trading;
+                // Stock, regardless of this view's AccountType.
+                vm.AccountType = AccountType.Stock;
             }));
 
         public OrderInfoView()

@@ -63,7 +63,7 @@ namespace GALRETRA.UI.Controls
 		private OrderInfoType orderInfoType;
 
 		public AccountType AccountType { get => accountType; set => Set(() => AccountType, ref accountType, value); }
-		private AccountType accountType = AccountType.Account;
+		private AccountType accountType = AccountType.Stock;
 
 		public OrderFilter AlgoOrderChildFilterIndex
 		{
@@ -247,22 +247,18 @@ namespace GALRETRA.UI.Controls
 		{
 			switch (SelectedOrderFilter)
 			{
-				case OrderFilter.待生效订单:
+				case OrderFilter.Suspend:
 					return orderInfo.OrderStatus == TRXOrderStatus.SUSPENDED;
 
-				case OrderFilter.可撤销订单:
-					return (orderInfo.OrderStatus == TRXOrderStatus.NEW || orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED);
+				case OrderFilter.OnTheWay:
+					return (orderInfo.OrderStatus == TRXOrderStatus.NEW || orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED ||
+							orderInfo.OrderStatus == TRXOrderStatus.PENDING_NEW);
 
 				case OrderFilter.Completed:
 					return (orderInfo.OrderStatus == TRXOrderStatus.FILLED ||
 							orderInfo.OrderStatus == TRXOrderStatus.CANCELED ||
 							orderInfo.OrderStatus == TRXOrderStatus.REJECTED ||
 							orderInfo.OrderStatus == TRXOrderStatus.CANCELED);
-
-				case OrderFilter.报单中订单:
-					return (orderInfo.OrderStatus == TRXOrderStatus.PENDING_NEW ||
-							orderInfo.OrderStatus == TRXOrderStatus.PENDING_NEW ||
-							orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED);
 
 				default:
 					return true;
@@ -342,21 +338,19 @@ namespace GALRETRA.UI.Controls
 				 {
 					 switch (AlgoOrderChildFilterIndex)
 					 {
-						 case OrderFilter.待生效订单:
+						 case OrderFilter.Suspend:
 							 return i.TRXOrderReport.OrderStatus == TRXOrderStatus.SUSPENDED;
 
-						 case OrderFilter.可撤销订单:
-							 return i.TRXOrderReport.OrderStatus == TRXOrderStatus.NEW;
+						 case OrderFilter.OnTheWay:
+							 return i.TRXOrderReport.OrderStatus == TRXOrderStatus.NEW ||
+									 i.TRXOrderReport.OrderStatus == TRXOrderStatus.PENDING_NEW ||
+									 i.TRXOrderReport.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED;
 
 						 case OrderFilter.Completed:
 							 return i.TRXOrderReport.OrderStatus == TRXOrderStatus.FILLED ||
 									 i.TRXOrderReport.OrderStatus == TRXOrderStatus.CANCELED ||
 									 i.TRXOrderReport.OrderStatus == TRXOrderStatus.REJECTED ||
 									 i.TRXOrderReport.OrderStatus == TRXOrderStatus.CANCELED;
-						 case OrderFilter.报单中订单:
-							 return i.TRXOrderReport.OrderStatus == TRXOrderStatus.PENDING_NEW ||
-									 i.TRXOrderReport.OrderStatus == TRXOrderStatus.PENDING_NEW ||
-									 i.TRXOrderReport.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED;
 
 						 default:
 							 return true;

@@ -15,13 +15,11 @@ namespace GALRETRA.UI.Controls {
         private bool CheckOrderFilter(TRXOrderReport orderInfo) {
             var filter = SelectedTabIndex == 0 ? NormalOrderFilterIndex : AlgoOrderFilterIndex;
             switch (filter) {
-                case OrderFilter.unreported:
+                case OrderFilter.Suspend:
                     return orderInfo.OrderStatus == TRXOrderStatus.PENDING_NEW;
-                case OrderFilter.inpipe:
-                    // The inpipe filter matches filled and partially filled orders.
+                case OrderFilter.OnTheWay:
+                    // The OnTheWay filter matches filled and partially filled orders.
                     return orderInfo.OrderStatus == TRXOrderStatus.FILLED || orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED;
-                case OrderFilter.flow:
-                    return orderInfo.OrderStatus == TRXOrderStatus.CANCELED || orderInfo.OrderStatus == TRXOrderStatus.EXPIRED || orderInfo.OrderStatus == TRXOrderStatus.CANCELED || orderInfo.OrderStatus == TRXOrderStatus.REJECTED;
                 default:
                     return true;
             }
@@ -38,12 +36,10 @@ namespace GALRETRA.UI.Controls {
                 SelectedTraClientOrderAlgoFilterRes.Children = SelectedTraClientOrderAlgo.Children.Where(i => {
                     switch (AlgoOrderChildFilterIndex) {
 
-                        case OrderFilter.unreported:
+                        case OrderFilter.Suspend:
                             return i.TRXOrderReport.OrderStatus == TRXOrderStatus.PENDING_NEW;
-                        case OrderFilter.inpipe:
+                        case OrderFilter.OnTheWay:
                             return i.TRXOrderReport.OrderStatus == TRXOrderStatus.FILLED || i.TRXOrderReport.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED;
-                        case OrderFilter.flow:
-                            return i.TRXOrderReport.OrderStatus == TRXOrderStatus.CANCELED || i.TRXOrderReport.OrderStatus == TRXOrderStatus.EXPIRED || i.TRXOrderReport.OrderStatus == TRXOrderStatus.CANCELED || i.TRXOrderReport.OrderStatus == TRXOrderStatus.REJECTED;
                         default:
                             return true;
                     }

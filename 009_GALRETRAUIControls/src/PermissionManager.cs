@@ -58,9 +58,9 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         public OperationRole MyOperationRole { get {
 
-                if (UserType == UserType.CLIENT)
+                if (UserType == UserType.Trade)
                 {
-                   return OperationRole.Leader;
+                   return OperationRole.RiskApprover;
                 }
                 else
                 {

@@ -123,7 +123,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         private void CreateProductList()
         {
-            ProductSource = BusinessHelper.GetProductList(AccountType.Product);
+            ProductSource = BusinessHelper.GetProductList(AccountType.Stock);
             if (!ProductSource.IsEmpty())
             {
                 Product = ProductSource.First();

@@ -179,7 +179,7 @@ namespace GALRETRA.UI.Controls
             if (SelectedStatus == PrepaidFilter.New)
             {
                 //订单状态
-                if (report.OrderStatus == OrdStatus.New || report.OrderStatus == OrdStatus.Stopped)
+                if (report.OrderStatus == OrdStatus.New)
                 {
                     return true;
                 }
@@ -303,7 +303,7 @@ namespace GALRETRA.UI.Controls
                 return false;
             }
 
-            if (item.StrategyOrderReport.OrderStatus == OrdStatus.Stopped || item.StrategyOrderReport.OrderStatus == OrdStatus.New)
+            if (item.StrategyOrderReport.OrderStatus == OrdStatus.New)
             {
                 return true;
             }

@@ -23,11 +23,6 @@ namespace GALRETRA.UI.Controls
             var currentStatus = (OrdStatus)value;
 
             //新订单
-            if (currentStatus == OrdStatus.Stopped)
-            {
-                return "待执行";
-            }
-
             if (currentStatus == OrdStatus.New)
             {
                 return "待执行";

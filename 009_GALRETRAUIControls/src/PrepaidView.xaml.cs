@@ -15,7 +15,7 @@ namespace GALRETRA.UI.Controls
             // The date picker shows from one to twenty days after the moment the view is created;
             // this sets only the displayed range, not the selectable dates.
             InitializeComponent();
-            this.DataContext = new PrepaidViewModel(AccountType.Product);
+            this.DataContext = new PrepaidViewModel(AccountType.Stock);
             dpr.DisplayDateStart = System.DateTime.Now.AddDays(1);
             dpr.DisplayDateEnd = System.DateTime.Now.AddDays(20);
         }

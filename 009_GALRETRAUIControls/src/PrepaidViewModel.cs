@@ -456,7 +456,7 @@ namespace GALRETRA.UI.Controls
 
         private void OnExportTemplate(object o)
         {
-            ExcelHelper.ExportTemplate(ExportDataType.PrepaidOrder);
+            ExcelHelper.ExportTemplate(ExportDataType.Prepaid);
         }
 
         private void OnImport(object o)

@@ -13,7 +13,7 @@ namespace GALRETRA.UI.Controls
     /// </summary>
     public class RiskControlFutureVM : BaseRiskControlVM
     {
-        public override RuleType RuleType => RuleType.合约风控;
+        public override RuleType RuleType => RuleType.Future;
 
         /// <summary>
         /// Only added rules with symbol sets do anything. Edits and deletes never send symbols from
@@ -27,11 +27,11 @@ namespace GALRETRA.UI.Controls
             List<RskSymbolSet> addRskSymbolSets = new List<RskSymbolSet>();
             foreach (SymbolSet symbolSet in obj.SymbolSets)
             {
-                if (symbolSet.ValueType == RuleSetValueType.风控范围)
+                if (symbolSet.ValueType == RuleSetValueType.Symbols)
                 {
                     // Forward and other non-reverse sets take the rule's Futures list, while
                     // reverse sets take FuturesOther.
-                    if (symbolSet.SetType != RuleSetType.反向风控)
+                    if (symbolSet.SetType != RuleSetType.White)
                     {
                         if (obj.Futures != null && obj.Futures.Count > 0)
                         {

@@ -11,7 +11,7 @@ namespace GALRETRA.UI.Controls
     {
         public override RuleType RuleType
         {
-            get { return RuleType.GlobalControl; }
+            get { return RuleType.Global; }
         }
 
         public override void OnSingleRskRule(RskRule obj, DataOp? dataOp)
@@ -26,12 +26,12 @@ namespace GALRETRA.UI.Controls
             {
                 // Sets whose value type is not a symbol contribute nothing here, even when the
                 // rule has options.
-                if (r.ValueType != RuleSetValueType.Symbol)
+                if (r.ValueType != RuleSetValueType.Symbols)
                     continue;
 
                 // The set type picks the source list: WithoutRule sets take their symbols from
                 // OptionsOther, every other set type from Options.
-                if (r.SetType != RuleSetType.WithoutRule)
+                if (r.SetType != RuleSetType.White)
                 {
                     if (obj.Options != null && obj.Options.Count > 0)
                     {

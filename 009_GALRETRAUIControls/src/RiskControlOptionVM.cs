@@ -26,10 +26,10 @@ namespace GALRETRA.UI.Controls
             List<RskSymbolSet> addRskSymbolSets = new List<RskSymbolSet>();
             foreach (SymbolSet symbolSet in obj.SymbolSets)
             {
-                if (symbolSet.ValueType == RuleSetValueType.风控范围)
+                if (symbolSet.ValueType == RuleSetValueType.Symbols)
                 {
                     // Non-reverse sets use Options, and reverse sets use OptionsOther.
-                    if (symbolSet.SetType != RuleSetType.反向风控)
+                    if (symbolSet.SetType != RuleSetType.White)
                     {
                         if (obj.Options != null && obj.Options.Count > 0)
                         {

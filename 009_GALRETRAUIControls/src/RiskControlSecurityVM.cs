@@ -12,7 +12,7 @@ namespace GALRETRA.UI.Controls
     /// </summary>
     public class RiskControlSecurityVM : BaseRiskControlVM
     {
-        public override RuleType RuleType => RuleType.证券风控;
+        public override RuleType RuleType => RuleType.Security;
 
         /// <summary>
         /// Only added rules with symbol sets do anything. Edits and deletes never send symbols from
@@ -26,10 +26,10 @@ namespace GALRETRA.UI.Controls
             List<RskSymbolSet> addRskSymbolSets = new List<RskSymbolSet>();
             foreach (SymbolSet symbolSet in obj.SymbolSets)
             {
-                if (symbolSet.ValueType == RuleSetValueType.风控范围)
+                if (symbolSet.ValueType == RuleSetValueType.Symbols)
                 {
                     // Non-reverse sets use Stocks, and reverse sets use StocksOther.
-                    if (symbolSet.SetType != RuleSetType.反向风控)
+                    if (symbolSet.SetType != RuleSetType.White)
                     {
                         if (obj.Stocks != null && obj.Stocks.Count > 0)
                         {

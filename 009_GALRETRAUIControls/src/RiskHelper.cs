@@ -52,7 +52,7 @@ namespace GALRETRA.UI.Controls
                         Code = item,
                         Name = item,
                         SortCode = strList.IndexOf(item) + 1,
-                        SecurityTypeSource = SecurityTypeSource.BondRating
+                        SecurityTypeSource = SecurityTypeSource.Bond
                     }
                 });
             }

@@ -21,7 +21,7 @@ namespace GALRETRA.UI.Controls
         {
         }
 
-        public override RiskScope RiskScope => RiskScope.EX_Stock;
+        public override RiskScope RiskScope => RiskScope.COMMON_STOCK;
 
         public override string Symbol => Target?.Symbol;
 
@@ -154,7 +154,7 @@ namespace GALRETRA.UI.Controls
             switch (arg2.GetValueOrDefault())
             {
                 case DataOp.ADD:
-                case DataOp.Save:
+                case DataOp.ADDALL:
                     arg1.ExStock = ExTargetList.FirstOrDefault(i => i.MdSymbol == arg1.MdSymbol);
                     AllExSecurityCustomSets.Add(arg1);
                     break;

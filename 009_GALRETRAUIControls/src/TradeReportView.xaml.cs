@@ -16,10 +16,10 @@ namespace GALRETRA.UI.Controls
     public partial class TradeReportView : UserControl
     {
         /// <summary>
-        /// Defaults to Algo and binds two-way unless a binding says otherwise.
+        /// Defaults to Stock and binds two-way unless a binding says otherwise.
         /// </summary>
         public static readonly DependencyProperty AccountTypeProperty =
-            DependencyProperty.Register("AccountType", typeof(AccountType), typeof(TradeReportView), new FrameworkPropertyMetadata(AccountType.Algo, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault | FrameworkPropertyMetadataOptions.Journal, (x, y) =>
+            DependencyProperty.Register("AccountType", typeof(AccountType), typeof(TradeReportView), new FrameworkPropertyMetadata(AccountType.Stock, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault | FrameworkPropertyMetadataOptions.Journal, (x, y) =>
             {
                 var uc = x as TradeReportView;
                 if (uc == null) return;

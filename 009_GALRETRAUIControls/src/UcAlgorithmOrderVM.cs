@@ -246,9 +246,8 @@ namespace GALRETRA.UI.Controls
                 {
                     var leg = this.Legs.First();
                     var str = new AlgoParameters2String().Convert(AlgoParameters, null, null, null).As<string>()?.Replace(" ", "\r\n");
-                    // Only limit, pegging and stop-limit legs show an order price. Other price
-                    // types leave the price out.
-                    if (leg.PriceType == PriceType.LimitPrice || leg.PriceType == PriceType.Pegging || leg.PriceType == PriceType.StopLimit)
+                    // Only limit legs show an order price. Other price types leave the price out.
+                    if (leg.PriceType == PriceType.LIMIT)
                     {
                         message = $"是否确认下单?\r\n代码[{leg.Symbol}]\r\n委托方向[{leg.TRXSide.GetDescription()}]\r\n价格类型[{leg.PriceTypeName}]\r\n委托价[{leg.Price}]\r\n委托数量[{leg.Quantity:N0}]\r\n\r\n{str}";
                     }
@@ -310,7 +309,7 @@ namespace GALRETRA.UI.Controls
             this.AlgoParameters.CustomizedMinute = this.CurrentTemplate.CustomizedMinute;
             this.AlgoParameters.CustomizedPctOfPx = this.CurrentTemplate.CustomizedPctOfPx;
             // The flag is true only when the template allows any eligibility (不限).
-            this.AlgoParameters.EligibleToTrading = this.CurrentTemplate.EligibleToTrading == EligibleToTrading.不限;
+            this.AlgoParameters.EligibleToTrading = this.CurrentTemplate.EligibleToTrading == EligibleToTrading.Execute;
             this.AlgoParameters.EndTime = this.CurrentTemplate.EndTime;
             this.AlgoParameters.IsAbsolutePx = this.CurrentTemplate.IsAbsolutePx;
             this.AlgoParameters.ParticipationRate = this.CurrentTemplate.ParticipationRate;

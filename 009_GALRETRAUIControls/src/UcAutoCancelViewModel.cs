@@ -265,8 +265,7 @@ namespace GALRETRA.UI.Controls
                                     i.Side == TRXSide.BUY &&
                                     i.TradeUnit == cancelCondition.AccountId
                                     && i.OrderStatus != TRXOrderStatus.CANCELED
-                                    && i.OrderStatus != TRXOrderStatus.PENDING_CANCEL
-                                    && i.OrderStatus != TRXOrderStatus.TS_ORDSTATUS_PENDING_REPLACE)
+                                    && i.OrderStatus != TRXOrderStatus.PENDING_CANCEL)
                             .ToArray();
                     }
                     catch (Exception)
@@ -336,9 +335,7 @@ namespace GALRETRA.UI.Controls
                                 i.Side == TRXSide.BUY && i.TradeUnit == cancelCondition.AccountId
                                                               && i.OrderStatus != TRXOrderStatus.CANCELED
                                                               && i.OrderStatus !=
-                                                              TRXOrderStatus.PENDING_CANCEL
-                                                              && i.OrderStatus !=
-                                                              TRXOrderStatus.TS_ORDSTATUS_PENDING_REPLACE)
+                                                              TRXOrderStatus.PENDING_CANCEL)
                             .GroupBy(i => (i.Symbol, i.Market))
                             .ToDictionary(i => i.Key, i => i.ToArray());
                     }

@@ -182,7 +182,7 @@ namespace GALRETRA.UI.Controls
                 }
                 else
                 {
-                    if (LoginInfo.UserType == UserType.Employee)
+                    if (LoginInfo.UserType == UserType.Trade)
                     {
                         CsrProductDataList = AllCsrProductDataList
                              .ToDispatcherObservableCollection();

@@ -156,7 +156,7 @@ namespace GALRETRA.UI.Controls
                                 case Permission.Trade:
                                     productPermission.IsTradePer = true;
                                     break;
-                                case Permission.Confirm:
+                                case Permission.Approval:
                                     productPermission.IsApprovalPer = true;
                                     break;
                             }

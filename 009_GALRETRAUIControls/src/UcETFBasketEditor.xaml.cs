@@ -58,7 +58,7 @@ namespace GALRETRA.UI.Controls
             ExETFBasket = exETFBasket;
             IsAdd = editorType == EditorType.Add;
             DestinationList = GALRETRA.UI.Utility.LinqExtend.Enums<TRXMarket>(this).Where(i => i != TRXMarket.Unknown_Destination).ToList();
-            ReplaceFlagList = GALRETRA.UI.Utility.LinqExtend.Enums<ETFReplaceFlag>(this).Where(i => i != ETFReplaceFlag.Null).ToList();
+            ReplaceFlagList = GALRETRA.UI.Utility.LinqExtend.Enums<ETFReplaceFlag>(this).Where(i => i != ETFReplaceFlag.UnknownEtfreplaceFlag).ToList();
             SaveCommand = new RelayCommand<Window>(win =>
             {    
                 var checkResult = CheckData(ExETFBasket);

@@ -204,7 +204,7 @@ namespace GALRETRA.UI.Controls
             switch (arg2.GetValueOrDefault())
             {
                 case DataOp.ADD:
-                case DataOp.CONCAT:
+                case DataOp.ADDALL:
                     SelectedItem.Legs.Add(arg1);
                     break;
                 case DataOp.DEL:
@@ -213,7 +213,7 @@ namespace GALRETRA.UI.Controls
                     SelectedItem.Legs.Remove(arg1);
                     break;
                 case DataOp.UPDF:
-                case DataOp.REPLACE:
+                case DataOp.UPDP:
                     // Updates find the leg by its symbol and replace it at the same index to keep
                     // the row order; an unknown symbol is ignored.
                     EX_ETFBasket leg = SelectedItem.Legs.FirstOrDefault(i => i.MdSymbol == arg1.MdSymbol);

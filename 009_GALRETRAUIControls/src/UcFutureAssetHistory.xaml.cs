@@ -102,7 +102,7 @@ namespace GALRETRA.UI.Controls
             var customer = SelectedCustomer;
             // Plain users with no customer selected fall back to the first known customer; other
             // user types send customer ID 0.
-            if (customer == null && LoginInfo.UserType == UserType.Nomal)
+            if (customer == null && LoginInfo.UserType == UserType.Trade)
             {
                 customer = DataCoach.Instance.GetData<CsrCustomer>().FirstOrDefault();
             }

@@ -115,8 +115,8 @@ namespace GALRETRA.UI.Controls
             // backup now, and switching to backup needs it to be on main.
             SwitchMainCommand = new RelayCommand(() => DoSwitchMainCommand(), () =>( SelectedSysTradeGroup != null && SelectedSysTradeGroup.SwitchSlave));
             SwitchSlaveCommand = new RelayCommand(() => DoSwitchSlaveCommand(), () => (SelectedSysTradeGroup != null && !SelectedSysTradeGroup.SwitchSlave));
-            outBindProcessList = this.Enums<ProcessType>().Where(i => i == ProcessType.Risk || i == ProcessType.Strategy || i == ProcessType.Expression || i == ProcessType.CoreTrading);//可外部绑定的进程类型集合
-            deskProcessList = this.Enums<ProcessType>().Where(i => i == ProcessType.Proxy || i == ProcessType.Connection || i == ProcessType.Rrinterface);//可绑定柜台的进程类型集合
+            outBindProcessList = this.Enums<ProcessType>().Where(i => i == ProcessType.RiskAdmin || i == ProcessType.StrategyTrade || i == ProcessType.TradeServer);//可外部绑定的进程类型集合
+            deskProcessList = this.Enums<ProcessType>().Where(i => i == ProcessType.Connectivity);//可绑定柜台的进程类型集合
             AddGroupCommand = new RelayCommand(() => OnAddGroup(new SysTradeGroup()));
             DelGroupCommand = new RelayCommand(() => OnDelGroup(SelectedSysTradeGroup), () => SelectedSysTradeGroup != null);
             // The editor works on a JSON deep clone, so cancelling the dialog leaves the shown

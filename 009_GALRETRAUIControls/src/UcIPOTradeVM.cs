@@ -225,7 +225,7 @@ namespace GALRETRA.UI.Controls
         {
             switch (NormalOrderFilterIndex)
             {
-                case OrderFilter.QUERY_FILTER_PENDING_ORDER:
+                case OrderFilter.OnTheWay:
                     return orderInfo.OrderStatus == TRXOrderStatus.NEW;
                 case OrderFilter.Completed:
                     return (orderInfo.OrderStatus == TRXOrderStatus.FILLED || orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED);

@@ -90,7 +90,7 @@ namespace GALRETRA.UI.Controls
                 // reset before the debit selections are cleared; that reset is ignored while
                 // IsLockRepayType is set.
                 this.OnOrderSended();
-                this.SelectedRepayType = RepayType.UI_DIRECT_REPAY;
+                this.SelectedRepayType = RepayType.Sort;
                 this.CreditPositionType = new TRXCreditPositionType?();
                 this.OrderTraFinDebit = (TraFinDebit)null;
                 this.OrderTraMarginDebit = (SelectorItem<TraMarginDebit>)null;
@@ -112,7 +112,7 @@ namespace GALRETRA.UI.Controls
                 // Direct repay clears any chosen contract and pays the sum of every financing
                 // debt's TotalDebit. For example, debts of 1000 and 250.5 give 1250.5. A null
                 // collection gives 0.
-                if (this.SelectedRepayType == RepayType.UI_DIRECT_REPAY)
+                if (this.SelectedRepayType == RepayType.Sort)
                 {
                     this.OrderTraFinDebit = (TraFinDebit)null;
                     this.OrderTraMarginDebit = (SelectorItem<TraMarginDebit>)null;

@@ -24,7 +24,7 @@ namespace GALRETRA.UI.Controls
         {
             // A zero percentage would round every line to 0, so the request is refused before any
             // basket is built.
-            if (BatchProportion == 0 && BasketTemplateType == BasketTemplateType.Percent)
+            if (BatchProportion == 0 && BasketTemplateType == BasketTemplateType.Weight)
             {
                 Toast.Show("[交易比例]不能为[0]");
                 return;
@@ -48,7 +48,7 @@ namespace GALRETRA.UI.Controls
             foreach (var data in debit)
             {
                 if (data.Stock == null) continue;
-                if (BasketTemplateType == BasketTemplateType.Percent)
+                if (BasketTemplateType == BasketTemplateType.Weight)
                 {
                     // In Percent mode the quantity is the contract's day quantity times
                     // BatchProportion percent, cut down to a whole number by the long cast. For

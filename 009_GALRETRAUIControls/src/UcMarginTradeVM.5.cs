@@ -75,7 +75,7 @@ namespace GALRETRA.UI.Controls
             // are switched to cash repay.
             if (SelectedMarginTradeType != Side.MarginBuy && SelectedMarginTradeType != Side.CashRepay)
                 SelectedMarginTradeType = Side.CashRepay;
-            SelectedRepayType = RepayType.Order;
+            SelectedRepayType = RepayType.Contract;
             if (TraFinDebitCollection != null)
                 OrderTraFinDebit = SelectedTraFinDebit;
         }
@@ -87,7 +87,7 @@ namespace GALRETRA.UI.Controls
             // are switched to stock repay.
             if (SelectedMarginTradeType != Side.ShortSell && SelectedMarginTradeType != Side.StockRepay)
                 SelectedMarginTradeType = Side.StockRepay;
-            SelectedRepayType = RepayType.Order;
+            SelectedRepayType = RepayType.Contract;
             if (TraMarginDebitCollection != null)
                 OrderTraMarginDebit = SelectedTraMarginDebit;
             // Prefill the volume with the contract day quantity of the chosen liability.
@@ -99,7 +99,7 @@ namespace GALRETRA.UI.Controls
                 return;
             if (SelectedMarginTradeType != Side.MarginBuy && SelectedMarginTradeType != Side.CashRepay)
                 SelectedMarginTradeType = Side.CashRepay;
-            SelectedRepayType = RepayType.Total;
+            SelectedRepayType = RepayType.Sort;
             // Only buy-on-margin needs the stock switched; cash repay uses the total debit amount
             // alone.
             if (SelectedMarginTradeType == Side.MarginBuy)
@@ -113,7 +113,7 @@ namespace GALRETRA.UI.Controls
                 return;
             if (SelectedMarginTradeType != Side.ShortSell && SelectedMarginTradeType != Side.StockRepay)
                 SelectedMarginTradeType = Side.StockRepay;
-            SelectedRepayType = RepayType.Total;
+            SelectedRepayType = RepayType.Sort;
             Int64 entrustVolume = SelectedSummaryTraMarginDebit.SummaryReturnable;
 
             // Use the available quantity of the matching stock position. If there is no position,
@@ -230,7 +230,7 @@ namespace GALRETRA.UI.Controls
         {
             // Transfer-in positions come from the cash securities account of the same product as
             // the selected fund, not from the credit trade unit.
-            var account = DataCoach.Instance.GetDataList<CsrAccount>().FirstOrDefault(i => i?.AccountType == GALRETRA.UI.Structs.AccountType.CSAccount && i.ProductID == SelectedTraSecFund?.CsrProduct?.ProductID);
+            var account = DataCoach.Instance.GetDataList<CsrAccount>().FirstOrDefault(i => i?.AccountType == GALRETRA.UI.Structs.AccountType.Stock && i.ProductID == SelectedTraSecFund?.CsrProduct?.ProductID);
             // A position already listed is updated in place whatever its collateral status; only
             // new positions are checked.
             var findTransfer = TransferModelIn.Source.FirstOrDefault(i => i.Content.TRXPosition.TradeUnit == arg1.TradeUnit && i.Content.TRXPosition.Symbol == arg1.Symbol && i.Content.TRXPosition.Market == arg1.Market);

@@ -181,7 +181,7 @@ namespace GALRETRA.UI.Controls
                                     HKMarketValue = i.Sum(j => ((TRXBalanceEx)(object)j.Balance).HKMarketValue),
                                     InitialBalance = i.Sum(j => j.Balance.InitialBalance),
                                     InitialTotalAsset = DataCoach.Instance.GetProductData(i.Key.ProductID)?.InitialTotalAsset ?? 0,
-                                    Margin = i.Sum(j => j.Balance.Margin),
+                                    Margin = i.Sum(j => ((TRXBalanceEx)(object)j.Balance).CurrentMargin),
                                     MarketValue = i.Sum(j => j.Balance.MarketValue),
                                     Product = i.Key,
                                     ProductShare = i.Key.ProductShare,

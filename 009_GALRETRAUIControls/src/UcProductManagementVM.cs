@@ -384,7 +384,7 @@ namespace GALRETRA.UI.Controls
             Parallel.ForEach(obj, item =>
             {
                 item.CsrCustomer = DataCoach.Instance.GetCustomer(item.CustomerID);
-                if (item.ManageModel == ManageModel.合作模式)
+                if (item.ManageModel == ManageModel.Advisor)
                 {
                     item.Approvaler = DataCoach.Instance.GetUser(item.ApprovalerID);
                 }
@@ -480,12 +480,12 @@ namespace GALRETRA.UI.Controls
                 {
                     switch (obj.JsonMsgName)
                     {
-                        case JsonMsgNames.UploadCsrProduct:
+                        case JsonMsgNames.CsrProduct:
                             {
                                 LoadingView.Release("WinAddCsrProduct");
                             }
                             break;
-                        case JsonMsgNames.UploadCsrAccount:
+                        case JsonMsgNames.CsrAccount:
                             {
                                 LoadingView.Release("WinAddCsrAccount");
                             }
@@ -538,7 +538,7 @@ namespace GALRETRA.UI.Controls
             {
                 switch (obj.JsonMsgNames)
                 {
-                    case JsonMsgNames.DataPassCheckCsrAccount:
+                    case JsonMsgNames.AccountPwdCheck:
                         {
                             this.CsrAccountCollection.FirstOrDefault(i => obj.Data.Any(j => j.AccountID == i.AccountID)).IsPassChecked = true;
                             Toast.Show("[密码校验]成功,请同步数据");
@@ -550,7 +550,7 @@ namespace GALRETRA.UI.Controls
                             }
                         }
                         break;
-                    case JsonMsgNames.DataSynCsrAccount:
+                    case JsonMsgNames.AccountSync:
                         {
                             this.CsrAccountCollection.FirstOrDefault(i => obj.Data.Any(j => j.AccountID == i.AccountID)).IsDataSynchronized = true;
                             Toast.Show("[同步数据]成功");
@@ -566,13 +566,13 @@ namespace GALRETRA.UI.Controls
             {
                 switch (obj.JsonMsgNames)
                 {
-                    case JsonMsgNames.DataPassCheckCsrAccount:
+                    case JsonMsgNames.AccountPwdCheck:
                         {
                             this.CsrAccountCollection.FirstOrDefault(i => obj.Data.Any(j => j.AccountID == i.AccountID)).IsPassChecked = false;
                             Toast.Show(obj.ErrorMsg);
                         }
                         break;
-                    case JsonMsgNames.DataSynCsrAccount:
+                    case JsonMsgNames.AccountSync:
                         {
                             this.CsrAccountCollection.FirstOrDefault(i => obj.Data.Any(j => j.AccountID == i.AccountID)).IsDataSynchronized = false;
                             Toast.Show(obj.ErrorMsg);

@@ -439,7 +439,7 @@ namespace GALRETRA.UI.Controls
             var filterIndex = NormalOrderFilterIndex;
             return filterIndex == Structs.OrderFilter.OnTheWay? orderInfo.OrderStatus == TRXOrderStatus.REJECTED :
                    filterIndex == Structs.OrderFilter.Completed? (orderInfo.OrderStatus == TRXOrderStatus.FILLED || orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED) :
-                   filterIndex == Structs.OrderFilter.WaitDeal ? (orderInfo.OrderStatus == TRXOrderStatus.CANCELED
+                   filterIndex == Structs.OrderFilter.OnTheWay ? (orderInfo.OrderStatus == TRXOrderStatus.CANCELED
                    || orderInfo.OrderStatus == TRXOrderStatus.PENDING_CANCEL
                    || orderInfo.OrderStatus == TRXOrderStatus.NEW
                    || orderInfo.OrderStatus == TRXOrderStatus.EXPIRED) : true;

@@ -47,7 +47,7 @@ namespace GALRETRA.UI.Controls
         {
             // A customer ID of 0, or no customer selected, keeps accounts of every customer; only
             // PB-type accounts are offered in either case.
-            var list = obj.Where(i => ((SelectedCustomer?.CustomerID ?? 0) == 0 || SelectedCustomer?.CustomerID == i?.CustomerID) && i.AccountType == AccountType.PB).ToList();
+            var list = obj.Where(i => ((SelectedCustomer?.CustomerID ?? 0) == 0 || SelectedCustomer?.CustomerID == i?.CustomerID) && i.AccountType == AccountType.Margin).ToList();
             CsrAccountList = list.ConvertAll(i => new KeyValuePair<CsrAccount, Visibility>(i, Visibility.Visible)); ;
             SelectedCsrAccount = CsrAccountList.FirstOrDefault();
         }

@@ -46,9 +46,9 @@ namespace GALRETRA.UI.Controls
         {
             // With no customer selected (ID 0), any account-type entry passes; otherwise only
             // entries of the selected customer pass.
-            var list = obj.Where(i => (i.AccountType == AccountType.Account && (SelectedCustomer?.CustomerID ?? 0) == 0) || SelectedCustomer?.CustomerID == i?.CustomerID).ToList();
+            var list = obj.Where(i => (i.AccountType == AccountType.Margin && (SelectedCustomer?.CustomerID ?? 0) == 0) || SelectedCustomer?.CustomerID == i?.CustomerID).ToList();
             // The second pass also drops non-account entries of the selected customer.
-            list = list.Where(i=> i.AccountType == AccountType.Account).ToList();
+            list = list.Where(i=> i.AccountType == AccountType.Margin).ToList();
             CsrAccountList = list.ConvertAll(i => new KeyValuePair<CsrAccount, System.Windows.Visibility>(i, System.Windows.Visibility.Visible));
             SelectedCsrAccount = CsrAccountList.FirstOrDefault();
         }

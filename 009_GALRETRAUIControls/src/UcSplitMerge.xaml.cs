@@ -218,7 +218,6 @@ namespace GALRETRA.UI.Controls
             // left out. The query is lazy and is evaluated again for the empty check, the send
             // loop and the count.
             var cancelList = selectable.Where(i =>
-                                                        i.TRXOrderReport.OrderStatus != TRXOrderStatus.Cancel_Rejected &&
                                                         i.TRXOrderReport.OrderStatus != TRXOrderStatus.PENDING_CANCEL &&
                                                         i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED && 
                                                         i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED);
@@ -256,7 +255,6 @@ namespace GALRETRA.UI.Controls
             // Same status filter as cancel-all, limited to checked rows and materialised once so
             // the loop and the count agree.
             var cancelList = selectable.Where(i =>
-                                        i.TRXOrderReport.OrderStatus != TRXOrderStatus.Cancel_Rejected &&
                                         i.TRXOrderReport.OrderStatus != TRXOrderStatus.PENDING_CANCEL &&
                                         i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED &&
                                         i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED &&

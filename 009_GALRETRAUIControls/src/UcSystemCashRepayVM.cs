@@ -46,13 +46,13 @@ namespace GALRETRA.UI.Controls
                 {
                     // With a customer chosen, only that customer's client accounts are kept;
                     // customer id 0 keeps every client account.
-                    if (i.AccountType == AccountType.Client && (SelectedCustomer?.CustomerID ?? 0) != 0)
+                    if (i.AccountType == AccountType.Margin && (SelectedCustomer?.CustomerID ?? 0) != 0)
                     {
                         return SelectedCustomer?.CustomerID == i?.CustomerID;
                     }
                     return true;
                     })
-                .Where(i => i.AccountType == AccountType.Client).ToArray();
+                .Where(i => i.AccountType == AccountType.Margin).ToArray();
 
             CsrAccountList = cs.ToList().ConvertAll(i => new KeyValuePair<CsrAccount, Visibility>(i, Visibility.Visible));
             // Null when no client account survives, and the search then sends account id 0.

@@ -54,13 +54,13 @@ namespace GALRETRA.UI.Controls
             CsrAccount[] cs = obj
                 .Where(i =>
                 {
-                    if (i.AccountType == AccountType.Client && (SelectedCustomer?.CustomerID ?? 0) != 0)
+                    if (i.AccountType == AccountType.Margin && (SelectedCustomer?.CustomerID ?? 0) != 0)
                     {
                         return SelectedCustomer?.CustomerID == i?.CustomerID;
                     }
                     return true;
                 })
-                .Where(i => i.AccountType == AccountType.Client).ToArray();
+                .Where(i => i.AccountType == AccountType.Margin).ToArray();
 
             CsrAccountList = cs.ToList().ConvertAll(i => new KeyValuePair<CsrAccount, Visibility>(i, Visibility.Visible));
             SelectedCsrAccount = CsrAccountList.FirstOrDefault();

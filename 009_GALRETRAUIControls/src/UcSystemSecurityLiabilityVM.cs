@@ -56,8 +56,8 @@ namespace GALRETRA.UI.Controls
         {
             // With no customer selected, all trade accounts are listed; otherwise only that
             // customer's accounts, and the second filter still keeps only trade accounts.
-            var query = obj.Where(i=> (i.AccountType == AccountType.Trade && (SelectedCustomer?.CustomerID ?? 0) == 0) || SelectedCustomer?.CustomerID == i?.CustomerID).ToList();
-            query = query.Where(i=>i.AccountType == AccountType.Trade).ToList();
+            var query = obj.Where(i=> (i.AccountType == AccountType.Margin && (SelectedCustomer?.CustomerID ?? 0) == 0) || SelectedCustomer?.CustomerID == i?.CustomerID).ToList();
+            query = query.Where(i=>i.AccountType == AccountType.Margin).ToList();
             CsrAccountList = query.ConvertAll(i => new KeyValuePair<CsrAccount, Visibility>(i, Visibility.Visible));
             SelectedCsrAccount = CsrAccountList.FirstOrDefault();
         }

@@ -141,7 +141,7 @@ namespace GALRETRA.UI.Controls
         private void OnSysUser(SysUser sysUser, DataOp? dataOp)
         {
             // Only the 操作时间 operation triggers a fresh fetch of that single user from the server.
-            if (dataOp.GetValueOrDefault() == DataOp.操作时间 && sysUser != null)
+            if (dataOp.GetValueOrDefault() == DataOp.UPDP && sysUser != null)
             {
                 HttpChannel.GetSysUser(sysUser.UserID, nameof(DataCoach));
             }

@@ -48,7 +48,7 @@ namespace GALRETRA.UI.Controls
 
         public override RuleSetType RuleSetType
         {
-            get { return RuleSetType.NoChange; }
+            get { return RuleSetType.Normal; }
         }
 
         /// <summary>

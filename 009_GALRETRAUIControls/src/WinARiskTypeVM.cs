@@ -21,7 +21,7 @@ namespace GALRETRA.UI.Controls
 
         public override RuleSetType RuleSetType
         {
-            get { return RuleSetType.Security; }
+            get { return RuleSetType.Normal; }
         }
 
         public override string CheckData(RskRule rskRule)

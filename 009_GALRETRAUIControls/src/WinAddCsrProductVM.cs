@@ -99,7 +99,7 @@ namespace GALRETRA.UI.Controls
             ProductStatusCollection = new DispatcherObservableCollection<ProductStatus>((ProductStatus[])System.Enum.GetValues(typeof(ProductStatus)));
             // Approvers are managers of the product's customer holding Approval on at least one
             // account; the list may be empty.
-            ApprovalerList = DataCoach.Instance.GetDataList<CsrUser>().Where(i => i.CustomerID == CsrProduct.CustomerID && i.UserType == UserType.CsrManager && i.ProductPermissions.Values.Any(j=>j.Any(z=>z== Permission.Approval))).ToList();
+            ApprovalerList = DataCoach.Instance.GetDataList<CsrUser>().Where(i => i.CustomerID == CsrProduct.CustomerID && i.UserType == UserType.Admin && i.ProductPermissions.Values.Any(j=>j.Any(z=>z== Permission.Approval))).ToList();
             ManageModelList = LinqExtend.Enums<ManageModel>(this).ToList();
             BoolList = new List<bool> { false, true };
             // With no approvers, Approvaler is left as it came in; otherwise it is matched by
@@ -160,20 +160,20 @@ namespace GALRETRA.UI.Controls
         {
             // Assistants never see the user lists, and the window width is left unchanged for
             // them.
-            if (LoginInfo.UserType != UserType.Assistant)
+            if (LoginInfo.UserType != UserType.Trade)
             {
                 switch (CsrProduct.ManageModel)
                 {
-                    case ManageModel.OnlySale:
-                    case ManageModel.OnlyTPlus:
+                    case ManageModel.Trader:
+                    case ManageModel.Advisor:
                         // Trade and dispatch visibility keep their previous values here;
                         // UsersVisibility alone hides them.
                         win.Width = ThinWidth; UsersVisibility = Visibility.Collapsed;
                         break;
-                    case ManageModel.SaleTrade:
+                    case ManageModel.Instruction_Trader:
                         UsersVisibility = Visibility.Visible; TradeVisibility = Visibility.Visible; DispachVisibility = Visibility.Collapsed; win.Width = WideWidth;
                         break;
-                    case ManageModel.SaleTradeDispatcher:
+                    case ManageModel.Instruction_Dispatcher:
                         UsersVisibility = Visibility.Visible; TradeVisibility = Visibility.Visible; DispachVisibility = Visibility.Visible; win.Width = WideWidth;
                         break;
                 }
@@ -213,17 +213,17 @@ namespace GALRETRA.UI.Controls
             }
             // Assistants skip the trader and dispatcher checks, so the product's existing Traders
             // and Dispatchers stay untouched.
-            if (LoginInfo.UserType != UserType.Assistant)
+            if (LoginInfo.UserType != UserType.Trade)
             {
                 switch (CsrProduct.ManageModel)
                 {
-                    case ManageModel.SaleTrade:
+                    case ManageModel.Instruction_Trader:
                         // Sale-trade needs at least one ticked trader; dispatchers are cleared
                         // because this mode has none.
                         if (!Users.ContainsKey(UserType.Trade) || !Users[UserType.Trade].Any(i => i.IsSelected)) { Toast.Show("无指令交易员"); return; }
                         CsrProduct.Traders = Users[UserType.Trade].Where(i => i.IsSelected).Select(i => new InstructionUser { UserID = i.Content.UserID, UserName = i.Content.UserName, UserType = UserType.Trade }).ToList(); CsrProduct.Dispatchers = null;
                         break;
-                    case ManageModel.SaleTradeDispatcher:
+                    case ManageModel.Instruction_Dispatcher:
                         // Dispatchers are checked before traders, so when both are missing only
                         // the dispatcher message shows.
                         if (!Users.ContainsKey(UserType.InstructionDispatcher) || !Users[UserType.InstructionDispatcher].Any(i => i.IsSelected)) { Toast.Show("无指令分派员"); return; }
@@ -231,8 +231,8 @@ namespace GALRETRA.UI.Controls
                         CsrProduct.Traders = Users[UserType.Trade].Where(i => i.IsSelected).Select(i => new InstructionUser { UserID = i.Content.UserID, UserName = i.Content.UserName, UserType = UserType.Trade }).ToList();
                         CsrProduct.Dispatchers = Users[UserType.InstructionDispatcher].Where(i => i.IsSelected).Select(i => new InstructionUser { UserID = i.Content.UserID, UserName = i.Content.UserName, UserType = UserType.InstructionDispatcher }).ToList();
                         break;
-                    case ManageModel.OnlyTPlus:
-                    case ManageModel.OnlySale:
+                    case ManageModel.Advisor:
+                    case ManageModel.Trader:
                         // Modes without instruction users store null, not empty lists.
                         CsrProduct.Traders = null;
                         CsrProduct.Dispatchers = null;

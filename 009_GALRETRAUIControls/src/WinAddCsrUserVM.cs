@@ -157,8 +157,7 @@ namespace GALRETRA.UI.Controls
             // The permission items are wrapped, not copied, so ticks edited here change the
             // caller's ProductPermission objects.
             ProductPermissionCollection = productPermissionList.ToDispatcherObservableCollection();
-            // Bank roles are never offered here, matching the Bank exclusion in UserTypeList.
-            SysRoleList = sysRoleList.Where(i => i.RoleType != UserType.Bank).ToList();
+            SysRoleList = sysRoleList.ToList();
             InitCommmand();
             // Must run after CsrUser is set, because it captures the initial password used later
             // to decide whether to encrypt.
@@ -354,7 +353,7 @@ namespace GALRETRA.UI.Controls
         private void InitProperty()
         {
             OriginalPassword = CsrUser.Password;
-            this.UserTypeList = this.Enums<UserType>().Where(i => i != UserType.Bank).ToList();
+            this.UserTypeList = this.Enums<UserType>().ToList();
             this.CertificatesTypeList = this.Enums<CertificatesType>().ToList();
         }
         #endregion
@@ -380,15 +379,15 @@ namespace GALRETRA.UI.Controls
                     // with an empty list.
                     if (item.IsQueryPer && IsTrade)
                     {
-                        permission.Add(Permission.ProdReferPris);
+                        permission.Add(Permission.Query);
                     }
                     if (item.IsTradePer && IsTrade)
                     {
-                        permission.Add(Permission.CreateOrderPris);
+                        permission.Add(Permission.Trade);
                     }
                     if (item.IsApprovalPer && IsApproval)
                     {
-                        permission.Add(Permission.ApprovalPris);
+                        permission.Add(Permission.Approval);
                     }
                     // Add throws if two items share an ID.
                     Result.Add(item.ID, permission);

@@ -17,9 +17,9 @@ namespace GALRETRA.UI.Controls
         {
             IsAdd = editorType == EditorType.Add;
             SysUser = sysUser;
-            // Only roles of type 普通用户 are offered here, so other role types can never be picked in
+            // Only roles of type Trade are offered here, so other role types can never be picked in
             // this dialog.
-            SysRoleList = sysRoleList.Where(i => i.RoleType == UserType.普通用户).ToList();
+            SysRoleList = sysRoleList.Where(i => i.RoleType == UserType.Trade).ToList();
             CertificatesTypeList = this.Enums<CertificatesType>();
             InitCommand();
         }

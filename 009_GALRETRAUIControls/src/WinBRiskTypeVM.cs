@@ -19,7 +19,7 @@ namespace GALRETRA.UI.Controls
         }
         public override RuleSetType RuleSetType
         {
-            get { return RuleSetType.正向风控; }
+            get { return RuleSetType.Normal; }
         }
 
         /// <summary>

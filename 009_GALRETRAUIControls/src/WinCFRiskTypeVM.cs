@@ -22,7 +22,7 @@ namespace GALRETRA.UI.Controls
         /// <summary>
         /// Starts as Enum, meaning stocks are selected by security type.
         /// </summary>
-        protected RuleSetValueType selectedStockRuleSetValueType = RuleSetValueType.Enum;
+        protected RuleSetValueType selectedStockRuleSetValueType = RuleSetValueType.Category;
 
         private EX_Stock selectedStock;
         private EX_Stock stock;
@@ -79,7 +79,7 @@ namespace GALRETRA.UI.Controls
                 // per-symbol sets are deleted on the server and the local list is cleared.
                 if (this.selectedStockRuleSetValueType != value)
                 {
-                    if (value == RuleSetValueType.Enum)
+                    if (value == RuleSetValueType.Category)
                     {
                         if (this.RskRule.Stocks.Count > 0)
                         {
@@ -92,7 +92,7 @@ namespace GALRETRA.UI.Controls
                                     // Finds the stored set for this symbol, rule and customer,
                                     // skipping Out sets, so that only the matching server record
                                     // is deleted.
-                                    var set = DataCoach.Instance.GetDataList<RskSymbolSet>().Distinct().FirstOrDefault(i => i.MdSymbol == item.MdSymbol && i.RuleID == this.RskRule.RuleID && i.CustomerID == this.RskRule.CustomerID && i.SetType != RuleSetType.Out);
+                                    var set = DataCoach.Instance.GetDataList<RskSymbolSet>().Distinct().FirstOrDefault(i => i.MdSymbol == item.MdSymbol && i.RuleID == this.RskRule.RuleID && i.CustomerID == this.RskRule.CustomerID && i.SetType != RuleSetType.White);
                                     if (set != null)
                                     {
                                         HttpChannel.DeleteRskSymbolSet(set);
@@ -116,7 +116,7 @@ namespace GALRETRA.UI.Controls
                             this.Set(() => SelectedStockRuleSetValueType, ref selectedStockRuleSetValueType, value);
                         }
                     }
-                    else if (value == RuleSetValueType.Except)
+                    else if (value == RuleSetValueType.Symbols)
                     {
                         this.Set(() => SelectedStockRuleSetValueType, ref selectedStockRuleSetValueType, value);
                     }
@@ -140,7 +140,7 @@ namespace GALRETRA.UI.Controls
 
         public override RuleSetType RuleSetType
         {
-            get { return RuleSetType.NoChange; }
+            get { return RuleSetType.Normal; }
         }
         #region Command 
         public System.Windows.Input.ICommand AddStockSymbolCommand { get; private set; }
@@ -164,8 +164,7 @@ namespace GALRETRA.UI.Controls
             }
             switch (obj.SetType)
             {
-                case RuleSetType.All:
-                case RuleSetType.NoChange:
+                case RuleSetType.Normal:
                     if (oper == DataOp.QUYF)
                     {
                         RskRule.Stocks.Add(Stock);
@@ -175,7 +174,7 @@ namespace GALRETRA.UI.Controls
                         RskRule.Stocks.Remove(SelectedStock);
                     }
                     break;
-                case RuleSetType.Out:
+                case RuleSetType.White:
                     if (oper == DataOp.QUYF)
                     {
                         RskRule.Stocks.Add(Stock);
@@ -254,7 +253,7 @@ namespace GALRETRA.UI.Controls
         {
             foreach (var item in RskRule.SymbolSets)
             {
-                if (item.SetType == RuleSetType.NoChange)
+                if (item.SetType == RuleSetType.Normal)
                 {
                     if (item.AccountType == RuleSymbolSetType.Future)
                     {
@@ -262,7 +261,7 @@ namespace GALRETRA.UI.Controls
                         // The list is cleared first so that restoring again does not duplicate
                         // entries.
                         RskRule.Futures.Clear();
-                        if (item.ValueType == RuleSetValueType.Enum)
+                        if (item.ValueType == RuleSetValueType.Category)
                         {
                             foreach (var itemType in item.SecurityTypes)
                             {
@@ -290,7 +289,7 @@ namespace GALRETRA.UI.Controls
                     {
                         this.Set(() => SelectedStockRuleSetValueType, ref selectedStockRuleSetValueType, item.ValueType);
                         RskRule.Stocks.Clear();
-                        if (item.ValueType == RuleSetValueType.Enum)
+                        if (item.ValueType == RuleSetValueType.Category)
                         {
                             foreach (var itemType in item.SecurityTypes)
                             {
@@ -333,11 +332,11 @@ namespace GALRETRA.UI.Controls
             {
                 SymbolSet set = new SymbolSet()
                 {
-                    SetType = RuleSetType.NoChange,
+                    SetType = RuleSetType.Normal,
                     AccountType = RuleSymbolSetType.Stock,
                     ValueType = this.SelectedStockRuleSetValueType
                 };
-                if (set.ValueType == RuleSetValueType.Enum)
+                if (set.ValueType == RuleSetValueType.Category)
                 {
                     foreach (var item in CommonStockSecurityTypeList)
                     {
@@ -361,11 +360,11 @@ namespace GALRETRA.UI.Controls
         {
             SymbolSet set = new SymbolSet()
             {
-                SetType = RuleSetType.NoChange,
+                SetType = RuleSetType.Normal,
                 AccountType = RuleSymbolSetType.Future,
                 ValueType = this.SelectedRuleSetValueType
             };
-            if (set.ValueType == RuleSetValueType.Enum)
+            if (set.ValueType == RuleSetValueType.Category)
             {
                 foreach (var item in CommonSecurityTypeList)
                 {
@@ -426,7 +425,7 @@ namespace GALRETRA.UI.Controls
                     {
                         CustomerID = RskRule.CustomerID,
                         RuleID = RskRule.RuleID,
-                        SetType = RuleSetType.NoChange,
+                        SetType = RuleSetType.Normal,
                         MdSymbol = Stock.MdSymbol
                     });
                 }
@@ -453,7 +452,7 @@ namespace GALRETRA.UI.Controls
             {
                 var set = DataCoach.Instance.GetDataList<RskSymbolSet>().Distinct().ToList().FirstOrDefault(i =>
                     i.MdSymbol == item.MdSymbol && i.RuleID == RskRule.RuleID && i.CustomerID == RskRule.CustomerID &&
-                    i.SetType == RuleSetType.NoChange);
+                    i.SetType == RuleSetType.Normal);
                 if (set != null)
                 {
                     HttpChannel.DeleteRskSymbolSet(set);

@@ -17,7 +17,7 @@ namespace GALRETRA.UI.Controls
             Title = "证券持仓市值控制";
         }
 
-        public override RuleSetType RuleSetType => RuleSetType.正向风控;
+        public override RuleSetType RuleSetType => RuleSetType.Normal;
 
 
         /// <summary>

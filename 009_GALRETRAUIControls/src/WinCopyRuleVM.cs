@@ -36,7 +36,7 @@ namespace GALRETRA.UI.Controls
                 Set(() => RskRule, ref rskRule, value);
                 if (rskRule != null)
                 {
-                    if (rskRule.RuleType == RuleType.合约风控)
+                    if (rskRule.RuleType == RuleType.Future)
                     {
                         Type = AccountType.Future;
                     }

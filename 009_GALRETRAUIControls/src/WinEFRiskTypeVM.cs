@@ -55,7 +55,7 @@ namespace GALRETRA.UI.Controls
             }
         }
 
-        public override RuleSetType RuleSetType => RuleSetType.Basic;
+        public override RuleSetType RuleSetType => RuleSetType.Normal;
 
         /// <summary>
         /// Returns the first validation message, or null when the rule can be saved.
@@ -77,7 +77,7 @@ namespace GALRETRA.UI.Controls
 
         protected override void SetRuleDomainTypeList()
         {
-            RuleDomainTypeList = this.Enums<RuleDomainType>().Where(i => i == RuleDomainType.Future)
+            RuleDomainTypeList = this.Enums<RuleDomainType>().Where(i => i == RuleDomainType.Account)
                 .ToList();
         }
     }

@@ -67,7 +67,7 @@ namespace GALRETRA.UI.Controls
         }
 
 
-        public override RuleSetType RuleSetType => RuleSetType.Single;
+        public override RuleSetType RuleSetType => RuleSetType.Normal;
         protected override void SetRuleDomainTypeList()
         {
             RuleDomainTypeList = this.Enums<RuleDomainType>().Where(i => i == RuleDomainType.User).ToList();

@@ -39,7 +39,7 @@ namespace GALRETRA.UI.Controls
 
         public ObservableCollection<RiskQuota> RiskQuotas { get; set; }
 
-        public override RuleSetType RuleSetType => RuleSetType.Basic;
+        public override RuleSetType RuleSetType => RuleSetType.Normal;
 
         public RiskDirectionType? SelectedRiskOrderSide
         {

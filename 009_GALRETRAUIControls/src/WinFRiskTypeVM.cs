@@ -30,7 +30,7 @@ namespace GALRETRA.UI.Controls
 
         public override RuleSetType RuleSetType
         {
-            get { return RuleSetType.Security; }
+            get { return RuleSetType.Normal; }
         }
 
         #region Properties

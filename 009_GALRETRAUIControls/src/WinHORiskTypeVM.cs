@@ -199,7 +199,7 @@ namespace GALRETRA.UI.Controls
 
         #region 输出属性
 
-        public override RuleSetType RuleSetType => RuleSetType.BroadcastPeriod;
+        public override RuleSetType RuleSetType => RuleSetType.Normal;
 
         #endregion
     }

@@ -29,7 +29,7 @@ namespace GALRETRA.UI.Controls
             Title = "期货买卖控制";
         }
 
-        public override RuleSetType RuleSetType => RuleSetType.Basic;
+        public override RuleSetType RuleSetType => RuleSetType.Normal;
 
         public FutureContractType SelectedFutureContractType
         {
@@ -132,7 +132,7 @@ namespace GALRETRA.UI.Controls
         public override void InitProperty()
         {
             // "All" is left out, so only specific trade types can be ticked.
-            OptionTradeTypeList = this.Enums<OptionTradeType>().Where(i => i != OptionTradeType.All)
+            OptionTradeTypeList = this.Enums<OptionTradeType>().Where(i => i != OptionTradeType.UNKNOWN)
                 .Select(i => new SelectorItem<OptionTradeType>()
                 {
                     Content = i,

@@ -20,7 +20,7 @@ namespace GALRETRA.UI.Controls
         {
             Title = "限制可以交易控制";
         }
-        public override RuleSetType RuleSetType => RuleSetType.Single;
+        public override RuleSetType RuleSetType => RuleSetType.Normal;
         public override string CheckData(RskRule rskRule)
         {
             if (rskRule.RuleName.IsEmpty())
@@ -61,9 +61,8 @@ namespace GALRETRA.UI.Controls
 
         public override void InitProperty()
         {
-            // Only these six sides can be restricted; all other TRXSide values are never offered.
-            TRXSideList = this.Enums<TRXSide>().Where(i => i== TRXSide.BUY || i == TRXSide.SELL || i == TRXSide.Redemption||
-            i== TRXSide.SwitchF || i == TRXSide.Increase || i == TRXSide.Decrease).Select(i =>
+            // Only these three sides can be restricted; all other TRXSide values are never offered.
+            TRXSideList = this.Enums<TRXSide>().Where(i => i== TRXSide.BUY || i == TRXSide.SELL || i == TRXSide.Redemption).Select(i =>
             {
                 return new SelectorItem<TRXSide>
                 {

@@ -37,7 +37,7 @@ namespace GALRETRA.UI.Controls
             }
         }
 
-        public override RuleSetType RuleSetType => RuleSetType.Basic;
+        public override RuleSetType RuleSetType => RuleSetType.Normal;
 
         public override string CheckData(RskRule rskRule)
         {

@@ -31,7 +31,7 @@ namespace GALRETRA.UI.Controls
             }
         }
 
-        public override RuleSetType RuleSetType => RuleSetType.Single;
+        public override RuleSetType RuleSetType => RuleSetType.Normal;
         public override string CheckData(RskRule rskRule)
         {
             if (rskRule.RuleName.IsEmpty())

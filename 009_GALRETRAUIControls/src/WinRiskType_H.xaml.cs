@@ -61,7 +61,7 @@ namespace GALRETRA.UI.Controls
 
         public override RuleSetType RuleSetType
         {
-            get { return RuleSetType.常规规则; }
+            get { return RuleSetType.Normal; }
         }
 
         private RiskDirectionType? selectedRiskOrderSide = RiskDirectionType.All;

@@ -33,7 +33,7 @@ namespace GALRETRA.UI.Controls
 
         public override RuleSetType RuleSetType
         {
-            get { return RuleSetType.Monitor; }
+            get { return RuleSetType.Normal; }
         }
 
         public override string CheckData(RskRule rskRule)

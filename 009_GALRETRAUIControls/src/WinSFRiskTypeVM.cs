@@ -59,7 +59,7 @@ namespace GALRETRA.UI.Controls
         {
             get
             {
-                return RuleSetType.SymbolSet;
+                return RuleSetType.Normal;
             }
         }
 
@@ -188,7 +188,7 @@ namespace GALRETRA.UI.Controls
                             // A saved entry matches on symbol, rule ID, customer ID and the
                             // OtherSet kind, so entries of the allowed list and of other rules or
                             // customers are left alone.
-                            var symbolSet = DataCoach.Instance.GetDataList<RskSymbolSet>().Distinct().FirstOrDefault(i => i.MdSymbol == item.MdSymbol && i.RuleID == RskRule.RuleID && i.CustomerID == RskRule.CustomerID && i.SetType == RuleSetType.OtherSet);
+                            var symbolSet = DataCoach.Instance.GetDataList<RskSymbolSet>().Distinct().FirstOrDefault(i => i.MdSymbol == item.MdSymbol && i.RuleID == RskRule.RuleID && i.CustomerID == RskRule.CustomerID && i.SetType == RuleSetType.White);
                             if (symbolSet != null)
                             {
                                 HttpChannel.DeleteRskSymbolSet(symbolSet);
@@ -217,13 +217,13 @@ namespace GALRETRA.UI.Controls
             // that finally stays selected.
             switch (ruleSetValueTypeOther)
             {
-                case RuleSetValueType.StandType:
+                case RuleSetValueType.Category:
 
                     IsStandTypeOther = true;
                     IsNotStandTypeOther = false;
 
                     break;
-                case RuleSetValueType.NotStandType:
+                case RuleSetValueType.Symbols:
 
                     IsStandTypeOther = false;
                     IsNotStandTypeOther = true;
@@ -242,17 +242,17 @@ namespace GALRETRA.UI.Controls
             AddSpecialProperty();
             base.ViewToModel();
             //创建category
-            if (!RskRule.SymbolSets.Any(i => i.SetType == RuleSetType.SymbolSet))
+            if (!RskRule.SymbolSets.Any(i => i.SetType == RuleSetType.Normal))
             {
                 var symbolSet = new SymbolSet
                 {
-                    SetType = RuleSetType.SymbolSet,
-                    ValueType = (IsStandType) ? RuleSetValueType.StandType : RuleSetValueType.NotStandType,
+                    SetType = RuleSetType.Normal,
+                    ValueType = (IsStandType) ? RuleSetValueType.Category : RuleSetValueType.Symbols,
                     AccountType = RuleSymbolSetType.All
                 };
 
                 //标准
-                if (symbolSet.ValueType == RuleSetValueType.StandType)
+                if (symbolSet.ValueType == RuleSetValueType.Category)
                 {
                     foreach (var item in CommonSecurityTypeList)
                     {
@@ -270,8 +270,8 @@ namespace GALRETRA.UI.Controls
             }
             else//非第一次添加已创建的‘category’
             {
-                var symbolSet = RskRule.SymbolSets.FirstOrDefault(i => i.SetType == RuleSetType.SymbolSet);
-                symbolSet.ValueType = (IsStandType) ? RuleSetValueType.StandType : RuleSetValueType.NotStandType;
+                var symbolSet = RskRule.SymbolSets.FirstOrDefault(i => i.SetType == RuleSetType.Normal);
+                symbolSet.ValueType = (IsStandType) ? RuleSetValueType.Category : RuleSetValueType.Symbols;
                 // The old types are cleared so that unticked types drop out. A non-standard set
                 // keeps no security types at all.
                 symbolSet.SecurityTypes.Clear();
@@ -299,17 +299,17 @@ namespace GALRETRA.UI.Controls
 
 
             //创建category
-            if (!RskRule.SymbolSets.Any(i => i.SetType == RuleSetType.OtherSet))
+            if (!RskRule.SymbolSets.Any(i => i.SetType == RuleSetType.White))
             {
                 var symbolSet = new SymbolSet
                 {
-                    SetType = RuleSetType.OtherSet,
-                    ValueType = (IsStandTypeOther) ? RuleSetValueType.StandType : RuleSetValueType.NotStandType,
+                    SetType = RuleSetType.White,
+                    ValueType = (IsStandTypeOther) ? RuleSetValueType.Category : RuleSetValueType.Symbols,
                     AccountType = RuleSymbolSetType.All
                 };
 
                 //标准
-                if (symbolSet.ValueType == RuleSetValueType.StandType)
+                if (symbolSet.ValueType == RuleSetValueType.Category)
                 {
                     foreach (var item in CommonSecurityTypeBlackList)
                     {
@@ -332,8 +332,8 @@ namespace GALRETRA.UI.Controls
 
             //非第一次添加已创建的‘category’
             {
-                var symbolSet = RskRule.SymbolSets.FirstOrDefault(i => i.SetType == RuleSetType.OtherSet);
-                symbolSet.ValueType = (IsStandTypeOther) ? RuleSetValueType.StandType : RuleSetValueType.NotStandType;
+                var symbolSet = RskRule.SymbolSets.FirstOrDefault(i => i.SetType == RuleSetType.White);
+                symbolSet.ValueType = (IsStandTypeOther) ? RuleSetValueType.Category : RuleSetValueType.Symbols;
                 symbolSet.SecurityTypes.Clear();
                 symbolSet.AccountType = RuleSymbolSetType.All;
 
@@ -358,12 +358,12 @@ namespace GALRETRA.UI.Controls
         {
             foreach (var item in RskRule.SymbolSets)
             {
-                if (item.SetType == RuleSetType.SymbolSet)
+                if (item.SetType == RuleSetType.Normal)
                 {
                     // The field is set directly rather than through SelectedRuleSetValueType, so
                     // loading a saved rule does not run the switch handler or its dialog.
                     Set(() => SelectedRuleSetValueType, ref ruleSetValueType, item.ValueType);
-                    if (item.ValueType == RuleSetValueType.StandType)
+                    if (item.ValueType == RuleSetValueType.Category)
                     {
                         IsStandType = true;
                         IsNotStandType = false;
@@ -398,13 +398,13 @@ namespace GALRETRA.UI.Controls
                         }
                     }
                 }
-                else if (item.SetType == RuleSetType.OtherSet)
+                else if (item.SetType == RuleSetType.White)
                 {
                     // The field is written directly so loading does not queue
                     // OnSelectedRuleSetValueTypeOther. lastRuleSetValueTypeOther therefore stays
                     // at its default until the user first changes the selection.
                     Set(() => SelectedRuleSetValueTypeOther, ref ruleSetValueTypeOther, item.ValueType);
-                    if (item.ValueType == RuleSetValueType.StandType)
+                    if (item.ValueType == RuleSetValueType.Category)
                     {
                         IsStandTypeOther = true;
                         IsNotStandTypeOther = false;
@@ -506,7 +506,7 @@ namespace GALRETRA.UI.Controls
                     {
                         foreach (EX_FutureCommon item in RskRule.FuturesOther)
                         {
-                            var symbolSet = DataCoach.Instance.GetDataList<RskSymbolSet>().Distinct().FirstOrDefault(i => i.MdSymbol == item.MdSymbol && i.RuleID == RskRule.RuleID && i.CustomerID == RskRule.CustomerID && i.SetType == RuleSetType.OtherSet);
+                            var symbolSet = DataCoach.Instance.GetDataList<RskSymbolSet>().Distinct().FirstOrDefault(i => i.MdSymbol == item.MdSymbol && i.RuleID == RskRule.RuleID && i.CustomerID == RskRule.CustomerID && i.SetType == RuleSetType.White);
 
                             if (symbolSet != null)
                             {
@@ -526,13 +526,13 @@ namespace GALRETRA.UI.Controls
 
             switch (ruleSetValueTypeOther)
             {
-                case RuleSetValueType.StandType:
+                case RuleSetValueType.Category:
 
                     IsStandTypeOther = true;
                     IsNotStandTypeOther = false;
 
                     break;
-                case RuleSetValueType.NotStandType:
+                case RuleSetValueType.Symbols:
 
                     IsStandTypeOther = false;
                     IsNotStandTypeOther = true;

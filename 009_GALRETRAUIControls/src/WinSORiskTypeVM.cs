@@ -28,7 +28,7 @@ namespace GALRETRA.UI.Controls
 
         public override RuleSetType RuleSetType
         {
-            get { return RuleSetType.Option; }
+            get { return RuleSetType.Normal; }
         }
 
         #region Properties
@@ -84,7 +84,7 @@ namespace GALRETRA.UI.Controls
                         {
                             // Matches on symbol, rule, customer and the SecurityOrder set type, so
                             // rows of the Option set or of other rules are never deleted here.
-                            RskSymbolSet rskSymbolSet = DataCoach.Instance.GetDataList<RskSymbolSet>().Distinct().FirstOrDefault(i => i.MdSymbol == item.MdSymbol && i.RuleID == this.RskRule.RuleID && i.CustomerID == this.RskRule.CustomerID && i.SetType == RuleSetType.SecurityOrder);
+                            RskSymbolSet rskSymbolSet = DataCoach.Instance.GetDataList<RskSymbolSet>().Distinct().FirstOrDefault(i => i.MdSymbol == item.MdSymbol && i.RuleID == this.RskRule.RuleID && i.CustomerID == this.RskRule.CustomerID && i.SetType == RuleSetType.White);
                             if (rskSymbolSet != null)
                             {
                                 // The server-side row is deleted as soon as the user confirms, not
@@ -110,11 +110,11 @@ namespace GALRETRA.UI.Controls
             // value.
             switch ((RuleSetValueType)ruleSetValueTypeOther)
             {
-                case RuleSetValueType.Standard:
+                case RuleSetValueType.Category:
                     this.IsStandTypeOther = true;
                     this.IsNotStandTypeOther = false;
                     break;
-                case RuleSetValueType.Exption:
+                case RuleSetValueType.Symbols:
                     this.IsStandTypeOther = false;
                     this.IsNotStandTypeOther = true;
                     break;
@@ -158,12 +158,12 @@ namespace GALRETRA.UI.Controls
             foreach (SymbolSet item in this.RskRule.SymbolSets)
             {
                 #region 标准/排除
-                if (item.SetType == RuleSetType.Option)
+                if (item.SetType == RuleSetType.Normal)
                 {
                     // Assigns the backing field through Set rather than the public property, so
                     // loading does not trigger the switch-confirmation handler.
                     this.Set<RuleSetValueType>(() => SelectedRuleSetValueType, ref ruleSetValueType, item.ValueType);
-                    if (item.ValueType == RuleSetValueType.Standard)
+                    if (item.ValueType == RuleSetValueType.Category)
                     {
                         this.IsStandType = true;
                         this.IsNotStandType = false;
@@ -198,12 +198,12 @@ namespace GALRETRA.UI.Controls
                 #endregion
 
                 #region others
-                if (item.SetType == RuleSetType.SecurityOrder)
+                if (item.SetType == RuleSetType.White)
                 {
                     // Bypasses SelectedRuleSetValueTypeOther for the same reason: loading must not
                     // prompt or delete stored symbols.
                     this.Set<RuleSetValueType>(() => SelectedRuleSetValueTypeOther, ref ruleSetValueTypeOther, item.ValueType);
-                    if (item.ValueType == RuleSetValueType.Standard)
+                    if (item.ValueType == RuleSetValueType.Category)
                     {
                         this.IsStandTypeOther = true;
                         this.IsNotStandTypeOther = false;
@@ -247,13 +247,13 @@ namespace GALRETRA.UI.Controls
         {
             base.ViewToModel();
             #region 标准/排除
-            if (!this.RskRule.SymbolSets.Any(i => i.SetType == RuleSetType.Option))
+            if (!this.RskRule.SymbolSets.Any(i => i.SetType == RuleSetType.Normal))
             {
                 SymbolSet symbolSet = new SymbolSet();
-                symbolSet.SetType = RuleSetType.Option;
-                symbolSet.ValueType = this.IsStandType ? RuleSetValueType.Standard : RuleSetValueType.Exption;
+                symbolSet.SetType = RuleSetType.Normal;
+                symbolSet.ValueType = this.IsStandType ? RuleSetValueType.Category : RuleSetValueType.Symbols;
                 //Step1. 选中的证券类型
-                if (symbolSet.ValueType == RuleSetValueType.Standard)
+                if (symbolSet.ValueType == RuleSetValueType.Category)
                 {
                     foreach (SelectorItem<CommonSecurityType> itemCode in this.CommonSecurityTypeList)
                     {
@@ -267,8 +267,8 @@ namespace GALRETRA.UI.Controls
             }
             else
             {
-                SymbolSet symbolSet = this.RskRule.SymbolSets.FirstOrDefault(i => i.SetType == RuleSetType.Option);
-                symbolSet.ValueType = this.IsStandType ? RuleSetValueType.Standard : RuleSetValueType.Exption;
+                SymbolSet symbolSet = this.RskRule.SymbolSets.FirstOrDefault(i => i.SetType == RuleSetType.Normal);
+                symbolSet.ValueType = this.IsStandType ? RuleSetValueType.Category : RuleSetValueType.Symbols;
                 // Cleared before refilling so unticked types do not remain from the previous save.
                 symbolSet.SecurityTypes.Clear();
                 if (this.IsStandType)
@@ -285,13 +285,13 @@ namespace GALRETRA.UI.Controls
             #endregion
 
             #region others
-            if (!this.RskRule.SymbolSets.Any(i => i.SetType == RuleSetType.SecurityOrder))
+            if (!this.RskRule.SymbolSets.Any(i => i.SetType == RuleSetType.White))
             {
                 SymbolSet symbolSet = new SymbolSet();
-                symbolSet.SetType = RuleSetType.SecurityOrder;
-                symbolSet.ValueType = this.IsStandTypeOther ? RuleSetValueType.Standard : RuleSetValueType.Exption;
+                symbolSet.SetType = RuleSetType.White;
+                symbolSet.ValueType = this.IsStandTypeOther ? RuleSetValueType.Category : RuleSetValueType.Symbols;
                 //Step1. 选中的证券类型
-                if (symbolSet.ValueType == RuleSetValueType.Standard)
+                if (symbolSet.ValueType == RuleSetValueType.Category)
                 {
                     foreach (SelectorItem<CommonSecurityType> itemCode in this.CommonSecurityTypeBlackList)
                     {
@@ -305,8 +305,8 @@ namespace GALRETRA.UI.Controls
             }
             else
             {
-                SymbolSet symbolSet = this.RskRule.SymbolSets.FirstOrDefault(i => i.SetType == RuleSetType.SecurityOrder);
-                symbolSet.ValueType = this.IsStandTypeOther ? RuleSetValueType.Standard : RuleSetValueType.Exption;
+                SymbolSet symbolSet = this.RskRule.SymbolSets.FirstOrDefault(i => i.SetType == RuleSetType.White);
+                symbolSet.ValueType = this.IsStandTypeOther ? RuleSetValueType.Category : RuleSetValueType.Symbols;
                 // Same rebuild as for the Option set, for the SecurityOrder set and the black-list
                 // selectors.
                 symbolSet.SecurityTypes.Clear();

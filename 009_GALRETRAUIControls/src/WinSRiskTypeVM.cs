@@ -75,7 +75,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         public override RuleSetType RuleSetType
         {
-            get { return RuleSetType.CommonSecurityTypeMemberBlackWhiteList; }
+            get { return RuleSetType.White; }
         }
 
         /// <summary>
@@ -165,14 +165,14 @@ namespace GALRETRA.UI.Controls
             // other set type loads into the black side.
             foreach (SymbolSet symbolSet in RskRule.SymbolSets)
             {
-                if (symbolSet.SetType == RuleSetType.CommonSecurityTypeMemberBlackWhiteList)
+                if (symbolSet.SetType == RuleSetType.White)
                 {
                     // This writes the base field directly through Set, so the
                     // SelectedRuleSetValueType setter's own side effects are skipped during
                     // loading.
                     Set(() => SelectedRuleSetValueType, ref RuleSetValueType, symbolSet.ValueType);
 
-                    if (symbolSet.ValueType == RuleSetValueType.Stand_White)
+                    if (symbolSet.ValueType == RuleSetValueType.Category)
                     {
                         IsStandType = true;
                         IsNotStandType = false;
@@ -207,7 +207,7 @@ namespace GALRETRA.UI.Controls
                     // OnSelectedRuleSetValueTypeOther.
                     Set(() => SelectedRuleSetValueTypeOther, ref ruleSetValueTypeOther, symbolSet.ValueType);
 
-                    if (symbolSet.ValueType == RuleSetValueType.Stand_White)
+                    if (symbolSet.ValueType == RuleSetValueType.Category)
                     {
                         IsStandTypeOther = true;
                         IsNotStandTypeOther = false;
@@ -273,7 +273,7 @@ namespace GALRETRA.UI.Controls
                             // Black-list stock entries are stored with SetType WhiteList. This
                             // matches the type written in SetSymbolSet.
                             RskSymbolSet set = DataCoach.Instance.GetDataList<RskSymbolSet>().Distinct().FirstOrDefault(i => i.MdSymbol == item.MdSymbol
-                            && i.RuleID == this.RskRule.RuleID && i.CustomerID == this.RskRule.CustomerID && i.SetType == RuleSetType.WhiteList);
+                            && i.RuleID == this.RskRule.RuleID && i.CustomerID == this.RskRule.CustomerID && i.SetType == RuleSetType.Black);
                             if (set != null)
                             {
                                 HttpChannel.DeleteRskSymbolSet(set);
@@ -293,11 +293,11 @@ namespace GALRETRA.UI.Controls
             }
             switch (ruleSetValueTypeOther)
             {
-                case RuleSetValueType.Stand_White:
+                case RuleSetValueType.Category:
                     IsStandTypeOther = true;
                     IsNotStandTypeOther = false;
                     break;
-                case RuleSetValueType.NotStand_White:
+                case RuleSetValueType.Symbols:
                     IsStandTypeOther = false;
                     IsNotStandTypeOther = true;
                     break;
@@ -320,13 +320,13 @@ namespace GALRETRA.UI.Controls
 
         protected override void SetSymbolSet()
         {
-            SymbolSet outSet1 = ViewToModelGetSymbolSet(RuleSetType.CommonSecurityTypeMemberBlackWhiteList);
+            SymbolSet outSet1 = ViewToModelGetSymbolSet(RuleSetType.White);
             ViewToModelAddSecurityTypes(outSet1, this.commonSecurityTypes);
 
-            SymbolSet outSet2 = ViewToModelGetSymbolSet(RuleSetType.WhiteList);
+            SymbolSet outSet2 = ViewToModelGetSymbolSet(RuleSetType.Black);
             // The black-list set is written under RuleSetType.WhiteList, with its value type taken
             // from the IsStandTypeOther flag.
-            outSet2.ValueType = IsStandTypeOther ? RuleSetValueType.Stand_White : RuleSetValueType.NotStand_White;
+            outSet2.ValueType = IsStandTypeOther ? RuleSetValueType.Category : RuleSetValueType.Symbols;
             ViewToModelAddSecurityTypes(outSet2, this.blackCommonSecurityTypes);
         }
         #endregion 功能函数

@@ -86,7 +86,7 @@ namespace GALRETRA.UI.Controls
                     this.ordreInfoViewModel = new OrderInfoViewModel(x =>
                     {
                         if (x.Stock == null) return false;
-                        if (x.Stock.SecurityTypeCode == StockType.LFUND || x.Stock.SecurityTypeCode == StockType.MFUND)
+                        if (x.Stock.SecurityTypeCode == StockType.SH_FUND_LOF || x.Stock.SecurityTypeCode == StockType.SZ_FUND_LOF || x.Stock.SecurityTypeCode == StockType.SH_FUND_OEF || x.Stock.SecurityTypeCode == StockType.SZ_FUND_OEF)
                         {
                             if (x.TRXOrderReport.Side == com.galretra.api.TRXSide.BUY || x.TRXOrderReport.Side == com.galretra.api.TRXSide.SELL)
                             {
@@ -122,7 +122,7 @@ namespace GALRETRA.UI.Controls
                         if (trxPstn == null) return false;
                         var stock = DataCoach.Instance.GetStock(trxPstn.Symbol, trxPstn.Market);
                         if (stock == null) return false;
-                        if (stock.SecurityTypeCode == StockType.LFUND || stock.SecurityTypeCode == StockType.MFUND)
+                        if (stock.SecurityTypeCode == StockType.SH_FUND_LOF || stock.SecurityTypeCode == StockType.SZ_FUND_LOF || stock.SecurityTypeCode == StockType.SH_FUND_OEF || stock.SecurityTypeCode == StockType.SZ_FUND_OEF)
                         {
                             return true;
                         }
@@ -203,7 +203,7 @@ namespace GALRETRA.UI.Controls
                     {
                         var stock = DataCoach.Instance.GetStock(x.Symbol, x.Market);
                         if (stock == null) return false;
-                        if (stock.SecurityTypeCode == StockType.LFUND || stock.SecurityTypeCode == StockType.MFUND)
+                        if (stock.SecurityTypeCode == StockType.SH_FUND_LOF || stock.SecurityTypeCode == StockType.SZ_FUND_LOF || stock.SecurityTypeCode == StockType.SH_FUND_OEF || stock.SecurityTypeCode == StockType.SZ_FUND_OEF)
                         {
                             if (x.Side == com.galretra.api.TRXSide.BUY || x.Side == com.galretra.api.TRXSide.SELL)
                             {
@@ -230,7 +230,7 @@ namespace GALRETRA.UI.Controls
             // A null filter throws here.
             var strFilter = filter.Trim().ToUpper();
             var list = DataCoach.Instance.GetData<EX_Stock>().Where(x =>
-                (x.MdSymbol.ToUpper().Contains(strFilter) || x.PinYin.ToUpper().Contains(strFilter)) && (x.SecurityTypeCode == StockType.LFUND || x.SecurityTypeCode == StockType.MFUND))
+                (x.MdSymbol.ToUpper().Contains(strFilter) || x.PinYin.ToUpper().Contains(strFilter)) && (x.SecurityTypeCode == StockType.SH_FUND_LOF || x.SecurityTypeCode == StockType.SZ_FUND_LOF || x.SecurityTypeCode == StockType.SH_FUND_OEF || x.SecurityTypeCode == StockType.SZ_FUND_OEF))
                 .OrderBy(i => i.MdSymbol)
                 .Skip(pageNum * pageSize)
                 .Take(pageSize)

@@ -37,7 +37,7 @@ namespace GALRETRA.UI.Controls
             "PriceType", typeof(com.galretra.api.TRXPriceType?), typeof(PositionCount), new FrameworkPropertyMetadata(com.galretra.api.TRXPriceType.LIMIT, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnValueChanged));
 
         public static readonly DependencyProperty SideProperty = DependencyProperty.Register(
-            "Side", typeof(Side), typeof(PositionCount), new FrameworkPropertyMetadata(Side.Buy, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnValueChanged));
+            "Side", typeof(Side), typeof(PositionCount), new FrameworkPropertyMetadata(Side.BUY, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnValueChanged));
 
         public static readonly DependencyProperty StockProperty = DependencyProperty.Register(
             "Stock", typeof(EX_Stock), typeof(PositionCount), new FrameworkPropertyMetadata((object)null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnValueChanged));
@@ -56,7 +56,7 @@ namespace GALRETRA.UI.Controls
 
         private EX_Stock stock;
 
-        private string title = Side.Buy.GetAttribute<Description1Attribute>(true).Name;
+        private string title = Side.BUY.GetAttribute<Description1Attribute>(true).Name;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -263,14 +263,14 @@ namespace GALRETRA.UI.Controls
             {
                 switch (Side)
                 {
-                    case Side.Buy:
+                    case Side.BUY:
                     case Side.MarginBuy:
                     case Side.CashRepayMargin:
                     case Side.RepayMarginDirect:
                         price = MarketData.UpperLimitPrice;
                         break;
 
-                    case Side.Sell:
+                    case Side.SELL:
                     case Side.ShortSell:
                     case Side.SellRepo:
                     case Side.ReverseReport:
@@ -482,7 +482,7 @@ namespace GALRETRA.UI.Controls
                 var value = quantity / LotSize * LotSize;
                 switch (DataCoach.Instance.GetUserConfig().RoundingType)
                 {
-                    case RoundingType.ToHigh:
+                    case RoundingType.Up:
                         value += quantity % LotSize > 0 ? LotSize : 0;
                         break;
 
@@ -494,7 +494,7 @@ namespace GALRETRA.UI.Controls
             }
 
             //卖出类型指令，数量需 <= 可交易数量
-            if (Side == Side.Sell || Side == Side.SellRepo || Side == Side.ShortSell)
+            if (Side == Side.SELL || Side == Side.SellRepo || Side == Side.ShortSell)
             {
                 // Only one lot is taken off: with AvailableQty 250, ToHigh's 300 becomes 200.
                 if (quantity > AvailableQty)
@@ -527,11 +527,11 @@ namespace GALRETRA.UI.Controls
                     // Sides other than these four leave AvailableQty as it was.
                     switch (Side)
                     {
-                        case Side.Buy:
+                        case Side.BUY:
                             OnBUY(price);
                             break;
 
-                        case Side.Sell:
+                        case Side.SELL:
                             OnSELL(symbol);
                             break;
 

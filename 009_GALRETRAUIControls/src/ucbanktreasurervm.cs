@@ -34,7 +34,7 @@ namespace GALRETRA.UI.Controls
             {
                 // Execute needs a positive amount, a selected account and a direction other than
                 // None.
-                return Amount > 0 && CsrAccount != null && TransferSide > TransferSide.None;
+                return Amount > 0 && CsrAccount != null && TransferSide > TransferSide.UnknownTransferSide;
             });
             RefreshAccountCommand = new RelayCommand(() =>
             {
@@ -178,7 +178,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         void SetTransferSide()
         {
-            List<TransferSide> list = new List<TransferSide> { TransferSide.Bank2Main, TransferSide.Main2Bank };
+            List<TransferSide> list = new List<TransferSide> { TransferSide.BankToMainSystem, TransferSide.MainSystemToBank };
             if (csrAccount != null)
             {
                 // FirstOrDefault can return null if no SysTradeProcess matches the account's
@@ -187,8 +187,8 @@ namespace GALRETRA.UI.Controls
                 var desk = GetSysDesk(process.DeskID);
                 if (desk != null && desk.DeskType == DeskType.EXCH)
                 {
-                    list.Add(TransferSide.Future2Bank);
-                    list.Add(TransferSide.Bank2Future);
+                    list.Add(TransferSide.SecuritiesToBank);
+                    list.Add(TransferSide.BankToSecurities);
                 }
             }
             TransferSideList = new ObservableCollection<TransferSide>(list);
@@ -310,8 +310,8 @@ namespace GALRETRA.UI.Controls
                 i.CsrAccount = DataCoach.Instance.GetAccount(i.Account);
             });
             // Only the four bank, main and future directions are shown, newest first.
-            TraFundTransferOrderList.AddRange(list.Where(i => i.Side == TransferSide.Bank2Main || i.Side == TransferSide.Main2Bank ||
-            i.Side == TransferSide.Bank2Future || i.Side == TransferSide.Future2Bank).OrderByDescending(i => i.TransactTime));
+            TraFundTransferOrderList.AddRange(list.Where(i => i.Side == TransferSide.BankToMainSystem || i.Side == TransferSide.MainSystemToBank ||
+            i.Side == TransferSide.BankToSecurities || i.Side == TransferSide.SecuritiesToBank).OrderByDescending(i => i.TransactTime));
         }
     }
 }

@@ -6,9 +6,7 @@ namespace DotNetty.ProCli
         /// <summary>
         /// Rows of one type with the same key are one row.
         /// </summary>
-        string Key { get; set; }
-
-        object Content { get; set; }
+        string Key { get; }
 
         /// <summary>
         /// Whether this row replaces the stored row of the same key.

@@ -4,8 +4,6 @@ namespace DotNetty.ProCli
 {
     public interface ILog
     {
-        void Debug(string ex);
-
         void Info(string ex);
 
         void Warm(string ex);

@@ -546,7 +546,7 @@ namespace GALRETRA.UI.Controls.Models {
 
         private void CalCanBuyQty() {
             // Repo securities are never bought through this quantity; they get zero.
-            if (this.Stock == null || this.Stock.SecurityTypeCode == StockType.TradableRepo || this.Stock.SecurityTypeCode == StockType.NotTradableRepo) {
+            if (this.Stock == null || this.Stock.SecurityTypeCode == StockType.SH_REPO || this.Stock.SecurityTypeCode == StockType.SZ_REPO) {
                 this.CanBuyQty = 0;
                 return;
             }
@@ -861,7 +861,7 @@ namespace GALRETRA.UI.Controls.Models {
                 this.AvailableQty = 0;
                 return;
             }
-            if (this.Stock.SecurityTypeCode == StockType.TradableRepo || this.Stock.SecurityTypeCode == StockType.NotTradableRepo) {
+            if (this.Stock.SecurityTypeCode == StockType.SH_REPO || this.Stock.SecurityTypeCode == StockType.SZ_REPO) {
                 // For repo securities the sellable quantity comes from the balance, not from a
                 // position.
                 this.AvailableQty = GALRETRA.UI.Framework.Units.BusinessHelper.CalRepoSellQuantity(Stock, AvailableBalance, 0);

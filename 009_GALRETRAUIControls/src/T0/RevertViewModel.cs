@@ -46,7 +46,7 @@ namespace GALRETRA.UI.Controls.T0
         /// <summary>
         /// Fixed choices offered for each row's credit position type.
         /// </summary>
-        private List<TRXCreditPositionType> positionTypes = new List<TRXCreditPositionType>() { TRXCreditPositionType.Unknown, TRXCreditPositionType.OPEN, TRXCreditPositionType.BOTH };
+        private List<TRXCreditPositionType> positionTypes = new List<TRXCreditPositionType>() { TRXCreditPositionType.Unknown };
         public List<TRXCreditPositionType> PositionTypes
         {
             get { return positionTypes; }

@@ -72,7 +72,7 @@ namespace GALRETRA.UI.Controls.T0
                         }
                         return false;
                     });
-                    orderInfoViewModel.AccountType = AccountType.Product;
+                    orderInfoViewModel.AccountType = AccountType.Stock;
                     orderInfoViewModel.OrderPanelVisibility = Visibility.Collapsed;
                 }
                 return orderInfoViewModel;

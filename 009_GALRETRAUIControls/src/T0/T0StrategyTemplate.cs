@@ -698,7 +698,7 @@ using AccountType = GALRETRA.UI.Structs.AccountType;
 
         private void OnTemplate(object o)
         {
-            ExcelHelper.ExportTemplate(ExportDataType.T0Strategy);
+            ExcelHelper.ExportTemplate(ExportDataType.T0);
         }
 
         private void SetProductEnable()

@@ -161,9 +161,6 @@ namespace GALRETRA.UI.Controls.ViewModel
             set
             {
                 Set(() => SelectedCombCode, ref selectedCombCode, value);
-                // Switching to a one-leg strategy also forces opening mode and drops the second
-                // leg.
-                SelectedCombCodeChanged();
             }
         }
 
@@ -189,18 +186,8 @@ namespace GALRETRA.UI.Controls.ViewModel
                 tips = "请填写数量";
             }
 
-            // One-leg strategies need only Option1, whatever the value of IsBuy. Closing any other
-            // strategy needs only the combination code.
-            if (this.SelectedCombCode == TRXOptionStrategyType.EnumOptionStrategyTypeBuyProtectedPut//买入保护
-                || this.SelectedCombCode == TRXOptionStrategyType.EnumOptionStrategyTypeCovered//备兑开仓
-                )
-            {
-                if (Option1 == null)
-                {
-                    tips = "请选择合约1代码";
-                }
-            }
-            else if (this.IsBuy)
+            // Closing a strategy needs only the combination code.
+            if (this.IsBuy)
             {
                 if (Option1 == null)
                 {
@@ -351,16 +338,6 @@ namespace GALRETRA.UI.Controls.ViewModel
             Option2 = DataCoach.Instance.GetOption(position.Content.Leg2Symbol, com.galretra.api.impl.Utils.Convert(position.Content.Destination));
             HoldType1 = com.galretra.api.impl.Utils.Convert(position.Content.Leg1PositionType);
             HoldType2 = com.galretra.api.impl.Utils.Convert(position.Content.Leg2PositionType);
-        }
-
-        void SelectedCombCodeChanged()
-        {
-            if (SelectedCombCode == TRXOptionStrategyType.EnumOptionStrategyTypeBuyProtectedPut
-                || SelectedCombCode == TRXOptionStrategyType.EnumOptionStrategyTypeCovered)
-            {//买入保护/备兑开仓
-                IsBuy = true;
-                Option2 = null;
-            }
         }
         #endregion
     }

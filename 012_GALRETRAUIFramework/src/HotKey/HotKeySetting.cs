@@ -497,6 +497,154 @@ namespace GALRETRA.UI.Framework.HotKey
         CancelAll = 43,
 
         #endregion
+
+        #region 功能热键
+
+        [HotKeyModel(
+             HotKeyType.Function,
+             HotKeySetting.F13,
+             "F13",
+             WinKeys.F13,
+             WpfKeys.F13,
+             WpfModKeys.None,
+             IsReadOnly = true)]
+        F13 = 44,
+
+        [HotKeyModel(
+             HotKeyType.Function,
+             HotKeySetting.F14,
+             "F14",
+             WinKeys.F14,
+             WpfKeys.F14,
+             WpfModKeys.None,
+             IsReadOnly = true)]
+        F14 = 45,
+
+        [HotKeyModel(
+             HotKeyType.Function,
+             HotKeySetting.F15,
+             "F15",
+             WinKeys.F15,
+             WpfKeys.F15,
+             WpfModKeys.None,
+             IsReadOnly = true)]
+        F15 = 46,
+
+        [HotKeyModel(
+             HotKeyType.Function,
+             HotKeySetting.F16,
+             "F16",
+             WinKeys.F16,
+             WpfKeys.F16,
+             WpfModKeys.None,
+             IsReadOnly = true)]
+        F16 = 47,
+
+        [HotKeyModel(
+             HotKeyType.Function,
+             HotKeySetting.F17,
+             "F17",
+             WinKeys.F17,
+             WpfKeys.F17,
+             WpfModKeys.None,
+             IsReadOnly = true)]
+        F17 = 48,
+
+        [HotKeyModel(
+             HotKeyType.Function,
+             HotKeySetting.F18,
+             "F18",
+             WinKeys.F18,
+             WpfKeys.F18,
+             WpfModKeys.None,
+             IsReadOnly = true)]
+        F18 = 49,
+
+        [HotKeyModel(
+             HotKeyType.Function,
+             HotKeySetting.F19,
+             "F19",
+             WinKeys.F19,
+             WpfKeys.F19,
+             WpfModKeys.None,
+             IsReadOnly = true)]
+        F19 = 50,
+
+        [HotKeyModel(
+             HotKeyType.Function,
+             HotKeySetting.F20,
+             "F20",
+             WinKeys.F20,
+             WpfKeys.F20,
+             WpfModKeys.None,
+             IsReadOnly = true)]
+        F20 = 51,
+
+        [HotKeyModel(
+             HotKeyType.Function,
+             HotKeySetting.F21,
+             "F21",
+             WinKeys.F21,
+             WpfKeys.F21,
+             WpfModKeys.None,
+             IsReadOnly = true)]
+        F21 = 52,
+
+        [HotKeyModel(
+             HotKeyType.Function,
+             HotKeySetting.F22,
+             "F22",
+             WinKeys.F22,
+             WpfKeys.F22,
+             WpfModKeys.None,
+             IsReadOnly = true)]
+        F22 = 53,
+
+        [HotKeyModel(
+             HotKeyType.Function,
+             HotKeySetting.F23,
+             "F23",
+             WinKeys.F23,
+             WpfKeys.F23,
+             WpfModKeys.None,
+             IsReadOnly = true)]
+        F23 = 54,
+
+        [HotKeyModel(
+             HotKeyType.Function,
+             HotKeySetting.F24,
+             "F24",
+             WinKeys.F24,
+             WpfKeys.F24,
+             WpfModKeys.None,
+             IsReadOnly = true)]
+        F24 = 55,
+
+        /// <summary>
+        /// Keys and Key end at F24, so F25 to F30 carry no binding.
+        /// </summary>
+        F25 = 56,
+
+        F26 = 57,
+
+        F27 = 58,
+
+        F28 = 59,
+
+        F29 = 60,
+
+        F30 = 61,
+
+        #endregion
+
+        #region 交易快捷键
+
+        /// <summary>
+        /// Repays the credit debt with cash (ucmargintrade). No key is bound to it.
+        /// </summary>
+        CreditTradeRepayCash = 62,
+
+        #endregion
     }
 
     /// <summary>

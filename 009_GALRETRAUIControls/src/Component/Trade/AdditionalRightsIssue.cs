@@ -20,7 +20,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         /// </summary>
         public AdditionalRightsIssue()
         {
-            // Preselects placing subscription, the first entry of ExtraTradingRequestTypeList, so
+            // Preselects rights offering, the first entry of ExtraTradingRequestTypeList, so
             // the selector never starts without a value.
             SelectedExtraTradingRequestType = TRXExtraTradingRequestType.RightsOffering;
         }
@@ -28,20 +28,19 @@ namespace GALRETRA.UI.Controls.Component.Trade
         /// <summary>
         /// 可用账户类型
         /// </summary>
-        public override AccountType[] AccountTypes => new AccountType[] { AccountType.CollateralizedAccount, AccountType.Stock };
+        public override AccountType[] AccountTypes => new AccountType[] { AccountType.Margin, AccountType.Stock };
 
         /// <summary>
         /// 报单类型
         /// </summary>
-        public override TRXExtraTradingRequestType ExtraTradingRequestType => TRXExtraTradingRequestType.ReservedOrPlace;
+        public override TRXExtraTradingRequestType ExtraTradingRequestType => TRXExtraTradingRequestType.UnknownTradingRequestType;
 
         /// <summary>
         /// 增发配售ItemsSource
         /// </summary>
         public List<TRXExtraTradingRequestType> ExtraTradingRequestTypeList { get; set; } = new List<TRXExtraTradingRequestType>()
         {
-            TRXExtraTradingRequestType.RightsOffering,
-            TRXExtraTradingRequestType.Accept
+            TRXExtraTradingRequestType.RightsOffering
         };
 
         /// <summary>

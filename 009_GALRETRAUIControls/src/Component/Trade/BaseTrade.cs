@@ -85,10 +85,9 @@ namespace GALRETRA.UI.Controls.Component.Trade
         public event Action<EX_Stock> StockChanged;
         public abstract TRXExtraTradingRequestType ExtraTradingRequestType { get; }
         /// <summary>
-        /// Algo orders are allowed for non-futures, and among futures only for ETF contracts on
-        /// SH50ETF.
+        /// Algo orders are allowed for non-futures only.
         /// </summary>
-        public bool EnableAglo => Future == null || (Future.FutureTypeCode == FutureContractType.ETF && Future.Market == TRXMarket.SH_OPTION);
+        public bool EnableAglo => Future == null;
         public List<TRXHedgeFlag> HedgeFlags { get; set; }
         [JsonProperty]
         public bool IsSimplify { get; set; }
@@ -219,13 +218,13 @@ namespace GALRETRA.UI.Controls.Component.Trade
                     if (value.TRXUIFinancingLiability.ContractCode.IsEmpty())
                     {
                         // Writes the backing field so the SelectedRepayType setter does not run,
-                        // since it would clear this liability again. No contract code means a cash
-                        // repay; otherwise it is a stock repay.
-                        Set(() => SelectedRepayType, ref selectedRepayType, RepayType.CashRepay);
+                        // since it would clear this liability again. No contract code means repaying
+                        // in order; otherwise it is a repay by contract.
+                        Set(() => SelectedRepayType, ref selectedRepayType, RepayType.Sort);
                     }
                     else
                     {
-                        Set(() => SelectedRepayType, ref selectedRepayType, RepayType.StockRepay);
+                        Set(() => SelectedRepayType, ref selectedRepayType, RepayType.Contract);
                     }
                     // Setting EntrustAmount also recomputes the entrust quantity through
                     // SetEntrustVolume.
@@ -327,8 +326,8 @@ namespace GALRETRA.UI.Controls.Component.Trade
         [JsonProperty]
         public Side MarginSide
         {
-            // Collapse every side panel first so only the panel for the new side is shown. G2G and
-            // F2F then also switch the trading area off in favour of the cash or stock repay
+            // Collapse every side panel first so only the panel for the new side is shown. CashRepay and
+            // StockRepay then also switch the trading area off in favour of the cash or stock repay
             // panel.
             get { return marginSide; }
             set
@@ -373,11 +372,11 @@ namespace GALRETRA.UI.Controls.Component.Trade
                         PositionTypeVisibility = Visibility.Visible;
                         SellRepayVisibility = Visibility.Visible;
                         break;
-                    case Side.HKEXG2G:
-                        SelectedSide = TRXSide.G2G;
+                    case Side.CashRepay:
+                        SelectedSide = TRXSide.CashRepay;
                         break;
-                    case Side.HKEXF2F:
-                        SelectedSide = TRXSide.F2F;
+                    case Side.StockRepay:
+                        SelectedSide = TRXSide.StockRepay;
                         break;
                     // Sides not listed here map to NONE.
                     default:
@@ -386,12 +385,12 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 }
                 switch (value)
                 {
-                    case Side.HKEXG2G:
+                    case Side.CashRepay:
                         TradingVisibility = Visibility.Collapsed;
                         CashRepayVisibility = Visibility.Visible;
                         StockRepayVisibility = Visibility.Collapsed;
                         break;
-                    case Side.HKEXF2F:
+                    case Side.StockRepay:
                         TradingVisibility = Visibility.Collapsed;
                         CashRepayVisibility = Visibility.Collapsed;
                         StockRepayVisibility = Visibility.Visible;
@@ -405,7 +404,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
             }
         }
 
-        public List<Side> MarginSides => new List<Side> { Side.BUY, Side.MarginBuy, Side.BuyRepay, Side.HKEXF2F, Side.SELL, Side.ShortSell, Side.SellRepay, Side.HKEXG2G };
+        public List<Side> MarginSides => new List<Side> { Side.BUY, Side.MarginBuy, Side.BuyRepay, Side.StockRepay, Side.SELL, Side.ShortSell, Side.SellRepay, Side.CashRepay };
 
         [JsonProperty]
         public TRXMarket? Market
@@ -421,8 +420,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                     Market == TRXMarket.SH_B ||
                     PriceType == TRXPriceType.LIMIT ||
                     PriceType == TRXPriceType.BEST5_OR_CANCEL ||
-                    PriceType == TRXPriceType.FORWARD ||
-                    Stock?.SecurityTypeCode == StockType.EXRIGHT ? Visibility.Visible : Visibility.Collapsed;
+                    (Stock?.SecurityTypeCode == StockType.SH_FJY_RI || Stock?.SecurityTypeCode == StockType.SZ_FJY_RI) ? Visibility.Visible : Visibility.Collapsed;
             }
         }
 
@@ -546,8 +544,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                     Market == TRXMarket.SH_B ||
                     value == TRXPriceType.LIMIT ||
                     value == TRXPriceType.BEST5_OR_CANCEL ||
-                    value == TRXPriceType.FORWARD ||
-                     Stock?.SecurityTypeCode == StockType.EXRIGHT ? Visibility.Visible : Visibility.Collapsed;
+                     (Stock?.SecurityTypeCode == StockType.SH_FJY_RI || Stock?.SecurityTypeCode == StockType.SZ_FJY_RI) ? Visibility.Visible : Visibility.Collapsed;
 
                 OnPriceTypeChanged?.Invoke(value);
             }
@@ -640,11 +637,11 @@ namespace GALRETRA.UI.Controls.Component.Trade
                     // liability is not cleared by the SelectedRepayType setter.
                     if (value.TRXUISecurityLiability.ContractCode.IsEmpty())
                     {
-                        Set(() => SelectedRepayType, ref selectedRepayType, RepayType.CashRepay);
+                        Set(() => SelectedRepayType, ref selectedRepayType, RepayType.Sort);
                     }
                     else
                     {
-                        Set(() => SelectedRepayType, ref selectedRepayType, RepayType.StockRepay);
+                        Set(() => SelectedRepayType, ref selectedRepayType, RepayType.Contract);
                     }
                     // Stock is set before EntrustQty so the quantity's amount and lot checks use
                     // the liability's instrument.
@@ -675,10 +672,10 @@ namespace GALRETRA.UI.Controls.Component.Trade
             set
             {
                 Set(() => SelectedRepayType, ref selectedRepayType, value);
-                ContractVisibility = value == RepayType.CashRepay ? Visibility.Collapsed : Visibility.Visible;
+                ContractVisibility = value == RepayType.Sort ? Visibility.Collapsed : Visibility.Visible;
                 SecurityLiability = null;
                 FinancingLiability = null;
-                if (value == RepayType.StockRepay)
+                if (value == RepayType.Contract)
                 {
                     if (FinancingLiability != null)
                     {
@@ -770,8 +767,8 @@ namespace GALRETRA.UI.Controls.Component.Trade
         public IEnumerable<PriceType> HKPriceTypeList { get; set; }
 
         /// <summary>
-        /// Maps HK order kinds onto the generic price type. LAND and LA both become FORWARD and LE
-        /// becomes BESTFIVE. Other values leave PriceType unchanged.
+        /// Maps HK order kinds onto the generic price type. HK_ENHANCED_LIMIT becomes BESTFIVE.
+        /// Other values leave PriceType unchanged.
         /// </summary>
         [JsonProperty]
         public PriceType HKPriceType
@@ -780,17 +777,9 @@ namespace GALRETRA.UI.Controls.Component.Trade
             set
             {
                 Set(() => HKPriceType, ref hkPriceType, value);
-                if (value == GALRETRA.UI.Framework.PriceType.LAND)
-                {
-                    PriceType = TRXPriceType.FORWARD;
-                }
-                else if (value == GALRETRA.UI.Framework.PriceType.LE)
+                if (value == GALRETRA.UI.Framework.PriceType.HK_ENHANCED_LIMIT)
                 {
                     PriceType = TRXPriceType.BEST5_OR_CANCEL;
-                }
-                else if (value == GALRETRA.UI.Framework.PriceType.LA)
-                {
-                    PriceType = TRXPriceType.FORWARD;
                 }
             }
         }
@@ -930,7 +919,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         }
 
         /// <summary>
-        /// Validates the order in a fixed order and shows a toast at the first failure. G2G orders
+        /// Validates the order in a fixed order and shows a toast at the first failure. CashRepay orders
         /// skip the symbol, market, price and quantity checks. The optional confirmation box comes
         /// last and can turn itself off through its callback. CheckEntrustVolume may round
         /// EntrustQty as a side effect.
@@ -940,15 +929,15 @@ namespace GALRETRA.UI.Controls.Component.Trade
             // TradeUnit 0 means no product/account is selected.
             if (TradeUnit == 0)
             { Toast.Show("[产品名称]不能为空"); return false; }
-            if (SelectedSide != TRXSide.G2G && Stock == null && Future == null && Symbol.IsEmpty())
+            if (SelectedSide != TRXSide.CashRepay && Stock == null && Future == null && Symbol.IsEmpty())
             { Toast.Show("[代码]不能为空"); return false; }
             // Only checked for a typed symbol; a chosen Stock or Future skips it. The symbol must
             // be ASCII letters and digits only.
-            if (SelectedSide != TRXSide.G2G && Stock == null && Future == null && !new Regex("^[a-zA-Z0-9]+$").Match(Symbol).Success)
+            if (SelectedSide != TRXSide.CashRepay && Stock == null && Future == null && !new Regex("^[a-zA-Z0-9]+$").Match(Symbol).Success)
             { Toast.Show("[代码]只能由数字或字母组成"); return false; }
-            if (!Market.HasValue && SelectedSide != TRXSide.G2G)
+            if (!Market.HasValue && SelectedSide != TRXSide.CashRepay)
             { Toast.Show("[市场]不能为空"); return false; }
-            if (EntrustPrice == 0 && PriceType == TRXPriceType.LIMIT && SelectedSide != TRXSide.G2G)
+            if (EntrustPrice == 0 && PriceType == TRXPriceType.LIMIT && SelectedSide != TRXSide.CashRepay)
             {
                 if (Stock != null)
                     Toast.Show($"名称:[{Stock.ShortName}],代码:[{Stock.Symbol}],方向:[{SelectedSide.GetDescription()}],委托价:[0],不能下单!");
@@ -956,7 +945,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                     Toast.Show($"代码:[{Symbol}],方向:[{SelectedSide.GetDescription()}],委托价:[0],不能下单!");
                 return false;
             }
-            if (EntrustQty == 0 && PriceType == TRXPriceType.LIMIT && SelectedSide != TRXSide.G2G)
+            if (EntrustQty == 0 && PriceType == TRXPriceType.LIMIT && SelectedSide != TRXSide.CashRepay)
             {
                 if (Stock != null)
                     Toast.Show($"名称:[{Stock.ShortName}],代码:[{Stock.Symbol}],方向:[{SelectedSide.GetDescription()}],委托数量:[0],不能下单!");
@@ -1020,7 +1009,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         /// </summary>
         protected virtual bool CheckEntrustVolume()
         {
-            if (VolumeStepSize > 0 && SelectedSide != TRXSide.G2G)
+            if (VolumeStepSize > 0 && SelectedSide != TRXSide.CashRepay)
             {
                 // A plain SELL may go below one step so odd shares can be cleared; every other
                 // side needs at least one step.
@@ -1157,35 +1146,24 @@ namespace GALRETRA.UI.Controls.Component.Trade
         /// <summary>
         /// Recomputes the amount from quantity and price. It writes the backing field directly so
         /// the EntrustAmount setter, which recomputes the quantity, is not triggered, then raises
-        /// the change notification by hand. Nothing happens for G2G orders.
+        /// the change notification by hand. Nothing happens for CashRepay orders.
         /// </summary>
         protected virtual void SetEntrustAmount()
         {
-            if (SelectedSide != TRXSide.G2G)
+            if (SelectedSide != TRXSide.CashRepay)
             {
-                if (Stock?.SecurityTypeCode != StockType.REPOT && Stock?.SecurityTypeCode != StockType.REPOCR)
+                if (Stock?.SecurityTypeCode != StockType.SH_REPO && Stock?.SecurityTypeCode != StockType.SZ_REPO)
                 {
                     switch (PriceType)
                     {
                         case TRXPriceType.LIMIT:
                         case TRXPriceType.BEST5_OR_CANCEL:
-                        case TRXPriceType.FORWARD:
                             Set(() => EntrustAmount, ref entrustAmount, EntrustQty * EntrustPrice);
                             break;
-                        case TRXPriceType.MARKETORDER:
-                        case TRXPriceType.MARKETORDER_SELL:
-                        case TRXPriceType.MARKETORDER_BUY:
-                        case TRXPriceType.HK_DA:
-                        case TRXPriceType.HK_LEFT:
-                        case TRXPriceType.HK_RIGHT:
-                        case TRXPriceType.HK_ENDPRICE:
-                            // Market-style orders have no entered price, so the amount is
-                            // estimated at the limit price: the upper limit for buys, the lower
-                            // limit for sells. Example: 1000 at an upper limit of 11.00 gives
-                            // 11000.
-                            Set(() => EntrustAmount, ref entrustAmount, IsBuy ? EntrustQty * HighestPrice : EntrustQty * LowestPrice);
-                            break;
                         default:
+                            // Other orders have no entered price, so the amount is estimated at
+                            // the limit price: the upper limit for buys, the lower limit for
+                            // sells. Example: 1000 at an upper limit of 11.00 gives 11000.
                             Set(() => EntrustAmount, ref entrustAmount, IsBuy ? EntrustQty * HighestPrice : EntrustQty * LowestPrice);
                             break;
                     }
@@ -1214,7 +1192,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         }
 
         /// <summary>
-        /// Lists only accounts with 7x24 trade permission whose trade-unit status is ALLUP with the
+        /// Lists only accounts with trade permission whose trade-unit status is ALLUP with the
         /// connection UP, and whose type is in AccountTypes, ordered by account id. The product may
         /// be null when no product id matches. If products or accounts are empty, the list is left
         /// unchanged.
@@ -1225,7 +1203,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
             var accounts = DataCoach.Instance.GetDataList<CsrAccount>();
             if (!products.IsEmpty() && !accounts.IsEmpty())
             {
-                ProductListSource = accounts.Where(i => LoginInfo.AccountPermission.Where(j => j.Value.Contains(Permission.AllowTrade7x24)).Any(j => j.Key == i.AccountID) && DataCoach.Instance.GetDataList<TRXTradeUnitConnStatusNotice>().FirstOrDefault(j => j.TradeUnit == i.AccountID) is TRXTradeUnitConnStatusNotice trxTradeUnitConnStatusNotice && trxTradeUnitConnStatusNotice != null && trxTradeUnitConnStatusNotice.Status == TRXTradeUnitStatus.Normal && trxTradeUnitConnStatusNotice != null && trxTradeUnitConnStatusNotice.ConnStatus == TRXTradeUnitConnectStatus.Connected)
+                ProductListSource = accounts.Where(i => LoginInfo.AccountPermission.Where(j => j.Value.Contains(Permission.Trade)).Any(j => j.Key == i.AccountID) && DataCoach.Instance.GetDataList<TRXTradeUnitConnStatusNotice>().FirstOrDefault(j => j.TradeUnit == i.AccountID) is TRXTradeUnitConnStatusNotice trxTradeUnitConnStatusNotice && trxTradeUnitConnStatusNotice != null && trxTradeUnitConnStatusNotice.Status == TRXTradeUnitStatus.Normal && trxTradeUnitConnStatusNotice != null && trxTradeUnitConnStatusNotice.ConnStatus == TRXTradeUnitConnectStatus.Connected)
                     .Select(i => new Tuple<CsrProduct, CsrAccount>(products.FirstOrDefault(j => i != null && j != null && i.ProductID == j.ProductID), i))
                     .Where(i => i.Item2 != null && AccountTypes.Contains(i.Item2.AccountType)).OrderBy(i => i.Item2.AccountID).ToList();
             }
@@ -1238,14 +1216,14 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
         /// <summary>
         /// Loads instrument, position type and repay amounts from the selected financing liability.
-        /// G2G and SELLREPAY never carry a stock. Clearing the liability resets to NORMAL and a
+        /// CashRepay and SELLREPAY never carry a stock. Clearing the liability resets to NORMAL and a
         /// cash repay of 0.
         /// </summary>
         private void FinancingLiabilityChanged()
         {
             if (FinancingLiability == null)
             {
-                if (MarginSide == Side.HKEXG2G || MarginSide == Side.SellRepay)
+                if (MarginSide == Side.CashRepay || MarginSide == Side.SellRepay)
                 {
                     Stock = null;
                 }
@@ -1255,7 +1233,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
             }
             else
             {
-                if (MarginSide == Side.HKEXG2G || MarginSide == Side.SellRepay)
+                if (MarginSide == Side.CashRepay || MarginSide == Side.SellRepay)
                 {
                     Stock = null;
                 }
@@ -1266,7 +1244,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 }
                 PositionType = FinancingLiability.TRXUIFinancingLiability.PositionType;
                 CashRepayAmount = FinancingLiability.TRXUIFinancingLiability.TotalDebit;
-                if (SelectedRepayType == RepayType.StockRepay)
+                if (SelectedRepayType == RepayType.Contract)
                 {
                     RepayAmount = FinancingLiability.TRXUIFinancingLiability.TotalDebit;
                 }
@@ -1301,7 +1279,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         {
             if (Stock != null && Product != null)
             {
-                if (Stock.SecurityTypeCode == StockType.REPOT || Stock.SecurityTypeCode == StockType.REPOCR)
+                if (Stock.SecurityTypeCode == StockType.SH_REPO || Stock.SecurityTypeCode == StockType.SZ_REPO)
                 {
                     CanBuyQty = 0;
                     CanSellQty = BusinessHelper.CalRepoSellQuantity(Stock, DataCoach.Instance.GetBalacne(Product.Item2.AccountID).AvailableBalance);
@@ -1347,7 +1325,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         /// </summary>
         private void SetEntrustVolume()
         {
-            if (Stock?.SecurityTypeCode != StockType.REPOT && Stock?.SecurityTypeCode != StockType.REPOCR)
+            if (Stock?.SecurityTypeCode != StockType.SH_REPO && Stock?.SecurityTypeCode != StockType.SZ_REPO)
             {
                 // Futures divide by the contract multiplier so the quantity is counted in
                 // contracts. Example: amount 300000, price 3000, multiplier 10 give 10 contracts.
@@ -1372,14 +1350,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                             Set(() => EntrustQty, ref entrustQty, 0);
                         }
                         break;
-                    case TRXPriceType.MARKETORDER:
-                    case TRXPriceType.MARKETORDER_SELL:
-                    case TRXPriceType.MARKETORDER_BUY:
                     case TRXPriceType.BEST5_OR_CANCEL:
-                    case TRXPriceType.HK_DA:
-                    case TRXPriceType.HK_LEFT:
-                    case TRXPriceType.HK_RIGHT:
-                    case TRXPriceType.HK_ENDPRICE:
                         // Market-style orders size against the upper limit price, the most a buy
                         // could cost. Unlike limit orders, the stepped quantity is always written,
                         // so it can grow as well as shrink.

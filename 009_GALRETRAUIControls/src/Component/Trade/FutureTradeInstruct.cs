@@ -33,7 +33,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         /// <summary>
         /// 报单类型
         /// </summary>
-        public override TRXExtraTradingRequestType ExtraTradingRequestType => TRXExtraTradingRequestType.ReservedOrPlace;
+        public override TRXExtraTradingRequestType ExtraTradingRequestType => TRXExtraTradingRequestType.UnknownTradingRequestType;
 
         /// <summary>
         /// 可用市场

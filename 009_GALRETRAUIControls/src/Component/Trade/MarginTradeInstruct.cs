@@ -31,11 +31,11 @@ namespace GALRETRA.UI.Controls.Component.Trade
         /// <summary>
         /// 可用账户类型
         /// </summary>
-        public override AccountType[] AccountTypes => new AccountType[] { AccountType.CollateralizedAccount };
+        public override AccountType[] AccountTypes => new AccountType[] { AccountType.Margin };
         /// <summary>
         /// 报单类型
         /// </summary>
-        public override TRXExtraTradingRequestType ExtraTradingRequestType => TRXExtraTradingRequestType.ReservedOrPlace;
+        public override TRXExtraTradingRequestType ExtraTradingRequestType => TRXExtraTradingRequestType.UnknownTradingRequestType;
 
         /// <summary>
         /// 可用市场
@@ -141,14 +141,14 @@ namespace GALRETRA.UI.Controls.Component.Trade
                     TradeUnit = TradeUnit,
                     Market = Market.GetValueOrDefault(),
                     PriceType = PriceType,
-                    Price = PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.BEST_OR_CANCEL || PriceType == TRXPriceType.BOK || Market == TRXMarket.SH_A || Market == TRXMarket.SZ_A ? EntrustPrice : 0,
+                    Price = PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.BEST_OR_CANCEL || Market == TRXMarket.SH_A || Market == TRXMarket.SZ_A ? EntrustPrice : 0,
                     Quantity = EntrustQty,
                     Symbol = Stock != null ? Stock.Symbol : Symbol,
                     Side = SelectedSide,
                     InstructionId = InstructOrderModel.Content.InstructionId,
                     AlgoParameters = algoParameters,
                     CreditPositionType = InstructOrderModel.PositionType,
-                    ContractID = SelectedSide == TRXSide.BuyRepay || SelectedSide == TRXSide.SellRepay || SelectedSide == TRXSide.SpecialBuyToReturn || SelectedSide == TRXSide.SpecialSellToRepay ? InstructOrderModel.Content.ContractId : null
+                    ContractID = SelectedSide == TRXSide.BuyRepay || SelectedSide == TRXSide.SellRepay ? InstructOrderModel.Content.ContractId : null
                 });
                 RaiseOrderSuccess(TradeType.Algo);
             }
@@ -195,13 +195,13 @@ namespace GALRETRA.UI.Controls.Component.Trade
                     TradeUnit = TradeUnit,
                     Market = Market.GetValueOrDefault(),
                     PriceType = PriceType,
-                    Price = PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.BEST_OR_CANCEL || PriceType == TRXPriceType.BOK || Market == TRXMarket.SH_A || Market == TRXMarket.SZ_A ? EntrustPrice : 0,
+                    Price = PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.BEST_OR_CANCEL || Market == TRXMarket.SH_A || Market == TRXMarket.SZ_A ? EntrustPrice : 0,
                     Quantity = EntrustQty,
                     Symbol = Stock != null ? Stock.Symbol : Symbol,
                     Side = SelectedSide,
                     InstructionId = InstructOrderModel.Content.InstructionId,
                     CreditPositionType = InstructOrderModel.PositionType,
-                    ContractID = SelectedSide == TRXSide.BuyRepay || SelectedSide == TRXSide.SellRepay || SelectedSide == TRXSide.SpecialBuyToReturn || SelectedSide == TRXSide.SpecialSellToRepay ? InstructOrderModel.Content.ContractId : null
+                    ContractID = SelectedSide == TRXSide.BuyRepay || SelectedSide == TRXSide.SellRepay ? InstructOrderModel.Content.ContractId : null
                 });
                 RaiseOrderSuccess(TradeType.Normal);
             }

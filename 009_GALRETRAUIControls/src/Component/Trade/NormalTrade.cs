@@ -21,7 +21,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
         public override TRXExtraTradingRequestType ExtraTradingRequestType => TRXExtraTradingRequestType.UnknownTradingRequestType;
 
-        public override List<TRXMarket> Markets => new List<TRXMarket> { TRXMarket.TRX_MARKET_NORMAL, TRXMarket.TRX_MARKET_OTC, TRXMarket.TRX_MARKET_OPTION, TRXMarket.TRX_MARKET_DUMMY };
+        public override List<TRXMarket> Markets => new List<TRXMarket>();
 
         public override List<TRXSide> Sides => new List<TRXSide>()
         {

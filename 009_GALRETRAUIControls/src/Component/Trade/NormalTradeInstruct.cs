@@ -4,6 +4,7 @@ using GALRETRA.UI.Structs;
 using com.galretra.api;
 using com.galretra.api.impl;
 using GALRETRA.UI.CSS;
+using GALRETRA.UI.Framework;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Utility;
 
@@ -28,7 +29,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         {
             get
             {
-                return new List<TRXMarket>() { TRXMarket.TRX_MARKET_NORMAL, TRXMarket.TRX_MARKET_OTC, TRXMarket.TRX_MARKET_OPTION, TRXMarket.TRX_MARKET_DUMMY };
+                return new List<TRXMarket>();
             }
         }
 
@@ -151,7 +152,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 TradeUnit = TradeUnit,
                 Market = Market.GetValueOrDefault(),
                 PriceType = PriceType,
-                Price = (PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.BEST5_OR_CANCEL || PriceType == TRXPriceType.FAR_BEST || Market.GetValueOrDefault() == TRXMarket.TRX_MARKET_NORMAL || Market.GetValueOrDefault() == TRXMarket.TRX_MARKET_OTC) ? EntrustPrice : 0,
+                Price = (PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.BEST5_OR_CANCEL || PriceType == TRXPriceType.FAR_BEST) ? EntrustPrice : 0,
                 Quantity = EntrustQty,
                 Symbol = Stock != null ? Stock.Symbol : Symbol,
                 Side = SelectedSide,

@@ -19,7 +19,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
             {
                 return new AccountType[]
                 {
-                    AccountType.MD
+                    AccountType.Option
                 };
             }
         }
@@ -73,7 +73,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 TradeUnit = this.TradeUnit,
                 Market = this.Market.GetValueOrDefault(),
                 PriceType = this.PriceType,
-                Price = PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.PT_BEST || PriceType == TRXPriceType.BEST5_OR_CANCEL ? this.EntrustPrice : 0,
+                Price = PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.BEST5_OR_CANCEL ? this.EntrustPrice : 0,
                 Quantity = this.EntrustQty,
                 Symbol = Future != null ? Future.Symbol : Symbol,
                 Side = SelectedSide,

@@ -32,7 +32,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         /// <summary>
         /// 报单类型
         /// </summary>
-        public override TRXExtraTradingRequestType ExtraTradingRequestType => TRXExtraTradingRequestType.ReservedOrPlace;
+        public override TRXExtraTradingRequestType ExtraTradingRequestType => TRXExtraTradingRequestType.UnknownTradingRequestType;
         /// <summary>
         /// 可用市场
         /// </summary>
@@ -133,7 +133,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                     TradeUnit = TradeUnit,
                     Market = Market.GetValueOrDefault(),
                     PriceType = PriceType,
-                    Price = PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.BEST_OR_CANCEL || PriceType == TRXPriceType.BOK ? EntrustPrice : 0,
+                    Price = PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.BEST_OR_CANCEL ? EntrustPrice : 0,
                     Quantity = EntrustQty,
                     Symbol = Stock != null ? Stock.Symbol : Symbol,
                     Side = SelectedSide,
@@ -155,7 +155,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 TradeUnit = TradeUnit,
                 Market = Market.GetValueOrDefault(),
                 PriceType = PriceType,
-                Price = PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.BEST_OR_CANCEL || PriceType == TRXPriceType.BOK ? EntrustPrice : 0,
+                Price = PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.BEST_OR_CANCEL ? EntrustPrice : 0,
                 Quantity = EntrustQty,
                 Symbol = Stock != null ? Stock.Symbol : Symbol,
                 Side = SelectedSide,

@@ -731,10 +731,10 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
                 switch (accountType)
                 {
                     case AccountType.Margin:
-                        SideList = new List<Side> { Side.Buy, Side.Sell, Side.Sell_Treasury };
+                        SideList = new List<Side> { Side.BUY, Side.SELL, Side.Sell_Treasury };
                         break;
-                    case AccountType.Credit:
-                        SideList = new List<Side> { Side.Buy, Side.Sell, Side.Buy_Move, Side.Sell_Move };
+                    case AccountType.Margin:
+                        SideList = new List<Side> { Side.BUY, Side.SELL, Side.Buy_Move, Side.Sell_Move };
                         break;
                     default:
                         break;

@@ -215,7 +215,7 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
                     MessageHub.PubAppMsg(new Models.ViewModelMessage(Models.MenuItemType.NormalTrade, nameof(BaseTradeVM.SelectedTabIndex), (int)userOrder.TradeType));
                     break;
 
-                case AccountType.LeverageAccount:
+                case AccountType.Margin:
                     MessageHub.PubAppMsg(new Models.ViewModelMessage(Models.MenuItemType.MarginTrade, nameof(BaseTradeVM.SelectedTabIndex), (int)userOrder.TradeType));
                     break;
 

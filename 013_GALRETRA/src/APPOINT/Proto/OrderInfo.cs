@@ -53,10 +53,6 @@ namespace GALRETRA.APPOINT.Proto {
         }
 
         public const int ExpireDayTypeFieldNumber = 8;
-        /// <summary>
-        /// Order is the default value. Like every default in this class, it is never written to the
-        /// wire, and a decoder that gets no field 8 falls back to it.
-        /// </summary>
         private global::GALRETRA.APPOINT.Proto.ExpireDayType expireDayType_ = global::GALRETRA.APPOINT.Proto.ExpireDayType.UnKnownExpireDayType;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         public global::GALRETRA.APPOINT.Proto.ExpireDayType ExpireDayType {
@@ -89,10 +85,6 @@ namespace GALRETRA.APPOINT.Proto {
         }
 
         public const int ExchangeFieldNumber = 11;
-        /// <summary>
-        /// CRE is the default value. It is left out of WriteTo, CalculateSize, GetHashCode and
-        /// MergeFrom(OrderInfo) in the same way as zero and the empty string.
-        /// </summary>
         private global::GALRETRA.APPOINT.Proto.Exchange exchange_ = global::GALRETRA.APPOINT.Proto.Exchange.UnKnown;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         public global::GALRETRA.APPOINT.Proto.Exchange Exchange {
@@ -103,9 +95,6 @@ namespace GALRETRA.APPOINT.Proto {
         }
 
         public const int StatusFieldNumber = 12;
-        /// <summary>
-        /// INIT is the default status, so a record still in INIT encodes no field 12.
-        /// </summary>
         private global::GALRETRA.APPOINT.Proto.OrderStatus status_ = global::GALRETRA.APPOINT.Proto.OrderStatus.Invalid;
         /// <summary>
         /// 预约状态

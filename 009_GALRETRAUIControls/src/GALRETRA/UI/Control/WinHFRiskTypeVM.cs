@@ -71,7 +71,7 @@ namespace GALRETRA.UI.Control
 
         public override RuleSetType RuleSetType
         {
-            get { return RuleSetType.WinHFRiskType; }
+            get { return RuleSetType.Normal; }
         }
 
         public GALRETRA.UI.Controls.RiskDirectionType? SelectedRiskOrderSide
