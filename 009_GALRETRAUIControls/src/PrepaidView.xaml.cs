@@ -23,7 +23,7 @@ namespace GALRETRA.UI.Controls
         private void TextBlock_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             // Exports the import template for users who click the text.
-            ExcelHelper.ExportTemplate(ExportDataType.Frequence);
+            ExcelHelper.ExportTemplate(ExportDataType.Prepaid);
         }
     }
 }

@@ -59,7 +59,7 @@ namespace GALRETRA.UI.Controls
         public override void Refrush()
         {
             base.Refrush();
-            HttpChannel.GetExSecurityType(DataSourceType.DataCoach.ToString());
+            HttpChannel.GetExSecurityType("DataCoach");
         }
 
         public override void OnValueChanged(List<EX_SecurityType> value)

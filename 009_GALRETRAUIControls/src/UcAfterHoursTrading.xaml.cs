@@ -34,7 +34,7 @@ namespace GALRETRA.UI.Controls
 
         public RelayCommand BatchOrderCommand { get; set; }
 
-        public override Exchange[] ExChangedArray => new Exchange[] { Exchange.UNKNOWN,Exchange.SH };
+        public override Exchange[] ExChangedArray => new Exchange[] { Exchange.SH };
         public override bool IsOrderEX => true;
         public override com.galretra.api.impl.TRXExtraTradingRequestType TRXExtraTrading => com.galretra.api.impl.TRXExtraTradingRequestType.STARMarketAfterHourTrading;
 

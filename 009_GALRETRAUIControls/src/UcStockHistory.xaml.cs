@@ -42,7 +42,7 @@ namespace GALRETRA.UI.Controls
 
         protected override bool CheckAccount(Structs.CsrAccount account)
         {
-            return account.AccountType != Structs.AccountType.AMAccount;
+            return true;
         }
 
         protected override bool DoSearchCommand()

@@ -44,7 +44,7 @@ namespace GALRETRA.UI.Controls
                         LoadingView.Show(title =>
                         {
                             GALRETRA.UI.Net.HttpChannel.UploadCsrProductData(item);
-                        }, "正在修改", "WinCsrProductDataEditor", LoadingType.Text, 5000);
+                        }, "正在修改", "WinCsrProductDataEditor", 1, 5000);
                         break;
                 }
             }

@@ -104,14 +104,14 @@ namespace GALRETRA.UI.Utility
         private static extern ExecutionState SetThreadExecutionState(ExecutionState state);
 
         /// <summary>
-        /// false keeps the computer and screen awake while the program runs; true lets them sleep
+        /// true keeps the computer and screen awake while the program runs; false lets them sleep
         /// again.
         /// </summary>
-        public static void SleepControl(bool allowSleep)
+        public static void SleepControl(bool keepAwake)
         {
-            SetThreadExecutionState(allowSleep
-                ? ExecutionState.Continuous
-                : ExecutionState.Continuous | ExecutionState.SystemRequired | ExecutionState.DisplayRequired);
+            SetThreadExecutionState(keepAwake
+                ? ExecutionState.Continuous | ExecutionState.SystemRequired | ExecutionState.DisplayRequired
+                : ExecutionState.Continuous);
         }
     }
 

@@ -1559,6 +1559,11 @@ namespace com.galretra.api
                 security.Symbol = report.Symbol;
                 security.Market = Utils.Convert(report.Destination);
                 security.PositionType = Utils.Convert(report.PositionType);
+                security.SecurityBorrowingRatio = report.SecurityLoanRatio;
+                security.AvailableToBorrowQty = (long)report.AvailableLoanAmount;
+                security.RealBuyAmount = report.RealBuyAmount;
+                security.RealSellAmount = report.RealSellAmount;
+                security.SecurityStatus = Utils.Convert(report.SecurityStatus);
                 result.BorrowingSecuritys.Add(security);
             }
             spi?.OnQueryBorrowingSecurity(result);

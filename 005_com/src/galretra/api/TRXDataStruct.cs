@@ -359,6 +359,11 @@ namespace com.galretra.api
         public string Symbol { get; set; }
         public TRXMarket Market { get; set; }
         public TRXCreditPositionType PositionType { get; set; }
+        public double SecurityBorrowingRatio { get; set; }
+        public long AvailableToBorrowQty { get; set; }
+        public double RealBuyAmount { get; set; }
+        public double RealSellAmount { get; set; }
+        public TRXSecurityStatus SecurityStatus { get; set; }
     }
 
     public class TRXBorrowingSecurityList
