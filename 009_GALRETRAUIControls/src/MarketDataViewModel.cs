@@ -42,7 +42,7 @@ namespace GALRETRA.UI.Controls
                new AskBidBindStruct(AskBidPriceType.AskPrice2, AskBidSizeType.AskSize2, 0),
                new AskBidBindStruct(AskBidPriceType.AskPrice1, AskBidSizeType.AskSize1, 0),
 
-               new AskBidBindStruct(AskBidPriceType.LastPrice, AskBidSizeType.TurnoverLabel, 1),
+               new AskBidBindStruct(AskBidPriceType.LastPrice, AskBidSizeType.None, 1),
 
                new AskBidBindStruct(AskBidPriceType.BidPrice1, AskBidSizeType.BidSize1, 2),
                new AskBidBindStruct(AskBidPriceType.BidPrice2, AskBidSizeType.BidSize2, 2),
@@ -406,7 +406,8 @@ namespace GALRETRA.UI.Controls
             if (stock != null)
             {
                 if (stock.SecurityTypeCode == StockType.SZ_CS_GEM ||
-                    stock.SecurityTypeCode == StockType.MainBoard ||
+                    stock.SecurityTypeCode == StockType.SH_CS_A ||
+                    stock.SecurityTypeCode == StockType.SZ_CS_A_MAIN ||
                     stock.SecurityTypeCode == StockType.SZ_CS_A_SME ||
                     stock.SecurityTypeCode == StockType.SZ_CS_GEM ||
                     stock.SecurityTypeCode == StockType.HK_CS

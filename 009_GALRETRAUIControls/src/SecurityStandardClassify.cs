@@ -144,7 +144,7 @@ namespace GALRETRA.UI.Controls
                         ExStockCollection.Clear();
 
                         // This type is matched by the IsST flag instead of by its type code.
-                        if (value.SecurityTypeCode == StockType.国内指数)
+                        if (value.SecurityTypeCode == StockType.ST)
                         {
                             // A new collection replaces the old one, so the view rebinds through
                             // the property's change notice.

@@ -39,7 +39,7 @@ namespace GALRETRA.UI.Controls
         public List<ETFReplaceFlag> ReplaceFlagList { get; set; } = new List<ETFReplaceFlag>();
         public Exchange[] ExChangedArray
         {
-            get => new Exchange[] { Exchange.EX_None, Exchange.SH};                
+            get => new Exchange[] { Exchange.SH};                
         }
 
         bool isAdd;
@@ -94,7 +94,7 @@ namespace GALRETRA.UI.Controls
 
         private System.Collections.IList DoStockCallBack(string filter, int pageNum, int pageSize)
         {
-            var list = DataCoach.Instance.GetData<EX_Stock>().Where(i => (filter.IsEmpty() || i.MdSymbol.Contains(filter) || i.PinYin.Contains(filter)) && ExChangedArray.Contains(i.Exchange) && i.SecurityTypeCode != StockType.CBBT && i.SecurityTypeCode != StockType.VoteRight).OrderBy(i => i.MdSymbol.IndexOf(filter)).ThenBy(i => i.PinYin.IndexOf(filter)).ThenBy(i => i.MdSymbol).Skip(pageNum * pageSize).Take(pageSize).ToList();
+            var list = DataCoach.Instance.GetData<EX_Stock>().Where(i => (filter.IsEmpty() || i.MdSymbol.Contains(filter) || i.PinYin.Contains(filter)) && ExChangedArray.Contains(i.Exchange)).OrderBy(i => i.MdSymbol.IndexOf(filter)).ThenBy(i => i.PinYin.IndexOf(filter)).ThenBy(i => i.MdSymbol).Skip(pageNum * pageSize).Take(pageSize).ToList();
             return list;
         }
     }

@@ -1,3 +1,4 @@
+using com.galretra.api;
 using com.galretra.api.impl;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Framework;

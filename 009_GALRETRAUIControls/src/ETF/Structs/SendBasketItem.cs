@@ -11,7 +11,7 @@ namespace GALRETRA.UI.Controls.ETF.Structs
         /// Quantity is a double here although the close screen holds a long; the default credit
         /// position type is BOTH when none is given.
         /// </summary>
-        public SendBasketItem(string symbol, TRXMarket market, double quantity, TRXSide side, TRXCreditPositionType creditPositionType = TRXCreditPositionType.BOTH)
+        public SendBasketItem(string symbol, TRXMarket market, double quantity, TRXSide side, TRXCreditPositionType creditPositionType = TRXCreditPositionType.Unknown)
         {
             Symbol = symbol;
             Market = market;

@@ -65,6 +65,7 @@ namespace GALRETRA.UI.CSS
 
         static DataGridGroup()
         {
+            DefaultStyleKeyProperty.OverrideMetadata(typeof(DataGridGroup), new FrameworkPropertyMetadata(typeof(DataGridGroup)));
             AppendGroupStyleProperty = DependencyProperty.RegisterAttached("AppendGroupStyle",
                                         typeof(GroupStyle), typeof(DataGridGroup), new PropertyMetadata(new PropertyChangedCallback(AppendGroupStyleChanged)));
 
