@@ -69,6 +69,12 @@ namespace GALRETRA.UI.Structs
         /// </summary>
         [Description("单笔")]
         Single,
+
+        /// <summary>
+        /// 金额
+        /// </summary>
+        [Description("金额")]
+        Currency,
     }
 
     /// <summary>
@@ -190,7 +196,10 @@ namespace GALRETRA.UI.Structs
         Option,
 
         [Description("全局")]
-        Global
+        Global,
+
+        [Description("产品")]
+        PRODUCT
     }
 
     public enum RuleControlType
@@ -206,6 +215,12 @@ namespace GALRETRA.UI.Structs
         /// </summary>
         [Description("联合控制")]
         Union,
+
+        /// <summary>
+        /// 延时控制
+        /// </summary>
+        [Description("延时控制")]
+        Delay,
     }
 
     /// <summary>
@@ -343,7 +358,31 @@ namespace GALRETRA.UI.Structs
         /// 汇总控制
         /// </summary>
         [Description("汇总控制")]
-        Sum
+        Sum,
+
+        /// <summary>
+        /// 市场控制
+        /// </summary>
+        [Description("市场控制")]
+        Market,
+
+        /// <summary>
+        /// 期权控制
+        /// </summary>
+        [Description("期权控制")]
+        Option,
+
+        /// <summary>
+        /// 控制
+        /// </summary>
+        [Description("控制")]
+        On,
+
+        /// <summary>
+        /// 不控制
+        /// </summary>
+        [Description("不控制")]
+        Off
     }
 
     /// <summary>
@@ -402,7 +441,13 @@ namespace GALRETRA.UI.Structs
         /// 期权
         /// </summary>
         [Utility.Description2("期权交易")]
-        Option
+        Option,
+
+        /// <summary>
+        /// 全部
+        /// </summary>
+        [Utility.Description2("全部交易")]
+        All
     }
 
     /// <summary>
@@ -420,7 +465,13 @@ namespace GALRETRA.UI.Structs
         /// 交易单元
         /// </summary>
         [Description("选择交易单元")]
-        Account
+        Account,
+
+        /// <summary>
+        /// 用户
+        /// </summary>
+        [Description("选择用户")]
+        User
     }
 
     /// <summary>

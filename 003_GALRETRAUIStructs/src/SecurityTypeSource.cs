@@ -47,7 +47,12 @@ namespace GALRETRA.UI.Structs
         /// 合约类型
         /// </summary>
         [System.ComponentModel.Description("合约类型")]
-        ContractType
+        ContractType,
+        /// <summary>
+        /// 货币基金
+        /// </summary>
+        [System.ComponentModel.Description("货币基金")]
+        MonetaryFund
         #endregion
     }
 }

@@ -33,12 +33,12 @@ namespace GALRETRA.UI.Client
         /// Raised once when the time without input passes the user's lock time (UserConfig.LockTime,
         /// minutes), with that time in milliseconds; raised again only after new input.
         /// </summary>
-        public event Action<long> OnUnDoMillisecondsBigger;
+        public event OnUnDoMillisecondsBiggerEvent OnUnDoMillisecondsBigger;
 
         /// <summary>
         /// Raised when the clock passes the re-initialization time of the day.
         /// </summary>
-        public event Action OnRestSystem;
+        public event OnRestSystemEvent OnRestSystem;
 
         public void Start()
         {
@@ -61,7 +61,7 @@ namespace GALRETRA.UI.Client
             {
                 var unDoMilliseconds = GetUnDoMilliseconds();
                 var lockTime = DataCoach.Instance.GetUserConfig()?.LockTime ?? 0;
-                if (lockTime > 0 && unDoMilliseconds >= lockTime * 60000L)
+                if (lockTime > 0 && unDoMilliseconds >= lockTime * 60000)
                 {
                     if (!isUnDoRaised)
                     {
@@ -86,14 +86,14 @@ namespace GALRETRA.UI.Client
             }
         }
 
-        private static long GetUnDoMilliseconds()
+        private static int GetUnDoMilliseconds()
         {
             var info = new LASTINPUTINFO { cbSize = (uint)Marshal.SizeOf(typeof(LASTINPUTINFO)) };
             if (!GetLastInputInfo(ref info))
             {
                 return 0;
             }
-            return (uint)Environment.TickCount - info.dwTime;
+            return (int)((uint)Environment.TickCount - info.dwTime);
         }
 
         [DllImport("user32.dll")]

@@ -380,7 +380,7 @@ namespace GALRETRA.UI.Controls
                    SelectorItem<CsrProduct> selectorItem2 = selectorItem1;
                    return selectorItem2;
                })).ToDispatcherObservableCollection<SelectorItem<CsrProduct>>();
-                this.CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where<CsrAccount>((Func<CsrAccount, bool>)(i => i.AccountType == AccountType.Product && i.CustomerID == this.RskRule.CustomerID)).Select<CsrAccount, SelectorItem<CsrAccount>>((Func<CsrAccount, SelectorItem<CsrAccount>>)(i =>
+                this.CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where<CsrAccount>((Func<CsrAccount, bool>)(i => i.AccountType == AccountType.Future && i.CustomerID == this.RskRule.CustomerID)).Select<CsrAccount, SelectorItem<CsrAccount>>((Func<CsrAccount, SelectorItem<CsrAccount>>)(i =>
                {
                    SelectorItem<CsrAccount> selectorItem1 = new SelectorItem<CsrAccount>();
                    selectorItem1.Content = i;
@@ -389,12 +389,12 @@ namespace GALRETRA.UI.Controls
                    SelectorItem<CsrAccount> selectorItem2 = selectorItem1;
                    return selectorItem2;
                })).ToList<SelectorItem<CsrAccount>>();
-                this.ExSecurityCustomTypeList = DataCoach.Instance.GetDataList<EX_SecurityCustomType>().Where<EX_SecurityCustomType>((Func<EX_SecurityCustomType, bool>)(i => i.Scope == RiskScope.Customer && i.CustomerID == this.RskRule.CustomerID)).ToList<EX_SecurityCustomType>();
+                this.ExSecurityCustomTypeList = DataCoach.Instance.GetDataList<EX_SecurityCustomType>().Where<EX_SecurityCustomType>((Func<EX_SecurityCustomType, bool>)(i => i.Scope == RiskScope.FUTURE && i.CustomerID == this.RskRule.CustomerID)).ToList<EX_SecurityCustomType>();
             }
             else if (LoginInfo.UserType == UserType.Trade && this.RskRule.ProductID != -1)
             {
                 this.CsrProductList = new DispatcherObservableCollection<SelectorItem<CsrProduct>>();
-                this.CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where<CsrAccount>((Func<CsrAccount, bool>)(i => i.AccountType == AccountType.Product && i.CustomerID == this.RskRule.CustomerID && i.ProductID == this.RskRule.ProductID)).Select<CsrAccount, SelectorItem<CsrAccount>>((Func<CsrAccount, SelectorItem<CsrAccount>>)(i =>
+                this.CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where<CsrAccount>((Func<CsrAccount, bool>)(i => i.AccountType == AccountType.Future && i.CustomerID == this.RskRule.CustomerID && i.ProductID == this.RskRule.ProductID)).Select<CsrAccount, SelectorItem<CsrAccount>>((Func<CsrAccount, SelectorItem<CsrAccount>>)(i =>
                {
                    SelectorItem<CsrAccount> selectorItem1 = new SelectorItem<CsrAccount>();
                    selectorItem1.Content = i;
@@ -403,7 +403,7 @@ namespace GALRETRA.UI.Controls
                    SelectorItem<CsrAccount> selectorItem2 = selectorItem1;
                    return selectorItem2;
                })).ToList<SelectorItem<CsrAccount>>();
-                this.ExSecurityCustomTypeList = DataCoach.Instance.GetDataList<EX_SecurityCustomType>().Where<EX_SecurityCustomType>((Func<EX_SecurityCustomType, bool>)(i => i.Scope == RiskScope.Customer && i.CustomerID == this.RskRule.CustomerID)).ToList<EX_SecurityCustomType>();
+                this.ExSecurityCustomTypeList = DataCoach.Instance.GetDataList<EX_SecurityCustomType>().Where<EX_SecurityCustomType>((Func<EX_SecurityCustomType, bool>)(i => i.Scope == RiskScope.FUTURE && i.CustomerID == this.RskRule.CustomerID)).ToList<EX_SecurityCustomType>();
             }
             else if (LoginInfo.UserType != UserType.Trade && this.RskRule.ProductID == -1)
             {
@@ -416,7 +416,7 @@ namespace GALRETRA.UI.Controls
                    SelectorItem<CsrProduct> selectorItem2 = selectorItem1;
                    return selectorItem2;
                })).ToDispatcherObservableCollection<SelectorItem<CsrProduct>>();
-                this.CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where<CsrAccount>((Func<CsrAccount, bool>)(i => i.AccountType == AccountType.Product && i.CustomerID == LoginInfo.CsrCustomer.CustomerID)).Select<CsrAccount, SelectorItem<CsrAccount>>((Func<CsrAccount, SelectorItem<CsrAccount>>)(i =>
+                this.CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where<CsrAccount>((Func<CsrAccount, bool>)(i => i.AccountType == AccountType.Future && i.CustomerID == LoginInfo.CsrCustomer.CustomerID)).Select<CsrAccount, SelectorItem<CsrAccount>>((Func<CsrAccount, SelectorItem<CsrAccount>>)(i =>
                {
                    SelectorItem<CsrAccount> selectorItem1 = new SelectorItem<CsrAccount>();
                    selectorItem1.Content = i;
@@ -428,12 +428,12 @@ namespace GALRETRA.UI.Controls
                 // Non-customer users take custom types from FullSecurityCustomTypeList. It is
                 // filled only by the manager callback, and only if that arrives before this line
                 // runs.
-                this.ExSecurityCustomTypeList = this.FullSecurityCustomTypeList.Where<EX_SecurityCustomType>((Func<EX_SecurityCustomType, bool>)(i => i.Scope == RiskScope.Customer && i.CustomerID == LoginInfo.CsrCustomer.CustomerID)).ToList<EX_SecurityCustomType>();
+                this.ExSecurityCustomTypeList = this.FullSecurityCustomTypeList.Where<EX_SecurityCustomType>((Func<EX_SecurityCustomType, bool>)(i => i.Scope == RiskScope.FUTURE && i.CustomerID == LoginInfo.CsrCustomer.CustomerID)).ToList<EX_SecurityCustomType>();
             }
             else if (LoginInfo.UserType != UserType.Trade && this.RskRule.ProductID != -1)
             {
                 this.CsrProductList = new DispatcherObservableCollection<SelectorItem<CsrProduct>>();
-                this.CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where<CsrAccount>((Func<CsrAccount, bool>)(i => i.AccountType == AccountType.Product && i.CustomerID == LoginInfo.CsrCustomer.CustomerID && i.ProductID == this.RskRule.ProductID)).Select<CsrAccount, SelectorItem<CsrAccount>>((Func<CsrAccount, SelectorItem<CsrAccount>>)(i =>
+                this.CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where<CsrAccount>((Func<CsrAccount, bool>)(i => i.AccountType == AccountType.Future && i.CustomerID == LoginInfo.CsrCustomer.CustomerID && i.ProductID == this.RskRule.ProductID)).Select<CsrAccount, SelectorItem<CsrAccount>>((Func<CsrAccount, SelectorItem<CsrAccount>>)(i =>
                {
                    SelectorItem<CsrAccount> selectorItem1 = new SelectorItem<CsrAccount>();
                    selectorItem1.Content = i;
@@ -442,7 +442,7 @@ namespace GALRETRA.UI.Controls
                    SelectorItem<CsrAccount> selectorItem2 = selectorItem1;
                    return selectorItem2;
                })).ToList<SelectorItem<CsrAccount>>();
-                this.ExSecurityCustomTypeList = this.FullSecurityCustomTypeList.Where<EX_SecurityCustomType>((Func<EX_SecurityCustomType, bool>)(i => i.Scope == RiskScope.Customer && i.CustomerID == LoginInfo.CsrCustomer.CustomerID)).ToList<EX_SecurityCustomType>();
+                this.ExSecurityCustomTypeList = this.FullSecurityCustomTypeList.Where<EX_SecurityCustomType>((Func<EX_SecurityCustomType, bool>)(i => i.Scope == RiskScope.FUTURE && i.CustomerID == LoginInfo.CsrCustomer.CustomerID)).ToList<EX_SecurityCustomType>();
             }
             this.ExFutureTypeList = DataCoach.Instance.GetDataList<EX_FutureType>();
             this.RskTemplateList = DataCoach.Instance.GetDataList<RskTemplate>().Where<RskTemplate>((Func<RskTemplate, bool>)(i => i.TypeCode == this.RskRule.TypeCode)).OrderBy<RskTemplate, string>((Func<RskTemplate, string>)(i => i.TemplateCode)).ToList<RskTemplate>();
@@ -478,7 +478,7 @@ namespace GALRETRA.UI.Controls
             })));
             // The All member is left out of the selectable contract types, and likewise of the
             // main contract types below.
-            foreach (FutureContractType type in LinqExtend.Enums<FutureContractType>((object)this).Where<FutureContractType>((Func<FutureContractType, bool>)(x => x != FutureContractType.All)))
+            foreach (FutureContractType type in LinqExtend.Enums<FutureContractType>((object)this).Where<FutureContractType>((Func<FutureContractType, bool>)(x => x != FutureContractType.Unknown)))
             {
                 CommonSecurityType commonSecurityType = new CommonSecurityType();
                 commonSecurityType.Code = type.ToString();
@@ -487,7 +487,7 @@ namespace GALRETRA.UI.Controls
                 commonSecurityType.SecurityTypeSource = SecurityTypeSource.ContractType;
                 this.CommonSecurityTypeList.Add(new SelectorItem<CommonSecurityType>(commonSecurityType));
             }
-            foreach (FutureMainContType mainContType in LinqExtend.Enums<FutureMainContType>((object)this).Where<FutureMainContType>((Func<FutureMainContType, bool>)(x => x != FutureMainContType.All)))
+            foreach (FutureMainContType mainContType in LinqExtend.Enums<FutureMainContType>((object)this).Where<FutureMainContType>((Func<FutureMainContType, bool>)(x => x != FutureMainContType.UNKNOWN)))
             {
                 CommonSecurityType commonSecurityType = new CommonSecurityType();
                 commonSecurityType.Code = mainContType.ToString();
@@ -524,7 +524,7 @@ namespace GALRETRA.UI.Controls
             {
                 Content = i,
                 IsSelected = this.RskRule.RskTemplate != null && this.RskRule.RskTemplate.CalType.ToString() == i.ToString(),
-                IsEnabled = this.RskRule.RskTemplate != null && this.RskRule.RskTemplate.CalType == RuleCalType.CustomFuture
+                IsEnabled = this.RskRule.RskTemplate != null && this.RskRule.RskTemplate.CalType == RuleCalType.Select
             })).ToDispatcherObservableCollection<SelectorEnableItem<RuleSymbolControlType>>();
             if (this.RskRule.RskTemplate != null)
                 this.RuleCalType = this.RskRule.RskTemplate.CalType;
@@ -754,7 +754,7 @@ namespace GALRETRA.UI.Controls
             this.SymbolControlTypeList.ForEach((Action<SelectorEnableItem<RuleSymbolControlType>>)(i =>
            {
                i.IsSelected = this.RskRule.RskTemplate != null && this.RskRule.RskTemplate.CalType.ToString() == i.Content.ToString();
-               i.IsEnabled = this.RskRule.RskTemplate != null && this.RskRule.RskTemplate.CalType == RuleCalType.CustomFuture;
+               i.IsEnabled = this.RskRule.RskTemplate != null && this.RskRule.RskTemplate.CalType == RuleCalType.Select;
            }));
             if (Enumerable.All<SelectorEnableItem<RuleSymbolControlType>>((IEnumerable<SelectorEnableItem<RuleSymbolControlType>>)this.SymbolControlTypeList, (Func<SelectorEnableItem<RuleSymbolControlType>, bool>)(x => !x.IsSelected)))
                 ((IEnumerable<SelectorEnableItem<RuleSymbolControlType>>)this.SymbolControlTypeList).FirstOrDefault<SelectorEnableItem<RuleSymbolControlType>>((Func<SelectorEnableItem<RuleSymbolControlType>, bool>)(i => i.Content == this.RskRule.SymbolControlType)).IsSelected = true;
@@ -897,7 +897,7 @@ namespace GALRETRA.UI.Controls
             List<CsrAccount> list1 = DataCoach.Instance.GetDataList<CsrAccount>();
             if (list1.IsNullOrEmpty<CsrAccount>())
                 return new List<CsrProduct>();
-            List<CsrAccount> list2 = list1.Where<CsrAccount>((Func<CsrAccount, bool>)(x => x.CustomerID == customerId && x.AccountType == AccountType.Product)).ToList<CsrAccount>();
+            List<CsrAccount> list2 = list1.Where<CsrAccount>((Func<CsrAccount, bool>)(x => x.CustomerID == customerId && x.AccountType == AccountType.Future)).ToList<CsrAccount>();
             List<CsrProduct> dataList = DataCoach.Instance.GetDataList<CsrProduct>();
             List<CsrProduct> productContainsFutureTradeUnit = new List<CsrProduct>();
             foreach (CsrAccount csrAccount in list2)
@@ -971,7 +971,7 @@ namespace GALRETRA.UI.Controls
                        }
                        else
                        {
-                           List<JointMutexRskRule> jointMutexRskRuleList = this.RskRule.AssociationProperty.JointMutexRskRuleList;
+                           DispatcherObservableCollection<JointMutexRskRule> jointMutexRskRuleList = this.RskRule.AssociationProperty.JointMutexRskRuleList;
                            JointMutexRskRule jointMutexRskRule = new JointMutexRskRule(i, rskRule);
                            jointMutexRskRuleList.Add(jointMutexRskRule);
                        }
@@ -988,7 +988,7 @@ namespace GALRETRA.UI.Controls
                        }
                        else
                        {
-                           List<JointMutexRskRule> jointMutexRskRuleList = this.RskRule.AssociationProperty.JointMutexRskRuleList;
+                           DispatcherObservableCollection<JointMutexRskRule> jointMutexRskRuleList = this.RskRule.AssociationProperty.JointMutexRskRuleList;
                            JointMutexRskRule jointMutexRskRule2 = new JointMutexRskRule(i, rskRule);
                            jointMutexRskRuleList.Add(jointMutexRskRule2);
                        }

@@ -424,12 +424,12 @@ namespace GALRETRA.UI.Controls
                                 IsSelected = false
                             }).ToDispatcherObservableCollection();
                         CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>()
-                            .Where(i => i.AccountType == AccountType.AccountDevelopment && i.CustomerID == RskRule.CustomerID)
+                            .Where(i => i.AccountType == AccountType.Option && i.CustomerID == RskRule.CustomerID)
                             .Select(i => new SelectorItem<CsrAccount> { Content = i, IsSelected = false })
                             .ToList();
                         RuleDomainTypeList = (this.Enums<RuleDomainType>().ToList());
                         ExSecurityCustomTypeList = DataCoach.Instance.GetDataList<EX_SecurityCustomType>()
-                            .Where(i => i.Scope == RiskScope.RiskGroup && i.CustomerID == RskRule.CustomerID).ToList();
+                            .Where(i => i.Scope == RiskScope.COMMON_STOCK && i.CustomerID == RskRule.CustomerID).ToList();
                 }
                 else
                 {
@@ -437,7 +437,7 @@ namespace GALRETRA.UI.Controls
                     CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>()
                         .Where(
                             i =>
-                                i.AccountType == AccountType.AccountDevelopment && i.CustomerID == RskRule.CustomerID &&
+                                i.AccountType == AccountType.Option && i.CustomerID == RskRule.CustomerID &&
                                 i.ProductID == RskRule.ProductID).Select(
                             i => new SelectorItem<CsrAccount>
                             {
@@ -447,7 +447,7 @@ namespace GALRETRA.UI.Controls
                     RuleDomainTypeList =
                         (this.Enums<RuleDomainType>().Where(i => i == RuleDomainType.Account).ToList());
                     ExSecurityCustomTypeList = DataCoach.Instance.GetDataList<EX_SecurityCustomType>()
-                        .Where(i => i.Scope == RiskScope.RiskGroup && i.CustomerID == RskRule.CustomerID)
+                        .Where(i => i.Scope == RiskScope.COMMON_STOCK && i.CustomerID == RskRule.CustomerID)
                         .ToList();
                 }
             }
@@ -468,7 +468,7 @@ namespace GALRETRA.UI.Controls
                         CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>()
                             .Where(
                                 i =>
-                                    i.AccountType == AccountType.AccountDevelopment &&
+                                    i.AccountType == AccountType.Option &&
                                     i.CustomerID == LoginInfo.CsrCustomer.CustomerID).Select(i =>
                                 new SelectorItem<CsrAccount>
                                 {
@@ -477,7 +477,7 @@ namespace GALRETRA.UI.Controls
                                 }).ToList();
                         RuleDomainTypeList = (this.Enums<RuleDomainType>().ToList());
                     ExSecurityCustomTypeList = FullSecurityCustomTypeList
-                            .Where(i => i.Scope == RiskScope.RiskGroup && i.CustomerID == LoginInfo.CsrCustomer.CustomerID).ToList();
+                            .Where(i => i.Scope == RiskScope.COMMON_STOCK && i.CustomerID == LoginInfo.CsrCustomer.CustomerID).ToList();
                 }
                 else
                 {
@@ -485,7 +485,7 @@ namespace GALRETRA.UI.Controls
                     CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>()
                         .Where(
                             i =>
-                                i.AccountType == AccountType.AccountDevelopment &&
+                                i.AccountType == AccountType.Option &&
                                 i.CustomerID == LoginInfo.CsrCustomer.CustomerID &&
                                 i.ProductID == RskRule.ProductID).Select(
                             i => new SelectorItem<CsrAccount>
@@ -496,7 +496,7 @@ namespace GALRETRA.UI.Controls
                     RuleDomainTypeList =
                         (this.Enums<RuleDomainType>().Where(i => i == RuleDomainType.Account).ToList());
                     ExSecurityCustomTypeList = FullSecurityCustomTypeList
-                        .Where(i => i.Scope == RiskScope.RiskGroup && i.CustomerID == LoginInfo.CsrCustomer.CustomerID)
+                        .Where(i => i.Scope == RiskScope.COMMON_STOCK && i.CustomerID == LoginInfo.CsrCustomer.CustomerID)
                         .ToList();
                 }
             }
@@ -557,7 +557,7 @@ namespace GALRETRA.UI.Controls
                 {
                     Content = i,
                     IsSelected = RskRule.RskTemplate != null && RskRule.RskTemplate.CalType.ToString() == i.ToString(),
-                    IsEnabled = RskRule.RskTemplate != null && RskRule.RskTemplate.CalType == RuleCalType.Relation
+                    IsEnabled = RskRule.RskTemplate != null && RskRule.RskTemplate.CalType == RuleCalType.Select
                 }).ToDispatcherObservableCollection();
 
             RuleSetValueTypeList = this.Enums<RuleSetValueType>().ToList();
@@ -879,7 +879,7 @@ namespace GALRETRA.UI.Controls
             }
             else
             {
-                accounts = accounts.Where(x => x.CustomerID == customerId && x.AccountType == AccountType.AccountDevelopment).ToList();
+                accounts = accounts.Where(x => x.CustomerID == customerId && x.AccountType == AccountType.Option).ToList();
                 var products = new List<CsrProduct>();
                 var allProducts = DataCoach.Instance.GetDataList<CsrProduct>();
                 foreach (var item in accounts)
@@ -977,7 +977,7 @@ namespace GALRETRA.UI.Controls
                 }
 
                 // General links are recorded as UnionRule, with the same update-or-add handling.
-                if (i == JointMutexType.General)
+                if (i == JointMutexType.Joint)
                 {
                     RskRule.AssociationProperty.UnionRule = rskRule.RuleID;
 
@@ -1000,7 +1000,7 @@ namespace GALRETRA.UI.Controls
                 // matches both type and RuleID is then removed from the view.
                 switch (SelectedJointMutexRskRule.JointMutexType)
                 {
-                    case JointMutexType.General:
+                    case JointMutexType.Joint:
                         RskRule.AssociationProperty.UnionRule = 0;
                         break;
                     case JointMutexType.Mutex:
@@ -1030,9 +1030,9 @@ namespace GALRETRA.UI.Controls
             }
             if (RskRule.AssociationProperty.UnionRule > 0)
             {
-                if (!RskRule.AssociationProperty.JointMutexRskRuleList.Any(i => i.JointMutexType == JointMutexType.General))
+                if (!RskRule.AssociationProperty.JointMutexRskRuleList.Any(i => i.JointMutexType == JointMutexType.Joint))
                 {
-                    RskRule.AssociationProperty.JointMutexRskRuleList.Add(new JointMutexRskRule(JointMutexType.General,
+                    RskRule.AssociationProperty.JointMutexRskRuleList.Add(new JointMutexRskRule(JointMutexType.Joint,
                         allRskRules.FirstOrDefault(i => i.RuleID == RskRule.AssociationProperty.UnionRule)));
                 }
             }
@@ -1110,7 +1110,7 @@ namespace GALRETRA.UI.Controls
                     SymbolControlTypeList.ForEach(i =>
                     {
                         i.IsSelected = RskRule.RskTemplate != null && RskRule.RskTemplate.CalType.ToString() == i.Content.ToString();
-                        i.IsEnabled = RskRule.RskTemplate != null && RskRule.RskTemplate.CalType == RuleCalType.Relation;
+                        i.IsEnabled = RskRule.RskTemplate != null && RskRule.RskTemplate.CalType == RuleCalType.Select;
                     });
                     if (SymbolControlTypeList.All(x => !x.IsSelected))
                         SymbolControlTypeList.FirstOrDefault(i => i.Content == RskRule.SymbolControlType).IsSelected = true;

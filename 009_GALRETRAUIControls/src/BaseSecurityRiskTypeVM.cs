@@ -525,7 +525,7 @@ namespace GALRETRA.UI.Controls
                 CsrProductList = DataCoach.Instance.GetDataList<CsrProduct>().Where(i => i.CustomerID == RskRule.CustomerID).Select(i => new SelectorItem<CsrProduct>
                 { Content = i, IsSelected = false }).ToDispatcherObservableCollection();
                 // Only Cash and SPV accounts can be used as a control domain.
-                CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where(i => (i.AccountType == AccountType.Stock || i.AccountType == AccountType.SPV) && i.CustomerID == RskRule.CustomerID).Select(i => new SelectorItem<CsrAccount>
+                CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where(i => (i.AccountType == AccountType.Stock || i.AccountType == AccountType.Margin) && i.CustomerID == RskRule.CustomerID).Select(i => new SelectorItem<CsrAccount>
                 { Content = i, IsSelected = false }).ToList();
                 ExSecurityCustomTypeList = DataCoach.Instance.GetDataList<EX_SecurityCustomType>().Where(i => i.Scope == RiskScope.COMMON_STOCK && i.CustomerID == RskRule.CustomerID).ToList();
             }
@@ -534,7 +534,7 @@ namespace GALRETRA.UI.Controls
                 CsrProductList = new DispatcherObservableCollection<SelectorItem<CsrProduct>>();
                 CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where(i =>
                 {
-                    if (i.AccountType == AccountType.Stock || i.AccountType == AccountType.SPV)
+                    if (i.AccountType == AccountType.Stock || i.AccountType == AccountType.Margin)
                     {
                         if (i.CustomerID == RskRule.CustomerID)
                         {
@@ -550,7 +550,7 @@ namespace GALRETRA.UI.Controls
             {
                 CsrProductList = DataCoach.Instance.GetDataList<CsrProduct>().Where(i => i.CustomerID == LoginInfo.CsrCustomer.CustomerID).Select(i => new SelectorItem<CsrProduct>
                 { Content = i, IsSelected = false }).ToDispatcherObservableCollection();
-                CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where(i => (i.AccountType == AccountType.Stock || i.AccountType == AccountType.SPV) && i.CustomerID == LoginInfo.CsrCustomer.CustomerID).Select(i => new SelectorItem<CsrAccount>
+                CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where(i => (i.AccountType == AccountType.Stock || i.AccountType == AccountType.Margin) && i.CustomerID == LoginInfo.CsrCustomer.CustomerID).Select(i => new SelectorItem<CsrAccount>
                 { Content = i, IsSelected = false }).ToList();
                 // Non-CSR users take custom types from FullSecurityCustomTypeList, which the
                 // constructor fills only for ProductFinance users and which is otherwise empty.
@@ -561,7 +561,7 @@ namespace GALRETRA.UI.Controls
                 CsrProductList = new DispatcherObservableCollection<SelectorItem<CsrProduct>>();
                 CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where(i =>
                 {
-                    if (i.AccountType == AccountType.Stock || i.AccountType == AccountType.SPV)
+                    if (i.AccountType == AccountType.Stock || i.AccountType == AccountType.Margin)
                     {
                         if (i.CustomerID == LoginInfo.CsrCustomer.CustomerID)
                         {

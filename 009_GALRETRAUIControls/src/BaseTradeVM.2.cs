@@ -39,7 +39,6 @@ namespace GALRETRA.UI.Controls
                     value == TRXPriceType.BEST5_OR_CANCEL ||
                     value == TRXPriceType.BEST5_OR_LIMIT ||
                     Stock?.SecurityTypeCode == StockType.SH_CS_STAR ||
-                    Market == TRXMarket.TRX_MARKET_B_SHARES_HK ||//港股B股
                     Market == TRXMarket.SH_B ||//沪B股
                     Market == TRXMarket.SZ_B //深B股
                     )
@@ -429,7 +428,7 @@ namespace GALRETRA.UI.Controls
                 IsEnableMarket = true;
                 // The quote key is "symbol.market name", for example "600000" plus the market name
                 // joined by a dot. It is rebuilt on every change to the symbol.
-                MdSymbol = $"{this.symbol}.{Market.GetMarketName()}";
+                MdSymbol = $"{this.symbol}.{Market?.GetMarketName()}";
                 // Clearing the symbol drops the stock, so later checks fall back to the Symbol and
                 // Market fields.
                 if ((Stock != null) && Symbol.IsEmpty()) Stock = null;

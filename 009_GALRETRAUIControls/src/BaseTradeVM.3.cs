@@ -143,8 +143,6 @@ namespace GALRETRA.UI.Controls
                             switch (PriceType)
                             {
                                 case TRXPriceType.LIMIT:
-                                case TRXPriceType.Nearest:
-                                case TRXPriceType.SamePrice:
                                     break;
                                 default:
                                     _insertInfo.Price = 0;
@@ -205,23 +203,13 @@ namespace GALRETRA.UI.Controls
                                     switch (PriceType)
                                     {
                                         case TRXPriceType.LIMIT:
-                                        case TRXPriceType.Nearest:
-                                        case TRXPriceType.SamePrice:
                                             break;
                                         default:
-                                            if (Stock?.SecurityTypeCode != StockType.MMF)
-                                                _insertInfo.Price = 0;
+                                            _insertInfo.Price = 0;
                                             break;
                                     }
                                 }
                                 break;
-                        }
-                        //委托持仓校验
-                        if (Stock != null && Stock.SecurityTypeCode != StockType.Restructuring && Stock.SecurityTypeCode != StockType.SH_BOND && Stock.SecurityTypeCode != StockType.SZ_BOND
-                            && DataCoach.Instance.GetPostion(_insertInfo.Symbol, _insertInfo.TradeUnit, _insertInfo.Market, 0,
-                                                                    TRXOptionPositionType.UnknownOptionPositionType).As<TRXPositionEx>()?.StockPositionType != TRXStockPositionType.Emergent)
-                        {
-                            _insertInfo.ExtraTradingType = TRXExtraTradingRequestType.K7_Naked_Position_Size;
                         }
                         // Splitting applies only to non-algorithmic orders larger than one slice.
                         // For example, quantity 2500 with slice 1000 sends 1000, 1000 and then
@@ -342,7 +330,7 @@ namespace GALRETRA.UI.Controls
             // The account match uses the fund's trade unit; a null fund or stock leaves a list
             // that matches on null.
             ShareHolderList = DataCoach.Instance.GetDataList<CsrShareHolder>().Where(i => i.AccountID == SelectedTraSecFund?.TRXBalance.TradeUnit &&
-                                                                                       i.Destination == Stock?.Destination && i.HoldeKind != HoldeKind.Payment).OrderBy(i => i.MainFlag).ToList();
+                                                                                       i.Destination == Stock?.Destination).OrderBy(i => i.MainFlag).ToList();
         }
 
         protected virtual void OnTRXOrderReport(OrderInfo obj, DataOp? dataOp = null)

@@ -246,7 +246,7 @@ namespace GALRETRA.UI.Controls
                 // checked further. Otherwise the trade must not be an ETF trade, its side must be
                 // allowed, and its order must be known, either directly in OrderMap or as an
                 // auto-cancel order under a known order. Any exception counts as a rejection.
-                return (trade != null && (trade.TradeUnit == SelectedTraSecFund?.TRXBalance.TradeUnit || MultTabIndex == 1) && trade.BasketID == 0 && MarketTypeArray.Contains(trade.Market)) && (SideFilterList.Contains(TRXSide.ETF) ? DataCoach.Instance.IsETFTrade(trade.OrderID) : ((!DataCoach.Instance.IsETFTrade(trade.OrderID) && SideFilterList.Contains(trade.Side)) && (OrderMap.ContainsKey(trade.OrderID) || OrderMap.Any((j) => j.Value.AutoCancelOrders?.Select(k => ((TRXOrderReport)k.TRXOrderReport).OrderID).Contains(trade.OrderID) == true))));
+                return (trade != null && (trade.TradeUnit == SelectedTraSecFund?.TRXBalance.TradeUnit || MultTabIndex == 1) && trade.BasketID == 0 && MarketTypeArray.Contains(trade.Market)) && (((!DataCoach.Instance.IsETFTrade(trade.OrderID) && SideFilterList.Contains(trade.Side)) && (OrderMap.ContainsKey(trade.OrderID) || OrderMap.Any((j) => j.Value.AutoCancelOrders?.Select(k => ((TRXOrderReport)k.TRXOrderReport).OrderID).Contains(trade.OrderID) == true))));
             }
             catch (Exception e)
             {

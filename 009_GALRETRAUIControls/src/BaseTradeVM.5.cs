@@ -26,7 +26,6 @@ namespace GALRETRA.UI.Controls
             if (!products.IsEmpty() && accounts != null && accounts.Any())
             {
                 ProductListSource = accounts
-                    .Where(i => i.BusinessType.Contains(TRXBusinessType.TRADE_ACCOUNT.GetDescription()))
                     .Select(i => new Tuple<CsrProduct, CsrAccount>(
                         products.FirstOrDefault(j => i != null && j != null && i.ProductID == j.ProductID),
                         i))
@@ -42,12 +41,8 @@ namespace GALRETRA.UI.Controls
             List<OrderInfo>  selectCollection= ((Selectable<OrderInfo>)TraClientOrderComCollection).Children.Where(i => i.IsSelected == true && i.Progress < 1 &&
             ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.SellRepay &&
             ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.MarginBuy &&
-            ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.IPO_SUB &&
             ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.ShortSell &&
-            ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.IPO_CASH &&
             ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.BuyRepay &&
-            ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.ET_DIVIDEND_CREATION &&
-            ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.ET_DIVIDEND &&
             ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.Redemption &&
             ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.Creation &&
             ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.SellRepay &&
@@ -144,7 +139,7 @@ namespace GALRETRA.UI.Controls
                                     symbol: item.TRXPosition.Symbol,
                                     market: item.TRXPosition.Market,
                                     quantity: volume,
-                                    side: SelectedBasketSide,
+                                    side: (TRXSide)SelectedBasketSide,
                                     creditPositionType: TRXCreditPositionType.Unknown));
                             }
                         }
@@ -154,9 +149,9 @@ namespace GALRETRA.UI.Controls
                         sendBasket.SendBasketItems.Add(new SendBasketItem(
                             symbol: item.TRXPosition.Symbol,
                             market: item.TRXPosition.Market,
-                            proportion: item.TRXPosition.MarketValue / sum,
-                            side: SelectedBasketSide,
-                            positionType: TRXCreditPositionType.Unknown));
+                            quantity: item.TRXPosition.MarketValue / sum,
+                            side: (TRXSide)SelectedBasketSide,
+                            creditPositionType: TRXCreditPositionType.Unknown));
                     }
                 }
             }

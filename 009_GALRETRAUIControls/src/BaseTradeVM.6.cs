@@ -34,8 +34,7 @@ namespace GALRETRA.UI.Controls
 					{
 						// Market-style price types and options are saved with the invalid-price
 						// marker rather than the entered price.
-						if (PriceType == TRXPriceType.MARKET || PriceType == TRXPriceType.NEAR_BEST || PriceType == TRXPriceType.FAR_BEST
-							|| Stock?.SecurityTypeCode == StockType.OPTION)
+						if (PriceType == TRXPriceType.NEAR_BEST || PriceType == TRXPriceType.FAR_BEST)
 						{
 							singleOrderInfo.Price = Ufx.PRICE_INVALID;
 						}
@@ -46,7 +45,7 @@ namespace GALRETRA.UI.Controls
 							Price = singleOrderInfo.Price,
 							PriceType = singleOrderInfo.PriceType,
 							Quantity = singleOrderInfo.Quantity,
-							Side = singleOrderInfo.Side,
+							Side = (Side)singleOrderInfo.Side,
 							PositionType = singleOrderInfo.CreditPositionType,
 							TradeUnits = new List<int> { singleOrderInfo.TradeUnit },
 							GroupTargetType = GroupTargetType.OrderCount
@@ -80,7 +79,7 @@ namespace GALRETRA.UI.Controls
 						Price = singleOrderInfo.Price,
 						PriceType = singleOrderInfo.PriceType,
 						Quantity = ProductGroupTrade.EntrustAmount,
-						Side = IsSetTo ? Side.SetTo : singleOrderInfo.Side,
+						Side = IsSetTo ? Side.SetTo : (Side)singleOrderInfo.Side,
 						Symbol = singleOrderInfo.Symbol,
 						TargetRatio = ProductGroupTrade.TargetRatio,
 						TradeUnits = accountIDList.Select(i => i.ProductGroupItem.AccountID).ToList()
@@ -111,7 +110,7 @@ namespace GALRETRA.UI.Controls
 						// A match on code or pinyin is enough. An empty filter accepts every
 						// security on the allowed exchanges.
 						if (filter.IsEmpty() || i.MdSymbol.ToUpper().Contains(filter) || i.PinYin.ToUpper().Contains(filter))
-							if (ExChangedArray.Contains(i.Exchange) && i.SecurityTypeCode != StockType.STANDBY && i.SecurityTypeCode != StockType.FUND_ENTERED)
+							if (ExChangedArray.Contains(i.Exchange))
 								if (margin.SelectedMarginTradeType != Side.BUY || DataCoach.Instance.GetCollateralSecurity(i.MdSymbol) != null)
 									return true;
 						return false;
@@ -189,7 +188,7 @@ namespace GALRETRA.UI.Controls
 				Market = arg.Item2.GetValueOrDefault();
 				// HKEX maps to TRXMarket.HK. A missing market also falls back to HK. INVALID is
 				// never offered.
-				PriceTypeList = this.Enums<TRXPriceType>().Where(i => i != TRXPriceType.UNKNOWN && i.GetAttribute<PriceTypeLimitAttribute>().Types.Contains(arg.Item1 == Exchange.HK ? TRXMarket.HK : arg.Item2 ?? TRXMarket.HK));
+				PriceTypeList = this.Enums<TRXPriceType>().Where(i => i != TRXPriceType.UNKNOWN && i.GetAttribute<com.galretra.api.impl.PriceTypeLimitAttribute>().Types.Contains(arg.Item1 == Exchange.HK ? TRXMarket.HK : arg.Item2 ?? TRXMarket.HK));
 			}
 
 			return res.ToList();
@@ -209,8 +208,6 @@ namespace GALRETRA.UI.Controls
 			// its own suspend request.
 			var selOrders = selectable.Children.Where(i => i.IsSelected == true
 				&& i.TRXOrderReport.OrderStatus != TRXOrderStatus.NEW
-				&& i.TRXOrderReport.OrderStatus != TRXOrderStatus.AMENDING
-				&& i.TRXOrderReport.OrderStatus != TRXOrderStatus.IS_AMENDED
 				&& i.TRXOrderReport.OrderStatus != TRXOrderStatus.PARTIALLY_FILLED
 				&& i.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED
 				&& i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED);
@@ -281,16 +278,11 @@ namespace GALRETRA.UI.Controls
 							case OrderFilter.All:
 								return i.TRXOrderReport.OrderStatus == TRXOrderStatus.NEW;
 							case OrderFilter.OnTheWay:
-								return i.TRXOrderReport.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED;
+								return i.TRXOrderReport.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED
+								|| i.TRXOrderReport.OrderStatus == TRXOrderStatus.PENDING_NEW;
 							case OrderFilter.Completed:
 								return i.TRXOrderReport.OrderStatus == TRXOrderStatus.FILLED
-								|| i.TRXOrderReport.OrderStatus == TRXOrderStatus.IS_AMENDED
-								|| i.TRXOrderReport.OrderStatus == TRXOrderStatus.CANCELED
-								|| i.TRXOrderReport.OrderStatus == TRXOrderStatus.AMENDING;
-							case OrderFilter.OnTheWay:
-								return i.TRXOrderReport.OrderStatus == TRXOrderStatus.PENDING_NEW
-								|| i.TRXOrderReport.OrderStatus == TRXOrderStatus.WAIT_ENQUIRY
-								|| i.TRXOrderReport.OrderStatus == TRXOrderStatus.PENDING_NEW;
+								|| i.TRXOrderReport.OrderStatus == TRXOrderStatus.CANCELED;
 						}
 						// Filter values not handled above keep every child.
 						return true;

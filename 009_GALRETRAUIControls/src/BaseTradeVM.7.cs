@@ -87,7 +87,7 @@ public abstract partial class BaseTradeVM : BaseViewModel
             OpenClose = order.OpenClose,
             Price = order.Price,
             PriceType = order.PriceType,
-            Quantity = order.LeavesQty,
+            Quantity = (long)order.LeavesQty,
             Side = order.Side,
             Symbol = order.Symbol,
             TradeUnit = order.TradeUnit
@@ -97,7 +97,7 @@ public abstract partial class BaseTradeVM : BaseViewModel
             new BasketLegTemplate
                 {
                     Price = order.Price,
-                    Quantity = order.Quantity,
+                    Quantity = (long)order.Quantity,
                     Symbol = Stock != null ? Stock.Symbol : Symbol,
                     PriceTypeName = PriceType.GetDescription(),
                     PriceType = order.PriceType.ToString().ToEnum<PriceType>(),
@@ -115,7 +115,6 @@ public abstract partial class BaseTradeVM : BaseViewModel
             switch (PriceType)
             {
                 case com.galretra.api.TRXPriceType.LIMIT:
-                case com.galretra.api.TRXPriceType.MARKET_ALL:
                 case com.galretra.api.TRXPriceType.FAR_BEST:
                     break;
                 default:
@@ -150,7 +149,7 @@ public abstract partial class BaseTradeVM : BaseViewModel
                         return;
                     }
 
-                    insertInfo.Quantity = qty;
+                    insertInfo.Quantity = (long)qty;
                     insertInfo.Price = legs.FirstOrDefault().Price;
                     insertInfo.PriceType = legs.FirstOrDefault().PriceType.ToString().ToEnum<com.galretra.api.TRXPriceType>().GetValueOrDefault();
                     HttpChannel.NormalOrders(insertInfo);
@@ -203,7 +202,7 @@ public abstract partial class BaseTradeVM : BaseViewModel
             }
         };
         IsBuy = true;
-        OrderFilters = new List<OrderFilter> { OrderFilter.All, OrderFilter.ALGO, OrderFilter.All, OrderFilter.HISTORICY, OrderFilter.STRATEGY };
+        OrderFilters = new List<OrderFilter> { OrderFilter.All, OrderFilter.All };
         // 延迟刷新持仓
         DelayNotificationFilterPostion = new DelayNotification<string>
         (
@@ -242,7 +241,7 @@ public abstract partial class BaseTradeVM : BaseViewModel
 
         // For these repo security types the buy quantity is cleared and the sell quantity is
         // worked out from available cash rather than from a position.
-        if (Stock.SecurityTypeCode == StockType.GNRZ2 || Stock.SecurityTypeCode == StockType.GNRZ_COM)
+        if (Stock.SecurityTypeCode == StockType.SH_REPO || Stock.SecurityTypeCode == StockType.SZ_REPO)
         {
             CanBuyQty = 0;
             CanSellQty = BusinessHelper.CalRepoSellQuantity(Stock, SelectedTraSecFund.TRXBalance.AvailableBalance, 0);
@@ -377,22 +376,17 @@ public abstract partial class BaseTradeVM : BaseViewModel
         // quantity.
         if (!IsLockEntrustAmount || IsQuantity)
         {
-            if (Stock?.SecurityTypeCode != StockType.GNRZ2 && Stock?.SecurityTypeCode != StockType.GNRZ_COM)
+            if (Stock?.SecurityTypeCode != StockType.SH_REPO && Stock?.SecurityTypeCode != StockType.SZ_REPO)
             {
                 switch (PriceType)
                 {
                     case com.galretra.api.TRXPriceType.LIMIT:
                     case com.galretra.api.TRXPriceType.FAR_BEST:
-                    case com.galretra.api.TRXPriceType.MARKET_ALL:
                         Set(() => EntrustAmount, ref entrustAmount, EntrustVolume * EntrustPrice);
                         return;
-                    case com.galretra.api.TRXPriceType.MARKET_PRICE:
-                    case com.galretra.api.TRXPriceType.MARKET_NEXT_PRICE:
                     case com.galretra.api.TRXPriceType.NEAR_BEST:
                     case com.galretra.api.TRXPriceType.BEST5_OR_CANCEL:
-                    case com.galretra.api.TRXPriceType.BEST5_OR_CANCEL:
                     case com.galretra.api.TRXPriceType.BEST_OR_CANCEL:
-                    case com.galretra.api.TRXPriceType.OTHER:
                         // Price types without a fixed price are valued at the day's extreme: a buy
                         // at the highest price and a sell at the lowest, giving an upper bound for
                         // the amount.

@@ -42,13 +42,7 @@ namespace GALRETRA.UI.Controls
                     if (EntrustPrice == 0d) { this.Set(() => EntrustVolume, ref entrustVolume, 0); return; }
                     this.Set(() => EntrustVolume, ref entrustVolume, GetStepValume(EntrustAmount / EntrustPrice));
                     return;
-                case TRXPriceType.BestPrice:
-                case TRXPriceType.BetterPrice:
                 case TRXPriceType.BEST5_OR_CANCEL:
-                case TRXPriceType.PartPriceKILL:
-                case TRXPriceType.PartPriceREST:
-                case TRXPriceType.BreakPriceKILL:
-                case TRXPriceType.BreakPriceREST:
                 default:
                     // A null or default PriceType means no mode has been chosen, so the volume is
                     // left as it is.
@@ -61,10 +55,10 @@ namespace GALRETRA.UI.Controls
                         // price. With any other setting _vol stays 0, so the volume becomes 0.
                         switch (DataCoach.Instance.GetUserConfig().GetPriceType)
                         {
-                            case GetPriceType.LimitTopPrice:
+                            case GetPriceType.UpperLimitPrice:
                                 _vol = EntrustAmount / _mdata.UpperLimitPrice;
                                 break;
-                            case GetPriceType.LifePrice:
+                            case GetPriceType.Market:
                                 _vol = EntrustAmount / _mdata.LastPrice;
                                 break;
                         }

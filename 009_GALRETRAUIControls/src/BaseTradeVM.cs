@@ -26,7 +26,7 @@ namespace GALRETRA.UI.Controls
         private GALRETRA.UI.Structs.OrderFilter algoOrderFilterIndex = GALRETRA.UI.Framework.DataCoach.Instance.GetUserConfig().OrderFilter;
         private GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.Framework.TradeReport> algoSummaryTradeReport;
         private double batchProportion;
-        private GALRETRA.UI.Structs.BasketTemplateType basketTemplateType = GALRETRA.UI.Structs.BasketTemplateType.Index;
+        private GALRETRA.UI.Structs.BasketTemplateType basketTemplateType = GALRETRA.UI.Structs.BasketTemplateType.Weight;
         private long canBuyQty;
         private long canSellQty;
         private GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.Structs.CsrProduct> csrProductCollection = new GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.Structs.CsrProduct>();
@@ -75,11 +75,11 @@ namespace GALRETRA.UI.Controls
         private System.Collections.Generic.IEnumerable<System.Tuple<GALRETRA.UI.Structs.CsrProduct, GALRETRA.UI.Structs.CsrAccount>> productListSource;
 
         /// <summary>
-        /// The price type starts as MKT_CLOSE, the only entry in the default list below.
+        /// The price type starts as LIMIT, the only entry in the default list below.
         /// </summary>
-        private com.galretra.api.TRXPriceType? priceType = com.galretra.api.TRXPriceType.MKT_CLOSE;
+        private com.galretra.api.TRXPriceType? priceType = com.galretra.api.TRXPriceType.LIMIT;
 
-        private System.Collections.Generic.IEnumerable<com.galretra.api.TRXPriceType> priceTypeList = new com.galretra.api.TRXPriceType[] { com.galretra.api.TRXPriceType.MKT_CLOSE };
+        private System.Collections.Generic.IEnumerable<com.galretra.api.TRXPriceType> priceTypeList = new com.galretra.api.TRXPriceType[] { com.galretra.api.TRXPriceType.LIMIT };
 
         private System.Windows.Visibility productGroupVisibility = System.Windows.Visibility.Collapsed;
 
@@ -117,7 +117,7 @@ namespace GALRETRA.UI.Controls
         /// <summary>
         /// These two sides form the set used by the ETF side filter.
         /// </summary>
-        private readonly com.galretra.api.TRXSide[] ETFSideFilter = new com.galretra.api.TRXSide[2]{com.galretra.api.TRXSide.REV_REPO,com.galretra.api.TRXSide.SALES_REPO};
+        private readonly com.galretra.api.TRXSide[] ETFSideFilter = new com.galretra.api.TRXSide[0];
 
         private readonly List<GALRETRA.UI.Framework.OrderInfo> OrderInfos = new List<GALRETRA.UI.Framework.OrderInfo>();
 
@@ -186,13 +186,12 @@ namespace GALRETRA.UI.Controls
             if (e.PropertyName == "Market" && Market.HasValue)
             {
                 // Keeps the shareholders of the selected fund's trade unit on the chosen market,
-                // drops Credit holders, and orders the rest by MainFlag. With no fund selected,
+                // and orders the rest by MainFlag. With no fund selected,
                 // the unit compares as null, so normally nothing matches and the list comes out
                 // empty.
                 ShareHolderList = GALRETRA.UI.Framework.DataCoach.Instance.GetDataList<GALRETRA.UI.Structs.CsrShareHolder>()
                     .Where(i => i.AccountID == SelectedTraSecFund?.TRXBalance.TradeUnit
-                                && i.Destination == Market
-                                && i.HoldeKind != GALRETRA.UI.Structs.HoldeKind.Credit)
+                                && i.Destination == Market)
                     .OrderBy(i => i.MainFlag)
                     .ToList();
             }
@@ -222,7 +221,7 @@ namespace GALRETRA.UI.Controls
 
         public System.Collections.Generic.List<GALRETRA.UI.Structs.BasketTemplateType> BasketTemplateTypes { get; set; } = new System.Collections.Generic.List<GALRETRA.UI.Structs.BasketTemplateType>
         {
-         GALRETRA.UI.Structs.BasketTemplateType.Index,GALRETRA.UI.Structs.BasketTemplateType.Stock
+         GALRETRA.UI.Structs.BasketTemplateType.Weight,GALRETRA.UI.Structs.BasketTemplateType.Count
         };
 
         public GALRETRA.UI.Structs.Side SelectedBasketSide { get; set; } = GALRETRA.UI.Structs.Side.SELL;
@@ -311,8 +310,8 @@ namespace GALRETRA.UI.Controls
             set
             {
                 Set(() => BasketTemplateType, ref basketTemplateType, value);
-                // The ratio input is shown only for index baskets; a stock basket hides it.
-                if (value == GALRETRA.UI.Structs.BasketTemplateType.Index)
+                // The ratio input is shown only for weight baskets; a count basket hides it.
+                if (value == GALRETRA.UI.Structs.BasketTemplateType.Weight)
                 {
                     RatioVisibility = System.Windows.Visibility.Visible;
                 }

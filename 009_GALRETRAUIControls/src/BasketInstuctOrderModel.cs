@@ -67,7 +67,7 @@ namespace GALRETRA.UI.Controls
 
         public TRXInstructionStatus InstructionStatus
         {
-            get => Content.InstructionStatus;
+            get => (TRXInstructionStatus)Content.InstructionStatus;
         }
 
         public InstructManager InstructManager { get; private set; }
@@ -275,12 +275,11 @@ namespace GALRETRA.UI.Controls
 
         private void DoCancelParentLegsCommand()
         {
-            // Open children are those not Cancelled, Filled, Rejected or InternalCancelRejected.
+            // Open children are those not Cancelled, Filled or Rejected.
             // This is the same set HasInTransit treats as in transit.
             var cancelOrders = AlgoOrders.Where(i => i.IsSelected == true).SelectMany(i => i.Children).Select(i => i.TRXOrderReport).Where(i => i.OrderStatus != TRXOrderStatus.CANCELED
                                                                                                                          && i.OrderStatus != TRXOrderStatus.FILLED
-                                                                                                                         && i.OrderStatus != TRXOrderStatus.REJECTED
-                                                                                                                         && i.OrderStatus != TRXOrderStatus.InternalCancelRejected).ToList();
+                                                                                                                         && i.OrderStatus != TRXOrderStatus.REJECTED).ToList();
 
             if (cancelOrders.IsEmpty())
             {
@@ -308,7 +307,7 @@ namespace GALRETRA.UI.Controls
             {
 
                 // One cancel request goes out per open child, in list order.
-                CancelOrders(new TRXOrderCancelRequest() { OrderID = order.OrderID, TradeUnit = order.TradeUnit });
+                HttpChannel.CancelOrders(new TRXOrderCancelRequest() { OrderID = order.OrderID, TradeUnit = order.TradeUnit });
             }
 
             // Selection is cleared only after all requests are sent.
@@ -323,16 +322,14 @@ namespace GALRETRA.UI.Controls
             // status.
             if (AlgoOrders.Any(i => i.Children.Any(j => j.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED
                                                      && j.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED
-                                                     && j.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED
-                                                     && j.TRXOrderReport.OrderStatus != TRXOrderStatus.InternalCancelRejected)))
+                                                     && j.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED)))
             {
                 return true;
             }
 
             if (Orders.Any(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED
                                     && i.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED
-                                    && i.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED
-                                    && i.TRXOrderReport.OrderStatus != TRXOrderStatus.InternalCancelRejected))
+                                    && i.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED))
             {
                 return true;
             }

@@ -45,11 +45,8 @@ namespace GALRETRA.UI.Controls
         public override List<TRXMarket> Markets =>
             new List<TRXMarket>
             {
-                TRXMarket_IPE,
-                TRXMarket_LIFFE,
-                TRXMarket_OTC,
-                TRXMarket_CDE_SH,
-                TRXMarket_CDE_DL,
+                TRXMarket.SHFE,
+                TRXMarket.DCE,
             };
 
         public override List<TRXSide> Sides =>
@@ -126,7 +123,7 @@ namespace GALRETRA.UI.Controls
             var parameters = new TRXAlgoParameters();
             // Builds the same instruction as DoOrder plus the algo parameters. Nothing is sent
             // unless the dialog returns true; false or null cancels.
-            if (UcAlgorithmOrder.Show(parameters) == true)
+            if (UcAlgorithmOrder.Show(parameters, Product?.Item2) == true)
             {
                 var yh = new TRXInstructionOrder
                 {

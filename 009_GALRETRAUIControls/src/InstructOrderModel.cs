@@ -12,6 +12,8 @@ using GALRETRA.UI.Utility;
 using com.cytatix.jalratra.common.netcomm.proto;
 using com.galretra.api;
 using com.galretra.api.impl;
+using CreditCashRepayReport = GALRETRA.UI.Framework.DataStructs.CreditCashRepayReport;
+using CreditSecurityRepayReport = GALRETRA.UI.Framework.DataStructs.CreditSecurityRepayReport;
 
 namespace GALRETRA.UI.Controls {
 	public class InstructOrderModel : SelectorItem<InstructionOrder> {
@@ -138,7 +140,7 @@ namespace GALRETRA.UI.Controls {
 		}
 
 		public EX_Future Future => DataCoach.Instance.GetFuture(Symbol, Market);
-		public TRXInstructionStatus InstructionStatus => Utils.Convert(Content.InstructionStatus);
+		public TRXInstructionStatus InstructionStatus => (TRXInstructionStatus)Content.InstructionStatus;
 
 		public InstructManager InstructManager { get; }
 
@@ -188,7 +190,7 @@ namespace GALRETRA.UI.Controls {
 
 		public TRXCreditPositionType PositionType => Utils.Convert(Content.CreditPositionType);
 
-		public TRXInstructionPriceType PriceType => Utils.Convert(Content.PriceType);
+		public TRXInstructionPriceType PriceType => (TRXInstructionPriceType)Content.PriceType;
 
 		public double Progress
 		{
@@ -204,7 +206,7 @@ namespace GALRETRA.UI.Controls {
 				{
 					if (Content.InstructionStatus != com.cytatix.jalratra.common.netcomm.proto.InstructionStatus.InstructionFilled)
 					{
-						if (LoginInfo.TrueUserType == UserType.User_Type_Trader)
+						if (LoginInfo.TrueUserType == GALRETRA.UI.Structs.UserType.InstructionTrader)
 						{
 							var request = new TRXInstructionActionRequest
 							{
@@ -221,7 +223,7 @@ namespace GALRETRA.UI.Controls {
 			}
 		}
 
-		public TRXInstructionQtyType QtyType => Utils.Convert(Content.QtyType);
+		public TRXInstructionQtyType QtyType => (TRXInstructionQtyType)Content.QtyType;
 
 		public OrderInfo SelecteAlgoOrder
 		{
@@ -464,9 +466,8 @@ namespace GALRETRA.UI.Controls {
 			}
 
 			// Traded quantity counts the full OrderQty of every stored report, including untraded
-			// ones, and is refreshed only when a part or all traded report arrives.
-			if (order.Status == TRXSecurityRepayStatus.CreditSecurityRepay_PartTraded
-				|| order.Status == TRXSecurityRepayStatus.FILLED)
+			// ones, and is refreshed only when a traded report arrives.
+			if (order.Status == TRXSecurityRepayStatus.FILLED)
 				TradeQty = CreditSecurityRepayMap.Values.Sum(i => i.TRXCreditSecurityRepayReport.OrderQty);
 		}
 
@@ -511,7 +512,7 @@ namespace GALRETRA.UI.Controls {
 
 			// Frozen figures are rebuilt from every order shown, skipping cancelled and invalid
 			// ones; amount is leaves times price, e.g. 100 left at 12.5 is 1250.
-			FrezzQty = GetOrders().Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED).Sum(i => i.TRXOrderReport.LeavesQty);
+			FrezzQty = (long)GetOrders().Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED).Sum(i => i.TRXOrderReport.LeavesQty);
 			FrezzAmount = GetOrders().Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED).Sum(i => i.TRXOrderReport.LeavesQty * i.TRXOrderReport.Price);
 		}
 

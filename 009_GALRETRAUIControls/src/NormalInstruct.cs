@@ -33,10 +33,7 @@ namespace GALRETRA.UI.Controls
                 {
                     TRXMarket.SH_A,
                     TRXMarket.SZ_A,
-                    TRXMarket.HK,
-                    TRXMarket.HGE,
-                    TRXMarket.CIB,
-                    TRXMarket.CSS
+                    TRXMarket.HK
                 };
             }
         }
@@ -75,10 +72,7 @@ namespace GALRETRA.UI.Controls
 
         public override void DoOrder()
         {
-            // A MarketMaking HK price type is sent as a CBBC lot type; every other price type is
-            // sent as Normal.
-            TRXHKOrderLotType hKTraderType = HKPriceType == PriceType.MarketMaking ?
-                    TRXHKOrderLotType.CBBC : TRXHKOrderLotType.BoardLot;
+            TRXHKOrderLotType hKTraderType = TRXHKOrderLotType.BoardLot;
             // StartTime and EndTime carry only a time of day, so both are pinned to today's date;
             // an instruction built just before midnight gets the date of that moment.
             TRXInstructionOrder instructionRequest =
@@ -117,10 +111,9 @@ namespace GALRETRA.UI.Controls
         public override void DoAlgoOrder()
         {
             TRXAlgoParameters top = new TRXAlgoParameters();
-            if (UcAlgorithmOrder.Show(top) == true)
+            if (UcAlgorithmOrder.Show(top, Product?.Item2) == true)
             {
-                TRXHKOrderLotType hKTraderType = HKPriceType == PriceType.MarketMaking ?
-                    TRXHKOrderLotType.CBBC : TRXHKOrderLotType.BoardLot;
+                TRXHKOrderLotType hKTraderType = TRXHKOrderLotType.BoardLot;
                 TRXInstructionOrder instructionRequest =
                        new TRXInstructionOrder()
                        {

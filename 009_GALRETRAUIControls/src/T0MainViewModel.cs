@@ -1,4 +1,4 @@
-using com.cytatix.jalratra.common.netcomm.proto;
+﻿using com.cytatix.jalratra.common.netcomm.proto;
 using com.galretra.api;
 using com.galretra.api.impl;
 using GALRETRA.UI.Controls.Converters;
@@ -19,6 +19,7 @@ using System.Text;
 using System.Windows;
 using System.Windows.Input;
 using AccountType = GALRETRA.UI.Structs.AccountType;
+using Side = GALRETRA.UI.Structs.Side;
 
 namespace GALRETRA.UI.Controls
 {
@@ -310,13 +311,6 @@ namespace GALRETRA.UI.Controls
             {
                 T0StrategyLegItem strategyLeg = item.Clone() as T0StrategyLegItem;
 
-                // The edit form needs BUY_TO_OPEN in place of a plain BUY open side; only the
-                // clone is changed.
-                if (strategyLeg.OpenSide == Side.BUY)
-                {
-                    strategyLeg.OpenSide = Side.BUY_TO_OPEN;
-                }
-
                 // 添加到策略元素列表
                 EditTemplate.DataSource.Add(strategyLeg);
             }
@@ -449,9 +443,7 @@ namespace GALRETRA.UI.Controls
                 TRXStrategyTemplate strategy = new TRXStrategyTemplate();
                 strategy.TemplateID = SelectedItem.TemplateId;
                 strategy.TemplateName = SelectedItem.TemplateName;
-                // Supplier is always T0_ETF here whatever the template's own supplier; the server
-                // matches the delete by TemplateID and TradeUnit.
-                strategy.StrategySupplier = StrategySupplier.T0_ETF;
+                // The server matches the delete by TemplateID and TradeUnit.
                 strategy.Legs = new List<TRXStrategyTemplateLeg>();
                 strategy.TradeUnit = SelectedItem.Product.Account.AccountID;
 

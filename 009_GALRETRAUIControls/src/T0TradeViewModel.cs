@@ -33,7 +33,7 @@ namespace GALRETRA.UI.Controls
             Orders[0].Other = Orders[1];
             Orders[1].Other = Orders[0];
 
-            Accounts = DataCoach.Instance.GetData<CsrAccount>().Where(i => i.AccountType == AccountType.Exposure).ToList();
+            Accounts = DataCoach.Instance.GetData<CsrAccount>().Where(i => i.AccountType == AccountType.Stock).ToList();
             SelectedAccount = Accounts.FirstOrDefault();
             SelectedOrder = this.Orders.FirstOrDefault();
             // Reports arrive through these subscriptions. Any change to the shared collections in

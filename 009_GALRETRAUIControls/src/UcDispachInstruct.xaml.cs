@@ -52,11 +52,11 @@ namespace GALRETRA.UI.Controls
             InstructManager.OnAddInstructionOrder += InstructManager_OnAddInstructionOrder;
 
             //单个指令分派
-            DispachCommand = new RelayCommand<InstructOrderModel>(DoDispachCommand, x => x != null && x.Content.InstructionStatus < TRXInstructionStatus.InstructionDispatch);
+            DispachCommand = new RelayCommand<InstructOrderModel>(DoDispachCommand, x => x != null && x.InstructionStatus < TRXInstructionStatus.InstructionDispatch);
             //分派选中的订单
             DispachListCommand = new RelayCommand(DoDispachListCommand, () => InstructManager.InstructOrderModels.Any(i => i.IsSelected));
             //单个篮子指令分派
-            DispachBasketCommand = new RelayCommand<BasketInstuctOrderModel>(DoDispachBasketCommand, x => x != null && x.Content.InstructionStatus < TRXInstructionStatus.InstructionDispatch);
+            DispachBasketCommand = new RelayCommand<BasketInstuctOrderModel>(DoDispachBasketCommand, x => x != null && x.InstructionStatus < TRXInstructionStatus.InstructionDispatch);
             //分派选中的篮子订单
             DispachBasketListCommand = new RelayCommand(DoDispachBasketListCommand, () => InstructManager.BasketInstuctOrderModels.Any(i => i.IsSelected));
         }
@@ -66,7 +66,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         public override GALRETRA.UI.Structs.AccountType[] AccountType
         {
-            get => new GALRETRA.UI.Structs.AccountType[] { GALRETRA.UI.Structs.AccountType.Future, GALRETRA.UI.Structs.AccountType.Margin, GALRETRA.UI.Structs.AccountType.Option, GALRETRA.UI.Structs.AccountType.StockASA1 };
+            get => new GALRETRA.UI.Structs.AccountType[] { GALRETRA.UI.Structs.AccountType.Future, GALRETRA.UI.Structs.AccountType.Margin, GALRETRA.UI.Structs.AccountType.Option, GALRETRA.UI.Structs.AccountType.Stock };
         }
 
 
@@ -203,7 +203,7 @@ namespace GALRETRA.UI.Controls
             FutureVisibility = SelectedTraSecFund?.Account.AccountType == GALRETRA.UI.Structs.AccountType.Future ? Visibility.Visible : Visibility.Collapsed;
             MarginVisibility = SelectedTraSecFund?.Account.AccountType == GALRETRA.UI.Structs.AccountType.Margin ? Visibility.Visible : Visibility.Collapsed;
             OptionVisibility = SelectedTraSecFund?.Account.AccountType == GALRETRA.UI.Structs.AccountType.Option ? Visibility.Visible : Visibility.Collapsed;
-            StockVisibility = SelectedTraSecFund?.Account.AccountType == GALRETRA.UI.Structs.AccountType.StockASA1 ? Visibility.Visible : Visibility.Collapsed;
+            StockVisibility = SelectedTraSecFund?.Account.AccountType == GALRETRA.UI.Structs.AccountType.Stock ? Visibility.Visible : Visibility.Collapsed;
         }
 
         /// <summary>
@@ -219,7 +219,7 @@ namespace GALRETRA.UI.Controls
             }
             else
             {
-                orders = InstructManager.InstructOrderModels.Where(i => i.IsSelected && i.Content.InstructionStatus < TRXInstructionStatus.InstructionDispatch).ToList();
+                orders = InstructManager.InstructOrderModels.Where(i => i.IsSelected && i.InstructionStatus < TRXInstructionStatus.InstructionDispatch).ToList();
             }
             if (!orders.IsEmpty())
             {
@@ -262,7 +262,7 @@ namespace GALRETRA.UI.Controls
             }
             else
             {
-                orders = InstructManager.BasketInstuctOrderModels.Where(i => i.IsSelected && i.Content.InstructionStatus < TRXInstructionStatus.InstructionDispatch).ToList();
+                orders = InstructManager.BasketInstuctOrderModels.Where(i => i.IsSelected && i.InstructionStatus < TRXInstructionStatus.InstructionDispatch).ToList();
             }
             if (!orders.IsEmpty())
             {

@@ -272,11 +272,11 @@ namespace GALRETRA.UI.Controls
                 case OrderFilter.Cancel:
                     return orderInfo.OrderStatus == TRXOrderStatus.CANCELED;
                 case OrderFilter.OnTheWay:
-                    return orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED || orderInfo.OrderStatus == TRXOrderStatus.Partnotcomplete;
+                    return orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED;
                 case OrderFilter.Completed:
                     return orderInfo.OrderStatus == TRXOrderStatus.FILLED ||
                         orderInfo.OrderStatus == TRXOrderStatus.CANCELED ||
-                        orderInfo.OrderStatus == TRXOrderStatus.Cancledreject || orderInfo.OrderStatus == TRXOrderStatus.REJECTED;
+                        orderInfo.OrderStatus == TRXOrderStatus.REJECTED;
                 default:
                     return true;
             }
@@ -286,7 +286,7 @@ namespace GALRETRA.UI.Controls
         {
             // Orders partly or fully complete or already reject-cancelled are skipped. A null
             // argument leaves the list null, which the empty check is expected to catch.
-            var canCancelOrders = selectable?.Children.Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.PARTIALLY_FILLED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.Cancledreject).ToList();
+            var canCancelOrders = selectable?.Children.Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.PARTIALLY_FILLED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED).ToList();
             if (canCancelOrders.IsEmpty())
             {
                 Toast.Show("无可撤销订单");
@@ -312,7 +312,7 @@ namespace GALRETRA.UI.Controls
         {
             // Same rules as cancelling all, limited to rows whose checkbox is set; an undetermined
             // check counts as unselected.
-            var canCancelOrders = selectable?.Children.Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.PARTIALLY_FILLED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.Cancledreject && (i.IsSelected ?? false)).ToList();
+            var canCancelOrders = selectable?.Children.Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.PARTIALLY_FILLED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED && (i.IsSelected ?? false)).ToList();
             if (canCancelOrders.IsEmpty())
             {
                 Toast.Show("无可撤销订单");
@@ -449,7 +449,7 @@ namespace GALRETRA.UI.Controls
             {
                 // Futures instructions show the futures quote panel in place of the normal market
                 // data view; with no selection the panels stay as they are.
-                if (instructOrderModel.Content.SecurityType == SecurityType.Future)
+                if (instructOrderModel.Content.SecurityType == com.cytatix.jalratra.common.netcomm.proto.SecurityType.Future)
                 {
                     MarketDataViewVisibility = Visibility.Collapsed;
                     FutureQuoViewVisibility = Visibility.Visible;

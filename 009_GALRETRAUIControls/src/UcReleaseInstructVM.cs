@@ -3,6 +3,7 @@ using com.galretra.api.impl;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Framework;
 using GALRETRA.UI.Framework.DataStructs;
+using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
 using System;
@@ -461,7 +462,7 @@ namespace GALRETRA.UI.Controls
                     TradeUnit = basketOrder.Content.Account,
                 });
                 // Unlike the other cancel actions, no success toast is shown here.
-                foreach (var x in basketOrder.Content.Legs.Where(i => i.InstructionStatus < InstructStatus.SPartiallyFilled))
+                foreach (var x in basketOrder.Content.Legs.Where(i => (TRXInstructionStatus)i.InstructionStatus < TRXInstructionStatus.InstructionTrade))
                 {
                     HttpChannel.SendInstrustOrderAction(new TRXInstructionActionRequest()
                     {
@@ -526,14 +527,14 @@ namespace GALRETRA.UI.Controls
         }
 
         /// <summary>
-        /// An instruction can be cancelled only while its status is below SPartiallyFilled; this
+        /// An instruction can be cancelled only while its status is below InstructionTrade; this
         /// depends on the enum order. A null instruction is never cancellable.
         /// </summary>
         private bool EnableCancel(InstructOrderModel instructOrder)
         {
             if (instructOrder != null)
             {
-                return instructOrder.InstructionStatus < InstructStatus.SPartiallyFilled;
+                return instructOrder.InstructionStatus < TRXInstructionStatus.InstructionTrade;
             }
             return false;
         }
@@ -542,20 +543,20 @@ namespace GALRETRA.UI.Controls
         {
             if (basket != null)
             {
-                return basket.InstructionStatus < InstructStatus.SPartiallyFilled;
+                return basket.InstructionStatus < TRXInstructionStatus.InstructionTrade;
             }
             return false;
         }
 
         /// <summary>
-        /// An instruction can be stopped while its status is below SStop, which is a wider range
+        /// An instruction can be stopped while its status is below InstructionStopped, which is a wider range
         /// than cancel allows.
         /// </summary>
         private bool EnableStop(InstructOrderModel instructOrder)
         {
             if (instructOrder != null)
             {
-                return instructOrder.InstructionStatus < InstructStatus.SStop;
+                return instructOrder.InstructionStatus < TRXInstructionStatus.InstructionStopped;
             }
             return false;
         }

@@ -1,5 +1,6 @@
 namespace GALRETRA.UI.Controls {
     using CSS;
+    using GALRETRA.UI.Framework;
     using GALRETRA.UI.Structs;
     using GALRETRA.UI.Utility;
     using System;
@@ -74,6 +75,20 @@ namespace GALRETRA.UI.Controls {
         public RelayCommand FilterCommand { get; set; }
         public RelayCommand<Window> SaveCommand { get; set; }
         public RelayCommand<Window> CancelCommand { get; set; }
+
+        /// <summary>
+        /// Offers every cached rule but the one being edited; the rule linked so far starts selected.
+        /// </summary>
+        public WinEditorJointMutexRuleVM(RskRule currentRule, RskRule item, JointMutexType type)
+        {
+            Title = type.GetDescription();
+            AllRskRuleList = DataCoach.Instance.GetDataList<RskRule>().Where(i => i.RuleID != currentRule.RuleID).ToList();
+            RskRuleTips = string.Empty;
+            SelectedRskRule = item == null ? null : RskRuleCollection.FirstOrDefault(i => i.RuleID == item.RuleID);
+            FilterCommand = new RelayCommand(() => RskRuleTips = RskRuleTips);
+            SaveCommand = new RelayCommand<Window>(win => win.DialogResult = true);
+            CancelCommand = new RelayCommand<Window>(win => win.DialogResult = false);
+        }
 
 
 

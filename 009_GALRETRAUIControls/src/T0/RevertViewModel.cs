@@ -82,7 +82,7 @@ namespace GALRETRA.UI.Controls.T0
                  BasketName = "T0一键平仓StrategyId[" + StrategyId + "]",
                  Product = new Tuple<CsrProduct, CsrAccount>(Product, Account),
                  TraSecFund = TraSecFund,
-                 BasketTemplateType = BasketTemplateType.CsrOrder,
+                 BasketTemplateType = BasketTemplateType.Count,
             };
 
             foreach (var x in source)

@@ -248,11 +248,11 @@ namespace GALRETRA.UI.Controls.T0
 
             // StrategySupplierEx stays null when the supplier is not in the matching list, and
             // keeps its old value for other strategy types.
-            if (instruction.StrategyType ==StrategyType.FastHand)
+            if (instruction.StrategyType ==StrategyType.T0Strategy)
             {
                 this.StrategySupplierEx = StrategySupplierEx.T0StrategyInfoList.FirstOrDefault(x => x.ID ==this.StrategySupplier);
             }
-            else if (instruction.StrategyType == StrategyType.StrongAlgoOrderServiceType)
+            else if (instruction.StrategyType == StrategyType.HighFrequencyQuant)
             {
                 this.StrategySupplierEx = StrategySupplierEx.HighFrequencyQuantList.FirstOrDefault(x => x.ID == this.StrategySupplier);
             }
@@ -302,10 +302,10 @@ namespace GALRETRA.UI.Controls.T0
 
         private void AddOrderInfo(OrderInfo arg1)
         {
-            // Reports for other strategies, or of a type other than FastHand, are ignored.
+            // Reports for other strategies, or of a type other than T0Strategy, are ignored.
             if (arg1.TRXOrderReport.StrategyID != strategyId.ToString()) return;
 
-            if (arg1.TRXOrderReport.StrategyType != com.galretra.api.impl.TRXStrategyType.FastHand) return;
+            if (arg1.TRXOrderReport.StrategyType != com.galretra.api.impl.TRXStrategyType.T0Strategy) return;
 
             StrategyInstructionLegEx sie;
             // A report for a symbol with no leg is not recorded, but the totals below are still

@@ -50,12 +50,6 @@ namespace GALRETRA.UI.Controls.T0
 
         void OnStrategyInstruction(com.cytatix.jalratra.common.netcomm.proto.StrategyInstruction inst, DataOp? arg2)
         {
-            // A template-status instruction only shows its remark and is never added to the list.
-            if (inst.Status == com.cytatix.jalratra.common.netcomm.proto.StrategyStatusType.StrategyTemplate)
-            {
-                Toast.Show(inst.Remark);
-                return;
-            }
             // A known StrategyId updates the existing item in place, so the list holds one row per
             // strategy.
             if (dicts.ContainsKey(inst.StrategyId))
@@ -184,7 +178,7 @@ namespace GALRETRA.UI.Controls.T0
         static StrategySupplierEx()
         {
             StrategySupplierEx strategySupplier = new StrategySupplierEx();
-            strategySupplier.ID = com.cytatix.jalratra.common.netcomm.proto.StrategySupplier.StrategyT0T;
+            strategySupplier.ID = com.cytatix.jalratra.common.netcomm.proto.StrategySupplier.ThirdPartyGalretra;
             strategySupplier.Name = "GALRETRA-T0策略";
             T0StrategyInfoList.Add(strategySupplier);
             
@@ -265,16 +259,16 @@ namespace GALRETRA.UI.Controls.T0
         }
 
         /// <summary>
-        /// New legs default to FundClose, selling to open and buying to close.
+        /// New legs default to NormalPosition, selling to open and buying to close.
         /// </summary>
-        private com.cytatix.jalratra.common.netcomm.proto.CreditPositionType creditPositionType = com.cytatix.jalratra.common.netcomm.proto.CreditPositionType.FundClose;
+        private com.cytatix.jalratra.common.netcomm.proto.CreditPositionType creditPositionType = com.cytatix.jalratra.common.netcomm.proto.CreditPositionType.NormalPosition;
         public com.cytatix.jalratra.common.netcomm.proto.CreditPositionType CreditPositionType
         {
             get { return creditPositionType; }
             set { Set(() => CreditPositionType, ref creditPositionType, value); }
         }
 
-        private List<com.cytatix.jalratra.common.netcomm.proto.CreditPositionType> creditPositionTypeList = new List<com.cytatix.jalratra.common.netcomm.proto.CreditPositionType> { com.cytatix.jalratra.common.netcomm.proto.CreditPositionType.SecurityClose, com.cytatix.jalratra.common.netcomm.proto.CreditPositionType.FundClose };
+        private List<com.cytatix.jalratra.common.netcomm.proto.CreditPositionType> creditPositionTypeList = new List<com.cytatix.jalratra.common.netcomm.proto.CreditPositionType> { com.cytatix.jalratra.common.netcomm.proto.CreditPositionType.SpecialPosition, com.cytatix.jalratra.common.netcomm.proto.CreditPositionType.NormalPosition };
         public List<com.cytatix.jalratra.common.netcomm.proto.CreditPositionType> CreditPositionTypeList
         {
             get { return creditPositionTypeList; }

@@ -21,6 +21,7 @@ namespace GALRETRA.UI.Controls.T0
     using System.Windows.Input;
     using GALRETRA.UI.Controls.Converters;
 using AccountType = GALRETRA.UI.Structs.AccountType;
+using Side = GALRETRA.UI.Structs.Side;
 
     public class T0StrategyTemplate : T0StrategyTemplateData
     {
@@ -102,7 +103,7 @@ using AccountType = GALRETRA.UI.Structs.AccountType;
                     // every leg keep their old values.
                     if (value == 0 && !DataSource.IsNullOrEmpty())
                     {
-                        if ( DataSource.Any(x => x.OpenSide == Side.BuyCrdTpoFrmPs || x.CloseSide == Side.BuyDdit))
+                        if ( DataSource.Any(x => x.OpenSide == Side.ShortSell || x.CloseSide == Side.MarginBuy))
                         {
                             if (MessageBoxEx.Show("切换账号后卖出和买入方式将修改为普通卖出或买入，是否继续修改?", "提示", MessageBoxButton.YesNo, MessageBoxImage.Asterisk, MessageBoxResult.None) == MessageBoxResult.No)
                             {
@@ -113,8 +114,8 @@ using AccountType = GALRETRA.UI.Structs.AccountType;
                             // each leg inside the single-entry side lists built just below.
                             foreach (var item in DataSource)
                             {
-                                item.OpenSide = Side.Buy;
-                                item.CloseSide = Side.Sell;
+                                item.OpenSide = Side.BUY;
+                                item.CloseSide = Side.SELL;
                             }
                         }
                     }
@@ -126,8 +127,8 @@ using AccountType = GALRETRA.UI.Structs.AccountType;
                         // Cash accounts offer exactly one entry side and one exit side.
                         // SelectedIndex is pinned to 0, the only valid position.
                         Products = TradeProxy.Instance.GetProductList(x => x?.AccountType == AccountType.Stock);
-                        OpenSideSource = new ObservableCollection<Side>() { Side.Buy };
-                        CloseSideSource = new ObservableCollection<Side>() { Side.Sell };
+                        OpenSideSource = new ObservableCollection<Side>() { Side.BUY };
+                        CloseSideSource = new ObservableCollection<Side>() { Side.SELL };
                         SelectedIndex = 0;
                     }
                     else
@@ -135,8 +136,8 @@ using AccountType = GALRETRA.UI.Structs.AccountType;
                         Products = TradeProxy.Instance.GetProductList(x => x?.AccountType == AccountType.Margin);
                         // Any non-zero type is treated as a credit account. Each side list puts
                         // the plain side first, then the credit side.
-                        OpenSideSource = new ObservableCollection<Side>() {Side.Buy, Side.BuyCrdTpoFrmPs};
-                        CloseSideSource = new ObservableCollection<Side>() { Side.Sell, Side.BuyDdit };
+                        OpenSideSource = new ObservableCollection<Side>() {Side.BUY, Side.ShortSell};
+                        CloseSideSource = new ObservableCollection<Side>() { Side.SELL, Side.MarginBuy };
                     }
 
                     // The first product becomes the default. An empty list leaves Product
@@ -424,8 +425,8 @@ using AccountType = GALRETRA.UI.Structs.AccountType;
             // entry side and the credit exit side.
             item.UsableQty = BorrowingSecurity.TRXBorrowingSecurity.AvailableToBorrowQty;
             item.CreditPositionType = com.galretra.api.impl.Utils.Convert(BorrowingSecurity.TRXBorrowingSecurity.PositionType);
-            item.OpenSide = Side.BuyCrdTpoFrmPs;
-            item.CloseSide = Side.BuyDdit;
+            item.OpenSide = Side.ShortSell;
+            item.CloseSide = Side.MarginBuy;
             this.DataSource.Insert(0, item);
         }
 
@@ -643,8 +644,8 @@ using AccountType = GALRETRA.UI.Structs.AccountType;
                             long.TryParse(ratio.ToString(), out priceCount);
                         }
 
-                        Side openSide = Side.Buy;
-                        Side closeSide = Side.Sell;
+                        Side openSide = Side.BUY;
+                        Side closeSide = Side.SELL;
 
                         // The credit sides are honoured only for a credit product. Any other text
                         // in these columns falls back to Buy and Sell.
@@ -652,21 +653,21 @@ using AccountType = GALRETRA.UI.Structs.AccountType;
                         {
                             if (sheet.Cell(row, 4).GetString() == "融券卖出")
                             {
-                                openSide = Side.BuyCrdTpoFrmPs;
+                                openSide = Side.ShortSell;
                             }
                             if (sheet.Cell(row, 5).GetString() == "融资买入")
                             {
-                                closeSide = Side.BuyDdit;
+                                closeSide = Side.MarginBuy;
                             }
                         }
 
-                        CreditPositionType creditPositionType= CreditPositionType.Cashcrdtposition;
+                        CreditPositionType creditPositionType= CreditPositionType.NormalPosition;
 
                         // Any position type other than the exact listed text defaults to the cash
                         // credit position.
                         if (sheet.Cell(row, 6).GetString() == "专项头寸")
                         {
-                            creditPositionType = CreditPositionType.Securcrdtposition;
+                            creditPositionType = CreditPositionType.SpecialPosition;
                         }
 
                         var item = new T0StrategyLegItem(security, Product.Account.AccountID, priceCount);

@@ -78,14 +78,14 @@ namespace GALRETRA.UI.Controls.Component.Trade
             // and similar) is kept in MarginSide and mapped to a TRXSide for SelectedSide.
             switch (instructOrderModel.Content.Side)
             {
-                case Side.TReS_Buy:
+                case Side.Buy:
 
                     IsSell = false;
                     IsBuy = true;
 
                     break;
 
-                case Side.TReS_Sell:
+                case Side.Sell:
 
                     IsBuy = false;
                     IsSell = true;
@@ -94,7 +94,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
                 default:
 
-                    MarginSide = instructOrderModel.Content.Side;
+                    MarginSide = (GALRETRA.UI.Structs.Side)instructOrderModel.Content.Side;
 
                     SelectedSide = Converter(instructOrderModel.Content.Side);
 
@@ -104,7 +104,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
             // This check runs after the switch and overrides it. When MarginSide is not one of
             // these four buy values, which includes the plain sell path where MarginSide was never
             // assigned, the order is treated as a sell.
-            if (MarginSide == GALRETRA.UI.Structs.Side.TReS_Buy || MarginSide == GALRETRA.UI.Structs.Side.TReS_Buy_close_today || MarginSide == GALRETRA.UI.Structs.Side.TReS_Buy_Margin || MarginSide == GALRETRA.UI.Structs.Side.TReS_Buy_close_yesterday)
+            if (MarginSide == GALRETRA.UI.Structs.Side.BUY || MarginSide == GALRETRA.UI.Structs.Side.MarginBuy)
             {
                 IsSell = false;
                 IsBuy = true;
@@ -476,7 +476,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
             get
             {
                 // Following applies only to limit-style price types; the others show "-".
-                if (PriceType != TRXPriceType.LIMIT && PriceType != TRXPriceType.StopLimit && PriceType != TRXPriceType.LimitIfTouched) return "-";
+                if (PriceType != TRXPriceType.LIMIT) return "-";
 
                 if (IsLock) return "固定";
 
@@ -593,7 +593,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         /// <summary>
         /// 交易市场
         /// </summary>
-        public override List<TRXMarket> Markets => new List<TRXMarket>() { TRXMarket.SZ_A, TRXMarket.SH_A, TRXMarket.TRX_M_CF, TRXMarket.TRX_M_CS };
+        public override List<TRXMarket> Markets => new List<TRXMarket>() { TRXMarket.SZ_A, TRXMarket.SH_A };
 
         /// <summary>
         /// 前收盘价
@@ -701,7 +701,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         {
             // A non-limit-style price type outside SH and SZ clears the price. On SH and SZ the
             // code below still derives a price.
-            if (PriceType != TRXPriceType.LIMIT && PriceType != TRXPriceType.StopLimit && PriceType != TRXPriceType.LimitIfTouched && (Market != TRXMarket.SH_A && Market != TRXMarket.SZ_A))
+            if (PriceType != TRXPriceType.LIMIT && (Market != TRXMarket.SH_A && Market != TRXMarket.SZ_A))
             {
                 EntrustPrice = 0.00;
 
@@ -853,7 +853,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         public override bool CheckOrder()
         {
             // Instructions past the Transact status can no longer place orders.
-            if (InstructOrderModel.InstructionStatus > InstructionStatus.InstructionTrade)
+            if (InstructOrderModel.InstructionStatus > TRXInstructionStatus.InstructionTrade)
             {
                 Toast.Show("指令状态已终止不能继续下单");
 
@@ -925,33 +925,13 @@ namespace GALRETRA.UI.Controls.Component.Trade
         {
             switch (side)
             {
-                case Side.TReS_Buy: return TRXSide.BUY;
+                case Side.Buy: return TRXSide.BUY;
 
-                case Side.TReS_Sell: return TRXSide.SELL;
+                case Side.Sell: return TRXSide.SELL;
 
-                case Side.TReS_Buy_close: return TRXSide.BUY;
+                case Side.MarginBuy: return TRXSide.MarginBuy;
 
-                case Side.TReS_Sell_close: return TRXSide.SELL;
-
-                case Side.TReS_Buy_Margin: return TRXSide.MarginBuy;
-
-                case Side.TReS_Sell_Margin: return TRXSide.ShortSell;
-
-                case Side.TReS_Buy_Open: return TRXSide.BUY;
-
-                case Side.TReS_Sell_Open: return TRXSide.SELL;
-
-                case Side.TReS_Buy_close_today: return TRXSide.Buy_close_today;
-
-                case Side.TReS_Sell_close_today: return TRXSide.Sell_close_today;
-
-                case Side.TReS_Closebuy_Today: return TRXSide.Closebuy_Today;
-
-                case Side.TReS_Closesell_Today: return TRXSide.Closesell_Today;
-
-                case Side.TReS_Buy_close_yesterday: return TRXSide.Buy_close_yesterday;
-
-                case Side.TReS_Sell_close_yesterday: return TRXSide.Sell_close_yesterday;
+                case Side.ShortSell: return TRXSide.ShortSell;
 
                 // Sides not listed here map to None.
                 default: return TRXSide.UNKNOWN;

@@ -43,8 +43,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
             TRXMarket.CZCE,
             TRXMarket.SHFE,
             TRXMarket.DCE,
-            TRXMarket.CFFEX,
-            TRXMarket.Guangzhou
+            TRXMarket.CFFEX
         };
 
         /// <summary>
