@@ -32,11 +32,11 @@ namespace GALRETRA.UI.Controls
 
 					if (singleOrderInfo != null)
 					{
-						// Market-style price types and options are saved with the invalid-price
-						// marker rather than the entered price.
+						// Market-style price types are saved with price 0 (as they are sent) rather
+						// than the entered price.
 						if (PriceType == TRXPriceType.NEAR_BEST || PriceType == TRXPriceType.FAR_BEST)
 						{
-							singleOrderInfo.Price = Ufx.PRICE_INVALID;
+							singleOrderInfo.Price = 0;
 						}
 						var saveUserOrder = new UserOrder()
 						{
@@ -67,7 +67,7 @@ namespace GALRETRA.UI.Controls
 				if (ProductGroupTrade.Check())
 				{
 					// Unlike the single-unit branch, the result is not null-checked and the price
-					// is not replaced with the invalid marker. The quantity comes from the group
+					// is not replaced with 0. The quantity comes from the group
 					// entry, not from the single order.
 					var singleOrderInfo = CreateInsertInfo();
 					var saveUserOrder = new UserOrder()

@@ -184,7 +184,7 @@ public abstract partial class BaseTradeVM : BaseViewModel
         return pageEnumerable.ToList();
     }
 
-    private void InitProperty()
+    protected void InitProperty()
     {
         // Each entry rebuilds its collection as a dispatcher-bound collection when the delayed
         // notification fires, for bursts of transaction updates.

@@ -103,11 +103,7 @@ namespace GALRETRA.UI.Controls
         }
         public event Action ViewCompleted;
         public event Action PlaceOrderComplated;
-        public List<TRXInstructionPriceType> InstructionPriceTypes { get; set; } = new List<TRXInstructionPriceType>()
-        {
-            TRXInstructionPriceType.PRICE_TYPE_CLOSING,
-            TRXInstructionPriceType.PRICE_TYPE_OPENING
-        };
+        public List<TRXInstructionPriceType> InstructionPriceTypes { get; set; } = new List<TRXInstructionPriceType>();
         private AccountType accountType = AccountType.Stock;
         public AccountType AccountType
         {
@@ -465,7 +461,7 @@ namespace GALRETRA.UI.Controls
                 }
             }
         }
-        public List<TRXCreditPositionType> PositionTypes { get; set; } = new List<TRXCreditPositionType>() { TRXCreditPositionType.OPEN, TRXCreditPositionType.CLOSE };
+        public List<TRXCreditPositionType> PositionTypes { get; set; } = new List<TRXCreditPositionType>();
 
         private IEnumerable<Tuple<CsrProduct, CsrAccount>> productList;
         public IEnumerable<Tuple<CsrProduct, CsrAccount>> ProductList
@@ -722,7 +718,7 @@ namespace GALRETRA.UI.Controls
             // Search matches code or pinyin and excludes two security types. Shorter codes sort
             // first, then earlier match positions, then code order, and results are paged by
             // pageNum and pageSize.
-            return DataCoach.Instance.GetData<EX_Stock>().Where(i => filter.IsEmpty() || i.MdSymbol.Contains(filter) || i.PinYin.Contains(filter)).Where(i => i.SecurityTypeCode != StockType.WF && i.SecurityTypeCode != StockType.YYBZ).OrderBy(i => i.Symbol.Length).ThenBy(i => i.MdSymbol.IndexOf(filter)).ThenBy(i => i.PinYin.IndexOf(filter)).ThenBy(i => i.MdSymbol).Skip(pageNum * pageSize).Take(pageSize).ToList();
+            return DataCoach.Instance.GetData<EX_Stock>().Where(i => filter.IsEmpty() || i.MdSymbol.Contains(filter) || i.PinYin.Contains(filter)).Where(i => i.SecurityTypeCode != StockType.SH_WARRANT && i.SecurityTypeCode != StockType.SZ_WARRANT).OrderBy(i => i.Symbol.Length).ThenBy(i => i.MdSymbol.IndexOf(filter)).ThenBy(i => i.PinYin.IndexOf(filter)).ThenBy(i => i.MdSymbol).Skip(pageNum * pageSize).Take(pageSize).ToList();
         }
         private double copies = 1;
 
@@ -1432,7 +1428,7 @@ namespace GALRETRA.UI.Controls
                            var creditPositionType = i.Product.Item2.AccountType == Structs.AccountType.Margin ? i.PositionType : TRXCreditPositionType.Unknown;
                            // Cover sides are always sent with the default position type, whatever
                            // the leg holds.
-                           if (i.TRXSide is TRXSide.COVERTODAY or TRXSide.BuyRepay)
+                           if (i.TRXSide is TRXSide.BuyRepay)
                            {
                                //券商不允许指定清仓/平仓的方向头寸
                                creditPositionType = TRXCreditPositionType.Unknown;
@@ -1591,7 +1587,7 @@ namespace GALRETRA.UI.Controls
                 }
                 // Must-cash legs are dropped unless IsMustCast is set. With IsSingleMarket, only
                 // legs on the ETF's own market are kept.
-                basket.Children = etf.ETFSecurity.Legs.Where(x => etf.IsMustCast || x.ReplaceFlag != ETFReplaceFlag.MUSTCASH).Where(x => !etf.IsSingleMarket || x.Destination == etf.ETFSecurity.Destination).Select(x =>
+                basket.Children = etf.ETFSecurity.Legs.Where(x => etf.IsMustCast || x.ReplaceFlag != GALRETRA.UI.Structs.ETFReplaceFlag.OnlyCashReplace).Where(x => !etf.IsSingleMarket || x.Destination == etf.ETFSecurity.Destination).Select(x =>
                  {
                      var stock = DataCoach.Instance.GetStock(x.MdSymbol);
                      var leg = new BasketLegTemplate
@@ -1666,7 +1662,7 @@ namespace GALRETRA.UI.Controls
             {
                 BasketName = SelectedBasket.Name,
                 DispatcherId = Dispatcher?.UserID ?? 0,
-                InstructionStatus = InstructionStatus.InstructionCreation,
+                InstructionStatus = TRXInstructionStatus.InstructionCreation,
                 Text = "",
                 TraderId = Trader?.UserID ?? 0,
                 TradeUnit = NewOrderTemplate.AccountID,
@@ -1731,7 +1727,7 @@ namespace GALRETRA.UI.Controls
                 {
                     BasketName = SelectedBasket.Name,
                     DispatcherId = Dispatcher?.UserID ?? 0,
-                    InstructionStatus = InstructionStatus.InstructionCreation,
+                    InstructionStatus = TRXInstructionStatus.InstructionCreation,
                     Text = "",
                     TraderId = Trader?.UserID ?? 0,
                     TradeUnit = NewOrderTemplate.AccountID,
@@ -1804,7 +1800,7 @@ namespace GALRETRA.UI.Controls
                     Legs = legs.Select(i =>
                     {
                         var creditPositionType = i.Product.Item2.AccountType == Structs.AccountType.Margin ? i.PositionType : TRXCreditPositionType.Unknown;
-                        if (i.TRXSide is TRXSide.COVERTODAY or TRXSide.BuyRepay)
+                        if (i.TRXSide is TRXSide.BuyRepay)
                         {
                             //券商不允许指定清仓/平仓的方向头寸
                             creditPositionType = TRXCreditPositionType.Unknown;

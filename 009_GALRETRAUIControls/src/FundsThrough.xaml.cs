@@ -214,8 +214,6 @@ namespace GALRETRA.UI.Controls
                     trxsingleOrderEx.Side = TRXSide.Redemption;
                     trxsingleOrderEx.ExtraTradingType = TRXExtraTradingRequestType.SHFundCR;
                 }
-                else
-                    trxsingleOrderEx.ExtraTradingType = TRXExtraTradingRequestType.FundSubscription;
                 trxsingleOrderEx.TradeUnit = Product.Account.AccountID;
                 trxsingleOrderEx.Symbol = Code;
                 // Market, price type and price are fixed for every fund order. Only the option,

@@ -240,7 +240,7 @@ namespace GALRETRA.UI.Controls
                     {
                         leg.SubMarket();
                     }
-                    if (UcAlgorithmOrder.Show(algoParams, DataCoach.Instance.GetAccount(this.SelectedImplementation.AccountID), legs, isCloseDirect: false) == true)
+                    if (UcAlgorithmOrder.Show(algoParams, DataCoach.Instance.GetAccount(this.SelectedImplementation.AccountID), legs, isModify: false) == true)
                     {
                         var res = HttpChannel.BasketOrders(new TRXBasketOrder()
                         {

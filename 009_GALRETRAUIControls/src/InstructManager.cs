@@ -114,7 +114,7 @@ namespace GALRETRA.UI.Controls {
 
 		public bool CheckOrder(TRXCreditSecurityRepayReport order) => Check(order.TradeUnit);
 
-		private bool Check(long account) => TradeUnit == 0 || account == TradeUnit;
+		private bool Check(long account) => account == TradeUnit;
 
 		private BaseTradeInstruct CreateLeg(InstructOrderModel model) {
 			switch (model.Content.SecurityType) {
@@ -176,16 +176,23 @@ namespace GALRETRA.UI.Controls {
 			model.Add(order);
 			if (!orderMap.ContainsKey(report.OrderID)) {
 				orderMap.TryAdd(report.OrderID, model);
+				// A new order shows its list: the basket tabs for a basket leg, else the order tabs.
 				if (CheckOrder(order)) {
 					var tradeType = report.IsParentOrder ? TradeType.Algo : TradeType.Normal;
-					onTradeTypeChanged?.Invoke(tradeType);
-					OnOrderSuccess?.Invoke(tradeType);
+					if (model.BasketInstuctOrderModel != null)
+						OnOrderSuccess?.Invoke(tradeType);
+					else
+						onTradeTypeChanged?.Invoke(tradeType);
 				}
 			}
 		}
 
+		/// <summary>A fill of a child slice belongs to the instruction of its parent order.</summary>
 		private void OnTRXTradeReport(TRXTradeReport trade, DataOp? op) {
-			if (orderMap.TryGetValue(trade.OrderID, out var model))
+			var order = DataCoach.Instance.GetOrderReport(trade.OrderID);
+			if (order != null && order.ParentOrderID > 0)
+				order = DataCoach.Instance.GetOrderReport(order.ParentOrderID);
+			if (order is TRXOrderReportEx report && instructMap.TryGetValue(report.InstructionID, out var model))
 				model.Add(trade);
 		}
 

@@ -26,9 +26,9 @@ namespace GALRETRA.UI.Controls
     {
         public MarginInstruct()
         {
-            // The side starts as SecurityTransaction, so the switch in DoOrder keeps ContractCode
+            // The side starts as BUY, so the switch in DoOrder keeps ContractCode
             // unless a repay side is picked.
-            MarginSide = SecurityTransaction;
+            MarginSide = Side.BUY;
         }
 
         public override AccountType[] AccountTypes => new[] { AccountType.Margin };
@@ -88,10 +88,10 @@ namespace GALRETRA.UI.Controls
             yh.ContractId = ContractCode;
             switch (MarginSide)
             {
-                case Side.StockRepay:
+                case Side.BuyRepay:
                     yh.ContractId = SecurityLiability?.TRXUISecurityLiability?.ContractCode;
                     break;
-                case Side.CashRepay:
+                case Side.SellRepay:
                     yh.ContractId = FinancingLiability?.TRXUIFinancingLiability?.ContractCode;
                     break;
                 case Side.CashRepay:

@@ -370,17 +370,6 @@ namespace GALRETRA.UI.Controls
                     {
                         foreach (var singlerOrder in group.CreateOrder(isAglo))
                         {
-                            // 股票下单方式
-                            if (singlerOrder.Market == TRXMarket.N)
-                            {
-                                var stockModel = this.BaseTrade as UcHKSzStockTradeVM;
-
-                                if (stockModel != null)
-                                {
-                                    singlerOrder.Market = stockModel.MarketType;
-                                }
-                            }
-
                             if (!isAglo)
                             {
 

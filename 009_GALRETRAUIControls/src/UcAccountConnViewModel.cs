@@ -21,9 +21,9 @@ namespace GALRETRA.UI.Controls
             DataCoach.Instance.SubEvent<Mon_AccountConn>(OnMon_AccountConn);
             DataCoach.Instance.SubEvent<Mon_ClientLogin>(OnMon_ClientLogin);
             DataCoach.Instance.SubEvent<Mon_RiskWarningMsg>(OnMon_RiskWarningMsg);
-            // Reconnect is enabled only for rows whose state is AccountState_REINIT. A null row
+            // Reconnect is enabled only for rows whose state is AccountDisconnected. A null row
             // leaves it disabled.
-            ReConnetTradeUnit = new RelayCommand<AccountConnModel>(DoReConnetTradeUnit, arg => arg?.Content.State == TP_AccountConnState.AccountState_REINIT);
+            ReConnetTradeUnit = new RelayCommand<AccountConnModel>(DoReConnetTradeUnit, arg => arg?.Content.State == com.cytatix.jalratra.common.netcomm.proto.AccountConnState.AccountDisconnected);
 
         }
 

@@ -28,7 +28,7 @@ namespace GALRETRA.UI.Controls
         {
             get
             {
-                return new Structs.AccountType[] { Structs.AccountType.HKTrade};
+                return new Structs.AccountType[] { Structs.AccountType.Stock};
             }
         }
 
@@ -70,13 +70,13 @@ namespace GALRETRA.UI.Controls
             TRXPriceType priceType = TRXPriceType.LIMIT;
             switch (HKPriceType)
             {
-                case PriceType.Limit:
+                case Framework.PriceType.LIMIT:
                     priceType = TRXPriceType.LIMIT;
                     break;
-                case PriceType.Enhanced:
+                case Framework.PriceType.HK_ENHANCED_LIMIT:
                     priceType = TRXPriceType.HK_ENHANCED_LIMIT;
                     break;
-                case PriceType.Agency:
+                case Framework.PriceType.HK_AUCTION_LIMIT:
                     priceType = TRXPriceType.LIMIT;
                     lotType = TRXHKOrderLotType.BoardLot;
                     break;
@@ -102,7 +102,7 @@ namespace GALRETRA.UI.Controls
             if (this.VolumeStepSize>0)
             {
                 // Agency orders are accepted without any lot checks.
-                if(HKPriceType== PriceType.Agency)
+                if(HKPriceType== Framework.PriceType.HK_AUCTION_LIMIT)
                 {
                     return true;
                 }
@@ -133,7 +133,7 @@ namespace GALRETRA.UI.Controls
                 {
                     // This is never false here because Agency has already returned, so sells also
                     // get the odd-lot prompt.
-                    if(HKPriceType!= PriceType.Agency)
+                    if(HKPriceType!= Framework.PriceType.HK_AUCTION_LIMIT)
                     {
                         if (this.EntrustVolume % VolumeStepSize > 0)
                         {
@@ -182,29 +182,12 @@ namespace GALRETRA.UI.Controls
         {
             if (Stock != null)
             {
-                switch (this.Stock.HkStockStatus)
-                {
-                    case HKStockStatus.OnlyBuy:
-                        marketTypeArray = new TRXMarket[] { TRXMarket._HKP };
-                        // The array field has no setter notification, so the change is raised by
-                        // hand before MarketType is set.
-                        RaisePropertyChanged(() => this.MarketTypeArray);
-                        MarketType = TRXMarket._HKP;
-                        break;
-                    case HKStockStatus.OnlySell:
-                        marketTypeArray = new TRXMarket[] { TRXMarket._HKE };
-                        RaisePropertyChanged(() => this.MarketTypeArray);
-                        MarketType = TRXMarket._HKE;
-                        break;
-                    case HKStockStatus.BuyAndSell:
-                    // A stock that allows neither buy nor sell still offers both markets, with HKE
-                    // as the default.
-                    case HKStockStatus.NoBuyOrSell:
-                        marketTypeArray = new TRXMarket[] { TRXMarket._HKE, TRXMarket._HKP };
-                        RaisePropertyChanged(() => this.MarketTypeArray);
-                        MarketType = TRXMarket._HKE;
-                        break;
-                }
+                // SZ_HK is the only Shenzhen-HK market.
+                marketTypeArray = new TRXMarket[] { TRXMarket.SZ_HK };
+                // The array field has no setter notification, so the change is raised by
+                // hand before MarketType is set.
+                RaisePropertyChanged(() => this.MarketTypeArray);
+                MarketType = TRXMarket.SZ_HK;
             }
         }
 

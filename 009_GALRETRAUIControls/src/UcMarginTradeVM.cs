@@ -164,7 +164,7 @@ namespace GALRETRA.UI.Controls
                         // Shenzhen takes the lot size from the stock record, and other exchanges
                         // take it from the trading rule. If the rule is missing, lotsize stays 0
                         // and no rounding is done.
-                        if (ExChangedArray.Contains(Exchange.SHE))
+                        if (ExChangedArray.Contains(GALRETRA.UI.Structs.Exchange.SZ))
                         {
                             //深圳用后台的LotSize,否则会常常报广播失败
                             lotsize = Stock.LotSize;
@@ -224,7 +224,7 @@ namespace GALRETRA.UI.Controls
                         var lotsize = 0;
                         TradingRule = DataCoach.Instance.GetTradingRule(Stock.TradingRuleCode);
 
-                        if (ExChangedArray.Contains(Exchange.SHE))
+                        if (ExChangedArray.Contains(GALRETRA.UI.Structs.Exchange.SZ))
                         {
                             //深圳用后台的LotSize,否则会常常报广播失败
                             lotsize = Stock.LotSize;

@@ -54,7 +54,7 @@ namespace GALRETRA.UI.Controls
             {
                 com.galretra.api.TRXMarket.SZ_A,
                 com.galretra.api.TRXMarket.SH_A,
-                com.galretra.api.TRXMarket.TRX_MARKET_NDQ,
+                com.galretra.api.TRXMarket.NQ_A,
                 com.galretra.api.TRXMarket.HK
             });
             GALRETRA.UI.Framework.DataCoach.Instance.SubEvent<GALRETRA.UI.Structs.CsrAccount>(new Action<List<CsrAccount>>(this.OnCsrAccount));
@@ -198,11 +198,11 @@ namespace GALRETRA.UI.Controls
 
                 // IPOFilter is a comma separated list of symbol prefixes, and empty entries are
                 // dropped. A security whose Symbol starts with any of these prefixes is left out
-                // of the list. With no filter, every normal foreign share subscription is listed.
+                // of the list. With no filter, every normal bookbuilding offering is listed.
                 IEnumerable<string> sp = UserConfig.IPOFilter?.Split(',').Where(i => i != "");
                 List<IPOSecurity> iPOSecuritys = DataCoach.Instance.GetData<IPOSecurity>()?.Where(i =>
                 i.Status == "Normal" && (sp.IsEmpty() || sp?.Contains(j => i.Symbol.StartsWith(j)) != true) &&
-                i.IssueType == IssueType.ForeignShareSubscription).ToList();
+                i.IssueType == IssueType.BookbuildingIssueTypeBook).ToList();
                 // Each offering gets its quota for the selected account's trade unit, and the list
                 // is sorted by IpoSymbol. An empty or null source leaves an empty list rather than
                 // null, so the SetAll commands see "empty" and stay disabled.

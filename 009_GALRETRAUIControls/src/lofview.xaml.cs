@@ -307,7 +307,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         private bool OnOrderConfirmView(object o)
         {
-            var ctl = o as Control;
+            var ctl = o as System.Windows.Controls.Control;
             if (ctl == null)
                 return false;
             ctl.DataContext = this;

@@ -72,7 +72,7 @@ using AccountType = GALRETRA.UI.Structs.AccountType;
 
         public override AccountType[] AccountType
         {
-            get { return new AccountType[] { GALRETRA.UI.Structs.AccountType.无条件齐股市场 }; }
+            get { return new AccountType[] { GALRETRA.UI.Structs.AccountType.Stock }; }
         }
 
         /// <summary>
@@ -886,7 +886,7 @@ using AccountType = GALRETRA.UI.Structs.AccountType;
                 BasketName = string.Format("{0}[补{1:yyMMddHHmmss}]", Stock.ShortName, DateTime.Now),
                 Product = Product,
                 TraSecFund = SelectedTraSecFund,
-                BasketTemplateType = BasketTemplateType.自主组篮
+                BasketTemplateType = BasketTemplateType.Count
             };
             foreach (var constituent in ConstituentSource)
             {
@@ -907,12 +907,12 @@ using AccountType = GALRETRA.UI.Structs.AccountType;
                                 lastestQty += 100;
                             }
                             lastestQty = (lastestQty / 100) * 100;
-                            info.SendBasketItems.Add(new SendBasketItem(constituent.Stock.Symbol, constituent.Stock.Destination.GetValueOrDefault(), lastestQty, TRXSide.BUY, TRXCreditPositionType.CET买入));
+                            info.SendBasketItems.Add(new SendBasketItem(constituent.Stock.Symbol, constituent.Stock.Destination.GetValueOrDefault(), lastestQty, TRXSide.BUY));
                         }
                     }
                     else
                     {
-                        info.SendBasketItems.Add(new SendBasketItem(constituent.Stock.Symbol, constituent.Stock.Destination.GetValueOrDefault(), constituent.ExecutionQTY, TRXSide.BUY, TRXCreditPositionType.CET买入));
+                        info.SendBasketItems.Add(new SendBasketItem(constituent.Stock.Symbol, constituent.Stock.Destination.GetValueOrDefault(), constituent.ExecutionQTY, TRXSide.BUY));
                     }
                 }
             }

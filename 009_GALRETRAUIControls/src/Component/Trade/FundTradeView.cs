@@ -23,9 +23,9 @@ namespace GALRETRA.UI.Controls.Component.Trade
             SelectedSide = TRXSide.Creation;
         }
 
-        public override List<TRXMarket> Markets => new List<TRXMarket> { TRXMarket.TRX_MARKET_NORMAL, TRXMarket.TRX_MARKET_OTC, TRXMarket.TRX_MARKET_OPTION, TRXMarket.TRX_MARKET_DUMMY };
+        public override List<TRXMarket> Markets => new List<TRXMarket>();
 
-        public override AccountType[] AccountTypes => new AccountType[] { AccountType.Margin, AccountType.OverNight, AccountType.Backstage, AccountType.Stock };
+        public override AccountType[] AccountTypes => new AccountType[] { AccountType.Margin, AccountType.Stock };
 
         public override List<TRXSide> Sides => new List<TRXSide>()
         {
@@ -92,9 +92,9 @@ namespace GALRETRA.UI.Controls.Component.Trade
             SelectedSide = TRXSide.Split;
         }
 
-        public override GALRETRA.UI.Structs.AccountType[] AccountTypes => new GALRETRA.UI.Structs.AccountType[] { GALRETRA.UI.Structs.AccountType.Margin, GALRETRA.UI.Structs.AccountType.OverNight, GALRETRA.UI.Structs.AccountType.Backstage, GALRETRA.UI.Structs.AccountType.Stock };
+        public override GALRETRA.UI.Structs.AccountType[] AccountTypes => new GALRETRA.UI.Structs.AccountType[] { GALRETRA.UI.Structs.AccountType.Margin, GALRETRA.UI.Structs.AccountType.Stock };
 
-        public override List<TRXMarket> Markets => new List<TRXMarket> { TRXMarket.TRX_MARKET_NORMAL, TRXMarket.TRX_MARKET_OTC, TRXMarket.TRX_MARKET_OPTION, TRXMarket.TRX_MARKET_DUMMY };
+        public override List<TRXMarket> Markets => new List<TRXMarket>();
 
         public override List<TRXSide> Sides => new List<TRXSide>() { TRXSide.Split, TRXSide.Merge };
 

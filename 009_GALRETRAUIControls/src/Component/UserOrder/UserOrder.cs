@@ -206,10 +206,8 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
                 {
                     // Only these sides use the credit position type, so its field is shown only
                     // for them.
-                    case Side.Buy_Move:
-                    case Side.Sell_Move:
-                    case Side.Sell_Credit:
-                    case Side.Sell_Morgage:
+                    case Side.MarginBuy:
+                    case Side.ShortSell:
                         PositionTypeVisibility = Visibility.Visible;
                         break;
                     default:
@@ -726,15 +724,12 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
                 // The first trade unit decides the account type. A null list gives unit 0, and so
                 // does an empty list, because FirstOrDefault on an empty List<int> returns 0.
                 var accountType = DataCoach.Instance.GetAccount(_tradeUnits?.FirstOrDefault() ?? 0).AccountType;
-                // SideList is replaced only for Margin and Credit accounts. Any other account type
+                // SideList is replaced only for Margin accounts. Any other account type
                 // keeps the previous list.
                 switch (accountType)
                 {
                     case AccountType.Margin:
-                        SideList = new List<Side> { Side.BUY, Side.SELL, Side.Sell_Treasury };
-                        break;
-                    case AccountType.Margin:
-                        SideList = new List<Side> { Side.BUY, Side.SELL, Side.Buy_Move, Side.Sell_Move };
+                        SideList = new List<Side> { Side.BUY, Side.SELL, Side.MarginBuy, Side.ShortSell };
                         break;
                     default:
                         break;

@@ -155,7 +155,7 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
 
         private bool isAutoMarket;
 
-        public List<TRXCreditPositionType> PositionTypeList { get; set; } = new List<TRXCreditPositionType>() { TRXCreditPositionType.Open, TRXCreditPositionType.Close };
+        public List<TRXCreditPositionType> PositionTypeList { get; set; } = new List<TRXCreditPositionType>() { TRXCreditPositionType.NormalPosition, TRXCreditPositionType.SpecialPosition };
 
 
 
@@ -199,7 +199,7 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
 
         private void DoModifyAlgoTemplate()
         {
-            UcAlgorithmOrder.Show();
+            UcAlgorithmOrder.Show(null, null);
         }
 
         private void DoOrderCommand(UserOrder userOrder)
@@ -208,7 +208,7 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
             userOrder.Order();
 
             // The account type of the first trade unit picks which trade view is told to switch to
-            // the order's trade type tab. Unify and future accounts leave the view unchanged.
+            // the order's trade type tab. Future accounts leave the view unchanged.
             switch (DataCoach.Instance.GetAccount(userOrder.TradeUnits[0]).AccountType)
             {
                 case AccountType.Stock:
@@ -217,9 +217,6 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
 
                 case AccountType.Margin:
                     MessageHub.PubAppMsg(new Models.ViewModelMessage(Models.MenuItemType.MarginTrade, nameof(BaseTradeVM.SelectedTabIndex), (int)userOrder.TradeType));
-                    break;
-
-                case AccountType.UnifyAccount:
                     break;
 
                 case AccountType.Future:
@@ -529,7 +526,7 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
                         {
                             TradeUnit = this.TradeUnit,
                             Quantity = qty > this.HighAmount ? this.HighAmount : qty,
-                            Side = this.UserOrder.Side,
+                            Side = Converters.TRXConverter.Convert(this.UserOrder.Side),
                             Symbol = this.UserOrder.Symbol,
                             Price = this.UserOrder.Price,
                             Market = this.UserOrder.Market,
@@ -544,7 +541,7 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
                     {
                         TradeUnit = this.TradeUnit,
                         Quantity = this.EntrustQty,
-                        Side = this.UserOrder.Side,
+                        Side = Converters.TRXConverter.Convert(this.UserOrder.Side),
                         Symbol = this.UserOrder.Symbol,
                         Price = this.UserOrder.Price,
                         Market = this.UserOrder.Market,
