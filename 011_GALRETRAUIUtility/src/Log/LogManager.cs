@@ -265,10 +265,10 @@ namespace GALRETRA.UI.Utility.Log
                 }
                 StreamWriters[log.StreamWriterKey].Write(logStr);
             }
-            catch (Exception ex)
+            catch (Exception ex) when (!(ex is System.Threading.ThreadAbortException))
             {
                 // A failed write is retried every two seconds, up to seven attempts in all,
-                // blocking this logger's queue meanwhile.
+                // blocking this logger's queue meanwhile; an aborted thread is not retried.
                 if (writeNum > 5)
                     AppLog.LancherLogger.Error(ex);
                 else

@@ -51,9 +51,15 @@ namespace GALRETRA.UI.Utility.Log
         public void Write(string message)
         {
             readerWriterLock.EnterWriteLock();
-            writer.WriteLine(message);
-            writer.Flush();
-            readerWriterLock.ExitWriteLock();
+            try
+            {
+                writer.WriteLine(message);
+                writer.Flush();
+            }
+            finally
+            {
+                readerWriterLock.ExitWriteLock();
+            }
             // This counts characters, not encoded bytes, and leaves out the line break, so it can
             // lag behind the real file length.
             FileSize += message.Length;

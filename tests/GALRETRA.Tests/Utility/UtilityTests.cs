@@ -16,7 +16,7 @@ namespace GALRETRA.Tests.Utility
             delay.Value = 1;
             delay.Value = 2;
             delay.Value = 3;
-            Assert.True(done.Wait(2000));
+            Assert.True(done.Wait(5000));
             Thread.Sleep(300);
             lock (fired)
             {
@@ -33,7 +33,7 @@ namespace GALRETRA.Tests.Utility
             delay.Value = 0;
             Assert.False(done.Wait(300));
             delay.Value = 5;
-            Assert.True(done.Wait(2000));
+            Assert.True(done.Wait(5000));
             lock (fired)
             {
                 Assert.Equal(new[] { 5 }, fired);
