@@ -1,4 +1,5 @@
 using GALRETRA.UI.Controls.Models;
+using GALRETRA.UI.CSS;
 using GALRETRA.UI.Utility;
 using System.Windows.Controls;
 using System.Windows.Input;
