@@ -234,7 +234,7 @@ namespace GALRETRA.UI.Controls
         /// <summary>
         /// Lists of the System type cannot be reordered by dragging. All other list types can.
         /// </summary>
-        public bool EnableDragDrop => OptionalType != OptionalType.System;
+        public bool EnableDragDrop => OptionalType != OptionalType.All;
 
         public OptionalType OptionalType { get; set; }
 

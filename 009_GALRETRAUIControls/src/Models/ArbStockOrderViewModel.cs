@@ -684,7 +684,7 @@ namespace GALRETRA.UI.Controls.Models {
             if (isBuy) {
                 // This trading rule needs at least 200 shares per buy, checked after the general
                 // minimum.
-                if (this.Stock?.TradingRuleCode == TradeRuleType.NewLimitPrice) {
+                if (this.Stock?.TradingRuleCode == TradeRuleType.SH_STAR) {
                     if (this.EntrustVolume < 200) {
                         Toast.Show("[科创板]最少买入数量为[200]");
                         return false;
