@@ -1518,30 +1518,36 @@ namespace com.galretra.api
             result.Balances = new List<TRXBalance>();
             foreach (ClientCashReport report in list.Reports)
             {
-                TRXBalanceEx balance = new TRXBalanceEx();
-                balance.TradeUnit = report.Account;
-                balance.AvailableBalance = report.AvailableBalance;
-                balance.FrozenBalance = report.FrozenBalance;
-                balance.HKAvailableBalance = report.HkAvailableBalance;
-                balance.MarketValue = report.MarketValue;
-                balance.TotalAsset = report.TotalAsset;
-                balance.InitialBalance = report.InitialBalance;
-                balance.WithdrawableBalance = report.WithdrawableBalance;
-                balance.AvailableMargin = report.AvailableMargin;
-                balance.NormalBorrowingCash = report.NormalBorrowingCash;
-                balance.SpecialBorrowingCash = report.SpecialBorrowingCash;
-                balance.CurrentMargin = report.CurrentMargin;
-                balance.Commission = report.Commission;
-                balance.FrozenMargin = report.FrozenMargin;
-                balance.FrozenCash = report.FrozenCash;
-                balance.CloseProfit = report.CloseProfit;
-                balance.PositionProfit = report.PositionProfit;
-                balance.HKMarketValue = report.HkmarketValue;
-                balance.NetAsset = report.NetAsset;
-                balance.EnableOutAsset = report.EnableOutAsset;
+                TRXBalanceEx balance = ToBalance(report);
                 result.Balances.Add(balance);
             }
             spi?.OnQueryBalance(result);
+        }
+
+        protected static TRXBalanceEx ToBalance(ClientCashReport report)
+        {
+            TRXBalanceEx balance = new TRXBalanceEx();
+            balance.TradeUnit = report.Account;
+            balance.AvailableBalance = report.AvailableBalance;
+            balance.FrozenBalance = report.FrozenBalance;
+            balance.HKAvailableBalance = report.HkAvailableBalance;
+            balance.MarketValue = report.MarketValue;
+            balance.TotalAsset = report.TotalAsset;
+            balance.InitialBalance = report.InitialBalance;
+            balance.WithdrawableBalance = report.WithdrawableBalance;
+            balance.AvailableMargin = report.AvailableMargin;
+            balance.NormalBorrowingCash = report.NormalBorrowingCash;
+            balance.SpecialBorrowingCash = report.SpecialBorrowingCash;
+            balance.CurrentMargin = report.CurrentMargin;
+            balance.Commission = report.Commission;
+            balance.FrozenMargin = report.FrozenMargin;
+            balance.FrozenCash = report.FrozenCash;
+            balance.CloseProfit = report.CloseProfit;
+            balance.PositionProfit = report.PositionProfit;
+            balance.HKMarketValue = report.HkmarketValue;
+            balance.NetAsset = report.NetAsset;
+            balance.EnableOutAsset = report.EnableOutAsset;
+            return balance;
         }
 
         private void HandleQueryBorrowingSecurity(ClientBorrowingSecurityList list)
