@@ -37,6 +37,9 @@ namespace GALRETRA.Tests.Net
 
         public NetFixture()
         {
+            // Each RequestClientSocket keeps a pool thread for its send queue; with one core Mono's
+            // pool would grow too slowly for the reports to come back in time.
+            ThreadPool.SetMinThreads(32, 32);
             File.WriteAllLines(UserFile, new[] { "1001,123456,Trade,5001,1000000" });
             int managingPort = FreePort(), marketPort = FreePort();
             TradingServer = new TradingServer.Server(managingPort, FreePort(), FreePort(), UserFile, "GALRETRA", 200);
