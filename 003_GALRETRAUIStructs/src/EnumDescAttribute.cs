@@ -427,6 +427,7 @@ namespace GALRETRA.UI.Structs
         LDP = 8,
         KSTREAM = 9,
         XTP = 10,
+        EXCH = 11,
     };
 
     /// <summary>

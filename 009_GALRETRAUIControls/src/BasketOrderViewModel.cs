@@ -33,8 +33,8 @@ namespace GALRETRA.UI.Controls
             var list = DataCoach.Instance.GetData<CsrAccount>();
             if (!list.IsNullOrEmpty())
             {
-                // Only accounts of type Quotation are offered; the first becomes the default.
-                Accounts = new ObservableCollection<CsrAccount>(list.Where(x => x.AccountType == AccountType.Quotation));
+                // Only accounts of type Stock are offered; the first becomes the default.
+                Accounts = new ObservableCollection<CsrAccount>(list.Where(x => x.AccountType == AccountType.Stock));
                 SelectedAccount = Accounts.FirstOrDefault();
             }
 

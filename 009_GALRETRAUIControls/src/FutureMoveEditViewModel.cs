@@ -67,8 +67,8 @@ namespace GALRETRA.UI.Controls
             {
                 Side = TRXSide.BUY,
                 OpenClose = TRXOpenClose.CLOSE,
-                ExecutionPriceType = TRXExecutionPriceType.TREP_Side_Side,
-                ExecutionPriceType1 = TRXExecutionPriceType.TREP_Side_Side,
+                ExecutionPriceType = TRXExecutionPriceType.BidPrice1,
+                ExecutionPriceType1 = TRXExecutionPriceType.BidPrice1,
                 IsNearBy = true
             };
 
@@ -76,8 +76,8 @@ namespace GALRETRA.UI.Controls
             {
                 Side = TRXSide.SELL,
                 OpenClose = TRXOpenClose.OPEN,
-                ExecutionPriceType = TRXExecutionPriceType.TREP_Side_OppoiteSide,
-                ExecutionPriceType1 = TRXExecutionPriceType.TREP_Side_OppoiteSide,
+                ExecutionPriceType = TRXExecutionPriceType.AskPrice1,
+                ExecutionPriceType1 = TRXExecutionPriceType.AskPrice1,
                 IsNearBy = false
             };
             NearBy.OnFutureChanged += NearBy_OnFutureChanged;
@@ -566,8 +566,7 @@ namespace GALRETRA.UI.Controls
                     ClientStrategyID = HttpChannel.CreateKey(),
                     TradeUnit = Product.Account.AccountID,
                     StrategyName = strategName,
-                    StrategySupplier = StrategySupplier.SupplierAthena,
-                    StrategyType = StrategyType.T0Strategy,
+                    StrategyType = StrategyType.FuturesExtension,
                     StartTime = DateTime.Now.Date,
                     EndTime = DateTime.MaxValue.Date,
                     StrategyOperationType = StrategyOperationType
@@ -577,8 +576,6 @@ namespace GALRETRA.UI.Controls
                         CompareSign = CompareSign.Gt
                            ,
                         CompareValue = StrategyValue
-                           ,
-                        StrategyPriceType = StrategyPriceType.StrategyPriceTypeTP
                            ,
                         Frequency = (int)Interval
                         ,
@@ -718,21 +715,21 @@ namespace GALRETRA.UI.Controls
             if (SelectedPositionSide == TRXSide.BUY)
             {
                 NearBy.Side = TRXSide.SELL;
-                NearBy.ExecutionPriceType = TRXExecutionPriceType.TREP_Side_OppoiteSide;
-                NearBy.ExecutionPriceType1 = TRXExecutionPriceType.TREP_Side_OppoiteSide;
+                NearBy.ExecutionPriceType = TRXExecutionPriceType.AskPrice1;
+                NearBy.ExecutionPriceType1 = TRXExecutionPriceType.AskPrice1;
                 Forward.Side = TRXSide.BUY;
-                Forward.ExecutionPriceType = TRXExecutionPriceType.TREP_Side_Side;
-                Forward.ExecutionPriceType1 = TRXExecutionPriceType.TREP_Side_Side;
+                Forward.ExecutionPriceType = TRXExecutionPriceType.BidPrice1;
+                Forward.ExecutionPriceType1 = TRXExecutionPriceType.BidPrice1;
                 Remark = "当前价差(远期买一价 - 近期卖一价)";
             }
             else
             {
                 NearBy.Side = TRXSide.BUY;
-                NearBy.ExecutionPriceType = TRXExecutionPriceType.TREP_Side_Side;
-                NearBy.ExecutionPriceType1 = TRXExecutionPriceType.TREP_Side_Side;
+                NearBy.ExecutionPriceType = TRXExecutionPriceType.BidPrice1;
+                NearBy.ExecutionPriceType1 = TRXExecutionPriceType.BidPrice1;
                 Forward.Side = TRXSide.SELL;
-                Forward.ExecutionPriceType = TRXExecutionPriceType.TREP_Side_OppoiteSide;
-                Forward.ExecutionPriceType1 = TRXExecutionPriceType.TREP_Side_OppoiteSide;
+                Forward.ExecutionPriceType = TRXExecutionPriceType.AskPrice1;
+                Forward.ExecutionPriceType1 = TRXExecutionPriceType.AskPrice1;
                 Remark = "当前价差(远期卖一价 - 近期买一价)";
             }
         }

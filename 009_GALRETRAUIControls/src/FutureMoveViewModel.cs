@@ -200,8 +200,8 @@ namespace GALRETRA.UI.Controls
             {
                 return;
             }
-            // Only a RUNNING strategy may be modified. After a confirmed edit, OnStartOrStop sends
-            // Refresh for it.
+            // Only a RUNNING strategy may be modified. The update instruction itself carries the
+            // change to the server.
             if (SelectedItem.Content.Status != com.cytatix.jalratra.common.netcomm.proto.StrategyStatusType.StrategyStatusNormal)
             {
                 Toast.Show("当前状态不允许修改");
@@ -210,7 +210,7 @@ namespace GALRETRA.UI.Controls
             var dialog = new FutureMoveEditView();
             dialog.btSure.Content = "修改";
             var vm = dialog.DataContext as FutureMoveEditViewModel;
-            vm.StrategyOperationType = StrategyOperationType.ClickToModifyThenRun;
+            vm.StrategyOperationType = StrategyOperationType.StrategyUpdateOperation;
             // If Check rejects the row, the unshown dialog's view model is disposed here.
             if (!vm.Check(SelectedItem))
             {
@@ -280,7 +280,7 @@ namespace GALRETRA.UI.Controls
             }
             var dialog = new FutureMoveEditView();
             var vm = dialog.DataContext as FutureMoveEditViewModel;
-            vm.StrategyOperationType = StrategyOperationType.Show;
+            vm.StrategyOperationType = StrategyOperationType.UnknownStrategyOperationType;
             vm.SetFutureMoveItem(SelectedItem);
             dialog.Owner = Application.Current.MainWindow;
             dialog.ShowDialog();
@@ -289,7 +289,7 @@ namespace GALRETRA.UI.Controls
         #region 启动 展开 停止
 
         /// <summary>
-        /// STOPED sends Start, and RUNNING sends Refresh. Any other status sends nothing.
+        /// STOPED sends Start. Any other status sends nothing.
         /// </summary>
         private void OnStartOrStop(object o)
         {
@@ -303,16 +303,6 @@ namespace GALRETRA.UI.Controls
                 HttpChannel.T0SendStrategyInstructionAction(new TRXStrategyInstructionActionRequest
                 {
                     ActionType = TRXStrategyActionType.StrategyResumeAction,
-                    StrategyId = SelectedItem.Content.StrategyId,
-                    TradeUnit = SelectedItem.Content.Account,
-                });
-            }
-            else if (SelectedItem.Content.Status == StrategyStatusType.StrategyStatusNormal)
-            {
-                //展开
-                HttpChannel.T0SendStrategyInstructionAction(new TRXStrategyInstructionActionRequest
-                {
-                    ActionType = TRXStrategyActionType.Refresh,
                     StrategyId = SelectedItem.Content.StrategyId,
                     TradeUnit = SelectedItem.Content.Account,
                 });

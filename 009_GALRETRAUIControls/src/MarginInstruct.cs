@@ -56,8 +56,6 @@ namespace GALRETRA.UI.Controls
                 TRXSide.ShortSell,
                 TRXSide.BuyRepay,
                 TRXSide.SELL,
-                TRXSide_SellGiveUp,
-                TRXSide_BuyCoverGiveUp,
             };
 
         public override string TradeName => "现货指令";
@@ -105,24 +103,6 @@ namespace GALRETRA.UI.Controls
                     break;
                 default:
                     break;
-            }
-
-            // A fund-to-collateral transfer keeps only the amount. Market, price type and credit
-            // position type are sent as Unknown, and the quantity as 0.
-            if (SelectedSide == TRXSide_Funds2Collateral)
-            {
-                yh.Market = TRXMarket.Unknown_Destination;
-                yh.InstructionQty = 0;
-                yh.PriceType = TRXInstructionPriceType.UnknownInstructionPriceType;
-                yh.CreditPositionType = TRXCreditPositionType.Unknown;
-            }
-
-            // A collateral-to-fund transfer keeps the quantity. The amount is sent as 0 and the
-            // price type as Unknown.
-            if (SelectedSide == TRXSide_Collateral2Funds)
-            {
-                yh.InstructionAmount = 0d;
-                yh.PriceType = TRXInstructionPriceType.UnknownInstructionPriceType;
             }
 
             HttpChannel.PlaceInstructioneOrder(yh);

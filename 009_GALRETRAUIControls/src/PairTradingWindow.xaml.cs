@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows;
@@ -8,6 +9,7 @@ using System.Windows.Documents;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
+using Newtonsoft.Json;
 using APIStructs = GALRETRA.UI.Structs.APIStructs;
 
 namespace GALRETRA.UI.Controls
@@ -187,6 +189,53 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         private void DoDelete()
         {
+        }
+
+        /// <summary>
+        /// 导出
+        /// </summary>
+        private void DoExport()
+        {
+            var dialog = new Microsoft.Win32.SaveFileDialog
+            {
+                Filter = "Json Files|*.json"
+            };
+            if (dialog.ShowDialog() == true)
+            {
+                File.WriteAllText(dialog.FileName, PairTradingStrategy.StrategyParameters.ToJson(Formatting.Indented));
+            }
+        }
+
+        /// <summary>
+        /// 导入
+        /// </summary>
+        private void DoImport()
+        {
+            var dialog = new Microsoft.Win32.OpenFileDialog
+            {
+                Filter = "Json Files|*.json"
+            };
+            if (dialog.ShowDialog() != true)
+            {
+                return;
+            }
+            try
+            {
+                // Replace keeps the file's legs from being added to the two default legs. The
+                // strategy's name and IDs stay as they are.
+                var parameters = JsonConvert.DeserializeObject<APIStructs.TRXPairTradingStrategyParameters>(File.ReadAllText(dialog.FileName),
+                    new JsonSerializerSettings { ObjectCreationHandling = ObjectCreationHandling.Replace });
+                if (parameters != null)
+                {
+                    PairTradingStrategy.StrategyParameters = parameters;
+                    RaisePropertyChanged(nameof(PairTradingStrategy));
+                }
+            }
+            catch (Exception ex)
+            {
+                Toast.Show($"[{Path.GetFileName(dialog.FileName)}]导入失败:{ex.Message}");
+                AppLog.ShellLogger.Error(ex);
+            }
         }
 
         /// <summary>

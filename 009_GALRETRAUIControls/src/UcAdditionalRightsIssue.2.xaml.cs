@@ -8,7 +8,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using Message = GALRETRA.UI.Structs.Messages.Message;
 using com.galretra.api.impl;
 using com.galretra.api;
 using System.Windows;
@@ -21,8 +20,6 @@ namespace GALRETRA.UI.Controls
         {
             TRXMarket.SH_A,
             TRXMarket.SZ_A,
-            TRXMarket.HKEX_QDX,
-            TRXMarket.HKEX_ZYBAZ,
         };
 
         public UcAdditionalRightsIssueViewModel()
@@ -125,22 +122,21 @@ namespace GALRETRA.UI.Controls
 
         private bool CheckOrder(OrderInfo order)
         {
-            // An order is shown only for the selected account and only for the two
-            // additional-issue subscription request types. The order's TradeUnit is compared
-            // against the account ID.
+            // An order is shown only for the selected account and only for the additional-issue
+            // and rights-offering request types (the screen's trade sends RightsOffering). The
+            // order's TradeUnit is compared against the account ID.
             return SelectedTraSecFund != null
                 && (order.TRXOrderReport.ExtraTradingType == TRXExtraTradingRequestType.AdditionalIssue
-                || order.TRXOrderReport.ExtraTradingType == TRXExtraTradingRequestType.AdditionalIssuesCreditSubscriptionApplication)
+                || order.TRXOrderReport.ExtraTradingType == TRXExtraTradingRequestType.RightsOffering)
                 && order.TRXOrderReport.TradeUnit == SelectedTraSecFund.Account.AccountID;
         }
 
         private bool CheckPosition(TRXPosition position)
         {
             // A position is eligible only for the selected account's trade unit and only for the
-            // two Hong Kong position types. With no account selected, nothing passes.
+            // rights-offering position type. With no account selected, nothing passes.
             return SelectedTraSecFund != null && position.TradeUnit == SelectedTraSecFund.TRXBalance.TradeUnit
-                && (position.As<TRXPositionEx>().StockPositionType == TRXStockPositionType.HKEX_QDX
-                || position.As<TRXPositionEx>().StockPositionType == TRXStockPositionType.HKEXSTOCK_CONNECT);
+                && position.As<TRXPositionEx>().StockPositionType == TRXStockPositionType.RightsOfferingPositionType;
         }
 
         private void DoCancelAllOrder(DispatcherObservableCollection<OrderInfo> selectable)

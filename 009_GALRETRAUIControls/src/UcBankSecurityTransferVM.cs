@@ -9,6 +9,8 @@ using com.galretra.api.impl;
 using GALRETRA.UI.Framework;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Net;
+using TransferSide = com.cytatix.jalratra.common.netcomm.proto.TransferSide;
+using Currency = com.cytatix.jalratra.common.netcomm.proto.Currency;
 
 namespace GALRETRA.UI.Controls
 {
@@ -27,10 +29,10 @@ namespace GALRETRA.UI.Controls
             InitCommand();
             this.BankSecurityTransferParamList = new List<BankSecurityTransferParam>()
             {
-                    new BankSecurityTransferParam(TransferSide.SecurityTransInBankFund),
-                    new BankSecurityTransferParam(TransferSide.SecurityTransOutBankFund),
-                    new BankSecurityTransferParam(TransferSide.SecurityTransOutFund),
-                    new BankSecurityTransferParam(TransferSide.SecurityTransInFund),
+                    new BankSecurityTransferParam(TransferSide.BankToSecurities),
+                    new BankSecurityTransferParam(TransferSide.SecuritiesToBank),
+                    new BankSecurityTransferParam(TransferSide.MainSystemToBank),
+                    new BankSecurityTransferParam(TransferSide.BankToMainSystem),
             };
 
             // The account list starts from DataCoach's current table, and OnCsrAccountSingle keeps
@@ -221,7 +223,7 @@ namespace GALRETRA.UI.Controls
                 TRXTransferUnderlyingCash trxTransferUnderlyingCash = new TRXTransferUnderlyingCash()
                 {
                     TradeUnit = this.CsrAccount.AccountID,
-                    Curerncy = Currency.CurrencyRmb,   //  只满足人民币
+                    Curerncy = Currency.Cny,   //  只满足人民币
                     Amount = param.Sec2BankAmount,
                     Side = param.TransferSide,
                     BankNo = this.SelectedBankOfB2S.BankNo //选中的银行
@@ -336,7 +338,7 @@ namespace GALRETRA.UI.Controls
                 {
                     AccountID = item.MainSystems[0].Account,
                     SystemInfo = SystemInfo.MainSystems,
-                    CurrentBalance = item.MainSystems[0].CurrentBalance,
+                    CurrentBalance = item.MainSystems[0].AvailableBalance + item.MainSystems[0].FrozenBalance,
                     AvailableBalance = item.MainSystems[0].AvailableBalance,
                     CsrAccount = DataCoach.Instance.GetAccount(item.MainSystems[0].Account),
                     WithdrawableBalance = item.MainSystems[0].WithdrawableBalance,
@@ -346,7 +348,7 @@ namespace GALRETRA.UI.Controls
                 {
                     AccountID = item.SubSystems[0].Account,
                     SystemInfo = SystemInfo.SubSystems,
-                    CurrentBalance = item.SubSystems[0].CurrentBalance,
+                    CurrentBalance = item.SubSystems[0].AvailableBalance + item.SubSystems[0].FrozenBalance,
                     AvailableBalance = item.SubSystems[0].AvailableBalance,
                     CsrAccount = DataCoach.Instance.GetAccount(item.SubSystems[0].Account),
                     WithdrawableBalance = item.SubSystems[0].WithdrawableBalance,
@@ -450,7 +452,7 @@ namespace GALRETRA.UI.Controls
             list.ForEach(i => i.CsrAccount = DataCoach.Instance.GetAccount(i.Account));
 
             // 显示银行转证券的请求
-            this.TraFundTransferOrderList.AddRange(list.Where(i => i.Side > TransferSide.TransOutBankFund)
+            this.TraFundTransferOrderList.AddRange(list.Where(i => i.Side > GALRETRA.UI.Structs.TransferSide.TransferOut)
                 .OrderByDescending(i => i.TransactTime));  //按时间降序排序
         }
 

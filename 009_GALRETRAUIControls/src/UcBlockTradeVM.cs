@@ -15,7 +15,7 @@ using com.galretra.api;
 namespace GALRETRA.UI.Controls
 {
     /// <summary>
-    /// Block trade entry for market accounts. Which counterparty or contact fields apply depends on
+    /// Block trade entry for stock accounts. Which counterparty or contact fields apply depends on
     /// the selected block trade type.
     /// </summary>
     public class UcBlockTradeVM : BaseTradeVM
@@ -36,7 +36,7 @@ namespace GALRETRA.UI.Controls
 
 		private Visibility unExecutionOrdersVisibility;
 
-		private TRXStockLiquidityType stockLiquidityType = TRXStockLiquidityType.Parked;
+		private TRXStockLiquidityType stockLiquidityType = TRXStockLiquidityType.LiquidityRestrictedStock;
 
 		public override AccountType[] AccountType
 		{
@@ -44,7 +44,7 @@ namespace GALRETRA.UI.Controls
 			{
 				return new AccountType[1]
 				{
-					GALRETRA.UI.Structs.AccountType.Market
+					GALRETRA.UI.Structs.AccountType.Stock
 				};
 			}
 		}
@@ -305,7 +305,7 @@ namespace GALRETRA.UI.Controls
 		}
 
 		/// <summary>
-		/// Narrows the trade types to those allowed on the stock's exchange, then resets the
+		/// Narrows the trade types to execution orders once a stock is chosen, then resets the
 		/// selection so it is never left outside the list.
 		/// </summary>
 		private void UcBlockTradeVM_PropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -314,24 +314,10 @@ namespace GALRETRA.UI.Controls
 			{
 				if (Stock != null)
 				{
-					// Destinations whose name contains "SH" get no FoundersBlockTrade.
-					if (Stock.Destination.ToString().Contains("SH"))
+					this.BlockTradeTypeList = new List<TRXBlockTradeType>
 					{
-						this.BlockTradeTypeList = new List<TRXBlockTradeType>
-						{
-							TRXBlockTradeType.OrdinaryBlockTrade,
-							TRXBlockTradeType.ExecutionOrders
-						};
-					}
-					else
-					{
-						this.BlockTradeTypeList = new List<TRXBlockTradeType>
-						{
-							TRXBlockTradeType.OrdinaryBlockTrade,
-							TRXBlockTradeType.FoundersBlockTrade,
-							TRXBlockTradeType.ExecutionOrders
-						};
-					}
+						TRXBlockTradeType.ExecutionOrders
+					};
 				}
 				// This also runs when Stock is cleared. The list from the last stock is kept, and
 				// the selection returns to its first entry.

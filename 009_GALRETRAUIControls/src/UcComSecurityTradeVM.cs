@@ -111,8 +111,6 @@ namespace GALRETRA.UI.Controls
             set { Set(() => StandardCouponList, ref standardCouponList, value); }
         }
 
-        public override com.galretra.api.impl.TRXExtraTradingRequestType TRXExtraTrading => com.galretra.api.impl.TRXExtraTradingRequestType.SZ_ONLY;
-
         #region 当日未成
 
         private DispatcherObservableCollection<UnfinishedOrderModel> unfinishedOrderList;
@@ -175,7 +173,7 @@ namespace GALRETRA.UI.Controls
                 return;
             }
 
-            if (arg1.BusinessType != com.cytatix.jalratra.common.netcomm.proto.BusinessType.StockBusiness)
+            if (arg1.BusinessType != com.cytatix.jalratra.common.netcomm.proto.BusinessType.UnknownBusinessType)
             {
                 return;
             }
@@ -207,7 +205,7 @@ namespace GALRETRA.UI.Controls
             UnfinishedOrderList = obj.Where(i =>
             {
                 if (!FilterUnfinishedOrder.IsEmpty() && !i.Symbol.Contains(FilterUnfinishedOrder)) return false;
-                if (i.BusinessType != com.cytatix.jalratra.common.netcomm.proto.BusinessType.StockBusiness) return false;
+                if (i.BusinessType != com.cytatix.jalratra.common.netcomm.proto.BusinessType.UnknownBusinessType) return false;
                 // With no fund selected the comparison is against null, so only reports with a
                 // null Account pass.
                 return SelectedTraSecFund?.TRXBalance.TradeUnit == i.Account;

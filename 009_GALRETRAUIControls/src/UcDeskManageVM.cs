@@ -72,7 +72,7 @@ namespace GALRETRA.UI.Controls
                 int num = 0;
                 foreach (var item in select)
                 {
-                    CsrUser user = users.FirstOrDefault(i => i.ProductPermissions.ContainsKey(item.Content.AccountID) && i.ProductPermissions[item.Content.AccountID].Contains(Permission.ManualLogin));
+                    CsrUser user = users.FirstOrDefault(i => i.ProductPermissions.ContainsKey(item.Content.AccountID) && i.ProductPermissions[item.Content.AccountID].Contains(Permission.Trade));
                     if (user != null)
                     {
                         num++;

@@ -10,7 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using APIStructs = GALRETRA.UI.Structs.APIStructs;
-using ExDestination = com.cytatix.jalratra.common.netcomm.proto.ExDestination;
 
 namespace GALRETRA.UI.Controls
 {
@@ -132,10 +131,6 @@ namespace GALRETRA.UI.Controls
                         .Where(i =>
                         i.Status == "Normal" &&
                         (sp.IsEmpty() || sp?.Contains(j => i.Symbol.StartsWith(j)) != true)
-                        && i.Destintion != ExDestination.ExdAshare
-                        && i.Destintion != ExDestination.ExdBshare
-                        && i.Destintion != ExDestination.ExdFunds
-                        && i.Destintion != ExDestination.ExdFx
                         )
                         .ToList();
 
@@ -177,16 +172,16 @@ namespace GALRETRA.UI.Controls
 
         public APIStructs.UserConfig UserConfig { get { return DataCoach.Instance.GetUserConfig(); } }
         /// <summary>
-        /// Handles a single order report. Only IPO subscription orders on markets below
-        /// MarketExtraBegin are kept, and a known OrderID is ignored. A new order is put at the top
-        /// of the view when it belongs to the selected account and passes the status filter.
+        /// Handles a single order report. Only IPO subscription orders are kept, and a known
+        /// OrderID is ignored. A new order is put at the top of the view when it belongs to the
+        /// selected account and passes the status filter.
         /// </summary>
         protected virtual void OnTRXOrderReport(OrderInfo obj, DataOp? dataOp = null)
         {
             if (obj != null)
             {
                 var data = obj.TRXOrderReport;
-                if (data != null && data.ExtraTradingType == TRXExtraTradingRequestType.IPO && data.Market < TRXMarketCode.MarketExtraBegin)
+                if (data != null && data.ExtraTradingType == TRXExtraTradingRequestType.IPO)
                     if (!OrderInfos.Contains(i => i.TRXOrderReport.OrderID == obj.TRXOrderReport.OrderID))
                     {
                         OrderInfos.Add(obj);
@@ -206,7 +201,7 @@ namespace GALRETRA.UI.Controls
             if (obj != null && TraClientOrderComCollection != null && !TraSecFundCollection.IsEmpty())
             {
                 foreach (var item in obj.Where(i => i != null && i.TRXOrderReport != null && i.TRXOrderReport.ExtraTradingType == TRXExtraTradingRequestType.IPO && i.BasketID == 0 &&
-                TraSecFundCollection.Contains(j => j.Content.TRXBalance.TradeUnit == i.TRXOrderReport.TradeUnit) && i.TRXOrderReport.Market < TRXMarketCode.MarketExtraBegin).ToList())
+                TraSecFundCollection.Contains(j => j.Content.TRXBalance.TradeUnit == i.TRXOrderReport.TradeUnit)).ToList())
                 {
                     if (!OrderInfos.Contains(i => i.TRXOrderReport.OrderID == item.TRXOrderReport.OrderID))
                         OrderInfos.Add(item);
@@ -230,8 +225,7 @@ namespace GALRETRA.UI.Controls
                 case OrderFilter.Completed:
                     return (orderInfo.OrderStatus == TRXOrderStatus.FILLED || orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED);
                 case OrderFilter.Cancel:
-                    // The cancelled group also counts the DCC cancel and DCC modify statuses.
-                    return (orderInfo.OrderStatus == TRXOrderStatus.CANCELED || orderInfo.OrderStatus == TRXOrderStatus.OrderStatusCancelRejected || orderInfo.OrderStatus == TRXOrderStatus.OrderStatusDCCCancel || orderInfo.OrderStatus == TRXOrderStatus.OrderStatusDCCModify);
+                    return (orderInfo.OrderStatus == TRXOrderStatus.CANCELED);
             }
             return true;
         }
@@ -293,14 +287,14 @@ namespace GALRETRA.UI.Controls
 
         /// <summary>
         /// Merges subscription results for the selected account, one row per Symbol: a repeated
-        /// Symbol updates its row in place. Destinations from ExdAshare upward are excluded.
+        /// Symbol updates its row in place.
         /// </summary>
         private void OnApplyingNewStockIPOResult(ApplyingNewStockIPOResultList list, DataOp? dataOp)
         {
             if (list.RequestId == applyingNewIPORequestID)
             {
                 if (!list.Messages.IsEmpty())
-                    foreach (var item in list.Messages.Where(i => i.Account == SelectedTraSecFund.Content.TRXBalance.TradeUnit && i.Destintion < ExDestination.ExdAshare))
+                    foreach (var item in list.Messages.Where(i => i.Account == SelectedTraSecFund.Content.TRXBalance.TradeUnit))
                     {
                         ApplyingNewStockIPOResultModel result = ApplyingNewStockIPOResultList.FirstOrDefault(i => i.ApplyingNewStockIPOResult.Symbol == item.Symbol);
                         if (result == null)

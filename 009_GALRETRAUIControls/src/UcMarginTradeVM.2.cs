@@ -71,15 +71,13 @@ namespace GALRETRA.UI.Controls
                 this.CreditPositionTypeVisibility = value != Side.BUY && value != Side.SELL ? Visibility.Visible : Visibility.Collapsed;
                 // Only the credit sides (cash repay, stock repay, margin buy, buy-to-repay, short
                 // sell, sell-repay) keep a position type; buy and sell always end with none.
-                // Margin buy is forced to TRX_CPT_MARGIN. Other credit sides take the user's
-                // configured default, but only when nothing is chosen yet, so an existing choice
-                // survives switching between them.
+                // Credit sides other than margin buy take the user's configured default, but only
+                // when nothing is chosen yet, so an existing choice survives switching between
+                // them.
                 if (value != Side.CashRepay && value != Side.StockRepay && (value != Side.MarginBuy && value != Side.BuyRepay) && (value != Side.ShortSell && value != Side.SellRepay))
                     this.CreditPositionType = new TRXCreditPositionType?();
                 else if (!this.CreditPositionType.HasValue && value != Side.MarginBuy)
                     this.CreditPositionType = GALRETRA.UI.Framework.DataCoach.Instance.GetUserConfig()?.CreditPositionType;
-                else if (value == Side.MarginBuy)
-                    this.CreditPositionType = new TRXCreditPositionType?(TRXCreditPositionType.TRX_CPT_MARGIN);
                 // A missing user config counts as false, so order fields are kept unless clearing
                 // is explicitly turned on.
                 bool? clearOrderParams = GALRETRA.UI.Framework.DataCoach.Instance.GetUserConfig()?.IsClearOrderParams;
@@ -413,7 +411,7 @@ namespace GALRETRA.UI.Controls
             {
                 // Any buying side on the technology board needs at least 200 shares; a null Stock
                 // skips this rule.
-                if (this.Stock?.TradingRuleCode == TradeRuleType.TRX_TT_TECHNOLOGY && this.EntrustVolume < 200)
+                if (this.Stock?.TradingRuleCode == TradeRuleType.SH_STAR && this.EntrustVolume < 200)
                 {
                     if (isShowToast)
                         Toast.Show($"[科创板]最少买入数量为[200]");
@@ -471,7 +469,7 @@ namespace GALRETRA.UI.Controls
             {
                 TradeUnit = this.AccountID,
                 Quantity = this.EntrustVolume,
-                Side = this.SelectedMarginTradeType,
+                Side = Converters.TRXConverter.Convert(this.SelectedMarginTradeType),
                 Symbol = this.Stock == null ? this.Symbol : this.Stock.Symbol,
                 Price = this.EntrustPrice == .0 ?0: this.EntrustPrice,
                 Market = this.Stock == null ? this.Market.GetValueOrDefault() : this.Stock.Destination.ToString().ToEnum<TRXMarket>() ?? default(TRXMarket),

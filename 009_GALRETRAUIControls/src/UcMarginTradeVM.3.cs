@@ -57,9 +57,9 @@ namespace GALRETRA.UI.Controls
         {
             if (VolumeStepSize > 0) //有最小委托单位要求
             {
-                // Only these three trade directions are checked against the minimum order unit.
+                // Only these two trade directions are checked against the minimum order unit.
                 // Other directions pass whatever the volume.
-                if (SelectedMarginTradeType == Side.MarginBuy || SelectedMarginTradeType == Side.ShortSell || SelectedMarginTradeType == Side.DBMaiBuChang)
+                if (SelectedMarginTradeType == Side.MarginBuy || SelectedMarginTradeType == Side.ShortSell)
                 {
                     // A volume below one unit is rejected outright, with no offer to round.
                     if (EntrustVolume < VolumeStepSize)    //委托数量小于最小委托单位
@@ -96,8 +96,8 @@ namespace GALRETRA.UI.Controls
         {
             switch (CollateralOrderFilterIndex)
             {
-                case OrderFilter.Enable:
-                    // "Enable" counts only Accepted orders as still active.
+                case OrderFilter.OnTheWay:
+                    // "OnTheWay" counts only Accepted orders as still active.
                     return orderInfo.OrderStatus == TRXOrderStatus.NEW;
 
                 case OrderFilter.Completed:
@@ -140,20 +140,12 @@ namespace GALRETRA.UI.Controls
                 if (insertInfo != null)
                 {
                     // This clears the price for non-limit price types outside the listed HK
-                    // markets, except for the price types named here and for equity options. The
-                    // condition tests Limit twice.
+                    // markets. The condition tests Limit twice.
                     if (PriceType != TRXPriceType.LIMIT && Market != TRXMarket.SH_HK && Market != TRXMarket.SZ_HK && Market != TRXMarket.SH_HK && Market != TRXMarket.SZ_HK
-                        && PriceType != TRXPriceType.LIMIT && PriceType != TRXPriceType.LowerLimit5 && PriceType != TRXPriceType.ThisSidePrior5 && Stock?.SecurityTypeCode != StockType.EquityOption)
+                        && PriceType != TRXPriceType.LIMIT)
                     {
                         // A price of 0 is sent instead of the price shown in the order form.
                         insertInfo.Price = 0;
-                    }
-
-                    //标记特殊交易类型
-                    if ((Stock != null && (Stock.SecurityTypeCode == StockType.ETF_Repo || Stock.SecurityTypeCode == StockType.LSTBOND_Repo))
-                        || (DataCoach.Instance.GetPostion(insertInfo.Symbol, insertInfo.TradeUnit, insertInfo.Market, TRXSide.UNKNOWN, TRXOptionPositionType.UnknownOptionPositionType) as TRXPositionEx)?.StockPositionType == TRXStockPositionType.Pre_StkPleReDre)
-                    {
-                        insertInfo.ExtraTradingType = TRXExtraTradingRequestType.FinancingDrawing;
                     }
 
                     // The split happens only without algo parameters and only when one chunk is

@@ -11,6 +11,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using MarginSecurity = GALRETRA.UI.Framework.DataStructs.MarginSecurity;
 
 namespace GALRETRA.UI.Controls
 {
@@ -35,7 +36,7 @@ namespace GALRETRA.UI.Controls
 
             // The working basket only collects the lines. It is never sent itself; the baskets
             // actually sent are built below from its items.
-            var side = Side.Sell;
+            var side = com.galretra.api.TRXSide.SELL;
             var sendBasket = new SendBasket()
             {
                 BasketName = $"批量持仓{side.GetDescription()}",
@@ -56,10 +57,8 @@ namespace GALRETRA.UI.Controls
                     var count = (long)(data.TRXUISecurityLiability.ContractDayQty * BatchProportion / 100);
 
                     var lotSize = DataCoach.Instance.GetTradingRule(data.Stock.TradingRuleCode)?.LotSize ?? 1;
-                    // Nasdaq stocks use the stock's own LotSize instead of the trading rule's.
-                    // That value may be zero or less, so the check on the next line sets it to 1
-                    // so the division and modulo do not fail.
-                    if (data.Stock.Exchange == Exchange.Nasdaq) lotSize = data.Stock.LotSize;
+                    // The rule's lot size may be zero or less, so the check on the next line sets
+                    // it to 1 so the division and modulo do not fail.
                     if (lotSize <= 0) lotSize = 1;
 
                     //按股数规则修改
@@ -76,8 +75,8 @@ namespace GALRETRA.UI.Controls
                                 // lot 100 and count 370, this gives 300 + 100 = 400.
                                 countPass += count % lotSize > 0 ? lotSize : 0;
                                 break;
-                            case RoundingType.Sexy:
-                                // Sexy mode adds a lot when the remainder is at least half a lot.
+                            case RoundingType.Rounding:
+                                // Rounding mode adds a lot when the remainder is at least half a lot.
                                 // With lot 100, a count of 350 becomes 400 and a count of 349
                                 // becomes 300. The double cast keeps the ratio from being cut to
                                 // zero by integer division.
@@ -386,7 +385,7 @@ namespace GALRETRA.UI.Controls
         private void DoTransferOutCommand()
         {
             //找当前账户产品下的普通账户
-            var related = DataCoach.Instance.GetDataList<CsrAccount>().FirstOrDefault(i => i?.AccountType == GALRETRA.UI.Structs.AccountType.Masterunit && i.ProductID == SelectedTraSecFund.CsrProduct.ProductID);
+            var related = DataCoach.Instance.GetDataList<CsrAccount>().FirstOrDefault(i => i?.AccountType == GALRETRA.UI.Structs.AccountType.Stock && i.ProductID == SelectedTraSecFund.CsrProduct.ProductID);
             if (related == null)
             {
                 Toast.Show("无法找到目标交易单元，无法执行划出操作");

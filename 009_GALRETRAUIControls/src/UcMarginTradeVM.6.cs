@@ -19,11 +19,11 @@ namespace GALRETRA.UI.Controls
 
         private void OnTRXPosition(List<TRXPosition> obj)
         {
-            // If no credit account matches the selected fund account and market, account is null
-            // and the filters below throw.
-            CsrAccount account = DataCoach.Instance.GetDataList<CsrAccount>().FirstOrDefault(i => i.FundAccount == SelectedFundAccount?.FundAccount && i.MarketType == SelectedTraMarketType?.Market);
+            // Transfer-in positions come from the cash securities account of the same product as
+            // the selected fund; with no such account none is listed.
+            CsrAccount account = DataCoach.Instance.GetDataList<CsrAccount>().FirstOrDefault(i => i?.AccountType == GALRETRA.UI.Structs.AccountType.Stock && i.ProductID == SelectedTraSecFund?.CsrProduct?.ProductID);
             //转入可转证券
-            TransferModelIn.Source = obj.Where(i => i.AvailableQty > 0 && (account.AccountTypes.Contains(i.AccountType) || i.MarketCode == TRXMarketCode.TRXMARKETCODE_HK))
+            TransferModelIn.Source = obj.Where(i => i.AvailableQty > 0 && i.TradeUnit == account?.AccountID)
                 .Select(i =>
                 {
                     return new SelectorItem<TraSecPosition>()
@@ -37,7 +37,7 @@ namespace GALRETRA.UI.Controls
             TransferModelIn.IsSelectedAll = false;
 
             //转出可转证券
-            TransferModelOut.Source = obj.Where(i => i.AvailableTransferOutQty > 0 && !(account.AccountTypes.Contains(i.AccountType) || i.MarketCode == TRXMarketCode.TRXMARKETCODE_HK))
+            TransferModelOut.Source = obj.Where(i => i.AvailableTransferOutQty > 0 && i.TradeUnit == SelectedTraSecFund?.TRXBalance.TradeUnit)
                 .Select(i =>
                 {
                     return new SelectorItem<TraSecPosition>()
@@ -166,7 +166,7 @@ namespace GALRETRA.UI.Controls
                 {
                     Stock = null;
                 }
-                CreditPositionType = TRXCreditPositionType.YIJIE;
+                CreditPositionType = TRXCreditPositionType.NormalPosition;
                 CashRepayAmount = 0;
                 return;
             }
@@ -181,9 +181,9 @@ namespace GALRETRA.UI.Controls
             }
             CreditPositionType = OrderTraFinDebit.TRXUIFinancingLiability.PositionType;
             // The cash repay amount always tracks the debt total. RepayAmount is only preset when
-            // repaying in cash.
+            // repaying by contract.
             CashRepayAmount = OrderTraFinDebit.TRXUIFinancingLiability.TotalDebit;
-            if (SelectedRepayType == RepayType.Cash)
+            if (SelectedRepayType == RepayType.Contract)
             {
                 RepayAmount = OrderTraFinDebit.TRXUIFinancingLiability.TotalDebit;
             }
@@ -194,7 +194,7 @@ namespace GALRETRA.UI.Controls
             if (OrderTraMarginDebit == null)
             {
                 Stock = null;
-                CreditPositionType = TRXCreditPositionType.YIJIE;
+                CreditPositionType = TRXCreditPositionType.NormalPosition;
                 StockRepayCount = 0;
                 return;
             }
@@ -236,11 +236,11 @@ namespace GALRETRA.UI.Controls
                 // Entries with trade unit 0 match any trade unit. Both supported position types
                 // read the same available-to-borrow quantity, which is 0 when no entry matches.
                 TRXBorrowingSecurity data = DataCoach.Instance.GetDataList<TRXBorrowingSecurity>().FirstOrDefault(i => (i.TradeUnit == SelectedTraSecFund.TRXBalance.TradeUnit || i.TradeUnit == 0) && i.Symbol == stock.Symbol && i.Market == stock.Destination && i.PositionType == CreditPositionType);
-                if (CreditPositionType == TRXCreditPositionType.YIJIE)
+                if (CreditPositionType == TRXCreditPositionType.NormalPosition)
                 {
                     AvailableToLoadQty = data?.AvailableToBorrowQty ?? 0;
                 }
-                else if (CreditPositionType == TRXCreditPositionType.RONGQIAN)
+                else if (CreditPositionType == TRXCreditPositionType.SpecialPosition)
                 {
                     AvailableToLoadQty = data?.AvailableToBorrowQty ?? 0;
                 }

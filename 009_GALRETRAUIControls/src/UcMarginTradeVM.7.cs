@@ -92,8 +92,8 @@ namespace GALRETRA.UI.Controls
         // or a null result, leaves the tab as it is.
         switch (_result.Value)
         {
-          case TRXSide.TRX_SIDE_HKDB_HKDB_SHQZH: { this.SelectedTabIndex = 0; } break;
-          case TRXSide.TRX_SIDE_USTBHB_HKS:
+          case TRXSide.SELL: { this.SelectedTabIndex = 0; } break;
+          case TRXSide.StockRepay:
             {
               this.SelectedTabIndex = 3;
             }
@@ -130,7 +130,7 @@ namespace GALRETRA.UI.Controls
         // type.
         if (!CreditPositionType.HasValue)
         {
-          if (this.SelectedMarginTradeType == Side.融资卖券 || this.SelectedMarginTradeType == Side.融券买券 || this.SelectedMarginTradeType == Side.ShortSell || this.SelectedMarginTradeType == Side.StockRepay || this.SelectedMarginTradeType == Side.买券还款)
+          if (this.SelectedMarginTradeType == Side.MarginBuy || this.SelectedMarginTradeType == Side.CashRepay || this.SelectedMarginTradeType == Side.ShortSell || this.SelectedMarginTradeType == Side.StockRepay || this.SelectedMarginTradeType == Side.BuyRepay)
           {
             CreditPositionType = DataCoach.Instance.GetUserConfig()?.CreditPositionType;
           }
@@ -181,7 +181,7 @@ namespace GALRETRA.UI.Controls
 
       // Changing the selected position switches the side to financing buy, unless the side is
       // already financing buy or buy-to-repay.
-      if (e.PropertyName == nameof(SelectedTraSecPosition) && SelectedMarginTradeType != Side.买券还款 && SelectedMarginTradeType != Side.MarginBuy)
+      if (e.PropertyName == nameof(SelectedTraSecPosition) && SelectedMarginTradeType != Side.BuyRepay && SelectedMarginTradeType != Side.MarginBuy)
       {
         this.SelectedMarginTradeType = Side.MarginBuy;
       }

@@ -113,9 +113,9 @@ namespace GALRETRA.UI.Controls
         private UserConfig userConfig = DataCoach.Instance.GetUserConfig();
 
         /// <summary>
-        /// Repayment can be entered either as a count or as an amount, in that order.
+        /// Repayment is either by chosen contract or in order, in that order.
         /// </summary>
-        public RepayType[] RepayTypeList { get; set; } = new RepayType[] { RepayType.RepayCount, RepayType.RepayAmount };
+        public RepayType[] RepayTypeList { get; set; } = new RepayType[] { RepayType.Contract, RepayType.Sort };
 
         public UcMarginTradeVM()
         {

@@ -4,8 +4,10 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using AvalonDock.Layout.Serialization;
+using com.galretra.api.impl;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Framework;
+using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
 using APIStructs = GALRETRA.UI.Structs.APIStructs;
@@ -137,6 +139,61 @@ namespace GALRETRA.UI.Controls
         private void DoModifyStrategy()
         {
             PairTradingWindow.Show(EditorType.Modify);
+        }
+
+        /// <summary>
+        /// 删除策略
+        /// </summary>
+        private void DoDeleteStrategy()
+        {
+            SendStrategyAction(TRXStrategyActionType.StrategyRemoveAction, "删除");
+        }
+
+        /// <summary>
+        /// 暂停策略
+        /// </summary>
+        private void DoPauseStrategy()
+        {
+            SendStrategyAction(TRXStrategyActionType.StrategySuspendAction, "暂停");
+        }
+
+        /// <summary>
+        /// 启动策略
+        /// </summary>
+        private void DoStartStrategy()
+        {
+            SendStrategyAction(TRXStrategyActionType.StrategyResumeAction, "启动");
+        }
+
+        /// <summary>
+        /// 停止策略
+        /// </summary>
+        private void DoStopStrategy()
+        {
+            SendStrategyAction(TRXStrategyActionType.StrategyStopAction, "停止");
+        }
+
+        /// <summary>
+        /// Sends the action for the selected strategy after a confirmation. The primary leg's
+        /// account stands for the strategy's.
+        /// </summary>
+        private void SendStrategyAction(TRXStrategyActionType actionType, string actionName)
+        {
+            if (SelectedStrategy == null)
+            {
+                return;
+            }
+            if (MessageBoxEx.Show($"确定{actionName}策略?\r\n策略ID:{SelectedStrategy.StrategyId}\r\n策略名称:{SelectedStrategy.StrategyName}", "提示",
+                MessageBoxButton.YesNo, MessageBoxImage.Asterisk, MessageBoxResult.No) != MessageBoxResult.Yes)
+            {
+                return;
+            }
+            HttpChannel.T0SendStrategyInstructionAction(new TRXStrategyInstructionActionRequest
+            {
+                ActionType = actionType,
+                StrategyId = SelectedStrategy.StrategyId,
+                TradeUnit = SelectedStrategy.StrategyParameters.PairTradingLegList[0].TradeUnit
+            });
         }
 
         private System.Collections.IList DoStrategySearchCallBack(string filter, int pageNum, int pageSize)

@@ -11,6 +11,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
 using AccountType = GALRETRA.UI.Structs.AccountType;
+using Currency = GALRETRA.UI.Structs.Currency;
+using UserType = GALRETRA.UI.Structs.UserType;
 
 namespace GALRETRA.UI.Controls
 {
@@ -147,10 +149,10 @@ namespace GALRETRA.UI.Controls
                 selectedCsrCustomer = value;
                 RaisePropertyChanged(() => SelectedCsrCustomer);
 
-                // Only main and backup-main processes of the chosen customer's group are offered
-                // as owner processes. With no customer selected this compares the group ID with
-                // null, so the list is normally empty.
-                this.OwnerProcessList = this.SysTradeProcessList.FindAll(a => (a.GroupID == value?.GroupID) && (a.ProcessType == ProcessType.主进程 || a.ProcessType == ProcessType.备份主进程));
+                // Only the connectivity processes (the trade channels, which carry the desk) of the
+                // chosen customer's group are offered as owner processes. With no customer selected
+                // this compares the group ID with null, so the list is normally empty.
+                this.OwnerProcessList = this.SysTradeProcessList.FindAll(a => (a.GroupID == value?.GroupID) && a.ProcessType == ProcessType.Connectivity);
                 // The product list depends on the selected customer, and choosing a product then
                 // refreshes the account list, so a customer change cascades down to accounts.
                 SetCsrProductCollection();
@@ -211,14 +213,14 @@ namespace GALRETRA.UI.Controls
 
         private void DoRefreshProduct()
         {
-            // Sales staff reload every product and account. A customer reloads only their own
-            // products and the accounts in their permission keys.
-            if (LoginInfo.UserType == UserType.营销人员)
+            // Administrators reload every product and account. A trading user reloads only their
+            // own customer's products and the accounts in their permission keys.
+            if ((LoginInfo.UserType & (UserType.SysAdmin | UserType.Admin)) != 0)
             {
                 HttpChannel.GetCsrProduct("DataCoach", true);
                 HttpChannel.GetCsrAccount("DataCoach");
             }
-            else if (LoginInfo.UserType == UserType.客户)
+            else if ((LoginInfo.UserType & (UserType.Trade | UserType.InstructionManager | UserType.InstructionDispatcher | UserType.InstructionTrader)) != 0)
             {
                 HttpChannel.GetCsrProductByCustomerID(LoginInfo.CsrCustomer.CustomerID, "DataCoach");
                 HttpChannel.GetCsrAccount(LoginInfo.AccountPermission?.Select(i => i.Key).ToList(), "DataCoach");
@@ -300,7 +302,7 @@ namespace GALRETRA.UI.Controls
             csrAccount.CsrCustomer = this.SelectedCsrCustomer;
             csrAccount.CsrProduct = this.SelectedCsrProduct;
             csrAccount.ProductID = this.SelectedCsrProduct.ProductID;
-            csrAccount.Currency = Currency.人民币;
+            csrAccount.Currency = Currency.RMB;
 
             // An account type can appear only once per product. Once four distinct types exist the
             // dialog is not opened.
@@ -360,13 +362,13 @@ namespace GALRETRA.UI.Controls
             // Keep the previous customer ID so the selection survives a reload. If that customer
             // is gone, fall back to the first one.
             var id = this.SelectedCsrCustomer?.CustomerID;
-            if (LoginInfo.UserType == UserType.营销人员)
+            if ((LoginInfo.UserType & (UserType.SysAdmin | UserType.Admin)) != 0)
             {
                 this.CsrCustomerCollection = obj.OrderBy(i => i.CustomerID).ToDispatcherObservableCollection();
             }
             else
             {
-                // A non-staff login sees only its own customer. If that customer is not in the
+                // A non-administrator login sees only its own customer. If that customer is not in the
                 // list the collection holds a single null.
                 this.CsrCustomerCollection = new DispatcherObservableCollection<CsrCustomer>() { obj.FirstOrDefault(i => i.CustomerID == LoginInfo.CsrCustomer.CustomerID) };
             }

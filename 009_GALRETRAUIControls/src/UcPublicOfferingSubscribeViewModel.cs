@@ -158,9 +158,10 @@ namespace GALRETRA.UI.Controls
                 // IPOFilter is a comma-separated list of symbol prefixes; empty entries are
                 // dropped, and an empty or missing filter lets every Normal security through.
                 var value_filter = UserConfig.IPOFilter?.Split(',').Where(i => i != "");
-                // Only securities with Status "Normal" and an IssueType above IBMSub are offered;
-                // the prefix filter matches the start of Symbol.
-                var filterIPOs = DataCoach.Instance.GetData<IPOSecurity>()?.Where(i => i.Status == "Normal" && (value_filter.IsEmpty() || value_filter?.Contains(j => i.Symbol.StartsWith(j)) == true) && i.IssueType > IssueType.IBMSub).ToList();
+                // Only securities with Status "Normal" and an IssueType above BookbuildingIssueTypeBook
+                // (the inquiry phase, listed by the inquiry screen) are offered; the prefix filter
+                // matches the start of Symbol.
+                var filterIPOs = DataCoach.Instance.GetData<IPOSecurity>()?.Where(i => i.Status == "Normal" && (value_filter.IsEmpty() || value_filter?.Contains(j => i.Symbol.StartsWith(j)) == true) && i.IssueType > IssueType.BookbuildingIssueTypeBook).ToList();
                 if (!filterIPOs.IsEmpty())
                 {
                     // Each entry carries the quota for its market and the newly selected trade
@@ -223,7 +224,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         public string Symbol { get => symbol; set => Set(ref symbol, value); }
 
-        public List<TRXMarket> Markets { get; } = new List<TRXMarket>() { TRXMarket.HK, TRXMarket.SH_A, TRXMarket.SZ_A, TRXMarket.TRX_MARKET_IBM };
+        public List<TRXMarket> Markets { get; } = new List<TRXMarket>() { TRXMarket.HK, TRXMarket.SH_A, TRXMarket.SZ_A };
 
         private TRXMarket? market;
         /// <summary>
@@ -405,8 +406,7 @@ namespace GALRETRA.UI.Controls
 
         /// <summary>
         /// The Completed filter also shows partially filled orders, and Cancel covers cancelled and
-        /// rejected orders, cancel rejections and the LEFT_ statuses; any other filter value shows
-        /// every order.
+        /// rejected orders; any other filter value shows every order.
         /// </summary>
         private bool CheckOrderFilter(TRXOrderReport orderInfo)
         {
@@ -415,7 +415,7 @@ namespace GALRETRA.UI.Controls
                 case OrderFilter.Completed:
                     return orderInfo.OrderStatus == TRXOrderStatus.FILLED || orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED;
                 case OrderFilter.Cancel:
-                    return orderInfo.OrderStatus == TRXOrderStatus.CANCELED || orderInfo.OrderStatus == TRXOrderStatus.REJECTED || orderInfo.OrderStatus == TRXOrderStatus.CANCELED || orderInfo.OrderStatus == TRXOrderStatus.TRX_ORDER_STATUS_CANCEL_REJECTED || orderInfo.OrderStatus == TRXOrderStatus.TRX_ORDER_STATUS_LEFT_CANCEL_REJECTED;
+                    return orderInfo.OrderStatus == TRXOrderStatus.CANCELED || orderInfo.OrderStatus == TRXOrderStatus.REJECTED || orderInfo.OrderStatus == TRXOrderStatus.CANCELED;
                 default:
                     return true;
             }

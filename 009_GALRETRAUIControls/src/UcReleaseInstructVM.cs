@@ -223,7 +223,7 @@ namespace GALRETRA.UI.Controls
                 Set(() => SelectedFinancingLiability, ref selectedFinancingLiability, value);
                 if (value != null)
                 {
-                    CurrentTrade.MarginSide = GALRETRA.UI.Structs.Side.资金负债;
+                    CurrentTrade.MarginSide = GALRETRA.UI.Structs.Side.CashRepay;
                     CurrentTrade.FinancingLiability = value;
                 }
             }
@@ -251,7 +251,7 @@ namespace GALRETRA.UI.Controls
             set
             {
                 Set(() => SelectedSecurityLiability, ref selectedSecurityLiability, value);
-                    CurrentTrade.MarginSide = GALRETRA.UI.Structs.Side.证券负债;
+                    CurrentTrade.MarginSide = GALRETRA.UI.Structs.Side.StockRepay;
                     CurrentTrade.SecurityLiability = value?.Content;
             }
         }

@@ -274,7 +274,7 @@ namespace GALRETRA.UI.Controls
         }
 
         /// <summary>
-        /// Lists only accounts that are active, logged in, and granted REPORT_ID. They are sorted
+        /// Lists only accounts that are active, logged in, and granted the Trade permission. They are sorted
         /// by AccountID. The product part of a pair is null when no product has the account's
         /// ProductID.
         /// </summary>
@@ -290,7 +290,7 @@ namespace GALRETRA.UI.Controls
                     && connStatusNotice.Status == com.galretra.api.TRXTradeUnitStatus.Normal
                     && connStatusNotice != null && connStatusNotice.ConnStatus == com.galretra.api.TRXTradeUnitConnectStatus.Connected
                     ) {
-                        return LoginInfo.AccountPermission.Where(j => j.Value.Contains(Permission.REPORT_ID)).Contains(j => j.Key == i.AccountID);
+                        return LoginInfo.AccountPermission.Where(j => j.Value.Contains(Permission.Trade)).Contains(j => j.Key == i.AccountID);
                     }
                     return false;
                 }).Select(i => new Tuple<CsrProduct, CsrAccount>(products.FirstOrDefault(j => i != null && j != null && i.ProductID == j.ProductID), i))
@@ -345,19 +345,19 @@ namespace GALRETRA.UI.Controls
                         Symbol = item.Vote.VoteCode,
                         TradeUnit = SelectedTraSecFund.TRXBalance.TradeUnit,
                     };
-                    // The quantity field carries the vote. Notes proposals send their vote count.
-                    // Propose proposals send the numeric value of the chosen status.
+                    // The quantity field carries the vote. Cumulative proposals send their vote count.
+                    // Non-cumulative proposals send the numeric value of the chosen status.
                     switch (item.Vote.VoteType)
                     {
-                        case ProposalType.Notes:
+                        case ProposalType.L:
                             {
-                                // Notes proposals with a zero count are skipped, so they place no
+                                // Cumulative proposals with a zero count are skipped, so they place no
                                 // order.
                                 if (item.VoteCount == 0) continue;
                                 trxSingleOrder.Quantity = item.VoteCount;
                                 break;
                             }
-                        case ProposalType.Propose:
+                        case ProposalType.P:
                             {
                                 // Unvoted bills and any status beyond Waiver are skipped, so only
                                 // Favor, Opposition and Waiver reach the server.
@@ -635,14 +635,14 @@ namespace GALRETRA.UI.Controls
         }
 
         /// <summary>
-        /// Notes proposals are voted by count, not by status, so this command leaves their status
+        /// Cumulative proposals are voted by count, not by status, so this command leaves their status
         /// unchanged.
         /// </summary>
         private void Vote(BillStatus billStatus, IEnumerable<VoteBill> voteBills)
         {
             foreach (var item in voteBills)
             {
-                if (item.Vote.VoteType != ProposalType.Notes)
+                if (item.Vote.VoteType != ProposalType.L)
                 {
                     item.BillStatus = billStatus;
                 }

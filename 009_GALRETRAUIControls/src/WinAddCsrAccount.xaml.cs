@@ -45,7 +45,7 @@ namespace GALRETRA.UI.Controls
                 if (desk != null)
                 {
                     //认证通过
-                    if (desk.DeskType == DeskType.ManMade || desk.DeskType == DeskType.WriteOrder)
+                    if (desk.DeskType == DeskType.FORWARD || desk.DeskType == DeskType.FORWARD_FILE)
                     {
                         csrAccount.IsDataSynchronized = true;
                         csrAccount.IsPassChecked = true;

@@ -161,7 +161,7 @@ namespace GALRETRA.UI.Controls
             // Missing SysTradeProcess falls back to desk ID 0.
             var desk = DataCoach.Instance.GetDesk(CsrAccount.SysTradeProcess?.DeskID ?? 0);
             AppInfoVisibility = CsrAccount.AccountType == AccountType.Future ||
-                                (desk != null && desk.DeskType == DeskType.Fix)
+                                (desk != null && desk.DeskType == DeskType.CICC_HKFIX)
                 ? Visibility.Visible
                 : Visibility.Collapsed;
             TradeAddressVisibility = CsrAccount.AccountType == AccountType.Future

@@ -18,8 +18,8 @@ namespace GALRETRA.UI.Controls
         }
 
         /// <summary>
-        /// True for TransferIn and BankToSecurities, the bank-to-broker directions, which ask for the bank password.
-        /// TransferOut, SecuritiesToBank and any other value give false.
+        /// True for BankToSecurities and BankToMainSystem, the bank-to-broker directions, which ask for the bank password.
+        /// SecuritiesToBank, MainSystemToBank and any other value give false.
         /// </summary>
         public bool IsBank
         {
@@ -27,13 +27,13 @@ namespace GALRETRA.UI.Controls
             {
                 switch (TransferSide)
                 {
-                    case com.cytatix.jalratra.common.netcomm.proto.TransferSide.TransferIn:
-                        return true;
-                    case com.cytatix.jalratra.common.netcomm.proto.TransferSide.TransferOut:
-                        return false;
                     case com.cytatix.jalratra.common.netcomm.proto.TransferSide.BankToSecurities:
                         return true;
                     case com.cytatix.jalratra.common.netcomm.proto.TransferSide.SecuritiesToBank:
+                        return false;
+                    case com.cytatix.jalratra.common.netcomm.proto.TransferSide.BankToMainSystem:
+                        return true;
+                    case com.cytatix.jalratra.common.netcomm.proto.TransferSide.MainSystemToBank:
                         return false;
                     default:
                         return false;
@@ -60,13 +60,13 @@ namespace GALRETRA.UI.Controls
             {
                 switch (TransferSide)
                 {
-                    case com.cytatix.jalratra.common.netcomm.proto.TransferSide.TransferIn:
-                        return "银行密码";
-                    case com.cytatix.jalratra.common.netcomm.proto.TransferSide.TransferOut:
-                        return "资金密码";
                     case com.cytatix.jalratra.common.netcomm.proto.TransferSide.BankToSecurities:
                         return "银行密码";
                     case com.cytatix.jalratra.common.netcomm.proto.TransferSide.SecuritiesToBank:
+                        return "资金密码";
+                    case com.cytatix.jalratra.common.netcomm.proto.TransferSide.BankToMainSystem:
+                        return "银行密码";
+                    case com.cytatix.jalratra.common.netcomm.proto.TransferSide.MainSystemToBank:
                         return "资金密码";
                     default:
                         return string.Empty;
@@ -90,8 +90,8 @@ namespace GALRETRA.UI.Controls
         public com.cytatix.jalratra.common.netcomm.proto.TransferSide TransferSide { get; set; }
 
         /// <summary>
-        /// Display name of the direction. TransferIn and TransferOut move cash between the bank and 极速; BankToSecurities and
-        /// SecuritiesToBank move cash between the bank and the main counter.
+        /// Display name of the direction. BankToSecurities and SecuritiesToBank move cash between the bank and 极速;
+        /// BankToMainSystem and MainSystemToBank move cash between the bank and the main counter.
         /// </summary>
         public string TransferSideName
         {
@@ -99,13 +99,13 @@ namespace GALRETRA.UI.Controls
             {
                 switch (TransferSide)
                 {
-                    case com.cytatix.jalratra.common.netcomm.proto.TransferSide.TransferIn:
-                        return "银行到极速";
-                    case com.cytatix.jalratra.common.netcomm.proto.TransferSide.TransferOut:
-                        return "极速到银行";
                     case com.cytatix.jalratra.common.netcomm.proto.TransferSide.BankToSecurities:
-                        return "银行到主柜台";
+                        return "银行到极速";
                     case com.cytatix.jalratra.common.netcomm.proto.TransferSide.SecuritiesToBank:
+                        return "极速到银行";
+                    case com.cytatix.jalratra.common.netcomm.proto.TransferSide.BankToMainSystem:
+                        return "银行到主柜台";
+                    case com.cytatix.jalratra.common.netcomm.proto.TransferSide.MainSystemToBank:
                         return "主柜台到银行";
                     default:
                         return string.Empty;

@@ -245,7 +245,7 @@ namespace GALRETRA.UI.Controls
                     quantity = Rounding(quantity);
                 // Checked after rounding: a convertible quantity under 200 becomes 0, so a result
                 // of 150 gives 0.
-                if (Stock?.SecurityTypeCode == GALRETRA.UI.Structs.StockType.Convertible
+                if ((Stock?.SecurityTypeCode == GALRETRA.UI.Structs.StockType.SH_BDC || Stock?.SecurityTypeCode == GALRETRA.UI.Structs.StockType.SZ_BDC)
                     && quantity < 200)
                     quantity = 0;
                 Count = quantity;
@@ -258,22 +258,20 @@ namespace GALRETRA.UI.Controls
             // A null PriceType also passes these tests and is priced like a market order. Buy-type
             // sides take the upper limit and sell-type sides the lower; other sides, or a quote
             // for another symbol, keep Price.
-            if (PriceType != com.galretra.api.TRXPriceType.LIMIT && PriceType != com.galretra.api.TRXPriceType.LIMIT && PriceType != com.galretra.api.TRXPriceType.BetterFill
+            if (PriceType != com.galretra.api.TRXPriceType.LIMIT && PriceType != com.galretra.api.TRXPriceType.LIMIT
                 && MarketData?.Symbol == symbol)
             {
                 switch (Side)
                 {
                     case Side.BUY:
                     case Side.MarginBuy:
-                    case Side.CashRepayMargin:
-                    case Side.RepayMarginDirect:
+                    case Side.CashRepay:
                         price = MarketData.UpperLimitPrice;
                         break;
 
                     case Side.SELL:
                     case Side.ShortSell:
-                    case Side.SellRepo:
-                    case Side.ReverseReport:
+                    case Side.SellRepay:
                         price = MarketData.LowerLimitPrice;
                         break;
                 }
@@ -360,7 +358,7 @@ namespace GALRETRA.UI.Controls
                 }
             }
 
-            AvailableQty = Stock.CalPurchasableQuantity(price, availableCash, 0.001, TradeUnit);
+            AvailableQty = BusinessHelper.CalPurchasableQuantity(Stock, price, availableCash, 0.001, TradeUnit);
         }
 
         private void OnCreditAsset(com.galretra.api.TRXUICreditAsset creditAsset, GALRETRA.UI.Structs.DataOp? dataOp)
@@ -380,22 +378,17 @@ namespace GALRETRA.UI.Controls
             var finRatio = DataCoach.Instance.GetData<EX_MarginSecurity>().FirstOrDefault(i => i.MdSymbol == Stock?.MdSymbol)?.Fin_Ratio ?? 0;
             if (finRatio > 0)
             {
-                // Cash position type always yields 0; an unlisted type leaves AvailableQty
-                // unchanged.
+                // An unlisted type leaves AvailableQty unchanged.
                 switch (PositionType)
                 {
                     case com.galretra.api.TRXCreditPositionType.NormalPosition:
-                        AvailableQty = 0;
-                        break;
-
-                    case com.galretra.api.TRXCreditPositionType.Margin:
                         // Cash is capped by the smallest of this type's borrowing cash,
                         // AvailableMarginBuy and AvailableMargin / ratio, then divided by price
                         // and truncated: min(100,000, 80,000, 30,000 / 0.5 = 60,000) / 12 = 5,000.
                         AvailableQty = (long)(new[] { DataCoach.Instance.GetBalacne(TradeUnit).NormalBorrowingCash, DataCoach.Instance.GetData<com.galretra.api.TRXUICreditAsset>().FirstOrDefault(i => i.TradeUnit == TradeUnit).AvailableMarginBuy, DataCoach.Instance.GetBalacne(TradeUnit).AvailableMargin / finRatio }.Min() / price);
                         break;
 
-                    // Same as Margin but capped by SpecialBorrowingCash.
+                    // Same as NormalPosition but capped by SpecialBorrowingCash.
                     case com.galretra.api.TRXCreditPositionType.SpecialPosition:
                         AvailableQty = (long)(new[] { DataCoach.Instance.GetBalacne(TradeUnit).SpecialBorrowingCash, DataCoach.Instance.GetData<com.galretra.api.TRXUICreditAsset>().FirstOrDefault(i => i.TradeUnit == TradeUnit).AvailableMarginBuy, DataCoach.Instance.GetBalacne(TradeUnit).AvailableMargin / finRatio }.Min() / price);
                         break;
@@ -414,7 +407,7 @@ namespace GALRETRA.UI.Controls
                 MarketData = obj;
                 // MarketData is stored for every price type, but only market-type prices read it,
                 // so only they recompute.
-                if (PriceType != com.galretra.api.TRXPriceType.LIMIT && PriceType != com.galretra.api.TRXPriceType.LIMIT && PriceType != com.galretra.api.TRXPriceType.BetterFill)
+                if (PriceType != com.galretra.api.TRXPriceType.LIMIT && PriceType != com.galretra.api.TRXPriceType.LIMIT)
                     SetAvailableQty();
             });
         }
@@ -435,13 +428,10 @@ namespace GALRETRA.UI.Controls
         {
             // Repo types derive the quantity from available cash; all others use the position's
             // AvailableQty, or 0 without a position.
-            if (Stock?.SecurityTypeCode == GALRETRA.UI.Structs.StockType.FundRepo ||
-                Stock?.SecurityTypeCode == GALRETRA.UI.Structs.StockType.CnFundRepo ||
-                Stock?.SecurityTypeCode == GALRETRA.UI.Structs.StockType.OptionsRepurchase ||
-                Stock?.SecurityTypeCode == GALRETRA.UI.Structs.StockType.OptionsReverseRepurchase ||
-                Stock?.SecurityTypeCode == GALRETRA.UI.Structs.StockType.PledgedReverseRepo)
+            if (Stock?.SecurityTypeCode == GALRETRA.UI.Structs.StockType.SH_REPO ||
+                Stock?.SecurityTypeCode == GALRETRA.UI.Structs.StockType.SZ_REPO)
             {
-                AvailableQty = Stock.CalRepoSellQuantity(DataCoach.Instance.GetBalacne(TradeUnit).AvailableBalance, TradeUnit);
+                AvailableQty = BusinessHelper.CalRepoSellQuantity(Stock, DataCoach.Instance.GetBalacne(TradeUnit).AvailableBalance, TradeUnit);
             }
             else
             {
@@ -477,7 +467,7 @@ namespace GALRETRA.UI.Controls
             if (LotSize > 0)
             {
                 // Integer division floors to whole lots. With lot 100 and quantity 250: floor 200,
-                // ToHigh 300, Offset 300 (a half rounds up); 249 under Offset gives 200. Other
+                // Up 300, Rounding 300 (a half rounds up); 249 under Rounding gives 200. Other
                 // rounding types keep the floor.
                 var value = quantity / LotSize * LotSize;
                 switch (DataCoach.Instance.GetUserConfig().RoundingType)
@@ -486,7 +476,7 @@ namespace GALRETRA.UI.Controls
                         value += quantity % LotSize > 0 ? LotSize : 0;
                         break;
 
-                    case RoundingType.Offset:
+                    case RoundingType.Rounding:
                         value += ((double)(quantity % LotSize / (double)LotSize) >= 0.5 ? 1 : 0) * LotSize;
                         break;
                 }
@@ -494,9 +484,9 @@ namespace GALRETRA.UI.Controls
             }
 
             //卖出类型指令，数量需 <= 可交易数量
-            if (Side == Side.SELL || Side == Side.SellRepo || Side == Side.ShortSell)
+            if (Side == Side.SELL || Side == Side.SellRepay || Side == Side.ShortSell)
             {
-                // Only one lot is taken off: with AvailableQty 250, ToHigh's 300 becomes 200.
+                // Only one lot is taken off: with AvailableQty 250, Up's 300 becomes 200.
                 if (quantity > AvailableQty)
                 {
                     quantity -= LotSize;
@@ -556,12 +546,12 @@ namespace GALRETRA.UI.Controls
             }
             if (Stock != null)
             {
-                if (Stock.SecurityTypeCode == GALRETRA.UI.Structs.StockType.CBRight ||
-                    Stock.SecurityTypeCode == GALRETRA.UI.Structs.StockType.CARight)
+                if (Stock.SecurityTypeCode == GALRETRA.UI.Structs.StockType.SH_FJY_RI ||
+                    Stock.SecurityTypeCode == GALRETRA.UI.Structs.StockType.SZ_FJY_RI)
                 {
                     Title = "配股/配债额度";
                 }
-                else if (Stock.SecurityTypeCode == GALRETRA.UI.Structs.StockType.Raging)
+                else if (Stock.SecurityTypeCode == GALRETRA.UI.Structs.StockType.SH_FJY_CV)
                 {
                     Title = "转股额度";
                 }

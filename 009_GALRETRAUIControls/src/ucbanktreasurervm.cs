@@ -221,7 +221,7 @@ namespace GALRETRA.UI.Controls
                 TradeUnit = CsrAccount.AccountID,
                 Curerncy = com.cytatix.jalratra.common.netcomm.proto.Currency.Cny,
                 Amount = Amount,
-                Side = TransferSide,
+                Side = (com.cytatix.jalratra.common.netcomm.proto.TransferSide)TransferSide,
                 BankNo = "0"
             });
         }
@@ -242,7 +242,7 @@ namespace GALRETRA.UI.Controls
                 {
                     AccountID = item.MainSystems[0].Account,
                     SystemInfo = SystemInfo.MainSystems,
-                    CurrentBalance = item.MainSystems[0].CurrentBalance,
+                    CurrentBalance = item.MainSystems[0].AvailableBalance + item.MainSystems[0].FrozenBalance,
                     AvailableBalance = item.MainSystems[0].AvailableBalance,
                     CsrAccount = DataCoach.Instance.GetAccount(item.MainSystems[0].Account),
                     WithdrawableBalance = item.MainSystems[0].WithdrawableBalance
@@ -251,7 +251,7 @@ namespace GALRETRA.UI.Controls
                 {
                     AccountID = item.SubSystems[0].Account,
                     SystemInfo = SystemInfo.SubSystems,
-                    CurrentBalance = item.SubSystems[0].CurrentBalance,
+                    CurrentBalance = item.SubSystems[0].AvailableBalance + item.SubSystems[0].FrozenBalance,
                     AvailableBalance = item.SubSystems[0].AvailableBalance,
                     CsrAccount = DataCoach.Instance.GetAccount(item.SubSystems[0].Account),
                     WithdrawableBalance = item.SubSystems[0].WithdrawableBalance

@@ -33,7 +33,7 @@ namespace GALRETRA.UI.Controls.Component.UdpCancel
                     {
                         int listenPort = StringExtension.ToInt32(configuration.AppSettings.Settings["listenPort"].Value);
                         string userName = configuration.AppSettings.Settings["userName"].Value;
-                        MessageManager.Instance.Init(listenPort, userName, LoginInfo.UserName, AppDomain.CurrentDomain.BaseDirectory, DataCoach.Instance.GetDataList<CsrAccount>().Select(i => i.AccountID).ToList(), SysType.Type3);
+                        MessageManager.Instance.Init(listenPort, userName, LoginInfo.UserName, AppDomain.CurrentDomain.BaseDirectory, DataCoach.Instance.GetDataList<CsrAccount>().Select(i => i.AccountID).ToList(), SysType.GALRETRA);
                         MessageManager.Instance.UdpBroadcast.PackageResend += UdpBroadcast_PackageResend;
                         DataCoach.Instance.SubSingleEvent<TRXOrderReport>(OnOrderReport, false);
                         DataCoach.Instance.SubSingleEvent<TRXOrderCancelReject>(OnCancelReject, false);
@@ -78,7 +78,7 @@ namespace GALRETRA.UI.Controls.Component.UdpCancel
                     OrderGuid = orderGuid,
                     IsCancelReject = false
                 };
-                MessageManager.Instance.UdpBroadcast.SendData(message, SysType.Type2);
+                MessageManager.Instance.UdpBroadcast.SendData(message, SysType.KSTREAM);
             }
         }
 
@@ -103,7 +103,7 @@ namespace GALRETRA.UI.Controls.Component.UdpCancel
                         OrderGuid = orderGuid,
                         IsCancelReject = false
                     };
-                    MessageManager.Instance.UdpBroadcast.SendData(message, SysType.Type2);
+                    MessageManager.Instance.UdpBroadcast.SendData(message, SysType.KSTREAM);
                     if (report.OrderStatus == TRXOrderStatus.CANCELED)
                     {
                         cancelOrderMap.TryRemove(report.OrderID, out _);
@@ -153,7 +153,7 @@ namespace GALRETRA.UI.Controls.Component.UdpCancel
                         TradeUnit = item.TradeUnit
                     });
                     cancelOrderMap.TryAdd(item.OrderID, cancelOrder.Guid);
-                    total += item.LeavesQty;
+                    total += (long)item.LeavesQty;
                 }
                 var cancelResponse = new CancelResponse()
                 {
@@ -165,7 +165,7 @@ namespace GALRETRA.UI.Controls.Component.UdpCancel
                     MdSymbol = cancelOrder.MdSymbol,
                     TransTime = DateTime.Now
                 };
-                MessageManager.Instance.UdpBroadcast.SendData(cancelResponse, SysType.Type2);
+                MessageManager.Instance.UdpBroadcast.SendData(cancelResponse, SysType.KSTREAM);
             }
             AppLog.ShellLogger.Info("[In] CancelOrder:" + cancelOrder.ToJson(Formatting.None));
         }

@@ -15,15 +15,14 @@ namespace JalraTra.UI.Controls
     {
         EX_Future future;
         /// <summary>
-        /// Both price types start on the manual market-depth option, which is also one of the
+        /// Both price types start unset; the owner sets them by the leg's side to one of the
         /// entries offered in ExecutionPriceTypes.
         /// </summary>
-        com.galretra.api.impl.TRXExecutionPriceType executionPriceType = com.galretra.api.impl.TRXExecutionPriceType.ExecutionPriceTypeManualUpDownMktDepth;
-        com.galretra.api.impl.TRXExecutionPriceType executionPriceType1 = com.galretra.api.impl.TRXExecutionPriceType.ExecutionPriceTypeManualUpDownMktDepth;
+        com.galretra.api.impl.TRXExecutionPriceType executionPriceType;
+        com.galretra.api.impl.TRXExecutionPriceType executionPriceType1;
         List<com.galretra.api.impl.TRXExecutionPriceType> executionPriceTypes = new List<com.galretra.api.impl.TRXExecutionPriceType>() {
-            com.galretra.api.impl.TRXExecutionPriceType.ExecutionPriceTypeFixDelta,
-            com.galretra.api.impl.TRXExecutionPriceType.ExecutionPriceTypeAskBid,
-            com.galretra.api.impl.TRXExecutionPriceType.ExecutionPriceTypeManualUpDownMktDepth
+            com.galretra.api.impl.TRXExecutionPriceType.BidPrice1,
+            com.galretra.api.impl.TRXExecutionPriceType.AskPrice1
         };
         /// <summary>
         /// 是否选择主力合约
