@@ -27,5 +27,20 @@ namespace GALRETRA.UI.Controls
             get => tabSelectedIndex;
             set => Set(() => TabSelectedIndex, ref tabSelectedIndex, value);
         }
+
+        /// <summary>
+        /// The template's market subscriptions follow the page being shown.
+        /// </summary>
+        public override void ViewIn()
+        {
+            base.ViewIn();
+            BasketTemplateVM.ViewIn();
+        }
+
+        public override void ViewOut()
+        {
+            base.ViewOut();
+            BasketTemplateVM.ViewOut();
+        }
     }
 }

@@ -3,8 +3,10 @@
 using com.dalbevan.galretra.api.Json;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace TradingServer
 {
@@ -18,13 +20,15 @@ namespace TradingServer
     {
         private static readonly string[] DataOps = { "ADD", "DEL", "UPDF", "UPDP", "QUYF", "QUYP", "ADDALL", "NONE" };
 
+        private static readonly Regex Condition = new Regex(@"^\[(\w+)\]\s*(?:=\s*('[^']*'|[\w.-]+)|in\s*\(([^)]*)\))$", RegexOptions.IgnoreCase);
+
         private readonly Dictionary<string, Dictionary<string, JToken>> tables = new Dictionary<string, Dictionary<string, JToken>>();
         private long lastKey;
 
         /// <summary>
         /// Returns the reply body (a JsonRepMsg): an add answers with the new record's key, a
-        /// query with all the records of the table, a failed update or delete with FAIL and the
-        /// reason.
+        /// query with the records of the table that pass its filter, a failed update or delete
+        /// with FAIL and the reason.
         /// </summary>
         public string Handle(string messageName, string body)
         {
@@ -56,12 +60,12 @@ namespace TradingServer
                     {
                         foreach (var item in content)
                         {
-                            records[(++lastKey).ToString()] = item;
+                            records[NewKey(table, item)] = item;
                         }
                     }
                     else
                     {
-                        key = string.IsNullOrEmpty(key) ? (++lastKey).ToString() : key;
+                        key = string.IsNullOrEmpty(key) || key == "0" ? NewKey(table, content) : key;
                         records[key] = content;
                         reply.content = key;
                     }
@@ -69,29 +73,87 @@ namespace TradingServer
                 case "UPDF":
                 case "UPDP":
                 case "DEL":
-                    if (string.IsNullOrEmpty(key) || !records.ContainsKey(key))
+                    // A string body, or the "cnd" of a {cnd, set} body, is the filter that
+                    // picks the records when the key names none.
+                    string filter = content?.Type == JTokenType.String ? (string)content : (string)(content as JObject)?["cnd"];
+                    var keys = !string.IsNullOrEmpty(key) && records.ContainsKey(key) ? new List<string> { key }
+                        : records.Keys.Where(k => filter != null && Matches(records[k], filter) == true).ToList();
+                    if (keys.Count == 0)
                     {
                         reply.flag = ResultFlag.FAIL;
-                        reply.text = string.Format("No record {0} in {1}.", key, table);
+                        reply.text = string.Format("No record {0} in {1}.", key ?? filter, table);
                     }
-                    else if (op == "DEL")
+                    foreach (var k in keys)
                     {
-                        records.Remove(key);
+                        if (op == "DEL")
+                        {
+                            records.Remove(k);
+                        }
+                        else if (op == "UPDP" && records[k] is JObject && content is JObject)
+                        {
+                            ((JObject)records[k]).Merge(content["set"] ?? content);
+                        }
+                        else
+                        {
+                            records[k] = content;
+                        }
                     }
-                    else if (op == "UPDP" && records[key] is JObject && content is JObject)
-                    {
-                        ((JObject)records[key]).Merge(content);
-                    }
-                    else
-                    {
-                        records[key] = content;
-                    }
+                    break;
+                case "NONE":
+                    // An action the stand-in has nothing to do for (an account's password check
+                    // or data sync): done, answered with what it was asked about.
+                    reply.content = content;
                     break;
                 default:
-                    reply.content = new JArray(records.Values);
+                    reply.content = new JArray(records.Values.Where(r => content?.Type != JTokenType.String || Matches(r, (string)content) != false));
                     break;
             }
-            return JsonConvert.SerializeObject(reply);
+            // A reply without content or source leaves them out: the client reads a content of
+            // null as a value to decode.
+            return JsonConvert.SerializeObject(reply, new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore });
+        }
+
+        /// <summary>
+        /// Gives an added record the table's next key and writes it into the record's key field
+        /// when that is still empty: the field named after the end of the table's name, plus ID
+        /// (AccountID in CsrAccount, ConditionID in RskCustomizeCondition).
+        /// </summary>
+        private string NewKey(string table, JToken record)
+        {
+            var field = (record as JObject)?.Properties().FirstOrDefault(p => p.Name.EndsWith("ID", StringComparison.OrdinalIgnoreCase)
+                && p.Name.Length > 2 && table.EndsWith(p.Name.Substring(0, p.Name.Length - 2), StringComparison.OrdinalIgnoreCase));
+            string key = (++lastKey).ToString();
+            if (field != null && field.Value.ToString() == "0")
+            {
+                field.Value = lastKey;
+            }
+            return key;
+        }
+
+        /// <summary>
+        /// Whether a record passes the client's SQL filter: the conditions "[field]=value" and
+        /// "[field] in (values)" joined by "and" must hold; other conditions (dates, "or",
+        /// comparisons) do not narrow. Null when the filter holds none of the first kind.
+        /// </summary>
+        private static bool? Matches(JToken record, string filter)
+        {
+            bool? matches = null;
+            foreach (string condition in Regex.Split(filter, @"\s+and\s+", RegexOptions.IgnoreCase))
+            {
+                var match = Condition.Match(condition.Trim());
+                if (!match.Success)
+                {
+                    continue;
+                }
+                var field = (record as JObject)?.Properties().FirstOrDefault(p => string.Equals(p.Name, match.Groups[1].Value, StringComparison.OrdinalIgnoreCase));
+                string values = match.Groups[2].Success ? match.Groups[2].Value : match.Groups[3].Value;
+                if (field == null || !values.Split(',').Select(v => v.Trim().Trim('\'')).Contains(field.Value.ToString()))
+                {
+                    return false;
+                }
+                matches = true;
+            }
+            return matches;
         }
     }
 }

@@ -163,13 +163,59 @@ namespace TradingServer
             switch (header.MsgName)
             {
                 case nameof(TradingHandshakeRequest):
-                    Handshake(tradingSocket, identity, TradingHandshakeRequest.Parser.ParseFrom(body));
+                    var handshake = TradingHandshakeRequest.Parser.ParseFrom(body);
+                    Handshake(tradingSocket, identity, handshake);
+                    tradingIdentities[handshake.ClientId] = identity;
                     break;
                 case nameof(NewOrderSingle):
-                    PlaceOrder(identity, NewOrderSingle.Parser.ParseFrom(body));
+                    var newOrder = NewOrderSingle.Parser.ParseFrom(body);
+                    PlaceOrder(identity, newOrder);
+                    TradeInstruction(newOrder);
                     break;
                 case nameof(OrderActionRequest):
-                    CancelOrder(identity, OrderActionRequest.Parser.ParseFrom(body));
+                    OrderAction(identity, OrderActionRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(NewOrderList):
+                    PlaceOrderList(identity, NewOrderList.Parser.ParseFrom(body));
+                    break;
+                case nameof(CreditCashRepayRequest):
+                    RepayCash(identity, CreditCashRepayRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(CreditSecurityRepayRequest):
+                    RepaySecurity(identity, CreditSecurityRepayRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(InstructionOrder):
+                    PlaceInstruction(identity, InstructionOrder.Parser.ParseFrom(body));
+                    break;
+                case nameof(InstructionBasket):
+                    PlaceInstructionBasket(identity, InstructionBasket.Parser.ParseFrom(body));
+                    break;
+                case nameof(InstructionActionRequest):
+                    InstructionAction(identity, InstructionActionRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(StrategyOrderList):
+                    PlaceStrategyOrders(identity, StrategyOrderList.Parser.ParseFrom(body));
+                    break;
+                case nameof(StrategyOrderActionRequest):
+                    CancelStrategyOrder(identity, StrategyOrderActionRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(StrategyTemplateRequest):
+                    StrategyTemplateAction(identity, StrategyTemplateRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(StrategyInstructionRequest):
+                    StrategyInstructionAction(identity, StrategyInstructionRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(StrategyActionRequest):
+                    StrategyAction(identity, StrategyActionRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(OptionStrategyCombinationSplitOrder):
+                    CombineOrSplit(identity, OptionStrategyCombinationSplitOrder.Parser.ParseFrom(body));
+                    break;
+                case nameof(OptionCombinationExerciseOrder):
+                    ExerciseCombination(identity, OptionCombinationExerciseOrder.Parser.ParseFrom(body));
+                    break;
+                case nameof(CoveredSecuritiesTransferInstrument):
+                    TransferCoveredSecurities(identity, CoveredSecuritiesTransferInstrument.Parser.ParseFrom(body));
                     break;
                 default:
                     Unhandled(header);
@@ -195,6 +241,9 @@ namespace TradingServer
                     break;
                 case nameof(QueryCashRequest):
                     QueryCash(identity, QueryCashRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryInstructionRequest):
+                    QueryInstruction(identity, QueryInstructionRequest.Parser.ParseFrom(body));
                     break;
                 default:
                     Unhandled(header);

@@ -20,6 +20,7 @@ namespace TradingServer
         private readonly Dictionary<long, Order> orders = new Dictionary<long, Order>();
         private readonly List<ClientTradeReport> trades = new List<ClientTradeReport>();
         private long lastOrderId;
+        private int lastListId;
         private long lastTradeId;
 
         private class Order
@@ -35,6 +36,16 @@ namespace TradingServer
             public long TransactTime;
             public DateTime FillTime;
             public string Text = "";
+            /// <summary>
+            /// The basket (NewOrderList) the order is a leg of: the server's id and the client's.
+            /// </summary>
+            public int ListId;
+            public int ClientListId;
+            /// <summary>
+            /// An algo order (one with algo parameters) runs (Running) until it is suspended; a
+            /// suspended one is not filled until it is resumed.
+            /// </summary>
+            public ExecType ExecType;
 
             public long LeavesQty
             {
@@ -47,7 +58,7 @@ namespace TradingServer
         /// fill delay. Without a session, or for a trade unit the server does not keep, it is
         /// rejected.
         /// </summary>
-        private void PlaceOrder(byte[] identity, NewOrderSingle request)
+        private void PlaceOrder(byte[] identity, NewOrderSingle request, int listId = 0, int clientListId = 0)
         {
             var order = new Order
             {
@@ -55,7 +66,10 @@ namespace TradingServer
                 Request = request,
                 OrderId = ++lastOrderId,
                 OrderTime = Now(),
-                Status = OrdStatus.New
+                Status = OrdStatus.New,
+                ListId = listId,
+                ClientListId = clientListId,
+                ExecType = request.AlgoParams == null ? ExecType.Unknown : ExecType.Running
             };
             order.TransactTime = order.OrderTime;
             if (FindSession(request.SessionToken, request.ClientId) == null)
@@ -63,7 +77,8 @@ namespace TradingServer
                 order.Status = OrdStatus.Rejected;
                 order.Text = "Not logged in.";
             }
-            else if (!tradeUnits.ContainsKey(request.Account))
+            else if (!tradeUnits.ContainsKey(request.Account)
+                || (IsCollateral(request.Side) && !tradeUnits.ContainsKey(request.CounterAccount)))
             {
                 order.Status = OrdStatus.Rejected;
                 order.Text = "Unknown trade unit.";
@@ -83,42 +98,40 @@ namespace TradingServer
         private void FillDueOrders()
         {
             var now = DateTime.Now;
-            foreach (var order in orders.Values.Where(o => o.Status == OrdStatus.New && o.FillTime <= now).ToList())
+            foreach (var order in orders.Values.Where(o => o.Status == OrdStatus.New && o.ExecType != ExecType.Suspended && o.FillTime <= now).ToList())
             {
                 Fill(order);
             }
         }
 
         /// <summary>
-        /// A buy takes the amount from the trade unit's cash and adds the quantity to its position;
-        /// any other side does the reverse. The trade report goes out with the Filled report.
+        /// The order is booked on the trade unit (Book); a collateral transfer instead moves the
+        /// shares from the normal trade unit (CounterAccount) to the credit one (Account), or
+        /// back. The trade report goes out with the Filled report.
         /// </summary>
         private void Fill(Order order)
         {
             var request = order.Request;
             var unit = tradeUnits[request.Account];
             double amount = request.OrderQty * request.Price;
-            string key = request.Symbol + "." + request.ExDestination;
-            Position position;
-            if (!unit.Positions.TryGetValue(key, out position))
+            var position = PositionOf(unit, request.Symbol, request.ExDestination);
+            if (IsCollateral(request.Side))
             {
-                position = new Position { Symbol = request.Symbol, Destination = request.ExDestination };
-                unit.Positions.Add(key, position);
-            }
-            if (IsBuy(request.Side))
-            {
-                unit.Cash -= amount;
-                position.Cost += amount;
-                position.Qty += request.OrderQty;
-                position.TodayQty += request.OrderQty;
+                var normal = PositionOf(tradeUnits[request.CounterAccount], request.Symbol, request.ExDestination);
+                if (request.Side == Side.CollateralTransIn)
+                {
+                    Move(normal, position, request.OrderQty);
+                }
+                else
+                {
+                    Move(position, normal, request.OrderQty);
+                }
             }
             else
             {
-                unit.Cash += amount;
-                position.Cost -= position.Qty > 0 ? position.Cost * Math.Min(request.OrderQty, position.Qty) / position.Qty : 0;
-                position.Qty -= request.OrderQty;
+                Book(unit, position, request.Side, request.OrderQty, amount);
+                position.LastPx = request.Price;
             }
-            position.LastPx = request.Price;
 
             order.Status = OrdStatus.Filled;
             order.CumQty = request.OrderQty;
@@ -159,9 +172,97 @@ namespace TradingServer
             Send(tradingSocket, order.Identity, report);
         }
 
+        /// <summary>
+        /// A buy takes the amount from the trade unit's cash and adds the quantity to its position;
+        /// a sell does the reverse. A margin buy is paid with money lent, and a sell to repay pays
+        /// that debt back first; a short sale sells borrowed shares and a buy to repay returns
+        /// them, so neither changes the position.
+        /// </summary>
+        private void Book(TradeUnit unit, Position position, Side side, long qty, double amount)
+        {
+            var credit = CreditOf(unit.Account);
+            string key = Key(position.Symbol, position.Destination);
+            long owed;
+            credit.Securities.TryGetValue(key, out owed);
+            switch (side)
+            {
+                case Side.ShortSell:
+                    unit.Cash += amount;
+                    credit.Securities[key] = owed + qty;
+                    return;
+                case Side.BuyRepay:
+                    unit.Cash -= amount;
+                    credit.Securities[key] = owed - Math.Min(qty, owed);
+                    return;
+                case Side.MarginBuy:
+                    credit.Financing += amount;
+                    unit.Cash += amount;
+                    break;
+                case Side.SellRepay:
+                    double repaid = Math.Min(amount, credit.Financing);
+                    credit.Financing -= repaid;
+                    unit.Cash -= repaid;
+                    break;
+            }
+            if (IsBuy(side))
+            {
+                unit.Cash -= amount;
+                position.Cost += amount;
+                position.Qty += qty;
+                position.TodayQty += qty;
+            }
+            else
+            {
+                unit.Cash += amount;
+                Move(position, null, qty);
+            }
+        }
+
+        /// <summary>
+        /// Takes the quantity, and its share of the cost, from one position and adds both to the
+        /// other (none when the shares leave the trade units).
+        /// </summary>
+        private static void Move(Position from, Position to, long qty)
+        {
+            double cost = from.Qty > 0 ? from.Cost * Math.Min(qty, from.Qty) / from.Qty : 0;
+            from.Cost -= cost;
+            from.Qty -= qty;
+            if (to != null)
+            {
+                to.Cost += cost;
+                to.Qty += qty;
+                to.TodayQty += qty;
+                to.LastPx = from.LastPx;
+            }
+        }
+
+        private static Position PositionOf(TradeUnit unit, string symbol, ExDestination destination)
+        {
+            Position position;
+            if (!unit.Positions.TryGetValue(Key(symbol, destination), out position))
+            {
+                position = new Position { Symbol = symbol, Destination = destination };
+                unit.Positions.Add(Key(symbol, destination), position);
+            }
+            return position;
+        }
+
+        private static string Key(string symbol, ExDestination destination)
+        {
+            return symbol + "." + destination;
+        }
+
+        /// <summary>
+        /// An ETF creation adds the ETF's units like a buy; a redemption takes them like a sell.
+        /// </summary>
         private static bool IsBuy(Side side)
         {
-            return side == Side.Buy || side == Side.MarginBuy || side == Side.BuyRepay;
+            return side == Side.Buy || side == Side.MarginBuy || side == Side.Creation;
+        }
+
+        private static bool IsCollateral(Side side)
+        {
+            return side == Side.CollateralTransIn || side == Side.CollateralTransOut;
         }
 
         /// <summary>
@@ -184,7 +285,11 @@ namespace TradingServer
                 AvgPx = order.AvgPx,
                 TradeAmt = order.CumQty * order.AvgPx,
                 TransactTime = order.TransactTime,
-                Text = order.Text
+                Text = order.Text,
+                ListId = order.ListId,
+                ClientListId = order.ClientListId,
+                ExecType = order.ExecType,
+                IsAlgoParentOrder = request.AlgoParams != null
             };
             var origin = new OriginalOrderInfo
             {
@@ -201,36 +306,56 @@ namespace TradingServer
                 HedgeFlag = request.HedgeFlag,
                 ExDestination = request.ExDestination,
                 CounterAccount = request.CounterAccount,
-                OrderTime = order.OrderTime
+                OrderTime = order.OrderTime,
+                AlgoParams = request.AlgoParams,
+                IsCovered = request.IsCovered,
+                ContractId = request.ContractId,
+                StrategyId = request.StrategyId,
+                InstructionId = request.InstructionId
             };
             return new ExecutionReportEx { Order = origin, Report = report };
         }
 
         /// <summary>
         /// A cancel of an open order cancels it (its report names the cancel request in ClOrdId and
-        /// the order in OrigClOrdId); any other action, or a cancel of an order that is no longer
-        /// open, is rejected.
+        /// the order in OrigClOrdId); a cancel naming a basket (ListId, no OrderId) cancels the
+        /// basket's open legs. An open algo order can be suspended and then resumed; the report
+        /// tells it in ExecType. Anything else is rejected.
         /// </summary>
-        private void CancelOrder(byte[] identity, OrderActionRequest request)
+        private void OrderAction(byte[] identity, OrderActionRequest request)
         {
             Order order;
             orders.TryGetValue(request.OrderId, out order);
+            bool basket = request.OrderId == 0 && request.ListId > 0;
+            var open = orders.Values.Where(o => o.Status == OrdStatus.New
+                && (basket ? o.ListId == request.ListId && o.Request.Account == request.Account : o == order)).ToList();
             string text = null;
             if (FindSession(request.SessionToken, request.ClientId) == null)
             {
                 text = "Not logged in.";
             }
-            else if (request.ActionType != OrderActionType.CancelAction)
-            {
-                text = "Only cancel is supported.";
-            }
-            else if (order == null)
+            else if (!basket && order == null)
             {
                 text = "Unknown order.";
             }
-            else if (order.Status != OrdStatus.New)
+            else if (open.Count == 0)
             {
                 text = "Order is not open.";
+            }
+            else if (request.ActionType == OrderActionType.SuspendAction || request.ActionType == OrderActionType.ResumeAction)
+            {
+                if (basket || order.ExecType == ExecType.Unknown)
+                {
+                    text = "Not an algo order.";
+                }
+                else if ((order.ExecType == ExecType.Suspended) == (request.ActionType == OrderActionType.SuspendAction))
+                {
+                    text = order.ExecType == ExecType.Suspended ? "Order is already suspended." : "Order is not suspended.";
+                }
+            }
+            else if (request.ActionType != OrderActionType.CancelAction)
+            {
+                text = "Unknown action.";
             }
 
             if (text != null)
@@ -253,13 +378,68 @@ namespace TradingServer
                 return;
             }
 
-            order.CanceledQty = order.LeavesQty;
-            order.Status = OrdStatus.Canceled;
-            order.TransactTime = Now();
-            var report = Report(order);
-            report.Report.ClOrdId = request.ClOrdId;
-            report.Report.OrigClOrdId = order.Request.ClOrdId;
-            Send(tradingSocket, identity, report);
+            foreach (var target in open)
+            {
+                target.TransactTime = Now();
+                if (request.ActionType == OrderActionType.SuspendAction)
+                {
+                    target.ExecType = ExecType.Suspended;
+                }
+                else if (request.ActionType == OrderActionType.ResumeAction)
+                {
+                    target.ExecType = ExecType.Resumed;
+                    target.FillTime = DateTime.Now.AddMilliseconds(fillDelayMs);
+                }
+                else
+                {
+                    target.CanceledQty = target.LeavesQty;
+                    target.Status = OrdStatus.Canceled;
+                }
+                var report = Report(target);
+                if (target.Status == OrdStatus.Canceled)
+                {
+                    report.Report.ClOrdId = request.ClOrdId;
+                    report.Report.OrigClOrdId = target.Request.ClOrdId;
+                }
+                Send(tradingSocket, identity, report);
+            }
+        }
+
+        /// <summary>
+        /// Each leg of a basket is placed as an order of its own that carries the basket's ids and
+        /// algo parameters.
+        /// </summary>
+        private void PlaceOrderList(byte[] identity, NewOrderList request)
+        {
+            int listId = ++lastListId;
+            foreach (var leg in request.Orders)
+            {
+                PlaceOrder(identity, new NewOrderSingle
+                {
+                    SessionToken = request.SessionToken,
+                    ClientId = request.ClientId,
+                    Account = request.Account,
+                    ClOrdId = leg.ClOrdId,
+                    ExDestination = leg.ExDestination,
+                    Symbol = leg.Symbol,
+                    SecurityType = leg.SecurityType,
+                    Side = leg.Side,
+                    OpenClose = leg.OpenClose,
+                    OrderQty = leg.OrderQty,
+                    OrderType = leg.OrderType,
+                    Price = leg.Price,
+                    HkOrderLotType = leg.HkOrderLotType,
+                    CreditPositionType = leg.CreditPositionType,
+                    HedgeFlag = leg.HedgeFlag,
+                    IsCovered = leg.IsCovered,
+                    ExtraTradingType = leg.ExtraTradingType,
+                    StrategyId = leg.StrategyId,
+                    ContractId = leg.ContractId,
+                    InstructionId = leg.InstructionId,
+                    StockAccount = leg.StockAccount,
+                    AlgoParams = request.AlgoParams
+                }, listId, request.ClientListId);
+            }
         }
 
         /// <summary>
@@ -298,7 +478,7 @@ namespace TradingServer
                 {
                     var o = order.Request;
                     if (!accounts.Contains(o.Account)
-                        || (o.Side == Side.CollateralTransIn || o.Side == Side.CollateralTransOut) != collateral
+                        || IsCollateral(o.Side) != collateral
                         || (request.Symbol.Length > 0 && request.Symbol != o.Symbol)
                         || (request.ClientOrderId > 0 && request.ClientOrderId != o.ClOrdId)
                         || (request.OrderId > 0 && request.OrderId != order.OrderId))
@@ -311,6 +491,9 @@ namespace TradingServer
                         Account = o.Account,
                         ClOrdId = o.ClOrdId,
                         OrderId = order.OrderId,
+                        BasketId = order.ListId,
+                        ClientBasketId = order.ClientListId,
+                        IsAlgoParentOrder = o.AlgoParams != null,
                         Symbol = o.Symbol,
                         OrderTime = order.OrderTime,
                         OrderStatus = order.Status,

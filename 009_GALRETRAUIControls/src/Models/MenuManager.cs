@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using GALRETRA.UI.CSS;
+using GALRETRA.UI.CSS.Utilitys;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
@@ -23,7 +24,7 @@ namespace GALRETRA.UI.Controls.Models
 
         private MenuManager()
         {
-            RefrushCommand = new RelayCommand(DoRefrushCommand, () => Content.Content is IViewRefrush refrush && refrush.EnabledRefrush);
+            RefrushCommand = new RelayCommand(DoRefrushCommand, () => (Content.Content as FrameworkElement)?.DataContext is IViewRefrush refrush && refrush.EnabledRefrush);
             MessageHub.SubAppMsg<ViewModelMessage>(OnViewModelMessage, Prism.Events.ThreadOption.UIThread);
         }
 
@@ -97,7 +98,13 @@ namespace GALRETRA.UI.Controls.Models
                 view = (FrameworkElement)Activator.CreateInstance(attribute.ViewType);
                 views.Add(menuItemType, view);
             }
-            Content.Content = view;
+            if (Content.Content != view)
+            {
+                // The screen switched out pauses its work while hidden; the one switched in resumes.
+                ((Content.Content as FrameworkElement)?.DataContext as IVewerSwitch)?.ViewOut();
+                Content.Content = view;
+                (view.DataContext as IVewerSwitch)?.ViewIn();
+            }
 
             if (loaded != null)
             {
@@ -137,7 +144,7 @@ namespace GALRETRA.UI.Controls.Models
 
         private void DoRefrushCommand()
         {
-            if (Content.Content is IViewRefrush refrush && refrush.IsUse)
+            if ((Content.Content as FrameworkElement)?.DataContext is IViewRefrush refrush && refrush.IsUse)
             {
                 refrush.Refrush();
             }

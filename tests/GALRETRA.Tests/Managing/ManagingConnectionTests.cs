@@ -245,7 +245,7 @@ namespace GALRETRA.Tests.Managing
         /// <summary>
         /// Records what the connection reports; the callbacks these tests do not look at are empty.
         /// </summary>
-        private class Spi : ManagingSpi
+        internal class Spi : ManagingSpi
         {
             public readonly ConcurrentQueue<TRXUILoginResponse> Logins = new ConcurrentQueue<TRXUILoginResponse>();
             public readonly ConcurrentQueue<Tuple<bool, string>> Logouts = new ConcurrentQueue<Tuple<bool, string>>();
@@ -256,6 +256,10 @@ namespace GALRETRA.Tests.Managing
             public readonly ConcurrentQueue<TRXTradeReportList> TradeLists = new ConcurrentQueue<TRXTradeReportList>();
             public readonly ConcurrentQueue<TRXPositionList> PositionLists = new ConcurrentQueue<TRXPositionList>();
             public readonly ConcurrentQueue<TRXBalanceList> BalanceLists = new ConcurrentQueue<TRXBalanceList>();
+            public readonly ConcurrentQueue<TRXAlgoOrderSuspendReject> SuspendRejects = new ConcurrentQueue<TRXAlgoOrderSuspendReject>();
+            public readonly ConcurrentQueue<TRXCreditCashRepayReport> CashRepays = new ConcurrentQueue<TRXCreditCashRepayReport>();
+            public readonly ConcurrentQueue<TRXCreditSecurityRepayReport> SecurityRepays = new ConcurrentQueue<TRXCreditSecurityRepayReport>();
+            public readonly ConcurrentQueue<TRXCollateralOrderReport> Collaterals = new ConcurrentQueue<TRXCollateralOrderReport>();
 
             public void OnUILogin(TRXUILoginResponse response) => Logins.Enqueue(response);
             public void OnLogout(bool isLogoutSuccess, string errorMessage) => Logouts.Enqueue(Tuple.Create(isLogoutSuccess, errorMessage));
@@ -278,11 +282,11 @@ namespace GALRETRA.Tests.Managing
             public void OnQueryCreditAsset(TRXCreditAssetList creditAssetList) { }
             public void OnQueryFutureContracts(TRXFutureContractList contractList) { }
             public void OnResumeReject(TRXAlgoOrderResumeReject resumeReject) { }
-            public void OnSuspendReject(TRXAlgoOrderSuspendReject suspendReject) { }
+            public void OnSuspendReject(TRXAlgoOrderSuspendReject suspendReject) => SuspendRejects.Enqueue(suspendReject);
             public void OnRiskWarning(TRXRiskWarningMessage warning) { }
-            public void OnCreditCashRepayReport(TRXCreditCashRepayReport report) { }
-            public void OnCreditSecurityRepayReport(TRXCreditSecurityRepayReport report) { }
-            public void OnCollateralOrderReport(TRXCollateralOrderReport report) { }
+            public void OnCreditCashRepayReport(TRXCreditCashRepayReport report) => CashRepays.Enqueue(report);
+            public void OnCreditSecurityRepayReport(TRXCreditSecurityRepayReport report) => SecurityRepays.Enqueue(report);
+            public void OnCollateralOrderReport(TRXCollateralOrderReport report) => Collaterals.Enqueue(report);
             public void OnQueryCollateralOrder(TRXCollateralOrderReportList orderReportList) { }
             public void OnQueryUISecurityLiability(TRXUISecurityLiabilityList securityLiabilityList) { }
             public void OnQueryUIFinancingLiability(TRXUIFinancingLiabilityList financingLiabilityList) { }

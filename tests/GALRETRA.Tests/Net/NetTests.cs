@@ -85,7 +85,7 @@ namespace GALRETRA.Tests.Net
         }
     }
 
-    public class NetTests : IClassFixture<NetFixture>
+    public partial class NetTests : IClassFixture<NetFixture>
     {
         private static readonly TimeSpan Wait = TimeSpan.FromSeconds(5);
         private readonly NetFixture fixture;

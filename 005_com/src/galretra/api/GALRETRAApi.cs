@@ -1297,6 +1297,11 @@ namespace com.galretra.api
             order.BasketID = body.ListId;
             order.ClientBasketID = body.ClientListId;
             order.OrderStatus = Utils.Convert(body.OrderStatus);
+            // A suspended algo order stays open (New) on the wire; its ExecType tells it is suspended.
+            if (body.ExecType == ExecType.Suspended && body.OrderStatus == OrdStatus.New)
+            {
+                order.OrderStatus = TRXOrderStatus.SUSPENDED;
+            }
             order.CumQty = body.CumQty;
             order.LeavesQty = body.LeavesQty;
             order.AvgPrice = body.AvgPx;
@@ -1317,6 +1322,7 @@ namespace com.galretra.api
                 order.PriceType = Utils.Convert(origin.OrderType);
                 order.Price = origin.Price;
                 order.Quantity = origin.OrderQty;
+                order.AlgoParameters = Utils.Convert(origin.AlgoParams);
                 order.OpenClose = Utils.Convert(origin.OpenClose);
                 order.HedgeFlag = Utils.Convert(origin.HedgeFlag);
                 order.CreditPositionType = Utils.Convert(origin.CreditPositionType);
