@@ -553,12 +553,13 @@ namespace GALRETRA.UI.Framework
         /// <value>
         /// The types.
         /// </value>
-        public ConcurrentDictionary<Type, WaitLogin> Types { get; private set; }
+        public ConcurrentDictionary<Type, WaitLogin> Types { get; private set; } = new ConcurrentDictionary<Type, WaitLogin>();
 
         /// <summary>
-        /// Types whose stored rows are still to be cleared by their first batch.
+        /// Types whose stored rows are still to be cleared by their first batch. Both start empty:
+        /// the login's permission reply arrives before Init.
         /// </summary>
-        private ConcurrentDictionary<Type, WaitLogin> waitLogins;
+        private ConcurrentDictionary<Type, WaitLogin> waitLogins = new ConcurrentDictionary<Type, WaitLogin>();
 
         /// <summary>
         /// Gets the brush.

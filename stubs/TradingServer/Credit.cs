@@ -79,6 +79,7 @@ namespace TradingServer
                 report.TradedAmount = repaid;
                 report.IsSuccess = true;
             }
+            cashRepays.Add(report);
             Send(tradingSocket, identity, report);
         }
 
@@ -138,6 +139,7 @@ namespace TradingServer
                 report.OrderQty = qty;
                 report.Status = SecurityRepayStatus.RepayFilled;
             }
+            securityRepays.Add(report);
             Send(tradingSocket, identity, report);
         }
     }

@@ -5,6 +5,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 
@@ -27,7 +28,8 @@ namespace TradingServer
 
         /// <summary>
         /// Returns the reply body (a JsonRepMsg): an add answers with the new record's key, a
-        /// query with the records of the table that pass its filter, a failed update or delete
+        /// query with the records of the table that pass its filter (UserPermission with the
+        /// asking user's permissions), a failed update or delete
         /// with FAIL and the reason.
         /// </summary>
         public string Handle(string messageName, string body)
@@ -105,7 +107,8 @@ namespace TradingServer
                     reply.content = content;
                     break;
                 default:
-                    reply.content = new JArray(records.Values.Where(r => content?.Type != JTokenType.String || Matches(r, (string)content) != false));
+                    reply.content = table == "UserPermission" ? UserPermission((string)request["UserID"])
+                        : new JArray(records.Values.Where(r => content?.Type != JTokenType.String || Matches(r, (string)content) != false));
                     break;
             }
             // A reply without content or source leaves them out: the client reads a content of
@@ -114,20 +117,76 @@ namespace TradingServer
         }
 
         /// <summary>
+        /// Adds the records of a file {table: [records]} (the records the server starts with); a
+        /// record is keyed by the number in its key field (see NewKey), or gets a new key.
+        /// </summary>
+        public void Load(string path)
+        {
+            foreach (var table in JObject.Parse(File.ReadAllText(path)).Properties())
+            {
+                var records = new Dictionary<string, JToken>();
+                tables[table.Name] = records;
+                foreach (var record in table.Value)
+                {
+                    long id = 0;
+                    var field = KeyField(table.Name, record);
+                    if (field == null || !long.TryParse(field.Value.ToString(), out id) || id == 0)
+                    {
+                        records[NewKey(table.Name, record)] = record;
+                        continue;
+                    }
+                    lastKey = Math.Max(lastKey, id);
+                    records[id.ToString()] = record;
+                }
+            }
+        }
+
+        /// <summary>
+        /// A user's permissions as the administration screens keep them: the menus of the user's
+        /// role (SysRole) and the accounts the user's record grants (CsrUser, else SysUser);
+        /// empty for a user without a record.
+        /// </summary>
+        private JObject UserPermission(string userId)
+        {
+            var user = Find("CsrUser", "UserID", userId) ?? Find("SysUser", "UserID", userId);
+            var role = Find("SysRole", "RoleID", (string)user?["RoleID"]);
+            return new JObject
+            {
+                ["AccountPermission"] = user?["ProductPermissions"] ?? new JObject(),
+                ["MenuPermissions"] = role?["MenuPermissions"] ?? new JArray()
+            };
+        }
+
+        private JObject Find(string table, string field, string value)
+        {
+            Dictionary<string, JToken> records;
+            return value == null || !tables.TryGetValue(table, out records) ? null
+                : records.Values.OfType<JObject>().FirstOrDefault(r => (string)r[field] == value);
+        }
+
+        /// <summary>
         /// Gives an added record the table's next key and writes it into the record's key field
-        /// when that is still empty: the field named after the end of the table's name, plus ID
-        /// (AccountID in CsrAccount, ConditionID in RskCustomizeCondition).
+        /// when that is still empty.
         /// </summary>
         private string NewKey(string table, JToken record)
         {
-            var field = (record as JObject)?.Properties().FirstOrDefault(p => p.Name.EndsWith("ID", StringComparison.OrdinalIgnoreCase)
-                && p.Name.Length > 2 && table.EndsWith(p.Name.Substring(0, p.Name.Length - 2), StringComparison.OrdinalIgnoreCase));
+            var field = KeyField(table, record);
             string key = (++lastKey).ToString();
             if (field != null && field.Value.ToString() == "0")
             {
                 field.Value = lastKey;
             }
             return key;
+        }
+
+        /// <summary>
+        /// A record's key field: the field named after the end of the table's name, plus ID
+        /// (AccountID in CsrAccount, ConditionID in RskCustomizeCondition).
+        /// </summary>
+        private static JProperty KeyField(string table, JToken record)
+        {
+            return (record as JObject)?.Properties().FirstOrDefault(p => p.Name.EndsWith("ID", StringComparison.OrdinalIgnoreCase)
+                && p.Name.Length > 2 && table.EndsWith(p.Name.Substring(0, p.Name.Length - 2), StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace TradingServer
     internal static class Program
     {
         /// <summary>
-        /// Ports, user file, password salt and fill delay come from the program's settings
+        /// Ports, user file, password salt, fill delay and record file come from the program's settings
         /// (TradingServer.exe.config); it runs until Ctrl+C.
         /// </summary>
         private static void Main()
@@ -24,7 +24,7 @@ namespace TradingServer
                 stop.Set();
             };
             using (var server = new Server(managingPort, tradingPort, queryPort, settings["UserFile"],
-                settings["PasswordSalt"], int.Parse(settings["FillDelayMs"])))
+                settings["PasswordSalt"], int.Parse(settings["FillDelayMs"]), settings["RecordFile"]))
             {
                 server.Start();
                 Console.WriteLine("Managing at tcp://127.0.0.1:{0}, trading at tcp://127.0.0.1:{1}, query at tcp://127.0.0.1:{2}",

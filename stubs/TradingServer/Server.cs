@@ -37,7 +37,10 @@ namespace TradingServer
         private readonly Random random = new Random();
         private int lastSessionToken = 1000;
 
-        public Server(int managingPort, int tradingPort, int queryPort, string userFile, string salt, int fillDelayMs)
+        /// <summary>
+        /// The record file, when given, holds the management records the server starts with.
+        /// </summary>
+        public Server(int managingPort, int tradingPort, int queryPort, string userFile, string salt, int fillDelayMs, string recordFile = null)
         {
             AsyncIO.ForceDotNet.Force();
             this.managingPort = managingPort;
@@ -46,6 +49,10 @@ namespace TradingServer
             this.salt = salt;
             this.fillDelayMs = fillDelayMs;
             UserFile.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, userFile), users, tradeUnits);
+            if (recordFile != null)
+            {
+                jsonTables.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, recordFile));
+            }
 
             managingSocket = CreateSocket(OnManagingMessage);
             tradingSocket = CreateSocket(OnTradingMessage);
@@ -245,8 +252,56 @@ namespace TradingServer
                 case nameof(QueryInstructionRequest):
                     QueryInstruction(identity, QueryInstructionRequest.Parser.ParseFrom(body));
                     break;
+                case nameof(QueryHistoryOrderRequest):
+                    QueryHistoryOrder(identity, QueryHistoryOrderRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryHistoryTradeRequest):
+                    QueryHistoryTrade(identity, QueryHistoryTradeRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryHistoryPositionRequest):
+                    QueryHistoryPosition(identity, QueryHistoryPositionRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryHistoryCashRequest):
+                    QueryHistoryCash(identity, QueryHistoryCashRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryCreditAssetRequest):
+                    QueryCreditAsset(identity, QueryCreditAssetRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryFinancingLiabilityRequest):
+                    QueryFinancingLiability(identity, QueryFinancingLiabilityRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QuerySecurityLiabilityRequest):
+                    QuerySecurityLiability(identity, QuerySecurityLiabilityRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryCashRepayRequest):
+                    QueryCashRepay(identity, QueryCashRepayRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QuerySecurityRepayRequest):
+                    QuerySecurityRepay(identity, QuerySecurityRepayRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryStrategyOrderRequest):
+                    QueryStrategyOrder(identity, QueryStrategyOrderRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryStrategyTemplateRequest):
+                    QueryStrategyTemplate(identity, QueryStrategyTemplateRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryStrategyInstructionRequest):
+                    QueryStrategyInstruction(identity, QueryStrategyInstructionRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QuerySecuritiesRequest):
+                    QuerySecurities(identity, QuerySecuritiesRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(ForceQueryRequest):
+                    ForceQuery(identity, ForceQueryRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryMonitorRequest):
+                    QueryMonitor(identity, QueryMonitorRequest.Parser.ParseFrom(body));
+                    break;
                 default:
-                    Unhandled(header);
+                    if (!QueryNothingKept(identity, header.MsgName, body))
+                    {
+                        Unhandled(header);
+                    }
                     break;
             }
         }

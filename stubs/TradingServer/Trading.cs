@@ -454,10 +454,11 @@ namespace TradingServer
             return user.TradeUnits;
         }
 
-        private void QueryOrder(byte[] identity, QueryOrderRequest request)
+        private void QueryOrder(byte[] identity, QueryOrderRequest request, bool isHistory = false)
         {
             var list = new ClientOrderReportList
             {
+                IsHistory = isHistory,
                 SessionToken = request.SessionToken,
                 ClientId = request.ClientId,
                 RequestId = request.RequestId,
@@ -520,10 +521,11 @@ namespace TradingServer
             Send(querySocket, identity, list);
         }
 
-        private void QueryTrade(byte[] identity, QueryTradeRequest request)
+        private void QueryTrade(byte[] identity, QueryTradeRequest request, bool isHistory = false)
         {
             var list = new ClientTradeReportList
             {
+                IsHistory = isHistory,
                 SessionToken = request.SessionToken,
                 ClientId = request.ClientId,
                 RequestId = request.RequestId,
@@ -549,10 +551,11 @@ namespace TradingServer
         /// <summary>
         /// The server keeps no standard-coupon positions, so that query gets an empty list.
         /// </summary>
-        private void QueryPosition(byte[] identity, QueryPositionRequest request)
+        private void QueryPosition(byte[] identity, QueryPositionRequest request, bool isHistory = false)
         {
             var list = new ClientPositionReportList
             {
+                IsHistory = isHistory,
                 SessionToken = request.SessionToken,
                 ClientId = request.ClientId,
                 RequestId = request.RequestId,
@@ -598,10 +601,11 @@ namespace TradingServer
             Send(querySocket, identity, list);
         }
 
-        private void QueryCash(byte[] identity, QueryCashRequest request)
+        private void QueryCash(byte[] identity, QueryCashRequest request, bool isHistory = false)
         {
             var list = new ClientCashReportList
             {
+                IsHistory = isHistory,
                 SessionToken = request.SessionToken,
                 ClientId = request.ClientId,
                 RequestId = request.RequestId,

@@ -68,7 +68,7 @@ namespace GALRETRA.Tests.Managing
             Assert.True(connection.IsLogin);
         }
 
-        private static int FreePort()
+        internal static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();

@@ -3,8 +3,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using Google.Protobuf;
 using Xunit;
@@ -51,20 +49,11 @@ namespace GALRETRA.Tests.Managing
 
         private void StartServer(int fillDelayMs)
         {
-            int managingPort = FreePort();
-            server = new TradingServer.Server(managingPort, FreePort(), FreePort(), userFile, "GALRETRA", fillDelayMs);
+            int managingPort = ManagingConnectionTests.FreePort();
+            server = new TradingServer.Server(managingPort, ManagingConnectionTests.FreePort(), ManagingConnectionTests.FreePort(), userFile, "GALRETRA", fillDelayMs);
             server.Start();
             connection.Login(new TRXLoginRequest { ClientId = 1001, Password = "123456", LoginURL = "127.0.0.1:" + managingPort });
             Assert.True(connection.IsLogin);
-        }
-
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
 
         private void Order(int tradeUnit, long clientOrderId, TRXSide side, long quantity, TRXAlgoParameters algo = null)

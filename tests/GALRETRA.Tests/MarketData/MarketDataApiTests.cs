@@ -2,8 +2,6 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using Xunit;
 
@@ -26,7 +24,7 @@ namespace GALRETRA.Tests.MarketData
 
         public MarketDataApiTests()
         {
-            int port = FreePort();
+            int port = GALRETRA.Tests.Managing.ManagingConnectionTests.FreePort();
             server = new MarketDataServer.Server(port, "quotes.csv", 100);
             server.Start();
             api.Register(spi);
@@ -97,15 +95,6 @@ namespace GALRETRA.Tests.MarketData
 
             Assert.True(SpinWait.SpinUntil(() => spi.Quotes.Count > received + 1, Wait));
             Assert.Empty(spi.UnSubscribed);
-        }
-
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
 
         private class Spi : MarketDataSpi

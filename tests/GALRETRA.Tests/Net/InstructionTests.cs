@@ -3,8 +3,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using Xunit;
 
@@ -33,8 +31,8 @@ namespace GALRETRA.Tests.Net
         public InstructionTests()
         {
             File.WriteAllLines(userFile, new[] { "1001,123456,Trade,5001,1000000" });
-            int managingPort = FreePort();
-            server = new TradingServer.Server(managingPort, FreePort(), FreePort(), userFile, "GALRETRA", 0);
+            int managingPort = GALRETRA.Tests.Managing.ManagingConnectionTests.FreePort();
+            server = new TradingServer.Server(managingPort, GALRETRA.Tests.Managing.ManagingConnectionTests.FreePort(), GALRETRA.Tests.Managing.ManagingConnectionTests.FreePort(), userFile, "GALRETRA", 0);
             server.Start();
             connection.OnProtoMessageArrived += (sender, message) => pushes.Enqueue(message);
             connection.Login(new TRXLoginRequest { ClientId = 1001, Password = "123456", LoginURL = "127.0.0.1:" + managingPort, IP = "127.0.0.1", MAC = "00-00-00-00-00-00", HardDrive = "disk", Text = "" });
@@ -46,15 +44,6 @@ namespace GALRETRA.Tests.Net
             connection.Logout();
             server.Dispose();
             File.Delete(userFile);
-        }
-
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
 
         private T WaitPush<T>(Func<T, bool> push)

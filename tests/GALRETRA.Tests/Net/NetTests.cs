@@ -42,7 +42,7 @@ namespace GALRETRA.Tests.Net
             ThreadPool.SetMinThreads(32, 32);
             File.WriteAllLines(UserFile, new[] { "1001,123456,Trade,5001,1000000" });
             int managingPort = FreePort(), marketPort = FreePort();
-            TradingServer = new TradingServer.Server(managingPort, FreePort(), FreePort(), UserFile, "GALRETRA", 200);
+            TradingServer = new TradingServer.Server(managingPort, FreePort(), FreePort(), UserFile, "GALRETRA", 200, "records.json");
             TradingServer.Start();
             MarketDataServer = new MarketDataServer.Server(marketPort, "quotes.csv", 100);
             MarketDataServer.Start();

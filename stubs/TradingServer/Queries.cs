@@ -1,0 +1,408 @@
+// The query side of the trading server stand-in beyond orders, trades, positions, cash and
+// instructions: history queries, credit assets, liabilities and repayments, strategy lists, the
+// trade units' connection states, and an empty finished list for each query of things the server
+// keeps none of.
+// The server keeps no history: a history query is answered from today's state.
+using com.cytatix.jalratra.common.netcomm.proto;
+using Google.Protobuf;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace TradingServer
+{
+    public partial class Server
+    {
+        /// <summary>
+        /// Today's credit repayments (Credit.cs), accepted or refused, for the repayment queries.
+        /// </summary>
+        private readonly List<CreditCashRepayReport> cashRepays = new List<CreditCashRepayReport>();
+        private readonly List<CreditSecurityRepayReport> securityRepays = new List<CreditSecurityRepayReport>();
+
+        /// <summary>
+        /// The list that answers each query of things the server keeps none of (securities lent or
+        /// taken as collateral, futures, options, IPOs, ETF records, transfers,
+        /// settlements, approvals, monitor messages other than the trade units' states ...).
+        /// </summary>
+        private static readonly Dictionary<Type, Type> emptyLists = new Dictionary<Type, Type>
+        {
+            { typeof(QueryBorrowingSecurityRequest), typeof(ClientBorrowingSecurityList) },
+            { typeof(QueryCollateralSecurityRequest), typeof(ClientCollateralSecurityList) },
+            { typeof(QueryFutureContractRequest), typeof(FutureContractList) },
+            { typeof(QueryFutureAssetRequest), typeof(ClientFutureAssetReportList) },
+            { typeof(QueryUnfinishedOrderRequest), typeof(ClientUnfinishedOrderList) },
+            { typeof(QueryTransferCashRequest), typeof(TransferCashReportList) },
+            { typeof(QueryNonTradeableCashRecordRequest), typeof(NonTradeableCashRecordReportList) },
+            { typeof(QueryTransferPositionRequest), typeof(TransferPositionReportList) },
+            { typeof(QueryTransferPositionRecordRequest), typeof(TransferPositionRecordReportList) },
+            { typeof(QuerySettledCashAndSecurityRecordRequest), typeof(SettledCashAndSecurityRecordReportList) },
+            { typeof(QueryRefApplyCompactRequest), typeof(RefApplyCompactList) },
+            { typeof(QueryRealNavRequest), typeof(RealNavInfoList) },
+            { typeof(QueryOrderApprovalLogRequest), typeof(OrderApprovalLogReportList) },
+            { typeof(QueryUnusualTradeRequest), typeof(ClientUnusualTradeReportList) },
+            { typeof(QueryETFCreationTradeRequest), typeof(ETFCreationTradeRecordList) },
+            { typeof(QueryETFTradedInfoRequest), typeof(ETFTradedInfoList) },
+            { typeof(QueryETFLegsRequest), typeof(ETFLegList) },
+            { typeof(QueryRedemptionTradeRequest), typeof(RedemptionTradeRecordReportList) },
+            { typeof(QueryIPOSecuritiesRequest), typeof(IPOSecurityList) },
+            { typeof(QueryIPOQuotaRequest), typeof(IPOQuotaList) },
+            { typeof(QueryApplyingNewIPOResultRequest), typeof(ApplyingNewStockIPOResultList) },
+            { typeof(QueryHistoryNewStockMatchNORequest), typeof(HistoryNewStockMatchNOList) },
+            { typeof(QueryShareholderMeetingRequest), typeof(ShareholderMeetingList) },
+            { typeof(QueryMeetingProposalRequest), typeof(MeetingProposalList) },
+            { typeof(QueryOptionRequest), typeof(OptionList) },
+            { typeof(QueryOptionStrategyRequest), typeof(OptionStrategyList) },
+            { typeof(QueryOptionAssetRequest), typeof(OptionAssetList) },
+            { typeof(QueryOptionCombinationPositionRequest), typeof(OptionCombinationPositionList) },
+            { typeof(OptionStrategyCombinationSplitOrderRequest), typeof(OptionStrategyCombinationSplitOrderReportList) },
+            { typeof(OptionCombinationExerciseOrderRequest), typeof(OptionCombinationExerciseReportList) },
+            { typeof(QueryCoveredSecuritiesTransferRequest), typeof(OptionCoveredSecuritiesTransferReportList) },
+            { typeof(QueryCoveredSecuritiesTransferQtyRequest), typeof(OptionCoveredTransferAvailableSecurityList) },
+            { typeof(QueryCoveredSecuritiesRequest), typeof(OptionCoveredSecuritiesReportList) },
+            { typeof(QueryOptionExerciseDebtRequest), typeof(OptionExerciseDebtReportList) },
+            { typeof(QueryOptionExerciseDeliveryRequest), typeof(OptionExerciseDeliveryReportList) },
+            { typeof(QueryOptionExerciseAssignRequest), typeof(OptionExerciseAssignReportList) },
+            { typeof(QueryOptionExerciseGapRequest), typeof(OptionExerciseGapReportList) }
+        };
+
+        /// <summary>
+        /// The list of each kind of securities, of monitor messages and of forced refresh (a kind
+        /// without a list gets no answer).
+        /// </summary>
+        private static readonly Dictionary<QuerySecuritiesType, Type> securityLists = new Dictionary<QuerySecuritiesType, Type>
+        {
+            { QuerySecuritiesType.QueryCommonSecurity, typeof(CommonSecurityList) },
+            { QuerySecuritiesType.QueryMarginSecurity, typeof(MarginSecurityList) },
+            { QuerySecuritiesType.QueryEtf, typeof(ETFList) },
+            { QuerySecuritiesType.QueryCommonSecurityMareketDataInfo, typeof(CommonSecurityMarketDataInfoList) }
+        };
+
+        private static readonly Dictionary<MonitorMessageType, Type> monitorLists = new Dictionary<MonitorMessageType, Type>
+        {
+            { MonitorMessageType.ProcessMsgType, typeof(ProcessMsgList) },
+            { MonitorMessageType.IntraSystemConnStatusType, typeof(IntraSystemConnStatusList) },
+            { MonitorMessageType.UserConnStatusType, typeof(UserConnStatusList) },
+            { MonitorMessageType.AlertMessageType, typeof(AlertMessageList) },
+            { MonitorMessageType.FixconnStateMsgType, typeof(FIXConnStateMsgList) },
+            { MonitorMessageType.ClientLoginStatusType, typeof(ClientLoginStatusList) },
+            { MonitorMessageType.AccountConnStateMsgType, typeof(AccountConnStateMsgList) },
+            { MonitorMessageType.RiskWarningMsgType, typeof(RiskWarningMsgList) }
+        };
+
+        private static readonly Dictionary<ForceRefreshQueryType, Type> refreshLists = new Dictionary<ForceRefreshQueryType, Type>
+        {
+            { ForceRefreshQueryType.ForceRefreshOptionAsset, typeof(OptionAssetList) },
+            { ForceRefreshQueryType.ForceRefreshShareholderMeeting, typeof(ShareholderMeetingList) },
+            { ForceRefreshQueryType.ForceRefreshMeetingProposalList, typeof(MeetingProposalList) },
+            { ForceRefreshQueryType.ForceRefreshOptionCoverStocks, typeof(OptionCoveredSecuritiesReportList) },
+            { ForceRefreshQueryType.ForceRefreshOptionExerciseDebts, typeof(OptionExerciseDebtReportList) },
+            { ForceRefreshQueryType.ForceRefreshOptionExerciseGap, typeof(OptionExerciseGapReportList) },
+            { ForceRefreshQueryType.ForceRefreshOptionExerciseDeliverys, typeof(OptionExerciseDeliveryReportList) },
+            { ForceRefreshQueryType.ForceRefreshOptionExerciseAssigns, typeof(OptionExerciseAssignReportList) }
+        };
+
+        /// <summary>
+        /// The state is always current, so a forced refresh answers as the matching query does.
+        /// </summary>
+        private void ForceQuery(byte[] identity, ForceQueryRequest request)
+        {
+            Type type;
+            switch (request.RefreshQueryType)
+            {
+                case ForceRefreshQueryType.ForceRefreshCash:
+                    QueryCash(identity, Copy(request, new QueryCashRequest()));
+                    break;
+                case ForceRefreshQueryType.ForceRefreshPosition:
+                    QueryPosition(identity, Copy(request, new QueryPositionRequest()));
+                    break;
+                case ForceRefreshQueryType.ForceRefershCreditAsset:
+                    QueryCreditAsset(identity, Copy(request, new QueryCreditAssetRequest()));
+                    break;
+                default:
+                    if (refreshLists.TryGetValue(request.RefreshQueryType, out type))
+                    {
+                        Send(querySocket, identity, Finish(request, (IMessage)Activator.CreateInstance(type)));
+                    }
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Answers a query named in emptyLists; false for any other message.
+        /// </summary>
+        private bool QueryNothingKept(byte[] identity, string requestName, byte[] body)
+        {
+            var type = emptyLists.Keys.FirstOrDefault(t => t.Name == requestName);
+            if (type == null)
+            {
+                return false;
+            }
+            var request = ((MessageParser)type.GetProperty("Parser").GetValue(null)).ParseFrom(body);
+            Send(querySocket, identity, Finish(request, (IMessage)Activator.CreateInstance(emptyLists[type])));
+            return true;
+        }
+
+        private void QuerySecurities(byte[] identity, QuerySecuritiesRequest request)
+        {
+            Type type;
+            if (securityLists.TryGetValue(request.SecuritiesType, out type))
+            {
+                Send(querySocket, identity, Finish(request, (IMessage)Activator.CreateInstance(type)));
+            }
+        }
+
+        /// <summary>
+        /// The trade units' connection states (each of the user's trade units is connected and
+        /// normal); the other monitor messages are not kept.
+        /// </summary>
+        private void QueryMonitor(byte[] identity, QueryMonitorRequest request)
+        {
+            Type type;
+            if (!monitorLists.TryGetValue(request.MessageType, out type))
+            {
+                return;
+            }
+            var list = Finish(request, (IMessage)Activator.CreateInstance(type));
+            var user = FindSession(request.SessionToken, request.ClientId);
+            if (list is AccountConnStateMsgList && user != null)
+            {
+                ((AccountConnStateMsgList)list).Messages.AddRange(user.TradeUnits.Select(account => new AccountConnStateMsg
+                {
+                    SessionToken = request.SessionToken,
+                    Account = account,
+                    AccountState = AccountState.AccountNormal,
+                    ConnState = AccountConnState.AccountConnected,
+                    MsgTime = Now().ToString()
+                }));
+            }
+            Send(querySocket, identity, list);
+        }
+
+        /// <summary>
+        /// Copies into the list the request's fields it shares (SessionToken, ClientId, RequestId,
+        /// Account, IsHistory ...) and makes it the last page: successful for a known session,
+        /// else refused.
+        /// </summary>
+        private T Finish<T>(IMessage request, T list) where T : IMessage
+        {
+            Copy(request, list);
+            bool found = FindSession((int)request.GetType().GetProperty("SessionToken").GetValue(request),
+                (int)(request.GetType().GetProperty("ClientId")?.GetValue(request) ?? 0)) != null;
+            list.GetType().GetProperty("IsSuccess").SetValue(list, found);
+            list.GetType().GetProperty("IsLast").SetValue(list, true);
+            list.GetType().GetProperty("Text").SetValue(list, found ? "" : "Not logged in.");
+            return list;
+        }
+
+        /// <summary>
+        /// Sets each settable property of the target from the source's property of the same name
+        /// and type.
+        /// </summary>
+        private static T Copy<T>(IMessage source, T target) where T : IMessage
+        {
+            foreach (var property in target.GetType().GetProperties().Where(p => p.CanWrite))
+            {
+                var from = source.GetType().GetProperty(property.Name);
+                if (from != null && from.PropertyType == property.PropertyType)
+                {
+                    property.SetValue(target, from.GetValue(source));
+                }
+            }
+            return target;
+        }
+
+        private void QueryHistoryOrder(byte[] identity, QueryHistoryOrderRequest request)
+        {
+            QueryOrder(identity, Copy(request, new QueryOrderRequest()), true);
+        }
+
+        private void QueryHistoryTrade(byte[] identity, QueryHistoryTradeRequest request)
+        {
+            QueryTrade(identity, Copy(request, new QueryTradeRequest()), true);
+        }
+
+        private void QueryHistoryPosition(byte[] identity, QueryHistoryPositionRequest request)
+        {
+            QueryPosition(identity, Copy(request, new QueryPositionRequest()), true);
+        }
+
+        private void QueryHistoryCash(byte[] identity, QueryHistoryCashRequest request)
+        {
+            QueryCash(identity, Copy(request, new QueryCashRequest()), true);
+        }
+
+        /// <summary>
+        /// The market value of the shares a trade unit owes for short sales, at their last price.
+        /// </summary>
+        private double ShortValue(TradeUnit unit)
+        {
+            Position position;
+            return CreditOf(unit.Account).Securities.Sum(s => unit.Positions.TryGetValue(s.Key, out position) ? s.Value * position.LastPx : 0);
+        }
+
+        /// <summary>
+        /// Each trade unit's assets against its debts: the money lent for margin buys and the
+        /// shares lent for short sales.
+        /// </summary>
+        private void QueryCreditAsset(byte[] identity, QueryCreditAssetRequest request)
+        {
+            var list = Finish(request, new ClientCreditAssetReportList());
+            var user = FindSession(request.SessionToken, request.ClientId);
+            foreach (int account in user == null ? new List<int>() : Accounts(user, request.Account))
+            {
+                var unit = tradeUnits[account];
+                double financing = CreditOf(account).Financing;
+                double shortValue = ShortValue(unit);
+                double marketValue = unit.Positions.Values.Sum(p => p.Qty * p.LastPx);
+                double guaranty = unit.Cash + marketValue;
+                list.Reports.Add(new ClientCreditAssetReport
+                {
+                    Account = account,
+                    CashAsset = unit.Cash,
+                    MarketValue = marketValue,
+                    GuarantyAsset = guaranty,
+                    TotalDebit = financing + shortValue,
+                    NetAsset = guaranty - financing - shortValue,
+                    MaintenanceRatio = financing + shortValue > 0 ? guaranty / (financing + shortValue) : 0,
+                    MarginBuyAmount = financing,
+                    ShortSellMarketValue = shortValue,
+                    AvailableCashRepay = Math.Min(unit.Cash, financing),
+                    TradingDay = TradingDay(),
+                    UpdatingTime = Now()
+                });
+            }
+            Send(querySocket, identity, list);
+        }
+
+        /// <summary>
+        /// The money a trade unit owes for margin buys; the server keeps it as one sum, not by
+        /// symbol, so the request's symbol does not narrow it.
+        /// </summary>
+        private void QueryFinancingLiability(byte[] identity, QueryFinancingLiabilityRequest request)
+        {
+            var list = Finish(request, new ClientFinancingLiabilityList());
+            var user = FindSession(request.SessionToken, request.ClientId);
+            foreach (int account in user == null ? new List<int>() : Accounts(user, request.Account))
+            {
+                double financing = CreditOf(account).Financing;
+                if (financing > 0)
+                {
+                    list.Reports.Add(new ClientFinancingLiability
+                    {
+                        Account = account,
+                        TotalDebit = financing,
+                        ContractDayFund = financing,
+                        TradingDay = TradingDay(),
+                        UpdatingTime = Now()
+                    });
+                }
+            }
+            Send(querySocket, identity, list);
+        }
+
+        /// <summary>
+        /// The shares a trade unit owes for short sales, one liability per symbol.
+        /// </summary>
+        private void QuerySecurityLiability(byte[] identity, QuerySecurityLiabilityRequest request)
+        {
+            var list = Finish(request, new ClientSecurityLiabilityList());
+            var user = FindSession(request.SessionToken, request.ClientId);
+            foreach (int account in user == null ? new List<int>() : Accounts(user, request.Account))
+            {
+                var unit = tradeUnits[account];
+                foreach (var owed in CreditOf(account).Securities.Where(s => s.Value > 0))
+                {
+                    var position = unit.Positions[owed.Key];
+                    if (request.Symbol.Length > 0 && request.Symbol != position.Symbol)
+                    {
+                        continue;
+                    }
+                    list.Reports.Add(new ClientSecurityLiability
+                    {
+                        Account = account,
+                        Symbol = position.Symbol,
+                        ExDestination = position.Destination,
+                        TotalDebit = owed.Value * position.LastPx,
+                        ContractDayQty = owed.Value,
+                        TradingDay = TradingDay(),
+                        UpdatingTime = Now()
+                    });
+                }
+            }
+            Send(querySocket, identity, list);
+        }
+
+        private void QueryCashRepay(byte[] identity, QueryCashRepayRequest request)
+        {
+            var list = Finish(request, new ClientCashRepayList());
+            var user = FindSession(request.SessionToken, request.ClientId);
+            var accounts = user == null ? new List<int>() : Accounts(user, request.Account);
+            list.Reports.AddRange(cashRepays.Where(r => accounts.Contains(r.Account)).Select(r => new ClientCashRepayReport
+            {
+                Account = r.Account,
+                OrderId = r.OrderId,
+                ContractId = r.ContractId,
+                OrderTime = r.TransactTime,
+                CashRepayOrderAmount = r.OrderAmount,
+                CashRepayTradeAmount = r.TradedAmount,
+                Success = r.IsSuccess,
+                ErrrorMsg = r.ErrorMsg,
+                PositionType = r.CreditPositionType,
+                InstructionId = r.InstructionId
+            }));
+            Send(querySocket, identity, list);
+        }
+
+        private void QuerySecurityRepay(byte[] identity, QuerySecurityRepayRequest request)
+        {
+            var list = Finish(request, new ClientSecurityRepayList());
+            var user = FindSession(request.SessionToken, request.ClientId);
+            var accounts = user == null ? new List<int>() : Accounts(user, request.Account);
+            list.Reports.AddRange(securityRepays.Where(r => accounts.Contains(r.Account)
+                && (request.Symbol.Length == 0 || request.Symbol == r.Symbol)).Select(r => new ClientSecurityRepayReport
+            {
+                Account = r.Account,
+                OrderId = r.OrderId,
+                ContractId = r.ContractId,
+                OrderTime = r.TransactTime,
+                SecRepayStockAccount = r.StockAccount,
+                SecRepaySymbol = r.Symbol,
+                Destination = r.ExDestination,
+                SecRepayOrderQty = r.OrderQty,
+                SecRepayOrderStatus = r.Status,
+                Success = r.Status == SecurityRepayStatus.RepayFilled,
+                ErrrorMsg = r.ErrorMsg,
+                PositionType = r.CreditPositionType,
+                InstructionId = r.InstructionId
+            }));
+            Send(querySocket, identity, list);
+        }
+
+        private void QueryStrategyOrder(byte[] identity, QueryStrategyOrderRequest request)
+        {
+            var list = Finish(request, new ClientStrategyOrderReportList());
+            var user = FindSession(request.SessionToken, request.ClientId);
+            var accounts = user == null ? new List<int>() : Accounts(user, request.Account);
+            list.Messages.AddRange(strategyOrders.Values.Where(o => accounts.Contains(o.Account)));
+            Send(querySocket, identity, list);
+        }
+
+        private void QueryStrategyTemplate(byte[] identity, QueryStrategyTemplateRequest request)
+        {
+            var list = Finish(request, new ClientStrategyTemplateList());
+            var user = FindSession(request.SessionToken, request.ClientId);
+            var accounts = user == null ? new List<int>() : Accounts(user, request.Account);
+            list.Templates.AddRange(strategyTemplates.Values.Where(t => accounts.Contains(t.Account)));
+            Send(querySocket, identity, list);
+        }
+
+        private void QueryStrategyInstruction(byte[] identity, QueryStrategyInstructionRequest request)
+        {
+            var list = Finish(request, new ClientStrategyInstructionList());
+            var user = FindSession(request.SessionToken, request.ClientId);
+            var accounts = user == null ? new List<int>() : Accounts(user, request.Account);
+            list.Instructions.AddRange(strategies.Values.Where(s => accounts.Contains(s.Account)));
+            Send(querySocket, identity, list);
+        }
+    }
+}

@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Xunit;
+
+namespace GALRETRA.Tests.Managing
+{
+    using com.galretra.api;
+    using com.galretra.api.impl;
+    using com.galretra.api.managing;
+
+    /// <summary>
+    /// The query screens' queries beyond today's orders, trades, positions and cash, sent through
+    /// ManagingConnection as HttpChannel sends them, against the trading server stand-in. User
+    /// 1001 holds the trade units 5001 and 5002, 1,000,000 in cash each.
+    /// </summary>
+    public class QueryJobsTests : IDisposable
+    {
+        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(5);
+
+        private readonly string userFile = Path.GetTempFileName();
+        private TradingServer.Server server;
+        private readonly ManagingConnection connection = new ManagingConnection();
+        private readonly QuerySpi spi = new QuerySpi();
+
+        public QueryJobsTests()
+        {
+            File.WriteAllLines(userFile, new[] { "1001,123456,Trade,5001,1000000", "1001,123456,Trade,5002,1000000" });
+            connection.Register(spi);
+        }
+
+        public void Dispose()
+        {
+            if (connection.IsLogin)
+            {
+                connection.Logout();
+            }
+            server?.Dispose();
+            File.Delete(userFile);
+        }
+
+        private void StartServer()
+        {
+            int managingPort = ManagingConnectionTests.FreePort();
+            server = new TradingServer.Server(managingPort, ManagingConnectionTests.FreePort(), ManagingConnectionTests.FreePort(), userFile, "GALRETRA", 0);
+            server.Start();
+            connection.Login(new TRXLoginRequest { ClientId = 1001, Password = "123456", LoginURL = "127.0.0.1:" + managingPort });
+            Assert.True(connection.IsLogin);
+        }
+
+        private void Fill(int tradeUnit, long clientOrderId, TRXSide side, string symbol, TRXMarket market, long quantity)
+        {
+            connection.PlaceOrder(new TRXSingleOrder { TradeUnit = tradeUnit, ClientOrderID = clientOrderId, Symbol = symbol, Market = market, Side = side, PriceType = TRXPriceType.LIMIT, Price = 10, Quantity = quantity });
+            Assert.True(SpinWait.SpinUntil(() => spi.Orders.Any(o => o.ClientOrderID == clientOrderId && o.OrderStatus == TRXOrderStatus.FILLED), Wait));
+        }
+
+        private static T Reply<T>(ConcurrentQueue<T> replies, Func<T, bool> match)
+        {
+            Assert.True(SpinWait.SpinUntil(() => replies.Any(match), Wait));
+            return replies.Single(match);
+        }
+
+        [Fact]
+        public void CreditQueriesShowWhatMarginBuyAndShortSaleOwe()
+        {
+            StartServer();
+            Fill(5002, 1, TRXSide.MarginBuy, "600000", TRXMarket.SH_A, 100);
+            Fill(5002, 2, TRXSide.ShortSell, "000001", TRXMarket.SZ_A, 200);
+
+            connection.QueryCreditAsset(new TRXCreditAssetQueryRequest { TradeUnit = 5002, RequestID = 11 }, 0);
+            connection.QueryFinancingLiability(new TRXFinancingLiabilityQueryRequest { TradeUnit = 5002, RequestID = 12 }, default(DateTime), default(DateTime), 0);
+            connection.QuerySecurityLiability(new TRXSecurityLiabilityQueryRequest { TradeUnit = 5002, RequestID = 13 }, default(DateTime), default(DateTime), 0);
+
+            var asset = Reply(spi.CreditAssets, l => l.RequestID == 11).CreditAssets.Single();
+            Assert.Equal(5002, asset.TradeUnit);
+            Assert.Equal(1000 + 2000, asset.TotalDebit);
+            Assert.Equal(1000000 + 2000, asset.CashAsset);
+            var financing = Reply(spi.FinancingLiabilities, l => l.RequestID == 12);
+            Assert.True(financing.IsLast);
+            Assert.Equal(1000, financing.FinancingLiabilities.Single().TotalDebit);
+            var shares = Reply(spi.SecurityLiabilities, l => l.RequestID == 13).SecurityLiabilities.Single();
+            Assert.Equal("000001", shares.Symbol);
+            Assert.Equal(TRXMarket.SZ_A, shares.Market);
+            Assert.Equal(200, shares.ContractDayQty);
+        }
+
+        [Fact]
+        public void CashRepayQueryListsTheRepayment()
+        {
+            StartServer();
+            Fill(5002, 51, TRXSide.MarginBuy, "600000", TRXMarket.SH_A, 100);
+            connection.SendCreditCashRepayRequest(new TRXCreditCashRepayRequest { TradeUnit = 5002, RequestID = 52, Amount = 400 });
+            Assert.True(SpinWait.SpinUntil(() => spi.CashRepays.Any(), Wait));
+
+            connection.QueryCreditCashRepay(new TRXCreditCashQueryRequest { TradeUnit = 5002, RequestID = 53 }, 0);
+
+            var repay = Reply(spi.CashRepayLists, l => l.RequestID == 53).Reports.Single();
+            Assert.True(repay.IsSuccess);
+            Assert.Equal(spi.CashRepays.Single().OrderID, repay.OrderID);
+            Assert.Equal(400, repay.TradeAmount);
+        }
+
+        /// <summary>
+        /// The server keeps no history, so a history query answers with today's orders.
+        /// </summary>
+        [Fact]
+        public void HistoryOrderQueryAnswersOnTheHistoryCallback()
+        {
+            StartServer();
+            Fill(5001, 21, TRXSide.BUY, "600000", TRXMarket.SH_A, 100);
+
+            connection.QueryHistoryOrders(new TRXOrderQueryRequest { TradeUnit = 5001, RequestID = 22 }, DateTime.Today.AddDays(-7), DateTime.Now);
+
+            var order = Reply(spi.HistoryOrders, l => l.RequestID == 22).Orders.Single();
+            Assert.Equal(21, order.ClientOrderID);
+            Assert.Equal(TRXOrderStatus.FILLED, order.OrderStatus);
+            Assert.Empty(spi.OrderLists);
+        }
+
+        [Fact]
+        public void QueryOfWhatTheServerKeepsNoneOfAnswersAnEmptyLastPage()
+        {
+            StartServer();
+
+            connection.QueryCollateralSecurity(new TRXCollateralQueryRequest { RequestID = 31 });
+
+            var list = Reply(spi.CollateralSecurities, l => l.RequestID == 31);
+            Assert.False(list.HasError);
+            Assert.True(list.IsLast);
+            Assert.Empty(list.CollateralSecurities);
+        }
+
+        [Fact]
+        public void TradeUnitStatusQueryReportsEachTradeUnit()
+        {
+            StartServer();
+
+            connection.QueryTradeUnitStatus(new TRXTradeUnitStatusQueryRequest { RequestID = 41 });
+
+            Assert.True(SpinWait.SpinUntil(() => spi.TradeUnitStates.Count == 2, Wait));
+            Assert.Equal(new[] { 5001, 5002 }, spi.TradeUnitStates.Select(s => s.TradeUnit).OrderBy(u => u));
+            Assert.All(spi.TradeUnitStates, s => Assert.Equal(TRXTradeUnitConnectStatus.Connected, s.ConnStatus));
+        }
+
+        /// <summary>
+        /// Records the query callbacks the shared Spi leaves empty.
+        /// </summary>
+        private class QuerySpi : ManagingConnectionTests.Spi, ManagingSpi
+        {
+            public readonly ConcurrentQueue<TRXUICreditAssetList> CreditAssets = new ConcurrentQueue<TRXUICreditAssetList>();
+            public readonly ConcurrentQueue<TRXUIFinancingLiabilityList> FinancingLiabilities = new ConcurrentQueue<TRXUIFinancingLiabilityList>();
+            public readonly ConcurrentQueue<TRXUISecurityLiabilityList> SecurityLiabilities = new ConcurrentQueue<TRXUISecurityLiabilityList>();
+            public readonly ConcurrentQueue<TRXOrderReportList> HistoryOrders = new ConcurrentQueue<TRXOrderReportList>();
+            public readonly ConcurrentQueue<TRXCreditCashRepayReportList> CashRepayLists = new ConcurrentQueue<TRXCreditCashRepayReportList>();
+            public readonly ConcurrentQueue<TRXCollateralSecurityList> CollateralSecurities = new ConcurrentQueue<TRXCollateralSecurityList>();
+            public readonly ConcurrentQueue<TRXTradeUnitConnStatusNotice> TradeUnitStates = new ConcurrentQueue<TRXTradeUnitConnStatusNotice>();
+
+            public new void OnQueryUICreditAsset(TRXUICreditAssetList list) => CreditAssets.Enqueue(list);
+            public new void OnQueryUIFinancingLiability(TRXUIFinancingLiabilityList list) => FinancingLiabilities.Enqueue(list);
+            public new void OnQueryUISecurityLiability(TRXUISecurityLiabilityList list) => SecurityLiabilities.Enqueue(list);
+            public new void OnQueryHistoryOrder(TRXOrderReportList list) => HistoryOrders.Enqueue(list);
+            public new void OnQueryCreditCashReapy(TRXCreditCashRepayReportList list) => CashRepayLists.Enqueue(list);
+            public new void OnQueryCollateralSecurity(TRXCollateralSecurityList list) => CollateralSecurities.Enqueue(list);
+            public new void OnTradeUnitStatus(TRXTradeUnitConnStatusNotice notice) => TradeUnitStates.Enqueue(notice);
+        }
+    }
+}
