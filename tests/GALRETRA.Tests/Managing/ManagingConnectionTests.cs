@@ -2,8 +2,6 @@ using System;
 using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using Xunit;
 
@@ -20,61 +18,19 @@ namespace GALRETRA.Tests.Managing
     /// stand-in (stubs/TradingServer) with user 1001 (password 123456, trade unit 5001 holding
     /// 1,000,000 in cash).
     /// </summary>
-    public class ManagingConnectionTests : IDisposable
+    public class ManagingConnectionTests : TradingServerSession
     {
-        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(5);
         private const int TradeUnit = 5001;
 
-        private readonly string userFile = Path.GetTempFileName();
-        private TradingServer.Server server;
-        private readonly ManagingConnection connection = new ManagingConnection();
-        private readonly Spi spi = new Spi();
+        private readonly Spi spi;
 
-        public ManagingConnectionTests()
+        public ManagingConnectionTests() : this(new Spi())
         {
-            File.WriteAllLines(userFile, new[] { "1001,123456,Trade,5001,1000000" });
-            connection.Register(spi);
         }
 
-        public void Dispose()
+        private ManagingConnectionTests(Spi spi) : base(spi, TradeUnit)
         {
-            if (connection.IsLogin)
-            {
-                connection.Logout();
-            }
-            server?.Dispose();
-            File.Delete(userFile);
-        }
-
-        /// <summary>
-        /// The server fills orders after fillDelayMs; the password salt is the one the API
-        /// encrypts with.
-        /// </summary>
-        private void StartServer(int fillDelayMs)
-        {
-            int managingPort = FreePort(), tradingPort = FreePort(), queryPort = FreePort();
-            server = new TradingServer.Server(managingPort, tradingPort, queryPort, userFile, "GALRETRA", fillDelayMs);
-            server.Start();
-            connection.Login(new TRXLoginRequest
-            {
-                ClientId = 1001,
-                Password = "123456",
-                LoginURL = "127.0.0.1:" + managingPort,
-                IP = "127.0.0.1",
-                MAC = "00-00-00-00-00-00",
-                HardDrive = "disk",
-                Text = ""
-            });
-            Assert.True(connection.IsLogin);
-        }
-
-        internal static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
+            this.spi = spi;
         }
 
         private void Buy(long clientOrderId)

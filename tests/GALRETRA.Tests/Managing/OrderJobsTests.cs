@@ -20,40 +20,19 @@ namespace GALRETRA.Tests.Managing
     /// sends them, against the trading server stand-in. User 1001 holds the normal trade unit
     /// 5001 and the credit trade unit 5002, 1,000,000 in cash each.
     /// </summary>
-    public class OrderJobsTests : IDisposable
+    public class OrderJobsTests : TradingServerSession
     {
-        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(5);
-
-        private readonly string userFile = Path.GetTempFileName();
-        private TradingServer.Server server;
-        private readonly ManagingConnection connection = new ManagingConnection();
-        private readonly ManagingConnectionTests.Spi spi = new ManagingConnectionTests.Spi();
+        private readonly ManagingConnectionTests.Spi spi;
         private readonly ConcurrentQueue<IMessage> replies = new ConcurrentQueue<IMessage>();
 
-        public OrderJobsTests()
+        public OrderJobsTests() : this(new ManagingConnectionTests.Spi())
         {
-            File.WriteAllLines(userFile, new[] { "1001,123456,Trade,5001,1000000", "1001,123456,Trade,5002,1000000" });
-            connection.Register(spi);
+        }
+
+        private OrderJobsTests(ManagingConnectionTests.Spi spi) : base(spi, 5001, 5002)
+        {
+            this.spi = spi;
             connection.OnProtoMessageArrived += (sender, msg) => replies.Enqueue(msg);
-        }
-
-        public void Dispose()
-        {
-            if (connection.IsLogin)
-            {
-                connection.Logout();
-            }
-            server?.Dispose();
-            File.Delete(userFile);
-        }
-
-        private void StartServer(int fillDelayMs)
-        {
-            int managingPort = ManagingConnectionTests.FreePort();
-            server = new TradingServer.Server(managingPort, ManagingConnectionTests.FreePort(), ManagingConnectionTests.FreePort(), userFile, "GALRETRA", fillDelayMs);
-            server.Start();
-            connection.Login(new TRXLoginRequest { ClientId = 1001, Password = "123456", LoginURL = "127.0.0.1:" + managingPort });
-            Assert.True(connection.IsLogin);
         }
 
         private void Order(int tradeUnit, long clientOrderId, TRXSide side, long quantity, TRXAlgoParameters algo = null)

@@ -16,38 +16,17 @@ namespace GALRETRA.Tests.Managing
     /// ManagingConnection as HttpChannel sends them, against the trading server stand-in. User
     /// 1001 holds the trade units 5001 and 5002, 1,000,000 in cash each.
     /// </summary>
-    public class QueryJobsTests : IDisposable
+    public class QueryJobsTests : TradingServerSession
     {
-        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(5);
+        private readonly QuerySpi spi;
 
-        private readonly string userFile = Path.GetTempFileName();
-        private TradingServer.Server server;
-        private readonly ManagingConnection connection = new ManagingConnection();
-        private readonly QuerySpi spi = new QuerySpi();
-
-        public QueryJobsTests()
+        public QueryJobsTests() : this(new QuerySpi())
         {
-            File.WriteAllLines(userFile, new[] { "1001,123456,Trade,5001,1000000", "1001,123456,Trade,5002,1000000" });
-            connection.Register(spi);
         }
 
-        public void Dispose()
+        private QueryJobsTests(QuerySpi spi) : base(spi, 5001, 5002)
         {
-            if (connection.IsLogin)
-            {
-                connection.Logout();
-            }
-            server?.Dispose();
-            File.Delete(userFile);
-        }
-
-        private void StartServer()
-        {
-            int managingPort = ManagingConnectionTests.FreePort();
-            server = new TradingServer.Server(managingPort, ManagingConnectionTests.FreePort(), ManagingConnectionTests.FreePort(), userFile, "GALRETRA", 0);
-            server.Start();
-            connection.Login(new TRXLoginRequest { ClientId = 1001, Password = "123456", LoginURL = "127.0.0.1:" + managingPort });
-            Assert.True(connection.IsLogin);
+            this.spi = spi;
         }
 
         private void Fill(int tradeUnit, long clientOrderId, TRXSide side, string symbol, TRXMarket market, long quantity)
@@ -65,7 +44,7 @@ namespace GALRETRA.Tests.Managing
         [Fact]
         public void CreditQueriesShowWhatMarginBuyAndShortSaleOwe()
         {
-            StartServer();
+            StartServer(0);
             Fill(5002, 1, TRXSide.MarginBuy, "600000", TRXMarket.SH_A, 100);
             Fill(5002, 2, TRXSide.ShortSell, "000001", TRXMarket.SZ_A, 200);
 
@@ -89,7 +68,7 @@ namespace GALRETRA.Tests.Managing
         [Fact]
         public void CashRepayQueryListsTheRepayment()
         {
-            StartServer();
+            StartServer(0);
             Fill(5002, 51, TRXSide.MarginBuy, "600000", TRXMarket.SH_A, 100);
             connection.SendCreditCashRepayRequest(new TRXCreditCashRepayRequest { TradeUnit = 5002, RequestID = 52, Amount = 400 });
             Assert.True(SpinWait.SpinUntil(() => spi.CashRepays.Any(), Wait));
@@ -108,7 +87,7 @@ namespace GALRETRA.Tests.Managing
         [Fact]
         public void HistoryOrderQueryAnswersOnTheHistoryCallback()
         {
-            StartServer();
+            StartServer(0);
             Fill(5001, 21, TRXSide.BUY, "600000", TRXMarket.SH_A, 100);
 
             connection.QueryHistoryOrders(new TRXOrderQueryRequest { TradeUnit = 5001, RequestID = 22 }, DateTime.Today.AddDays(-7), DateTime.Now);
@@ -122,7 +101,7 @@ namespace GALRETRA.Tests.Managing
         [Fact]
         public void QueryOfWhatTheServerKeepsNoneOfAnswersAnEmptyLastPage()
         {
-            StartServer();
+            StartServer(0);
 
             connection.QueryCollateralSecurity(new TRXCollateralQueryRequest { RequestID = 31 });
 
@@ -135,7 +114,7 @@ namespace GALRETRA.Tests.Managing
         [Fact]
         public void TradeUnitStatusQueryReportsEachTradeUnit()
         {
-            StartServer();
+            StartServer(0);
 
             connection.QueryTradeUnitStatus(new TRXTradeUnitStatusQueryRequest { RequestID = 41 });
 

@@ -24,7 +24,7 @@ namespace GALRETRA.Tests.MarketData
 
         public MarketDataApiTests()
         {
-            int port = GALRETRA.Tests.Managing.ManagingConnectionTests.FreePort();
+            int port = GALRETRA.Tests.Managing.TradingServerSession.FreePort();
             server = new MarketDataServer.Server(port, "quotes.csv", 100);
             server.Start();
             api.Register(spi);

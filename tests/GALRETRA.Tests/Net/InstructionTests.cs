@@ -31,8 +31,8 @@ namespace GALRETRA.Tests.Net
         public InstructionTests()
         {
             File.WriteAllLines(userFile, new[] { "1001,123456,Trade,5001,1000000" });
-            int managingPort = GALRETRA.Tests.Managing.ManagingConnectionTests.FreePort();
-            server = new TradingServer.Server(managingPort, GALRETRA.Tests.Managing.ManagingConnectionTests.FreePort(), GALRETRA.Tests.Managing.ManagingConnectionTests.FreePort(), userFile, "GALRETRA", 0);
+            int managingPort = GALRETRA.Tests.Managing.TradingServerSession.FreePort();
+            server = new TradingServer.Server(managingPort, GALRETRA.Tests.Managing.TradingServerSession.FreePort(), GALRETRA.Tests.Managing.TradingServerSession.FreePort(), userFile, "GALRETRA", 0);
             server.Start();
             connection.OnProtoMessageArrived += (sender, message) => pushes.Enqueue(message);
             connection.Login(new TRXLoginRequest { ClientId = 1001, Password = "123456", LoginURL = "127.0.0.1:" + managingPort, IP = "127.0.0.1", MAC = "00-00-00-00-00-00", HardDrive = "disk", Text = "" });

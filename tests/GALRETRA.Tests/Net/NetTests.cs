@@ -3,8 +3,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using Xunit;
 
@@ -41,8 +39,8 @@ namespace GALRETRA.Tests.Net
             // pool would grow too slowly for the reports to come back in time.
             ThreadPool.SetMinThreads(32, 32);
             File.WriteAllLines(UserFile, new[] { "1001,123456,Trade,5001,1000000" });
-            int managingPort = FreePort(), marketPort = FreePort();
-            TradingServer = new TradingServer.Server(managingPort, FreePort(), FreePort(), UserFile, "GALRETRA", 200, "records.json");
+            int managingPort = GALRETRA.Tests.Managing.TradingServerSession.FreePort(), marketPort = GALRETRA.Tests.Managing.TradingServerSession.FreePort();
+            TradingServer = new TradingServer.Server(managingPort, GALRETRA.Tests.Managing.TradingServerSession.FreePort(), GALRETRA.Tests.Managing.TradingServerSession.FreePort(), UserFile, "GALRETRA", 200, "records.json");
             TradingServer.Start();
             MarketDataServer = new MarketDataServer.Server(marketPort, "quotes.csv", 100);
             MarketDataServer.Start();
@@ -73,15 +71,6 @@ namespace GALRETRA.Tests.Net
             TradingServer.Dispose();
             MarketDataServer.Dispose();
             File.Delete(UserFile);
-        }
-
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
     }
 
