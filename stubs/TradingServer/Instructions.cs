@@ -191,41 +191,16 @@ namespace TradingServer
         private void QueryInstruction(byte[] identity, QueryInstructionRequest request)
         {
             var user = FindSession(request.SessionToken, request.ClientId);
-            string text = user == null ? "Not logged in." : "";
             int id = user == null ? -1 : user.ClientId;
             if (request.QueryType == InstructioQueryType.BasketQuery)
             {
-                var list = new ClientInstructionBasketReportList
-                {
-                    SessionToken = request.SessionToken,
-                    ClientId = request.ClientId,
-                    Account = request.Account,
-                    RequestId = request.RequestId,
-                    UserType = request.UserType,
-                    IsHistory = request.IsHistory,
-                    QueryType = request.QueryType,
-                    IsSuccess = user != null,
-                    IsLast = true,
-                    Text = text
-                };
+                var list = Finish(request, new ClientInstructionBasketReportList());
                 list.Baskets.AddRange(baskets.Values.Where(b => (request.Account == 0 || request.Account == b.Account)
                     && (b.ClientId == id || b.DispatcherId == id || b.TraderId == id)));
                 Send(querySocket, identity, list);
                 return;
             }
-            var orderList = new ClientInstructionReportList
-            {
-                SessionToken = request.SessionToken,
-                ClientId = request.ClientId,
-                Account = request.Account,
-                RequestId = request.RequestId,
-                UserType = request.UserType,
-                IsHistory = request.IsHistory,
-                QueryType = request.QueryType,
-                IsSuccess = user != null,
-                IsLast = true,
-                Text = text
-            };
+            var orderList = Finish(request, new ClientInstructionReportList());
             orderList.Orders.AddRange(instructions.Values.Where(o => (request.Account == 0 || request.Account == o.Account)
                 && (o.ClientId == id || o.DispatcherId == id || o.TraderId == id)));
             Send(querySocket, identity, orderList);

@@ -180,8 +180,8 @@ namespace TradingServer
 
         /// <summary>
         /// Copies into the list the request's fields it shares (SessionToken, ClientId, RequestId,
-        /// Account, IsHistory ...) and makes it the last page: successful for a known session,
-        /// else refused.
+        /// Account, IsHistory ...) and makes it the last page (where it has pages): successful for a
+        /// known session, else refused.
         /// </summary>
         private T Finish<T>(IMessage request, T list) where T : IMessage
         {
@@ -189,7 +189,7 @@ namespace TradingServer
             bool found = FindSession((int)request.GetType().GetProperty("SessionToken").GetValue(request),
                 (int)(request.GetType().GetProperty("ClientId")?.GetValue(request) ?? 0)) != null;
             list.GetType().GetProperty("IsSuccess").SetValue(list, found);
-            list.GetType().GetProperty("IsLast").SetValue(list, true);
+            list.GetType().GetProperty("IsLast")?.SetValue(list, true);
             list.GetType().GetProperty("Text").SetValue(list, found ? "" : "Not logged in.");
             return list;
         }

@@ -159,6 +159,21 @@ namespace TradingServer
                 case nameof(LogoutRequest):
                     Logout(identity, LogoutRequest.Parser.ParseFrom(body));
                     break;
+                case nameof(QueryAccountCashRequest):
+                    QueryAccountCash(identity, QueryAccountCashRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryAccountPositionRequest):
+                    QueryAccountPosition(identity, QueryAccountPositionRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryBankBalanceRequest):
+                    QueryBankBalance(identity, QueryBankBalanceRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryTwoMarketAccountCashRequest):
+                    QueryTwoMarketAccountCash(identity, QueryTwoMarketAccountCashRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryTwoMarketAccountCashBalanceTaskRequest):
+                    QueryTwoMarketAccountCashBalanceTask(identity, QueryTwoMarketAccountCashBalanceTaskRequest.Parser.ParseFrom(body));
+                    break;
                 default:
                     Unhandled(header);
                     break;

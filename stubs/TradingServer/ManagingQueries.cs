@@ -1,0 +1,116 @@
+// The managing socket's queries of what lies under a trade unit: its cash in the main and sub
+// systems and in its own and the peer market, its positions, its bank balance and its cash
+// balancing tasks. The server keeps one cash and one set of positions per trade unit and answers
+// each query from those.
+using com.cytatix.jalratra.common.netcomm.proto;
+using Google.Protobuf.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace TradingServer
+{
+    public partial class Server
+    {
+        /// <summary>
+        /// Each trade unit's cash in the system that holds it, and the trade unit with no cash in
+        /// the system the server does not keep (the screens read one entry of each).
+        /// </summary>
+        private void AddCash(int sessionToken, int clientId, int account, RepeatedField<AccountCashReport> kept, RepeatedField<AccountCashReport> notKept)
+        {
+            var user = FindSession(sessionToken, clientId);
+            foreach (int unitAccount in user == null ? new List<int>() : Accounts(user, account))
+            {
+                var unit = tradeUnits[unitAccount];
+                kept.Add(new AccountCashReport
+                {
+                    ClientId = unit.ClientId,
+                    Account = unitAccount,
+                    InitialBalance = unit.InitialCash,
+                    AvailableBalance = unit.Cash,
+                    TotalAsset = unit.Cash + unit.Positions.Values.Sum(p => p.Qty * p.LastPx),
+                    WithdrawableBalance = unit.Cash,
+                    TradingDay = TradingDay()
+                });
+                notKept.Add(new AccountCashReport { ClientId = unit.ClientId, Account = unitAccount, TradingDay = TradingDay() });
+            }
+        }
+
+        /// <summary>
+        /// The main system holds the trade unit's cash; the server keeps no sub system.
+        /// </summary>
+        private void QueryAccountCash(byte[] identity, QueryAccountCashRequest request)
+        {
+            var list = Finish(request, new AccountCashReportList());
+            AddCash(request.SessionToken, request.ClientId, request.Account, list.MainSystems, list.SubSystems);
+            Send(managingSocket, identity, list);
+        }
+
+        /// <summary>
+        /// One report for each position; the reply has no list, so a trade unit without positions
+        /// gets none.
+        /// </summary>
+        private void QueryAccountPosition(byte[] identity, QueryAccountPositionRequest request)
+        {
+            var user = FindSession(request.SessionToken, request.ClientId);
+            foreach (int account in user == null ? new List<int>() : Accounts(user, request.Account))
+            {
+                foreach (var position in tradeUnits[account].Positions.Values)
+                {
+                    Send(managingSocket, identity, new AccountPositionReport
+                    {
+                        Account = account,
+                        Symbol = position.Symbol,
+                        ExDestination = position.Destination,
+                        AvailQty = position.Qty,
+                        LatestQty = position.Qty
+                    });
+                }
+            }
+        }
+
+        /// <summary>
+        /// The server keeps no bank account: the balance the bank reports is the trade unit's
+        /// cash.
+        /// </summary>
+        private void QueryBankBalance(byte[] identity, QueryBankBalanceRequest request)
+        {
+            var record = new BankTransferRecord
+            {
+                Source = CashTransferSource.FromBank,
+                FundAccount = request.Account.ToString(),
+                BankName = request.BankNo,
+                TransferTime = Now()
+            };
+            var user = FindSession(request.SessionToken, request.ClientId);
+            var accounts = user == null ? new List<int>() : Accounts(user, request.Account);
+            if (accounts.Count == 0)
+            {
+                record.RejectReason = user == null ? "Not logged in." : "No such trade unit.";
+            }
+            else
+            {
+                record.Balance = tradeUnits[accounts[0]].Cash;
+                record.PostBalance = record.Balance;
+            }
+            Send(managingSocket, identity, record);
+        }
+
+        /// <summary>
+        /// The trade unit's own market holds its cash; the server keeps no peer market.
+        /// </summary>
+        private void QueryTwoMarketAccountCash(byte[] identity, QueryTwoMarketAccountCashRequest request)
+        {
+            var report = Finish(request, new QueryTwoMarketAccountCashReport());
+            AddCash(request.SessionToken, request.ClientId, request.Account, report.SelfSystems, report.PeerSystems);
+            Send(managingSocket, identity, report);
+        }
+
+        /// <summary>
+        /// The server keeps no cash balancing tasks: a finished reply without one.
+        /// </summary>
+        private void QueryTwoMarketAccountCashBalanceTask(byte[] identity, QueryTwoMarketAccountCashBalanceTaskRequest request)
+        {
+            Send(managingSocket, identity, Finish(request, new QueryTwoMarketAccountCashBalanceTaskReport()));
+        }
+    }
+}
