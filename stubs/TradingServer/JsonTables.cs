@@ -23,6 +23,15 @@ namespace TradingServer
 
         private static readonly Regex Condition = new Regex(@"^\[(\w+)\]\s*(?:=\s*('[^']*'|[\w.-]+)|in\s*\(([^)]*)\))$", RegexOptions.IgnoreCase);
 
+        /// <summary>
+        /// The key field of each table whose records the screens upload whole without a key, as
+        /// the client's record marks it ([Column(IsPrimaryKey = true)]); it does not end in ID.
+        /// </summary>
+        private static readonly Dictionary<string, string> UploadKeys = new Dictionary<string, string>
+        {
+            { "ExTradingRule", "TradingRuleCode" }, { "ExOption", "MdSymbol" }, { "ExOptionType", "OptionTypeCode" }
+        };
+
         private readonly Dictionary<string, Dictionary<string, JToken>> tables = new Dictionary<string, Dictionary<string, JToken>>();
         private long lastKey;
 
@@ -78,8 +87,23 @@ namespace TradingServer
                     // A string body, or the "cnd" of a {cnd, set} body, is the filter that
                     // picks the records when the key names none.
                     string filter = content?.Type == JTokenType.String ? (string)content : (string)(content as JObject)?["cnd"];
+                    if (table == "SysConfig" && op == "UPDP" && filter == null && content is JObject)
+                    {
+                        // UploadSysConfig sends the settings as one {name: value} object with no
+                        // key: the table is the single SysConfig record, kept as the {Name, Value}
+                        // pairs that the client's SysConfig (a list of NameValuePair) reads back.
+                        foreach (var setting in ((JObject)content).Properties())
+                        {
+                            records[setting.Name] = new JObject { ["Name"] = setting.Name, ["Value"] = setting.Value };
+                        }
+                        break;
+                    }
+                    // An UPDF with neither key nor filter carries the whole record
+                    // (UploadExTradingRule, UploadOption, UploadOptionType): it replaces the
+                    // record that has the same key.
                     var keys = !string.IsNullOrEmpty(key) && records.ContainsKey(key) ? new List<string> { key }
-                        : records.Keys.Where(k => filter != null && Matches(records[k], filter) == true).ToList();
+                        : records.Keys.Where(k => filter != null ? Matches(records[k], filter) == true
+                            : op == "UPDF" && SameKey(table, records[k], content)).ToList();
                     if (keys.Count == 0)
                     {
                         reply.flag = ResultFlag.FAIL;
@@ -180,6 +204,20 @@ namespace TradingServer
         }
 
         /// <summary>
+        /// Whether a record has the same key as an update's whole record: the field UploadKeys
+        /// names, else the table's key field.
+        /// </summary>
+        private static bool SameKey(string table, JToken record, JToken content)
+        {
+            string field;
+            if (!UploadKeys.TryGetValue(table, out field))
+            {
+                field = KeyField(table, content)?.Name;
+            }
+            return field != null && content is JObject && content[field] != null && JToken.DeepEquals((record as JObject)?[field], content[field]);
+        }
+
+        /// <summary>
         /// A record's key field: the field named after the end of the table's name, plus ID
         /// (AccountID in CsrAccount, ConditionID in RskCustomizeCondition).
         /// </summary>
@@ -192,7 +230,9 @@ namespace TradingServer
         /// <summary>
         /// Whether a record passes the client's SQL filter: the conditions "[field]=value" and
         /// "[field] in (values)" joined by "and" must hold; other conditions (dates, "or",
-        /// comparisons) do not narrow. Null when the filter holds none of the first kind.
+        /// comparisons) do not narrow. Null when the filter holds none of the first kind. Values
+        /// compare as text: an enum field by name, as the filters and the program's records
+        /// (App.OnStartup's StringEnumConverter) both give it.
         /// </summary>
         private static bool? Matches(JToken record, string filter)
         {

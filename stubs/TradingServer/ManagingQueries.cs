@@ -1,7 +1,7 @@
 // The managing socket's queries of what lies under a trade unit: its cash in the main and sub
 // systems and in its own and the peer market, its positions, its bank balance and its cash
-// balancing tasks. The server keeps one cash and one set of positions per trade unit and answers
-// each query from those.
+// balancing tasks, and the start and stop of such a task. The server keeps one cash, one set of
+// positions and one cash balancing task per trade unit and answers each query from those.
 using com.cytatix.jalratra.common.netcomm.proto;
 using Google.Protobuf.Collections;
 using System.Collections.Generic;
@@ -11,6 +11,8 @@ namespace TradingServer
 {
     public partial class Server
     {
+        private readonly Dictionary<int, TwoMarketAccountCashBalanceTask> cashBalanceTasks = new Dictionary<int, TwoMarketAccountCashBalanceTask>();
+
         /// <summary>
         /// Each trade unit's cash in the system that holds it, and the trade unit with no cash in
         /// the system the server does not keep (the screens read one entry of each).
@@ -106,11 +108,40 @@ namespace TradingServer
         }
 
         /// <summary>
-        /// The server keeps no cash balancing tasks: a finished reply without one.
+        /// The trade unit's cash balancing task, when one was started or stopped; else a finished
+        /// reply without one.
         /// </summary>
         private void QueryTwoMarketAccountCashBalanceTask(byte[] identity, QueryTwoMarketAccountCashBalanceTaskRequest request)
         {
-            Send(managingSocket, identity, Finish(request, new QueryTwoMarketAccountCashBalanceTaskReport()));
+            var report = Finish(request, new QueryTwoMarketAccountCashBalanceTaskReport());
+            TwoMarketAccountCashBalanceTask task;
+            if (report.IsSuccess && cashBalanceTasks.TryGetValue(request.Account, out task))
+            {
+                report.Task = task;
+            }
+            Send(managingSocket, identity, report);
+        }
+
+        /// <summary>
+        /// Starts or stops the trade unit's cash balancing task (one per trade unit, as the
+        /// screens key it by account and currency, the currency always HKD): the task the request
+        /// carries is kept with its new status and sent back.
+        /// </summary>
+        private void TwoMarketAccountCashBalance(byte[] identity, TwoMarketAccountCashBalanceInstrument request)
+        {
+            var report = Finish(request, new TwoMarketAccountCashBalanceReport());
+            if (report.IsSuccess && !tradeUnits.ContainsKey(request.Account))
+            {
+                report.IsSuccess = false;
+                report.Text = "No such trade unit.";
+            }
+            else if (report.IsSuccess)
+            {
+                report.Task.Status = request.ActionType == CashBalanceTaskActionType.CashBalanceTaskActionStop
+                    ? CashBalanceTaskStatusType.CashBalanceTaskStatusStopped : CashBalanceTaskStatusType.CashBalanceTaskStatusRunning;
+                cashBalanceTasks[request.Account] = report.Task;
+            }
+            Send(managingSocket, identity, report);
         }
     }
 }

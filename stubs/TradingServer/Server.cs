@@ -174,6 +174,9 @@ namespace TradingServer
                 case nameof(QueryTwoMarketAccountCashBalanceTaskRequest):
                     QueryTwoMarketAccountCashBalanceTask(identity, QueryTwoMarketAccountCashBalanceTaskRequest.Parser.ParseFrom(body));
                     break;
+                case nameof(TwoMarketAccountCashBalanceInstrument):
+                    TwoMarketAccountCashBalance(identity, TwoMarketAccountCashBalanceInstrument.Parser.ParseFrom(body));
+                    break;
                 default:
                     Unhandled(header);
                     break;

@@ -10,9 +10,11 @@ namespace GALRETRA.Tests.Managing
     using com.galretra.api.impl;
 
     /// <summary>
-    /// The bank transfer screens' query of a trade unit's cash in the systems under it, sent on
-    /// the managing socket as HttpChannel.QueryUnderlyingAccountCash sends it; the answer reaches
-    /// UIClient through OnProtoMessageArrived.
+    /// The bank transfer screens' query of a trade unit's cash in the systems under it, and the
+    /// cash balancing task screens' start and query, sent on the managing socket as HttpChannel
+    /// sends them (QueryUnderlyingAccountCash, TwoMarketAccountCashBalanceInstrument,
+    /// QueryTwoMarketAccountCashBalanceTaskRequest); the answers reach UIClient through
+    /// OnProtoMessageArrived.
     /// </summary>
     public class UnderlyingCashTests : TradingServerSession
     {
@@ -36,6 +38,29 @@ namespace GALRETRA.Tests.Managing
             Assert.Equal(5001, list.MainSystems.Single().Account);
             Assert.Equal(1000000, list.MainSystems.Single().AvailableBalance);
             Assert.Equal(5001, list.SubSystems.Single().Account);
+        }
+
+        [Fact]
+        public void StartedCashBalanceTaskIsAnsweredAndQueried()
+        {
+            StartServer(0);
+            var replies = new ConcurrentQueue<IMessage>();
+            connection.OnProtoMessageArrived += (sender, msg) => replies.Enqueue(msg);
+
+            connection.TwoMarketAccountCashBalanceInstrument(71, 5001, 20260101091500000, 20260101153000000, 1000, 60,
+                CashBalanceTaskActionType.CashBalanceTaskActionStart, SelfPeerSystemType.SelfSystem, 500);
+            Assert.True(SpinWait.SpinUntil(() => replies.OfType<TwoMarketAccountCashBalanceReport>().Any(), Wait));
+            var started = replies.OfType<TwoMarketAccountCashBalanceReport>().Single();
+            Assert.True(started.IsSuccess);
+            Assert.Equal(71, started.RequestId);
+            Assert.Equal(CashBalanceTaskStatusType.CashBalanceTaskStatusRunning, started.Task.Status);
+
+            connection.QueryTwoMarketAccountCashBalanceTaskRequest(72, 5001);
+            Assert.True(SpinWait.SpinUntil(() => replies.OfType<QueryTwoMarketAccountCashBalanceTaskReport>().Any(), Wait));
+            var task = replies.OfType<QueryTwoMarketAccountCashBalanceTaskReport>().Single().Task;
+            Assert.Equal(5001, task.Account);
+            Assert.Equal(1000, task.DiffThreshold);
+            Assert.Equal(CashBalanceTaskStatusType.CashBalanceTaskStatusRunning, task.Status);
         }
     }
 }

@@ -1,0 +1,65 @@
+using System.Linq;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace GALRETRA.Tests.Net
+{
+    using GALRETRA.UI.Net;
+    using GALRETRA.UI.Structs;
+
+    /// <summary>
+    /// The administration screens' deletes by filter and uploads without a key, through
+    /// HttpChannel on the fixture's logged-in UIClient.
+    /// </summary>
+    public partial class NetTests
+    {
+        /// <summary>
+        /// The program's records carry enum fields by name (App.OnStartup gives Newtonsoft a
+        /// StringEnumConverter, which the tests cannot set for the whole process); the set is
+        /// added as UploadRskSymbolSet's JSON would then be.
+        /// </summary>
+        [Fact]
+        public void SymbolSetIsDeletedByTheFilterNamingItsSetType()
+        {
+            var set = new RskSymbolSet { RuleID = 71, MdSymbol = "600000", SetType = RuleSetType.White, CustomerID = 1 };
+            var byName = JsonSerializer.Create(new JsonSerializerSettings { Converters = { new StringEnumConverter() } });
+            fixture.Client.SendJsonRequest("RskSymbolSet_ADD", new JsonReqMsg<JObject>(DataOp.ADD, 0, JObject.FromObject(set, byName)) { OpPrimaryKey = "71" });
+            Watch<RskSymbolSet>(replies =>
+            {
+                HttpChannel.DeleteRskSymbolSet(set);
+                Assert.Equal(ResultFlag.OK, WaitFor(replies, r => r.DataOp == DataOp.DEL).Flag);
+            });
+        }
+
+        [Fact]
+        public void OptionTypeUploadReplacesTheTypeOfItsCode()
+        {
+            Watch<EX_OptionType>(replies =>
+            {
+                HttpChannel.AddOPtionType(new EX_OptionType { OptionTypeCode = OptionTypeCode.PUT, OptionTypeName = "put" });
+                HttpChannel.UploadOptionType(new EX_OptionType { OptionTypeCode = OptionTypeCode.PUT, OptionTypeName = "put option" });
+                Assert.Equal(ResultFlag.OK, WaitFor(replies, r => r.DataOp == DataOp.UPDF).Flag);
+
+                HttpChannel.GetOptionType("NetTests.OptionType");
+                Assert.Equal("put option", WaitFor(replies, r => r.Source == "NetTests.OptionType").Data.Single(t => t.OptionTypeCode == OptionTypeCode.PUT).OptionTypeName);
+            });
+        }
+
+        [Fact]
+        public void UploadedSysConfigIsQueried()
+        {
+            Watch<SysConfig>(replies =>
+            {
+                HttpChannel.UploadSysConfig(new SysConfig { Env = "TEST", Version = "1.0" });
+                Assert.Equal(ResultFlag.OK, WaitFor(replies, r => r.DataOp == DataOp.UPDP).Flag);
+
+                HttpChannel.GetSysConfig("NetTests.SysConfig");
+                var config = WaitFor(replies, r => r.Source == "NetTests.SysConfig").Data.Single();
+                Assert.Equal("TEST", config.Env);
+                Assert.Equal("1.0", config.Version);
+            });
+        }
+    }
+}
