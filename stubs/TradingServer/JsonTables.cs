@@ -101,7 +101,9 @@ namespace TradingServer
                     // An UPDF with neither key nor filter carries the whole record
                     // (UploadExTradingRule, UploadOption, UploadOptionType): it replaces the
                     // record that has the same key.
-                    var keys = !string.IsNullOrEmpty(key) && records.ContainsKey(key) ? new List<string> { key }
+                    // A key that names no record the filter picks (DeleteRskSymbolSet's key is
+                    // the rule's ID) leaves the choice to the filter.
+                    var keys = !string.IsNullOrEmpty(key) && records.ContainsKey(key) && (filter == null || Matches(records[key], filter) != false) ? new List<string> { key }
                         : records.Keys.Where(k => filter != null ? Matches(records[k], filter) == true
                             : op == "UPDF" && SameKey(table, records[k], content)).ToList();
                     if (keys.Count == 0)
@@ -245,8 +247,14 @@ namespace TradingServer
                     continue;
                 }
                 var field = (record as JObject)?.Properties().FirstOrDefault(p => string.Equals(p.Name, match.Groups[1].Value, StringComparison.OrdinalIgnoreCase));
+                if (field == null)
+                {
+                    // A column the client's records don't carry (RskType's enabled flag) is the
+                    // server's own; records kept here count as having its default.
+                    continue;
+                }
                 string values = match.Groups[2].Success ? match.Groups[2].Value : match.Groups[3].Value;
-                if (field == null || !values.Split(',').Select(v => v.Trim().Trim('\'')).Contains(field.Value.ToString()))
+                if (!values.Split(',').Select(v => v.Trim().Trim('\'')).Contains(field.Value.ToString()))
                 {
                     return false;
                 }

@@ -33,6 +33,23 @@ namespace GALRETRA.Tests.Net
             });
         }
 
+        /// <summary>
+        /// DataCoach loads the risk types with GetRskTypeByEnable, whose filter names the
+        /// server's enabled column that the client's RskType doesn't carry.
+        /// </summary>
+        [Fact]
+        public void AddedRiskTypeIsAmongTheEnabledTypes()
+        {
+            Watch<RskType>(replies =>
+            {
+                HttpChannel.AddRskType(new RskType { TypeCode = "NT", TypeName = "net test" });
+                Assert.Equal(ResultFlag.OK, WaitFor(replies, r => r.DataOp == DataOp.ADD).Flag);
+
+                HttpChannel.GetRskTypeByEnable("NetTests.RskType");
+                Assert.Contains(WaitFor(replies, r => r.Source == "NetTests.RskType").Data, t => t.TypeCode == "NT");
+            });
+        }
+
         [Fact]
         public void OptionTypeUploadReplacesTheTypeOfItsCode()
         {
