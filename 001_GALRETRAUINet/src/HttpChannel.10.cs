@@ -142,7 +142,7 @@ namespace GALRETRA.UI.Net
             Client.SendJsonRequest(key.MsgFullName, req);
         }
         /// <summary>
-        /// Sends the dictionary as a CustomSqlChange on the rule table, not as an Insert of a typed
+        /// Sends the dictionary as a UPDP on the rule table, not as an ADD of a typed
         /// rule, so what the server changes depends on the dictionary's contents.
         /// </summary>
         public static void UploadRskRule(Dictionary<string,object> dic)
@@ -168,7 +168,7 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void UploadRskTemplate(RskTemplate item)
         {
-            // This is sent as an Insert even though it is described as an update. The template
+            // This is sent as an ADD even though it is described as an update. The template
             // code is the primary key the server uses to tell the records apart.
             var key = GetKey(item, DataOp.ADD, JsonMsgNames.RskTemplate);
             JsonReqMsg<RskTemplate> req = new JsonReqMsg<RskTemplate>(DataOp.ADD, key.Key, item) { OpPrimaryKey = item.TemplateCode };

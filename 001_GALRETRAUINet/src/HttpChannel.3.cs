@@ -56,7 +56,7 @@ namespace GALRETRA.UI.Net
         public static void ETFSyncInfo(ETFSyncInfo ETFSyncInfo)
         {
             // The whole ETFSyncInfo object is both the key source and the payload, sent as a
-            // Multiple operation.
+            // NONE operation.
             var keys = GetKey(ETFSyncInfo, DataOp.NONE, JsonMsgNames.ETFDataSync);
             var jsonMsg = new JsonReqMsg<ETFSyncInfo>(DataOp.NONE, keys.Key, ETFSyncInfo);
             AppLog.ManageLogger.Info(() => "[Client]:[" + keys.MsgFullName + "] " + JsonHelper.SwifterToJson(jsonMsg));
@@ -70,7 +70,7 @@ namespace GALRETRA.UI.Net
         /// <param name="item"></param>
         public static void FundAndSecurityFlowSync(AccountFundAndSecuritySync item)
         {
-            // The sync item is both the key source and the payload, sent as a Multiple operation.
+            // The sync item is both the key source and the payload, sent as a NONE operation.
             KeyGroup keys = GetKey(item, DataOp.NONE, JsonMsgNames.FundAndSecurityFlowSync);
             var msg = new JsonReqMsg<AccountFundAndSecuritySync>(DataOp.NONE, keys.Key, item);
             AppLog.ManageLogger.Info(() => "[Client]:[" + keys.MsgFullName + "] " + JsonHelper.SwifterToJson(msg));

@@ -175,9 +175,8 @@ namespace GALRETRA.UI.Net
         public static void GetExFutureType(string source = "")
         {
 
-            // The message name is EX_FutureTypeD while the payload type is EX_FutureType.
-            // GetFutureType below shares this name but uses a string payload and has the isShow
-            // switch.
+            // GetFutureType below shares this message name but uses a string payload and has the
+            // isShow switch.
             var key = GetKey(null, DataOp.QUYF, JsonMsgNames.ExFutureType);
             var msg = new JsonReqMsg<EX_FutureType>(DataOp.QUYF, key.Key, null) { Source = source, };
 

@@ -148,7 +148,7 @@ namespace GALRETRA.UI.Net
 
 		public static void UserUnlock(CsrUser csrUser)
 		{
-			// The unlock is sent as the UpdateRedisList operation on the CsrUser message.
+			// The unlock is sent as the UPDF operation on the CsrUser message.
 			KeyGroup key = GetKey(csrUser, new DataOp?(DataOp.UPDF), JsonMsgNames.CsrUser, null, true, "UserUnlock");
 			JsonReqMsg<CsrUser> jsonReqMsg = new JsonReqMsg<CsrUser>(new DataOp?(DataOp.UPDF), key.Key, csrUser);
 			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, (Swifter.Json.JsonFormatterOptions)2)));

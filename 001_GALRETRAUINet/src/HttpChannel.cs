@@ -74,7 +74,7 @@ namespace GALRETRA.UI.Net
         {
             // Every add request follows the same order: build the key group, wrap the payload with
             // DataOp.ADD and the key, log, then send under MsgFullName. isShow is true, so
-            // the reply is shown when it comes; the method returns without waiting for the server.
+            // a success notice is shown when the reply comes; the method returns without waiting.
             var keyGroup = GetKey(csrAccount, DataOp.ADD, JsonMsgNames.CsrAccount, null, isShow: true);
             var msg = new JsonReqMsg<CsrAccount>(DataOp.ADD, keyGroup.Key, csrAccount);
             // The JSON is produced inside the log lambda, so serialization costs nothing when Info

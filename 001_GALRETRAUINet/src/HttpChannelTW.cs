@@ -306,7 +306,7 @@ namespace GALRETRA.UI.Net
             {
                 x.SyncTime = DateTime.Now;
             });
-            // One BULK_INSERT message carries the whole list. An empty list is still sent.
+            // One ADDALL message carries the whole list. An empty list is still sent.
             var key = GetKey(items, DataOp.ADDALL, JsonMsgNames.ExSecurityCustomSet);
             JsonReqMsg<List<EX_SecurityCustomSets>> msg = new JsonReqMsg<List<EX_SecurityCustomSets>>(DataOp.ADDALL, key.Key, items);
             AppLog.ManageLogger.Info(() => "[Client]:[" + key.MsgFullName + "] " + JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Beautify));
@@ -432,7 +432,7 @@ namespace GALRETRA.UI.Net
         }
 
         /// <summary>
-        /// SELECT without Content asks for all rows. Source is passed through so the reply can be
+        /// QUYF without Content asks for all rows. Source is passed through so the reply can be
         /// routed back to the requester.
         /// </summary>
         public static void GetExSecurityCustomSets(string source = "")

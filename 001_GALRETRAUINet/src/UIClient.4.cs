@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;

@@ -13,7 +13,6 @@ using Google.Protobuf.Reflection;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
-using static GALRETRA.UI.Utility.AppLog;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Prism.Events;

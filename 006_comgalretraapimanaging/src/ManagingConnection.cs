@@ -3464,24 +3464,8 @@ namespace com.galretra.api.managing
                         ClientPositionReport report = list.Reports[i];
                         // The list holds TRXPosition but is filled with TRXPositionEx, so callers
                         // must cast to reach the option and margin fields.
-                        TRXPositionEx position = new TRXPositionEx();
-                        position.TradeUnit = report.Account;
-                        position.Symbol = report.Symbol;
-                        position.Market = Utils.Convert(report.ExDestination);
-                        position.LatestQty = report.LatestQty;
-                        position.AvailableQty = report.AvailQty;
-                        position.YesterdayQty = report.YesterdayQty;
-                        position.FrozenQty = report.FrozenQty;
-                        position.Side = Utils.Convert(report.Side);
-                        position.HedgeFlag = Utils.Convert(report.HedgeFlag);
-                        position.Margin = report.Margin;
-                        position.CostPrice = report.CostPx;
-                        position.ProfitAndLoss = report.Pnl;
-                        position.LastPrice = report.LastPx;
-                        position.MarketValue = report.MarketValue;
-                        position.OptionPositionType = Utils.Convert(report.PositionType);
+                        TRXPositionEx position = ToPosition(report);
                         position.OpenCost = report.OpenCost;
-                        position.CallOrPut = Utils.Convert(report.CallOrPut);
                         position.CloseProfit = report.CloseProfit;
                         position.CloseQty = report.CloseQty;
                         position.CombinationUsedQty = report.OptionCombQty;
@@ -3499,8 +3483,6 @@ namespace com.galretra.api.managing
                         position.PositionProfit = report.PositionProfit;
                         position.ShortFrozen = report.ShortFrozen;
                         position.StaticMargin = report.StaticMargin;
-                        position.StockPositionType = Utils.Convert(report.StockPositionType);
-                        position.TodayQty = report.TodayQty;
                         result.Positions.Add(position);
 
                     }
@@ -3572,28 +3554,7 @@ namespace com.galretra.api.managing
                     for (int i = 0; i < list.Reports.Count; ++i)
                     {
                         ClientTradeReport report = list.Reports[i];
-                        TRXTradeReportEx trade = new TRXTradeReportEx();
-                        trade.ClientID = report.ClientId;
-                        trade.TradeUnit = report.Account;
-                        trade.Symbol = report.Symbol;
-                        trade.ClientOrderID = report.ClOrdId;
-                        trade.OrderID = report.OrderId;
-                        trade.BasketID = report.BasketId;
-                        trade.TradeID = report.TradeId;
-                        trade.Market = Utils.Convert(report.Destination);
-                        trade.Side = Utils.Convert(report.Side);
-                        trade.OpenClose = Utils.Convert(report.OpenClose);
-                        // LastPrice and LastShares are the fill's own price and quantity. CumQty
-                        // and TotalTradeAmount are running totals for the order.
-                        trade.TradePrice = report.LastPrice;
-                        trade.TradeQuantity = report.LastShares;
-                        trade.LeavesQty = report.LeavesQty;
-                        trade.CumQty = report.CumQty;
-                        trade.TotalTradingAmount = report.TotalTradeAmount;
-                        trade.TradeAmount = report.TradeAmount;
-                        trade.TradeTime = Utils.ToDateTimeFromyyyyMMddHHmmssfff(report.TradeTime);
-                        trade.AvgPrice = report.AvgPrice;
-                        trade.StrategyID = report.StrategyId;
+                        TRXTradeReportEx trade = ToTrade(report);
                         result.Trades.Add(trade);
                     }
                 }
@@ -3628,35 +3589,7 @@ namespace com.galretra.api.managing
                     for (int i = 0; i < list.Reports.Count; ++i)
                     {
                         ClientOrderReport report = list.Reports[i];
-                        TRXOrderReportEx order = new TRXOrderReportEx();
-                        order.ClientID = report.ClientId;
-                        order.TradeUnit = report.Account;
-                        order.Symbol = report.Symbol;
-                        order.Market = Utils.Convert(report.ExDestination);
-                        order.ClientOrderID = report.ClOrdId;
-                        order.OrderID = report.OrderId;
-                        order.BasketID = report.BasketId;
-                        order.ClientBasketID = report.ClientBasketId;
-                        order.ParentOrderID = report.ParentOrderId;
-                        order.OrderTime = Utils.ToDateTimeFromyyyyMMddHHmmssfff(report.OrderTime);
-                        order.TransactTime = Utils.ToDateTimeFromyyyyMMddHHmmssfff(report.TransactTime);
-                        order.OrderStatus = Utils.Convert(report.OrderStatus);
-                        order.PriceType = Utils.Convert(report.OrderType);
-                        order.Side = Utils.Convert(report.Side);
-                        order.OpenClose = Utils.Convert(report.OpenClose);
-                        order.Quantity = report.OrderQty;
-                        order.CreditPositionType = Utils.Convert(report.CreditPositionType);
-                        order.HKStockLotType = Utils.Convert(report.HkOrderLotType);
-                        order.Price = report.OrderPrice;
-                        order.HedgeFlag = Utils.Convert(report.HedgeFlag);
-                        order.CumQty = report.CumQty;
-                        order.LeavesQty = report.LeavesQty;
-                        order.AvgPrice = report.AvgPrice;
-                        order.TotalTradingAmount = report.TotalTradeAmount;
-                        order.IsParentOrder = report.IsAlgoParentOrder;
-                        order.IsChildOrder = report.IsAlgoChildOrder;
-                        order.ErrorMessage = report.Text;
-                        order.InstructionID = report.InstructionId;
+                        TRXOrderReportEx order = ToOrder(report);
 
                         // A parent algo order whose algo has stopped is shown as expired,
                         // whatever status the server reported. Child orders keep the status
@@ -3669,9 +3602,6 @@ namespace com.galretra.api.managing
                             }
                         }
 
-                        order.Approver = report.ApproverId;
-                        order.ApprovalTime = Utils.ToDateTimeFromyyyyMMddHHmmssfff(report.ApprovalTime);
-                        order.ApprovalStatus = Utils.Convert(report.ApprovalStatus);
                         order.ExtraTradingType = Utils.Convert(report.ExtraTradingType);
                         order.BlockTradeType = Utils.Convert(report.BlockTradeType);
                         order.LiquidityType = Utils.Convert(report.LiquidityType);
@@ -3679,8 +3609,6 @@ namespace com.galretra.api.managing
                         order.ContractNO = report.ContractNo;
                         order.ContractPhone = report.ContactPhone;
                         order.CounterSeatNO = report.CounterSeatNo;
-                        order.StrategyID = report.StrategyId;
-                        order.ContractID = report.ContractId;
                         order.StrategyType = Utils.Convert(report.StrategyType);
 
                         result.Orders.Add(order);

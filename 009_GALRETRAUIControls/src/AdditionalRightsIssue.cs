@@ -39,8 +39,8 @@ namespace GALRETRA.UI.Controls
     public override List<TRXMarket> Markets => new List<TRXMarket>()
     {
       TRXMarket.hk_market,
-      TRXMarket.SH_A,
-      TRXMarket.SZ_A,
+      TRXMarket.sh_market,
+      TRXMarket.sz_market,
       TRXMarket.us_market
     };
 
@@ -78,7 +78,7 @@ namespace GALRETRA.UI.Controls
       }
       // A zero price or quantity is rejected only under no_specific_price, which is the default
       // type this order sends.
-      if (this.EntrustPrice == 0.0 && this.PriceType == TRXPriceType.UNKNOWN)
+      if (this.EntrustPrice == 0.0 && this.PriceType == TRXPriceType.no_specific_price)
       {
         if (this.Stock != null)
           Toast.Show("名称:[" + this.Stock.ShortName + "],代码:[" + this.Stock.Symbol + "],方向:[" + this.SelectedExtraTradingRequestType.GetDescription((string) null, true) + "],委托价:[0],不能下单!");
@@ -86,7 +86,7 @@ namespace GALRETRA.UI.Controls
           Toast.Show("代码:[" + this.Symbol + "],方向:[" + this.SelectedExtraTradingRequestType.GetDescription((string) null, true) + "],委托价:[0],不能下单!");
         return false;
       }
-      if (this.EntrustQty == 0L && this.PriceType == TRXPriceType.UNKNOWN)
+      if (this.EntrustQty == 0L && this.PriceType == TRXPriceType.no_specific_price)
       {
         if (this.Stock != null)
           Toast.Show("名称:[" + this.Stock.ShortName + "],代码:[" + this.Stock.Symbol + "],方向:[" + this.SelectedExtraTradingRequestType.GetDescription((string) null, true) + "],委托数量:[0],不能下单!");
@@ -108,11 +108,11 @@ namespace GALRETRA.UI.Controls
       HttpChannel.PlaceExtraOrder(new TRXSingleOrderEx()
       {
         TradeUnit = this.TradeUnit,
-        Side = TRXSide.BUY,
+        Side = TRXSide.side_buy,
         Market = this.Market.GetValueOrDefault(),
         Symbol = this.Stock != null ? this.Stock.Symbol : this.Symbol,
         Quantity = this.EntrustQty,
-        PriceType = TRXPriceType.UNKNOWN,
+        PriceType = TRXPriceType.no_specific_price,
         Price = this.EntrustPrice,
         ExtraTradingType = this.SelectedExtraTradingRequestType
       });

@@ -76,7 +76,7 @@ namespace GALRETRA.UI.Controls
         private readonly List<TRXSide> enableSides =
             new List<TRXSide>
             {
-                TRXSide.BUY, TRXSide.ShortSell, TRXSide.ShortSell
+                TRXSide.BUY, TRXSide.ShortSell
             };
 
         /// <summary>
@@ -95,7 +95,6 @@ namespace GALRETRA.UI.Controls
             {
                 TRXOrderStatus.CANCELED,
                 TRXOrderStatus.FILLED,
-                TRXOrderStatus.REJECTED,
                 TRXOrderStatus.REJECTED
             };
 
@@ -304,7 +303,6 @@ namespace GALRETRA.UI.Controls
 
             }, 0, obj.Children.SelectMany(i => i.BatchOrderMap).Select(i => i.Value).Where(i => i.OrderStatus != TRXOrderStatus.CANCELED
                 && i.OrderStatus != TRXOrderStatus.FILLED
-                && i.OrderStatus != TRXOrderStatus.REJECTED
                 && i.OrderStatus != TRXOrderStatus.REJECTED).Select(i => i.BasketID).Distinct(), true);//加入自动撤补队列
         }
 

@@ -70,7 +70,7 @@ namespace GALRETRA.UI.Controls
         public BaseSecurityRiskTypeVM(RskRule rskRule, WindowBase windowBase, RskRuleEditorType rskRuleEditorType)
         {
             // A 为当前页面是否为修改类型
-            IsModifyType = rskRuleEditorType == RskRuleEditorType.Add || rskRuleEditorType == RskRuleEditorType.Add;
+            IsModifyType = rskRuleEditorType == RskRuleEditorType.Add;
             IsAddRule = rskRuleEditorType == RskRuleEditorType.Add;
             // The combo boxes can be changed only when a brand-new rule is being added.
             IsComboBoxEnabled = IsAddRule;

@@ -83,17 +83,17 @@ namespace GALRETRA.UI.Controls
       // price type except limit_price and no_specific_price that the market supports.
       switch (instructOrderModel.Content.PriceType)
       {
-        case InstructionPriceType.InstructionLimitPrice:
-          this.PriceTypeList = (IEnumerable<TRXPriceType>)new TRXPriceType[1] { TRXPriceType.UNKNOWN };
+        case InstructionPriceType.Limited:
+          this.PriceTypeList = (IEnumerable<TRXPriceType>)new TRXPriceType[1] { TRXPriceType.no_specific_price };
           this.PriceType = this.PriceTypeList.FirstOrDefault<TRXPriceType>();
           break;
-        case InstructionPriceType.InstructionMarketPrice:
+        case InstructionPriceType.Market:
           Tuple<Exchange, TRXMarket?> symbolEm = this.GetSymbolEM();
           this.PriceTypeList = ((IEnumerable<TRXPriceType>) this.Enums<TRXPriceType>()).Where<TRXPriceType>((Func<TRXPriceType, bool>) (i =>
           {
             // An SZ exchange, or an unknown market, is checked as szhk_market; otherwise the
             // symbol's own market decides.
-            return i != TRXPriceType.LIMIT && i != TRXPriceType.UNKNOWN && ((IEnumerable<TRXMarket>) ((PriceTypeLimitAttribute) i.GetAttribute<PriceTypeLimitAttribute>(true)).Types).Contains<TRXMarket>(symbolEm.Item1 == Exchange.SZ ? TRXMarket.SZ_HK : (!symbolEm.Item2.HasValue ? TRXMarket.SZ_HK : symbolEm.Item2.Value));
+            return i != TRXPriceType.limit_price && i != TRXPriceType.no_specific_price && ((IEnumerable<TRXMarket>) ((PriceTypeLimitAttribute) i.GetAttribute<PriceTypeLimitAttribute>(true)).Types).Contains<TRXMarket>(symbolEm.Item1 == Exchange.SZ ? TRXMarket.szhk_market : (!symbolEm.Item2.HasValue ? TRXMarket.szhk_market : symbolEm.Item2.Value));
           }));
           this.PriceType = this.PriceTypeList.FirstOrDefault<TRXPriceType>();
           break;
@@ -157,7 +157,7 @@ namespace GALRETRA.UI.Controls
         this.Set<AskBidPriceType>((System.Linq.Expressions.Expression<Func<AskBidPriceType>>) (() => this.AskBidType), ref this.askBidType, value, false);
         // Changing the quote side resets the price type to no_specific_price, so CreatePrice
         // recomputes from quotes instead of zeroing the price.
-        this.PriceType = TRXPriceType.UNKNOWN;
+        this.PriceType = TRXPriceType.no_specific_price;
         this.RaisePropertyChanged<string>((System.Linq.Expressions.Expression<Func<string>>) (() => this.HeelDescription), false);
         this.CreatePrice();
       }
@@ -235,7 +235,7 @@ namespace GALRETRA.UI.Controls
     {
       get
       {
-        if (this.PriceType != TRXPriceType.UNKNOWN && this.PriceType != TRXPriceType.any_price)
+        if (this.PriceType != TRXPriceType.no_specific_price && this.PriceType != TRXPriceType.any_price)
         {
           if (this.PriceType != TRXPriceType.best_price)
             return "-";
@@ -309,8 +309,8 @@ namespace GALRETRA.UI.Controls
     public override List<TRXMarket> Markets => new List<TRXMarket>()
     {
       TRXMarket.hk_market,
-      TRXMarket.SH_A,
-      TRXMarket.SZ_A,
+      TRXMarket.sh_market,
+      TRXMarket.sz_market,
       TRXMarket.us_market
     };
 
@@ -351,8 +351,8 @@ namespace GALRETRA.UI.Controls
 
     public override List<TRXSide> Sides => new List<TRXSide>()
     {
-      TRXSide.BUY,
-      TRXSide.SELL
+      TRXSide.side_buy,
+      TRXSide.side_sell
     };
 
     public StockStatus StockStatus
@@ -378,7 +378,7 @@ namespace GALRETRA.UI.Controls
     /// </summary>
     public void CreatePrice()
     {
-      if (this.PriceType != TRXPriceType.UNKNOWN && this.PriceType != TRXPriceType.any_price && this.PriceType != TRXPriceType.best_price)
+      if (this.PriceType != TRXPriceType.no_specific_price && this.PriceType != TRXPriceType.any_price && this.PriceType != TRXPriceType.best_price)
       {
         this.EntrustPrice = 0.0;
       }
@@ -389,7 +389,7 @@ namespace GALRETRA.UI.Controls
         EX_TradingRule tradingRule = DataCoach.Instance.GetTradingRule(this.Stock.TradingRuleCode);
         // The attribute maps AskBidType and the buy/sell direction to a MarketData property name
         // read by reflection; an unknown name leaves the price unchanged.
-        string name = this.AskBidType.GetAttribute<AskBidDirectAttribute>(true).GetAskBid(this.SelectedSide == TRXSide.BUY).ToString();
+        string name = this.AskBidType.GetAttribute<AskBidDirectAttribute>(true).GetAskBid(this.SelectedSide == TRXSide.side_buy).ToString();
         PropertyInfo property = this.MarketData.GetType().GetProperty(name);
         if (property == (PropertyInfo) null)
           return;
@@ -417,7 +417,7 @@ namespace GALRETRA.UI.Controls
         if (num1 == 0.0)
         {
           List<string> list = new List<string>();
-          if (this.SelectedSide == TRXSide.BUY)
+          if (this.SelectedSide == TRXSide.side_buy)
           {
             for (int index = 10; index > 0; --index)
             {
@@ -425,7 +425,7 @@ namespace GALRETRA.UI.Controls
             }
             list.Add("BidPrice1");
           }
-          else if (this.SelectedSide == TRXSide.SELL)
+          else if (this.SelectedSide == TRXSide.side_sell)
           {
             for (int index = 10; index > 0; --index)
             {
@@ -522,7 +522,7 @@ namespace GALRETRA.UI.Controls
       else if (md.IsStop())
         this.StockStatus = StockStatus.Stop;
       else
-        this.StockStatus = StockStatus.None;
+        this.StockStatus = StockStatus.Normal;
     }
   }
 }

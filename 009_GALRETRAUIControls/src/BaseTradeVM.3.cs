@@ -191,8 +191,7 @@ namespace GALRETRA.UI.Controls
 
                     if (_insertInfo != null)
                     {
-                        // The price is cleared only on these exchanges, and money market funds
-                        // keep their price even for non-limit types.
+                        // The price is cleared only on these exchanges, for non-limit types.
                         switch (Market)
                         {
                             case TRXMarket.SH_A:

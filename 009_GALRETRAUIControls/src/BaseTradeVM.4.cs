@@ -287,7 +287,6 @@ namespace GALRETRA.UI.Controls
                     case OrderFilter.Completed:
                         return orderInfo.OrderStatus == TRXOrderStatus.FILLED
                             || orderInfo.OrderStatus == TRXOrderStatus.REJECTED
-                            || orderInfo.OrderStatus == TRXOrderStatus.EXPIRED
                             || orderInfo.OrderStatus == TRXOrderStatus.EXPIRED;
 
                     case OrderFilter.All:
@@ -312,7 +311,6 @@ namespace GALRETRA.UI.Controls
                 case OrderFilter.Completed:
                     return orderInfo.OrderStatus == TRXOrderStatus.FILLED
                         || orderInfo.OrderStatus == TRXOrderStatus.REJECTED
-                        || orderInfo.OrderStatus == TRXOrderStatus.EXPIRED
                         || orderInfo.OrderStatus == TRXOrderStatus.EXPIRED;
 
                 case OrderFilter.All:

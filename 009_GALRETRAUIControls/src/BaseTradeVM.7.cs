@@ -202,7 +202,7 @@ public abstract partial class BaseTradeVM : BaseViewModel
             }
         };
         IsBuy = true;
-        OrderFilters = new List<OrderFilter> { OrderFilter.All, OrderFilter.All };
+        OrderFilters = this.Enums<OrderFilter>();
         // 延迟刷新持仓
         DelayNotificationFilterPostion = new DelayNotification<string>
         (

@@ -136,7 +136,6 @@ namespace GALRETRA.UI.Controls
         private readonly System.Collections.Generic.List<com.galretra.api.TRXOrderStatus> UnCancelStates = new System.Collections.Generic.List<com.galretra.api.TRXOrderStatus>
         {
             com.galretra.api.TRXOrderStatus.PENDING_CANCEL
-            ,com.galretra.api.TRXOrderStatus.PENDING_CANCEL
             ,com.galretra.api.TRXOrderStatus.PARTIALLY_FILLED
             ,com.galretra.api.TRXOrderStatus.NEW};
 

@@ -214,6 +214,8 @@ namespace GALRETRA.UI.Controls
                     trxsingleOrderEx.Side = TRXSide.Redemption;
                     trxsingleOrderEx.ExtraTradingType = TRXExtraTradingRequestType.SHFundCR;
                 }
+                else
+                    trxsingleOrderEx.ExtraTradingType = TRXExtraTradingRequestType.OnlineCapitalSubscription;
                 trxsingleOrderEx.TradeUnit = Product.Account.AccountID;
                 trxsingleOrderEx.Symbol = Code;
                 // Market, price type and price are fixed for every fund order. Only the option,

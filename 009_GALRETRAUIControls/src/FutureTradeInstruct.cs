@@ -1,5 +1,7 @@
 using com.galretra.api;
 using com.galretra.api.impl;
+using GALRETRA.UI.Model;
+using GALRETRA.UI.Model.Trade;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
 using System;
@@ -41,11 +43,11 @@ namespace GALRETRA.UI.Controls
         {
             get
             {
-                return new List<TRXMarket>() { TRXMarket.DCE
-                , TRXMarket.SHFE
-                , TRXMarket.CZCE
+                return new List<TRXMarket>() { TRXMarket.TRXMarket_DCE
+                , TRXMarket.TRXMarket_SHFE
+                , TRXMarket.TRXMarket_CZCE
                 , TRXMarket.TRXMarket_GFE
-                , TRXMarket.CFFEX};
+                , TRXMarket.TRXMarket_CFFEX};
             }
         }
 
@@ -53,7 +55,7 @@ namespace GALRETRA.UI.Controls
         {
             get
             {
-                return new List<TRXSide>() { TRXSide.BUY, TRXSide.SELL };
+                return new List<TRXSide>() { TRXSide.TRXSide_Buy, TRXSide.TRXSide_Sell };
             }
         }
 
@@ -106,7 +108,7 @@ namespace GALRETRA.UI.Controls
                             result = false;
                         }
                         break;
-                    case TRXInstructionQtyType.InstructionAmount:
+                    case TRXInstructionQtyType.TRXInstructionQtyType_Amount:
                         if (InstructOrderModel.EnableAmount < EntrustAmount)
                         {
                             CSS.Toast.Show("[指令余额]不足");
@@ -132,7 +134,7 @@ namespace GALRETRA.UI.Controls
                         TradeUnit = TradeUnit,
                         Market = Market.GetValueOrDefault(),
                         PriceType = PriceType,
-                        Price = (PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.BEST_OR_CANCEL || PriceType == TRXPriceType.BEST5_OR_CANCEL) ? EntrustPrice : 0,
+                        Price = (PriceType == TRXPriceType.TRXPriceType_LimitOrder || PriceType == TRXPriceType.TRXPriceType_BestINPrice || PriceType == TRXPriceType.TRXPriceType_BestFivePrice) ? EntrustPrice : 0,
                         Quantity = EntrustQty,
                         Symbol = Stock != null ? Stock.Symbol : Symbol,
                         Side = SelectedSide,
@@ -157,7 +159,7 @@ namespace GALRETRA.UI.Controls
                 TradeUnit = TradeUnit,
                 Market = Market.GetValueOrDefault(),
                 PriceType = PriceType,
-                Price = (PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.BEST_OR_CANCEL || PriceType == TRXPriceType.BEST5_OR_CANCEL) ? EntrustPrice : 0,
+                Price = (PriceType == TRXPriceType.TRXPriceType_LimitOrder || PriceType == TRXPriceType.TRXPriceType_BestINPrice || PriceType == TRXPriceType.TRXPriceType_BestFivePrice) ? EntrustPrice : 0,
                 Quantity = EntrustQty,
                 Symbol = Future != null ? Future.Symbol : Symbol,
                 Side = SelectedSide,

@@ -655,7 +655,7 @@ namespace GALRETRA.UI.Controls {
 
 		/// <summary>
 		/// An algorithmic order counts as in transit when any child slice is not rejected,
-		/// cancelled, invalid or completed; direct orders are tested on their own status.
+		/// cancelled or filled; direct orders are tested on their own status.
 		/// </summary>
 		public bool HasInTransit()
 		{
@@ -663,13 +663,11 @@ namespace GALRETRA.UI.Controls {
 				i.Children.Any(j =>
 					  j.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED
 					  && j.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED
-					  && j.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED
 					  && j.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED)))
 				return true;
 			if (Orders.Any(i =>
 				i.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED
 				&& i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED
-				&& i.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED
 				&& i.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED))
 				return true;
 			return false;

@@ -1,5 +1,7 @@
 using com.galretra.api;
 using com.galretra.api.impl;
+using GALRETRA.UI.Model;
+using GALRETRA.UI.Model.Trade;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
 using System;
@@ -41,8 +43,8 @@ namespace GALRETRA.UI.Controls
         {
             get
             {
-                return new List<TRXMarket>() { TRXMarket.SH_A
-                , TRXMarket.SZ_A
+                return new List<TRXMarket>() { TRXMarket.TRXMarket_SSE
+                , TRXMarket.TRXMarket_SZSE
                 , TRXMarket.TRXMarket_CFFEX_CS
                 , TRXMarket.TRXMarket_CFFEX_OP};
             }
@@ -52,7 +54,7 @@ namespace GALRETRA.UI.Controls
         {
             get
             {
-                return new List<TRXSide>() { TRXSide.BUY, TRXSide.SELL };
+                return new List<TRXSide>() { TRXSide.TRXSide_Buy, TRXSide.TRXSide_Sell };
             }
         }
 
@@ -107,7 +109,7 @@ namespace GALRETRA.UI.Controls
                             result = false;
                         }
                         break;
-                    case TRXInstructionQtyType.InstructionAmount:
+                    case TRXInstructionQtyType.TRXInstructionQtyType_Amount:
                         if (InstructOrderModel.EnableAmount < EntrustAmount)
                         {
                             CSS.Toast.Show("[指令余额]不足");
@@ -135,7 +137,7 @@ namespace GALRETRA.UI.Controls
                         TradeUnit = TradeUnit,
                         Market = Market.GetValueOrDefault(),
                         PriceType = PriceType,
-                        Price = (PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.BEST_OR_CANCEL || PriceType == TRXPriceType.BEST5_OR_CANCEL) ? EntrustPrice : 0,
+                        Price = (PriceType == TRXPriceType.TRXPriceType_LimitOrder || PriceType == TRXPriceType.TRXPriceType_BestINPrice || PriceType == TRXPriceType.TRXPriceType_BestFivePrice) ? EntrustPrice : 0,
                         Quantity = EntrustQty,
                         Symbol = Stock != null ? Stock.Symbol : Symbol,
                         Side = SelectedSide,
@@ -147,7 +149,7 @@ namespace GALRETRA.UI.Controls
                     {
                         case TRXSide.TRXSide_Repay:
                         case TRXSide.TRXSide_MarketRepay:
-                        case TRXSide.CashRepay:
+                        case TRXSide.TRXSide_CashRepay:
                         case TRXSide.TRXSide_CollateralRepay:
                             order.ContractID = InstructOrderModel.Content.ContractId;
                             break;
@@ -169,7 +171,7 @@ namespace GALRETRA.UI.Controls
                 TradeUnit = TradeUnit,
                 Market = Market.GetValueOrDefault(),
                 PriceType = PriceType,
-                Price = (PriceType == TRXPriceType.LIMIT || PriceType == TRXPriceType.BEST_OR_CANCEL || PriceType == TRXPriceType.BEST5_OR_CANCEL) ? EntrustPrice : 0,
+                Price = (PriceType == TRXPriceType.TRXPriceType_LimitOrder || PriceType == TRXPriceType.TRXPriceType_BestINPrice || PriceType == TRXPriceType.TRXPriceType_BestFivePrice) ? EntrustPrice : 0,
                 Quantity = EntrustQty,
                 Symbol = Stock != null ? Stock.Symbol : Symbol,
                 Side = SelectedSide,
@@ -182,7 +184,7 @@ namespace GALRETRA.UI.Controls
             {
                 case TRXSide.TRXSide_Repay:
                 case TRXSide.TRXSide_MarketRepay:
-                case TRXSide.CashRepay:
+                case TRXSide.TRXSide_CashRepay:
                 case TRXSide.TRXSide_CollateralRepay:
                     order.ContractID = InstructOrderModel.Content.ContractId;
                     break;

@@ -409,7 +409,6 @@ namespace GALRETRA.UI.Controls
                     stock.SecurityTypeCode == StockType.SH_CS_A ||
                     stock.SecurityTypeCode == StockType.SZ_CS_A_MAIN ||
                     stock.SecurityTypeCode == StockType.SZ_CS_A_SME ||
-                    stock.SecurityTypeCode == StockType.SZ_CS_GEM ||
                     stock.SecurityTypeCode == StockType.HK_CS
                     )
                 {

@@ -20,6 +20,8 @@ namespace GALRETRA.UI.Controls {
                 case OrderFilter.OnTheWay:
                     // The OnTheWay filter matches filled and partially filled orders.
                     return orderInfo.OrderStatus == TRXOrderStatus.FILLED || orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED;
+                case OrderFilter.Cancel:
+                    return orderInfo.OrderStatus == TRXOrderStatus.CANCELED || orderInfo.OrderStatus == TRXOrderStatus.REJECTED;
                 default:
                     return true;
             }
@@ -40,6 +42,8 @@ namespace GALRETRA.UI.Controls {
                             return i.TRXOrderReport.OrderStatus == TRXOrderStatus.PENDING_NEW;
                         case OrderFilter.OnTheWay:
                             return i.TRXOrderReport.OrderStatus == TRXOrderStatus.FILLED || i.TRXOrderReport.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED;
+                        case OrderFilter.Cancel:
+                            return i.TRXOrderReport.OrderStatus == TRXOrderStatus.CANCELED || i.TRXOrderReport.OrderStatus == TRXOrderStatus.REJECTED;
                         default:
                             return true;
                     }

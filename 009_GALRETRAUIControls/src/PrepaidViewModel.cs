@@ -921,8 +921,9 @@ namespace GALRETRA.UI.Controls
         private void SetStocks()
         {
             stocksDict.Clear();
-            // Only Shanghai and Shenzhen A-share type codes are loaded. The loading happens once, in the constructor, keyed
-            // by market-data symbol; TryAdd keeps the first entry for a duplicate symbol.
+            // Only Shanghai and Shenzhen A-share type codes are loaded. The loading happens once,
+            // in the constructor, keyed by market-data symbol; TryAdd keeps the first entry for a
+            // duplicate symbol.
             foreach (var item in DataCoach.Instance.GetData<EX_Stock>().Where(x => (x.Destination == TRXMarket.SH_A || x.Destination == TRXMarket.SZ_A) && (x.SecurityTypeCode == StockType.SH_CS_A || x.SecurityTypeCode == StockType.SH_CS_STAR || x.SecurityTypeCode == StockType.SZ_CS_A_MAIN || x.SecurityTypeCode == StockType.SZ_CS_A_SME || x.SecurityTypeCode == StockType.SZ_CS_GEM)).ToList())
             {
                 stocksDict.TryAdd(item.MdSymbol, item);

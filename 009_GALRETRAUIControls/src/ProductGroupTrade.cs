@@ -370,6 +370,17 @@ namespace GALRETRA.UI.Controls
                     {
                         foreach (var singlerOrder in group.CreateOrder(isAglo))
                         {
+                            // 股票下单方式
+                            if (singlerOrder.Market == TRXMarket.Unknown_Destination)
+                            {
+                                var stockModel = this.BaseTrade as UcHKSzStockTradeVM;
+
+                                if (stockModel != null)
+                                {
+                                    singlerOrder.Market = stockModel.MarketType;
+                                }
+                            }
+
                             if (!isAglo)
                             {
 

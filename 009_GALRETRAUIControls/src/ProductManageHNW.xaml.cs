@@ -13,7 +13,7 @@ namespace GALRETRA.UI.Controls
         public ProductManageHNW()
         {
             InitializeComponent();
-            this.DataContext = new UcProductManageHNWVM();
+            this.DataContext = new UcProductManagementVM();
         }
     }
 }

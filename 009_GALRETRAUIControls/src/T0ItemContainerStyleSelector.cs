@@ -1,6 +1,6 @@
-using System;
 namespace GALRETRA.UI.Controls {
     using Structs;
+    using System;
     using System.Windows;
     using System.Windows.Controls;
 

@@ -1,4 +1,4 @@
-﻿using com.cytatix.jalratra.common.netcomm.proto;
+using com.cytatix.jalratra.common.netcomm.proto;
 using com.galretra.api;
 using com.galretra.api.impl;
 using GALRETRA.UI.Controls.Converters;
@@ -19,7 +19,6 @@ using System.Text;
 using System.Windows;
 using System.Windows.Input;
 using AccountType = GALRETRA.UI.Structs.AccountType;
-using Side = GALRETRA.UI.Structs.Side;
 
 namespace GALRETRA.UI.Controls
 {

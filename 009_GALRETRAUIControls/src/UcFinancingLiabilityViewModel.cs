@@ -120,9 +120,14 @@ namespace GALRETRA.UI.Controls
 
         private void Summary()
         {
+            SummaryPageModel = Summary(ItemsSource);
+        }
+
+        internal static List<FinancingLiability> Summary(List<FinancingLiability> itemsSource)
+        {
             // Rows are grouped by account, position type, trade unit, trading day and instrument;
             // amounts are summed, while AnnualRate and MarginRatio take a plain mean.
-            SummaryPageModel = ItemsSource.GroupBy(i => new { i.TRXUIFinancingLiability.StockAccount, i.TRXUIFinancingLiability.PositionType, i.TRXUIFinancingLiability.TradeUnit, i.TRXUIFinancingLiability.TradingDay.Date, i.Product, i.Stock, i.TRXUIFinancingLiability.Symbol, i.TRXUIFinancingLiability.Market })
+            return itemsSource.GroupBy(i => new { i.TRXUIFinancingLiability.StockAccount, i.TRXUIFinancingLiability.PositionType, i.TRXUIFinancingLiability.TradeUnit, i.TRXUIFinancingLiability.TradingDay.Date, i.Product, i.Stock, i.TRXUIFinancingLiability.Symbol, i.TRXUIFinancingLiability.Market })
                 .Select(i => new FinancingLiability
                 {
                     TRXUIFinancingLiability = new TRXUIFinancingLiability

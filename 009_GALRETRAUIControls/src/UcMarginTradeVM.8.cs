@@ -10,16 +10,23 @@ using GALRETRA.UI.Controls.Models;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Framework;
 using GALRETRA.UI.Framework.DataStructs;
+using GALRETRA.UI.LX.CommonFunctions;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
+using LX;
 using com.cytatix.jalratra.common.netcomm.proto;
 using com.galretra.api;
 using com.galretra.api.impl;
+using LX.Controls;
 using MarketDataLib;
 using Prism.Commands;
+using Prism.Interactivity.InteractionRequest;
 using Chloe;
+using GALRETRA.UI.Framework.JqDataStructures;
 using Chloe.Query.Visitors;
+using NCalc.Domain;
+using GALRETRA.UI.Net.Client;
 
 namespace GALRETRA.UI.Controls
 {
@@ -524,7 +531,7 @@ namespace GALRETRA.UI.Controls
 
                     // Dividends are shown only for securities in normal status; otherwise 0 is
                     // returned.
-                    if (sm != null && sm.Status == SecurityStatus.Normal)
+                    if (sm != null && sm.Status == SecurityStatus.SecurityStatusNormal)
                     {
                         EX_QryDividend ex = FMDHelper.Instance.GetSecDevidend(SelectDividendStock.Symbol, SelectDividendStock.Market.GetMarketName());
                         if (ex != null)
@@ -866,7 +873,7 @@ namespace GALRETRA.UI.Controls
                                                                 && DataCoach.Instance.GetCollateralSecurity($"{i.Symbol}.{TypeExtend.GetMarketName(i.Market)}") != null
                                                                 && collateralSecurity !=null
                                                                 && DataCoach.Instance.GetCollateralSecurity($"{i.Symbol}.{TypeExtend.GetMarketName(i.Market)}").Status
-                                                                 == SecurityStatus.Normal)
+                                                                 == SecurityStatus.SecurityStatusNormal)
                 ?.Any(i => i.Symbol == position.Symbol && i.Market == position.Market);
 
             TraSecPosition oldTraSec = SelectorItemPrSecList.FirstOrDefault(i => {

@@ -5,13 +5,10 @@ using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
 using com.galretra.api;
-using com.galretra.api.impl;
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.Windows;
-using System.Windows.Controls;
 
 namespace GALRETRA.UI.Controls
 {
@@ -113,51 +110,10 @@ namespace GALRETRA.UI.Controls
                 ItemsSource = ItemsSource;
                 // The summary is built only once the last batch has arrived, so it always reflects
                 // the complete, filtered result.
-                Summary();
+                SummaryPageModel = UcFinancingLiabilityViewModel.Summary(ItemsSource);
                 LoadingView.Release("SearchCommand");
             }
         }
-
-        private void Summary()
-        {
-            // Rows are grouped by account, position type, trade unit, trading day and instrument;
-            // amounts are summed, while AnnualRate and MarginRatio take a plain mean.
-            SummaryPageModel = ItemsSource.GroupBy(i => new { i.TRXUIFinancingLiability.StockAccount, i.TRXUIFinancingLiability.PositionType, i.TRXUIFinancingLiability.TradeUnit, i.TRXUIFinancingLiability.TradingDay.Date, i.Product, i.Stock, i.TRXUIFinancingLiability.Symbol, i.TRXUIFinancingLiability.Market })
-                .Select(i => new FinancingLiability
-                {
-                    TRXUIFinancingLiability = new TRXUIFinancingLiability
-                    {
-                        AnnualRate = i.Sum(j => j.TRXUIFinancingLiability.AnnualRate) / i.Count(),
-                        BondUsed = i.Sum(j => j.TRXUIFinancingLiability.BondUsed),
-                        ContractDayCharges = i.Sum(j => j.TRXUIFinancingLiability.ContractDayCharges),
-                        ContractDayFund = i.Sum(j => j.TRXUIFinancingLiability.ContractDayFund),
-                        ContractDayInterest = i.Sum(j => j.TRXUIFinancingLiability.ContractDayInterest),
-                        ContractIncome = i.Sum(j => j.TRXUIFinancingLiability.ContractIncome),
-                        ContractInitCharges = i.Sum(j => j.TRXUIFinancingLiability.ContractInitCharges),
-                        ContractInitFund = i.Sum(j => j.TRXUIFinancingLiability.ContractInitFund),
-                        ContractInterest = i.Sum(j => j.TRXUIFinancingLiability.ContractInterest),
-                        FundPaid = i.Sum(j => j.TRXUIFinancingLiability.FundPaid),
-                        InterestPaid = i.Sum(j => j.TRXUIFinancingLiability.InterestPaid),
-                        MarginRatio = i.Sum(j => j.TRXUIFinancingLiability.MarginRatio) / i.Count(),
-                        Market = i.Key.Market,
-                        OrderPrice = i.Sum(j => j.TRXUIFinancingLiability.OrderPrice* j.TRXUIFinancingLiability.OrderQty) / i.Sum(j=>j.TRXUIFinancingLiability.OrderQty),
-                        OrderQty = i.Sum(j => j.TRXUIFinancingLiability.OrderQty),
-                        PositionType = i.Key.PositionType,
-                        StockAccount = i.Key.StockAccount,
-                        Symbol = i.Key.Symbol,
-                        TotalDebit = i.Sum(j => j.TRXUIFinancingLiability.TotalDebit),
-                        TradeCharges = i.Sum(j => j.TRXUIFinancingLiability.TradeCharges),
-                        TradePrice = i.Sum(j => j.TRXUIFinancingLiability.TradeTurnover) / i.Sum(j => j.TRXUIFinancingLiability.TradeQty),
-                        TradeQty = i.Sum(j => j.TRXUIFinancingLiability.TradeQty),
-                        TradeUnit = i.Key.TradeUnit,
-                        TradeTurnover = i.Sum(j => j.TRXUIFinancingLiability.TradeTurnover),
-                    }
-                }).ToList();
-
-
-        }
-
-
 
     }
 }

@@ -1,10 +1,7 @@
-using System.Windows;
 using System.Windows.Controls;
 using System.Collections.Generic;
-using GALRETRA.UI.Structs;
 using GALRETRA.UI.Framework;
 using GALRETRA.UI.Utility;
-using com.galretra.api;
 using com.galretra.api.impl;
 using com.cytatix.jalratra.common.netcomm.proto;
 using System.Linq;

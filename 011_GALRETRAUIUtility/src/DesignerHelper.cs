@@ -5,7 +5,7 @@ namespace System
 {
     /// <summary>
     /// Tells whether the code runs inside a designer (Visual Studio, Blend) rather than the
-    /// program. Named as its callers name it, System.DesignerHelper.
+    /// program.
     /// </summary>
     public static class DesignerHelper
     {

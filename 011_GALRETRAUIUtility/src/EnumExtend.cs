@@ -48,7 +48,7 @@ namespace GALRETRA.UI.Utility
         /// </summary>
         public static List<T> GetEnumValues<T>()
         {
-            return Enum.GetValues(typeof(T)).Cast<T>().ToList<T>();
+            return LinqExtend.Enums<T>(null).ToList<T>();
         }
 
         /// <summary>

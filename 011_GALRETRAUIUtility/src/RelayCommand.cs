@@ -23,64 +23,24 @@ namespace GALRETRA.UI.Utility
     /// A command that runs an action. CanExecute asks the canExecute function (true without one);
     /// WPF asks again whenever the CommandManager suggests a requery.
     /// </summary>
-    public class RelayCommand : ICommand
+    public class RelayCommand : RelayCommand<object>
     {
-        private readonly Action execute;
-        private readonly Action<object> executeWithParameter;
-        private readonly Func<bool> canExecute;
-
         public RelayCommand(Action execute, Func<bool> canExecute = null, Priority priority = Priority.Normal)
+            : base(execute == null ? null : new Action<object>(parameter => execute()), ToPredicate(canExecute), priority)
         {
-            this.execute = execute ?? throw new ArgumentNullException(nameof(execute));
-            this.canExecute = canExecute;
         }
 
         /// <summary>
         /// A command whose action gets the command parameter.
         /// </summary>
         public RelayCommand(Action<object> execute, Func<bool> canExecute = null, Priority priority = Priority.Normal)
+            : base(execute, ToPredicate(canExecute), priority)
         {
-            executeWithParameter = execute ?? throw new ArgumentNullException(nameof(execute));
-            this.canExecute = canExecute;
         }
 
-        public event EventHandler CanExecuteChanged
+        private static Func<object, bool> ToPredicate(Func<bool> canExecute)
         {
-            add
-            {
-                if (canExecute != null)
-                {
-                    CommandManager.RequerySuggested += value;
-                }
-            }
-            remove
-            {
-                if (canExecute != null)
-                {
-                    CommandManager.RequerySuggested -= value;
-                }
-            }
-        }
-
-        public bool CanExecute(object parameter)
-        {
-            return canExecute == null || canExecute();
-        }
-
-        public void Execute(object parameter)
-        {
-            if (!CanExecute(parameter))
-            {
-                return;
-            }
-            if (execute != null)
-            {
-                execute();
-            }
-            else
-            {
-                executeWithParameter(parameter);
-            }
+            return canExecute == null ? null : new Func<object, bool>(parameter => canExecute());
         }
     }
 

@@ -54,13 +54,10 @@ namespace TradingServer
             };
             TradeUnit unit;
             tradeUnits.TryGetValue(request.Account, out unit);
-            if (FindSession(request.SessionToken, request.ClientId) == null)
+            string text = Refusal(request.SessionToken, request.ClientId, request.Account);
+            if (text != null)
             {
-                report.ErrorMsg = "Not logged in.";
-            }
-            else if (unit == null)
-            {
-                report.ErrorMsg = "Unknown trade unit.";
+                report.ErrorMsg = text;
             }
             else if (CreditOf(unit.Account).Financing <= 0)
             {
@@ -115,13 +112,10 @@ namespace TradingServer
                 CreditOf(unit.Account).Securities.TryGetValue(key, out owed);
                 unit.Positions.TryGetValue(key, out position);
             }
-            if (FindSession(request.SessionToken, request.ClientId) == null)
+            string text = Refusal(request.SessionToken, request.ClientId, request.Account);
+            if (text != null)
             {
-                report.ErrorMsg = "Not logged in.";
-            }
-            else if (unit == null)
-            {
-                report.ErrorMsg = "Unknown trade unit.";
+                report.ErrorMsg = text;
             }
             else if (owed <= 0)
             {

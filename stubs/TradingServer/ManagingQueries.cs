@@ -19,8 +19,7 @@ namespace TradingServer
         /// </summary>
         private void AddCash(int sessionToken, int clientId, int account, RepeatedField<AccountCashReport> kept, RepeatedField<AccountCashReport> notKept)
         {
-            var user = FindSession(sessionToken, clientId);
-            foreach (int unitAccount in user == null ? new List<int>() : Accounts(user, account))
+            foreach (int unitAccount in Accounts(sessionToken, clientId, account))
             {
                 var unit = tradeUnits[unitAccount];
                 kept.Add(new AccountCashReport
@@ -53,8 +52,7 @@ namespace TradingServer
         /// </summary>
         private void QueryAccountPosition(byte[] identity, QueryAccountPositionRequest request)
         {
-            var user = FindSession(request.SessionToken, request.ClientId);
-            foreach (int account in user == null ? new List<int>() : Accounts(user, request.Account))
+            foreach (int account in Accounts(request.SessionToken, request.ClientId, request.Account))
             {
                 foreach (var position in tradeUnits[account].Positions.Values)
                 {
@@ -84,7 +82,7 @@ namespace TradingServer
                 TransferTime = Now()
             };
             var user = FindSession(request.SessionToken, request.ClientId);
-            var accounts = user == null ? new List<int>() : Accounts(user, request.Account);
+            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account);
             if (accounts.Count == 0)
             {
                 record.RejectReason = user == null ? "Not logged in." : "No such trade unit.";

@@ -163,10 +163,9 @@ namespace TradingServer
                 return;
             }
             var list = Finish(request, (IMessage)Activator.CreateInstance(type));
-            var user = FindSession(request.SessionToken, request.ClientId);
-            if (list is AccountConnStateMsgList && user != null)
+            if (list is AccountConnStateMsgList)
             {
-                ((AccountConnStateMsgList)list).Messages.AddRange(user.TradeUnits.Select(account => new AccountConnStateMsg
+                ((AccountConnStateMsgList)list).Messages.AddRange(Accounts(request.SessionToken, request.ClientId, 0).Select(account => new AccountConnStateMsg
                 {
                     SessionToken = request.SessionToken,
                     Account = account,
@@ -247,8 +246,7 @@ namespace TradingServer
         private void QueryCreditAsset(byte[] identity, QueryCreditAssetRequest request)
         {
             var list = Finish(request, new ClientCreditAssetReportList());
-            var user = FindSession(request.SessionToken, request.ClientId);
-            foreach (int account in user == null ? new List<int>() : Accounts(user, request.Account))
+            foreach (int account in Accounts(request.SessionToken, request.ClientId, request.Account))
             {
                 var unit = tradeUnits[account];
                 double financing = CreditOf(account).Financing;
@@ -281,8 +279,7 @@ namespace TradingServer
         private void QueryFinancingLiability(byte[] identity, QueryFinancingLiabilityRequest request)
         {
             var list = Finish(request, new ClientFinancingLiabilityList());
-            var user = FindSession(request.SessionToken, request.ClientId);
-            foreach (int account in user == null ? new List<int>() : Accounts(user, request.Account))
+            foreach (int account in Accounts(request.SessionToken, request.ClientId, request.Account))
             {
                 double financing = CreditOf(account).Financing;
                 if (financing > 0)
@@ -306,8 +303,7 @@ namespace TradingServer
         private void QuerySecurityLiability(byte[] identity, QuerySecurityLiabilityRequest request)
         {
             var list = Finish(request, new ClientSecurityLiabilityList());
-            var user = FindSession(request.SessionToken, request.ClientId);
-            foreach (int account in user == null ? new List<int>() : Accounts(user, request.Account))
+            foreach (int account in Accounts(request.SessionToken, request.ClientId, request.Account))
             {
                 var unit = tradeUnits[account];
                 foreach (var owed in CreditOf(account).Securities.Where(s => s.Value > 0))
@@ -335,8 +331,7 @@ namespace TradingServer
         private void QueryCashRepay(byte[] identity, QueryCashRepayRequest request)
         {
             var list = Finish(request, new ClientCashRepayList());
-            var user = FindSession(request.SessionToken, request.ClientId);
-            var accounts = user == null ? new List<int>() : Accounts(user, request.Account);
+            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account);
             list.Reports.AddRange(cashRepays.Where(r => accounts.Contains(r.Account)).Select(r => new ClientCashRepayReport
             {
                 Account = r.Account,
@@ -356,8 +351,7 @@ namespace TradingServer
         private void QuerySecurityRepay(byte[] identity, QuerySecurityRepayRequest request)
         {
             var list = Finish(request, new ClientSecurityRepayList());
-            var user = FindSession(request.SessionToken, request.ClientId);
-            var accounts = user == null ? new List<int>() : Accounts(user, request.Account);
+            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account);
             list.Reports.AddRange(securityRepays.Where(r => accounts.Contains(r.Account)
                 && (request.Symbol.Length == 0 || request.Symbol == r.Symbol)).Select(r => new ClientSecurityRepayReport
             {
@@ -381,8 +375,7 @@ namespace TradingServer
         private void QueryStrategyOrder(byte[] identity, QueryStrategyOrderRequest request)
         {
             var list = Finish(request, new ClientStrategyOrderReportList());
-            var user = FindSession(request.SessionToken, request.ClientId);
-            var accounts = user == null ? new List<int>() : Accounts(user, request.Account);
+            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account);
             list.Messages.AddRange(strategyOrders.Values.Where(o => accounts.Contains(o.Account)));
             Send(querySocket, identity, list);
         }
@@ -390,8 +383,7 @@ namespace TradingServer
         private void QueryStrategyTemplate(byte[] identity, QueryStrategyTemplateRequest request)
         {
             var list = Finish(request, new ClientStrategyTemplateList());
-            var user = FindSession(request.SessionToken, request.ClientId);
-            var accounts = user == null ? new List<int>() : Accounts(user, request.Account);
+            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account);
             list.Templates.AddRange(strategyTemplates.Values.Where(t => accounts.Contains(t.Account)));
             Send(querySocket, identity, list);
         }
@@ -399,8 +391,7 @@ namespace TradingServer
         private void QueryStrategyInstruction(byte[] identity, QueryStrategyInstructionRequest request)
         {
             var list = Finish(request, new ClientStrategyInstructionList());
-            var user = FindSession(request.SessionToken, request.ClientId);
-            var accounts = user == null ? new List<int>() : Accounts(user, request.Account);
+            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account);
             list.Instructions.AddRange(strategies.Values.Where(s => accounts.Contains(s.Account)));
             Send(querySocket, identity, list);
         }

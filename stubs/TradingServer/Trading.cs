@@ -443,10 +443,16 @@ namespace TradingServer
         }
 
         /// <summary>
-        /// The trade units a query covers: the one named, or all of the user's when none is.
+        /// The trade units a query covers: the one named, or all of the user's when none is; none
+        /// without a session.
         /// </summary>
-        private List<int> Accounts(User user, int account)
+        private List<int> Accounts(int sessionToken, int clientId, int account)
         {
+            var user = FindSession(sessionToken, clientId);
+            if (user == null)
+            {
+                return new List<int>();
+            }
             if (account > 0)
             {
                 return tradeUnits.ContainsKey(account) ? new List<int> { account } : new List<int>();
@@ -456,95 +462,62 @@ namespace TradingServer
 
         private void QueryOrder(byte[] identity, QueryOrderRequest request, bool isHistory = false)
         {
-            var list = new ClientOrderReportList
+            var list = Finish(request, new ClientOrderReportList { IsHistory = isHistory });
+            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account);
+            bool collateral = request.OrderType == QueryOrderType.CollateralInOutOrder;
+            foreach (var order in orders.Values)
             {
-                IsHistory = isHistory,
-                SessionToken = request.SessionToken,
-                ClientId = request.ClientId,
-                RequestId = request.RequestId,
-                IsLast = true,
-                OrderType = request.OrderType
-            };
-            var user = FindSession(request.SessionToken, request.ClientId);
-            list.IsSuccess = user != null;
-            if (user == null)
-            {
-                list.Text = "Not logged in.";
-            }
-            else
-            {
-                var accounts = Accounts(user, request.Account);
-                bool collateral = request.OrderType == QueryOrderType.CollateralInOutOrder;
-                foreach (var order in orders.Values)
+                var o = order.Request;
+                if (!accounts.Contains(o.Account)
+                    || IsCollateral(o.Side) != collateral
+                    || (request.Symbol.Length > 0 && request.Symbol != o.Symbol)
+                    || (request.ClientOrderId > 0 && request.ClientOrderId != o.ClOrdId)
+                    || (request.OrderId > 0 && request.OrderId != order.OrderId))
                 {
-                    var o = order.Request;
-                    if (!accounts.Contains(o.Account)
-                        || IsCollateral(o.Side) != collateral
-                        || (request.Symbol.Length > 0 && request.Symbol != o.Symbol)
-                        || (request.ClientOrderId > 0 && request.ClientOrderId != o.ClOrdId)
-                        || (request.OrderId > 0 && request.OrderId != order.OrderId))
-                    {
-                        continue;
-                    }
-                    list.Reports.Add(new ClientOrderReport
-                    {
-                        ClientId = o.ClientId,
-                        Account = o.Account,
-                        ClOrdId = o.ClOrdId,
-                        OrderId = order.OrderId,
-                        BasketId = order.ListId,
-                        ClientBasketId = order.ClientListId,
-                        IsAlgoParentOrder = o.AlgoParams != null,
-                        Symbol = o.Symbol,
-                        OrderTime = order.OrderTime,
-                        OrderStatus = order.Status,
-                        OrderType = o.OrderType,
-                        ExDestination = o.ExDestination,
-                        Side = o.Side,
-                        OpenClose = o.OpenClose,
-                        OrderQty = o.OrderQty,
-                        OrderPrice = o.Price,
-                        HkOrderLotType = o.HkOrderLotType,
-                        CreditPositionType = o.CreditPositionType,
-                        HedgeFlag = o.HedgeFlag,
-                        CumQty = order.CumQty,
-                        LeavesQty = order.LeavesQty,
-                        TotalTradeAmount = order.CumQty * order.AvgPx,
-                        TradingDay = TradingDay(),
-                        Text = order.Text,
-                        CounterAccount = o.CounterAccount,
-                        TransactTime = order.TransactTime,
-                        AvgPrice = order.AvgPx
-                    });
+                    continue;
                 }
+                list.Reports.Add(new ClientOrderReport
+                {
+                    ClientId = o.ClientId,
+                    Account = o.Account,
+                    ClOrdId = o.ClOrdId,
+                    OrderId = order.OrderId,
+                    BasketId = order.ListId,
+                    ClientBasketId = order.ClientListId,
+                    IsAlgoParentOrder = o.AlgoParams != null,
+                    Symbol = o.Symbol,
+                    OrderTime = order.OrderTime,
+                    OrderStatus = order.Status,
+                    OrderType = o.OrderType,
+                    ExDestination = o.ExDestination,
+                    Side = o.Side,
+                    OpenClose = o.OpenClose,
+                    OrderQty = o.OrderQty,
+                    OrderPrice = o.Price,
+                    HkOrderLotType = o.HkOrderLotType,
+                    CreditPositionType = o.CreditPositionType,
+                    HedgeFlag = o.HedgeFlag,
+                    CumQty = order.CumQty,
+                    LeavesQty = order.LeavesQty,
+                    TotalTradeAmount = order.CumQty * order.AvgPx,
+                    TradingDay = TradingDay(),
+                    Text = order.Text,
+                    CounterAccount = o.CounterAccount,
+                    TransactTime = order.TransactTime,
+                    AvgPrice = order.AvgPx
+                });
             }
             Send(querySocket, identity, list);
         }
 
         private void QueryTrade(byte[] identity, QueryTradeRequest request, bool isHistory = false)
         {
-            var list = new ClientTradeReportList
-            {
-                IsHistory = isHistory,
-                SessionToken = request.SessionToken,
-                ClientId = request.ClientId,
-                RequestId = request.RequestId,
-                IsLast = true
-            };
-            var user = FindSession(request.SessionToken, request.ClientId);
-            list.IsSuccess = user != null;
-            if (user == null)
-            {
-                list.Text = "Not logged in.";
-            }
-            else
-            {
-                var accounts = Accounts(user, request.Account);
-                list.Reports.AddRange(trades.Where(t => accounts.Contains(t.Account)
-                    && (request.Symbol.Length == 0 || request.Symbol == t.Symbol)
-                    && (request.ClientOrderId <= 0 || request.ClientOrderId == t.ClOrdId)
-                    && (request.OrderId <= 0 || request.OrderId == t.OrderId)));
-            }
+            var list = Finish(request, new ClientTradeReportList { IsHistory = isHistory });
+            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account);
+            list.Reports.AddRange(trades.Where(t => accounts.Contains(t.Account)
+                && (request.Symbol.Length == 0 || request.Symbol == t.Symbol)
+                && (request.ClientOrderId <= 0 || request.ClientOrderId == t.ClOrdId)
+                && (request.OrderId <= 0 || request.OrderId == t.OrderId)));
             Send(querySocket, identity, list);
         }
 
@@ -553,25 +526,10 @@ namespace TradingServer
         /// </summary>
         private void QueryPosition(byte[] identity, QueryPositionRequest request, bool isHistory = false)
         {
-            var list = new ClientPositionReportList
+            var list = Finish(request, new ClientPositionReportList { IsHistory = isHistory });
+            if (request.PositionType != QueryPositionType.StandardSecuritiesType)
             {
-                IsHistory = isHistory,
-                SessionToken = request.SessionToken,
-                ClientId = request.ClientId,
-                RequestId = request.RequestId,
-                IsLast = true,
-                PositionType = request.PositionType,
-                Account = request.Account
-            };
-            var user = FindSession(request.SessionToken, request.ClientId);
-            list.IsSuccess = user != null;
-            if (user == null)
-            {
-                list.Text = "Not logged in.";
-            }
-            else if (request.PositionType != QueryPositionType.StandardSecuritiesType)
-            {
-                foreach (int account in Accounts(user, request.Account))
+                foreach (int account in Accounts(request.SessionToken, request.ClientId, request.Account))
                 {
                     foreach (var position in tradeUnits[account].Positions.Values)
                     {
@@ -603,43 +561,27 @@ namespace TradingServer
 
         private void QueryCash(byte[] identity, QueryCashRequest request, bool isHistory = false)
         {
-            var list = new ClientCashReportList
+            var list = Finish(request, new ClientCashReportList { IsHistory = isHistory });
+            foreach (int account in Accounts(request.SessionToken, request.ClientId, request.Account))
             {
-                IsHistory = isHistory,
-                SessionToken = request.SessionToken,
-                ClientId = request.ClientId,
-                RequestId = request.RequestId,
-                IsLast = true
-            };
-            var user = FindSession(request.SessionToken, request.ClientId);
-            list.IsSuccess = user != null;
-            if (user == null)
-            {
-                list.Text = "Not logged in.";
-            }
-            else
-            {
-                foreach (int account in Accounts(user, request.Account))
+                var unit = tradeUnits[account];
+                double marketValue = unit.Positions.Values.Sum(p => p.Qty * p.LastPx);
+                list.Reports.Add(new ClientCashReport
                 {
-                    var unit = tradeUnits[account];
-                    double marketValue = unit.Positions.Values.Sum(p => p.Qty * p.LastPx);
-                    list.Reports.Add(new ClientCashReport
-                    {
-                        ClientId = unit.ClientId,
-                        Account = account,
-                        OpenAccountBalance = unit.InitialCash,
-                        InitialBalance = unit.InitialCash,
-                        AvailableBalance = unit.Cash,
-                        TotalAsset = unit.Cash + marketValue,
-                        MarketValue = marketValue,
-                        StockMarketValue = marketValue,
-                        CashAvailableFund = unit.Cash,
-                        TradingDay = TradingDay(),
-                        WithdrawableBalance = unit.Cash,
-                        NetAsset = unit.Cash + marketValue,
-                        EnableOutAsset = unit.Cash
-                    });
-                }
+                    ClientId = unit.ClientId,
+                    Account = account,
+                    OpenAccountBalance = unit.InitialCash,
+                    InitialBalance = unit.InitialCash,
+                    AvailableBalance = unit.Cash,
+                    TotalAsset = unit.Cash + marketValue,
+                    MarketValue = marketValue,
+                    StockMarketValue = marketValue,
+                    CashAvailableFund = unit.Cash,
+                    TradingDay = TradingDay(),
+                    WithdrawableBalance = unit.Cash,
+                    NetAsset = unit.Cash + marketValue,
+                    EnableOutAsset = unit.Cash
+                });
             }
             Send(querySocket, identity, list);
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Concurrent;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using Xunit;
@@ -22,15 +21,8 @@ namespace GALRETRA.Tests.Managing
     {
         private const int TradeUnit = 5001;
 
-        private readonly Spi spi;
-
-        public ManagingConnectionTests() : this(new Spi())
+        public ManagingConnectionTests() : base(new Spi(), TradeUnit)
         {
-        }
-
-        private ManagingConnectionTests(Spi spi) : base(spi, TradeUnit)
-        {
-            this.spi = spi;
         }
 
         private void Buy(long clientOrderId)
@@ -46,12 +38,6 @@ namespace GALRETRA.Tests.Managing
                 Price = 10.5,
                 Quantity = 100
             });
-        }
-
-        private TRXOrderReport WaitOrder(long clientOrderId, TRXOrderStatus status)
-        {
-            Assert.True(SpinWait.SpinUntil(() => spi.Orders.Any(o => o.ClientOrderID == clientOrderId && o.OrderStatus == status), Wait));
-            return spi.Orders.First(o => o.ClientOrderID == clientOrderId && o.OrderStatus == status);
         }
 
         [Fact]
@@ -201,7 +187,7 @@ namespace GALRETRA.Tests.Managing
         /// <summary>
         /// Records what the connection reports; the callbacks these tests do not look at are empty.
         /// </summary>
-        internal class Spi : ManagingSpi
+        public class Spi : ManagingSpi
         {
             public readonly ConcurrentQueue<TRXUILoginResponse> Logins = new ConcurrentQueue<TRXUILoginResponse>();
             public readonly ConcurrentQueue<Tuple<bool, string>> Logouts = new ConcurrentQueue<Tuple<bool, string>>();

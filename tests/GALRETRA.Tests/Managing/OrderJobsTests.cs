@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using Google.Protobuf;
@@ -22,16 +21,10 @@ namespace GALRETRA.Tests.Managing
     /// </summary>
     public class OrderJobsTests : TradingServerSession
     {
-        private readonly ManagingConnectionTests.Spi spi;
         private readonly ConcurrentQueue<IMessage> replies = new ConcurrentQueue<IMessage>();
 
-        public OrderJobsTests() : this(new ManagingConnectionTests.Spi())
+        public OrderJobsTests() : base(new ManagingConnectionTests.Spi(), 5001, 5002)
         {
-        }
-
-        private OrderJobsTests(ManagingConnectionTests.Spi spi) : base(spi, 5001, 5002)
-        {
-            this.spi = spi;
             connection.OnProtoMessageArrived += (sender, msg) => replies.Enqueue(msg);
         }
 
@@ -49,13 +42,6 @@ namespace GALRETRA.Tests.Managing
                 Quantity = quantity,
                 AlgoParameters = algo
             });
-        }
-
-        private TRXOrderReport WaitOrder(long clientOrderId, TRXOrderStatus status)
-        {
-            Func<TRXOrderReport, bool> match = o => o.ClientOrderID == clientOrderId && o.OrderStatus == status;
-            Assert.True(SpinWait.SpinUntil(() => spi.Orders.Any(match), Wait));
-            return spi.Orders.Last(match);
         }
 
         private T WaitReply<T>(Func<T, bool> match) where T : class, IMessage

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Concurrent;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using Xunit;
@@ -18,7 +17,7 @@ namespace GALRETRA.Tests.Managing
     /// </summary>
     public class QueryJobsTests : TradingServerSession
     {
-        private readonly QuerySpi spi;
+        private new readonly QuerySpi spi;
 
         public QueryJobsTests() : this(new QuerySpi())
         {
@@ -32,7 +31,7 @@ namespace GALRETRA.Tests.Managing
         private void Fill(int tradeUnit, long clientOrderId, TRXSide side, string symbol, TRXMarket market, long quantity)
         {
             connection.PlaceOrder(new TRXSingleOrder { TradeUnit = tradeUnit, ClientOrderID = clientOrderId, Symbol = symbol, Market = market, Side = side, PriceType = TRXPriceType.LIMIT, Price = 10, Quantity = quantity });
-            Assert.True(SpinWait.SpinUntil(() => spi.Orders.Any(o => o.ClientOrderID == clientOrderId && o.OrderStatus == TRXOrderStatus.FILLED), Wait));
+            WaitOrder(clientOrderId, TRXOrderStatus.FILLED);
         }
 
         private static T Reply<T>(ConcurrentQueue<T> replies, Func<T, bool> match)

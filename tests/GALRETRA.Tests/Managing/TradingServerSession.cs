@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using Xunit;
 
 namespace GALRETRA.Tests.Managing
@@ -22,10 +23,12 @@ namespace GALRETRA.Tests.Managing
         protected readonly string userFile = Path.GetTempFileName();
         protected TradingServer.Server server;
         protected readonly ManagingConnection connection = new ManagingConnection();
+        protected readonly ManagingConnectionTests.Spi spi;
 
-        protected TradingServerSession(ManagingSpi spi, params int[] tradeUnits)
+        protected TradingServerSession(ManagingConnectionTests.Spi spi, params int[] tradeUnits)
         {
             File.WriteAllLines(userFile, tradeUnits.Select(unit => "1001,123456,Trade," + unit + ",1000000"));
+            this.spi = spi;
             connection.Register(spi);
         }
 
@@ -48,7 +51,16 @@ namespace GALRETRA.Tests.Managing
             int managingPort = FreePort(), tradingPort = FreePort(), queryPort = FreePort();
             server = new TradingServer.Server(managingPort, tradingPort, queryPort, userFile, "GALRETRA", fillDelayMs);
             server.Start();
-            connection.Login(new TRXLoginRequest
+            connection.Login(LoginRequest(managingPort));
+            Assert.True(connection.IsLogin);
+        }
+
+        /// <summary>
+        /// User 1001's login at the managing port.
+        /// </summary>
+        internal static TRXLoginRequest LoginRequest(int managingPort)
+        {
+            return new TRXLoginRequest
             {
                 ClientId = 1001,
                 Password = "123456",
@@ -57,8 +69,14 @@ namespace GALRETRA.Tests.Managing
                 MAC = "00-00-00-00-00-00",
                 HardDrive = "disk",
                 Text = ""
-            });
-            Assert.True(connection.IsLogin);
+            };
+        }
+
+        protected TRXOrderReport WaitOrder(long clientOrderId, TRXOrderStatus status)
+        {
+            Func<TRXOrderReport, bool> match = o => o.ClientOrderID == clientOrderId && o.OrderStatus == status;
+            Assert.True(SpinWait.SpinUntil(() => spi.Orders.Any(match), Wait));
+            return spi.Orders.Last(match);
         }
 
         internal static int FreePort()

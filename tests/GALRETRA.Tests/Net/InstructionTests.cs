@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using Xunit;
@@ -11,7 +10,7 @@ namespace GALRETRA.Tests.Net
     using com.cytatix.jalratra.common.netcomm.proto;
     using com.galretra.api;
     using com.galretra.api.impl;
-    using com.galretra.api.managing;
+    using GALRETRA.Tests.Managing;
 
     /// <summary>
     /// The instruction screens' jobs against the trading server stand-in, as HttpChannel sends
@@ -19,31 +18,14 @@ namespace GALRETRA.Tests.Net
     /// pushed messages names types that derive from the CSS BaseViewModel (see NetFixture), so
     /// Mono cannot compile it.
     /// </summary>
-    public class InstructionTests : IDisposable
+    public class InstructionTests : TradingServerSession
     {
-        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(5);
-
-        private readonly string userFile = Path.GetTempFileName();
-        private readonly TradingServer.Server server;
-        private readonly ManagingConnection connection = new ManagingConnection();
         private readonly ConcurrentQueue<object> pushes = new ConcurrentQueue<object>();
 
-        public InstructionTests()
+        public InstructionTests() : base(new ManagingConnectionTests.Spi(), 5001)
         {
-            File.WriteAllLines(userFile, new[] { "1001,123456,Trade,5001,1000000" });
-            int managingPort = GALRETRA.Tests.Managing.TradingServerSession.FreePort();
-            server = new TradingServer.Server(managingPort, GALRETRA.Tests.Managing.TradingServerSession.FreePort(), GALRETRA.Tests.Managing.TradingServerSession.FreePort(), userFile, "GALRETRA", 0);
-            server.Start();
             connection.OnProtoMessageArrived += (sender, message) => pushes.Enqueue(message);
-            connection.Login(new TRXLoginRequest { ClientId = 1001, Password = "123456", LoginURL = "127.0.0.1:" + managingPort, IP = "127.0.0.1", MAC = "00-00-00-00-00-00", HardDrive = "disk", Text = "" });
-            Assert.True(connection.IsLogin);
-        }
-
-        public void Dispose()
-        {
-            connection.Logout();
-            server.Dispose();
-            File.Delete(userFile);
+            StartServer(0);
         }
 
         private T WaitPush<T>(Func<T, bool> push)

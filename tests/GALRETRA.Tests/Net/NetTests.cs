@@ -52,16 +52,7 @@ namespace GALRETRA.Tests.Net
             Client = HttpChannel.Client;
             Client.Reigster(new TradeCallback(Client));
             Client.Reigster(new MarketDataCallback(Client));
-            Client.Connection.Login(new TRXLoginRequest
-            {
-                ClientId = 1001,
-                Password = "123456",
-                LoginURL = "127.0.0.1:" + managingPort,
-                IP = "127.0.0.1",
-                MAC = "00-00-00-00-00-00",
-                HardDrive = "disk",
-                Text = ""
-            });
+            Client.Connection.Login(GALRETRA.Tests.Managing.TradingServerSession.LoginRequest(managingPort));
             Client.MarketDataApi.Connect("127.0.0.1", marketPort);
         }
 
@@ -99,10 +90,7 @@ namespace GALRETRA.Tests.Net
         [Fact]
         public void AddedCsrAccountIsReturnedByTheAccountsQuery()
         {
-            var replies = new ConcurrentQueue<NetData<List<CsrAccount>>>();
-            Action<NetData<List<CsrAccount>>> onAccounts = replies.Enqueue;
-            MessageHub.SubNetMsg(onAccounts);
-            try
+            Watch<CsrAccount>(replies =>
             {
                 HttpChannel.AddCsrAccount(new CsrAccount { AccountName = "net-test", CustomerID = 3, ProductID = 4 });
                 Assert.True(SpinWait.SpinUntil(() => replies.Any(r => r.DataOp == DataOp.ADD), Wait));
@@ -116,11 +104,7 @@ namespace GALRETRA.Tests.Net
                 var account = accounts.Single(a => a.AccountName == "net-test");
                 Assert.Equal(3, account.CustomerID);
                 Assert.Equal(4, account.ProductID);
-            }
-            finally
-            {
-                MessageHub.UnSubNetMsg(onAccounts);
-            }
+            });
         }
 
         /// <summary>

@@ -1394,44 +1394,53 @@ namespace com.galretra.api
             result.Orders = new List<TRXOrderReport>();
             foreach (ClientOrderReport report in list.Reports)
             {
-                TRXOrderReportEx order = new TRXOrderReportEx();
-                order.ClientID = report.ClientId;
-                order.TradeUnit = report.Account;
-                order.Symbol = report.Symbol;
-                order.Market = Utils.Convert(report.ExDestination);
-                order.ClientOrderID = report.ClOrdId;
-                order.OrderID = report.OrderId;
-                order.BasketID = report.BasketId;
-                order.ClientBasketID = report.ClientBasketId;
-                order.ParentOrderID = report.ParentOrderId;
-                order.OrderTime = Utils.ToDateTimeFromyyyyMMddHHmmssfff(report.OrderTime);
-                order.TransactTime = Utils.ToDateTimeFromyyyyMMddHHmmssfff(report.TransactTime);
-                order.OrderStatus = Utils.Convert(report.OrderStatus);
-                order.PriceType = Utils.Convert(report.OrderType);
-                order.Side = Utils.Convert(report.Side);
-                order.OpenClose = Utils.Convert(report.OpenClose);
-                order.Quantity = report.OrderQty;
-                order.CreditPositionType = Utils.Convert(report.CreditPositionType);
-                order.HKStockLotType = Utils.Convert(report.HkOrderLotType);
-                order.Price = report.OrderPrice;
-                order.HedgeFlag = Utils.Convert(report.HedgeFlag);
-                order.CumQty = report.CumQty;
-                order.LeavesQty = report.LeavesQty;
-                order.AvgPrice = report.AvgPrice;
-                order.TotalTradingAmount = report.TotalTradeAmount;
-                order.IsParentOrder = report.IsAlgoParentOrder;
-                order.IsChildOrder = report.IsAlgoChildOrder;
-                order.ErrorMessage = report.Text;
-                order.Approver = report.ApproverId;
-                order.ApprovalTime = Utils.ToDateTimeFromyyyyMMddHHmmssfff(report.ApprovalTime);
-                order.ApprovalStatus = Utils.Convert(report.ApprovalStatus);
+                TRXOrderReportEx order = ToOrder(report);
                 order.IsCovered = report.IsCovered;
-                order.ContractID = report.ContractId;
-                order.StrategyID = report.StrategyId;
-                order.InstructionID = report.InstructionId;
                 result.Orders.Add(order);
             }
             spi?.OnQueryOrder(result);
+        }
+
+        /// <summary>
+        /// The fields that live and history order lists both carry.
+        /// </summary>
+        protected static TRXOrderReportEx ToOrder(ClientOrderReport report)
+        {
+            TRXOrderReportEx order = new TRXOrderReportEx();
+            order.ClientID = report.ClientId;
+            order.TradeUnit = report.Account;
+            order.Symbol = report.Symbol;
+            order.Market = Utils.Convert(report.ExDestination);
+            order.ClientOrderID = report.ClOrdId;
+            order.OrderID = report.OrderId;
+            order.BasketID = report.BasketId;
+            order.ClientBasketID = report.ClientBasketId;
+            order.ParentOrderID = report.ParentOrderId;
+            order.OrderTime = Utils.ToDateTimeFromyyyyMMddHHmmssfff(report.OrderTime);
+            order.TransactTime = Utils.ToDateTimeFromyyyyMMddHHmmssfff(report.TransactTime);
+            order.OrderStatus = Utils.Convert(report.OrderStatus);
+            order.PriceType = Utils.Convert(report.OrderType);
+            order.Side = Utils.Convert(report.Side);
+            order.OpenClose = Utils.Convert(report.OpenClose);
+            order.Quantity = report.OrderQty;
+            order.CreditPositionType = Utils.Convert(report.CreditPositionType);
+            order.HKStockLotType = Utils.Convert(report.HkOrderLotType);
+            order.Price = report.OrderPrice;
+            order.HedgeFlag = Utils.Convert(report.HedgeFlag);
+            order.CumQty = report.CumQty;
+            order.LeavesQty = report.LeavesQty;
+            order.AvgPrice = report.AvgPrice;
+            order.TotalTradingAmount = report.TotalTradeAmount;
+            order.IsParentOrder = report.IsAlgoParentOrder;
+            order.IsChildOrder = report.IsAlgoChildOrder;
+            order.ErrorMessage = report.Text;
+            order.Approver = report.ApproverId;
+            order.ApprovalTime = Utils.ToDateTimeFromyyyyMMddHHmmssfff(report.ApprovalTime);
+            order.ApprovalStatus = Utils.Convert(report.ApprovalStatus);
+            order.ContractID = report.ContractId;
+            order.StrategyID = report.StrategyId;
+            order.InstructionID = report.InstructionId;
+            return order;
         }
 
         private void HandleQueryTrade(ClientTradeReportList list)
@@ -1444,30 +1453,41 @@ namespace com.galretra.api
             result.Trades = new List<TRXTradeReport>();
             foreach (ClientTradeReport report in list.Reports)
             {
-                TRXTradeReportEx trade = new TRXTradeReportEx();
-                trade.ClientID = report.ClientId;
-                trade.TradeUnit = report.Account;
-                trade.Symbol = report.Symbol;
-                trade.ClientOrderID = report.ClOrdId;
-                trade.OrderID = report.OrderId;
-                trade.BasketID = report.BasketId;
-                trade.TradeID = report.TradeId;
-                trade.Market = Utils.Convert(report.Destination);
-                trade.Side = Utils.Convert(report.Side);
-                trade.OpenClose = Utils.Convert(report.OpenClose);
-                trade.TradePrice = report.LastPrice;
-                trade.TradeQuantity = report.LastShares;
-                trade.LeavesQty = report.LeavesQty;
-                trade.CumQty = report.CumQty;
-                trade.TotalTradingAmount = report.TotalTradeAmount;
-                trade.TradeAmount = report.TradeAmount;
-                trade.TradeTime = Utils.ToDateTimeFromyyyyMMddHHmmssfff(report.TradeTime);
-                trade.AvgPrice = report.AvgPrice;
-                trade.StrategyID = report.StrategyId;
+                TRXTradeReportEx trade = ToTrade(report);
                 trade.IsStrategyOrder = report.IsStrategyOrder;
                 result.Trades.Add(trade);
             }
             spi?.OnQueryTrade(result);
+        }
+
+        /// <summary>
+        /// The fields that live and history trade lists both carry.
+        /// </summary>
+        protected static TRXTradeReportEx ToTrade(ClientTradeReport report)
+        {
+            TRXTradeReportEx trade = new TRXTradeReportEx();
+            trade.ClientID = report.ClientId;
+            trade.TradeUnit = report.Account;
+            trade.Symbol = report.Symbol;
+            trade.ClientOrderID = report.ClOrdId;
+            trade.OrderID = report.OrderId;
+            trade.BasketID = report.BasketId;
+            trade.TradeID = report.TradeId;
+            trade.Market = Utils.Convert(report.Destination);
+            trade.Side = Utils.Convert(report.Side);
+            trade.OpenClose = Utils.Convert(report.OpenClose);
+            // LastPrice and LastShares are the fill's own price and quantity. CumQty
+            // and TotalTradeAmount are running totals for the order.
+            trade.TradePrice = report.LastPrice;
+            trade.TradeQuantity = report.LastShares;
+            trade.LeavesQty = report.LeavesQty;
+            trade.CumQty = report.CumQty;
+            trade.TotalTradingAmount = report.TotalTradeAmount;
+            trade.TradeAmount = report.TradeAmount;
+            trade.TradeTime = Utils.ToDateTimeFromyyyyMMddHHmmssfff(report.TradeTime);
+            trade.AvgPrice = report.AvgPrice;
+            trade.StrategyID = report.StrategyId;
+            return trade;
         }
 
         /// <summary>
@@ -1483,25 +1503,7 @@ namespace com.galretra.api
             result.Positions = new List<TRXPosition>();
             foreach (ClientPositionReport report in list.Reports)
             {
-                TRXPositionEx position = new TRXPositionEx();
-                position.TradeUnit = report.Account;
-                position.Symbol = report.Symbol;
-                position.Market = Utils.Convert(report.ExDestination);
-                position.LatestQty = report.LatestQty;
-                position.AvailableQty = report.AvailQty;
-                position.YesterdayQty = report.YesterdayQty;
-                position.TodayQty = report.TodayQty;
-                position.FrozenQty = report.FrozenQty;
-                position.Side = Utils.Convert(report.Side);
-                position.HedgeFlag = Utils.Convert(report.HedgeFlag);
-                position.Margin = report.Margin;
-                position.CostPrice = report.CostPx;
-                position.ProfitAndLoss = report.Pnl;
-                position.LastPrice = report.LastPx;
-                position.MarketValue = report.MarketValue;
-                position.OptionPositionType = Utils.Convert(report.PositionType);
-                position.CallOrPut = Utils.Convert(report.CallOrPut);
-                position.StockPositionType = Utils.Convert(report.StockPositionType);
+                TRXPositionEx position = ToPosition(report);
                 result.Positions.Add(position);
             }
             if (list.PositionType == QueryPositionType.StandardSecuritiesType)
@@ -1512,6 +1514,33 @@ namespace com.galretra.api
             {
                 spi?.OnQueryPosition(result);
             }
+        }
+
+        /// <summary>
+        /// The fields that live and history position lists both carry.
+        /// </summary>
+        protected static TRXPositionEx ToPosition(ClientPositionReport report)
+        {
+            TRXPositionEx position = new TRXPositionEx();
+            position.TradeUnit = report.Account;
+            position.Symbol = report.Symbol;
+            position.Market = Utils.Convert(report.ExDestination);
+            position.LatestQty = report.LatestQty;
+            position.AvailableQty = report.AvailQty;
+            position.YesterdayQty = report.YesterdayQty;
+            position.TodayQty = report.TodayQty;
+            position.FrozenQty = report.FrozenQty;
+            position.Side = Utils.Convert(report.Side);
+            position.HedgeFlag = Utils.Convert(report.HedgeFlag);
+            position.Margin = report.Margin;
+            position.CostPrice = report.CostPx;
+            position.ProfitAndLoss = report.Pnl;
+            position.LastPrice = report.LastPx;
+            position.MarketValue = report.MarketValue;
+            position.OptionPositionType = Utils.Convert(report.PositionType);
+            position.CallOrPut = Utils.Convert(report.CallOrPut);
+            position.StockPositionType = Utils.Convert(report.StockPositionType);
+            return position;
         }
 
         private void HandleQueryBalance(ClientCashReportList list)

@@ -40,7 +40,6 @@ namespace GALRETRA.UI.Controls.Component.Trade
         {
             TRXMarket.SH_A,
             TRXMarket.SZ_A,
-            TRXMarket.SH_A,
             TRXMarket.SZ_OPTION
         };
 

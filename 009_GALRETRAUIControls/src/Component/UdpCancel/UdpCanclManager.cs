@@ -84,7 +84,7 @@ namespace GALRETRA.UI.Controls.Component.UdpCancel
 
         private void OnOrderReport(TRXOrderReport report, DataOp? op)
         {
-            if (report.OrderStatus == TRXOrderStatus.CANCELED || report.OrderStatus == TRXOrderStatus.CANCELED)
+            if (report.OrderStatus == TRXOrderStatus.CANCELED)
             {
                 if (cancelOrderMap.TryGetValue(report.OrderID, out string orderGuid))
                 {

@@ -564,10 +564,24 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
         public string MDSymbol { get => Symbol + "." + Market.GetMarketName(); }
 
         /// <summary>
-        /// 证券名称，未知证券为空
+        /// 证券名称，未知证券为空；读取时按证券的交易规则设置最小价位与数量步长
         /// </summary>
         [NotMapped]
-        public string StockName { get => DataCoach.Instance.GetStock(Symbol, Market)?.ShortName; }
+        public string StockName
+        {
+            get
+            {
+                var stock = DataCoach.Instance.GetStock(Symbol, Market);
+                if (stock == null)
+                {
+                    return null;
+                }
+                tradingRule = DataCoach.Instance.GetTradingRule(stock.TradingRuleCode);
+                SetTickSize(stock.Exchange);
+                SetQuantityStepSize(stock);
+                return stock.ShortName;
+            }
+        }
 
         private Visibility positionTypeVisibility;
         /// <summary>

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using GALRETRA.UI.CSS.Utilitys;
 using System.Windows;
 using System.Windows.Media;
 using System.Windows.Media.Media3D;
@@ -31,26 +32,9 @@ namespace GALRETRA.UI.CSS
         /// <summary>
         /// The first descendant of type T, depth first. Null when none is found.
         /// </summary>
-        public static T FindVisualChild<T>(this DependencyObject parent) where T : DependencyObject
+        public static T FindVisualChild<T>(this Visual parent) where T : Visual
         {
-            if (parent == null)
-            {
-                return null;
-            }
-            for (int i = 0; i < VisualTreeHelper.GetChildrenCount(parent); i++)
-            {
-                var child = VisualTreeHelper.GetChild(parent, i);
-                if (child is T result)
-                {
-                    return result;
-                }
-                result = FindVisualChild<T>(child);
-                if (result != null)
-                {
-                    return result;
-                }
-            }
-            return null;
+            return parent == null ? null : WPFHelper.GetVisualChild<T>(parent);
         }
 
         /// <summary>

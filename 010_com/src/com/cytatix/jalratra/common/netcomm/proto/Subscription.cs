@@ -11,9 +11,6 @@ using pbr = global::Google.Protobuf.Reflection;
 using scg = global::System.Collections.Generic;
 namespace com.cytatix.jalratra.common.netcomm.proto {
 
-  /// <summary>
-  /// Written from the market-data API's uses: subscribing to and unsubscribing from topics.
-  /// </summary>
   public sealed partial class Subscription : pb::IMessage<Subscription>
   #if !GOOGLE_PROTOBUF_REFSTRUCT_COMPATIBILITY_MODE
       , pb::IBufferMessage
