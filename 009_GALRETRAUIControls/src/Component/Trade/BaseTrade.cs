@@ -78,6 +78,21 @@ namespace GALRETRA.UI.Controls.Component.Trade
         private string contractID;
         private bool isOption;
 
+        /// <summary>
+        /// Joins the order buttons and the search boxes to their handlers.
+        /// </summary>
+        protected BaseTrade()
+        {
+            OrderCommand = new RelayCommand(DoOrder);
+            AlgoOrderCommand = new RelayCommand(DoAlgoOrder);
+            SetEnturstQtyCommand = new RelayCommand(OnSetEnturstQty);
+            StockCallBack = new CallBackCommand(DoStockCallBack);
+            FutureCallBack = new CallBackCommand(DoFutureCallBack);
+            OptionCallBack = new CallBackCommand(DoOptionCallBack);
+            FinancingLiabilityCallBack = new CallBackCommand(DoFinancingLiabilityCallBack);
+            SecurityLiabilityCallBack = new CallBackCommand(DoSecurityLiabilityCallBack);
+        }
+
         public abstract AccountType[] AccountTypes { get; }
         public event Action<TradeType> OnOrderSuccess;
         public event Action<TradeType> OnPlaceOrdered;
