@@ -25,6 +25,13 @@ namespace GALRETRA.Tests.Managing
         protected readonly ManagingConnection connection = new ManagingConnection();
         protected readonly ManagingConnectionTests.Spi spi;
 
+        static TradingServerSession()
+        {
+            // Each RequestClientSocket keeps a pool thread for its send queue; the test classes run
+            // side by side, and Mono's pool would grow too slowly for the answers to come back in time.
+            ThreadPool.SetMinThreads(32, 32);
+        }
+
         protected TradingServerSession(ManagingConnectionTests.Spi spi, params int[] tradeUnits)
         {
             File.WriteAllLines(userFile, tradeUnits.Select(unit => "1001,123456,Trade," + unit + ",1000000"));

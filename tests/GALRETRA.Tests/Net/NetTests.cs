@@ -35,9 +35,6 @@ namespace GALRETRA.Tests.Net
 
         public NetFixture()
         {
-            // Each RequestClientSocket keeps a pool thread for its send queue; with one core Mono's
-            // pool would grow too slowly for the reports to come back in time.
-            ThreadPool.SetMinThreads(32, 32);
             File.WriteAllLines(UserFile, new[] { "1001,123456,Trade,5001,1000000" });
             int managingPort = GALRETRA.Tests.Managing.TradingServerSession.FreePort(), marketPort = GALRETRA.Tests.Managing.TradingServerSession.FreePort();
             TradingServer = new TradingServer.Server(managingPort, GALRETRA.Tests.Managing.TradingServerSession.FreePort(), GALRETRA.Tests.Managing.TradingServerSession.FreePort(), UserFile, "GALRETRA", 200, "records.json");
