@@ -48,19 +48,20 @@ namespace GALRETRA.UI.Client
                     Password = UserConfig.RememberPassword ? UserConfig.Password : string.Empty;
                     ViewVisibility = Visibility.Visible;
                     GALRETRA.UI.Framework.WebSettingManager.Instance.Init();
+                    // The launcher's login starts once the stored settings are read (DoLogin and
+                    // MsgIn use UserConfig); its user name and password replace the stored ones.
+                    if (lancher != null && lancher.EnableLogin())
+                    {
+                        UserName = lancher.UserName;
+                        Password = lancher.Password;
+                        DoLogin();
+                    }
                 }, "初始化本地数据", null, 1, 5000);
             };
             Login = new RelayCommand(DoLogin);
             CloseCommand = new RelayCommand(DoCloseCommand);
             token = MessageHub.SubAppMsg<AppBootInfo>(MsgIn, ThreadOption.UIThread);
             InternetSettingCommand = new RelayCommand(DoInternetSettingCommand);
-
-            if (lancher != null && lancher.EnableLogin())
-            {
-                UserName = lancher.UserName;
-                Password = lancher.Password;
-                DoLogin();
-            }
         }
 
 

@@ -23,12 +23,19 @@ namespace GALRETRA.UI.Framework {
 
         /// <summary>
         /// Permission results arrive by event; the handler stores them, defaulting nulls to empty,
-        /// and wakes the waiting SyncUserPermission.
+        /// and wakes the waiting SyncUserPermission. A refused request comes back only as a
+        /// FailMessage, which marks the step failed and wakes it as well.
         /// </summary>
         static AppController() {
             DataCoach.Instance.SubSingleEvent<UserPermission>((up, op) => {
                 LoginInfo.AccountPermission = up.AccountPermission ?? new Dictionary<int, List<Permission>>();
                 LoginInfo.MenuPermissions = up.MenuPermissions ?? new List<int>();
+                LoginInfo.MenuPermissionFlag = ResultFlag.OK;
+                SemaphoreHelper.Release("UserPermission");
+            });
+            MessageHub.SubNetMsg<FailMessage>(fail => {
+                if (fail.JsonMsgName != JsonMsgNames.UserPermission) return;
+                LoginInfo.MenuPermissionFlag = ResultFlag.FAIL;
                 SemaphoreHelper.Release("UserPermission");
             });
         }

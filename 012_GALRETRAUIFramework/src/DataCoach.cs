@@ -277,6 +277,11 @@ namespace GALRETRA.UI.Framework
             InitActions();
             InitSubData();
             InitDatas();
+            // InitDatas picks the types to wait for by LoginInfo.UserType, which is still 0 here and
+            // so picks every typed one; until Init picks them for the logged-in user nothing is
+            // waited for, so replies before it (the login's permission step) reach their handlers.
+            Types.Clear();
+            waitLogins.Clear();
 
             //load store data from db file
             SqliteHelper.Instance(DBFileType.Durable).CreateTable<UserConfig>();
@@ -556,8 +561,7 @@ namespace GALRETRA.UI.Framework
         public ConcurrentDictionary<Type, WaitLogin> Types { get; private set; } = new ConcurrentDictionary<Type, WaitLogin>();
 
         /// <summary>
-        /// Types whose stored rows are still to be cleared by their first batch. Both start empty:
-        /// the login's permission reply arrives before Init.
+        /// Types whose stored rows are still to be cleared by their first batch.
         /// </summary>
         private ConcurrentDictionary<Type, WaitLogin> waitLogins = new ConcurrentDictionary<Type, WaitLogin>();
 

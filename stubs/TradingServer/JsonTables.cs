@@ -183,7 +183,7 @@ namespace TradingServer
             };
         }
 
-        private JObject Find(string table, string field, string value)
+        public JObject Find(string table, string field, string value)
         {
             Dictionary<string, JToken> records;
             return value == null || !tables.TryGetValue(table, out records) ? null

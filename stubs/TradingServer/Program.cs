@@ -8,8 +8,8 @@ namespace TradingServer
     internal static class Program
     {
         /// <summary>
-        /// Ports, user file, password salt, fill delay and record file come from the program's settings
-        /// (TradingServer.exe.config); it runs until Ctrl+C.
+        /// Ports, user file, password salt, fill delay, record file and algo environment name come
+        /// from the program's settings (TradingServer.exe.config); it runs until Ctrl+C.
         /// </summary>
         private static void Main()
         {
@@ -27,8 +27,10 @@ namespace TradingServer
                 settings["PasswordSalt"], int.Parse(settings["FillDelayMs"]), settings["RecordFile"]))
             {
                 server.Start();
-                Console.WriteLine("Managing at tcp://127.0.0.1:{0}, trading at tcp://127.0.0.1:{1}, query at tcp://127.0.0.1:{2}",
-                    managingPort, tradingPort, queryPort);
+                int algoQueryPort = int.Parse(settings["AlgoQueryPort"]);
+                server.StartAlgoQuery(algoQueryPort, settings["AlgoEnvName"]);
+                Console.WriteLine("Managing at tcp://127.0.0.1:{0}, trading at tcp://127.0.0.1:{1}, query at tcp://127.0.0.1:{2}, algo query at http://127.0.0.1:{3}",
+                    managingPort, tradingPort, queryPort, algoQueryPort);
                 stop.WaitOne();
             }
         }

@@ -3,9 +3,12 @@
 // cash, positions, orders, trades and management records in memory and answer from them.
 using com.cytatix.jalratra.api;
 using com.cytatix.jalratra.common.netcomm.proto;
+using com.dalbevan.galretra.api.Json;
 using Google.Protobuf;
 using NetMQ;
 using NetMQ.Sockets;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -72,6 +75,7 @@ namespace TradingServer
 
         public void Dispose()
         {
+            StopAlgoQuery();
             if (poller.IsRunning)
             {
                 poller.Stop();
@@ -148,7 +152,8 @@ namespace TradingServer
         {
             if (header.PayloadType == PayloadType.Json)
             {
-                SendJson(managingSocket, identity, header.MsgName, jsonTables.Handle(header.MsgName, Encoding.UTF8.GetString(body)));
+                string json = Encoding.UTF8.GetString(body);
+                SendJson(managingSocket, identity, header.MsgName, header.MsgName == "UserPwdModify_UPDF" ? ModifyPassword(json) : jsonTables.Handle(header.MsgName, json));
                 return;
             }
             switch (header.MsgName)
@@ -349,6 +354,30 @@ namespace TradingServer
                 response.QueryUrl = string.Format("127.0.0.1:{0}", queryPort);
             }
             Send(managingSocket, identity, response);
+        }
+
+        /// <summary>
+        /// UserPwdModify (HttpChannel.ModifyUserPwd): the user's new password arrives encrypted as
+        /// the login's does, and the user's next login takes it. The reply carries no content: the
+        /// client answers its subscribers with the UserInfo it sent.
+        /// </summary>
+        private string ModifyPassword(string body)
+        {
+            var request = JObject.Parse(body);
+            var content = request["Content"] as JObject;
+            var reply = new JsonRepMsg<JToken>(request["ClientReqUID"]?.ToString(), ResultFlag.OK, "", (string)request["Source"]) { last = true };
+            User user;
+            string password = Decrypt((string)content?["NewPassword"]);
+            if (!users.TryGetValue((int?)content?["UserID"] ?? 0, out user) || string.IsNullOrEmpty(password))
+            {
+                reply.flag = ResultFlag.FAIL;
+                reply.text = "Unknown user or no new password.";
+            }
+            else
+            {
+                user.Password = password;
+            }
+            return JsonConvert.SerializeObject(reply, new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore });
         }
 
         private string Decrypt(string password)

@@ -8,6 +8,7 @@ using Xunit;
 namespace GALRETRA.Tests.Net
 {
     using com.dalbevan.galretra.api.Socket;
+    using com.galretra.api.managing;
     using GALRETRA.UI.Net;
     using GALRETRA.UI.Structs;
 
@@ -58,6 +59,29 @@ namespace GALRETRA.Tests.Net
                 Assert.Contains(0, permission.MenuPermissions);
                 Assert.Contains(Permission.Trade, permission.AccountPermission[5001]);
             });
+        }
+
+        /// <summary>
+        /// The sample users log in with the default password, which the main window has them
+        /// change at once (ModifyPassword); the server keeps the new one for the next login.
+        /// </summary>
+        [Fact]
+        public void ChangedPasswordIsTheOneTheNextLoginTakes()
+        {
+            Watch<UserInfo>(replies =>
+            {
+                HttpChannel.ModifyUserPwd(LoginInfo.UserName, "Abc@12345", "");
+                // ModifyPasswordViewModel.OnUserInfo takes the new password from the UserInfo that
+                // comes back.
+                Assert.Equal("Abc@12345", WaitFor(replies, r => r.JsonMsgNames == JsonMsgNames.UserPwdModify).Data.Single().ReadNewPassword);
+            });
+            var next = new ManagingConnection();
+            next.Register(new GALRETRA.Tests.Managing.ManagingConnectionTests.Spi());
+            var login = GALRETRA.Tests.Managing.TradingServerSession.LoginRequest(fixture.ManagingPort);
+            login.Password = "Abc@12345";
+            next.Login(login);
+            Assert.True(next.IsLogin);
+            next.Logout();
         }
     }
 }

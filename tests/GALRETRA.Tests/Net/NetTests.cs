@@ -31,12 +31,14 @@ namespace GALRETRA.Tests.Net
         public readonly MarketDataServer.Server MarketDataServer;
         public readonly ConcurrentQueue<TRXUILoginResponse> Logins = new ConcurrentQueue<TRXUILoginResponse>();
         public readonly UIClient Client;
+        public readonly int ManagingPort;
         private readonly Action<NetData<List<TRXUILoginResponse>>> onLogin;
 
         public NetFixture()
         {
             File.WriteAllLines(UserFile, new[] { "1001,123456,Trade,5001,1000000" });
             int managingPort = GALRETRA.Tests.Managing.TradingServerSession.FreePort(), marketPort = GALRETRA.Tests.Managing.TradingServerSession.FreePort();
+            ManagingPort = managingPort;
             TradingServer = new TradingServer.Server(managingPort, GALRETRA.Tests.Managing.TradingServerSession.FreePort(), GALRETRA.Tests.Managing.TradingServerSession.FreePort(), UserFile, "GALRETRA", 200, "records.json");
             TradingServer.Start();
             MarketDataServer = new MarketDataServer.Server(marketPort, "quotes.csv", 100);
