@@ -21,7 +21,7 @@ namespace GALRETRA.UI.Controls
     /// View model for the batch import window: reads bookings from a spreadsheet, validates each
     /// row against available stock, and sends them all once signature and confirmation pass.
     /// </summary>
-    public class APBatchOrderViewModel : BaseViewModel
+    public partial class APBatchOrderViewModel : BaseViewModel
     {
         private WindowBase window;
 
@@ -36,6 +36,7 @@ namespace GALRETRA.UI.Controls
             this.ImportCommand = new DelegateCommand<Object>(OnImport);
             this.CancelCommand = new DelegateCommand<Object>(OnCancel);
             this.SureCommand = new DelegateCommand<object>(OnSure);
+            this.CloseCommand = new DelegateCommand<object>(OnClose);
 
             // Only margin accounts are offered; the first one is preselected so Import and Sure
             // have an account to use.
@@ -44,6 +45,23 @@ namespace GALRETRA.UI.Controls
             {
                 Accounts = productsEx.ToList();
                 Account = Accounts.First();
+            }
+
+            // The batch key is the string in the Tag of the control that opened the window (the
+            // cast throws for any other object); a Tag of null, as on the stock list's batch
+            // button, finds no details.
+            string token = (string)window.Caller.Tag;
+            List<GALRETRA.Plugin.Appoint.BasketOrderInfoEx> data = ((DotNetty.ProCli.DataAdapter)GALRETRA.Plugin.Appoint.AppointCenter.Instance).Get<GALRETRA.Plugin.Appoint.BasketOrderInfoEx>(token);
+            if (!data.IsNullOrEmpty<GALRETRA.Plugin.Appoint.BasketOrderInfoEx>())
+            {
+                // The title comes from the first detail row only. All rows of a batch are taken to
+                // share its order ID and time.
+                foreach (var item in data)
+                {
+                    window.Title = item.Item.OrderID + " " + item.Item.OrderTime + " 约券详情";
+                    break;
+                }
+                RadeData = new System.Collections.ObjectModel.ObservableCollection<GALRETRA.Plugin.Appoint.BasketOrderInfoEx>(data);
             }
         }
 

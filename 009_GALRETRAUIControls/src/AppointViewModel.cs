@@ -28,6 +28,7 @@ namespace GALRETRA.UI.Controls
             SelfModel = new AppointStockViewModel(AppointStockType.Self);
             QueryOrderCommand = new DelegateCommand<object>(OnQueryOrder);
             SignatureCommand = new DelegateCommand<object>(OnSignature);
+            LoginCommand = new DelegateCommand<object>(OnLogin);
         }
 
         public ICommand SignatureCommand { get; private set; }
@@ -40,6 +41,15 @@ namespace GALRETRA.UI.Controls
         }
 
         public ICommand LoginCommand { get; private set; }
+
+        /// <summary>
+        /// The same login as the view's Loaded: connects unless the channel is up; the login
+        /// request goes out once the channel is there.
+        /// </summary>
+        void OnLogin(object o)
+        {
+            AppointCenter.Instance.Start();
+        }
 
         public ICommand QueryCommand { get; private set; }
 

@@ -73,6 +73,17 @@ namespace DotNetty.ProCli
         }
 
         /// <summary>
+        /// The rows of T stored now under the key (none when no row has it).
+        /// </summary>
+        public List<T> Get<T>(string key) where T : IKeyDataBase
+        {
+            lock (sync)
+            {
+                return GetTable(typeof(T)).Values.Cast<T>().Where(x => x.Key == key).ToList();
+            }
+        }
+
+        /// <summary>
         /// The action gets the rows of T that each later Add takes.
         /// </summary>
         public void Subscribe<T>(Action<T[]> action) where T : IKeyDataBase
