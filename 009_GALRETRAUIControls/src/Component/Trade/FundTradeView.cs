@@ -23,7 +23,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
             SelectedSide = TRXSide.Creation;
         }
 
-        public override List<TRXMarket> Markets => new List<TRXMarket>();
+        public override List<TRXMarket> Markets => new List<TRXMarket> { TRXMarket.SH_A, TRXMarket.SZ_A };
 
         public override AccountType[] AccountTypes => new AccountType[] { AccountType.Margin, AccountType.Stock };
 
@@ -94,7 +94,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
         public override GALRETRA.UI.Structs.AccountType[] AccountTypes => new GALRETRA.UI.Structs.AccountType[] { GALRETRA.UI.Structs.AccountType.Margin, GALRETRA.UI.Structs.AccountType.Stock };
 
-        public override List<TRXMarket> Markets => new List<TRXMarket>();
+        public override List<TRXMarket> Markets => new List<TRXMarket> { TRXMarket.SH_A, TRXMarket.SZ_A };
 
         public override List<TRXSide> Sides => new List<TRXSide>() { TRXSide.Split, TRXSide.Merge };
 

@@ -21,7 +21,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
         public override TRXExtraTradingRequestType ExtraTradingRequestType => TRXExtraTradingRequestType.UnknownTradingRequestType;
 
-        public override List<TRXMarket> Markets => new List<TRXMarket>();
+        public override List<TRXMarket> Markets => new List<TRXMarket> { TRXMarket.SH_A, TRXMarket.SZ_A };
 
         public override List<TRXSide> Sides => new List<TRXSide>()
         {

@@ -29,7 +29,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
         {
             get
             {
-                return new List<TRXMarket>();
+                return new List<TRXMarket>() { TRXMarket.SH_A, TRXMarket.SZ_A };
             }
         }
 
