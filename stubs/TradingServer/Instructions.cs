@@ -2,6 +2,7 @@
 // created, dispatched to a trader, traded, stopped, filled or canceled, and queried.
 using com.cytatix.jalratra.common.netcomm.proto;
 using Google.Protobuf;
+using Newtonsoft.Json.Linq;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -27,7 +28,7 @@ namespace TradingServer
         {
             tradingIdentities[request.ClientId] = identity;
             CreateInstruction(request, 0, FindSession(request.SessionToken, request.ClientId) != null);
-            Push(request, request.ClientId, request.DispatcherId, request.TraderId);
+            Push(request, request.Account, request.ClientId, request.DispatcherId, request.TraderId);
         }
 
         private void PlaceInstructionBasket(byte[] identity, InstructionBasket request)
@@ -47,7 +48,7 @@ namespace TradingServer
             {
                 baskets.Add(request.BasketId, request);
             }
-            Push(request, request.ClientId, request.DispatcherId, request.TraderId);
+            Push(request, request.Account, request.ClientId, request.DispatcherId, request.TraderId);
         }
 
         private void CreateInstruction(InstructionOrder order, long basketId, bool loggedIn)
@@ -116,7 +117,7 @@ namespace TradingServer
             if (order != null)
             {
                 Apply(order, request);
-                Push(order, order.ClientId, order.DispatcherId, order.TraderId);
+                Push(order, order.Account, order.ClientId, order.DispatcherId, order.TraderId);
                 return;
             }
             foreach (var leg in basket.Legs.Where(l => Allows(l.InstructionStatus, request.ActionType)))
@@ -126,7 +127,7 @@ namespace TradingServer
             basket.InstructionStatus = Status(request.ActionType);
             basket.TraderId = request.ActionType == InstructionActionType.InstructionDispatchAction ? request.TraderId : basket.TraderId;
             basket.TransactTime = Now();
-            Push(basket, basket.ClientId, basket.DispatcherId, basket.TraderId);
+            Push(basket, basket.Account, basket.ClientId, basket.DispatcherId, basket.TraderId);
         }
 
         private static bool Allows(InstructionStatus status, InstructionActionType action)
@@ -180,13 +181,13 @@ namespace TradingServer
             {
                 order.InstructionStatus = InstructionStatus.InstructionTrade;
                 order.TransactTime = Now();
-                Push(order, order.ClientId, order.DispatcherId, order.TraderId);
+                Push(order, order.Account, order.ClientId, order.DispatcherId, order.TraderId);
             }
         }
 
         /// <summary>
-        /// Today's instructions, or baskets, that the user created, dispatches or trades, of the
-        /// trade unit named or of all.
+        /// Today's instructions, or baskets, that the user created, dispatches (named, or as a
+        /// dispatcher of the trade unit's product) or trades, of the trade unit named or of all.
         /// </summary>
         private void QueryInstruction(byte[] identity, QueryInstructionRequest request)
         {
@@ -196,19 +197,32 @@ namespace TradingServer
             {
                 var list = Finish(request, new ClientInstructionBasketReportList());
                 list.Baskets.AddRange(baskets.Values.Where(b => (request.Account == 0 || request.Account == b.Account)
-                    && (b.ClientId == id || b.DispatcherId == id || b.TraderId == id)));
+                    && (b.ClientId == id || b.DispatcherId == id || b.TraderId == id || Dispatchers(b.Account).Contains(id))));
                 Send(querySocket, identity, list);
                 return;
             }
             var orderList = Finish(request, new ClientInstructionReportList());
             orderList.Orders.AddRange(instructions.Values.Where(o => (request.Account == 0 || request.Account == o.Account)
-                && (o.ClientId == id || o.DispatcherId == id || o.TraderId == id)));
+                && (o.ClientId == id || o.DispatcherId == id || o.TraderId == id || Dispatchers(o.Account).Contains(id))));
             Send(querySocket, identity, orderList);
         }
 
-        private void Push(IMessage message, params int[] clientIds)
+        /// <summary>
+        /// The dispatchers that the management records give the product of a trade unit
+        /// (CsrAccount's ProductID, CsrProduct's Dispatchers); none without records.
+        /// </summary>
+        private IEnumerable<int> Dispatchers(int account)
         {
-            foreach (int clientId in clientIds.Distinct())
+            var product = jsonTables.Find("CsrProduct", "ProductID", (string)jsonTables.Find("CsrAccount", "AccountID", account.ToString())?["ProductID"]);
+            return (product?["Dispatchers"] as JArray)?.Select(d => (int)d["UserID"]) ?? Enumerable.Empty<int>();
+        }
+
+        /// <summary>
+        /// To the users named and to the dispatchers of the trade unit's product.
+        /// </summary>
+        private void Push(IMessage message, int account, params int[] clientIds)
+        {
+            foreach (int clientId in clientIds.Concat(Dispatchers(account)).Distinct())
             {
                 byte[] identity;
                 if (tradingIdentities.TryGetValue(clientId, out identity))

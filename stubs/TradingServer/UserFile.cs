@@ -9,7 +9,9 @@ namespace TradingServer
 {
     /// <summary>
     /// One line per trade unit: ClientId,Password,UserType,TradeUnit,Cash. Lines starting with '#'
-    /// and empty lines are skipped; a user with several trade units has one line for each.
+    /// and empty lines are skipped; a user with several trade units has one line for each. A trade
+    /// unit that several users share (an instruction's creator, dispatcher and trader) is kept once,
+    /// with the cash of its first line.
     /// </summary>
     internal static class UserFile
     {
@@ -34,14 +36,19 @@ namespace TradingServer
                     };
                     users.Add(clientId, user);
                 }
-                var unit = new TradeUnit
+                int account = int.Parse(cells[3].Trim());
+                TradeUnit unit;
+                if (!tradeUnits.TryGetValue(account, out unit))
                 {
-                    Account = int.Parse(cells[3].Trim()),
-                    ClientId = clientId,
-                    InitialCash = double.Parse(cells[4].Trim(), CultureInfo.InvariantCulture)
-                };
-                unit.Cash = unit.InitialCash;
-                tradeUnits.Add(unit.Account, unit);
+                    unit = new TradeUnit
+                    {
+                        Account = account,
+                        ClientId = clientId,
+                        InitialCash = double.Parse(cells[4].Trim(), CultureInfo.InvariantCulture)
+                    };
+                    unit.Cash = unit.InitialCash;
+                    tradeUnits.Add(unit.Account, unit);
+                }
                 user.TradeUnits.Add(unit.Account);
             }
         }
