@@ -115,6 +115,10 @@ namespace GALRETRA.UI.Controls
             {
 
                 Set(() => AccountType, ref accountType, value);
+                // A cash account trades buy and sell; a margin account also its credit sides.
+                TRXSideList = value == AccountType.Margin
+                    ? new[] { TRXSide.BUY, TRXSide.SELL, TRXSide.MarginBuy, TRXSide.ShortSell, TRXSide.BuyRepay, TRXSide.SellRepay }
+                    : new[] { TRXSide.BUY, TRXSide.SELL };
                 // Only accounts of the chosen type whose ID holds TRADE permission are offered.
                 ProductList = (ProductListSource?.Where(i =>
             i.Item2.AccountType == AccountType &&
@@ -710,7 +714,11 @@ namespace GALRETRA.UI.Controls
             }
         }
 
-        private IEnumerable<TRXSide> tRXSideList;
+        /// <summary>
+        /// Starts with the sides of the default cash account type; the AccountType setter
+        /// replaces it.
+        /// </summary>
+        private IEnumerable<TRXSide> tRXSideList = new[] { TRXSide.BUY, TRXSide.SELL };
         private InstructionUser trader;
         private string currentDescription;
         private IList DoStockCallBack(string filter, int pageNum, int pageSize)

@@ -338,9 +338,10 @@ namespace GALRETRA.UI.Controls
         public ICommand RefrushRefApplyCompact => (ICommand)(this.refrushRefApplyCompact ?? (this.refrushRefApplyCompact = new RelayCommand(new Action(this.PerformRefrushRefApplyCompact))));
 
         /// <summary>
-        /// Batch repay can execute only while at least one compact repay row is selected.
+        /// Batch repay can execute only while at least one compact repay row is selected; before
+        /// the first refresh there are no rows.
         /// </summary>
-        public ICommand BantchRepay => (ICommand)(this.bantchRepay ?? (this.bantchRepay = new RelayCommand(new Action(this.PerformBantchRepay), (Func<bool>)(() => this.RefApplyCompactRepayModels.Any<RefApplyCompactRepayModel>((Func<RefApplyCompactRepayModel, bool>)(i => i.IsSelected))))));
+        public ICommand BantchRepay => (ICommand)(this.bantchRepay ?? (this.bantchRepay = new RelayCommand(new Action(this.PerformBantchRepay), (Func<bool>)(() => this.RefApplyCompactRepayModels?.Any<RefApplyCompactRepayModel>((Func<RefApplyCompactRepayModel, bool>)(i => i.IsSelected)) == true))));
 
         public bool ShowBSColor
         {

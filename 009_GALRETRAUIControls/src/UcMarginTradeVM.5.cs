@@ -48,6 +48,31 @@ namespace GALRETRA.UI.Controls
             BatchRepayCommand = new RelayCommand(DoBatchRepayCommand, () => { return SummaryTraMarginDebitCollection != null; });
         }
 
+        /// <summary>
+        /// 初始化属性
+        /// </summary>
+        private new void InitProperty()
+        {
+            // The sides this screen trades and repays, in the order of the side switch in
+            // SelectedMarginTradeType.
+            MarginTradeTypeArray = new[] { Side.BUY, Side.SELL, Side.MarginBuy, Side.ShortSell, Side.BuyRepay, Side.SellRepay, Side.CashRepay, Side.StockRepay };
+            CreditPositionTypes = new[] { com.galretra.api.TRXCreditPositionType.NormalPosition, com.galretra.api.TRXCreditPositionType.SpecialPosition };
+            CollateralOrderFilters = this.Enums<OrderFilter>();
+            // An empty filter keeps every position; otherwise the symbol must contain the text.
+            TransferModelIn = new TransferModel<TraSecPosition>((i, f) => f.IsEmpty() || i.TRXPosition.Symbol.Contains(f));
+            TransferModelOut = new TransferModel<TraSecPosition>((i, f) => f.IsEmpty() || i.TRXPosition.Symbol.Contains(f));
+            // Borrowable securities are queried again every 30 seconds while the screen is shown
+            // (ViewIn starts the timer, ViewOut stops it).
+            DispatcherTimer = new System.Windows.Threading.DispatcherTimer { Interval = TimeSpan.FromSeconds(30) };
+            DispatcherTimer.Tick += DispatcherTimer_Tick;
+            PropertyChanged += OnMarginTradePropertyChanged;
+            if (userConfig != null)
+            {
+                ShowBSColor = userConfig.ShowBSColor;
+                userConfig.PropertyChanged += OnUserConfigPropertyChanged;
+            }
+        }
+
         private void InitSubEvent()
         {
             // Both handlers receive whole lists; the two single-event subscriptions below receive
