@@ -111,14 +111,14 @@ namespace GALRETRA.UI.Controls
             // Keeps dispatchers and traders whose permitted accounts belong to this product,
             // grouped by type. A type with no such users has no key, so every lookup below checks
             // ContainsKey first.
-            this.Users = DataCoach.Instance.GetDataList<CsrUser>().Where(i => (i.UserType == UserType.InstructionDispatcher || i.UserType == UserType.Trade) && i.ProductPermissions.Select(j => DataCoach.Instance.GetAccount(j.Key).ProductID).Contains(CsrProduct.ProductID)).GroupBy(i => i.UserType).ToDictionary(i => i.Key, i => i.Select(j => new SelectorItem<CsrUser> { Content = j }).ToList());
+            this.Users = DataCoach.Instance.GetDataList<CsrUser>().Where(i => (i.UserType == UserType.InstructionDispatcher || i.UserType == UserType.InstructionTrader) && i.ProductPermissions.Select(j => DataCoach.Instance.GetAccount(j.Key).ProductID).Contains(CsrProduct.ProductID)).GroupBy(i => i.UserType).ToDictionary(i => i.Key, i => i.Select(j => new SelectorItem<CsrUser> { Content = j }).ToList());
             // Pre-ticks the product's saved traders; saved users no longer eligible are skipped
             // silently.
-            if (!csrProduct.Traders.IsEmpty() && this.Users.ContainsKey(UserType.Trade))
+            if (!csrProduct.Traders.IsEmpty() && this.Users.ContainsKey(UserType.InstructionTrader))
             {
                 foreach (var item in csrProduct.Traders)
                 {
-                    var user = this.Users[UserType.Trade].FirstOrDefault(i => i.Content.UserID == item.UserID);
+                    var user = this.Users[UserType.InstructionTrader].FirstOrDefault(i => i.Content.UserID == item.UserID);
                     if (user != null)
                     {
                         user.IsSelected = true;
@@ -220,15 +220,15 @@ namespace GALRETRA.UI.Controls
                     case ManageModel.Instruction_Trader:
                         // Sale-trade needs at least one ticked trader; dispatchers are cleared
                         // because this mode has none.
-                        if (!Users.ContainsKey(UserType.Trade) || !Users[UserType.Trade].Any(i => i.IsSelected)) { Toast.Show("无指令交易员"); return; }
-                        CsrProduct.Traders = Users[UserType.Trade].Where(i => i.IsSelected).Select(i => new InstructionUser { UserID = i.Content.UserID, UserName = i.Content.UserName, UserType = UserType.Trade }).ToList(); CsrProduct.Dispatchers = null;
+                        if (!Users.ContainsKey(UserType.InstructionTrader) || !Users[UserType.InstructionTrader].Any(i => i.IsSelected)) { Toast.Show("无指令交易员"); return; }
+                        CsrProduct.Traders = Users[UserType.InstructionTrader].Where(i => i.IsSelected).Select(i => new InstructionUser { UserID = i.Content.UserID, UserName = i.Content.UserName, UserType = UserType.InstructionTrader }).ToList(); CsrProduct.Dispatchers = null;
                         break;
                     case ManageModel.Instruction_Dispatcher:
                         // Dispatchers are checked before traders, so when both are missing only
                         // the dispatcher message shows.
                         if (!Users.ContainsKey(UserType.InstructionDispatcher) || !Users[UserType.InstructionDispatcher].Any(i => i.IsSelected)) { Toast.Show("无指令分派员"); return; }
-                        if (!Users.ContainsKey(UserType.Trade) || !Users[UserType.Trade].Any(i => i.IsSelected)) { Toast.Show("无指令交易员"); return; }
-                        CsrProduct.Traders = Users[UserType.Trade].Where(i => i.IsSelected).Select(i => new InstructionUser { UserID = i.Content.UserID, UserName = i.Content.UserName, UserType = UserType.Trade }).ToList();
+                        if (!Users.ContainsKey(UserType.InstructionTrader) || !Users[UserType.InstructionTrader].Any(i => i.IsSelected)) { Toast.Show("无指令交易员"); return; }
+                        CsrProduct.Traders = Users[UserType.InstructionTrader].Where(i => i.IsSelected).Select(i => new InstructionUser { UserID = i.Content.UserID, UserName = i.Content.UserName, UserType = UserType.InstructionTrader }).ToList();
                         CsrProduct.Dispatchers = Users[UserType.InstructionDispatcher].Where(i => i.IsSelected).Select(i => new InstructionUser { UserID = i.Content.UserID, UserName = i.Content.UserName, UserType = UserType.InstructionDispatcher }).ToList();
                         break;
                     case ManageModel.Advisor:
