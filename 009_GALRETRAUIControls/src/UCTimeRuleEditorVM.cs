@@ -26,7 +26,7 @@ namespace GALRETRA.UI.Controls
 
         public RelayCommand<Window> SaveCommand { get; }
 
-        public EX_SessionRule_Content SelectedItem { get; private set; }
+        public EX_SessionRule_Content SelectedItem { get; set; }
 
         public List<SessionRuleType> SessionRuleTypeList { get; set; }
 
@@ -82,8 +82,8 @@ namespace GALRETRA.UI.Controls
 
         void DoDeleteCommand()
         {
-            // The command can run only while SelectedItem is not null; it has a private setter and
-            // is never assigned here.
+            // The command can run only while SelectedItem is not null; the view's row selection
+            // sets it.
             EX_SessionRule.Content.Remove(SelectedItem);
         }
 
