@@ -110,9 +110,10 @@ namespace GALRETRA.UI.Controls
 
         void DoAddRskTemplate(RskTemplate rskTemplate)
         {
-            // The new template is tied to the currently selected category. The add command can
-            // only run when SelectedRskType is not null.
+            // The new template is tied to the currently selected category (its TypeCode is what
+            // the server keeps). The add command can only run when SelectedRskType is not null.
             rskTemplate.RskType = selectedRskType;
+            rskTemplate.TypeCode = selectedRskType.TypeCode;
             if (WinAddRskTemplate.Show(rskTemplate, EditorType.Add) == true)
             {
                 // The server is called only when the dialog returns true. Cancel or closing the
@@ -168,6 +169,7 @@ namespace GALRETRA.UI.Controls
             // The edited copy is re-bound to the selected category, which replaces whatever
             // category it held.
             rskTemplate.RskType = selectedRskType;
+            rskTemplate.TypeCode = selectedRskType.TypeCode;
             if (WinAddRskTemplate.Show(rskTemplate, EditorType.Modify) == true)
             {
                 Net.HttpChannel.UploadRskTemplate(rskTemplate);
