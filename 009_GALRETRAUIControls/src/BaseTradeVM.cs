@@ -130,14 +130,14 @@ namespace GALRETRA.UI.Controls
         private readonly ConcurrentDictionary<string, com.galretra.api.TRXTradeReport> TradeHasMap = new ConcurrentDictionary<string, com.galretra.api.TRXTradeReport>();
 
         /// <summary>
-        /// Orders in these statuses are grouped apart from the rest when deciding what can be
-        /// cancelled.
+        /// Orders in these statuses can't be cancelled (as BusinessHelper.CheckCancelOrderInfo).
         /// </summary>
         private readonly System.Collections.Generic.List<com.galretra.api.TRXOrderStatus> UnCancelStates = new System.Collections.Generic.List<com.galretra.api.TRXOrderStatus>
         {
-            com.galretra.api.TRXOrderStatus.PENDING_CANCEL
-            ,com.galretra.api.TRXOrderStatus.PARTIALLY_FILLED
-            ,com.galretra.api.TRXOrderStatus.NEW};
+            com.galretra.api.TRXOrderStatus.REJECTED
+            ,com.galretra.api.TRXOrderStatus.FILLED
+            ,com.galretra.api.TRXOrderStatus.EXPIRED
+            ,com.galretra.api.TRXOrderStatus.CANCELED};
 
         private double volumeStepSize;
         private string warn;

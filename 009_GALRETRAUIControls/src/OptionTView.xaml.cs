@@ -47,6 +47,8 @@ namespace GALRETRA.UI.Controls
             InitializeComponent();
             // The XAML binds to this control's own dependency properties.
             DataContext = this;
+            // The order button of an option cell starts an order the same way a double-click does.
+            OrderCommand = new RelayCommand<EX_Option>(option => OnOrderOptionChanged?.Invoke(option));
             Loaded += OptionTView_Loaded;
             // Init sets SelectedStock, which cascades through the stock and date handlers. By the
             // time the constructor returns, the board is already filled and subscribed.

@@ -33,6 +33,16 @@ namespace GALRETRA.UI.Controls
     public class UcDispachInstructVM : BaseTradeVM
     {
         private readonly UcDispachInstruct ucDispachInstruct;
+        /// <summary>
+        /// One order form per account type, reused each time the account changes.
+        /// </summary>
+        private readonly Dictionary<GALRETRA.UI.Structs.AccountType, BaseTrade> TradeMap = new Dictionary<GALRETRA.UI.Structs.AccountType, BaseTrade>
+        {
+            { GALRETRA.UI.Structs.AccountType.Future, new FutureTrade() },
+            { GALRETRA.UI.Structs.AccountType.Margin, new MarginTrade() },
+            { GALRETRA.UI.Structs.AccountType.Option, new OptionTrade() },
+            { GALRETRA.UI.Structs.AccountType.Stock, new NormalTrade() }
+        };
         private BaseTrade currentTrade;
         private Visibility futureVisibility;
         private Visibility marginVisibility;
@@ -193,13 +203,20 @@ namespace GALRETRA.UI.Controls
         }
 
         /// <summary>
-        /// Moves the manager to the new account and shows only the panel matching its type; every
-        /// panel is collapsed when no fund is selected.
+        /// Moves the manager and the order form of the account's type to the new account, and
+        /// shows only the panel matching its type; every panel is collapsed when no fund is
+        /// selected.
         /// </summary>
         public override void OnBalanceChanged()
         {
             if (InstructManager != null)
                 InstructManager.TradeUnit = SelectedTraSecFund.Account.AccountID;
+            if (SelectedTraSecFund != null && TradeMap.TryGetValue(SelectedTraSecFund.Account.AccountType, out BaseTrade trade))
+            {
+                if (trade.TradeUnit != SelectedTraSecFund.Account.AccountID)
+                    trade.TradeUnit = SelectedTraSecFund.Account.AccountID;
+                CurrentTrade = trade;
+            }
             FutureVisibility = SelectedTraSecFund?.Account.AccountType == GALRETRA.UI.Structs.AccountType.Future ? Visibility.Visible : Visibility.Collapsed;
             MarginVisibility = SelectedTraSecFund?.Account.AccountType == GALRETRA.UI.Structs.AccountType.Margin ? Visibility.Visible : Visibility.Collapsed;
             OptionVisibility = SelectedTraSecFund?.Account.AccountType == GALRETRA.UI.Structs.AccountType.Option ? Visibility.Visible : Visibility.Collapsed;

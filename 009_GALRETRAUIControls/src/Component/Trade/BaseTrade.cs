@@ -79,12 +79,16 @@ namespace GALRETRA.UI.Controls.Component.Trade
         private bool isOption;
 
         /// <summary>
-        /// Joins the order buttons and the search boxes to their handlers.
+        /// Joins the order buttons and the search boxes to their handlers, and keeps the product
+        /// list and the liability count up to date.
         /// </summary>
         protected BaseTrade()
         {
-            OrderCommand = new RelayCommand(DoOrder);
-            AlgoOrderCommand = new RelayCommand(DoAlgoOrder);
+            DataCoach.Instance.SubEvent<CsrAccount>(OnCsrAccount);
+            DataCoach.Instance.SubEvent<CsrProduct>(OnCsrProduct);
+            DataCoach.Instance.SubSingleEvent<TRXUISecurityLiability>(OnTRXUISecurityLiability);
+            OrderCommand = new RelayCommand(OnOrder);
+            AlgoOrderCommand = new RelayCommand(OnAlgoOrder);
             SetEnturstQtyCommand = new RelayCommand(OnSetEnturstQty);
             StockCallBack = new CallBackCommand(DoStockCallBack);
             FutureCallBack = new CallBackCommand(DoFutureCallBack);

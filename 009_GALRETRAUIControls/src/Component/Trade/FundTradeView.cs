@@ -37,12 +37,28 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
         public override TRXExtraTradingRequestType ExtraTradingRequestType => TRXExtraTradingRequestType.UnknownTradingRequestType;
 
-        public override void DoAlgoOrder()
-        {
-        }
+        /// <summary>
+        /// No order is sent here; only the algo success event is raised.
+        /// </summary>
+        public override void DoAlgoOrder() => RaiseOrderSuccess(TradeType.Algo);
 
+        /// <summary>
+        /// The purchase or redemption goes out as a limit order on the chosen side, like the split
+        /// and merge below. When no fund is resolved, the typed Symbol is used instead.
+        /// </summary>
         public override void DoOrder()
         {
+            HttpChannel.PlaceExtraOrder(new TRXSingleOrderEx()
+            {
+                TradeUnit = TradeUnit,
+                Side = SelectedSide,
+                Market = Market.GetValueOrDefault(),
+                Symbol = Stock != null ? Stock.Symbol : Symbol,
+                Quantity = EntrustQty,
+                PriceType = TRXPriceType.LIMIT
+            });
+
+            RaiseOrderSuccess(TradeType.Normal);
         }
 
         /// <summary>

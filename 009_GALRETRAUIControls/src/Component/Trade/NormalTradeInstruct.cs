@@ -145,8 +145,8 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
         public override void DoOrder()
         {
-            // Unlike the algo path, this path also sends the entered price for the NORMAL and OTC
-            // markets, whatever the price type.
+            // As on the algo path, the entered price is sent only for limit, five-level and rival
+            // price types.
             var request = new TRXSingleOrderEx
             {
                 TradeUnit = TradeUnit,
