@@ -29,6 +29,9 @@ namespace GALRETRA.UI.Controls
             SimpleOrderViewModel = new ArbStockOrderViewModel(this);
             DoubleCancelOrderCommand = new RelayCommand<object>(OnDoubleCancelOrder);
             SelectedETF = eTFBasket.ETFSecurity;
+            // The tab's orders carry this key, so its order list picks them out of all reports.
+            StrategyID = HttpChannel.CreateKey().ToString();
+            DataCoach.Instance.SubSingleEvent<OrderInfo>(OnOrderInfo);
         }
 
         public event EventHandler<ProductListItem> OnProductChanged;
@@ -45,6 +48,11 @@ namespace GALRETRA.UI.Controls
         public bool IsOrderConfirm { get; set; }
 
         public ObservableCollection<ArbBasketItem> Items { get; } = new ObservableCollection<ArbBasketItem>();
+
+        /// <summary>
+        /// The orders sent from this tab, newest first; a double-click cancels one.
+        /// </summary>
+        public DispatcherObservableCollection<OrderInfo> Orders { get; } = new DispatcherObservableCollection<OrderInfo>();
 
         public ProductListItem Product
         {
@@ -90,16 +98,30 @@ namespace GALRETRA.UI.Controls
         public void Dispose()
         {
             SimpleOrderViewModel?.Dispose();
+            product?.Dispose();
+            DataCoach.Instance.UnSubSingleEvent<OrderInfo>(OnOrderInfo);
         }
 
         private void OnDoubleCancelOrder(object o)
         {
-            var order = o as OrderReport;
+            var order = o as OrderInfo;
             if (order?.TRXOrderReport == null)
             {
                 return;
             }
             HttpChannel.CancelOrder(new TRXOrderCancelRequest() { TradeUnit = order.TRXOrderReport.TradeUnit, OrderID = order.TRXOrderReport.OrderID });
+        }
+
+        /// <summary>
+        /// An order report joins the list the first time one of this tab's orders is reported;
+        /// later reports update the same OrderInfo.
+        /// </summary>
+        private void OnOrderInfo(OrderInfo obj, DataOp? op)
+        {
+            if (obj?.TRXOrderReport?.StrategyID == StrategyID && !Orders.Contains(obj))
+            {
+                Orders.Insert(0, obj);
+            }
         }
     }
 }

@@ -1,6 +1,8 @@
 using System.Windows.Controls;
 using System.Windows.Input;
 using GALRETRA.UI.CSS;
+using GALRETRA.UI.Framework;
+using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
 
 namespace GALRETRA.UI.Controls
@@ -17,9 +19,19 @@ namespace GALRETRA.UI.Controls
         {
             this.tabControl = tabControl;
             DobuleClickAddETFCommand = new RelayCommand<object>(OnDobuleClickAddETF);
+            // 全部ETF: one row for each ETF security DataCoach holds.
+            foreach (var etf in DataCoach.Instance.GetDataList<EX_ETFSecurity>())
+            {
+                ETFBaskets.Add(new ETFBasket { ETFSecurity = etf });
+            }
         }
 
         public ICommand DobuleClickAddETFCommand { get; private set; }
+
+        /// <summary>
+        /// The fund list the ETFs are added from.
+        /// </summary>
+        public ETFBasketList ETFBaskets { get; } = new ETFBasketList { OptionalType = OptionalType.All };
 
         private void OnDobuleClickAddETF(object o)
         {

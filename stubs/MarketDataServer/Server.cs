@@ -205,7 +205,11 @@ namespace MarketDataServer
                 ETFArbQuotation etfArbQuotation;
                 if (parts.Length == 3 && etfArbQuotations.TryGetValue(parts[2], out etfArbQuotation))
                 {
-                    Send(identity, topic, etfArbQuotation);
+                    // The push names the product and the ETF as the topic does, without the
+                    // market: "arb_1_510050" (the client reads the product from its second part).
+                    var push = etfArbQuotation.Clone();
+                    push.Symbol = ArbTopicPrefix + parts[1] + "_" + etfArbQuotation.Symbol;
+                    Send(identity, topic, push);
                 }
                 return;
             }

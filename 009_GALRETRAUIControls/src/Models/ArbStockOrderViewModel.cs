@@ -59,6 +59,8 @@ namespace GALRETRA.UI.Controls.Models {
             this.SetCanBuyQtyCommand = new DelegateCommand<object>(OnSetCanBuyQty);
             this.SetGapQtyCommand = new DelegateCommand<object>(OnSetGapQty);
             this.CanRemQtyCommandCommand = new DelegateCommand<object>(OnCanRemQtyCommand);
+            DataCoach.Instance.SubSingleEvent<TRXBalance>(this.OnTRXBalance);
+            DataCoach.Instance.SubSingleEvent<ETFCreationTradeRecord>(this.OnETFCreationTradeRecord);
         }
 
         public Int32? AccountId {
@@ -67,6 +69,10 @@ namespace GALRETRA.UI.Controls.Models {
             }
             set {
                 this.Set(() => this.AccountId, ref this.accountId, value);
+                // The trade unit chooses the basket's product and the cash the buyable quantity
+                // is counted from.
+                this.Parent.Product = TradeProxy.Instance.GetProductListItemByAccountID(value ?? 0);
+                this.AvailableBalance = DataCoach.Instance.GetBalacne(value ?? 0)?.AvailableBalance ?? 0;
             }
         }
 
@@ -413,6 +419,8 @@ namespace GALRETRA.UI.Controls.Models {
         /// </summary>
         public void Dispose() {
             this.UnSubETF();
+            DataCoach.Instance.UnSubSingleEvent<TRXBalance>(this.OnTRXBalance);
+            DataCoach.Instance.UnSubSingleEvent<ETFCreationTradeRecord>(this.OnETFCreationTradeRecord);
         }
 
         /// <summary>
@@ -743,6 +751,16 @@ namespace GALRETRA.UI.Controls.Models {
                 }
             }
             this.EtfArbMarektData = obj;
+        }
+
+        private void OnETFCreationTradeRecord(ETFCreationTradeRecord obj, DataOp? op) {
+            this.SetCreationTradeRecord(obj);
+        }
+
+        private void OnTRXBalance(TRXBalance obj, DataOp? op) {
+            if (obj.TradeUnit == this.AccountId) {
+                this.AvailableBalance = obj.AvailableBalance;
+            }
         }
 
         private void OnSellAlgo(Object o) {

@@ -73,7 +73,7 @@ namespace GALRETRA.Tests.MarketData
 
             Assert.True(SpinWait.SpinUntil(() => spi.ArbQuotes.Any(), Wait));
             var arb = spi.ArbQuotes.First();
-            Assert.Equal("510050", arb.Symbol);
+            Assert.Equal("arb_1_510050", arb.Symbol);
             Assert.Equal("SH", arb.Market);
             Assert.Equal(0.0002, arb.Discount);
             Assert.Equal(0.0004, arb.Premium);
