@@ -32,6 +32,8 @@ namespace GALRETRA.UI.Controls
 
         private ProductListItem product;
 
+        private List<ProductListItem> productListSource;
+
         private TraSecFund selectedAcct;
 
         private string selectedOpt;
@@ -53,6 +55,7 @@ namespace GALRETRA.UI.Controls
             // Starts on the first entry, so an order can be sent without the user picking an
             // option.
             SelectedOpt = OptTypes.First<KeyValuePair<string, string>>().Key;
+            ProductListSource = TradeProxy.Instance.GetProductList(x => x.AccountType == AccountType.Stock);
         }
 
         public string Code
@@ -136,6 +139,18 @@ namespace GALRETRA.UI.Controls
             set
             {
                 Set<ProductListItem>((() => Product), ref this.product, value);
+            }
+        }
+
+        public List<ProductListItem> ProductListSource
+        {
+            get
+            {
+                return this.productListSource;
+            }
+            set
+            {
+                Set<List<ProductListItem>>((() => ProductListSource), ref this.productListSource, value);
             }
         }
 

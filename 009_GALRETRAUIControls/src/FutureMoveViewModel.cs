@@ -190,6 +190,8 @@ namespace GALRETRA.UI.Controls
             };
 
             (dialog.DataContext as FutureMoveEditViewModel).StrategyOperationType = StrategyOperationType.StrategyInsertOperation;
+            // The roll is added for the account of the position selected in the list below.
+            (dialog.DataContext as FutureMoveEditViewModel).Product = TradeProxy.Instance.GetProductListItemByAccountID(PositionViewModel.SelectedItem?.TradeUnit ?? 0);
             dialog.Owner = Application.Current.MainWindow;
             dialog.Show();
         }

@@ -16,6 +16,8 @@ namespace GALRETRA.UI.Controls
     {
         private readonly ConcurrentDictionary<string, TRXPositionExt> positions = new ConcurrentDictionary<string, TRXPositionExt>();
 
+        private readonly ConcurrentDictionary<long, ProductListItem> productListItems = new ConcurrentDictionary<long, ProductListItem>();
+
         private TradeProxy()
         {
         }
@@ -33,12 +35,19 @@ namespace GALRETRA.UI.Controls
         }
 
         /// <summary>
-        /// The account with its product; null when the account is not loaded.
+        /// The account with its product, one item per account, created on first use and updated
+        /// on each later call; null when the account is not loaded.
         /// </summary>
         public ProductListItem GetProductListItemByAccountID(long accountID)
         {
             var account = GetCsrAccount((int)accountID);
-            return account == null ? null : new ProductListItem(DataCoach.Instance.GetProduct(account.ProductID), account);
+            if (account == null)
+            {
+                return null;
+            }
+            var result = productListItems.GetOrAdd(accountID, key => new ProductListItem(DataCoach.Instance.GetProduct(account.ProductID), account));
+            result.Set(DataCoach.Instance.GetProduct(account.ProductID), account);
+            return result;
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using com.galretra.api;
@@ -14,7 +15,11 @@ namespace GALRETRA.UI.Controls
         public UcFuturesTrade()
         {
             InitializeComponent();
-            this.DataContext = new UcFuturesTradeViewModel();
+            var vm = new UcFuturesTradeViewModel();
+            // As on the option screen, the first futures account is selected, which sets the order
+            // ticket's product.
+            vm.SelectedFund = TradeProxy.Instance.GetTraSecFunds(x => x.AccountType == AccountType.Future).FirstOrDefault();
+            this.DataContext = vm;
         }
     }
 }

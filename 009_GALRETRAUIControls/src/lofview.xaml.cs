@@ -44,6 +44,7 @@ namespace GALRETRA.UI.Controls
             };
             // Starts on the first entry so SelectedOpt is never the default pair with a null key.
             this.SelectedOpt = this.OptTypes.First();
+            this.ProductListSource = TradeProxy.Instance.GetProductList(x => x.AccountType == AccountType.Stock);
         }
 
         private long entrustQty;
@@ -147,6 +148,19 @@ namespace GALRETRA.UI.Controls
             set
             {
                 Set(() => Product, ref product, value);
+            }
+        }
+
+        private List<ProductListItem> productListSource;
+        public List<ProductListItem> ProductListSource
+        {
+            get
+            {
+                return productListSource;
+            }
+            set
+            {
+                Set(() => ProductListSource, ref productListSource, value);
             }
         }
 
