@@ -191,6 +191,15 @@ namespace TradingServer
         }
 
         /// <summary>
+        /// The records a table holds now; none for a table that holds none.
+        /// </summary>
+        public IEnumerable<JObject> Records(string table)
+        {
+            Dictionary<string, JToken> records;
+            return tables.TryGetValue(table, out records) ? records.Values.OfType<JObject>().ToList() : new List<JObject>();
+        }
+
+        /// <summary>
         /// Gives an added record the table's next key and writes it into the record's key field
         /// when that is still empty.
         /// </summary>

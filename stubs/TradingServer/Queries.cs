@@ -66,17 +66,9 @@ namespace TradingServer
         };
 
         /// <summary>
-        /// The list of each kind of securities, of monitor messages and of forced refresh (a kind
-        /// without a list gets no answer).
+        /// The list of each kind of monitor messages and of forced refresh (a kind without a list
+        /// gets no answer).
         /// </summary>
-        private static readonly Dictionary<QuerySecuritiesType, Type> securityLists = new Dictionary<QuerySecuritiesType, Type>
-        {
-            { QuerySecuritiesType.QueryCommonSecurity, typeof(CommonSecurityList) },
-            { QuerySecuritiesType.QueryMarginSecurity, typeof(MarginSecurityList) },
-            { QuerySecuritiesType.QueryEtf, typeof(ETFList) },
-            { QuerySecuritiesType.QueryCommonSecurityMareketDataInfo, typeof(CommonSecurityMarketDataInfoList) }
-        };
-
         private static readonly Dictionary<MonitorMessageType, Type> monitorLists = new Dictionary<MonitorMessageType, Type>
         {
             { MonitorMessageType.ProcessMsgType, typeof(ProcessMsgList) },
@@ -140,15 +132,6 @@ namespace TradingServer
             var request = ((MessageParser)type.GetProperty("Parser").GetValue(null)).ParseFrom(body);
             Send(querySocket, identity, Finish(request, (IMessage)Activator.CreateInstance(emptyLists[type])));
             return true;
-        }
-
-        private void QuerySecurities(byte[] identity, QuerySecuritiesRequest request)
-        {
-            Type type;
-            if (securityLists.TryGetValue(request.SecuritiesType, out type))
-            {
-                Send(querySocket, identity, Finish(request, (IMessage)Activator.CreateInstance(type)));
-            }
         }
 
         /// <summary>
