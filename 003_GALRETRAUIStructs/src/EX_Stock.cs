@@ -72,10 +72,8 @@ namespace GALRETRA.UI.Structs
                 {
                     LastPrice = value.LastPrice;
                     PreClose = value.PreClose;
-                    // Upper limit goes into LowLimit and lower limit into HighLimit, so the two
-                    // names hold swapped values.
-                    LowLimit = value.UpperLimitPrice;
-                    HighLimit = value.LowerLimitPrice;
+                    HighLimit = value.UpperLimitPrice;
+                    LowLimit = value.LowerLimitPrice;
 
                     // Order sets the priority: at the lower limit it counts as DownLimit even if
                     // the stock is also stopped.
