@@ -21,7 +21,9 @@ namespace GALRETRA.UI.Controls
     {
         public UcHKSzStockTradeVM()
         {
-    
+            // The HK price types are those whose PriceTypeLimit lists SZ_HK.
+            HKPriceTypeList = this.Enums<Framework.PriceType>().Where(i => i.GetAttribute<PriceTypeLimitAttribute>(true).Types.Contains(TRXMarket.SZ_HK)).ToList();
+            HKPriceType = HKPriceTypeList.First();
         }
 
         public override Structs.AccountType[] AccountType
@@ -55,7 +57,8 @@ namespace GALRETRA.UI.Controls
             set => Set(() => MarketType, ref marketType, value);
         }
 
-        private TRXMarket[] marketTypeArray;
+        // Set before the base constructor runs, since its order and position filters read MarketTypeArray.
+        private TRXMarket[] marketTypeArray = new TRXMarket[] { TRXMarket.SZ_HK };
         public override TRXMarket[] MarketTypeArray => marketTypeArray;
 
         /// <summary>
