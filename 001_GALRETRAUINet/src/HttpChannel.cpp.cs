@@ -1,11 +1,36 @@
+using com.cytatix.jalratra.common.netcomm.proto;
 using com.galretra.api;
 using com.galretra.api.impl;
 using GALRETRA.UI.CSS;
+using GALRETRA.UI.Structs.APIStructs;
 
 namespace GALRETRA.UI.Net
 {
     public partial class HttpChannel
     {
+        /// <summary>
+        /// 查询配对交易策略
+        /// </summary>
+        public static void QueryPairTradingStrategy(TRXQueryPairTradingStrategyRequest request)
+        {
+            try
+            {
+                request.RequestId = GetKey(null, true);
+                Utility.AppLog.TradeLogger.Info(() => $"[Client]:[QueryPairTradingStrategy]{request.RequestId}");
+                Client.Connection.QueryPairTradingStrategy(new QueryPairTradingStrategyRequest
+                {
+                    RequestId = request.RequestId,
+                    ServerId = request.ServerId ?? string.Empty,
+                    StrategyId = request.StrategyId
+                });
+            }
+            catch (System.Exception e)
+            {
+                Toast.Show(e.Message);
+                Utility.AppLog.TradeLogger.Error(e);
+            }
+        }
+
         public static void ResumeAlgoOrder(TRXAlgoOrderResumeRequest request)
         {
             try
@@ -63,6 +88,52 @@ namespace GALRETRA.UI.Net
             {
                 Utility.AppLog.TradeLogger.Info(() => "[Client]:[SendInstrustOrderAction]" + Utility.JsonHelper.SwifterToJson(request));
                 Client.Connection.SendInstrustOrderAction(request);
+            }
+            catch (System.Exception e)
+            {
+                Toast.Show(e.Message);
+                Utility.AppLog.TradeLogger.Error(e);
+            }
+        }
+
+        /// <summary>
+        /// 配对交易策略的启动、暂停、停止、删除
+        /// </summary>
+        public static void SendPairTradingAction(TRXPairTradingActionRequest request)
+        {
+            try
+            {
+                request.RequestId = GetKey(null, true);
+                Utility.AppLog.TradeLogger.Info(() => "[Client]:[SendPairTradingAction]" + Utility.JsonHelper.SwifterToJson(request));
+                Client.Connection.SendPairTradingAction(new PairTradingActionRequest
+                {
+                    RequestId = request.RequestId,
+                    Action = Utils.Convert(request.Action),
+                    Strategy = request.Strategy.Convert()
+                });
+            }
+            catch (System.Exception e)
+            {
+                Toast.Show(e.Message);
+                Utility.AppLog.TradeLogger.Error(e);
+            }
+        }
+
+        /// <summary>
+        /// 配对交易策略的增加、修改
+        /// </summary>
+        public static void SendPairTradingOperation(TRXPairTradingOperationRequest request)
+        {
+            try
+            {
+                request.RequestId = GetKey(null, true);
+                Utility.AppLog.TradeLogger.Info(() => "[Client]:[SendPairTradingOperation]" + Utility.JsonHelper.SwifterToJson(request));
+                Client.Connection.SendPairTradingOperation(new PairTradingOperationRequest
+                {
+                    RequestId = request.RequestId,
+                    Operation = Utils.Convert(request.Operation),
+                    Strategy = request.Strategy.Convert()
+                });
             }
             catch (System.Exception e)
             {

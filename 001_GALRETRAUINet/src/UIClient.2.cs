@@ -1058,6 +1058,35 @@ namespace GALRETRA.UI.Net
                 HttpChannel.PubMsg(new List<StrategyActionReject>() { msg55 }, null, null, null, 0, "DataCoach", null, true, false, true);
             }
             #endregion
+            #region 配对交易
+            ///<summary>
+            ///配对交易策略查询响应
+            ///</summary>
+            var msg65_list = e as PairTradingStrategyList;
+            if (msg65_list != null)
+            {
+                AppLog.TradeLogger.Info(() => "[[Sever][PairTradingStrategyList]:" + JsonHelper.SwifterToJson(msg65_list, Swifter.Json.JsonFormatterOptions.PrettyNonUnicode));
+                HttpChannel.PubMsg(msg65_list.Reports.Select(x => new TRXPairTradingStrategy(x)).ToList(), null, null, null, 0, "DataCoach", null, msg65_list.IsLast, msg65_list.IsHistory, msg65_list.IsSuccess);
+            }
+            ///<summary>
+            ///配对交易策略增加、修改、启动、暂停、停止、删除的响应
+            ///</summary>
+            var msg66 = e as PairTradingStrategyResponse;
+            if (msg66 != null)
+            {
+                AppLog.TradeLogger.Info(() => "[[Sever][PairTradingStrategyResponse]:" + JsonHelper.SwifterToJson(msg66, Swifter.Json.JsonFormatterOptions.PrettyNonUnicode));
+                HttpChannel.PubMsg(new List<TRXPairTradingStrategy>() { new TRXPairTradingStrategy(msg66.Strategy) }, null, null, null, 0, "DataCoach", null, true, false, true);
+            }
+            ///<summary>
+            ///配对交易策略推送
+            ///</summary>
+            var msg67 = e as PairTradingStrategy;
+            if (msg67 != null)
+            {
+                AppLog.TradeLogger.Info(() => "[[Sever][PairTradingStrategy]:" + JsonHelper.SwifterToJson(msg67, Swifter.Json.JsonFormatterOptions.PrettyNonUnicode));
+                HttpChannel.PubMsg(new List<TRXPairTradingStrategy>() { new TRXPairTradingStrategy(msg67) }, null, null, null, 0, "DataCoach", null, true, false, true);
+            }
+            #endregion
             #region Convotc
 
             ///<summary>

@@ -1178,6 +1178,80 @@ namespace com.galretra.api.managing
                 throw new GALRETRAException(ex.Message, ex);
             }
         }
+
+        /// <summary>
+        /// Pair-trading strategies: the caller builds the request from the UI's pair-trading
+        /// records (they sit in GALRETRA.UI.Structs, above this assembly); the session is set here.
+        /// Inserts, updates or deletes a strategy.
+        /// </summary>
+        public void SendPairTradingOperation(PairTradingOperationRequest req)
+        {
+            CheckLoginStatus();
+            try
+            {
+                req.SessionToken = sessionId;
+                req.ClientId = clientId;
+
+                CheckTradingConnStatus();
+                EncodingUtils.SendProtoMessage(req, this.tradingSocket);
+            }
+            catch (GALRETRAException ex)
+            {
+                throw ex;
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex.Message, ex);
+                throw new GALRETRAException(ex.Message, ex);
+            }
+        }
+
+        /// <summary>
+        /// Starts (resumes), suspends, stops or removes a pair-trading strategy.
+        /// </summary>
+        public void SendPairTradingAction(PairTradingActionRequest req)
+        {
+            CheckLoginStatus();
+            try
+            {
+                req.SessionToken = sessionId;
+                req.ClientId = clientId;
+
+                CheckTradingConnStatus();
+                EncodingUtils.SendProtoMessage(req, this.tradingSocket);
+            }
+            catch (GALRETRAException ex)
+            {
+                throw ex;
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex.Message, ex);
+                throw new GALRETRAException(ex.Message, ex);
+            }
+        }
+
+        public void QueryPairTradingStrategy(QueryPairTradingStrategyRequest req)
+        {
+            CheckLoginStatus();
+            try
+            {
+                req.SessionToken = sessionId;
+                req.ClientId = clientId;
+
+                CheckQueryingConnStatus();
+                EncodingUtils.SendProtoMessage(req, this.querySocket);
+            }
+            catch (GALRETRAException ex)
+            {
+                throw ex;
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex.Message, ex);
+                throw new GALRETRAException(ex.Message, ex);
+            }
+        }
         public void QueryRefApplyCompact(TRXQueryRefApplyCompactRequest request)
         {
             CheckLoginStatus();

@@ -27,12 +27,12 @@ namespace GALRETRA.UI.Controls
         }
 
         /// <summary>
-        /// 返回操作结果
+        /// 返回编辑后的策略, 取消时为null
         /// </summary>
         /// <param name="editorType"></param>
         /// <param name="pairTradingStrategy"></param>
         /// <returns></returns>
-        public static bool Show(EditorType editorType,APIStructs.TRXPairTradingStrategy pairTradingStrategy = null)
+        public static APIStructs.TRXPairTradingStrategy Show(EditorType editorType,APIStructs.TRXPairTradingStrategy pairTradingStrategy = null)
         {
             if (pairTradingStrategy == null)
             {
@@ -41,10 +41,13 @@ namespace GALRETRA.UI.Controls
             else
             {
                 //此处需要拷贝出来
-                pairTradingStrategy = pairTradingStrategy.DeepCloneJson<APIStructs.TRXPairTradingStrategy>();
+                // Replace keeps the copied legs from being added to the two default legs (as in
+                // DoImport).
+                pairTradingStrategy = JsonConvert.DeserializeObject<APIStructs.TRXPairTradingStrategy>(JsonConvert.SerializeObject(pairTradingStrategy),
+                    new JsonSerializerSettings { ObjectCreationHandling = ObjectCreationHandling.Replace });
             }
             // A null DialogResult, from closing the window, counts as false like Cancel.
-            return new PairTradingWindow(editorType,pairTradingStrategy).ShowDialog() == true;
+            return new PairTradingWindow(editorType,pairTradingStrategy).ShowDialog() == true ? pairTradingStrategy : null;
         }
     }
 

@@ -60,6 +60,10 @@ namespace GALRETRA.UI.Controls
             StartStrategy = new RelayCommand(DoStartStrategy);
             StopStrategy = new RelayCommand(DoStopStrategy);
             StrategySearchCallBack = new CallBackCommand(DoStrategySearchCallBack);
+            StrategyList = new DispatcherObservableCollection<APIStructs.TRXPairTradingStrategy>();
+            // The query's answer, the answers to the operations and actions and the server's pushes.
+            MessageHub.SubNetMsg<NetData<List<APIStructs.TRXPairTradingStrategy>>>(OnStrategyList);
+            HttpChannel.QueryPairTradingStrategy(new APIStructs.TRXQueryPairTradingStrategyRequest());
         }
 
         /// <summary>
@@ -119,8 +123,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         private void DoAddStrategy()
         {
-            // The result is ignored, so the strategy list is not changed here.
-            PairTradingWindow.Show(EditorType.Add);
+            SendStrategyOperation(EditorType.Add, null);
         }
 
         /// <summary>
@@ -128,9 +131,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         private void DoCopyStrategy()
         {
-            // No strategy is passed, so copy and update open with an empty strategy rather than
-            // SelectedStrategy.
-            PairTradingWindow.Show(EditorType.Copy);
+            SendStrategyOperation(EditorType.Copy, SelectedStrategy);
         }
 
         /// <summary>
@@ -138,7 +139,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         private void DoModifyStrategy()
         {
-            PairTradingWindow.Show(EditorType.Modify);
+            SendStrategyOperation(EditorType.Modify, SelectedStrategy);
         }
 
         /// <summary>
@@ -174,8 +175,25 @@ namespace GALRETRA.UI.Controls
         }
 
         /// <summary>
-        /// Sends the action for the selected strategy after a confirmation. The primary leg's
-        /// account stands for the strategy's.
+        /// Sends the strategy the dialog hands back: a modified one as an update, an added or
+        /// copied one as a new strategy. Nothing is sent when the dialog is canceled.
+        /// </summary>
+        private void SendStrategyOperation(EditorType editorType, APIStructs.TRXPairTradingStrategy strategy)
+        {
+            strategy = PairTradingWindow.Show(editorType, strategy);
+            if (strategy == null)
+            {
+                return;
+            }
+            HttpChannel.SendPairTradingOperation(new APIStructs.TRXPairTradingOperationRequest
+            {
+                Operation = editorType == EditorType.Modify ? TRXStrategyOperationType.StrategyUpdateOperation : TRXStrategyOperationType.StrategyInsertOperation,
+                Strategy = strategy
+            });
+        }
+
+        /// <summary>
+        /// Sends the action for the selected strategy after a confirmation.
         /// </summary>
         private void SendStrategyAction(TRXStrategyActionType actionType, string actionName)
         {
@@ -188,12 +206,46 @@ namespace GALRETRA.UI.Controls
             {
                 return;
             }
-            HttpChannel.T0SendStrategyInstructionAction(new TRXStrategyInstructionActionRequest
+            HttpChannel.SendPairTradingAction(new APIStructs.TRXPairTradingActionRequest
             {
-                ActionType = actionType,
-                StrategyId = SelectedStrategy.StrategyId,
-                TradeUnit = SelectedStrategy.StrategyParameters.PairTradingLegList[0].TradeUnit
+                Action = actionType,
+                Strategy = SelectedStrategy
             });
+        }
+
+        /// <summary>
+        /// A known strategy is replaced (and stays selected), a new one is added and a removed one
+        /// taken out; a rejected one only shows its error.
+        /// </summary>
+        private void OnStrategyList(NetData<List<APIStructs.TRXPairTradingStrategy>> obj)
+        {
+            foreach (var strategy in obj.Data)
+            {
+                if (strategy.StrategyStatus.Status == TRXStrategyStatusType.StrategyStatusRejected)
+                {
+                    Toast.Show(strategy.StrategyStatus.ErrorMessage);
+                    continue;
+                }
+                var old = StrategyList.FirstOrDefault(i => i.StrategyId == strategy.StrategyId);
+                if (strategy.StrategyStatus.Status == TRXStrategyStatusType.StrategyStatusRemoved)
+                {
+                    StrategyList.Remove(old);
+                }
+                else if (old == null)
+                {
+                    StrategyList.Add(strategy);
+                }
+                else
+                {
+                    // Taken first: the grid drops its selection when the row is replaced.
+                    var selected = SelectedStrategy;
+                    StrategyList[StrategyList.IndexOf(old)] = strategy;
+                    if (selected == old)
+                    {
+                        SelectedStrategy = strategy;
+                    }
+                }
+            }
         }
 
         private System.Collections.IList DoStrategySearchCallBack(string filter, int pageNum, int pageSize)

@@ -238,6 +238,12 @@ namespace TradingServer
                 case nameof(StrategyActionRequest):
                     StrategyAction(identity, StrategyActionRequest.Parser.ParseFrom(body));
                     break;
+                case nameof(PairTradingOperationRequest):
+                    PairTradingOperation(identity, PairTradingOperationRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(PairTradingActionRequest):
+                    PairTradingAction(identity, PairTradingActionRequest.Parser.ParseFrom(body));
+                    break;
                 case nameof(OptionStrategyCombinationSplitOrder):
                     CombineOrSplit(identity, OptionStrategyCombinationSplitOrder.Parser.ParseFrom(body));
                     break;
@@ -310,6 +316,9 @@ namespace TradingServer
                     break;
                 case nameof(QueryStrategyInstructionRequest):
                     QueryStrategyInstruction(identity, QueryStrategyInstructionRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryPairTradingStrategyRequest):
+                    QueryPairTradingStrategy(identity, QueryPairTradingStrategyRequest.Parser.ParseFrom(body));
                     break;
                 case nameof(QuerySecuritiesRequest):
                     QuerySecurities(identity, QuerySecuritiesRequest.Parser.ParseFrom(body));

@@ -1,6 +1,6 @@
 // The strategy side of the trading server stand-in: strategy orders (held until the day they are
-// to be sent), strategy templates and strategy instructions (T0, futures roll, pair trading) with
-// their actions.
+// to be sent), strategy templates and strategy instructions (T0, futures roll) with their actions.
+// Pair-trading strategies are in PairTrading.cs.
 using com.cytatix.jalratra.common.netcomm.proto;
 using System.Collections.Generic;
 using System.Linq;

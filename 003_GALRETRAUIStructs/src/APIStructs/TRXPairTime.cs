@@ -12,10 +12,11 @@ namespace GALRETRA.UI.Structs.APIStructs
         public DateTime Start { get; set; } = DateTime.Now;
 
         /// <summary>
-        /// Returns null unless the text splits on '-' into exactly two parts. A part that fails to
-        /// parse keeps the construction time rather than failing, e.g. "x-10:00" gives Start = now.
+        /// Returns null unless the text splits on '-' into exactly two parts. Each part is read in
+        /// the format Convert writes; a part that fails to parse keeps the construction time rather
+        /// than failing, e.g. "x-100000" with "HHmmss" gives Start = now.
         /// </summary>
-        public static TRXPairTime Parse(string validDate)
+        public static TRXPairTime Parse(string validDate, string stringformat)
         {
             var ss = validDate?.Split('-');
 
@@ -23,12 +24,12 @@ namespace GALRETRA.UI.Structs.APIStructs
             {
                 var pan = new TRXPairTime();
 
-                if (DateTime.TryParse(ss[0], out DateTime d1))
+                if (DateTime.TryParseExact(ss[0], stringformat, null, System.Globalization.DateTimeStyles.None, out DateTime d1))
                 {
                     pan.Start = d1;
                 }
 
-                if (DateTime.TryParse(ss[1], out DateTime d2))
+                if (DateTime.TryParseExact(ss[1], stringformat, null, System.Globalization.DateTimeStyles.None, out DateTime d2))
                 {
                     pan.End = d2;
                 }

@@ -1,5 +1,6 @@
 using com.cytatix.jalratra.common.netcomm.proto;
 using GALRETRA.UI.Utility;
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -34,12 +35,12 @@ namespace GALRETRA.UI.Structs.APIStructs
             BasisBuffer = strategyParameters.BasisBuffer;
             // Null when the wire text is not exactly one start-end pair; Convert would then fail
             // on ValidDate.
-            ValidDate = TRXPairTime.Parse(strategyParameters.ValidDate);
+            ValidDate = TRXPairTime.Parse(strategyParameters.ValidDate, "yyyyMMdd");
             Tolerance = strategyParameters.Tolerance;
             EnableTolerance = strategyParameters.EnableTolerance;
-            // Split on ';', one pair per part. An empty or malformed part becomes a null entry,
-            // which Convert would fail on.
-            ValidTimes = strategyParameters.ValidTimes.Split(';').Select(i => TRXPairTime.Parse(i)).ToObservableCollection();
+            // Split on ';', one pair per part; no text gives no pairs. A malformed part becomes a
+            // null entry, which Convert would fail on.
+            ValidTimes = strategyParameters.ValidTimes.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(i => TRXPairTime.Parse(i, "HHmmss")).ToObservableCollection();
             EnablePassiveCatchUpParameters = strategyParameters.EnablePassiveCatchUpParameters;
             AlgoOrderType = (TRXAlgoOrdType)strategyParameters.AlgoOrderType;
             MarketDepthPercent = strategyParameters.MarketDepthPercent;

@@ -8,6 +8,13 @@ namespace GALRETRA.UI.Structs.APIStructs
     /// </summary>
     public class TRXPairTradingStrategyStatus
     {
+        /// <summary>
+        /// For the dialog's JSON copy of a strategy (PairTradingWindow.Show).
+        /// </summary>
+        public TRXPairTradingStrategyStatus()
+        {
+        }
+
         public TRXPairTradingStrategyStatus(PairTradingStrategyStatus strategyStatus)
         {
             CurrentBasis = strategyStatus.CurrentBasis;
