@@ -33,6 +33,7 @@ namespace GALRETRA.Tests.Net
                 // As PairTradingWindow hands it back: two legs of trade unit 5001.
                 var strategy = new TRXPairTradingStrategy { ServerId = "", StrategyName = "pair-test" };
                 strategy.StrategyParameters.BasisFormula = "1.最新价-2.最新价";
+                strategy.StrategyParameters.ValidDate = new TRXPairTime { Start = new DateTime(2026, 1, 5), End = new DateTime(2026, 12, 31) };
                 strategy.StrategyParameters.PairTradingLegList[0].TradeUnit = 5001;
                 strategy.StrategyParameters.PairTradingLegList[0].Symbol = "600000";
                 strategy.StrategyParameters.PairTradingLegList[1].TradeUnit = 5001;
@@ -56,6 +57,7 @@ namespace GALRETRA.Tests.Net
                 Assert.Equal(TRXStrategyStatusType.StrategyStatusNormal, listed.StrategyStatus.Status);
                 Assert.Equal("pair-test", listed.StrategyName);
                 Assert.Equal("000001", listed.StrategyParameters.PairTradingLegList[1].Symbol);
+                Assert.Equal(new DateTime(2026, 12, 31), listed.StrategyParameters.ValidDate.End);
             }
             finally
             {
