@@ -10,6 +10,7 @@ using GALRETRA.Plugin.Appoint;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Utility;
 using GALRETRA.UI.Framework;
+using GALRETRA.UI.Framework.Units;
 using GALRETRA.UI.Controls.Models;
 using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs.APIStructs;
@@ -447,56 +448,12 @@ namespace GALRETRA.UI.Controls
 
         private void DoCancelAllOrderCommand()
         {
-            // Every order shown that can still be cancelled, ticked or not.
-            List<OrderInfo> items = TraClientOrderComCollection.Children.Where(i => GALRETRA.UI.Framework.Units.BusinessHelper.CheckCancelOrderInfo(i)).ToList();
-            if (items.IsEmpty())
-            {
-                Toast.Show("无可撤单订单");
-                return;
-            }
-            if (DataCoach.Instance.GetUserConfig()?.IsTipOnCancelOrder == true && MessageBoxEx.Show("是否撤销全部订单?",
-                MessageBoxButton.YesNo,
-                MessageBoxImage.Asterisk,
-                MessageBoxResult.None,
-                MessageBoxOptions.None,
-                () => DataCoach.Instance.GetUserConfig().IsTipOnCancelOrder = false,
-                SizeToContent.Manual) != MessageBoxResult.Yes)
-            {
-                return;
-            }
-            foreach (OrderInfo obj in items)
-            {
-                HttpChannel.CancelOrder(new TRXOrderCancelRequest { TradeUnit = obj.TRXOrderReport.TradeUnit, OrderID = obj.OrderID });
-            }
-            Toast.Show($"撤销指令发送完成,共发出[{items.Count}]条撤单请求");
+            BusinessHelper.CancelOrder(TraClientOrderComCollection.Children.ToList(), "撤销全部订单?");
         }
 
         private void DoCancelOrderCommand()
         {
-            // Only the ticked rows; the ticks are cleared even when none of them can be cancelled.
-            List<OrderInfo> items = TraClientOrderComCollection.Children.Where(i => GALRETRA.UI.Framework.Units.BusinessHelper.CheckCancelOrderInfo(i) && i.IsSelected == true).ToList();
-            if (items.IsEmpty())
-            {
-                TraClientOrderComCollection.Children.ForEach(i => i.IsSelected = false);
-                Toast.Show("未选中可撤单订单");
-                return;
-            }
-            if (DataCoach.Instance.GetUserConfig()?.IsTipOnCancelOrder == true && MessageBoxEx.Show("是否撤单选中的订单?",
-                MessageBoxButton.YesNo,
-                MessageBoxImage.Asterisk,
-                MessageBoxResult.None,
-                MessageBoxOptions.None,
-                () => DataCoach.Instance.GetUserConfig().IsTipOnCancelOrder = false,
-                SizeToContent.Manual) != MessageBoxResult.Yes)
-            {
-                return;
-            }
-            foreach (OrderInfo obj in items)
-            {
-                HttpChannel.CancelOrder(new TRXOrderCancelRequest { TradeUnit = obj.TRXOrderReport.TradeUnit, OrderID = obj.OrderID });
-            }
-            TraClientOrderComCollection.Children.ForEach(i => i.IsSelected = false);
-            Toast.Show($"撤销指令发送完成,共发出[{items.Count}]条撤单请求");
+            BusinessHelper.CancelOrder(TraClientOrderComCollection.Children.Where(x => x.IsSelected.GetValueOrDefault()).ToList(), "撤销选中订单?");
         }
 
         private void DoIPOCommand()
