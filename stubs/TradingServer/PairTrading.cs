@@ -77,25 +77,8 @@ namespace TradingServer
             else if (text == null)
             {
                 var current = kept.StrategyStatus.Status;
-                bool running = current == StrategyStatusType.StrategyStatusNormal || current == StrategyStatusType.StrategyStatusSuspended;
-                switch (request.Action)
-                {
-                    case StrategyActionType.StrategyResumeAction:
-                        status = current == StrategyStatusType.StrategyStatusSuspended ? StrategyStatusType.StrategyStatusNormal : status;
-                        break;
-                    case StrategyActionType.StrategySuspendAction:
-                        status = current == StrategyStatusType.StrategyStatusNormal ? StrategyStatusType.StrategyStatusSuspended : status;
-                        break;
-                    case StrategyActionType.StrategyStopAction:
-                        status = running ? StrategyStatusType.StrategyStatusStopped : status;
-                        break;
-                    case StrategyActionType.StrategyCompleteAction:
-                        status = running ? StrategyStatusType.StrategyStatusComplete : status;
-                        break;
-                    case StrategyActionType.StrategyRemoveAction:
-                        status = StrategyStatusType.StrategyStatusRemoved;
-                        break;
-                }
+                // Unlike a strategy instruction, a pair strategy is removed from any status.
+                status = request.Action == StrategyActionType.StrategyRemoveAction ? StrategyStatusType.StrategyStatusRemoved : NextStatus(current, request.Action);
                 if (status == StrategyStatusType.UnknownStrategyStatusType)
                 {
                     text = string.Format("Strategy is {0}.", current);

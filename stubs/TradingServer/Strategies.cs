@@ -235,6 +235,30 @@ namespace TradingServer
         /// The changed instruction is sent back; an action on a strategy or leg that is unknown or
         /// not in the state the action needs is rejected.
         /// </summary>
+        /// <summary>
+        /// The status an action moves a running or suspended strategy to; Unknown when the
+        /// action does not apply to the current status.
+        /// </summary>
+        private static StrategyStatusType NextStatus(StrategyStatusType current, StrategyActionType action)
+        {
+            bool running = current == StrategyStatusType.StrategyStatusNormal || current == StrategyStatusType.StrategyStatusSuspended;
+            switch (action)
+            {
+                case StrategyActionType.StrategySuspendAction:
+                    return current == StrategyStatusType.StrategyStatusNormal ? StrategyStatusType.StrategyStatusSuspended : StrategyStatusType.UnknownStrategyStatusType;
+                case StrategyActionType.StrategyResumeAction:
+                    return current == StrategyStatusType.StrategyStatusSuspended ? StrategyStatusType.StrategyStatusNormal : StrategyStatusType.UnknownStrategyStatusType;
+                case StrategyActionType.StrategyStopAction:
+                    return running ? StrategyStatusType.StrategyStatusStopped : StrategyStatusType.UnknownStrategyStatusType;
+                case StrategyActionType.StrategyCompleteAction:
+                    return running ? StrategyStatusType.StrategyStatusComplete : StrategyStatusType.UnknownStrategyStatusType;
+                case StrategyActionType.StrategyRemoveAction:
+                    return running ? StrategyStatusType.StrategyStatusRemoved : StrategyStatusType.UnknownStrategyStatusType;
+                default:
+                    return StrategyStatusType.UnknownStrategyStatusType;
+            }
+        }
+
         private void StrategyAction(byte[] identity, StrategyActionRequest request)
         {
             StrategyInstruction instruction;
@@ -250,25 +274,7 @@ namespace TradingServer
             else if (text == null)
             {
                 var current = leg == null ? instruction.Status : leg.Status;
-                bool running = current == StrategyStatusType.StrategyStatusNormal || current == StrategyStatusType.StrategyStatusSuspended;
-                switch (request.ActionType)
-                {
-                    case StrategyActionType.StrategySuspendAction:
-                        status = current == StrategyStatusType.StrategyStatusNormal ? StrategyStatusType.StrategyStatusSuspended : status;
-                        break;
-                    case StrategyActionType.StrategyResumeAction:
-                        status = current == StrategyStatusType.StrategyStatusSuspended ? StrategyStatusType.StrategyStatusNormal : status;
-                        break;
-                    case StrategyActionType.StrategyStopAction:
-                        status = running ? StrategyStatusType.StrategyStatusStopped : status;
-                        break;
-                    case StrategyActionType.StrategyCompleteAction:
-                        status = running ? StrategyStatusType.StrategyStatusComplete : status;
-                        break;
-                    case StrategyActionType.StrategyRemoveAction:
-                        status = running ? StrategyStatusType.StrategyStatusRemoved : status;
-                        break;
-                }
+                status = NextStatus(current, request.ActionType);
                 if (status == StrategyStatusType.UnknownStrategyStatusType)
                 {
                     text = string.Format("Strategy is {0}.", current);
