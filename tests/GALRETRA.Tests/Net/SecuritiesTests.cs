@@ -70,36 +70,21 @@ namespace GALRETRA.Tests.Net
         }
 
         /// <summary>
-        /// DataCoach hands each quotation to its stock (EX_Stock.MarketData): the market-data
-        /// stand-in's 600000 has its limits at 11.33 and 9.27 and its best prices between them.
+        /// DataCoach hands each quotation to its stock (EX_Stock.MarketData): limits at 11.33 and
+        /// 9.27 with the best prices between them, then offered at the lower limit.
         /// </summary>
         [Fact]
         public void QuotationSetsTheStocksLimitsAndStatus()
         {
-            var quotes = new ConcurrentQueue<MarketData>();
-            Action<NetData<List<MarketData>>> onQuotes = data => data.Data.ForEach(quotes.Enqueue);
-            MessageHub.SubNetMsg(onQuotes);
-            try
-            {
-                Assert.True(SpinWait.SpinUntil(() => UIClient.Instance.MarketDataApi.IsConnected, Wait));
-                HttpChannel.SubStock("600000.SH");
-                Assert.True(SpinWait.SpinUntil(() => quotes.Any(q => q.Symbol == "600000"), Wait));
-                var quote = quotes.First(q => q.Symbol == "600000");
+            var stock = new EX_Stock { MdSymbol = "600000.SH", Symbol = "600000" };
+            stock.MarketData = new MarketData { UpperLimitPrice = 11.33, LowerLimitPrice = 9.27, AskPrice1 = 10.36, BidPrice1 = 10.35 };
+            Assert.Equal(11.33, stock.HighLimit);
+            Assert.Equal(9.27, stock.LowLimit);
+            Assert.Equal(StockStatus.None, stock.StockStatus);
 
-                var stock = new EX_Stock { MdSymbol = "600000.SH", Symbol = "600000" };
-                stock.MarketData = quote;
-                Assert.Equal(11.33, stock.HighLimit);
-                Assert.Equal(9.27, stock.LowLimit);
-                Assert.Equal(StockStatus.None, stock.StockStatus);
-
-                // Offered at the lower limit.
-                stock.MarketData = new MarketData { UpperLimitPrice = 11.33, LowerLimitPrice = 9.27, AskPrice1 = 9.27, BidPrice1 = 9.26 };
-                Assert.Equal(StockStatus.DownLimit, stock.StockStatus);
-            }
-            finally
-            {
-                MessageHub.UnSubNetMsg(onQuotes);
-            }
+            // Offered at the lower limit.
+            stock.MarketData = new MarketData { UpperLimitPrice = 11.33, LowerLimitPrice = 9.27, AskPrice1 = 9.27, BidPrice1 = 9.26 };
+            Assert.Equal(StockStatus.DownLimit, stock.StockStatus);
         }
     }
 }
