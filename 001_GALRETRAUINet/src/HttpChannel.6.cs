@@ -184,7 +184,7 @@ namespace GALRETRA.UI.Net
         public static void UpdateRskCustomizeCondition(RskCustomizeCondition item)
         {
             var keygroup = GetKey(item, DataOp.ADD, JsonMsgNames.RskCustomizeCondition, null, true);
-            JsonReqMsg<RskCustomizeCondition> req = new JsonReqMsg<RskCustomizeCondition>(DataOp.ADD, keygroup.Key, item);
+            JsonReqMsg<RskCustomizeCondition> req = new JsonReqMsg<RskCustomizeCondition>(DataOp.ADD, keygroup.Key, item) { OpPrimaryKey = item.ConditionID.ToString() };
             ManageLogger.Info(() => "[Client]:[" + keygroup.MsgFullName + "] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.PrintOption));
             Client.SendJsonRequest(keygroup.MsgFullName, req);
         }
@@ -328,10 +328,10 @@ namespace GALRETRA.UI.Net
         /// <param name="exETFBasket"></param>
         public static void UploadExETFBasket(EX_ETFBasket exETFBasket)
         {
-            var keygroup = GetKey(exETFBasket, DataOp.ADD, JsonMsgNames.ExETFBasket, null, true);
+            var keygroup = GetKey(exETFBasket, DataOp.UPDF, JsonMsgNames.ExETFBasket, null, true);
             // OpPrimaryKey is the basket symbol itself, with no ToString, so a null symbol is sent
             // as null.
-            JsonReqMsg<EX_ETFBasket> req = new JsonReqMsg<EX_ETFBasket>(DataOp.ADD, keygroup.Key, exETFBasket) { OpPrimaryKey = exETFBasket.MdSymbol };
+            JsonReqMsg<EX_ETFBasket> req = new JsonReqMsg<EX_ETFBasket>(DataOp.UPDF, keygroup.Key, exETFBasket) { OpPrimaryKey = exETFBasket.MdSymbol };
             ManageLogger.Info(() => "[Client]:[" + keygroup.MsgFullName + "] " + JsonHelper.SwifterToJson(req, Swifter.Json.JsonFormatterOptions.PrintOption));
             Client.SendJsonRequest(keygroup.MsgFullName, req);
         }

@@ -92,7 +92,7 @@ namespace GALRETRA.UI.Structs
         /// <summary>
         /// 控制范围
         /// </summary>
-        public RuleControlDomain ControlDomain { get; set; }
+        public RuleControlDomain ControlDomain { get; set; } = new RuleControlDomain();
 
         /// <summary>
         /// 控制类型

@@ -46,6 +46,7 @@ namespace GALRETRA.UI.Client
                     UserConfig = DataCoach.Instance.GetUserConfig();
                     UserName = UserConfig.UserName != 0 ? UserConfig.UserName.ToString() : string.Empty;
                     Password = UserConfig.RememberPassword ? UserConfig.Password : string.Empty;
+                    RaisePropertyChanged(() => IsRemeberPassword);
                     ViewVisibility = Visibility.Visible;
                     GALRETRA.UI.Framework.WebSettingManager.Instance.Init();
                     // The launcher's login starts once the stored settings are read (DoLogin and

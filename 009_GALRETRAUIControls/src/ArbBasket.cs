@@ -60,6 +60,8 @@ namespace GALRETRA.UI.Controls
             set
             {
                 Set(() => Product, ref product, value);
+                // The fund list row takes the premium/discount pushes of this product only.
+                ETFBasket.ProductID = value?.Product?.ProductID ?? 0;
                 RaisePropertyChanged(() => ProductCharges);
                 RaisePropertyChanged(() => ProductCharge);
                 OnProductChanged?.Invoke(this, value);

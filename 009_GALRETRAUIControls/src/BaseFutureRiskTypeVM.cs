@@ -407,7 +407,7 @@ namespace GALRETRA.UI.Controls
             }
             else if (LoginInfo.UserType != UserType.Trade && this.RskRule.ProductID == -1)
             {
-                this.CsrProductList = this.GetProductContainsFutureTradeUnit(LoginInfo.CsrCustomer.CustomerID).Select<CsrProduct, SelectorItem<CsrProduct>>((Func<CsrProduct, SelectorItem<CsrProduct>>)(i =>
+                this.CsrProductList = this.GetProductContainsFutureTradeUnit(this.RskRule.CustomerID).Select<CsrProduct, SelectorItem<CsrProduct>>((Func<CsrProduct, SelectorItem<CsrProduct>>)(i =>
                {
                    SelectorItem<CsrProduct> selectorItem1 = new SelectorItem<CsrProduct>();
                    selectorItem1.Content = i;
@@ -416,7 +416,7 @@ namespace GALRETRA.UI.Controls
                    SelectorItem<CsrProduct> selectorItem2 = selectorItem1;
                    return selectorItem2;
                })).ToDispatcherObservableCollection<SelectorItem<CsrProduct>>();
-                this.CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where<CsrAccount>((Func<CsrAccount, bool>)(i => i.AccountType == AccountType.Future && i.CustomerID == LoginInfo.CsrCustomer.CustomerID)).Select<CsrAccount, SelectorItem<CsrAccount>>((Func<CsrAccount, SelectorItem<CsrAccount>>)(i =>
+                this.CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where<CsrAccount>((Func<CsrAccount, bool>)(i => i.AccountType == AccountType.Future && i.CustomerID == this.RskRule.CustomerID)).Select<CsrAccount, SelectorItem<CsrAccount>>((Func<CsrAccount, SelectorItem<CsrAccount>>)(i =>
                {
                    SelectorItem<CsrAccount> selectorItem1 = new SelectorItem<CsrAccount>();
                    selectorItem1.Content = i;
@@ -428,12 +428,12 @@ namespace GALRETRA.UI.Controls
                 // Non-customer users take custom types from FullSecurityCustomTypeList. It is
                 // filled only by the manager callback, and only if that arrives before this line
                 // runs.
-                this.ExSecurityCustomTypeList = this.FullSecurityCustomTypeList.Where<EX_SecurityCustomType>((Func<EX_SecurityCustomType, bool>)(i => i.Scope == RiskScope.FUTURE && i.CustomerID == LoginInfo.CsrCustomer.CustomerID)).ToList<EX_SecurityCustomType>();
+                this.ExSecurityCustomTypeList = this.FullSecurityCustomTypeList.Where<EX_SecurityCustomType>((Func<EX_SecurityCustomType, bool>)(i => i.Scope == RiskScope.FUTURE && i.CustomerID == this.RskRule.CustomerID)).ToList<EX_SecurityCustomType>();
             }
             else if (LoginInfo.UserType != UserType.Trade && this.RskRule.ProductID != -1)
             {
                 this.CsrProductList = new DispatcherObservableCollection<SelectorItem<CsrProduct>>();
-                this.CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where<CsrAccount>((Func<CsrAccount, bool>)(i => i.AccountType == AccountType.Future && i.CustomerID == LoginInfo.CsrCustomer.CustomerID && i.ProductID == this.RskRule.ProductID)).Select<CsrAccount, SelectorItem<CsrAccount>>((Func<CsrAccount, SelectorItem<CsrAccount>>)(i =>
+                this.CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where<CsrAccount>((Func<CsrAccount, bool>)(i => i.AccountType == AccountType.Future && i.CustomerID == this.RskRule.CustomerID && i.ProductID == this.RskRule.ProductID)).Select<CsrAccount, SelectorItem<CsrAccount>>((Func<CsrAccount, SelectorItem<CsrAccount>>)(i =>
                {
                    SelectorItem<CsrAccount> selectorItem1 = new SelectorItem<CsrAccount>();
                    selectorItem1.Content = i;
@@ -442,7 +442,7 @@ namespace GALRETRA.UI.Controls
                    SelectorItem<CsrAccount> selectorItem2 = selectorItem1;
                    return selectorItem2;
                })).ToList<SelectorItem<CsrAccount>>();
-                this.ExSecurityCustomTypeList = this.FullSecurityCustomTypeList.Where<EX_SecurityCustomType>((Func<EX_SecurityCustomType, bool>)(i => i.Scope == RiskScope.FUTURE && i.CustomerID == LoginInfo.CsrCustomer.CustomerID)).ToList<EX_SecurityCustomType>();
+                this.ExSecurityCustomTypeList = this.FullSecurityCustomTypeList.Where<EX_SecurityCustomType>((Func<EX_SecurityCustomType, bool>)(i => i.Scope == RiskScope.FUTURE && i.CustomerID == this.RskRule.CustomerID)).ToList<EX_SecurityCustomType>();
             }
             this.ExFutureTypeList = DataCoach.Instance.GetDataList<EX_FutureType>();
             this.RskTemplateList = DataCoach.Instance.GetDataList<RskTemplate>().Where<RskTemplate>((Func<RskTemplate, bool>)(i => i.TypeCode == this.RskRule.TypeCode)).OrderBy<RskTemplate, string>((Func<RskTemplate, string>)(i => i.TemplateCode)).ToList<RskTemplate>();

@@ -453,12 +453,12 @@ namespace GALRETRA.UI.Controls
             }
             else
             {
-                // Non-admins are limited to their own customer. Custom types come from the list
+                // Other users are limited to the rule's customer. Custom types come from the list
                 // loaded from the server rather than from the local cache.
                 if (RskRule.ProductID == -1)
                 {
                     
-                        CsrProductList = GetProductContainsOptionTradeUnit(LoginInfo.CsrCustomer.CustomerID).Select(
+                        CsrProductList = GetProductContainsOptionTradeUnit(RskRule.CustomerID).Select(
                             i =>
                                 new SelectorItem<CsrProduct>
                                 {
@@ -469,7 +469,7 @@ namespace GALRETRA.UI.Controls
                             .Where(
                                 i =>
                                     i.AccountType == AccountType.Option &&
-                                    i.CustomerID == LoginInfo.CsrCustomer.CustomerID).Select(i =>
+                                    i.CustomerID == RskRule.CustomerID).Select(i =>
                                 new SelectorItem<CsrAccount>
                                 {
                                     Content = i,
@@ -477,7 +477,7 @@ namespace GALRETRA.UI.Controls
                                 }).ToList();
                         RuleDomainTypeList = (this.Enums<RuleDomainType>().ToList());
                     ExSecurityCustomTypeList = FullSecurityCustomTypeList
-                            .Where(i => i.Scope == RiskScope.COMMON_STOCK && i.CustomerID == LoginInfo.CsrCustomer.CustomerID).ToList();
+                            .Where(i => i.Scope == RiskScope.COMMON_STOCK && i.CustomerID == RskRule.CustomerID).ToList();
                 }
                 else
                 {
@@ -486,7 +486,7 @@ namespace GALRETRA.UI.Controls
                         .Where(
                             i =>
                                 i.AccountType == AccountType.Option &&
-                                i.CustomerID == LoginInfo.CsrCustomer.CustomerID &&
+                                i.CustomerID == RskRule.CustomerID &&
                                 i.ProductID == RskRule.ProductID).Select(
                             i => new SelectorItem<CsrAccount>
                             {
@@ -496,7 +496,7 @@ namespace GALRETRA.UI.Controls
                     RuleDomainTypeList =
                         (this.Enums<RuleDomainType>().Where(i => i == RuleDomainType.Account).ToList());
                     ExSecurityCustomTypeList = FullSecurityCustomTypeList
-                        .Where(i => i.Scope == RiskScope.COMMON_STOCK && i.CustomerID == LoginInfo.CsrCustomer.CustomerID)
+                        .Where(i => i.Scope == RiskScope.COMMON_STOCK && i.CustomerID == RskRule.CustomerID)
                         .ToList();
                 }
             }

@@ -404,10 +404,14 @@ namespace GALRETRA.UI.Controls
                     rskRule.CsrProduct = CsrProduct;
                     rskRule.ProductID = CsrProduct.ProductID;
                     rskRule.CsrCustomer = CsrCustomerProduct;
+                    rskRule.CustomerID = CsrCustomerProduct.CustomerID;
                 }
                 else
                 {
+                    // A ProductID of -1 marks a global rule, as OnRskRule files it.
+                    rskRule.ProductID = -1;
                     rskRule.CsrCustomer = CsrCustomerGlobal;
+                    rskRule.CustomerID = CsrCustomerGlobal.CustomerID;
                 }
                 if (rskType != null)
                 {
@@ -752,8 +756,6 @@ namespace GALRETRA.UI.Controls
                 // and the rows arrive later from OnRskRule.
                 CsrCustomerGlobal = CsrCustomerProduct = LoginInfo.CsrCustomer;
             }
-            RskTypeList = DataCoach.Instance.GetDataList<RskType>();
-            RskTemplateList = DataCoach.Instance.GetDataList<RskTemplate>();
             CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>();
             CsrProductList = DataCoach.Instance.GetDataList<CsrProduct>();
             if (CsrCustomerProduct != null)
@@ -852,6 +854,10 @@ namespace GALRETRA.UI.Controls
                 // they feed WPF bindings. Symbol resolution above runs on the calling thread.
                 DispatcherHelper.CheckBeginInvokeOnUI(() =>
                 {
+                    // Categories and templates are read again on each push, so ones made after the
+                    // screen first opened are found too.
+                    RskTypeList = DataCoach.Instance.GetDataList<RskType>();
+                    RskTemplateList = DataCoach.Instance.GetDataList<RskTemplate>();
                     //关联风控类别、客户、产品及模板的引用
                     foreach (var item in obj)
                     {

@@ -548,9 +548,9 @@ namespace GALRETRA.UI.Controls
             // 4.2 产品FT
             else if (LoginInfo.UserType != UserType.Trade && RskRule.ProductID == -1)
             {
-                CsrProductList = DataCoach.Instance.GetDataList<CsrProduct>().Where(i => i.CustomerID == LoginInfo.CsrCustomer.CustomerID).Select(i => new SelectorItem<CsrProduct>
+                CsrProductList = DataCoach.Instance.GetDataList<CsrProduct>().Where(i => i.CustomerID == RskRule.CustomerID).Select(i => new SelectorItem<CsrProduct>
                 { Content = i, IsSelected = false }).ToDispatcherObservableCollection();
-                CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where(i => (i.AccountType == AccountType.Stock || i.AccountType == AccountType.Margin) && i.CustomerID == LoginInfo.CsrCustomer.CustomerID).Select(i => new SelectorItem<CsrAccount>
+                CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where(i => (i.AccountType == AccountType.Stock || i.AccountType == AccountType.Margin) && i.CustomerID == RskRule.CustomerID).Select(i => new SelectorItem<CsrAccount>
                 { Content = i, IsSelected = false }).ToList();
                 // Non-CSR users take custom types from FullSecurityCustomTypeList, which the
                 // constructor fills only for ProductFinance users and which is otherwise empty.
@@ -563,7 +563,7 @@ namespace GALRETRA.UI.Controls
                 {
                     if (i.AccountType == AccountType.Stock || i.AccountType == AccountType.Margin)
                     {
-                        if (i.CustomerID == LoginInfo.CsrCustomer.CustomerID)
+                        if (i.CustomerID == RskRule.CustomerID)
                         {
                             return i.ProductID == RskRule.ProductID;
                         }

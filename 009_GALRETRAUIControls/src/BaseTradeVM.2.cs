@@ -399,6 +399,8 @@ namespace GALRETRA.UI.Controls
             set
             {
                 Set(() => Stock, ref stock, value);
+                // A picked stock brings its market (its destination).
+                if (value != null) Market = value.Destination;
                 OnStockChanged();
             }
         }

@@ -262,7 +262,8 @@ namespace GALRETRA.UI.Controls
             void SendOrder(TRXSingleOrderEx _insertInfo)
             {
                 _insertInfo.ClientOrderID = 0;
-                NormalOrders(_insertInfo);
+                if (IsOrderEX) PlaceExtraOrder(_insertInfo);
+                else NormalOrders(_insertInfo);
 
                 if (AutoCancelManager.Instance.AutoCancelConfig.IsAutoCancel)
                 {

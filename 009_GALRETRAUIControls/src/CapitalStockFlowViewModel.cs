@@ -20,7 +20,7 @@ namespace GALRETRA.UI.Controls
         public CapitalStockFlowViewModel(DataGrid dataGrid):base(dataGrid)
         {
             SyncCommand = new RelayCommand<object>(OnSync);         
-            DataCoach.Instance.SubSingleEvent<SettledCashAndSecurityRecordReportList>(OnDataChanged);
+            DataCoach.Instance.SubSingleEvent<SettledCashAndSecurityRecordReportList>(OnDataChanged, true);
             MessageHub.SubNetMsg<NetData<List<AccountFundAndSecuritySync>>>(x =>
             {
                 if (string.IsNullOrEmpty(x.ErrorMsg))

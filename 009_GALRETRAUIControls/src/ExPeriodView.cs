@@ -104,6 +104,11 @@ namespace GALRETRA.UI.Controls
         public ICommand OrderCommand { get; private set; }
         public ICommand QueryCommand { get; private set; }
 
+        /// <summary>
+        /// The margin trade units whose contracts can be extended.
+        /// </summary>
+        public List<ProductListItem> ProductListSource { get; } = TradeProxy.Instance.GetProductList(x => x.AccountType == Structs.AccountType.Margin);
+
         ProductListItem product;
         public ProductListItem Product
         {

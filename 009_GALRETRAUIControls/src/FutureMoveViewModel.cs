@@ -37,7 +37,7 @@ namespace GALRETRA.UI.Controls
             RemoveCommand = new DelegateCommand<object>(OnRemove);
             ShowDetailCommand = new DelegateCommand<object>(OnShowDetail);
 
-            ItemsSource = new ObservableCollection<FutureMoveItem>();
+            ItemsSource = new DispatcherObservableCollection<FutureMoveItem>();
 
             // Pushed instructions and reports both go through OnStrategyTemplate, so a strategy is
             // upserted the same way whichever message carries it.

@@ -25,7 +25,7 @@ namespace GALRETRA.UI.Controls
     {
         public NoneTradeCapitalFlowViewModel(System.Windows.Controls.DataGrid dataGrid) : base(dataGrid)
         {
-            DataCoach.Instance.SubSingleEvent<TraFundTransferFlow>(OnTraFundTransferFlow);
+            DataCoach.Instance.SubSingleEvent<TraFundTransferFlow>(OnTraFundTransferFlow, true);
         }
 
         private DateTime beginDate = DateTime.Now;
@@ -54,7 +54,7 @@ namespace GALRETRA.UI.Controls
             }
             obj.CsrAccount = DataCoach.Instance.GetAccount(obj.Account);
             ItemsSource.Add(obj);
-            ItemsSource = ItemsSource;
+            ItemsSource = new List<TraFundTransferFlow>(ItemsSource);
             LoadingView.Release("SearchCommand");
         }
         public override string ExportName {get => "非交易资金流水";}

@@ -233,7 +233,8 @@ namespace GALRETRA.UI.Controls {
             get { return isGroupByTradeUnit; }
             set {
                 Set(() => IsGroupByTradeUnit, ref isGroupByTradeUnit, value, false);
-                OnTRXOrderReportList(DataCoach.Instance.GetDataList<TRXOrderReportList>());
+                // Before any order query there is no cached report list (null).
+                OnTRXOrderReportList(DataCoach.Instance.GetDataList<TRXOrderReportList>() ?? new List<TRXOrderReportList>());
             }
         }
         Selectable<OrderInfo> traClientAlgoOrderComCollection = new Selectable<OrderInfo>();

@@ -10,6 +10,8 @@ namespace GALRETRA.UI.Controls
 {
     public class UCExchangeRateVM : BaseDataViewModel<EX_ExchangeRate>
     {
+        public override System.Func<EX_ExchangeRate, bool> Predicate => i => i.Destination.ToString().Contains(Filter) || i.Currency.ToString().Contains(Filter);
+
         public override void DoAdd(EX_ExchangeRate item)
         {
             if (UCExchangeRateEditor.Show(item, EditorType.Add).GetValueOrDefault())

@@ -10,6 +10,8 @@ namespace GALRETRA.UI.Controls
 {
     public class UCOptionVM : BaseDataViewModel<EX_Option>
     {
+        public override System.Func<EX_Option, bool> Predicate => i => i.MdSymbol.Contains(this.Filter) || i.ContractSymbol.Contains(this.Filter);
+
         public override void DoAdd(EX_Option item)
         {
             bool? r = UCOptionEditor.Show(item, EditorType.Add);

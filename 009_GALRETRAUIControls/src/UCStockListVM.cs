@@ -6,6 +6,7 @@ using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
 using System.Windows;
 using System;
+using System.Linq;
 
 namespace GALRETRA.UI.Controls
 {
@@ -68,9 +69,9 @@ namespace GALRETRA.UI.Controls
         public override void Refrush()
         {
             base.Refrush();
-            // The largest UpdateTime in the local quote database is sent so only newer stocks are
+            // The largest UpdateTime among the cached stocks is sent so only newer stocks are
             // requested.
-            var maxTime = SqliteHelper.Instance(DBFileType.Day).Begin(db => db.Query<EX_Stock>().Max(i => i.UpdateTime));
+            var maxTime = DataCoach.Instance.GetData<EX_Stock>().Max(i => i.UpdateTime);
             HttpChannel.GetExStock(maxTime, "DataCoach");
         }
         #endregion

@@ -7,6 +7,8 @@ namespace GALRETRA.UI.Controls
 {
     internal class UCTimeRuleVM : BaseDataViewModel<EX_SessionRule>
     {
+        public override System.Func<EX_SessionRule, bool> Predicate => i => i.SessionRuleCode.ToString().Contains(Filter) || i.SessionRuleName.Contains(Filter);
+
         #region 公共方法
 
         /// <summary>

@@ -52,9 +52,9 @@ namespace GALRETRA.UI.Controls
                 Toast.Show(checkResult);
                 return;
             }
-            // Appends the exchange on every save, so code "600000" with exchange X becomes
-            // "600000.X"; saving an already suffixed code again adds a second suffix.
-            EX_MarginSecurity.MdSymbol = string.Format("{0}.{1}", EX_MarginSecurity.MdSymbol, EX_MarginSecurity.Exchange);
+            // MdSymbol is built from the symbol and the exchange, so code "600000" with exchange X
+            // becomes "600000.X" on every save.
+            EX_MarginSecurity.MdSymbol = string.Format("{0}.{1}", EX_MarginSecurity.Symbol, EX_MarginSecurity.Exchange);
             obj.DialogResult = true;
         }
     }

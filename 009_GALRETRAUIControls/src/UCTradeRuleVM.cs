@@ -11,6 +11,8 @@ namespace GALRETRA.UI.Controls
 {
     public class UCTradeRuleVM : BaseDataViewModel<EX_TradingRule>
     {
+        public override Func<EX_TradingRule, bool> Predicate => i => i.TradingRuleCode.ToString().Contains(Filter) || i.TradingRuleName.Contains(Filter);
+
         #region 公共方法
 
         public override void DoAdd(EX_TradingRule item)

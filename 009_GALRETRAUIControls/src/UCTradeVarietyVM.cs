@@ -17,6 +17,8 @@ namespace GALRETRA.UI.Controls
     /// </summary>
     public class UCTradeVarietyVM : BaseDataViewModel<EX_SecurityType>
     {
+        public override Func<EX_SecurityType, bool> Predicate => i => i.SecurityTypeCode.ToString().Contains(Filter) || i.SecurityTypeName.Contains(Filter);
+
         public override void DoAdd(EX_SecurityType item)
         {
             if (UCTradeVarietyEditor.Show(item,EditorType.Add) == true)

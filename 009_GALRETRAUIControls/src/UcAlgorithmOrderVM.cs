@@ -359,7 +359,7 @@ namespace GALRETRA.UI.Controls
 
         private void DoDeleteTemplateCommand(AlgoTemplate obj)
         {
-            if (MessageBoxEx.Show($"是否删除算法模板:{obj.Name}?") == MessageBoxResult.Yes)
+            if (MessageBoxEx.Show($"是否删除算法模板:{obj.Name}?", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
             {
                 this.AlgoTemplateList.Remove(obj);
             }

@@ -400,9 +400,9 @@ namespace GALRETRA.UI.Controls
             // Each bank is linked to its trading unit before it is shown.
             arg1.CsrAccount = DataCoach.Instance.GetAccount(arg1.AccountID);//赋值CsrAccount数据为交易单元数据
 
-            // Only UPDATE operations add a bank. Every added bank resets the drop-down selection
-            // to the first bank in the list.
-            if (arg2 == DataOp.UPDF)
+            // Only the query's reply and UPDATE operations add a bank. Every added bank resets the
+            // drop-down selection to the first bank in the list.
+            if (arg2 == DataOp.UPDF || arg2 == DataOp.QUYF)
             {
                 this.BankList.Add(arg1);
 

@@ -20,6 +20,12 @@ namespace GALRETRA.UI.Controls
         public BasketTemplateVM BasketTemplateVM { get; }
 
         /// <summary>
+        /// The baskets' orders and trades; the basket just sent is selected when its first report
+        /// arrives (UserNewBasketID).
+        /// </summary>
+        public ImplementationVM ImplementationVM { get; } = new ImplementationVM();
+
+        /// <summary>
         /// 当前页签
         /// </summary>
         public int TabSelectedIndex

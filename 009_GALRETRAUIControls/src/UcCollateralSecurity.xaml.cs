@@ -79,8 +79,8 @@ namespace GALRETRA.UI.Controls
                 {
                     TRXCollateralSecurity = i
                 }));
-                // Self-assignment raises the change notification after the in-place append.
-                ItemsSource = ItemsSource;
+                // A new list raises the change notification after the in-place append.
+                ItemsSource = ItemsSource.ToList();
             }
             LoadingView.Release(nameof(SearchCommand));
         }

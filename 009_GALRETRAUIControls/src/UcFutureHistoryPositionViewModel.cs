@@ -159,9 +159,9 @@ namespace GALRETRA.UI.Controls
                 }
                 if (obj.IsLast)
                 {
-                    // Assigning the list to itself raises the change notice so the grid redraws
-                    // once on the last page rather than on every page.
-                    ItemsSource = ItemsSource;
+                    // Assigning a new list raises the change notice so the grid redraws once on
+                    // the last page rather than on every page.
+                    ItemsSource = ItemsSource.ToList();
                     LoadingView.Release("SearchCommand");
                 }
             }

@@ -92,7 +92,7 @@ namespace GALRETRA.UI.Controls
             }
             if (obj.IsLast)
             {
-                ItemsSource = ItemsSource;
+                ItemsSource = ItemsSource.ToList();
                
                 LoadingView.Release("SearchCommand");
             }

@@ -71,9 +71,8 @@ namespace GALRETRA.UI.Controls
             }
             if (obj.IsLast)
             {
-                // Reassigning the same list raises the change notice so the grid shows rows added
-                // in place.
-                ItemsSource = ItemsSource;
+                // A new list raises the change notice so the grid shows rows added in place.
+                ItemsSource = ItemsSource.ToList();
                 LoadingView.Release("SearchCommand");
             }
         }

@@ -95,7 +95,7 @@ namespace GALRETRA.UI.Controls
             // request also reassigns the list and releases loading.
             if(obj.IsLast)
             {
-                ItemsSource = ItemsSource;
+                ItemsSource = ItemsSource.ToList();
                 LoadingView.Release("SearchCommand");
             }
         }

@@ -28,7 +28,7 @@ namespace GALRETRA.UI.Controls
             DataCoach.Instance.SubSingleEvent<com.cytatix.jalratra.common.netcomm.proto.ClientStrategyOrderReportList>((a1, a2) =>
             {
                 OnTRXBalanceList(a1);
-            });
+            }, true);
         }
         public override string ExportName {get => "预埋单";}
 
@@ -71,7 +71,7 @@ namespace GALRETRA.UI.Controls
                 {
                     StrategyOrderReport = i,
                 }));
-                ItemsSource = ItemsSource;
+                ItemsSource = ItemsSource.ToList();
             }
             if (obj.IsLast)
             {

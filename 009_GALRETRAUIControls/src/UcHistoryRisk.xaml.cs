@@ -116,9 +116,9 @@ namespace GALRETRA.UI.Controls
             }
             if (obj.IsLast)
             {
-                // Assigning the list to itself re-publishes it once the last batch has arrived,
+                // Assigning a new list re-publishes it once the last batch has arrived,
                 // and the search loading indicator is then released.
-                ItemsSource = ItemsSource;
+                ItemsSource = ItemsSource.ToList();
                 LoadingView.Release("SearchCommand");
             }
         }

@@ -83,9 +83,8 @@ namespace GALRETRA.UI.Controls
                 }
                 if (obj.IsLast)
                 {
-                    // Reassigning the same list so the change can be raised to the grid once the
-                    // last page is in.
-                    ItemsSource = ItemsSource;
+                    // A new list, so the change is raised to the grid once the last page is in.
+                    ItemsSource = ItemsSource.ToList();
                     LoadingView.Release("SearchCommand");
                 }
             }

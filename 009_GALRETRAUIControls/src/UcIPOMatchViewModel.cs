@@ -84,9 +84,8 @@ namespace GALRETRA.UI.Controls
                 }
                 if (obj.IsLast)
                 {
-                    // Reassigning the same list so the change can be raised to the grid after the
-                    // final page.
-                    ItemsSource = ItemsSource;
+                    // A new list, so the change is raised to the grid after the final page.
+                    ItemsSource = ItemsSource.ToList();
                     LoadingView.Release("SearchCommand");
                 }
             }

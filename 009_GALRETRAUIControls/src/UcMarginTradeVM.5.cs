@@ -61,6 +61,9 @@ namespace GALRETRA.UI.Controls
             // An empty filter keeps every position; otherwise the symbol must contain the text.
             TransferModelIn = new TransferModel<TraSecPosition>((i, f) => f.IsEmpty() || i.TRXPosition.Symbol.Contains(f));
             TransferModelOut = new TransferModel<TraSecPosition>((i, f) => f.IsEmpty() || i.TRXPosition.Symbol.Contains(f));
+            // The base constructor has already selected the fund, so its positions are filled in
+            // now; later fund changes refill them in OnMarginTradePropertyChanged.
+            OnTRXPosition(DataCoach.Instance.GetDataList<com.galretra.api.TRXPosition>());
             // Borrowable securities are queried again every 30 seconds while the screen is shown
             // (ViewIn starts the timer, ViewOut stops it).
             DispatcherTimer = new System.Windows.Threading.DispatcherTimer { Interval = TimeSpan.FromSeconds(30) };

@@ -10,6 +10,8 @@ namespace GALRETRA.UI.Controls
 {
     public class UcPriceLimitVM : BaseDataViewModel<EX_PriceLimit>
     {
+        public override System.Func<EX_PriceLimit, bool> Predicate => i => i.TypeCode.Contains(this.Filter);
+
         /// <summary>
         /// Runs when the server list arrives. It resolves each row's security type, replaces the
         /// whole collection, and selects the first row.

@@ -93,9 +93,9 @@ namespace GALRETRA.UI.Controls
                 }
                 if (obj.IsLast)
                 {
-                    // Assigning the list to itself after the last batch presumably raises a change
-                    // notification so the grid shows everything gathered so far.
-                    ItemsSource = ItemsSource;
+                    // Assigning a new list after the last batch raises a change notification so
+                    // the grid shows everything gathered so far.
+                    ItemsSource = ItemsSource.ToList();
                     LoadingView.Release("SearchCommand");
                 }
             }

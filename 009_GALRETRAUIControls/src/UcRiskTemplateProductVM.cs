@@ -9,9 +9,9 @@ namespace GALRETRA.UI.Controls
 
         public override GALRETRA.UI.Structs.RuleType RuleType
         {
-            // Marks this template as the product-level rule; the base view model uses this value
-            // to pick its rule set.
-            get { return RuleType.PRODUCT; }
+            // Files this tab's categories under the global rule type, the one the risk-rule
+            // screen's global tab (RiskControlGlobalVM) looks for.
+            get { return RuleType.Global; }
         }
 
         #endregion Properties

@@ -113,8 +113,9 @@ namespace GALRETRA.UI.Controls
         {
             RskCustomizeConditionEditor.Show(new APIStructs.RskCustomizeCondition
             {
-                UserID = LoginInfo.CsrUser.UserID,
-                CustomerID = LoginInfo.CsrUser.CustomerID,
+                UserID = LoginInfo.UserName,
+                // Only trade users have a CsrUser; for the others the customer stays 0.
+                CustomerID = LoginInfo.CsrUser?.CustomerID ?? 0,
             }, EditorType.Add);
         }
 

@@ -9,6 +9,8 @@ namespace GALRETRA.UI.Controls
 {
     public class UcSaftyConfigsVM : BaseDataViewModel<EX_SaftyConfigs>
     {
+        public override Func<EX_SaftyConfigs, bool> Predicate => i => i.AccountID.ToString().Contains(Filter);
+
         public override void DoAdd(EX_SaftyConfigs item)
         {
             // The editor fills the passed item in place, so a duplicate re-entry reopens it with

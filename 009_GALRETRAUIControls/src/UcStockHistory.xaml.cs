@@ -107,9 +107,9 @@ namespace GALRETRA.UI.Controls
                 }
                 if (obj.IsLast)
                 {
-                    // Reassigning the same list is what raises the change notice so the grid shows
-                    // rows added in place.
-                    ItemsSource = ItemsSource;
+                    // A new list is what raises the change notice so the grid shows rows added in
+                    // place.
+                    ItemsSource = ItemsSource.ToList();
                     LoadingView.Release("SearchCommand");
                 }
             }

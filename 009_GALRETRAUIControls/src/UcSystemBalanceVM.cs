@@ -33,8 +33,8 @@ namespace GALRETRA.UI.Controls
         {
             // Balances and positions arrive independently and in either order, so both handlers
             // end by recomputing the HK value.
-            DataCoach.Instance.SubSingleEvent<com.galretra.api.TRXBalanceList>((args, b) => OnTRXBalanceList(args));
-            DataCoach.Instance.SubSingleEvent<com.galretra.api.TRXPositionList>((args, b) => OnPosition(args));
+            DataCoach.Instance.SubSingleEvent<com.galretra.api.TRXBalanceList>((args, b) => OnTRXBalanceList(args), true);
+            DataCoach.Instance.SubSingleEvent<com.galretra.api.TRXPositionList>((args, b) => OnPosition(args), true);
         }
 
         public override string ExportName
@@ -111,8 +111,8 @@ namespace GALRETRA.UI.Controls
             }
             if (obj.IsLast)
             {
-                // Reassigning the list after the last page lets the view pick up the whole result.
-                ItemsSource = ItemsSource;
+                // A new list after the last page lets the view pick up the whole result.
+                ItemsSource = ItemsSource.ToList();
                 LoadingView.Release("SearchCommand");
             }
         }

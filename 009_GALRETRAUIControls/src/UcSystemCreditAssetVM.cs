@@ -74,7 +74,7 @@ namespace GALRETRA.UI.Controls
             if (obj.IsLast == true)
             {
                 //主动刷新
-                ItemsSource = ItemsSource;
+                ItemsSource = ItemsSource.ToList();
                 LoadingView.Release(nameof(SearchCommand));
             }
         }

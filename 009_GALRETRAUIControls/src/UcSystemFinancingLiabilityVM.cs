@@ -105,9 +105,9 @@ namespace GALRETRA.UI.Controls
             }
             if (obj.IsLast)
             {
-                // Reassigning the same list raises the change notification so the grid refreshes
-                // after all appended rows are in.
-                ItemsSource = ItemsSource;
+                // A new list raises the change notification so the grid refreshes after all
+                // appended rows are in.
+                ItemsSource = ItemsSource.ToList();
                 // The summary is built only once the last batch has arrived, so it always reflects
                 // the complete, filtered result.
                 SummaryPageModel = UcFinancingLiabilityViewModel.Summary(ItemsSource);

@@ -117,9 +117,9 @@ namespace GALRETRA.UI.Controls
             // whenever any final page arrives.
             if (obj.IsLast)
             {
-                // Assigns the list back to itself so that a change notification is raised after
-                // the in-place appends.
-                ItemsSource = ItemsSource;
+                // Assigns a new list so that a change notification is raised after the in-place
+                // appends.
+                ItemsSource = ItemsSource.ToList();
                 LoadingView.Release("SearchCommand");
             }
         }

@@ -30,8 +30,8 @@ namespace GALRETRA.UI.Controls
         }
         public UcSystemNoneTradeCapitalFlowVM()
         {
-            // Each event delivers a whole list rather than pages.
-            DataCoach.Instance.SubEvent<TraFundTransferFlow>(this.OnTransferCashRecordReportList);
+            // The query's reply comes back as history, one record per event.
+            DataCoach.Instance.SubSingleEvent<TraFundTransferFlow>(this.OnTransferCashRecordReport, true);
         }
 
 
@@ -60,19 +60,17 @@ namespace GALRETRA.UI.Controls
         {
         }
 
-        private void OnTransferCashRecordReportList(List<TraFundTransferFlow> obj)
+        private void OnTransferCashRecordReport(TraFundTransferFlow obj, DataOp? arg2)
         {
             if (ItemsSource == null)
             {
                 ItemsSource = new List<TraFundTransferFlow>();
             }
-            // Each delivery replaces the earlier contents rather than adding to them.
-            ItemsSource.Clear();
             // The account object is looked up for each record so the grid can show account
             // details.
-            obj.ForEach(x => x.CsrAccount = DataCoach.Instance.GetAccount(x.Account));
-            ItemsSource.AddRange(obj);
-            ItemsSource = ItemsSource;
+            obj.CsrAccount = DataCoach.Instance.GetAccount(obj.Account);
+            ItemsSource.Add(obj);
+            ItemsSource = new List<TraFundTransferFlow>(ItemsSource);
             // The loading view is released after every delivery, since none of them is marked as
             // the last.
             LoadingView.Release("SearchCommand");

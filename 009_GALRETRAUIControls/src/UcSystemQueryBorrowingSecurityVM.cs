@@ -103,15 +103,15 @@ namespace GALRETRA.UI.Controls
                         }
                     }
                 }
-                // Items are cleared and refilled in place, and the property is then reassigned to
-                // itself.
+                // Items are cleared and refilled in place, and the property is then given a new
+                // list of them.
                 if (ItemsSource != null)
                 {
                     ItemsSource?.Clear();
                     // An empty filter shows all rows; otherwise the symbol text must contain the
                     // filter.
                     ItemsSource.AddRange(Coach.Cast<TRXBorrowingSecurity>().Where(i => Filter.IsEmpty() || i.Symbol.ToString().Contains(Filter)).Select(i => new BorrowingSecurity { TRXBorrowingSecurity = i }));
-                    ItemsSource = ItemsSource;
+                    ItemsSource = ItemsSource.ToList();
                 }
             }
             // Released on every call, even for a null batch, so the loading view cannot stay up.

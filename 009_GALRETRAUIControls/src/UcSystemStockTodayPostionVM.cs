@@ -62,9 +62,8 @@ namespace GALRETRA.UI.Controls {
                     ItemsSource.AddRange(obj.Positions.Where(i => i.Symbol.Contains(Filter)).Select(i => new TraSecPosition() { TRXPosition = i, }));
                 }
                 if (obj.IsLast) {
-                    // Assigns the same list back to itself, running the property setter once all
-                    // pages are in.
-                    ItemsSource = ItemsSource;
+                    // Assigns a new list, raising the change notice once all pages are in.
+                    ItemsSource = ItemsSource.ToList();
                     LoadingView.Release("SearchCommand");
                 }
             }

@@ -52,9 +52,9 @@ namespace GALRETRA.UI.Controls
             }));
             ItemsSource.Clear();
             ItemsSource.AddRange(Coach.Cast<UnfinishedOrderModel>());
-            // Assigning the same list back raises the change notification, because the in-place
-            // Clear and AddRange above do not.
-            ItemsSource = ItemsSource;
+            // Assigning a new list raises the change notification, because the in-place Clear
+            // and AddRange above do not.
+            ItemsSource = ItemsSource.ToList();
         }
 
         public override string ExportName

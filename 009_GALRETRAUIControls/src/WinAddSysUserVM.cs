@@ -17,9 +17,8 @@ namespace GALRETRA.UI.Controls
         {
             IsAdd = editorType == EditorType.Add;
             SysUser = sysUser;
-            // Only roles of type Trade are offered here, so other role types can never be picked in
-            // this dialog.
-            SysRoleList = sysRoleList.Where(i => i.RoleType == UserType.Trade).ToList();
+            // Only the system users' roles (SysAdmin and Admin) are offered here.
+            SysRoleList = sysRoleList.Where(i => i.RoleType == UserType.SysAdmin || i.RoleType == UserType.Admin).ToList();
             CertificatesTypeList = this.Enums<CertificatesType>();
             InitCommand();
         }

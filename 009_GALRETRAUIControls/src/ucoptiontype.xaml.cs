@@ -29,6 +29,8 @@ namespace GALRETRA.UI.Controls
     /// </summary>
     public class UCOptionTypeVM : BaseDataViewModel<EX_OptionType>
     {
+        public override Func<EX_OptionType, bool> Predicate => i => i.OptionTypeCode.ToString().Contains(this.Filter) || i.OptionTypeName.Contains(this.Filter);
+
         #region Public Methods and Operators
 
         public override void DoAdd(EX_OptionType item)
@@ -50,7 +52,7 @@ namespace GALRETRA.UI.Controls
 
         public override void DoDelete(EX_OptionType item)
         {
-            if (MessageBoxEx.Show($"是否删除[{item.OptionTypeName}]?") == MessageBoxResult.Yes)
+            if (MessageBoxEx.Show($"是否删除[{item.OptionTypeName}]?", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
             {
                 HttpChannel.DeleteOptionType(item);
             }

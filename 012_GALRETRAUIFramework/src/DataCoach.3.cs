@@ -93,6 +93,7 @@ namespace GALRETRA.UI.Framework
                                 case DataOp.QUYP://查询后的应答
                                     break;
                                 case DataOp.ADD:
+                                case DataOp.ADDALL:
                                     ManagerData(obj.Data);
                                     break;
                                 case DataOp.DEL:

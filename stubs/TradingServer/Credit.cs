@@ -1,8 +1,10 @@
 // The credit side of the trading server stand-in: what a trade unit owes (money lent for margin
-// buys, shares lent for short sales) and the cash and security repayments.
+// buys, shares lent for short sales), the cash and security repayments, the collateral securities
+// (EXCollateralSecurity records) and the refinancing contracts (RefApplyCompact records).
 using com.cytatix.jalratra.common.netcomm.proto;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace TradingServer
 {
@@ -13,13 +15,69 @@ namespace TradingServer
         private class Credit
         {
             /// <summary>
-            /// The money lent for margin buys.
+            /// The money lent for margin buys, one contract per symbol and market, keyed as
+            /// positions are.
             /// </summary>
-            public double Financing;
+            public readonly Dictionary<string, FinancingContract> Financing = new Dictionary<string, FinancingContract>();
             /// <summary>
             /// The shares lent for short sales, keyed by symbol and market.
             /// </summary>
             public readonly Dictionary<string, long> Securities = new Dictionary<string, long>();
+
+            public double TotalFinancing
+            {
+                get { return Financing.Values.Sum(c => c.Amount); }
+            }
+        }
+
+        private class FinancingContract
+        {
+            public string ContractId;
+            public string Symbol;
+            public ExDestination Destination;
+            public CreditPositionType PositionType;
+            public int OpenDate;
+            public double Amount;
+        }
+
+        /// <summary>
+        /// The contract of the money lent for the margin buys of a symbol (the trade unit and the
+        /// position's key are its id), made by the first of them.
+        /// </summary>
+        private FinancingContract FinancingOf(int account, Position position, CreditPositionType positionType)
+        {
+            var credit = CreditOf(account);
+            string key = Key(position.Symbol, position.Destination);
+            FinancingContract contract;
+            if (!credit.Financing.TryGetValue(key, out contract))
+            {
+                contract = new FinancingContract
+                {
+                    ContractId = account + "." + key,
+                    Symbol = position.Symbol,
+                    Destination = position.Destination,
+                    PositionType = positionType,
+                    OpenDate = TradingDay()
+                };
+                credit.Financing.Add(key, contract);
+            }
+            return contract;
+        }
+
+        /// <summary>
+        /// Pays back up to the amount: the named contract only, or the contracts in the order they
+        /// were made when none is named. Returns what was repaid.
+        /// </summary>
+        private static double RepayFinancing(Credit credit, string contractId, double amount)
+        {
+            double repaid = 0;
+            foreach (var contract in credit.Financing.Values.Where(c => string.IsNullOrEmpty(contractId) || c.ContractId == contractId))
+            {
+                double part = Math.Min(amount - repaid, contract.Amount);
+                contract.Amount -= part;
+                repaid += part;
+            }
+            return repaid;
         }
 
         private Credit CreditOf(int account)
@@ -34,8 +92,8 @@ namespace TradingServer
         }
 
         /// <summary>
-        /// Pays the money lent back from the trade unit's cash, up to what is owed; the report
-        /// tells the amount repaid.
+        /// Pays the money lent back from the trade unit's cash, up to what is owed (on the contract
+        /// named, or on all); the report tells the amount repaid.
         /// </summary>
         private void RepayCash(byte[] identity, CreditCashRepayRequest request)
         {
@@ -59,7 +117,7 @@ namespace TradingServer
             {
                 report.ErrorMsg = text;
             }
-            else if (CreditOf(unit.Account).Financing <= 0)
+            else if (!CreditOf(unit.Account).Financing.Values.Any(c => c.Amount > 0 && (request.ContractId.Length == 0 || c.ContractId == request.ContractId)))
             {
                 report.ErrorMsg = "Nothing to repay.";
             }
@@ -69,9 +127,7 @@ namespace TradingServer
             }
             else
             {
-                var credit = CreditOf(unit.Account);
-                double repaid = Math.Min(request.OrderAmount, credit.Financing);
-                credit.Financing -= repaid;
+                double repaid = RepayFinancing(CreditOf(unit.Account), request.ContractId, request.OrderAmount);
                 unit.Cash -= repaid;
                 report.TradedAmount = repaid;
                 report.IsSuccess = true;
@@ -135,6 +191,67 @@ namespace TradingServer
             }
             securityRepays.Add(report);
             Send(tradingSocket, identity, report);
+        }
+
+        /// <summary>
+        /// The securities taken as collateral (the EXCollateralSecurity records), of today's
+        /// trading day; a request that names a symbol gets that symbol only.
+        /// </summary>
+        private void QueryCollateralSecurity(byte[] identity, QueryCollateralSecurityRequest request)
+        {
+            var list = Finish(request, new ClientCollateralSecurityList());
+            list.Reports.AddRange(jsonTables.Records("EXCollateralSecurity")
+                .Where(r => request.Symbol.Length == 0 || Text(r["Symbol"]) == request.Symbol)
+                .Select(r => new ClientCollateralSecurity
+                {
+                    DeskId = (long?)r["DeskId"] ?? 0,
+                    SymbolWithSuffix = Text(r["MdSymbol"]),
+                    Symbol = Text(r["Symbol"]),
+                    Destination = Destination(r),
+                    ConversionRate = (double?)r["ConversionRate"] ?? 0,
+                    FloatRate = (double?)r["FloatRatio"] ?? 0,
+                    Status = Named<SecurityStatus>(r["Status"]),
+                    AssetPrice = (double?)r["AssetPrice"] ?? 0,
+                    FundStatus = Named<FundStatus>(r["SellBuyStatus"]),
+                    TradingDay = TradingDay(),
+                    UpdatingTime = Stamp(r["UpdateTime"])
+                }));
+            Send(querySocket, identity, list);
+        }
+
+        /// <summary>
+        /// The refinancing contracts of the asked trade units (the RefApplyCompact records): each
+        /// runs its RefTerm days from today, so it stays valid however late the server is started.
+        /// </summary>
+        private void QueryRefApplyCompact(byte[] identity, QueryRefApplyCompactRequest request)
+        {
+            var list = Finish(request, new RefApplyCompactList());
+            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account);
+            int today = TradingDay();
+            foreach (var r in jsonTables.Records("RefApplyCompact").Where(r => accounts.Contains((int?)r["Account"] ?? 0)))
+            {
+                long amount = (long?)r["CompactAmount"] ?? 0;
+                int term = (int?)r["RefTerm"] ?? 0;
+                list.Messages.Add(new RefApplyCompact
+                {
+                    Account = (int)r["Account"],
+                    CashCompactID = Text(r["CashCompactID"]),
+                    CreditPositionType = Named<CreditPositionType>(r["CreditPositionType"]),
+                    RefCompactType = Named<RefCompactType>(r["RefCompactType"]),
+                    RefType = Named<RefType>(r["RefType"]),
+                    Symbol = Text(r["Symbol"]),
+                    Destination = Destination(r),
+                    CompactAmount = amount,
+                    CompactBalance = amount * ((double?)r["Price"] ?? 0),
+                    RefTerm = term,
+                    RefOccurRate = (double?)r["RefOccurRate"] ?? 0,
+                    RefCompactStatus = RefCompactStatus.NoRepayRefCompactStatus,
+                    CreateDate = today,
+                    ValidDate = int.Parse(DateTime.Now.AddDays(term).ToString("yyyyMMdd")),
+                    TradingDay = today
+                });
+            }
+            Send(querySocket, identity, list);
         }
     }
 }

@@ -14,8 +14,8 @@ namespace TradingServer
     /// <summary>
     /// One table per message name. A message is named "{JsonMsgNames}_{DataOp}" (or only the name,
     /// with the operation in the body's Op) and carries a JsonReqMsg {UserID, UserToken,
-    /// ClientReqUID, Content, Op, OpPrimaryKey, Source}; records are keyed by OpPrimaryKey, or by a
-    /// number the table gives when an added record has none.
+    /// ClientReqUID, Content, Op, OpPrimaryKey, Source}; records are keyed by OpPrimaryKey, or by the
+    /// key in the record's key field, or by a number the table gives when an added record has none.
     /// </summary>
     internal class JsonTables
     {
@@ -24,12 +24,19 @@ namespace TradingServer
         private static readonly Regex Condition = new Regex(@"^\[(\w+)\]\s*(?:=\s*('[^']*'|[\w.-]+)|in\s*\(([^)]*)\))$", RegexOptions.IgnoreCase);
 
         /// <summary>
-        /// The key field of each table whose records the screens upload whole without a key, as
-        /// the client's record marks it ([Column(IsPrimaryKey = true)]); it does not end in ID.
+        /// The key field of each table whose records the screens send whole without a key (uploads,
+        /// and modifies sent as adds), as the client's record marks it ([Column(IsPrimaryKey =
+        /// true)]; the fields joined by commas where it marks several); it does not end in ID, or
+        /// is not named after the table (ExSaftyConfigs' AccountID, which its modify names).
         /// </summary>
         private static readonly Dictionary<string, string> UploadKeys = new Dictionary<string, string>
         {
-            { "ExTradingRule", "TradingRuleCode" }, { "ExOption", "MdSymbol" }, { "ExOptionType", "OptionTypeCode" }
+            { "ExTradingRule", "TradingRuleCode" }, { "ExOption", "MdSymbol" }, { "ExOptionType", "OptionTypeCode" },
+            { "Exchange", "Exchange" }, { "ExDestination", "Destination" }, { "ExTradingDay", "Exchange" },
+            { "ExSessionRule", "SessionRuleCode" }, { "ExSecurityType", "SecurityTypeCode" }, { "ExStock", "MdSymbol" },
+            { "ExMarginSecurity", "MdSymbol" }, { "ExExchangeRate", "Currency,Destination,TradingDay" },
+            { "ExETFSecurity", "MdETFSymbol" }, { "ExETFBasket", "MdETFSymbol,MdSymbol" }, { "ExPriceLimit", "TypeCode" },
+            { "ExSaftyConfigs", "AccountID" }, { "ExSecurityCustomType", "CustomTypeCode" }
         };
 
         private readonly Dictionary<string, Dictionary<string, JToken>> tables = new Dictionary<string, Dictionary<string, JToken>>();
@@ -76,7 +83,10 @@ namespace TradingServer
                     }
                     else
                     {
-                        key = string.IsNullOrEmpty(key) || key == "0" ? NewKey(table, content) : key;
+                        // An add with the key of a record the table keeps replaces it: the
+                        // base-data screens send their modifies as adds.
+                        key = records.Keys.FirstOrDefault(k => SameKey(table, records[k], content))
+                            ?? (string.IsNullOrEmpty(key) || key == "0" ? NewKey(table, content) : key);
                         records[key] = content;
                         reply.content = key;
                     }
@@ -87,6 +97,14 @@ namespace TradingServer
                     // A string body, or the "cnd" of a {cnd, set} body, is the filter that
                     // picks the records when the key names none.
                     string filter = content?.Type == JTokenType.String ? (string)content : (string)(content as JObject)?["cnd"];
+                    if (table == "DataArchive")
+                    {
+                        // 强制归档 (GetDataArchive) comes as a delete whose body is the day to
+                        // archive; the stand-in keeps no days apart, so the archive is done at
+                        // once and answered with its result (a DataArchive).
+                        reply.content = new JObject { ["Text"] = string.Format("Archived {0}.", content) };
+                        break;
+                    }
                     if (table == "SysConfig" && op == "UPDP" && filter == null && content is JObject)
                     {
                         // UploadSysConfig sends the settings as one {name: value} object with no
@@ -128,8 +146,14 @@ namespace TradingServer
                     }
                     break;
                 case "NONE":
-                    // An action the stand-in has nothing to do for (an account's password check
-                    // or data sync): done, answered with what it was asked about.
+                    // An action: done, answered with what it was asked about. An account's
+                    // password check or data sync marks the account's record, which the product
+                    // screen reloads after it.
+                    var account = table == "AccountPwdCheck" || table == "AccountSync" ? Find("CsrAccount", "AccountID", (string)content?["AccountID"]) : null;
+                    if (account != null)
+                    {
+                        account[table == "AccountPwdCheck" ? "IsPassChecked" : "IsDataSynchronized"] = true;
+                    }
                     reply.content = content;
                     break;
                 default:
@@ -200,23 +224,33 @@ namespace TradingServer
         }
 
         /// <summary>
-        /// Gives an added record the table's next key and writes it into the record's key field
-        /// when that is still empty.
+        /// Gives an added record the key the client typed into its key field (a user's number, a
+        /// custom type's code), else the table's next key, which it writes into the key field when
+        /// that is still empty (0, or no code: the client writes the key it is given there).
         /// </summary>
         private string NewKey(string table, JToken record)
         {
-            var field = KeyField(table, record);
-            string key = (++lastKey).ToString();
-            if (field != null && field.Value.ToString() == "0")
+            string name;
+            var id = KeyField(table, record);
+            var field = id ?? (UploadKeys.TryGetValue(table, out name) ? (record as JObject)?.Property(name) : null);
+            string key = field?.Value.ToString();
+            long typed;
+            if (!string.IsNullOrEmpty(key) && (id == null || key != "0"))
             {
-                field.Value = lastKey;
+                lastKey = id != null && long.TryParse(key, out typed) ? Math.Max(lastKey, typed) : lastKey;
+                return key;
+            }
+            key = (++lastKey).ToString();
+            if (field != null)
+            {
+                field.Value = id != null ? (JToken)lastKey : key;
             }
             return key;
         }
 
         /// <summary>
-        /// Whether a record has the same key as an update's whole record: the field UploadKeys
-        /// names, else the table's key field.
+        /// Whether a record has the same key as an update's or an add's whole record: the fields
+        /// UploadKeys names, else the table's key field.
         /// </summary>
         private static bool SameKey(string table, JToken record, JToken content)
         {
@@ -225,7 +259,7 @@ namespace TradingServer
             {
                 field = KeyField(table, content)?.Name;
             }
-            return field != null && content is JObject && content[field] != null && JToken.DeepEquals((record as JObject)?[field], content[field]);
+            return field != null && content is JObject && field.Split(',').All(f => content[f] != null && JToken.DeepEquals((record as JObject)?[f], content[f]));
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 // The option side of the trading server stand-in: combining option positions into a strategy or
-// splitting one, exercising a combination, and locking or unlocking covered securities. The
-// server keeps no option positions, so each request is done at once (Filled) or rejected.
+// splitting one, exercising a combination, and locking or unlocking covered securities. These
+// are not checked against the option positions (Futures.cs), so each request is done at once
+// (Filled) or rejected.
 using com.cytatix.jalratra.common.netcomm.proto;
 
 namespace TradingServer

@@ -20,39 +20,18 @@ namespace TradingServer
         private readonly List<CreditSecurityRepayReport> securityRepays = new List<CreditSecurityRepayReport>();
 
         /// <summary>
-        /// The list that answers each query of things the server keeps none of (securities lent or
-        /// taken as collateral, futures, options, IPOs, ETF records, transfers,
-        /// settlements, approvals, monitor messages other than the trade units' states ...).
+        /// The list that answers each query of things the server keeps none of (securities lent,
+        /// option strategies and exercises, security transfers,
+        /// monitor messages other than the trade units' states, the processes and the logins ...).
         /// </summary>
         private static readonly Dictionary<Type, Type> emptyLists = new Dictionary<Type, Type>
         {
             { typeof(QueryBorrowingSecurityRequest), typeof(ClientBorrowingSecurityList) },
-            { typeof(QueryCollateralSecurityRequest), typeof(ClientCollateralSecurityList) },
-            { typeof(QueryFutureContractRequest), typeof(FutureContractList) },
-            { typeof(QueryFutureAssetRequest), typeof(ClientFutureAssetReportList) },
             { typeof(QueryUnfinishedOrderRequest), typeof(ClientUnfinishedOrderList) },
-            { typeof(QueryTransferCashRequest), typeof(TransferCashReportList) },
-            { typeof(QueryNonTradeableCashRecordRequest), typeof(NonTradeableCashRecordReportList) },
             { typeof(QueryTransferPositionRequest), typeof(TransferPositionReportList) },
             { typeof(QueryTransferPositionRecordRequest), typeof(TransferPositionRecordReportList) },
-            { typeof(QuerySettledCashAndSecurityRecordRequest), typeof(SettledCashAndSecurityRecordReportList) },
-            { typeof(QueryRefApplyCompactRequest), typeof(RefApplyCompactList) },
-            { typeof(QueryRealNavRequest), typeof(RealNavInfoList) },
-            { typeof(QueryOrderApprovalLogRequest), typeof(OrderApprovalLogReportList) },
             { typeof(QueryUnusualTradeRequest), typeof(ClientUnusualTradeReportList) },
-            { typeof(QueryETFCreationTradeRequest), typeof(ETFCreationTradeRecordList) },
-            { typeof(QueryETFTradedInfoRequest), typeof(ETFTradedInfoList) },
-            { typeof(QueryETFLegsRequest), typeof(ETFLegList) },
-            { typeof(QueryRedemptionTradeRequest), typeof(RedemptionTradeRecordReportList) },
-            { typeof(QueryIPOSecuritiesRequest), typeof(IPOSecurityList) },
-            { typeof(QueryIPOQuotaRequest), typeof(IPOQuotaList) },
-            { typeof(QueryApplyingNewIPOResultRequest), typeof(ApplyingNewStockIPOResultList) },
-            { typeof(QueryHistoryNewStockMatchNORequest), typeof(HistoryNewStockMatchNOList) },
-            { typeof(QueryShareholderMeetingRequest), typeof(ShareholderMeetingList) },
-            { typeof(QueryMeetingProposalRequest), typeof(MeetingProposalList) },
-            { typeof(QueryOptionRequest), typeof(OptionList) },
             { typeof(QueryOptionStrategyRequest), typeof(OptionStrategyList) },
-            { typeof(QueryOptionAssetRequest), typeof(OptionAssetList) },
             { typeof(QueryOptionCombinationPositionRequest), typeof(OptionCombinationPositionList) },
             { typeof(OptionStrategyCombinationSplitOrderRequest), typeof(OptionStrategyCombinationSplitOrderReportList) },
             { typeof(OptionCombinationExerciseOrderRequest), typeof(OptionCombinationExerciseReportList) },
@@ -83,9 +62,6 @@ namespace TradingServer
 
         private static readonly Dictionary<ForceRefreshQueryType, Type> refreshLists = new Dictionary<ForceRefreshQueryType, Type>
         {
-            { ForceRefreshQueryType.ForceRefreshOptionAsset, typeof(OptionAssetList) },
-            { ForceRefreshQueryType.ForceRefreshShareholderMeeting, typeof(ShareholderMeetingList) },
-            { ForceRefreshQueryType.ForceRefreshMeetingProposalList, typeof(MeetingProposalList) },
             { ForceRefreshQueryType.ForceRefreshOptionCoverStocks, typeof(OptionCoveredSecuritiesReportList) },
             { ForceRefreshQueryType.ForceRefreshOptionExerciseDebts, typeof(OptionExerciseDebtReportList) },
             { ForceRefreshQueryType.ForceRefreshOptionExerciseGap, typeof(OptionExerciseGapReportList) },
@@ -109,6 +85,15 @@ namespace TradingServer
                     break;
                 case ForceRefreshQueryType.ForceRefershCreditAsset:
                     QueryCreditAsset(identity, Copy(request, new QueryCreditAssetRequest()));
+                    break;
+                case ForceRefreshQueryType.ForceRefreshOptionAsset:
+                    QueryOptionAsset(identity, Copy(request, new QueryOptionAssetRequest()));
+                    break;
+                case ForceRefreshQueryType.ForceRefreshShareholderMeeting:
+                    QueryShareholderMeeting(identity, Copy(request, new QueryShareholderMeetingRequest()));
+                    break;
+                case ForceRefreshQueryType.ForceRefreshMeetingProposalList:
+                    QueryMeetingProposal(identity, Copy(request, new QueryMeetingProposalRequest()));
                     break;
                 default:
                     if (refreshLists.TryGetValue(request.RefreshQueryType, out type))
@@ -136,7 +121,8 @@ namespace TradingServer
 
         /// <summary>
         /// The trade units' connection states (each of the user's trade units is connected and
-        /// normal); the other monitor messages are not kept.
+        /// normal), the processes' states and the logins (Monitoring.cs); the other monitor
+        /// messages are not kept.
         /// </summary>
         private void QueryMonitor(byte[] identity, QueryMonitorRequest request)
         {
@@ -148,15 +134,16 @@ namespace TradingServer
             var list = Finish(request, (IMessage)Activator.CreateInstance(type));
             if (list is AccountConnStateMsgList)
             {
-                ((AccountConnStateMsgList)list).Messages.AddRange(Accounts(request.SessionToken, request.ClientId, 0).Select(account => new AccountConnStateMsg
+                ((AccountConnStateMsgList)list).Messages.AddRange(Accounts(request.SessionToken, request.ClientId, 0, request.CustomerId).Select(account => new AccountConnStateMsg
                 {
                     SessionToken = request.SessionToken,
                     Account = account,
                     AccountState = AccountState.AccountNormal,
                     ConnState = AccountConnState.AccountConnected,
-                    MsgTime = Now().ToString()
+                    MsgTime = MonitorTime()
                 }));
             }
+            AddMonitorMessages(request, list);
             Send(querySocket, identity, list);
         }
 
@@ -229,10 +216,10 @@ namespace TradingServer
         private void QueryCreditAsset(byte[] identity, QueryCreditAssetRequest request)
         {
             var list = Finish(request, new ClientCreditAssetReportList());
-            foreach (int account in Accounts(request.SessionToken, request.ClientId, request.Account))
+            foreach (int account in Accounts(request.SessionToken, request.ClientId, request.Account, request.CustomerId))
             {
                 var unit = tradeUnits[account];
-                double financing = CreditOf(account).Financing;
+                double financing = CreditOf(account).TotalFinancing;
                 double shortValue = ShortValue(unit);
                 double marketValue = unit.Positions.Values.Sum(p => p.Qty * p.LastPx);
                 double guaranty = unit.Cash + marketValue;
@@ -256,22 +243,27 @@ namespace TradingServer
         }
 
         /// <summary>
-        /// The money a trade unit owes for margin buys; the server keeps it as one sum, not by
-        /// symbol, so the request's symbol does not narrow it.
+        /// The money a trade unit owes for margin buys, one liability per contract (symbol).
         /// </summary>
         private void QueryFinancingLiability(byte[] identity, QueryFinancingLiabilityRequest request)
         {
             var list = Finish(request, new ClientFinancingLiabilityList());
-            foreach (int account in Accounts(request.SessionToken, request.ClientId, request.Account))
+            foreach (int account in Accounts(request.SessionToken, request.ClientId, request.Account, request.CustomerId))
             {
-                double financing = CreditOf(account).Financing;
-                if (financing > 0)
+                foreach (var contract in CreditOf(account).Financing.Values.Where(c => c.Amount > 0
+                    && (request.Symbol.Length == 0 || request.Symbol == c.Symbol)))
                 {
                     list.Reports.Add(new ClientFinancingLiability
                     {
                         Account = account,
-                        TotalDebit = financing,
-                        ContractDayFund = financing,
+                        Symbol = contract.Symbol,
+                        ExDestination = contract.Destination,
+                        OpenDate = contract.OpenDate,
+                        TotalDebit = contract.Amount,
+                        ContractDayFund = contract.Amount,
+                        ContractCode = contract.ContractId,
+                        ContractStatus = ContractStatus.NoRepay,
+                        PositionType = contract.PositionType,
                         TradingDay = TradingDay(),
                         UpdatingTime = Now()
                     });
@@ -286,7 +278,7 @@ namespace TradingServer
         private void QuerySecurityLiability(byte[] identity, QuerySecurityLiabilityRequest request)
         {
             var list = Finish(request, new ClientSecurityLiabilityList());
-            foreach (int account in Accounts(request.SessionToken, request.ClientId, request.Account))
+            foreach (int account in Accounts(request.SessionToken, request.ClientId, request.Account, request.CustomerId))
             {
                 var unit = tradeUnits[account];
                 foreach (var owed in CreditOf(account).Securities.Where(s => s.Value > 0))
@@ -303,6 +295,7 @@ namespace TradingServer
                         ExDestination = position.Destination,
                         TotalDebit = owed.Value * position.LastPx,
                         ContractDayQty = owed.Value,
+                        ContractCode = account + "." + owed.Key,
                         TradingDay = TradingDay(),
                         UpdatingTime = Now()
                     });
@@ -314,7 +307,7 @@ namespace TradingServer
         private void QueryCashRepay(byte[] identity, QueryCashRepayRequest request)
         {
             var list = Finish(request, new ClientCashRepayList());
-            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account);
+            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account, request.CustomerId);
             list.Reports.AddRange(cashRepays.Where(r => accounts.Contains(r.Account)).Select(r => new ClientCashRepayReport
             {
                 Account = r.Account,
@@ -334,7 +327,7 @@ namespace TradingServer
         private void QuerySecurityRepay(byte[] identity, QuerySecurityRepayRequest request)
         {
             var list = Finish(request, new ClientSecurityRepayList());
-            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account);
+            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account, request.CustomerId);
             list.Reports.AddRange(securityRepays.Where(r => accounts.Contains(r.Account)
                 && (request.Symbol.Length == 0 || request.Symbol == r.Symbol)).Select(r => new ClientSecurityRepayReport
             {
@@ -358,7 +351,7 @@ namespace TradingServer
         private void QueryStrategyOrder(byte[] identity, QueryStrategyOrderRequest request)
         {
             var list = Finish(request, new ClientStrategyOrderReportList());
-            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account);
+            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account, request.CustomerId);
             list.Messages.AddRange(strategyOrders.Values.Where(o => accounts.Contains(o.Account)));
             Send(querySocket, identity, list);
         }
@@ -366,7 +359,7 @@ namespace TradingServer
         private void QueryStrategyTemplate(byte[] identity, QueryStrategyTemplateRequest request)
         {
             var list = Finish(request, new ClientStrategyTemplateList());
-            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account);
+            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account, request.CustomerId);
             list.Templates.AddRange(strategyTemplates.Values.Where(t => accounts.Contains(t.Account)));
             Send(querySocket, identity, list);
         }
@@ -374,7 +367,7 @@ namespace TradingServer
         private void QueryStrategyInstruction(byte[] identity, QueryStrategyInstructionRequest request)
         {
             var list = Finish(request, new ClientStrategyInstructionList());
-            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account);
+            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account, request.CustomerId);
             list.Instructions.AddRange(strategies.Values.Where(s => accounts.Contains(s.Account)));
             Send(querySocket, identity, list);
         }

@@ -55,6 +55,7 @@ namespace TradingServer
             if (recordFile != null)
             {
                 jsonTables.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, recordFile));
+                SeedPositions();
             }
 
             managingSocket = CreateSocket(OnManagingMessage);
@@ -182,6 +183,9 @@ namespace TradingServer
                 case nameof(TwoMarketAccountCashBalanceInstrument):
                     TwoMarketAccountCashBalance(identity, TwoMarketAccountCashBalanceInstrument.Parser.ParseFrom(body));
                     break;
+                case nameof(TransferCashInstrument):
+                    TransferCash(identity, TransferCashInstrument.Parser.ParseFrom(body));
+                    break;
                 default:
                     Unhandled(header);
                     break;
@@ -207,6 +211,12 @@ namespace TradingServer
                     break;
                 case nameof(NewOrderList):
                     PlaceOrderList(identity, NewOrderList.Parser.ParseFrom(body));
+                    break;
+                case nameof(NewOrderSingleApproval):
+                    ApproveOrder(NewOrderSingleApproval.Parser.ParseFrom(body));
+                    break;
+                case nameof(NewOrderListApproval):
+                    ApproveOrderList(NewOrderListApproval.Parser.ParseFrom(body));
                     break;
                 case nameof(CreditCashRepayRequest):
                     RepayCash(identity, CreditCashRepayRequest.Parser.ParseFrom(body));
@@ -329,6 +339,69 @@ namespace TradingServer
                 case nameof(QueryMonitorRequest):
                     QueryMonitor(identity, QueryMonitorRequest.Parser.ParseFrom(body));
                     break;
+                case nameof(QueryTransferCashRequest):
+                    QueryTransferCash(identity, QueryTransferCashRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryNonTradeableCashRecordRequest):
+                    QueryNonTradeableCashRecord(identity, QueryNonTradeableCashRecordRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QuerySettledCashAndSecurityRecordRequest):
+                    QuerySettledCashAndSecurityRecord(identity, QuerySettledCashAndSecurityRecordRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryOrderApprovalLogRequest):
+                    QueryOrderApprovalLog(identity, QueryOrderApprovalLogRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryRealNavRequest):
+                    QueryRealNav(identity, QueryRealNavRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryCollateralSecurityRequest):
+                    QueryCollateralSecurity(identity, QueryCollateralSecurityRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryRefApplyCompactRequest):
+                    QueryRefApplyCompact(identity, QueryRefApplyCompactRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryFutureContractRequest):
+                    QueryFutureContract(identity, QueryFutureContractRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryFutureAssetRequest):
+                    QueryFutureAsset(identity, QueryFutureAssetRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryOptionRequest):
+                    QueryOption(identity, QueryOptionRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryOptionAssetRequest):
+                    QueryOptionAsset(identity, QueryOptionAssetRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryIPOSecuritiesRequest):
+                    QueryIPOSecurities(identity, QueryIPOSecuritiesRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryIPOQuotaRequest):
+                    QueryIPOQuota(identity, QueryIPOQuotaRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryHistoryNewStockMatchNORequest):
+                    QueryHistoryNewStockMatchNO(identity, QueryHistoryNewStockMatchNORequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryApplyingNewIPOResultRequest):
+                    QueryApplyingNewIPOResult(identity, QueryApplyingNewIPOResultRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryShareholderMeetingRequest):
+                    QueryShareholderMeeting(identity, QueryShareholderMeetingRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryMeetingProposalRequest):
+                    QueryMeetingProposal(identity, QueryMeetingProposalRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryETFCreationTradeRequest):
+                    QueryETFCreationTrade(identity, QueryETFCreationTradeRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryRedemptionTradeRequest):
+                    QueryRedemptionTrade(identity, QueryRedemptionTradeRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryETFTradedInfoRequest):
+                    QueryETFTradedInfo(identity, QueryETFTradedInfoRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryETFLegsRequest):
+                    QueryETFLegs(identity, QueryETFLegsRequest.Parser.ParseFrom(body));
+                    break;
                 default:
                     if (!QueryNothingKept(identity, header.MsgName, body))
                     {
@@ -361,6 +434,7 @@ namespace TradingServer
                 response.UserType = user.UserType;
                 response.TradingUrl = string.Format("127.0.0.1:{0}", tradingPort);
                 response.QueryUrl = string.Format("127.0.0.1:{0}", queryPort);
+                clientLogins[token] = LoginStatus(request, response);
             }
             Send(managingSocket, identity, response);
         }

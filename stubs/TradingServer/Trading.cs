@@ -46,6 +46,13 @@ namespace TradingServer
             /// suspended one is not filled until it is resumed.
             /// </summary>
             public ExecType ExecType;
+            /// <summary>
+            /// An order on a trade unit whose product needs approval waits (PendingNew) until an
+            /// administrator approves or refuses it (Approval.cs).
+            /// </summary>
+            public ApprovalStatus ApprovalStatus;
+            public int ApproverId;
+            public long ApprovalTime;
 
             public long LeavesQty
             {
@@ -55,7 +62,8 @@ namespace TradingServer
 
         /// <summary>
         /// An order is acknowledged (New) at once, then filled whole at its limit price after the
-        /// fill delay. Without a session, or for a trade unit the server does not keep, it is
+        /// fill delay; on a trade unit whose product needs approval it first waits for that
+        /// (Approval.cs). Without a session, or for a trade unit the server does not keep, it is
         /// rejected.
         /// </summary>
         private void PlaceOrder(byte[] identity, NewOrderSingle request, int listId = 0, int clientListId = 0)
@@ -87,8 +95,9 @@ namespace TradingServer
             {
                 orders.Add(order.OrderId, order);
                 order.FillTime = DateTime.Now.AddMilliseconds(fillDelayMs);
+                HoldForApproval(order);
             }
-            Send(tradingSocket, identity, Report(order));
+            SendReport(order, Report(order));
             if (order.Status == OrdStatus.New && fillDelayMs <= 0)
             {
                 Fill(order);
@@ -114,7 +123,8 @@ namespace TradingServer
             var request = order.Request;
             var unit = tradeUnits[request.Account];
             double amount = request.OrderQty * request.Price;
-            var position = PositionOf(unit, request.Symbol, request.ExDestination);
+            // An IPO subscription books nothing: what it wins the IPO queries tell (Ipo.cs).
+            var position = IsContract(request.SecurityType) || IsIpo(request) ? null : PositionOf(unit, request.Symbol, request.ExDestination);
             if (IsCollateral(request.Side))
             {
                 var normal = PositionOf(tradeUnits[request.CounterAccount], request.Symbol, request.ExDestination);
@@ -127,9 +137,13 @@ namespace TradingServer
                     Move(position, normal, request.OrderQty);
                 }
             }
-            else
+            else if (IsContract(request.SecurityType))
             {
-                Book(unit, position, request.Side, request.OrderQty, amount);
+                BookContract(unit, request);
+            }
+            else if (position != null)
+            {
+                Book(unit, position, request, amount);
                 position.LastPx = request.Price;
             }
 
@@ -169,17 +183,19 @@ namespace TradingServer
             report.Report.TradeAmt = amount;
             report.Report.GrossTradeAmt = amount;
             report.Report.TradeTime = trade.TradeTime;
-            Send(tradingSocket, order.Identity, report);
+            SendReport(order, report);
         }
 
         /// <summary>
         /// A buy takes the amount from the trade unit's cash and adds the quantity to its position;
-        /// a sell does the reverse. A margin buy is paid with money lent, and a sell to repay pays
-        /// that debt back first; a short sale sells borrowed shares and a buy to repay returns
-        /// them, so neither changes the position.
+        /// a sell does the reverse. A margin buy is paid with money lent (on the symbol's contract),
+        /// and a sell to repay pays that debt back first (the contract named, or all); a short sale
+        /// sells borrowed shares and a buy to repay returns them, so neither changes the position.
         /// </summary>
-        private void Book(TradeUnit unit, Position position, Side side, long qty, double amount)
+        private void Book(TradeUnit unit, Position position, NewOrderSingle request, double amount)
         {
+            var side = request.Side;
+            long qty = request.OrderQty;
             var credit = CreditOf(unit.Account);
             string key = Key(position.Symbol, position.Destination);
             long owed;
@@ -195,13 +211,11 @@ namespace TradingServer
                     credit.Securities[key] = owed - Math.Min(qty, owed);
                     return;
                 case Side.MarginBuy:
-                    credit.Financing += amount;
+                    FinancingOf(unit.Account, position, request.CreditPositionType).Amount += amount;
                     unit.Cash += amount;
                     break;
                 case Side.SellRepay:
-                    double repaid = Math.Min(amount, credit.Financing);
-                    credit.Financing -= repaid;
-                    unit.Cash -= repaid;
+                    unit.Cash -= RepayFinancing(credit, request.ContractId, amount);
                     break;
             }
             if (IsBuy(side))
@@ -289,7 +303,10 @@ namespace TradingServer
                 ListId = order.ListId,
                 ClientListId = order.ClientListId,
                 ExecType = order.ExecType,
-                IsAlgoParentOrder = request.AlgoParams != null
+                IsAlgoParentOrder = request.AlgoParams != null,
+                ApprovalStatus = order.ApprovalStatus,
+                ApproverId = order.ApproverId,
+                ApprovalTime = order.ApprovalTime
             };
             var origin = new OriginalOrderInfo
             {
@@ -311,7 +328,9 @@ namespace TradingServer
                 IsCovered = request.IsCovered,
                 ContractId = request.ContractId,
                 StrategyId = request.StrategyId,
-                InstructionId = request.InstructionId
+                InstructionId = request.InstructionId,
+                ExtraTradingType = request.ExtraTradingType,
+                BlockTradeType = request.BlockTradeType
             };
             return new ExecutionReportEx { Order = origin, Report = report };
         }
@@ -443,10 +462,11 @@ namespace TradingServer
         }
 
         /// <summary>
-        /// The trade units a query covers: the one named, or all of the user's when none is; none
-        /// without a session.
+        /// The trade units a query covers: the one named, or all of the user's when none is (for an
+        /// administrator every trade unit, or the customer's when the query names one, as
+        /// CsrAccount's CustomerID gives it); none without a session.
         /// </summary>
-        private List<int> Accounts(int sessionToken, int clientId, int account)
+        private List<int> Accounts(int sessionToken, int clientId, int account, int customerId = 0)
         {
             var user = FindSession(sessionToken, clientId);
             if (user == null)
@@ -457,13 +477,18 @@ namespace TradingServer
             {
                 return tradeUnits.ContainsKey(account) ? new List<int> { account } : new List<int>();
             }
+            if (user.UserType == UserType.Admin || user.UserType == UserType.SysAdmin)
+            {
+                return tradeUnits.Keys.Where(unit => customerId <= 0
+                    || (string)jsonTables.Find("CsrAccount", "AccountID", unit.ToString())?["CustomerID"] == customerId.ToString()).ToList();
+            }
             return user.TradeUnits;
         }
 
         private void QueryOrder(byte[] identity, QueryOrderRequest request, bool isHistory = false)
         {
             var list = Finish(request, new ClientOrderReportList { IsHistory = isHistory });
-            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account);
+            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account, request.CustomerId);
             bool collateral = request.OrderType == QueryOrderType.CollateralInOutOrder;
             foreach (var order in orders.Values)
             {
@@ -504,7 +529,12 @@ namespace TradingServer
                     Text = order.Text,
                     CounterAccount = o.CounterAccount,
                     TransactTime = order.TransactTime,
-                    AvgPrice = order.AvgPx
+                    AvgPrice = order.AvgPx,
+                    ApprovalStatus = order.ApprovalStatus,
+                    ApproverId = order.ApproverId,
+                    ApprovalTime = order.ApprovalTime,
+                    ExtraTradingType = o.ExtraTradingType,
+                    BlockTradeType = o.BlockTradeType
                 });
             }
             Send(querySocket, identity, list);
@@ -513,7 +543,7 @@ namespace TradingServer
         private void QueryTrade(byte[] identity, QueryTradeRequest request, bool isHistory = false)
         {
             var list = Finish(request, new ClientTradeReportList { IsHistory = isHistory });
-            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account);
+            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account, request.CustomerId);
             list.Reports.AddRange(trades.Where(t => accounts.Contains(t.Account)
                 && (request.Symbol.Length == 0 || request.Symbol == t.Symbol)
                 && (request.ClientOrderId <= 0 || request.ClientOrderId == t.ClOrdId)
@@ -529,7 +559,7 @@ namespace TradingServer
             var list = Finish(request, new ClientPositionReportList { IsHistory = isHistory });
             if (request.PositionType != QueryPositionType.StandardSecuritiesType)
             {
-                foreach (int account in Accounts(request.SessionToken, request.ClientId, request.Account))
+                foreach (int account in Accounts(request.SessionToken, request.ClientId, request.Account, request.CustomerId))
                 {
                     foreach (var position in tradeUnits[account].Positions.Values)
                     {
@@ -554,6 +584,7 @@ namespace TradingServer
                             TradingDay = TradingDay()
                         });
                     }
+                    list.Reports.AddRange(ContractPositionReports(account, request.Symbol));
                 }
             }
             Send(querySocket, identity, list);
@@ -562,7 +593,7 @@ namespace TradingServer
         private void QueryCash(byte[] identity, QueryCashRequest request, bool isHistory = false)
         {
             var list = Finish(request, new ClientCashReportList { IsHistory = isHistory });
-            foreach (int account in Accounts(request.SessionToken, request.ClientId, request.Account))
+            foreach (int account in Accounts(request.SessionToken, request.ClientId, request.Account, request.CustomerId))
             {
                 var unit = tradeUnits[account];
                 double marketValue = unit.Positions.Values.Sum(p => p.Qty * p.LastPx);

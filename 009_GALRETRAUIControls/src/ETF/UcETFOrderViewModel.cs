@@ -435,11 +435,11 @@ using AccountType = GALRETRA.UI.Structs.AccountType;
                 var needOrder = false;
                 if (SelectedOpt == TRXExtraTradingRequestType.OnlineCapitalSubscription)
                 {
-                    needOrder = MessageBoxEx.Show(string.Format("是否确认下单?\r\n代码[{0}], 委托金额[{1:N0}]", this.Symbol, this.EntrustVolume)) == MessageBoxResult.Yes;
+                    needOrder = MessageBoxEx.Show(string.Format("是否确认下单?\r\n代码[{0}], 委托金额[{1:N0}]", this.Symbol, this.EntrustVolume), MessageBoxButton.YesNo) == MessageBoxResult.Yes;
                 }
                 else
                 {
-                    needOrder = MessageBoxEx.Show(string.Format("是否确认下单?\r\n代码[{0}], 委托数量[{1:N0}]", ETFInfo != null ? ETFInfo.FundID : Stock.Symbol, this.EntrustVolume)) == MessageBoxResult.Yes;
+                    needOrder = MessageBoxEx.Show(string.Format("是否确认下单?\r\n代码[{0}], 委托数量[{1:N0}]", ETFInfo != null ? ETFInfo.FundID : Stock.Symbol, this.EntrustVolume), MessageBoxButton.YesNo) == MessageBoxResult.Yes;
                 }
                 if (needOrder)
                 {

@@ -99,6 +99,85 @@ namespace GALRETRA.Tests.Appoint
         }
 
         /// <summary>
+        /// A basket appointment, sent as the basket-order dialog sends it with the basket's term in
+        /// days, is in the basket-order query.
+        /// </summary>
+        [Fact]
+        public void BasketOrderIsInTheBasketOrderQuery()
+        {
+            var center = AppointCenter.Instance;
+            Connect("<SIGN_KEY>");
+            Assert.True(loggedIn.Wait(Wait));
+
+            var basket = center.QueryBasket().Baskets.First();
+            center.Request(new BasketOrderRequest
+            {
+                ClientID = center.ClientID,
+                AccountID = "5002",
+                BasketName = basket.BasketName,
+                IndexName = basket.IndexName,
+                IndexCode = basket.IndexCode,
+                AppointType = basket.AppointType,
+                Quantity = basket.Quantity,
+                Expire = 28,
+                ExpireDayType = ExpireDayType.Today,
+                Rate = 0.08
+            });
+
+            var order = Assert.Single(center.QueryBasketOrder().Details);
+            Assert.Equal(basket.BasketName, order.BasketName);
+            Assert.Equal(28, order.Expire);
+            Assert.Equal(OrderStatus.Init, order.Status);
+        }
+
+        /// <summary>
+        /// 自选: a stock added to the watch list is in the self-stock query until it is removed.
+        /// </summary>
+        [Fact]
+        public void SelfStockIsAddedAndRemoved()
+        {
+            var center = AppointCenter.Instance;
+            Connect("<SIGN_KEY>");
+            Assert.True(loggedIn.Wait(Wait));
+
+            var self = new SelfStock { ClientID = center.ClientID, Exchange = Exchange.Sh, Symbol = "600000" };
+            center.Request(new AddSelfStockRequest { ClientID = center.ClientID, Details = { self } });
+            Assert.Equal("600000", Assert.Single(center.QuerySelf().Details).Symbol);
+
+            center.Request(new DelSelfStockRequest { ClientID = center.ClientID, Details = { self } });
+            Assert.Empty(center.QuerySelf().Details);
+        }
+
+        /// <summary>
+        /// 融券展期: the extension of a contract, sent as the confirm dialog sends it, is in the
+        /// extension query.
+        /// </summary>
+        [Fact]
+        public void ExtensionIsInTheExtensionQuery()
+        {
+            var center = AppointCenter.Instance;
+            Connect("<SIGN_KEY>");
+            Assert.True(loggedIn.Wait(Wait));
+
+            center.Request(new ExPeriodRequest
+            {
+                ClientID = center.ClientID,
+                AccountID = "5002",
+                ContractID = "RC0001",
+                Symbol = "600000",
+                SymbolName = "浦发银行",
+                Exchange = Exchange.Sh,
+                Rate = 0.085,
+                Expire = 14
+            });
+
+            var extension = Assert.Single(center.QueryExPeriod().Details);
+            Assert.Equal("RC0001", extension.ContractID);
+            Assert.Equal(14, extension.Expire);
+            Assert.Equal(ExperiodStatus.ExperiodInit, extension.Status);
+        }
+
+        /// <summary>
         /// A login the centre refuses leaves no token and closes the channel.
         /// </summary>
         [Fact]

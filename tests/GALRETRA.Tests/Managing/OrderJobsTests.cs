@@ -15,7 +15,7 @@ namespace GALRETRA.Tests.Managing
 
     /// <summary>
     /// The order jobs beyond a plain stock order (baskets, algo orders, credit, collateral, ETF,
-    /// strategy orders and strategy instructions), sent through ManagingConnection as HttpChannel
+    /// extra trading types, strategy orders and strategy instructions), sent through ManagingConnection as HttpChannel
     /// sends them, against the trading server stand-in. User 1001 holds the normal trade unit
     /// 5001 and the credit trade unit 5002, 1,000,000 in cash each.
     /// </summary>
@@ -217,6 +217,35 @@ namespace GALRETRA.Tests.Managing
             WaitOrder(132, TRXOrderStatus.FILLED);
 
             Assert.Equal(600000, Positions(5001, 2)["600000"]);
+        }
+
+        [Fact]
+        public void ExtraTradingTypeComesBackOnTheReportAndTheOrderQuery()
+        {
+            StartServer(0);
+
+            connection.PlaceOrder(new TRXSingleOrderEx
+            {
+                TradeUnit = 5001,
+                ClientOrderID = 171,
+                Symbol = "600000",
+                Market = TRXMarket.SH_A,
+                Side = TRXSide.BUY,
+                PriceType = TRXPriceType.LIMIT,
+                Price = 10.5,
+                Quantity = 100,
+                ExtraTradingType = TRXExtraTradingRequestType.BlockTrade,
+                BlockTradeType = TRXBlockTradeType.IntentOrders
+            });
+            var report = (TRXOrderReportEx)WaitOrder(171, TRXOrderStatus.FILLED);
+            Assert.Equal(TRXExtraTradingRequestType.BlockTrade, report.ExtraTradingType);
+            Assert.Equal(TRXBlockTradeType.IntentOrders, report.BlockTradeType);
+
+            connection.QueryOrder(new TRXOrderQueryRequest { TradeUnit = 5001, RequestID = 172 });
+            Assert.True(SpinWait.SpinUntil(() => spi.OrderLists.Any(l => l.RequestID == 172), Wait));
+            var listed = (TRXOrderReportEx)spi.OrderLists.First(l => l.RequestID == 172).Orders.Single(o => o.ClientOrderID == 171);
+            Assert.Equal(TRXExtraTradingRequestType.BlockTrade, listed.ExtraTradingType);
+            Assert.Equal(TRXBlockTradeType.IntentOrders, listed.BlockTradeType);
         }
 
         [Fact]

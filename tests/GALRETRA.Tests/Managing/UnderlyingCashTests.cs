@@ -10,11 +10,11 @@ namespace GALRETRA.Tests.Managing
     using com.galretra.api.impl;
 
     /// <summary>
-    /// The bank transfer screens' query of a trade unit's cash in the systems under it, and the
-    /// cash balancing task screens' start and query, sent on the managing socket as HttpChannel
-    /// sends them (QueryUnderlyingAccountCash, TwoMarketAccountCashBalanceInstrument,
-    /// QueryTwoMarketAccountCashBalanceTaskRequest); the answers reach UIClient through
-    /// OnProtoMessageArrived.
+    /// The bank transfer screens' query of a trade unit's cash in the systems under it and their
+    /// transfers, and the cash balancing task screens' start and query, sent as HttpChannel sends
+    /// them (QueryUnderlyingAccountCash, TransferUnderlyingCash and the flow queries,
+    /// TwoMarketAccountCashBalanceInstrument, QueryTwoMarketAccountCashBalanceTaskRequest); the
+    /// answers reach UIClient through OnProtoMessageArrived.
     /// </summary>
     public class UnderlyingCashTests : TradingServerSession
     {
@@ -38,6 +38,29 @@ namespace GALRETRA.Tests.Managing
             Assert.Equal(5001, list.MainSystems.Single().Account);
             Assert.Equal(1000000, list.MainSystems.Single().AvailableBalance);
             Assert.Equal(5001, list.SubSystems.Single().Account);
+        }
+
+        /// <summary>
+        /// 资金调拨's 执行 (UcBankTreasurerVM.DoExcute): the transfer's report comes back, and the
+        /// transfer and cash record queries the screen sends next list it.
+        /// </summary>
+        [Fact]
+        public void CashTransferMovesTheCashAndIsListedByTheFlowQueries()
+        {
+            StartServer(0);
+            var replies = new ConcurrentQueue<IMessage>();
+            connection.OnProtoMessageArrived += (sender, msg) => replies.Enqueue(msg);
+
+            connection.TransferUnderlyingCash(new TRXTransferUnderlyingCash { TradeUnit = 5001, Curerncy = Currency.Cny, Side = TransferSide.BankToMainSystem, Amount = 5000, BankNo = "0" });
+            Assert.True(SpinWait.SpinUntil(() => replies.OfType<TransferCashReport>().Any(), Wait));
+            var report = replies.OfType<TransferCashReport>().Single();
+            Assert.Equal(TransferStatus.TransferFilled, report.Status);
+
+            connection.QueryTransferCash(81, 5001, 0);
+            connection.QueryNonTradeableCashRecord(82, 5001, 0);
+            Assert.True(SpinWait.SpinUntil(() => replies.OfType<TransferCashReportList>().Any() && replies.OfType<NonTradeableCashRecordReportList>().Any(), Wait));
+            Assert.Equal(report.OrderId, replies.OfType<TransferCashReportList>().Single().Messages.Single().OrderId);
+            Assert.Equal(1005000, replies.OfType<NonTradeableCashRecordReportList>().Single().Messages.Single().AvailableAmount);
         }
 
         [Fact]

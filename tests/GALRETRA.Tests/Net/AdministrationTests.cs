@@ -8,6 +8,7 @@ namespace GALRETRA.Tests.Net
 {
     using GALRETRA.UI.Net;
     using GALRETRA.UI.Structs;
+    using GALRETRA.UI.Structs.APIStructs;
 
     /// <summary>
     /// The administration screens' deletes by filter and uploads without a key, through
@@ -76,6 +77,25 @@ namespace GALRETRA.Tests.Net
                 var config = WaitFor(replies, r => r.Source == "NetTests.SysConfig").Data.Single();
                 Assert.Equal("TEST", config.Env);
                 Assert.Equal("1.0", config.Version);
+            });
+        }
+
+        /// <summary>
+        /// 自定义条件: the ConditionID typed into the editor is the added condition's key, and the
+        /// modify (UpdateRskCustomizeCondition, an add with that key) replaces the condition.
+        /// </summary>
+        [Fact]
+        public void AddKeepsATypedKeyAndAnAddWithAKeptKeyReplacesTheRecord()
+        {
+            Watch<RskCustomizeCondition>(replies =>
+            {
+                HttpChannel.AddRskCustomizeCondition(new RskCustomizeCondition { ConditionID = 7006, RuleConditionName = "typed" });
+                Assert.Equal(7006, WaitFor(replies, r => r.DataOp == DataOp.ADD).Data.Single().ConditionID);
+
+                HttpChannel.UpdateRskCustomizeCondition(new RskCustomizeCondition { ConditionID = 7006, RuleConditionName = "modified" });
+                WaitFor(replies, r => r.DataOp == DataOp.ADD && r.Data.Single().RuleConditionName == "modified");
+                HttpChannel.GetRskCustomizeCondition(false);
+                Assert.Equal("modified", WaitFor(replies, r => r.DataOp == DataOp.QUYF).Data.Single(c => c.ConditionID == 7006).RuleConditionName);
             });
         }
     }

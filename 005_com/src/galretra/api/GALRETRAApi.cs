@@ -274,7 +274,8 @@ namespace com.galretra.api
                     req.ContractId = order.ContractID;
                 }
 
-                // The extended order also names its instruction, stock account and strategy.
+                // The extended order also names its instruction, stock account, strategy and its
+                // extra and block trading types.
                 TRXSingleOrderEx orderEx = order as TRXSingleOrderEx;
                 if (orderEx != null)
                 {
@@ -287,6 +288,8 @@ namespace com.galretra.api
                     {
                         req.StrategyId = orderEx.StrategyID;
                     }
+                    req.ExtraTradingType = Utils.Convert(orderEx.ExtraTradingType);
+                    req.BlockTradeType = Utils.Convert(orderEx.BlockTradeType);
                 }
                 CheckTradingConnStatus();
                 EncodingUtils.SendProtoMessage(req, this.tradingSocket);
@@ -1332,6 +1335,8 @@ namespace com.galretra.api
                 order.OrderTime = Utils.ToDateTimeFromyyyyMMddHHmmssfff(origin.OrderTime);
                 order.StrategyID = origin.StrategyId;
                 order.InstructionID = origin.InstructionId;
+                order.ExtraTradingType = Utils.Convert(origin.ExtraTradingType);
+                order.BlockTradeType = Utils.Convert(origin.BlockTradeType);
             }
             spi?.OnOrderEvent(order);
 
@@ -1440,6 +1445,8 @@ namespace com.galretra.api
             order.ContractID = report.ContractId;
             order.StrategyID = report.StrategyId;
             order.InstructionID = report.InstructionId;
+            order.ExtraTradingType = Utils.Convert(report.ExtraTradingType);
+            order.BlockTradeType = Utils.Convert(report.BlockTradeType);
             return order;
         }
 

@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Concurrent;
+using System.Linq;
+using System.Threading;
+using Google.Protobuf;
+using Xunit;
+
+namespace GALRETRA.Tests.Managing
+{
+    using com.cytatix.jalratra.common.netcomm.proto;
+    using com.galretra.api;
+    using com.galretra.api.impl;
+    using com.galretra.api.managing;
+
+    /// <summary>
+    /// The credit, block-trade, futures and IPO jobs against the trading server stand-in started
+    /// with records.json: user 1001 holds the normal trade unit 5001, the credit unit 5002 and the
+    /// futures unit 5006. Replies ManagingConnection does not convert arrive on
+    /// OnProtoMessageArrived.
+    /// </summary>
+    public class TradeKindsTests : TradingServerSession
+    {
+        private new readonly KindsSpi spi;
+        private readonly ConcurrentQueue<IMessage> replies = new ConcurrentQueue<IMessage>();
+
+        public TradeKindsTests() : this(new KindsSpi())
+        {
+        }
+
+        private TradeKindsTests(KindsSpi spi) : base(spi, 5001, 5002, 5006)
+        {
+            this.spi = spi;
+            connection.OnProtoMessageArrived += (sender, msg) => replies.Enqueue(msg);
+            int managingPort = FreePort();
+            server = new TradingServer.Server(managingPort, FreePort(), FreePort(), userFile, "GALRETRA", 0, "records.json");
+            server.Start();
+            connection.Login(LoginRequest(managingPort));
+            Assert.True(connection.IsLogin);
+        }
+
+        private static T Reply<T>(ConcurrentQueue<T> queue, Func<T, bool> match)
+        {
+            Assert.True(SpinWait.SpinUntil(() => queue.Any(match), Wait));
+            return queue.Last(match);
+        }
+
+        private T Reply<T>(Func<T, bool> match) where T : IMessage
+        {
+            return (T)Reply(replies, m => m is T && match((T)m));
+        }
+
+        /// <summary>
+        /// 融资融券: a margin buy's debt is a contract of its symbol and market, which a cash
+        /// repayment can name (现金还款 by contract).
+        /// </summary>
+        [Fact]
+        public void FinancingLiabilityIsAContractThatCashRepayNames()
+        {
+            connection.PlaceOrder(new TRXSingleOrder { TradeUnit = 5002, ClientOrderID = 1, Symbol = "600000", Market = TRXMarket.SH_A, Side = TRXSide.MarginBuy, PriceType = TRXPriceType.LIMIT, Price = 10, Quantity = 100 });
+            WaitOrder(1, TRXOrderStatus.FILLED);
+
+            connection.QueryFinancingLiability(new TRXFinancingLiabilityQueryRequest { TradeUnit = 5002, RequestID = 2 }, default(DateTime), default(DateTime), 0);
+            var debt = Reply(spi.FinancingLiabilities, l => l.RequestID == 2).FinancingLiabilities.Single();
+            Assert.Equal("600000", debt.Symbol);
+            Assert.Equal(TRXMarket.SH_A, debt.Market);
+            Assert.Equal(1000, debt.TotalDebit);
+            Assert.False(string.IsNullOrEmpty(debt.ContractCode));
+
+            connection.SendCreditCashRepayRequest(new TRXCreditCashRepayRequest { TradeUnit = 5002, RequestID = 3, Amount = 400, ContractID = debt.ContractCode });
+            var repay = Reply(spi.CashRepays, r => r.RequestID == 3);
+            Assert.Equal(400, repay.TradeAmount);
+        }
+
+        /// <summary>
+        /// 综合 screens: the order query tells a block trade by its extra trading and block-trade
+        /// types.
+        /// </summary>
+        [Fact]
+        public void OrderQueryEchoesTheExtraTradingTypes()
+        {
+            connection.PlaceExtraOrder(new TRXSingleOrderEx { TradeUnit = 5001, ClientOrderID = 11, Symbol = "600000", Market = TRXMarket.SH_A, Side = TRXSide.BUY, PriceType = TRXPriceType.LIMIT, Price = 10, Quantity = 100, ExtraTradingType = TRXExtraTradingRequestType.BlockTrade, BlockTradeType = TRXBlockTradeType.IntentOrders });
+            WaitOrder(11, TRXOrderStatus.FILLED);
+
+            connection.QueryOrder(new TRXOrderQueryRequest { TradeUnit = 5001, RequestID = 12 }, 0);
+
+            var order = (TRXOrderReportEx)Reply(spi.OrderLists, l => l.RequestID == 12).Orders.Single();
+            Assert.Equal(TRXExtraTradingRequestType.BlockTrade, order.ExtraTradingType);
+            Assert.Equal(TRXBlockTradeType.IntentOrders, order.BlockTradeType);
+        }
+
+        /// <summary>
+        /// 期货交易: an opening buy of a seeded contract fills into a long position, and 期货资产查询
+        /// shows the margin it holds (price × multiplier 300 × ratio 0.12).
+        /// </summary>
+        [Fact]
+        public void FuturesOrderFillsIntoAPositionThatHoldsMargin()
+        {
+            connection.PlaceOrder(new TRXSingleOrder { TradeUnit = 5006, ClientOrderID = 21, Symbol = "IF2703", Market = TRXMarket.CFFEX, Side = TRXSide.BUY, OpenClose = TRXOpenClose.OPEN, PriceType = TRXPriceType.LIMIT, Price = 3900, Quantity = 2 });
+            WaitOrder(21, TRXOrderStatus.FILLED);
+
+            connection.QueryPosition(new TRXPositionQueryRequest { TradeUnit = 5006, RequestID = 22 }, 0);
+            connection.QueryFutureAsset(23, 5006, 0);
+
+            var position = Reply(spi.PositionLists, l => l.RequestID == 22).Positions.Single();
+            Assert.Equal("IF2703", position.Symbol);
+            Assert.Equal(TRXSide.BUY, position.Side);
+            Assert.Equal(2, position.LatestQty);
+            var asset = Reply<ClientFutureAssetReportList>(l => l.RequestId == 23).Reports.Single();
+            Assert.Equal(3900 * 2 * 300 * 0.12, asset.CurrentMargin, 6);
+            Assert.Equal(1000000 - asset.CurrentMargin, asset.AvailableBalance, 6);
+        }
+
+        /// <summary>
+        /// 新股申购 then 新股中签查询: the subscription of the seeded IPO (placed on its subscription
+        /// symbol) comes back as a result of its security with the lot won.
+        /// </summary>
+        [Fact]
+        public void IpoSubscriptionGetsAResult()
+        {
+            connection.PlaceExtraOrder(new TRXSingleOrderEx { TradeUnit = 5001, ClientOrderID = 31, Symbol = "732999", Market = TRXMarket.SH_A, Side = TRXSide.BUY, PriceType = TRXPriceType.LIMIT, Price = 12.5, Quantity = 5000, ExtraTradingType = TRXExtraTradingRequestType.IPO });
+            WaitOrder(31, TRXOrderStatus.FILLED);
+
+            connection.QueryApplyingNewIPOResultRequest(32, 5001, DateTime.Today, DateTime.Now, 0);
+
+            var result = Reply<ApplyingNewStockIPOResultList>(l => l.RequestId == 32).Messages.Single();
+            Assert.Equal("603999", result.Symbol);
+            Assert.Equal(1000, result.IpoLuckyQyt);
+            Assert.Equal(12500, result.IpoLuckyAmount);
+        }
+
+        private class KindsSpi : ManagingConnectionTests.Spi, ManagingSpi
+        {
+            public readonly ConcurrentQueue<TRXUIFinancingLiabilityList> FinancingLiabilities = new ConcurrentQueue<TRXUIFinancingLiabilityList>();
+
+            public new void OnQueryUIFinancingLiability(TRXUIFinancingLiabilityList list) => FinancingLiabilities.Enqueue(list);
+        }
+    }
+}

@@ -1,0 +1,90 @@
+using System;
+using System.Linq;
+using Xunit;
+
+namespace GALRETRA.Tests.Net
+{
+    using com.galretra.api;
+    using GALRETRA.UI.Net;
+    using GALRETRA.UI.Structs;
+
+    /// <summary>
+    /// The query and administration screens' requests, through HttpChannel on the fixture's
+    /// logged-in UIClient, and the kind of reply the screens' subscriptions take.
+    /// </summary>
+    public partial class NetTests
+    {
+        /// <summary>
+        /// 资金查询 and the administrator's 资金查询 subscribe to the balances as history.
+        /// </summary>
+        [Fact]
+        public void HistoryBalanceQueryAnswersAsHistory()
+        {
+            Watch<TRXBalanceList>(replies =>
+            {
+                long id = HttpChannel.QueryHistoryBalance(5001, DateTime.Today, DateTime.Today);
+                var reply = WaitFor(replies, r => r.Data.Single().RequestID == id);
+                Assert.True(reply.IsHistory);
+                Assert.Contains(reply.Data.Single().Balances, b => b.TradeUnit == 5001);
+            });
+        }
+
+        /// <summary>
+        /// 持仓查询 and the administrator's 资金查询 subscribe to the positions as history.
+        /// </summary>
+        [Fact]
+        public void HistoryPositionQueryAnswersAsHistoryWithTheFilledPosition()
+        {
+            var order = new TRXSingleOrder { TradeUnit = 5001, Symbol = "000001", Market = TRXMarket.SZ_A, Side = TRXSide.BUY, PriceType = TRXPriceType.LIMIT, Price = 12, Quantity = 300 };
+            Watch<TRXOrderReport>(reports =>
+            {
+                Assert.True(HttpChannel.NormalOrders(order).Item1);
+                WaitFor(reports, r => r.Data.Any(o => o.ClientOrderID == order.ClientOrderID && o.OrderStatus == TRXOrderStatus.FILLED));
+            });
+            Watch<TRXPositionList>(replies =>
+            {
+                long id = HttpChannel.QueryHistoryPosition(5001, DateTime.Today, DateTime.Today);
+                var reply = WaitFor(replies, r => r.Data.Single().RequestID == id);
+                Assert.True(reply.IsHistory);
+                Assert.Contains(reply.Data.Single().Positions, p => p.Symbol == "000001" && p.LatestQty >= 300);
+            });
+        }
+
+        /// <summary>
+        /// 银证转账 takes the banks of the trade unit from the query's reply (QUYF).
+        /// </summary>
+        [Fact]
+        public void BankQueryAnswersWithTheTradeUnitsBank()
+        {
+            Watch<CsrBank>(replies =>
+            {
+                HttpChannel.GetCsrBank(5001, "");
+                var reply = WaitFor(replies, r => r.Data.Any(b => b.AccountID == 5001));
+                Assert.Equal(DataOp.QUYF, reply.DataOp);
+                Assert.Equal("62000001", reply.Data.Single().BankAccount);
+            });
+        }
+
+        /// <summary>
+        /// 角色管理's menu dialog writes the ticked menus into the role, which UcRoleManagementVM
+        /// uploads; the login's permission step then gives the role's users those menus.
+        /// </summary>
+        [Fact]
+        public void ChangedRoleMenusAreTheNextLoginsMenus()
+        {
+            Watch<SysRole>(replies =>
+            {
+                HttpChannel.GetSysRole("NetTests.Roles");
+                var role = WaitFor(replies, r => r.Source == "NetTests.Roles").Data.Single(r => r.RoleID == 3);
+                role.MenuPermissions.Add(30);
+                HttpChannel.UploadSysRole(role);
+                Assert.Equal(ResultFlag.OK, WaitFor(replies, r => r.DataOp == DataOp.UPDF).Flag);
+            });
+            Watch<UserPermission>(replies =>
+            {
+                HttpChannel.GetUserPermission(fixture.Client);
+                Assert.Contains(30, WaitFor(replies, r => r.JsonMsgNames == JsonMsgNames.UserPermission).Data.Single().MenuPermissions);
+            });
+        }
+    }
+}
