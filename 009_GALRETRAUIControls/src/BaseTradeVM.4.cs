@@ -243,9 +243,9 @@ namespace GALRETRA.UI.Controls
                 // A trade passes only if it belongs to the selected fund's trade unit (or tab 1 is
                 // active, which shows every unit), is not part of a basket, and is in an allowed
                 // market. On the ETF screen, only ETF trades pass and the side is not checked
-                // further. Otherwise the trade must not be an ETF trade, its side must be allowed, and its order must be known, either
-                // directly in OrderMap or as an auto-cancel order under a known order. Any
-                // exception counts as a rejection.
+                // further. Otherwise the trade must not be an ETF trade, its side must be allowed,
+                // and its order must be known, either directly in OrderMap or as an auto-cancel
+                // order under a known order. Any exception counts as a rejection.
                 return (trade != null && (trade.TradeUnit == SelectedTraSecFund?.TRXBalance.TradeUnit || MultTabIndex == 1) && trade.BasketID == 0 && MarketTypeArray.Contains(trade.Market)) && (this is UcETFOrderViewModel ? DataCoach.Instance.IsETFTrade(trade.OrderID) : ((!DataCoach.Instance.IsETFTrade(trade.OrderID) && SideFilterList.Contains(trade.Side)) && (OrderMap.ContainsKey(trade.OrderID) || OrderMap.Any((j) => j.Value.AutoCancelOrders?.Select(k => ((TRXOrderReport)k.TRXOrderReport).OrderID).Contains(trade.OrderID) == true))));
             }
             catch (Exception e)

@@ -42,7 +42,8 @@ namespace TradingServer
 
         /// <summary>
         /// The contract of the money lent for the margin buys of a symbol (the trade unit and the
-        /// position's key are its id), made by the first of them.
+        /// position's key are its id), made by the first of them on its position type (the normal
+        /// one when the order names none, as a margin buy from the credit screen does).
         /// </summary>
         private FinancingContract FinancingOf(int account, Position position, CreditPositionType positionType)
         {
@@ -56,7 +57,7 @@ namespace TradingServer
                     ContractId = account + "." + key,
                     Symbol = position.Symbol,
                     Destination = position.Destination,
-                    PositionType = positionType,
+                    PositionType = positionType == CreditPositionType.UnknownCreditPositionType ? CreditPositionType.NormalPosition : positionType,
                     OpenDate = TradingDay()
                 };
                 credit.Financing.Add(key, contract);
