@@ -19,13 +19,13 @@ namespace TradingServer
         /// <summary>
         /// Whether the product of a trade unit (CsrAccount's ProductID) needs approval: its
         /// ManageModel is Advisor or an instruction model, as the client's CsrProduct.IsApproval
-        /// reads it; none without records.
+        /// reads it, and it is not approved automatically (AutoApproval); none without records.
         /// </summary>
         private bool NeedsApproval(int account)
         {
             var product = jsonTables.Find("CsrProduct", "ProductID", (string)jsonTables.Find("CsrAccount", "AccountID", account.ToString())?["ProductID"]);
             string model = (string)product?["ManageModel"];
-            return model == "Advisor" || model == "Instruction_Trader" || model == "Instruction_Dispatcher";
+            return (model == "Advisor" || model == "Instruction_Trader" || model == "Instruction_Dispatcher") && (bool?)product["AutoApproval"] != true;
         }
 
         /// <summary>
