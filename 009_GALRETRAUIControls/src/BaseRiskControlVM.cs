@@ -643,10 +643,10 @@ namespace GALRETRA.UI.Controls
         {
             SecGlobalAddCommand = new RelayCommand<RuleRange>(DoSecGlobalAdd, (oper) =>
             {
-                // Add at product scope needs a product to attach the rule to. Global scope is
-                // always allowed.
+                // Add at product scope needs a product to attach the rule to, at global scope the
+                // customer (an administrator picks one; a customer user has its own).
                 if (oper == RuleRange.Product) return CsrProduct != null;
-                return true;
+                return CsrCustomerGlobal != null;
             });
             // The remaining commands need a selected row in the grid for their scope.
             SecGlobalModifyCommand = new RelayCommand<RuleRange>(DoSecGlobalModify, (oper) =>

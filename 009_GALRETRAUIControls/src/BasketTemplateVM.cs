@@ -103,7 +103,7 @@ namespace GALRETRA.UI.Controls
         }
         public event Action ViewCompleted;
         public event Action PlaceOrderComplated;
-        public List<TRXInstructionPriceType> InstructionPriceTypes { get; set; } = new List<TRXInstructionPriceType>();
+        public List<TRXInstructionPriceType> InstructionPriceTypes { get; set; } = LinqExtend.Enums<TRXInstructionPriceType>(null).Where(i => i != TRXInstructionPriceType.UnknownInstructionPriceType).ToList();
         private AccountType accountType = AccountType.Stock;
         public AccountType AccountType
         {
@@ -1925,7 +1925,7 @@ namespace GALRETRA.UI.Controls
                     var orderTemplateList = SqliteHelper.Instance(DBFileType.Durable).QueryList<BasketLegTemplate>(i => i.UserName == LoginInfo.UserName);
                     DispatcherHelper.CheckBeginInvokeOnUI(() =>
                     {
-                        NewOrderTemplate = new BasketLegTemplate() { ForeignID = CurrentTemplate?.ID, UserName = LoginInfo.UserName, IsInit = true };
+                        NewOrderTemplate = new BasketLegTemplate() { ForeignID = CurrentTemplate?.ID, UserName = LoginInfo.UserName, IsInit = true, TRXInstructionPrice = InstructionPriceTypes.FirstOrDefault() };
                         AccountTypeList = new Structs.AccountType[] { Structs.AccountType.Stock, Structs.AccountType.Margin };
                         AskBidTypeList = this.Enums<AskBidPriceType>();
                         BasketTemplateTypeList = this.Enums<BasketTemplateType>();

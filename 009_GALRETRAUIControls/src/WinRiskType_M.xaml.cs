@@ -52,8 +52,10 @@ namespace GALRETRA.UI.Controls
         public override void InitProperty()
         {
             base.InitProperty();
-            // Limits the control-type choices to Delay alone, left unselected.
+            // Limits the control-type choices to Delay alone, which the rule then takes (a new rule
+            // comes as Single), so InitModelToView selects it.
             this.ControlTypeList = this.Enums<RuleControlType>().Where(x => x == RuleControlType.Delay).Select(i => new SelectorItem<RuleControlType> { Content = i, IsSelected = false }).ToList();
+            this.RskRule.ControlType = RuleControlType.Delay;
         }
     }
 }

@@ -227,7 +227,7 @@ namespace TradingServer
         private void QueryRefApplyCompact(byte[] identity, QueryRefApplyCompactRequest request)
         {
             var list = Finish(request, new RefApplyCompactList());
-            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account);
+            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account, request.CustomerId);
             int today = TradingDay();
             foreach (var r in jsonTables.Records("RefApplyCompact").Where(r => accounts.Contains((int?)r["Account"] ?? 0)))
             {

@@ -1,6 +1,6 @@
 // The ETF records of the trading server stand-in: the creations and redemptions made (orders of
-// side Creation and Redemption), the trades in the ETFs (ExETFSecurity records) and their legs
-// (ExETFBasket records).
+// side Creation and Redemption), also as the trades in transit, the trades in the ETFs
+// (ExETFSecurity records) and their legs (ExETFBasket records).
 using com.cytatix.jalratra.common.netcomm.proto;
 using System.Collections.Generic;
 using System.Linq;
@@ -73,6 +73,38 @@ namespace TradingServer
                     CumQty = traded.Sum(t => t.LastShares),
                     GrossTradeAmt = traded.Sum(t => t.TradeAmount)
                 });
+            }
+            Send(querySocket, identity, list);
+        }
+
+        /// <summary>
+        /// The creations and redemptions filled today, in transit until they are settled (在途交易):
+        /// one record for each fill; the server keeps no repos.
+        /// </summary>
+        private void QueryUnfinishedOrder(byte[] identity, QueryUnfinishedOrderRequest request)
+        {
+            var list = Finish(request, new ClientUnfinishedOrderList());
+            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account, request.CustomerId);
+            if (request.BusinessType == BusinessType.UnknownBusinessType || request.BusinessType == BusinessType.EtfcreationRedeption)
+            {
+                Order order;
+                list.Reports.AddRange(trades.Where(t => (t.Side == Side.Creation || t.Side == Side.Redemption) && accounts.Contains(t.Account)).Select(t => new ClientUnfinishedOrderReport
+                {
+                    ClientId = t.ClientId,
+                    Account = t.Account,
+                    TradingDay = t.TradingDay,
+                    RecordId = t.TradeId,
+                    ExDestination = t.Destination,
+                    BusinessType = BusinessType.EtfcreationRedeption,
+                    Symbol = t.Symbol,
+                    Side = t.Side,
+                    ExchangeOrderId = t.OrderId.ToString(),
+                    OrderTime = orders.TryGetValue(t.OrderId, out order) ? order.OrderTime : t.TradeTime,
+                    TradeId = t.TradeId,
+                    TradePrice = t.LastPrice,
+                    TradeQty = t.LastShares,
+                    TradeTurnover = t.TradeAmount
+                }));
             }
             Send(querySocket, identity, list);
         }

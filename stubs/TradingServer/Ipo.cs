@@ -28,9 +28,9 @@ namespace TradingServer
         /// <summary>
         /// The filled subscriptions of the asked trade units.
         /// </summary>
-        private IEnumerable<Order> IpoOrders(int sessionToken, int clientId, int account)
+        private IEnumerable<Order> IpoOrders(int sessionToken, int clientId, int account, int customerId = 0)
         {
-            var accounts = Accounts(sessionToken, clientId, account);
+            var accounts = Accounts(sessionToken, clientId, account, customerId);
             return orders.Values.Where(o => IsIpo(o.Request) && o.Status == OrdStatus.Filled && accounts.Contains(o.Request.Account));
         }
 
@@ -106,7 +106,7 @@ namespace TradingServer
         private void QueryHistoryNewStockMatchNO(byte[] identity, QueryHistoryNewStockMatchNORequest request)
         {
             var list = Finish(request, new HistoryNewStockMatchNOList());
-            list.Messages.AddRange(IpoOrders(request.SessionToken, request.ClientId, request.Account).Select(o => new HistoryNewStockMatchNO
+            list.Messages.AddRange(IpoOrders(request.SessionToken, request.ClientId, request.Account, request.CustomerId).Select(o => new HistoryNewStockMatchNO
             {
                 Account = o.Request.Account,
                 Symbol = IpoSecuritySymbol(o.Request),
@@ -132,7 +132,7 @@ namespace TradingServer
         private void QueryApplyingNewIPOResult(byte[] identity, QueryApplyingNewIPOResultRequest request)
         {
             var list = Finish(request, new ApplyingNewStockIPOResultList());
-            foreach (var o in IpoOrders(request.SessionToken, request.ClientId, request.Account))
+            foreach (var o in IpoOrders(request.SessionToken, request.ClientId, request.Account, request.CustomerId))
             {
                 var ipo = IpoRecord(o.Request.Symbol, o.Request.ExDestination);
                 long lucky = System.Math.Min(o.Request.OrderQty, (long?)ipo?["LotSize"] ?? 0);

@@ -27,7 +27,9 @@ namespace TradingServer
         /// The key field of each table whose records the screens send whole without a key (uploads,
         /// and modifies sent as adds), as the client's record marks it ([Column(IsPrimaryKey =
         /// true)]; the fields joined by commas where it marks several); it does not end in ID, or
-        /// is not named after the table (ExSaftyConfigs' AccountID, which its modify names).
+        /// is not named after the table (ExSaftyConfigs' AccountID, which its modify names; a
+        /// product's data, one a product; a product's charge and a shareholder account, which the
+        /// client deletes by these fields).
         /// </summary>
         private static readonly Dictionary<string, string> UploadKeys = new Dictionary<string, string>
         {
@@ -36,7 +38,9 @@ namespace TradingServer
             { "ExSessionRule", "SessionRuleCode" }, { "ExSecurityType", "SecurityTypeCode" }, { "ExStock", "MdSymbol" },
             { "ExMarginSecurity", "MdSymbol" }, { "ExExchangeRate", "Currency,Destination,TradingDay" },
             { "ExETFSecurity", "MdETFSymbol" }, { "ExETFBasket", "MdETFSymbol,MdSymbol" }, { "ExPriceLimit", "TypeCode" },
-            { "ExSaftyConfigs", "AccountID" }, { "ExSecurityCustomType", "CustomTypeCode" }
+            { "ExSaftyConfigs", "AccountID" }, { "ExSecurityCustomType", "CustomTypeCode" }, { "CsrProductData", "ProductID" },
+            { "CsrProductCharge", "ProductID,Destination,MDSymbol" }, { "CsrShareholder", "AccountID,Destination" },
+            { "RskTemplate", "TemplateCode" }, { "RskType", "TypeCode" }
         };
 
         private readonly Dictionary<string, Dictionary<string, JToken>> tables = new Dictionary<string, Dictionary<string, JToken>>();
@@ -88,7 +92,8 @@ namespace TradingServer
                         key = records.Keys.FirstOrDefault(k => SameKey(table, records[k], content))
                             ?? (string.IsNullOrEmpty(key) || key == "0" ? NewKey(table, content) : key);
                         records[key] = content;
-                        reply.content = key;
+                        // The client takes an added shareholder account's answer as its AccountID.
+                        reply.content = table == "CsrShareholder" ? content["AccountID"] : key;
                     }
                     break;
                 case "UPDF":
@@ -157,8 +162,10 @@ namespace TradingServer
                     reply.content = content;
                     break;
                 default:
+                    // FullSecurityCustomType is every customer's custom types (the risk-rule
+                    // editors' list), which ExSecurityCustomType keeps.
                     reply.content = table == "UserPermission" ? UserPermission((string)request["UserID"])
-                        : new JArray(records.Values.Where(r => content?.Type != JTokenType.String || Matches(r, (string)content) != false));
+                        : new JArray((table == "FullSecurityCustomType" ? Records("ExSecurityCustomType") : records.Values.AsEnumerable()).Where(r => content?.Type != JTokenType.String || Matches(r, (string)content) != false));
                     break;
             }
             // A reply without content or source leaves them out: the client reads a content of

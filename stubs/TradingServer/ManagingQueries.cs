@@ -17,9 +17,9 @@ namespace TradingServer
         /// Each trade unit's cash in the system that holds it, and the trade unit with no cash in
         /// the system the server does not keep (the screens read one entry of each).
         /// </summary>
-        private void AddCash(int sessionToken, int clientId, int account, RepeatedField<AccountCashReport> kept, RepeatedField<AccountCashReport> notKept)
+        private void AddCash(int sessionToken, int clientId, int account, int customerId, RepeatedField<AccountCashReport> kept, RepeatedField<AccountCashReport> notKept)
         {
-            foreach (int unitAccount in Accounts(sessionToken, clientId, account))
+            foreach (int unitAccount in Accounts(sessionToken, clientId, account, customerId))
             {
                 var unit = tradeUnits[unitAccount];
                 kept.Add(new AccountCashReport
@@ -42,7 +42,7 @@ namespace TradingServer
         private void QueryAccountCash(byte[] identity, QueryAccountCashRequest request)
         {
             var list = Finish(request, new AccountCashReportList());
-            AddCash(request.SessionToken, request.ClientId, request.Account, list.MainSystems, list.SubSystems);
+            AddCash(request.SessionToken, request.ClientId, request.Account, request.CustomerId, list.MainSystems, list.SubSystems);
             Send(managingSocket, identity, list);
         }
 
@@ -52,7 +52,7 @@ namespace TradingServer
         /// </summary>
         private void QueryAccountPosition(byte[] identity, QueryAccountPositionRequest request)
         {
-            foreach (int account in Accounts(request.SessionToken, request.ClientId, request.Account))
+            foreach (int account in Accounts(request.SessionToken, request.ClientId, request.Account, request.CustomerId))
             {
                 foreach (var position in tradeUnits[account].Positions.Values)
                 {
@@ -82,7 +82,7 @@ namespace TradingServer
                 TransferTime = Now()
             };
             var user = FindSession(request.SessionToken, request.ClientId);
-            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account);
+            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account, request.CustomerId);
             if (accounts.Count == 0)
             {
                 record.RejectReason = user == null ? "Not logged in." : "No such trade unit.";
@@ -101,7 +101,7 @@ namespace TradingServer
         private void QueryTwoMarketAccountCash(byte[] identity, QueryTwoMarketAccountCashRequest request)
         {
             var report = Finish(request, new QueryTwoMarketAccountCashReport());
-            AddCash(request.SessionToken, request.ClientId, request.Account, report.SelfSystems, report.PeerSystems);
+            AddCash(request.SessionToken, request.ClientId, request.Account, request.CustomerId, report.SelfSystems, report.PeerSystems);
             Send(managingSocket, identity, report);
         }
 

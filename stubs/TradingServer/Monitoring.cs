@@ -1,8 +1,9 @@
 // The monitoring side of the trading server stand-in (系统监控, 机构监控): the states of the
-// processes the management records hold (SysTradeProcess) and the logins of the sessions the
-// server holds.
+// processes the management records hold (SysTradeProcess), the logins of the sessions the
+// server holds and the trade units an administrator froze.
 using com.cytatix.jalratra.common.netcomm.proto;
 using Google.Protobuf;
+using NetMQ.Sockets;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -17,6 +18,11 @@ namespace TradingServer
         /// The login of each session token, kept from the login on.
         /// </summary>
         private readonly Dictionary<int, ClientLoginStatus> clientLogins = new Dictionary<int, ClientLoginStatus>();
+
+        /// <summary>
+        /// The trade units an administrator froze (普通审批's 冻结), whose orders are refused.
+        /// </summary>
+        private readonly HashSet<int> frozenUnits = new HashSet<int>();
 
         /// <summary>
         /// A monitor message's time as the client reads it (yyyyMMdd'T'HH:mm:ss).
@@ -59,11 +65,52 @@ namespace TradingServer
                     MsgTime = MonitorTime()
                 }));
             }
+            else if (list is AccountConnStateMsgList)
+            {
+                foreach (var state in ((AccountConnStateMsgList)list).Messages.Where(m => frozenUnits.Contains(m.Account)))
+                {
+                    state.AccountState = AccountState.AccountFronzen;
+                }
+            }
             else if (list is ClientLoginStatusList)
             {
                 ((ClientLoginStatusList)list).Messages.AddRange(clientLogins.Where(l => sessions.ContainsKey(l.Key) && (request.CustomerId <= 0
                     || (string)jsonTables.Find("CsrUser", "UserID", l.Value.ClientId.ToString())?["CustomerID"] == request.CustomerId.ToString())).Select(l => l.Value));
             }
+        }
+
+        /// <summary>
+        /// Freezes or unfreezes a trade unit (ManagingConnection.FrozenTradeUnit / UnFrozenTradeUnit)
+        /// and answers with the unit's state, as the monitor query gives it (the trade unit status
+        /// that 普通审批 shows).
+        /// </summary>
+        private void FreezeTradeUnit(byte[] identity, AccountConnAction action)
+        {
+            if (action.ActionType == AccountConnActionType.Frozen)
+            {
+                frozenUnits.Add(action.Account);
+            }
+            else if (action.ActionType == AccountConnActionType.Unfrozen)
+            {
+                frozenUnits.Remove(action.Account);
+            }
+            SendTradeUnitState(tradingSocket, identity, action.Account);
+        }
+
+        /// <summary>
+        /// A trade unit's state, as the monitor query gives it; the stand-in's trade units stay
+        /// connected, so a forced relogin (柜台管理's 强制重新登录, AccountReLoginConnAction) is
+        /// answered with it too (机构监控).
+        /// </summary>
+        private void SendTradeUnitState(RouterSocket socket, byte[] identity, int account)
+        {
+            Send(socket, identity, new AccountConnStateMsg
+            {
+                Account = account,
+                AccountState = frozenUnits.Contains(account) ? AccountState.AccountFronzen : AccountState.AccountNormal,
+                ConnState = AccountConnState.AccountConnected,
+                MsgTime = MonitorTime()
+            });
         }
     }
 }

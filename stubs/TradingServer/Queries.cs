@@ -1,7 +1,7 @@
 // The query side of the trading server stand-in beyond orders, trades, positions, cash and
-// instructions: history queries, credit assets, liabilities and repayments, strategy lists, the
-// trade units' connection states, and an empty finished list for each query of things the server
-// keeps none of.
+// instructions: history queries, the trade units' order and cancel counts, credit assets,
+// liabilities and repayments, strategy lists, the trade units' connection states, and an empty
+// finished list for each query of things the server keeps none of.
 // The server keeps no history: a history query is answered from today's state.
 using com.cytatix.jalratra.common.netcomm.proto;
 using Google.Protobuf;
@@ -27,12 +27,9 @@ namespace TradingServer
         private static readonly Dictionary<Type, Type> emptyLists = new Dictionary<Type, Type>
         {
             { typeof(QueryBorrowingSecurityRequest), typeof(ClientBorrowingSecurityList) },
-            { typeof(QueryUnfinishedOrderRequest), typeof(ClientUnfinishedOrderList) },
             { typeof(QueryTransferPositionRequest), typeof(TransferPositionReportList) },
             { typeof(QueryTransferPositionRecordRequest), typeof(TransferPositionRecordReportList) },
-            { typeof(QueryUnusualTradeRequest), typeof(ClientUnusualTradeReportList) },
             { typeof(QueryOptionStrategyRequest), typeof(OptionStrategyList) },
-            { typeof(QueryOptionCombinationPositionRequest), typeof(OptionCombinationPositionList) },
             { typeof(OptionStrategyCombinationSplitOrderRequest), typeof(OptionStrategyCombinationSplitOrderReportList) },
             { typeof(OptionCombinationExerciseOrderRequest), typeof(OptionCombinationExerciseReportList) },
             { typeof(QueryCoveredSecuritiesTransferRequest), typeof(OptionCoveredSecuritiesTransferReportList) },
@@ -198,6 +195,43 @@ namespace TradingServer
         private void QueryHistoryCash(byte[] identity, QueryHistoryCashRequest request)
         {
             QueryCash(identity, Copy(request, new QueryCashRequest()), true);
+        }
+
+        private static readonly ExDestination[] shanghai = { ExDestination.ShA, ExDestination.ShB, ExDestination.ShOption };
+        private static readonly ExDestination[] shenzhen = { ExDestination.SzA, ExDestination.SzB, ExDestination.SzOption };
+
+        /// <summary>
+        /// Each trade unit's orders and cancels today on Shanghai and Shenzhen (高频交易记录查询):
+        /// the counts, the cancel rate and the most orders placed in one second (the server keeps no
+        /// cancel times, so none is counted as canceled within a second).
+        /// </summary>
+        private void QueryUnusualTrade(byte[] identity, QueryUnusualTradeRequest request)
+        {
+            var list = Finish(request, new ClientUnusualTradeReportList());
+            foreach (int account in Accounts(request.SessionToken, request.ClientId, request.Account))
+            {
+                var placed = orders.Values.Where(o => o.Request.Account == account).ToList();
+                var sh = placed.Where(o => shanghai.Contains(o.Request.ExDestination)).ToList();
+                var sz = placed.Where(o => shenzhen.Contains(o.Request.ExDestination)).ToList();
+                Func<List<Order>, long> canceled = market => market.Count(o => o.Status == OrdStatus.Canceled);
+                Func<List<Order>, long> perSecond = market => market.GroupBy(o => o.OrderTime / 1000).Select(g => (long)g.Count()).DefaultIfEmpty().Max();
+                list.Reports.Add(new UnusualTradeReport
+                {
+                    Account = account,
+                    ShOrderNum = sh.Count,
+                    ShCancelNum = canceled(sh),
+                    ShCancelRate = sh.Count > 0 ? (double)canceled(sh) / sh.Count : 0,
+                    ShOrderNumPerSecond = perSecond(sh),
+                    SzOrderNum = sz.Count,
+                    SzCancelNum = canceled(sz),
+                    SzCancelRate = sz.Count > 0 ? (double)canceled(sz) / sz.Count : 0,
+                    SzOrderNumPerSecond = perSecond(sz),
+                    TotalOrderNum = placed.Count,
+                    TotalCancelNum = canceled(placed),
+                    TradingDay = TradingDay()
+                });
+            }
+            Send(querySocket, identity, list);
         }
 
         /// <summary>

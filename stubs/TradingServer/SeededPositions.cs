@@ -1,5 +1,6 @@
 // The positions the trading server stand-in starts with (Position records): shares a trade unit
 // holds before any order, such as the rights of a rights offering.
+using com.cytatix.jalratra.common.netcomm.proto;
 using System.Linq;
 
 namespace TradingServer
@@ -20,6 +21,7 @@ namespace TradingServer
                 position.Qty += qty;
                 position.Cost += qty * price;
                 position.LastPx = price;
+                position.StockPositionType = Named<StockPositionType>(r["StockPositionType"]);
             }
         }
     }

@@ -186,6 +186,9 @@ namespace TradingServer
                 case nameof(TransferCashInstrument):
                     TransferCash(identity, TransferCashInstrument.Parser.ParseFrom(body));
                     break;
+                case nameof(AccountReLoginConnAction):
+                    SendTradeUnitState(managingSocket, identity, AccountReLoginConnAction.Parser.ParseFrom(body).Account);
+                    break;
                 default:
                     Unhandled(header);
                     break;
@@ -262,6 +265,9 @@ namespace TradingServer
                     break;
                 case nameof(CoveredSecuritiesTransferInstrument):
                     TransferCoveredSecurities(identity, CoveredSecuritiesTransferInstrument.Parser.ParseFrom(body));
+                    break;
+                case nameof(AccountConnAction):
+                    FreezeTradeUnit(identity, AccountConnAction.Parser.ParseFrom(body));
                     break;
                 default:
                     Unhandled(header);
@@ -345,6 +351,12 @@ namespace TradingServer
                 case nameof(QueryNonTradeableCashRecordRequest):
                     QueryNonTradeableCashRecord(identity, QueryNonTradeableCashRecordRequest.Parser.ParseFrom(body));
                     break;
+                case nameof(QueryUnusualTradeRequest):
+                    QueryUnusualTrade(identity, QueryUnusualTradeRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryUnfinishedOrderRequest):
+                    QueryUnfinishedOrder(identity, QueryUnfinishedOrderRequest.Parser.ParseFrom(body));
+                    break;
                 case nameof(QuerySettledCashAndSecurityRecordRequest):
                     QuerySettledCashAndSecurityRecord(identity, QuerySettledCashAndSecurityRecordRequest.Parser.ParseFrom(body));
                     break;
@@ -401,6 +413,9 @@ namespace TradingServer
                     break;
                 case nameof(QueryETFLegsRequest):
                     QueryETFLegs(identity, QueryETFLegsRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryOptionCombinationPositionRequest):
+                    QueryOptionCombinationPosition(identity, QueryOptionCombinationPositionRequest.Parser.ParseFrom(body));
                     break;
                 default:
                     if (!QueryNothingKept(identity, header.MsgName, body))

@@ -91,6 +91,11 @@ namespace TradingServer
                 order.Status = OrdStatus.Rejected;
                 order.Text = "Unknown trade unit.";
             }
+            else if (frozenUnits.Contains(request.Account))
+            {
+                order.Status = OrdStatus.Rejected;
+                order.Text = "Trade unit frozen.";
+            }
             else
             {
                 orders.Add(order.OrderId, order);
@@ -116,15 +121,23 @@ namespace TradingServer
         /// <summary>
         /// The order is booked on the trade unit (Book); a collateral transfer instead moves the
         /// shares from the normal trade unit (CounterAccount) to the credit one (Account), or
-        /// back. The trade report goes out with the Filled report.
+        /// back. The trade report goes out with the Filled report, and then the trade units are told
+        /// which position changed (AccountChangingMsg), which the client queries again.
         /// </summary>
         private void Fill(Order order)
         {
             var request = order.Request;
             var unit = tradeUnits[request.Account];
+            // A market order (sent without a price) fills at the symbol's last close.
+            if (request.Price == 0 && request.OrderType > OrdType.Limit)
+            {
+                request.Price = ClosePrice(request.Symbol, request.ExDestination);
+            }
             double amount = request.OrderQty * request.Price;
-            // An IPO subscription books nothing: what it wins the IPO queries tell (Ipo.cs).
-            var position = IsContract(request.SecurityType) || IsIpo(request) ? null : PositionOf(unit, request.Symbol, request.ExDestination);
+            // An IPO subscription books nothing: what it wins the IPO queries tell (Ipo.cs); nor do
+            // an IPO inquiry and a vote (the vote code bought at the proposal code as price).
+            var position = IsContract(request.SecurityType) || IsIpo(request) || request.ExtraTradingType == ExtraTradingRequestType.Ipoquote
+                || request.ExtraTradingType == ExtraTradingRequestType.OnlineVoting ? null : PositionOf(unit, request.Symbol, request.ExDestination);
             if (IsCollateral(request.Side))
             {
                 var normal = PositionOf(tradeUnits[request.CounterAccount], request.Symbol, request.ExDestination);
@@ -184,6 +197,22 @@ namespace TradingServer
             report.Report.GrossTradeAmt = amount;
             report.Report.TradeTime = trade.TradeTime;
             SendReport(order, report);
+            Send(tradingSocket, order.Identity, new AccountChangingMsg { Account = request.Account, Symbol = request.Symbol });
+            if (IsCollateral(request.Side))
+            {
+                Send(tradingSocket, order.Identity, new AccountChangingMsg { Account = request.CounterAccount, Symbol = request.Symbol });
+            }
+        }
+
+        /// <summary>
+        /// The last close the base data records give (ExStock, ExOption, ExFuture), 0 for a symbol
+        /// they lack.
+        /// </summary>
+        private double ClosePrice(string symbol, ExDestination destination)
+        {
+            var stock = jsonTables.Records("ExStock").FirstOrDefault(r => Text(r["Symbol"]) == symbol && Destination(r) == destination);
+            return (double?)stock?["PreClosePrice"] ?? (double?)OptionRecord(symbol, destination)?["SecurityClosePx"]
+                ?? (double?)FutureRecord(symbol, destination)?["PreSettlementPrice"] ?? 0;
         }
 
         /// <summary>
@@ -198,6 +227,13 @@ namespace TradingServer
             long qty = request.OrderQty;
             var credit = CreditOf(unit.Account);
             string key = Key(position.Symbol, position.Destination);
+            // A rights subscription (配股) pays for the new shares and uses the rights held up.
+            if (request.ExtraTradingType == ExtraTradingRequestType.RightsOffering)
+            {
+                unit.Cash -= amount;
+                Move(position, null, qty);
+                return;
+            }
             long owed;
             credit.Securities.TryGetValue(key, out owed);
             switch (side)
@@ -267,11 +303,12 @@ namespace TradingServer
         }
 
         /// <summary>
-        /// An ETF creation adds the ETF's units like a buy; a redemption takes them like a sell.
+        /// An ETF creation adds the ETF's units like a buy; a redemption takes them like a sell. So
+        /// do a fund's merge (declared on the parent fund) and split.
         /// </summary>
         private static bool IsBuy(Side side)
         {
-            return side == Side.Buy || side == Side.MarginBuy || side == Side.Creation;
+            return side == Side.Buy || side == Side.MarginBuy || side == Side.Creation || side == Side.Merge;
         }
 
         private static bool IsCollateral(Side side)
@@ -577,6 +614,7 @@ namespace TradingServer
                             LatestQty = position.Qty,
                             YesterdayQty = position.Qty - position.TodayQty,
                             TodayQty = position.TodayQty,
+                            StockPositionType = position.StockPositionType,
                             CostPx = position.Qty > 0 ? position.Cost / position.Qty : 0,
                             LastPx = position.LastPx,
                             MarketValue = marketValue,

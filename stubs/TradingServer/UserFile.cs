@@ -85,5 +85,10 @@ namespace TradingServer
         /// </summary>
         public double Cost;
         public double LastPx;
+        /// <summary>
+        /// What kind of holding it is, as the Position record names it (the rights of a rights
+        /// offering); unknown for what orders book.
+        /// </summary>
+        public StockPositionType StockPositionType;
     }
 }

@@ -98,5 +98,28 @@ namespace GALRETRA.Tests.Managing
             Assert.Equal(5010, state.Account);
             Assert.Equal(DateTime.Today, DateTime.ParseExact(state.MsgTime, "yyyyMMdd'T'HH:mm:ss", CultureInfo.InvariantCulture).Date);
         }
+
+        /// <summary>
+        /// 普通审批's 冻结: the administrator gets the unit's frozen state, and the unit's orders
+        /// are refused.
+        /// </summary>
+        [Fact]
+        public void FrozenTradeUnitRefusesOrders()
+        {
+            admin.FrozenTradeUnit(41, 5010);
+            Reply(adminReplies, m => (m as AccountConnStateMsg)?.AccountState == AccountState.AccountFronzen);
+            Buy(13);
+            Assert.Equal("Trade unit frozen.", WaitOrder(13, TRXOrderStatus.REJECTED).ErrorMessage);
+        }
+
+        /// <summary>
+        /// 柜台管理's 强制重新登录: the unit's state comes back for 机构监控.
+        /// </summary>
+        [Fact]
+        public void ForcedReloginAnswersWithTheTradeUnitsState()
+        {
+            admin.AccountReLoginConnAction(51, 5010, 1001);
+            Assert.Equal(AccountConnState.AccountConnected, (Reply(adminReplies, m => (m as AccountConnStateMsg)?.Account == 5010) as AccountConnStateMsg).ConnState);
+        }
     }
 }

@@ -205,6 +205,18 @@ namespace GALRETRA.Tests.Managing
             Assert.Equal(1000000, Cash(5002, 3));
         }
 
+        /// <summary>
+        /// A fill tells the trade unit which position changed, so the screens query it again.
+        /// </summary>
+        [Fact]
+        public void FillTellsWhichPositionChanged()
+        {
+            StartServer(0);
+            Order(5001, 125, TRXSide.BUY, 100);
+
+            WaitReply<Proto.AccountChangingMsg>(m => m.Account == 5001 && m.Symbol == "600000");
+        }
+
         [Fact]
         public void EtfCreationAddsUnitsAndRedemptionTakesThem()
         {
@@ -272,6 +284,26 @@ namespace GALRETRA.Tests.Managing
             Assert.Equal(Proto.OrdStatus.Filled, report.Status);
             Assert.Equal(report.OrderId.ToString(), report.StrategyCombId);
             Assert.Equal("10004002", report.Leg2Symbol);
+
+            // The combination is held, and a split naming it (拆分) takes its quantity back.
+            connection.QueryOptionCombinationPositionRequest(172, 5001);
+            Assert.Equal(2, WaitReply<Proto.OptionCombinationPositionList>(l => l.RequestId == 172).Messages.Single(c => c.CombStrategyId == report.StrategyCombId).AvailableQty);
+            connection.PlaceOptionStrategyCombinationSplitOrder(new TRXOptionStrategyCombinationSplitOrder
+            {
+                TradeUnit = 5001,
+                ClientOrderID = 173,
+                Side = TRXSide.SELL,
+                Quantity = 2,
+                Market = TRXMarket.SH_OPTION,
+                StrategyType = TRXOptionStrategyType.BullCallSpread,
+                StrategyCombId = report.StrategyCombId,
+                Leg1Symbol = "10004001",
+                Leg1PositionType = TRXOptionPositionType.LongPosition,
+                Leg2Symbol = "10004002",
+                Leg2PositionType = TRXOptionPositionType.ShortPosition
+            });
+            Assert.Equal(Proto.OrdStatus.Filled, WaitReply<Proto.OptionStrategyCombinationSplitReport>(r => r.ClOrdId == 173).Status);
+            Assert.Equal(0, WaitReply<Proto.OptionCombinationPosition>(c => c.CombStrategyId == report.StrategyCombId).AvailableQty);
         }
 
         [Fact]

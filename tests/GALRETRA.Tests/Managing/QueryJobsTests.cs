@@ -6,6 +6,7 @@ using Xunit;
 
 namespace GALRETRA.Tests.Managing
 {
+    using com.cytatix.jalratra.common.netcomm.proto;
     using com.galretra.api;
     using com.galretra.api.impl;
     using com.galretra.api.managing;
@@ -97,17 +98,74 @@ namespace GALRETRA.Tests.Managing
             Assert.Empty(spi.OrderLists);
         }
 
+        /// <summary>
+        /// The replies that ManagingConnection hands on to OnProtoMessageArrived, where UIClient
+        /// takes them.
+        /// </summary>
+        private ConcurrentQueue<T> ProtoReplies<T>() where T : class
+        {
+            var replies = new ConcurrentQueue<T>();
+            connection.OnProtoMessageArrived += (sender, message) =>
+            {
+                if (message is T)
+                {
+                    replies.Enqueue((T)message);
+                }
+            };
+            return replies;
+        }
+
+        /// <summary>
+        /// 在途交易 lists the ETF creations filled today.
+        /// </summary>
+        [Fact]
+        public void UnfinishedOrderQueryListsTheFilledCreation()
+        {
+            StartServer(0);
+            Fill(5001, 61, TRXSide.Creation, "510050", TRXMarket.SH_A, 100);
+            var replies = ProtoReplies<ClientUnfinishedOrderList>();
+
+            connection.QueryUnfinishedOrder(new TRXUnfinishedOrderQueryRequest { TradeUnit = 5001, RequestID = 62 }, 0);
+
+            var report = Reply(replies, l => l.RequestId == 62).Reports.Single();
+            Assert.Equal("510050", report.Symbol);
+            Assert.Equal(100, report.TradeQty);
+        }
+
+        /// <summary>
+        /// 高频交易记录查询 counts each trade unit's orders and cancels on each market.
+        /// </summary>
+        [Fact]
+        public void UnusualTradeQueryCountsTheOrdersAndCancels()
+        {
+            StartServer(60000);
+            connection.PlaceOrder(new TRXSingleOrder { TradeUnit = 5001, ClientOrderID = 71, Symbol = "600000", Market = TRXMarket.SH_A, Side = TRXSide.BUY, PriceType = TRXPriceType.LIMIT, Price = 10, Quantity = 100 });
+            connection.CancelOrder(new TRXOrderCancelRequest { TradeUnit = 5001, OrderID = WaitOrder(71, TRXOrderStatus.NEW).OrderID });
+            WaitOrder(71, TRXOrderStatus.CANCELED);
+            connection.PlaceOrder(new TRXSingleOrder { TradeUnit = 5001, ClientOrderID = 72, Symbol = "000001", Market = TRXMarket.SZ_A, Side = TRXSide.BUY, PriceType = TRXPriceType.LIMIT, Price = 10, Quantity = 100 });
+            WaitOrder(72, TRXOrderStatus.NEW);
+            var replies = ProtoReplies<ClientUnusualTradeReportList>();
+
+            connection.QueryUnusualTradeRequest(73, 0, 5001, DateTime.Today, DateTime.Today);
+
+            var report = Reply(replies, l => l.RequestId == 73).Reports.Single();
+            Assert.Equal(1, report.ShCancelNum);
+            Assert.Equal(1.0, report.ShCancelRate);
+            Assert.Equal(0, report.SzCancelNum);
+            Assert.Equal(2, report.TotalOrderNum);
+        }
+
         [Fact]
         public void QueryOfWhatTheServerKeepsNoneOfAnswersAnEmptyLastPage()
         {
             StartServer(0);
 
-            connection.QueryCollateralSecurity(new TRXCollateralQueryRequest { RequestID = 31 });
+            connection.QueryBorrowingSecurity(new TRXBorrowingSecurityQueryRequest { TradeUnit = 5002, RequestID = 31 }, 0);
 
-            var list = Reply(spi.CollateralSecurities, l => l.RequestID == 31);
+            var list = Reply(spi.BorrowingSecurities, l => l.RequestID == 31);
             Assert.False(list.HasError);
             Assert.True(list.IsLast);
-            Assert.Empty(list.CollateralSecurities);
+            Assert.Empty(list.BorrowingSecuritys);
         }
 
         [Fact]
@@ -132,7 +190,7 @@ namespace GALRETRA.Tests.Managing
             public readonly ConcurrentQueue<TRXUISecurityLiabilityList> SecurityLiabilities = new ConcurrentQueue<TRXUISecurityLiabilityList>();
             public readonly ConcurrentQueue<TRXOrderReportList> HistoryOrders = new ConcurrentQueue<TRXOrderReportList>();
             public readonly ConcurrentQueue<TRXCreditCashRepayReportList> CashRepayLists = new ConcurrentQueue<TRXCreditCashRepayReportList>();
-            public readonly ConcurrentQueue<TRXCollateralSecurityList> CollateralSecurities = new ConcurrentQueue<TRXCollateralSecurityList>();
+            public readonly ConcurrentQueue<TRXBorrowingSecurityList> BorrowingSecurities = new ConcurrentQueue<TRXBorrowingSecurityList>();
             public readonly ConcurrentQueue<TRXTradeUnitConnStatusNotice> TradeUnitStates = new ConcurrentQueue<TRXTradeUnitConnStatusNotice>();
 
             public new void OnQueryUICreditAsset(TRXUICreditAssetList list) => CreditAssets.Enqueue(list);
@@ -140,7 +198,7 @@ namespace GALRETRA.Tests.Managing
             public new void OnQueryUISecurityLiability(TRXUISecurityLiabilityList list) => SecurityLiabilities.Enqueue(list);
             public new void OnQueryHistoryOrder(TRXOrderReportList list) => HistoryOrders.Enqueue(list);
             public new void OnQueryCreditCashReapy(TRXCreditCashRepayReportList list) => CashRepayLists.Enqueue(list);
-            public new void OnQueryCollateralSecurity(TRXCollateralSecurityList list) => CollateralSecurities.Enqueue(list);
+            public new void OnQueryBorrowingSecurity(TRXBorrowingSecurityList list) => BorrowingSecurities.Enqueue(list);
             public new void OnTradeUnitStatus(TRXTradeUnitConnStatusNotice notice) => TradeUnitStates.Enqueue(notice);
         }
     }

@@ -128,6 +128,48 @@ namespace GALRETRA.Tests.Managing
             Assert.Equal(12500, result.IpoLuckyAmount);
         }
 
+        /// <summary>
+        /// 证券交易: a market order (sent without a price) fills at the stock's last close.
+        /// </summary>
+        [Fact]
+        public void MarketOrderFillsAtTheLastClose()
+        {
+            connection.PlaceOrder(new TRXSingleOrder { TradeUnit = 5001, ClientOrderID = 61, Symbol = "600000", Market = TRXMarket.SH_A, Side = TRXSide.BUY, PriceType = TRXPriceType.BEST5_OR_CANCEL, Price = 0, Quantity = 100 });
+
+            Assert.Equal(10.30, WaitOrder(61, TRXOrderStatus.FILLED).AvgPrice, 6);
+        }
+
+        /// <summary>
+        /// 增发配股: the seeded rights are listed as rights, and subscribing them pays for the new
+        /// shares and uses the rights up.
+        /// </summary>
+        [Fact]
+        public void RightsSubscriptionUsesTheRightsHeld()
+        {
+            connection.PlaceExtraOrder(new TRXSingleOrderEx { TradeUnit = 5001, ClientOrderID = 41, Symbol = "080001", Market = TRXMarket.SZ_A, Side = TRXSide.BUY, PriceType = TRXPriceType.LIMIT, Price = 8, Quantity = 600, ExtraTradingType = TRXExtraTradingRequestType.RightsOffering });
+            WaitOrder(41, TRXOrderStatus.FILLED);
+
+            connection.QueryPosition(new TRXPositionQueryRequest { TradeUnit = 5001, RequestID = 42 }, 0);
+
+            var rights = (TRXPositionEx)Reply(spi.PositionLists, l => l.RequestID == 42).Positions.Single(p => p.Symbol == "080001");
+            Assert.Equal(TRXStockPositionType.RightsOfferingPositionType, rights.StockPositionType);
+            Assert.Equal(400, rights.LatestQty);
+        }
+
+        /// <summary>
+        /// 网络投票: a vote (the vote code bought at the proposal code) fills but books no position.
+        /// </summary>
+        [Fact]
+        public void VoteBooksNoPosition()
+        {
+            connection.PlaceExtraOrder(new TRXSingleOrderEx { TradeUnit = 5001, ClientOrderID = 51, Symbol = "360001", Market = TRXMarket.SZ_A, Side = TRXSide.BUY, PriceType = TRXPriceType.LIMIT, Price = 1, Quantity = 1, ExtraTradingType = TRXExtraTradingRequestType.OnlineVoting });
+            WaitOrder(51, TRXOrderStatus.FILLED);
+
+            connection.QueryPosition(new TRXPositionQueryRequest { TradeUnit = 5001, RequestID = 52 }, 0);
+
+            Assert.DoesNotContain(Reply(spi.PositionLists, l => l.RequestID == 52).Positions, p => p.Symbol == "360001");
+        }
+
         private class KindsSpi : ManagingConnectionTests.Spi, ManagingSpi
         {
             public readonly ConcurrentQueue<TRXUIFinancingLiabilityList> FinancingLiabilities = new ConcurrentQueue<TRXUIFinancingLiabilityList>();

@@ -9,6 +9,7 @@ namespace GALRETRA.Tests.Net
     using GALRETRA.UI.Net;
     using GALRETRA.UI.Structs;
     using GALRETRA.UI.Structs.APIStructs;
+    using TRXMarket = com.galretra.api.TRXMarket;
 
     /// <summary>
     /// The administration screens' deletes by filter and uploads without a key, through
@@ -96,6 +97,57 @@ namespace GALRETRA.Tests.Net
                 WaitFor(replies, r => r.DataOp == DataOp.ADD && r.Data.Single().RuleConditionName == "modified");
                 HttpChannel.GetRskCustomizeCondition(false);
                 Assert.Equal("modified", WaitFor(replies, r => r.DataOp == DataOp.QUYF).Data.Single(c => c.ConditionID == 7006).RuleConditionName);
+            });
+        }
+
+        /// <summary>
+        /// 产品管理's 股东账户: the add's answer is the account's trade unit (the client writes it
+        /// back), and a modify (an add with the trade unit's key) replaces the unit's account of
+        /// that market.
+        /// </summary>
+        [Fact]
+        public void AddedShareholderAccountKeepsItsTradeUnitAndItsModifyReplacesIt()
+        {
+            Watch<CsrShareHolder>(replies =>
+            {
+                HttpChannel.AddCsrShareHolder(new CsrShareHolder { AccountID = 5002, Destination = TRXMarket.SZ_A, StockAccount = "0005002" });
+                Assert.Equal(5002, WaitFor(replies, r => r.DataOp == DataOp.ADD).Data.Single().AccountID);
+
+                HttpChannel.UploadCsrShareHolder(new CsrShareHolder { AccountID = 5002, Destination = TRXMarket.SZ_A, StockAccount = "0105002" });
+                WaitFor(replies, r => r.DataOp == DataOp.ADD && r.Data.Single().StockAccount == "0105002");
+                HttpChannel.GetCsrShareHolder(5002, "NetTests.CsrShareHolder");
+                Assert.Equal("0105002", WaitFor(replies, r => r.Source == "NetTests.CsrShareHolder").Data.Single(h => h.Destination == TRXMarket.SZ_A).StockAccount);
+            });
+        }
+
+        /// <summary>
+        /// 风控模板: a template is keyed by its code, so the modify replaces it.
+        /// </summary>
+        [Fact]
+        public void ModifiedRiskTemplateReplacesTheTemplateOfItsCode()
+        {
+            Watch<RskTemplate>(replies =>
+            {
+                HttpChannel.AddRskTemplate(new RskTemplate { TemplateCode = "NT01", TypeCode = "NT", TemplateName = "net test" });
+                HttpChannel.UploadRskTemplate(new RskTemplate { TemplateCode = "NT01", TypeCode = "NT", TemplateName = "modified" });
+                WaitFor(replies, r => r.DataOp == DataOp.ADD && r.Data.Single().TemplateName == "modified");
+                HttpChannel.GetRskTemplate("NetTests.RskTemplate");
+                Assert.Equal("modified", WaitFor(replies, r => r.Source == "NetTests.RskTemplate").Data.Single(t => t.TemplateCode == "NT01").TemplateName);
+            });
+        }
+
+        /// <summary>
+        /// The risk-rule editors' custom types (GetFullSecurityCustomType) are every customer's
+        /// custom types, as 自定义分类 adds them.
+        /// </summary>
+        [Fact]
+        public void FullCustomTypesHoldTheAddedCustomType()
+        {
+            Watch<FullSecurityCustomType>(replies =>
+            {
+                HttpChannel.AddExSecurityCustomType(new EX_SecurityCustomType { CustomTypeCode = "NTC", CustomTypeName = "net test", CustomerID = 1 });
+                HttpChannel.GetFullSecurityCustomType("NetTests.Full");
+                Assert.Contains(WaitFor(replies, r => r.Source == "NetTests.Full" && r.Data.Any()).Data, t => t.CustomTypeCode == "NTC");
             });
         }
     }
