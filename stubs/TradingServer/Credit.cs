@@ -1,6 +1,7 @@
 // The credit side of the trading server stand-in: what a trade unit owes (money lent for margin
 // buys, shares lent for short sales), the cash and security repayments, the collateral securities
-// (EXCollateralSecurity records) and the refinancing contracts (RefApplyCompact records).
+// (EXCollateralSecurity records), the shares to borrow (BorrowingSecurity records) and the
+// refinancing contracts (RefApplyCompact records).
 using com.cytatix.jalratra.common.netcomm.proto;
 using System;
 using System.Collections.Generic;
@@ -217,6 +218,42 @@ namespace TradingServer
                     TradingDay = TradingDay(),
                     UpdatingTime = Stamp(r["UpdateTime"])
                 }));
+            Send(querySocket, identity, list);
+        }
+
+        /// <summary>
+        /// The shares lent to the asked trade units (the BorrowingSecurity records) less those they
+        /// owe for short sales, at the margin security's lending ratio and status (ExMarginSecurity),
+        /// with today's short sales and buys to repay.
+        /// </summary>
+        private void QueryBorrowingSecurity(byte[] identity, QueryBorrowingSecurityRequest request)
+        {
+            var list = Finish(request, new ClientBorrowingSecurityList());
+            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account, request.CustomerId);
+            foreach (var r in jsonTables.Records("BorrowingSecurity").Where(r => accounts.Contains((int?)r["Account"] ?? 0)))
+            {
+                int account = (int)r["Account"];
+                string symbol = Text(r["Symbol"]);
+                var destination = Destination(r);
+                var margin = jsonTables.Records("ExMarginSecurity").FirstOrDefault(m => Text(m["Symbol"]) == symbol && Destination(m) == destination);
+                long owed;
+                CreditOf(account).Securities.TryGetValue(Key(symbol, destination), out owed);
+                var traded = trades.Where(t => t.Account == account && t.Symbol == symbol && t.Destination == destination).ToList();
+                list.Reports.Add(new ClientBorrowingSecurity
+                {
+                    Account = account,
+                    Symbol = symbol,
+                    Destination = destination,
+                    SymbolWithSuffix = Text(margin?["MdSymbol"]),
+                    SecurityLoanRatio = (double?)margin?["Slo_Ratio"] ?? 0,
+                    SecurityStatus = Named<SecurityStatus>(margin?["Slo_Status"]),
+                    AvailableLoanAmount = ((long?)r["AvailableLoanAmount"] ?? 0) - owed,
+                    PositionType = Named<CreditPositionType>(r["PositionType"]),
+                    RealSellAmount = traded.Where(t => t.Side == Side.ShortSell).Sum(t => t.LastShares),
+                    RealBuyAmount = traded.Where(t => t.Side == Side.BuyRepay).Sum(t => t.LastShares),
+                    TradingDay = TradingDay()
+                });
+            }
             Send(querySocket, identity, list);
         }
 

@@ -103,7 +103,8 @@ namespace TradingServer
                     TradeId = t.TradeId,
                     TradePrice = t.LastPrice,
                     TradeQty = t.LastShares,
-                    TradeTurnover = t.TradeAmount
+                    TradeTurnover = t.TradeAmount,
+                    ClearAmount = t.TradeAmount
                 }));
             }
             Send(querySocket, identity, list);

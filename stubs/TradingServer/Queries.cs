@@ -20,13 +20,12 @@ namespace TradingServer
         private readonly List<CreditSecurityRepayReport> securityRepays = new List<CreditSecurityRepayReport>();
 
         /// <summary>
-        /// The list that answers each query of things the server keeps none of (securities lent,
-        /// option strategies and exercises, security transfers,
+        /// The list that answers each query of things the server keeps none of (option strategies
+        /// and exercises, security transfers,
         /// monitor messages other than the trade units' states, the processes and the logins ...).
         /// </summary>
         private static readonly Dictionary<Type, Type> emptyLists = new Dictionary<Type, Type>
         {
-            { typeof(QueryBorrowingSecurityRequest), typeof(ClientBorrowingSecurityList) },
             { typeof(QueryTransferPositionRequest), typeof(TransferPositionReportList) },
             { typeof(QueryTransferPositionRecordRequest), typeof(TransferPositionRecordReportList) },
             { typeof(QueryOptionStrategyRequest), typeof(OptionStrategyList) },

@@ -369,6 +369,9 @@ namespace TradingServer
                 case nameof(QueryCollateralSecurityRequest):
                     QueryCollateralSecurity(identity, QueryCollateralSecurityRequest.Parser.ParseFrom(body));
                     break;
+                case nameof(QueryBorrowingSecurityRequest):
+                    QueryBorrowingSecurity(identity, QueryBorrowingSecurityRequest.Parser.ParseFrom(body));
+                    break;
                 case nameof(QueryRefApplyCompactRequest):
                     QueryRefApplyCompact(identity, QueryRefApplyCompactRequest.Parser.ParseFrom(body));
                     break;

@@ -303,7 +303,8 @@ namespace GALRETRA.Tests.Managing
                 Leg2PositionType = TRXOptionPositionType.ShortPosition
             });
             Assert.Equal(Proto.OrdStatus.Filled, WaitReply<Proto.OptionStrategyCombinationSplitReport>(r => r.ClOrdId == 173).Status);
-            Assert.Equal(0, WaitReply<Proto.OptionCombinationPosition>(c => c.CombStrategyId == report.StrategyCombId).AvailableQty);
+            // The push after the split holds none of it.
+            WaitReply<Proto.OptionCombinationPosition>(c => c.CombStrategyId == report.StrategyCombId && c.AvailableQty == 0);
         }
 
         [Fact]

@@ -159,13 +159,14 @@ namespace GALRETRA.Tests.Managing
         public void QueryOfWhatTheServerKeepsNoneOfAnswersAnEmptyLastPage()
         {
             StartServer(0);
+            var replies = ProtoReplies<OptionExerciseDebtReportList>();
 
-            connection.QueryBorrowingSecurity(new TRXBorrowingSecurityQueryRequest { TradeUnit = 5002, RequestID = 31 }, 0);
+            connection.QueryOptionExerciseDebtRequest(31, 5001);
 
-            var list = Reply(spi.BorrowingSecurities, l => l.RequestID == 31);
-            Assert.False(list.HasError);
+            var list = Reply(replies, l => l.RequestId == 31);
+            Assert.True(list.IsSuccess);
             Assert.True(list.IsLast);
-            Assert.Empty(list.BorrowingSecuritys);
+            Assert.Empty(list.Messages);
         }
 
         [Fact]
@@ -190,7 +191,6 @@ namespace GALRETRA.Tests.Managing
             public readonly ConcurrentQueue<TRXUISecurityLiabilityList> SecurityLiabilities = new ConcurrentQueue<TRXUISecurityLiabilityList>();
             public readonly ConcurrentQueue<TRXOrderReportList> HistoryOrders = new ConcurrentQueue<TRXOrderReportList>();
             public readonly ConcurrentQueue<TRXCreditCashRepayReportList> CashRepayLists = new ConcurrentQueue<TRXCreditCashRepayReportList>();
-            public readonly ConcurrentQueue<TRXBorrowingSecurityList> BorrowingSecurities = new ConcurrentQueue<TRXBorrowingSecurityList>();
             public readonly ConcurrentQueue<TRXTradeUnitConnStatusNotice> TradeUnitStates = new ConcurrentQueue<TRXTradeUnitConnStatusNotice>();
 
             public new void OnQueryUICreditAsset(TRXUICreditAssetList list) => CreditAssets.Enqueue(list);
@@ -198,7 +198,6 @@ namespace GALRETRA.Tests.Managing
             public new void OnQueryUISecurityLiability(TRXUISecurityLiabilityList list) => SecurityLiabilities.Enqueue(list);
             public new void OnQueryHistoryOrder(TRXOrderReportList list) => HistoryOrders.Enqueue(list);
             public new void OnQueryCreditCashReapy(TRXCreditCashRepayReportList list) => CashRepayLists.Enqueue(list);
-            public new void OnQueryBorrowingSecurity(TRXBorrowingSecurityList list) => BorrowingSecurities.Enqueue(list);
             public new void OnTradeUnitStatus(TRXTradeUnitConnStatusNotice notice) => TradeUnitStates.Enqueue(notice);
         }
     }

@@ -72,6 +72,24 @@ namespace GALRETRA.Tests.Managing
         }
 
         /// <summary>
+        /// 可融证券查询 (and 融资融券's 可融数量): the shares lent to the credit unit, less those its
+        /// short sales owe.
+        /// </summary>
+        [Fact]
+        public void BorrowingSecurityQueryTakesTheShortSalesFromTheSharesLent()
+        {
+            connection.PlaceOrder(new TRXSingleOrder { TradeUnit = 5002, ClientOrderID = 11, Symbol = "000001", Market = TRXMarket.SZ_A, Side = TRXSide.ShortSell, PriceType = TRXPriceType.LIMIT, Price = 10, Quantity = 200 });
+            WaitOrder(11, TRXOrderStatus.FILLED);
+
+            connection.QueryBorrowingSecurity(new TRXBorrowingSecurityQueryRequest { TradeUnit = 5002, RequestID = 12 }, 0);
+
+            var security = Reply(spi.BorrowingSecurities, l => l.RequestID == 12).BorrowingSecuritys.Single(s => s.Symbol == "000001");
+            Assert.Equal(TRXMarket.SZ_A, security.Market);
+            Assert.Equal(100000 - 200, security.AvailableToBorrowQty);
+            Assert.Equal(200, security.RealSellAmount);
+        }
+
+        /// <summary>
         /// 综合 screens: the order query tells a block trade by its extra trading and block-trade
         /// types.
         /// </summary>
@@ -174,7 +192,10 @@ namespace GALRETRA.Tests.Managing
         {
             public readonly ConcurrentQueue<TRXUIFinancingLiabilityList> FinancingLiabilities = new ConcurrentQueue<TRXUIFinancingLiabilityList>();
 
+            public readonly ConcurrentQueue<TRXBorrowingSecurityList> BorrowingSecurities = new ConcurrentQueue<TRXBorrowingSecurityList>();
+
             public new void OnQueryUIFinancingLiability(TRXUIFinancingLiabilityList list) => FinancingLiabilities.Enqueue(list);
+            public new void OnQueryBorrowingSecurity(TRXBorrowingSecurityList list) => BorrowingSecurities.Enqueue(list);
         }
     }
 }
