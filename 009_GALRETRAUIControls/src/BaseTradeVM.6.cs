@@ -147,10 +147,11 @@ namespace GALRETRA.UI.Controls
 				res = DataCoach.Instance.GetData<EX_Stock>()
 					.Where(i =>
 					{
-						// Keeps equity and GEM types only.
+						// Keeps the conversion and put-back codes only; each names its bond
+						// (UnderlyingSymbol), whose position the screen shows as convertible.
 						if (filter.IsEmpty() || i.MdSymbol.ToUpper().Contains(filter) || i.PinYin.ToUpper().Contains(filter))
 							if (ExChangedArray.Contains(i.Exchange))
-								if ((i.SecurityTypeCode == StockType.SH_CS_A || i.SecurityTypeCode == StockType.SZ_CS_A_MAIN || i.SecurityTypeCode == StockType.SZ_CS_A_SME || i.SecurityTypeCode == StockType.SH_CS_STAR || i.SecurityTypeCode == StockType.SZ_CS_GEM))
+								if (i.SecurityTypeCode == StockType.SH_FJY_CV || i.SecurityTypeCode == StockType.SH_FJY_CR)
 									return true;
 						return false;
 					})

@@ -64,7 +64,7 @@ namespace GALRETRA.UI.Controls
                 return new TRXExtraTradingRequestType[2]
                 {
           TRXExtraTradingRequestType.Convert,
-          TRXExtraTradingRequestType.Convert
+          TRXExtraTradingRequestType.PutBack
                 };
             }
         }

@@ -133,11 +133,17 @@ namespace TradingServer
             {
                 request.Price = ClosePrice(request.Symbol, request.ExDestination);
             }
+            // A conversion or put-back fills at what its code's record gives (Convertibles.cs).
+            if (IsConversion(request))
+            {
+                request.Price = ConversionPrice(request);
+            }
             double amount = request.OrderQty * request.Price;
             // An IPO subscription books nothing: what it wins the IPO queries tell (Ipo.cs); nor do
-            // an IPO inquiry and a vote (the vote code bought at the proposal code as price).
+            // an IPO inquiry and a vote (the vote code bought at the proposal code as price). A
+            // conversion or put-back books on the bond and stock, not on its code (Convertibles.cs).
             var position = IsContract(request.SecurityType) || IsIpo(request) || request.ExtraTradingType == ExtraTradingRequestType.Ipoquote
-                || request.ExtraTradingType == ExtraTradingRequestType.OnlineVoting ? null : PositionOf(unit, request.Symbol, request.ExDestination);
+                || request.ExtraTradingType == ExtraTradingRequestType.OnlineVoting || IsConversion(request) ? null : PositionOf(unit, request.Symbol, request.ExDestination);
             if (IsCollateral(request.Side))
             {
                 var normal = PositionOf(tradeUnits[request.CounterAccount], request.Symbol, request.ExDestination);
@@ -153,6 +159,10 @@ namespace TradingServer
             else if (IsContract(request.SecurityType))
             {
                 BookContract(unit, request);
+            }
+            else if (IsConversion(request))
+            {
+                BookConversion(unit, order);
             }
             else if (position != null)
             {

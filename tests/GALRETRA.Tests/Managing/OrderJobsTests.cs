@@ -15,9 +15,9 @@ namespace GALRETRA.Tests.Managing
 
     /// <summary>
     /// The order jobs beyond a plain stock order (baskets, algo orders, credit, collateral, ETF,
-    /// extra trading types, strategy orders and strategy instructions), sent through ManagingConnection as HttpChannel
-    /// sends them, against the trading server stand-in. User 1001 holds the normal trade unit
-    /// 5001 and the credit trade unit 5002, 1,000,000 in cash each.
+    /// extra trading types, strategy orders and strategy instructions), sent through
+    /// ManagingConnection as HttpChannel sends them, against the trading server stand-in. User 1001
+    /// holds the normal trade unit 5001 and the credit trade unit 5002, 1,000,000 in cash each.
     /// </summary>
     public class OrderJobsTests : TradingServerSession
     {

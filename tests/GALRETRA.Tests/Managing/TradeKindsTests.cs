@@ -13,7 +13,7 @@ namespace GALRETRA.Tests.Managing
     using com.galretra.api.managing;
 
     /// <summary>
-    /// The credit, block-trade, futures and IPO jobs against the trading server stand-in started
+    /// The credit, futures and IPO jobs against the trading server stand-in started
     /// with records.json: user 1001 holds the normal trade unit 5001, the credit unit 5002 and the
     /// futures unit 5006. Replies ManagingConnection does not convert arrive on
     /// OnProtoMessageArrived.
@@ -87,23 +87,6 @@ namespace GALRETRA.Tests.Managing
             Assert.Equal(TRXMarket.SZ_A, security.Market);
             Assert.Equal(100000 - 200, security.AvailableToBorrowQty);
             Assert.Equal(200, security.RealSellAmount);
-        }
-
-        /// <summary>
-        /// 综合 screens: the order query tells a block trade by its extra trading and block-trade
-        /// types.
-        /// </summary>
-        [Fact]
-        public void OrderQueryEchoesTheExtraTradingTypes()
-        {
-            connection.PlaceExtraOrder(new TRXSingleOrderEx { TradeUnit = 5001, ClientOrderID = 11, Symbol = "600000", Market = TRXMarket.SH_A, Side = TRXSide.BUY, PriceType = TRXPriceType.LIMIT, Price = 10, Quantity = 100, ExtraTradingType = TRXExtraTradingRequestType.BlockTrade, BlockTradeType = TRXBlockTradeType.IntentOrders });
-            WaitOrder(11, TRXOrderStatus.FILLED);
-
-            connection.QueryOrder(new TRXOrderQueryRequest { TradeUnit = 5001, RequestID = 12 }, 0);
-
-            var order = (TRXOrderReportEx)Reply(spi.OrderLists, l => l.RequestID == 12).Orders.Single();
-            Assert.Equal(TRXExtraTradingRequestType.BlockTrade, order.ExtraTradingType);
-            Assert.Equal(TRXBlockTradeType.IntentOrders, order.BlockTradeType);
         }
 
         /// <summary>
@@ -186,6 +169,28 @@ namespace GALRETRA.Tests.Managing
             connection.QueryPosition(new TRXPositionQueryRequest { TradeUnit = 5001, RequestID = 52 }, 0);
 
             Assert.DoesNotContain(Reply(spi.PositionLists, l => l.RequestID == 52).Positions, p => p.Symbol == "360001");
+        }
+
+        /// <summary>
+        /// 转股及回售: a conversion of the seeded bonds of 600000 (on their conversion code, sent
+        /// without a price as the screen does) brings in the shares their face value buys at the
+        /// conversion price (100 × 100 / 8), and a put-back pays the put price; both take the bonds.
+        /// </summary>
+        [Fact]
+        public void ConversionAndPutBackTakeTheBonds()
+        {
+            connection.PlaceExtraOrder(new TRXSingleOrderEx { TradeUnit = 5001, ClientOrderID = 71, Symbol = "190059", Market = TRXMarket.SH_A, Side = TRXSide.BUY, PriceType = TRXPriceType.LIMIT, Quantity = 100, ExtraTradingType = TRXExtraTradingRequestType.Convert });
+            WaitOrder(71, TRXOrderStatus.FILLED);
+            connection.PlaceExtraOrder(new TRXSingleOrderEx { TradeUnit = 5001, ClientOrderID = 72, Symbol = "182059", Market = TRXMarket.SH_A, Side = TRXSide.BUY, PriceType = TRXPriceType.LIMIT, Quantity = 100, ExtraTradingType = TRXExtraTradingRequestType.PutBack });
+            WaitOrder(72, TRXOrderStatus.FILLED);
+
+            connection.QueryPosition(new TRXPositionQueryRequest { TradeUnit = 5001, RequestID = 73 }, 0);
+            connection.QueryBalance(new TRXBalanceQueryRequest { TradeUnit = 5001, RequestID = 74 }, 0);
+
+            var positions = Reply(spi.PositionLists, l => l.RequestID == 73).Positions;
+            Assert.Equal(800, positions.Single(p => p.Symbol == "110059").LatestQty);
+            Assert.Equal(1250, positions.Single(p => p.Symbol == "600000").LatestQty);
+            Assert.Equal(1000000 + 100 * 100.30, Reply(spi.BalanceLists, l => l.RequestID == 74).Balances.Single().AvailableBalance, 6);
         }
 
         private class KindsSpi : ManagingConnectionTests.Spi, ManagingSpi

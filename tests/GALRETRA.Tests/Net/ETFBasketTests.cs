@@ -11,7 +11,8 @@ namespace GALRETRA.Tests.Net
     using com.galretra.api;
     using com.galretra.api.impl;
     using GALRETRA.UI.Net;
-    // Named one by one, as in SecuritiesTests: GALRETRA.UI.Structs has its own ExDestination and ETFReplaceFlag.
+    // Named one by one, as in SecuritiesTests: GALRETRA.UI.Structs has its own ExDestination and
+    // ETFReplaceFlag.
     using DataOp = GALRETRA.UI.Structs.DataOp;
     using EX_ETFBasket = GALRETRA.UI.Structs.EX_ETFBasket;
     using ResultFlag = GALRETRA.UI.Structs.ResultFlag;
