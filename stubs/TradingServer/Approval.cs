@@ -41,16 +41,12 @@ namespace TradingServer
         }
 
         /// <summary>
-        /// To the session that placed the order and, for an order that needs approval, to the
-        /// logged-in administrators, who approve it.
+        /// To the session that placed the order and to the logged-in administrators, who monitor
+        /// the orders (订单监控, 普通审批) and approve those that need it.
         /// </summary>
         private void SendReport(Order order, ExecutionReportEx report)
         {
             Send(tradingSocket, order.Identity, report);
-            if (order.ApprovalStatus == ApprovalStatus.UnknownApprovalStatus)
-            {
-                return;
-            }
             foreach (var user in sessions.Values.Where(u => u.UserType == UserType.Admin).Distinct())
             {
                 byte[] identity;

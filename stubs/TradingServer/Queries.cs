@@ -21,8 +21,8 @@ namespace TradingServer
 
         /// <summary>
         /// The list that answers each query of things the server keeps none of (option strategies
-        /// and exercises, security transfers,
-        /// monitor messages other than the trade units' states, the processes and the logins ...).
+        /// and exercises, security transfers, monitor messages other than the trade units' states,
+        /// the processes and the logins ...).
         /// </summary>
         private static readonly Dictionary<Type, Type> emptyLists = new Dictionary<Type, Type>
         {

@@ -467,7 +467,7 @@ namespace TradingServer
                     report.Report.ClOrdId = request.ClOrdId;
                     report.Report.OrigClOrdId = target.Request.ClOrdId;
                 }
-                Send(tradingSocket, identity, report);
+                SendReport(target, report);
             }
         }
 

@@ -17,7 +17,8 @@ namespace GALRETRA.Tests.Managing
     /// <summary>
     /// The administrator's jobs against the trading server stand-in started with records.json:
     /// trader 1001 holds trade unit 5010 of the sample advisor product (whose orders need
-    /// approval), administrator 1002 its own unit 5003, and each has a ManagingConnection.
+    /// approval) and the normal unit 5001, administrator 1002 its own unit 5003, and each has a
+    /// ManagingConnection.
     /// </summary>
     public class AdministratorTests : TradingServerSession, IDisposable
     {
@@ -25,7 +26,7 @@ namespace GALRETRA.Tests.Managing
         private readonly ManagingConnectionTests.Spi adminSpi = new ManagingConnectionTests.Spi();
         private readonly ConcurrentQueue<IMessage> adminReplies = new ConcurrentQueue<IMessage>();
 
-        public AdministratorTests() : base(new ManagingConnectionTests.Spi(), 5010)
+        public AdministratorTests() : base(new ManagingConnectionTests.Spi(), 5010, 5001)
         {
             File.AppendAllLines(userFile, new[] { "1002,123456,Admin,5003,2000000" });
             admin.Register(adminSpi);
@@ -84,6 +85,16 @@ namespace GALRETRA.Tests.Managing
         }
 
         /// <summary>
+        /// 订单监控: the reports of an order that needs no approval reach the administrator too.
+        /// </summary>
+        [Fact]
+        public void EveryOrdersReportsReachTheAdministrator()
+        {
+            connection.PlaceOrder(new TRXSingleOrder { TradeUnit = 5001, ClientOrderID = 14, Symbol = "600000", Market = TRXMarket.SH_A, Side = TRXSide.BUY, PriceType = TRXPriceType.LIMIT, Price = 10, Quantity = 100 });
+            Reply(adminSpi.Orders, o => o.ClientOrderID == 14 && o.OrderStatus == TRXOrderStatus.FILLED);
+        }
+
+        /// <summary>
         /// The administration screens ask with account 0 (全部) and the customer: they get the
         /// customer's trade units, and the account-connection times read as the client reads them.
         /// </summary>
@@ -91,11 +102,10 @@ namespace GALRETRA.Tests.Managing
         public void AdministratorsQueriesCoverTheCustomersTradeUnits()
         {
             admin.QueryBalance(new TRXBalanceQueryRequest { RequestID = 31 }, 1);
-            Assert.Equal(new[] { 5010 }, Reply(adminSpi.BalanceLists, l => l.RequestID == 31).Balances.Select(b => b.TradeUnit).ToArray());
+            Assert.Equal(new[] { 5001, 5010 }, Reply(adminSpi.BalanceLists, l => l.RequestID == 31).Balances.Select(b => b.TradeUnit).OrderBy(u => u).ToArray());
 
             admin.QueryMonitorMessage(new TRXMonitorMessageQueryRequest { RequestID = 32, MonitorMessageType = TRXMonitorMessageType.AccountConnStateMsgType }, 0, 1, default(DateTime), default(DateTime), false);
-            var state = (Reply(adminReplies, m => m is AccountConnStateMsgList) as AccountConnStateMsgList).Messages.Single();
-            Assert.Equal(5010, state.Account);
+            var state = (Reply(adminReplies, m => m is AccountConnStateMsgList) as AccountConnStateMsgList).Messages.Single(m => m.Account == 5010);
             Assert.Equal(DateTime.Today, DateTime.ParseExact(state.MsgTime, "yyyyMMdd'T'HH:mm:ss", CultureInfo.InvariantCulture).Date);
         }
 

@@ -29,7 +29,7 @@ namespace GALRETRA.Tests.Managing
         {
             // Each RequestClientSocket keeps a pool thread for its send queue; the test classes run
             // side by side, and Mono's pool would grow too slowly for the answers to come back in time.
-            ThreadPool.SetMinThreads(32, 32);
+            ThreadPool.SetMinThreads(64, 64);
         }
 
         protected TradingServerSession(ManagingConnectionTests.Spi spi, params int[] tradeUnits)
