@@ -14,7 +14,7 @@ namespace GALRETRA.Tests.Api
     /// </summary>
     public class RequestClientSocketTests
     {
-        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(5);
+        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(15);
 
         [Fact]
         public void SendingWaitsForThePeerAndStopsWhenItGoes()

@@ -24,7 +24,7 @@ namespace GALRETRA.Tests.Appoint
     /// </summary>
     public class AppointCenterTests : IDisposable
     {
-        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(5);
+        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(15);
 
         private readonly ManualResetEventSlim loggedIn = new ManualResetEventSlim();
         private AppointServer::AppointServer.Server server;

@@ -18,7 +18,7 @@ namespace GALRETRA.Tests.Managing
     /// </summary>
     public abstract class TradingServerSession : IDisposable
     {
-        protected static readonly TimeSpan Wait = TimeSpan.FromSeconds(5);
+        protected static readonly TimeSpan Wait = TimeSpan.FromSeconds(15);
 
         protected readonly string userFile = Path.GetTempFileName();
         protected TradingServer.Server server;

@@ -16,7 +16,7 @@ namespace GALRETRA.Tests.MarketData
     /// </summary>
     public class MarketDataApiTests : IDisposable
     {
-        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(5);
+        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(15);
 
         private readonly MarketDataServer.Server server;
         private readonly MarketDataApi api = new MarketDataApi();

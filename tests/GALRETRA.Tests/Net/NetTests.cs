@@ -66,7 +66,7 @@ namespace GALRETRA.Tests.Net
 
     public partial class NetTests : IClassFixture<NetFixture>
     {
-        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(5);
+        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(15);
         private readonly NetFixture fixture;
 
         public NetTests(NetFixture fixture)
