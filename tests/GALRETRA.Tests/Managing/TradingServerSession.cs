@@ -27,9 +27,10 @@ namespace GALRETRA.Tests.Managing
 
         static TradingServerSession()
         {
-            // Each RequestClientSocket keeps a pool thread for its send queue; the test classes run
-            // side by side, and Mono's pool would grow too slowly for the answers to come back in time.
-            ThreadPool.SetMinThreads(64, 64);
+            // Each RequestClientSocket keeps a pool thread for its send queue as long as the process
+            // runs (the queue is never completed); over the whole run they add up, and Mono's pool
+            // would grow too slowly for the answers to come back in time.
+            ThreadPool.SetMinThreads(512, 512);
         }
 
         protected TradingServerSession(ManagingConnectionTests.Spi spi, params int[] tradeUnits)
