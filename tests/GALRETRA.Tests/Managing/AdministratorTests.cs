@@ -3,7 +3,6 @@ using System.Collections.Concurrent;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using Google.Protobuf;
 using Xunit;
 
@@ -48,12 +47,6 @@ namespace GALRETRA.Tests.Managing
                 admin.Logout();
             }
             Dispose();
-        }
-
-        private static T Reply<T>(ConcurrentQueue<T> queue, Func<T, bool> match)
-        {
-            Assert.True(SpinWait.SpinUntil(() => queue.Any(match), Wait));
-            return queue.Last(match);
         }
 
         private void Buy(long clientOrderId)

@@ -35,7 +35,7 @@ namespace GALRETRA.Tests.Managing
             WaitOrder(clientOrderId, TRXOrderStatus.FILLED);
         }
 
-        private static T Reply<T>(ConcurrentQueue<T> replies, Func<T, bool> match)
+        private static new T Reply<T>(ConcurrentQueue<T> replies, Func<T, bool> match)
         {
             Assert.True(SpinWait.SpinUntil(() => replies.Any(match), Wait));
             return replies.Single(match);

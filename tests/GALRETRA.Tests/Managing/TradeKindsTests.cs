@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
-using System.Threading;
 using Google.Protobuf;
 using Xunit;
 
@@ -36,12 +35,6 @@ namespace GALRETRA.Tests.Managing
             server.Start();
             connection.Login(LoginRequest(managingPort));
             Assert.True(connection.IsLogin);
-        }
-
-        private static T Reply<T>(ConcurrentQueue<T> queue, Func<T, bool> match)
-        {
-            Assert.True(SpinWait.SpinUntil(() => queue.Any(match), Wait));
-            return queue.Last(match);
         }
 
         private T Reply<T>(Func<T, bool> match) where T : IMessage

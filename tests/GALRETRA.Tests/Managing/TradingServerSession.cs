@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -78,6 +79,15 @@ namespace GALRETRA.Tests.Managing
                 HardDrive = "disk",
                 Text = ""
             };
+        }
+
+        /// <summary>
+        /// The latest message of the queue that matches, once one has come.
+        /// </summary>
+        protected static T Reply<T>(ConcurrentQueue<T> queue, Func<T, bool> match)
+        {
+            Assert.True(SpinWait.SpinUntil(() => queue.Any(match), Wait));
+            return queue.Last(match);
         }
 
         protected TRXOrderReport WaitOrder(long clientOrderId, TRXOrderStatus status)
