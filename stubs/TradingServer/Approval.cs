@@ -41,13 +41,14 @@ namespace TradingServer
         }
 
         /// <summary>
-        /// To the session that placed the order and to the logged-in administrators, who monitor
-        /// the orders (订单监控, 普通审批) and approve those that need it.
+        /// To the session that placed the order, to the other logged-in users of its trade unit (an
+        /// instruction's manager and dispatcher follow its trader's orders) and to the logged-in
+        /// administrators, who monitor the orders (订单监控, 普通审批) and approve those that need it.
         /// </summary>
         private void SendReport(Order order, ExecutionReportEx report)
         {
             Send(tradingSocket, order.Identity, report);
-            foreach (var user in sessions.Values.Where(u => u.UserType == UserType.Admin).Distinct())
+            foreach (var user in sessions.Values.Where(u => u.UserType == UserType.Admin || u.TradeUnits.Contains(order.Request.Account)).Distinct())
             {
                 byte[] identity;
                 if (tradingIdentities.TryGetValue(user.ClientId, out identity) && !identity.SequenceEqual(order.Identity))

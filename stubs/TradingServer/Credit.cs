@@ -3,6 +3,7 @@
 // (EXCollateralSecurity records), the shares to borrow (BorrowingSecurity records) and the
 // refinancing contracts (RefApplyCompact records).
 using com.cytatix.jalratra.common.netcomm.proto;
+using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -95,7 +96,8 @@ namespace TradingServer
 
         /// <summary>
         /// Pays the money lent back from the trade unit's cash, up to what is owed (on the contract
-        /// named, or on all); the report tells the amount repaid.
+        /// named, or on all); the report tells the amount repaid, and then, as after a fill, the
+        /// trade unit is told the symbols of the contracts repaid (AccountChangingMsg).
         /// </summary>
         private void RepayCash(byte[] identity, CreditCashRepayRequest request)
         {
@@ -114,6 +116,7 @@ namespace TradingServer
             };
             TradeUnit unit;
             tradeUnits.TryGetValue(request.Account, out unit);
+            var owed = new Dictionary<FinancingContract, double>();
             string text = Refusal(request.SessionToken, request.ClientId, request.Account);
             if (text != null)
             {
@@ -129,6 +132,7 @@ namespace TradingServer
             }
             else
             {
+                owed = CreditOf(unit.Account).Financing.Values.ToDictionary(c => c, c => c.Amount);
                 double repaid = RepayFinancing(CreditOf(unit.Account), request.ContractId, request.OrderAmount);
                 unit.Cash -= repaid;
                 report.TradedAmount = repaid;
@@ -136,10 +140,15 @@ namespace TradingServer
             }
             cashRepays.Add(report);
             Send(tradingSocket, identity, report);
+            foreach (var contract in owed.Keys.Where(c => c.Amount < owed[c]))
+            {
+                Send(tradingSocket, identity, new AccountChangingMsg { Account = request.Account, Symbol = contract.Symbol });
+            }
         }
 
         /// <summary>
-        /// Gives shares held back to the lender, up to what is owed.
+        /// Gives shares held back to the lender, up to what is owed; then, as after a fill, the
+        /// trade unit is told that the symbol changed (AccountChangingMsg).
         /// </summary>
         private void RepaySecurity(byte[] identity, CreditSecurityRepayRequest request)
         {
@@ -193,6 +202,10 @@ namespace TradingServer
             }
             securityRepays.Add(report);
             Send(tradingSocket, identity, report);
+            if (report.Status == SecurityRepayStatus.RepayFilled)
+            {
+                Send(tradingSocket, identity, new AccountChangingMsg { Account = request.Account, Symbol = request.Symbol });
+            }
         }
 
         /// <summary>
@@ -236,8 +249,6 @@ namespace TradingServer
                 string symbol = Text(r["Symbol"]);
                 var destination = Destination(r);
                 var margin = jsonTables.Records("ExMarginSecurity").FirstOrDefault(m => Text(m["Symbol"]) == symbol && Destination(m) == destination);
-                long owed;
-                CreditOf(account).Securities.TryGetValue(Key(symbol, destination), out owed);
                 var traded = trades.Where(t => t.Account == account && t.Symbol == symbol && t.Destination == destination).ToList();
                 list.Reports.Add(new ClientBorrowingSecurity
                 {
@@ -247,7 +258,7 @@ namespace TradingServer
                     SymbolWithSuffix = Text(margin?["MdSymbol"]),
                     SecurityLoanRatio = (double?)margin?["Slo_Ratio"] ?? 0,
                     SecurityStatus = Named<SecurityStatus>(margin?["Slo_Status"]),
-                    AvailableLoanAmount = ((long?)r["AvailableLoanAmount"] ?? 0) - owed,
+                    AvailableLoanAmount = StillLent(r),
                     PositionType = Named<CreditPositionType>(r["PositionType"]),
                     RealSellAmount = traded.Where(t => t.Side == Side.ShortSell).Sum(t => t.LastShares),
                     RealBuyAmount = traded.Where(t => t.Side == Side.BuyRepay).Sum(t => t.LastShares),
@@ -255,6 +266,37 @@ namespace TradingServer
                 });
             }
             Send(querySocket, identity, list);
+        }
+
+        /// <summary>
+        /// The shares of a BorrowingSecurity record that its trade unit can still borrow: those lent
+        /// less what its short sales owe.
+        /// </summary>
+        private long StillLent(JObject record)
+        {
+            long owed;
+            CreditOf((int)record["Account"]).Securities.TryGetValue(Key(Text(record["Symbol"]), Destination(record)), out owed);
+            return ((long?)record["AvailableLoanAmount"] ?? 0) - owed;
+        }
+
+        /// <summary>
+        /// What a trade unit's positions are worth as collateral: their market value at the
+        /// conversion rate of their EXCollateralSecurity record (none for a symbol without one).
+        /// </summary>
+        private double CollateralValue(TradeUnit unit)
+        {
+            return unit.Positions.Values.Sum(p => p.Qty * p.LastPx * ((double?)jsonTables.Records("EXCollateralSecurity")
+                .FirstOrDefault(r => Text(r["Symbol"]) == p.Symbol && Destination(r) == p.Destination)?["ConversionRate"] ?? 0));
+        }
+
+        /// <summary>
+        /// What the shares a trade unit can still borrow (its BorrowingSecurity records) are worth
+        /// at their last close.
+        /// </summary>
+        private double LendableValue(int account)
+        {
+            return jsonTables.Records("BorrowingSecurity").Where(r => (int?)r["Account"] == account)
+                .Sum(r => StillLent(r) * ClosePrice(Text(r["Symbol"]), Destination(r)));
         }
 
         /// <summary>

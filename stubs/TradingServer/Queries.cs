@@ -244,7 +244,9 @@ namespace TradingServer
 
         /// <summary>
         /// Each trade unit's assets against its debts: the money lent for margin buys and the
-        /// shares lent for short sales.
+        /// shares lent for short sales. The margin left (its cash and collateral, CollateralValue,
+        /// less its debts) is what it can borrow for margin buys and what it can sell short, up to
+        /// what the shares it can still borrow are worth; its cash buys collateral.
         /// </summary>
         private void QueryCreditAsset(byte[] identity, QueryCreditAssetRequest request)
         {
@@ -256,6 +258,7 @@ namespace TradingServer
                 double shortValue = ShortValue(unit);
                 double marketValue = unit.Positions.Values.Sum(p => p.Qty * p.LastPx);
                 double guaranty = unit.Cash + marketValue;
+                double margin = Math.Max(0, unit.Cash + CollateralValue(unit) - financing - shortValue);
                 list.Reports.Add(new ClientCreditAssetReport
                 {
                     Account = account,
@@ -268,6 +271,9 @@ namespace TradingServer
                     MarginBuyAmount = financing,
                     ShortSellMarketValue = shortValue,
                     AvailableCashRepay = Math.Min(unit.Cash, financing),
+                    AvailableBuyCollateral = unit.Cash,
+                    AvailableMarginBuy = margin,
+                    AvailableToShortSell = Math.Min(margin, LendableValue(account)),
                     TradingDay = TradingDay(),
                     UpdatingTime = Now()
                 });
@@ -276,15 +282,15 @@ namespace TradingServer
         }
 
         /// <summary>
-        /// The money a trade unit owes for margin buys, one liability per contract (symbol).
+        /// The money a trade unit owes for margin buys, one liability per contract (symbol); a
+        /// repaid contract stays with nothing owed, so the client's merged rows show it paid.
         /// </summary>
         private void QueryFinancingLiability(byte[] identity, QueryFinancingLiabilityRequest request)
         {
             var list = Finish(request, new ClientFinancingLiabilityList());
             foreach (int account in Accounts(request.SessionToken, request.ClientId, request.Account, request.CustomerId))
             {
-                foreach (var contract in CreditOf(account).Financing.Values.Where(c => c.Amount > 0
-                    && (request.Symbol.Length == 0 || request.Symbol == c.Symbol)))
+                foreach (var contract in CreditOf(account).Financing.Values.Where(c => request.Symbol.Length == 0 || request.Symbol == c.Symbol))
                 {
                     list.Reports.Add(new ClientFinancingLiability
                     {
@@ -295,7 +301,7 @@ namespace TradingServer
                         TotalDebit = contract.Amount,
                         ContractDayFund = contract.Amount,
                         ContractCode = contract.ContractId,
-                        ContractStatus = ContractStatus.NoRepay,
+                        ContractStatus = contract.Amount > 0 ? ContractStatus.NoRepay : ContractStatus.ClientRepay,
                         PositionType = contract.PositionType,
                         TradingDay = TradingDay(),
                         UpdatingTime = Now()
@@ -306,7 +312,8 @@ namespace TradingServer
         }
 
         /// <summary>
-        /// The shares a trade unit owes for short sales, one liability per symbol.
+        /// The shares a trade unit owes for short sales, one liability per symbol; a repaid one
+        /// stays with nothing owed.
         /// </summary>
         private void QuerySecurityLiability(byte[] identity, QuerySecurityLiabilityRequest request)
         {
@@ -314,7 +321,7 @@ namespace TradingServer
             foreach (int account in Accounts(request.SessionToken, request.ClientId, request.Account, request.CustomerId))
             {
                 var unit = tradeUnits[account];
-                foreach (var owed in CreditOf(account).Securities.Where(s => s.Value > 0))
+                foreach (var owed in CreditOf(account).Securities)
                 {
                     var position = unit.Positions[owed.Key];
                     if (request.Symbol.Length > 0 && request.Symbol != position.Symbol)

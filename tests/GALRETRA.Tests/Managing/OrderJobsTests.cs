@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using Google.Protobuf;
@@ -215,6 +216,28 @@ namespace GALRETRA.Tests.Managing
             Order(5001, 125, TRXSide.BUY, 100);
 
             WaitReply<Proto.AccountChangingMsg>(m => m.Account == 5001 && m.Symbol == "600000");
+        }
+
+        /// <summary>
+        /// 发布指令, 分派指令: the fill of an order placed for an instruction reaches the other
+        /// logged-in users of its trade unit (instruction manager 1003 also holds 5001).
+        /// </summary>
+        [Fact]
+        public void InstructionOrdersFillReachesTheOtherUsersOfItsTradeUnit()
+        {
+            File.AppendAllLines(userFile, new[] { "1003,123456,InstructionManager,5001,1000000" });
+            var login = LoginRequest(StartServer(0));
+            login.ClientId = 1003;
+            var manager = new ManagingConnection();
+            var managerSpi = new ManagingConnectionTests.Spi();
+            manager.Register(managerSpi);
+            manager.Login(login);
+
+            connection.PlaceExtraOrder(new TRXSingleOrderEx { TradeUnit = 5001, ClientOrderID = 126, Symbol = "600000", Market = TRXMarket.SH_A, Side = TRXSide.BUY, PriceType = TRXPriceType.LIMIT, Price = 10.5, Quantity = 100, InstructionId = 7 });
+
+            var fill = (TRXOrderReportEx)Reply(managerSpi.Orders, o => o.ClientOrderID == 126 && o.OrderStatus == TRXOrderStatus.FILLED);
+            Assert.Equal(7, fill.InstructionID);
+            manager.Logout();
         }
 
         [Fact]

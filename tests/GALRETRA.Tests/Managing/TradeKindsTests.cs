@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
+using System.Threading;
 using Google.Protobuf;
 using Xunit;
 
@@ -62,6 +63,44 @@ namespace GALRETRA.Tests.Managing
             connection.SendCreditCashRepayRequest(new TRXCreditCashRepayRequest { TradeUnit = 5002, RequestID = 3, Amount = 400, ContractID = debt.ContractCode });
             var repay = Reply(spi.CashRepays, r => r.RequestID == 3);
             Assert.Equal(400, repay.TradeAmount);
+        }
+
+        /// <summary>
+        /// 融资融券's 可融买入数量, 可融卖出数量 and 可买数量: after a margin buy of 100 600000 at 10,
+        /// the credit unit can borrow its cash and the shares at their conversion rate (1000 × 0.7)
+        /// less the debt (1000), sell short as much (the shares still lent are worth more), and buy
+        /// collateral with its cash.
+        /// </summary>
+        [Fact]
+        public void CreditAssetTellsWhatCanBeBorrowedAndBought()
+        {
+            connection.PlaceOrder(new TRXSingleOrder { TradeUnit = 5002, ClientOrderID = 81, Symbol = "600000", Market = TRXMarket.SH_A, Side = TRXSide.MarginBuy, PriceType = TRXPriceType.LIMIT, Price = 10, Quantity = 100 });
+            WaitOrder(81, TRXOrderStatus.FILLED);
+
+            connection.QueryCreditAsset(new TRXCreditAssetQueryRequest { TradeUnit = 5002, RequestID = 82 }, 0);
+
+            var asset = Reply(spi.CreditAssets, l => l.RequestID == 82).CreditAssets.Single();
+            Assert.Equal(1000000 + 700 - 1000, asset.AvailableMarginBuy, 6);
+            Assert.Equal(1000000 + 700 - 1000, asset.AvailableToShortSell, 6);
+            Assert.Equal(1000000, asset.AvailableBuyCollateral, 6);
+        }
+
+        /// <summary>
+        /// 融资负债 and 可还金额: a contract repaid in full is told to the trade unit, as a fill is
+        /// (a second AccountChangingMsg of its symbol), and the liabilities still list it with
+        /// nothing owed, so the screen's merged row shows it paid.
+        /// </summary>
+        [Fact]
+        public void RepaidContractIsRepliedWithNothingOwed()
+        {
+            connection.PlaceOrder(new TRXSingleOrder { TradeUnit = 5002, ClientOrderID = 91, Symbol = "600000", Market = TRXMarket.SH_A, Side = TRXSide.MarginBuy, PriceType = TRXPriceType.LIMIT, Price = 10, Quantity = 100 });
+            WaitOrder(91, TRXOrderStatus.FILLED);
+
+            connection.SendCreditCashRepayRequest(new TRXCreditCashRepayRequest { TradeUnit = 5002, RequestID = 92, Amount = 1000 });
+
+            Assert.True(SpinWait.SpinUntil(() => replies.OfType<AccountChangingMsg>().Count(m => m.Account == 5002 && m.Symbol == "600000") == 2, Wait));
+            connection.QueryFinancingLiability(new TRXFinancingLiabilityQueryRequest { TradeUnit = 5002, RequestID = 93 }, default(DateTime), default(DateTime), 0);
+            Assert.Equal(0, Reply(spi.FinancingLiabilities, l => l.RequestID == 93).FinancingLiabilities.Single().TotalDebit);
         }
 
         /// <summary>
@@ -192,8 +231,11 @@ namespace GALRETRA.Tests.Managing
 
             public readonly ConcurrentQueue<TRXBorrowingSecurityList> BorrowingSecurities = new ConcurrentQueue<TRXBorrowingSecurityList>();
 
+            public readonly ConcurrentQueue<TRXUICreditAssetList> CreditAssets = new ConcurrentQueue<TRXUICreditAssetList>();
+
             public new void OnQueryUIFinancingLiability(TRXUIFinancingLiabilityList list) => FinancingLiabilities.Enqueue(list);
             public new void OnQueryBorrowingSecurity(TRXBorrowingSecurityList list) => BorrowingSecurities.Enqueue(list);
+            public new void OnQueryUICreditAsset(TRXUICreditAssetList list) => CreditAssets.Enqueue(list);
         }
     }
 }

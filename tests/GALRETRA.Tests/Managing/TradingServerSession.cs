@@ -53,15 +53,16 @@ namespace GALRETRA.Tests.Managing
 
         /// <summary>
         /// The server fills orders after fillDelayMs; the password salt is the one the API
-        /// encrypts with.
+        /// encrypts with. Returns the managing port, for the logins of other users.
         /// </summary>
-        protected void StartServer(int fillDelayMs)
+        protected int StartServer(int fillDelayMs)
         {
             int managingPort = FreePort(), tradingPort = FreePort(), queryPort = FreePort();
             server = new TradingServer.Server(managingPort, tradingPort, queryPort, userFile, "GALRETRA", fillDelayMs);
             server.Start();
             connection.Login(LoginRequest(managingPort));
             Assert.True(connection.IsLogin);
+            return managingPort;
         }
 
         /// <summary>
