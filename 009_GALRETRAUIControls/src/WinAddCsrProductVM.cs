@@ -97,6 +97,7 @@ namespace GALRETRA.UI.Controls
             this.win = winAddCsrProduct;
             CsrProduct = csrProduct;
             ProductStatusCollection = new DispatcherObservableCollection<ProductStatus>((ProductStatus[])System.Enum.GetValues(typeof(ProductStatus)));
+            SelectedProductStatus = CsrProduct.ProductStatus;
             // Approvers are managers of the product's customer holding Approval on at least one
             // account; the list may be empty.
             ApprovalerList = DataCoach.Instance.GetDataList<CsrUser>().Where(i => i.CustomerID == CsrProduct.CustomerID && i.UserType == UserType.Admin && i.ProductPermissions.Values.Any(j=>j.Any(z=>z== Permission.Approval))).ToList();
@@ -239,6 +240,7 @@ namespace GALRETRA.UI.Controls
                         break;
                 }
             }
+            CsrProduct.ProductStatus = SelectedProductStatus;
             // Setting DialogResult closes the dialog; the caller reads the edited CsrProduct,
             // which was changed in place.
             obj.DialogResult = true;

@@ -73,8 +73,7 @@ namespace GALRETRA.UI.Controls
         public override void Refrush()
         {
             base.Refrush();
-            // After the base refresh, exchange data is also requested through HttpChannel.
-            HttpChannel.GetExchange("DataCoach");
+            HttpChannel.GetOptionType("DataCoach", true);
         }
 
         #endregion
