@@ -399,8 +399,12 @@ namespace GALRETRA.UI.Controls
             set
             {
                 Set(() => Stock, ref stock, value);
-                // A picked stock brings its market (its destination).
-                if (value != null) Market = value.Destination;
+                // A picked stock brings its market (its destination) and that market's price types.
+                if (value != null)
+                {
+                    Market = value.Destination;
+                    PriceTypeList = this.Enums<TRXPriceType>().Where(i => i != TRXPriceType.UNKNOWN && i.GetAttribute<PriceTypeLimitAttribute>().Types.Contains(value.Exchange == Exchange.HK ? TRXMarket.HK : Market.GetValueOrDefault()));
+                }
                 OnStockChanged();
             }
         }

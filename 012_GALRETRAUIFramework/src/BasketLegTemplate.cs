@@ -207,7 +207,7 @@ namespace GALRETRA.UI.Framework
         public string StockAccount { get; set; }
 
         /// <summary>
-        /// Without a stock set, the stock of Symbol on MarketType.
+        /// Without a stock set, the stock of Symbol on MarketType; a stock set brings its symbol and market.
         /// </summary>
         [NotMapped]
         public EX_Stock Stock
@@ -218,6 +218,8 @@ namespace GALRETRA.UI.Framework
                 Set(() => Stock, ref stock, value);
                 if (value != null)
                 {
+                    Symbol = value.Symbol;
+                    MarketType = value.Destination.GetValueOrDefault();
                     LotSize = DataCoach.Instance.GetTradingRule(value.TradingRuleCode)?.LotSize ?? 0;
                 }
                 RaisePropertyChanged(() => MdSymbol);

@@ -80,6 +80,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
             {
                 case Side.Buy:
 
+                    MarginSide = GALRETRA.UI.Structs.Side.BUY;
                     IsSell = false;
                     IsBuy = true;
 
@@ -102,8 +103,8 @@ namespace GALRETRA.UI.Controls.Component.Trade
             }
 
             // This check runs after the switch and overrides it. When MarginSide is not one of
-            // these four buy values, which includes the plain sell path where MarginSide was never
-            // assigned, the order is treated as a sell.
+            // these two buy values, the order is treated as a sell; a plain buy set BUY above and a
+            // plain sell set SELL through IsSell.
             if (MarginSide == GALRETRA.UI.Structs.Side.BUY || MarginSide == GALRETRA.UI.Structs.Side.MarginBuy)
             {
                 IsSell = false;
