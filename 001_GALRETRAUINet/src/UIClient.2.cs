@@ -402,6 +402,7 @@ namespace GALRETRA.UI.Net
                 {
                     Asset_Price = i.AssetPrice,
                     Destination = Utils.Convert(i.Destination),
+                    Exchange = i.SymbolWithSuffix.Split('.').Last().ToEnum<Exchange>().GetValueOrDefault(),
                     Fin_Float_Ratio = i.FinancingFloatRatio,
                     Fin_Ratio = i.FinancingRatio,
                     Fin_Status = i.FinancingStatus,

@@ -1,7 +1,6 @@
 using System;
 using Chloe.Annotations;
 using com.galretra.api;
-using Newtonsoft.Json;
 using com.cytatix.jalratra.common.netcomm.proto;
 using GALRETRA.UI.CSS;
 
@@ -29,7 +28,6 @@ namespace GALRETRA.UI.Structs
         /// <summary>
         /// 交易所编号
         /// </summary>
-        [JsonIgnore]
         public Exchange Exchange { get; set; }
 
         /// <summary>

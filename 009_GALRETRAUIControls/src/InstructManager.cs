@@ -38,6 +38,10 @@ namespace GALRETRA.UI.Controls {
 				OnInstructionOrder(item, DataOp.ADD);
 			foreach (var item in DataCoach.Instance.GetData<InstructionBasket>().ToList())
 				OnInstructionBasket(item, DataOp.ADD);
+			foreach (var item in DataCoach.Instance.GetData<OrderInfo>().ToList())
+				OnOrderInfo(item, DataOp.ADD);
+			foreach (var item in DataCoach.Instance.GetData<TRXTradeReportList>().SelectMany(i => i.Trades).ToList())
+				OnTRXTradeReport(item, DataOp.ADD);
 			DataCoach.Instance.SubSingleEvent<InstructionOrder>(OnInstructionOrder);
 			DataCoach.Instance.SubSingleEvent<InstructionBasket>(OnInstructionBasket);
 			DataCoach.Instance.SubSingleEvent<OrderInfo>(OnOrderInfo);

@@ -202,6 +202,8 @@ namespace GALRETRA.Tests.Managing
             Assert.Equal(TRXCollateralActionType.FromNormalAccountToCredit, report.Action);
             Assert.Equal(200, Positions(5001, 1)["600000"]);
             Assert.Equal(100, Positions(5002, 2)["600000"]);
+            // 担保品划出 lists the credit unit's positions that have a quantity to transfer out.
+            Assert.Equal(100, spi.PositionLists.First(l => l.RequestID == 2).Positions.Single(p => p.Symbol == "600000").AvailableTransferOutQty);
             Assert.Equal(1000000, Cash(5002, 3));
         }
 

@@ -1534,6 +1534,7 @@ namespace com.galretra.api
             position.Market = Utils.Convert(report.ExDestination);
             position.LatestQty = report.LatestQty;
             position.AvailableQty = report.AvailQty;
+            position.AvailableTransferOutQty = report.AvailQty;
             position.YesterdayQty = report.YesterdayQty;
             position.TodayQty = report.TodayQty;
             position.FrozenQty = report.FrozenQty;

@@ -248,7 +248,7 @@ namespace com.galretra.api
         public long FrozenQty { get; set; }
         public long TodayQty { get; set; }
         public long YesterdayQty { get; set; }
-        public int AvailableTransferOutQty { get; set; }
+        public long AvailableTransferOutQty { get; set; }
         public double CostPrice { get; set; }
         public double LastPrice { get; set; }
         public double MarketValue { get; set; }
