@@ -1,6 +1,7 @@
 using System;
 using Chloe.Annotations;
 using com.galretra.api;
+using Newtonsoft.Json;
 using com.cytatix.jalratra.common.netcomm.proto;
 using GALRETRA.UI.CSS;
 
@@ -28,6 +29,7 @@ namespace GALRETRA.UI.Structs
         /// <summary>
         /// 交易所编号
         /// </summary>
+        [JsonIgnore]
         public Exchange Exchange { get; set; }
 
         /// <summary>

@@ -68,6 +68,8 @@ namespace GALRETRA.UI.Controls
 
         public override void DoUpdate(EX_MarginSecurity item)
         {
+            // The edit copy is made through JSON, which leaves out the [JsonIgnore] Exchange.
+            item.Exchange = SelectedItem.Exchange;
             if (UCTradeMarginEditor.Show(item, EditorType.Modify) == true)
             {
                 HttpChannel.UploadExMarginSecurity(item);
