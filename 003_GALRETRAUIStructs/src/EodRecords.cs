@@ -67,6 +67,20 @@ namespace GALRETRA.UI.Structs
     /// </summary>
     public class EodArchiveResult
     {
+        /// <summary>
+        /// 归档日期 (the archiveDate that 归档结果's query names)
+        /// </summary>
+        public DateTime ArchiveDate { get; set; }
+
+        /// <summary>
+        /// 自动 or 手动 (强制归档)
+        /// </summary>
+        public ArchiveType ArchiveType { get; set; }
+
+        /// <summary>
+        /// 归档结果
+        /// </summary>
+        public string Text { get; set; }
     }
 
     /// <summary>

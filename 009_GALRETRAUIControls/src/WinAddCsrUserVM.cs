@@ -46,11 +46,6 @@ namespace GALRETRA.UI.Controls
         public List<CertificatesType> CertificatesTypeList { get; set; } = new List<CertificatesType>();
 
         /// <summary>
-        /// 原始密码
-        /// </summary>
-        public string OriginalPassword { get; set; }
-
-        /// <summary>
         /// 角色集合
         /// </summary>
         public List<SysRole> SysRoleList { get; set; } = new List<SysRole>();
@@ -159,8 +154,6 @@ namespace GALRETRA.UI.Controls
             ProductPermissionCollection = productPermissionList.ToDispatcherObservableCollection();
             SysRoleList = sysRoleList.ToList();
             InitCommmand();
-            // Must run after CsrUser is set, because it captures the initial password used later
-            // to decide whether to encrypt.
             InitProperty();
             // These setters clear conflicting ticks, so the collection must already be assigned
             // before them.
@@ -288,12 +281,8 @@ namespace GALRETRA.UI.Controls
             }
             CsrUser.PermissionType = IsTrade ? PermissionType.Trade : PermissionType.Approval;
             CsrUser.ProductPermissions = ReAssignProductPermission(ProductPermissionCollection);
-            // Only a changed password is encrypted, so an unchanged, already stored value is not
-            // encrypted twice.
-            if (OriginalPassword != CsrUser.Password)
-            {
-                CsrUser.Password = CsrUser.PasswordAgain = UIClient.Instance.Connection.Encrypt(CsrUser.Password);
-            }
+            // The password stays as typed: HttpChannel.AddCsrUser encrypts it (a modify hides it and
+            // sends the stored one).
             obj.DialogResult = true;
         }
 
@@ -352,7 +341,6 @@ namespace GALRETRA.UI.Controls
         }
         private void InitProperty()
         {
-            OriginalPassword = CsrUser.Password;
             this.UserTypeList = this.Enums<UserType>().ToList();
             this.CertificatesTypeList = this.Enums<CertificatesType>().ToList();
         }

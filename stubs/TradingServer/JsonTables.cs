@@ -63,13 +63,7 @@ namespace TradingServer
                 table = messageName.Substring(0, split);
                 op = messageName.Substring(split + 1);
             }
-            Dictionary<string, JToken> records;
-            if (!tables.TryGetValue(table, out records))
-            {
-                records = new Dictionary<string, JToken>();
-                tables.Add(table, records);
-            }
-
+            var records = Table(table);
             string key = (string)request["OpPrimaryKey"];
             JToken content = request["Content"];
             var reply = new JsonRepMsg<JToken>(request["ClientReqUID"]?.ToString(), ResultFlag.OK, "", (string)request["Source"]);
@@ -106,8 +100,11 @@ namespace TradingServer
                     {
                         // 强制归档 (GetDataArchive) comes as a delete whose body is the day to
                         // archive; the stand-in keeps no days apart, so the archive is done at
-                        // once and answered with its result (a DataArchive).
-                        reply.content = new JObject { ["Text"] = string.Format("Archived {0}.", content) };
+                        // once: its result is kept by day as the EodArchiveResult that 归档结果
+                        // queries, and answered (a DataArchive).
+                        var result = new JObject { ["ArchiveDate"] = content, ["ArchiveType"] = "Manual", ["Text"] = string.Format("Archived {0}.", content) };
+                        Table("EodArchiveResult")[(string)content] = result;
+                        reply.content = new JObject { ["Text"] = result["Text"] };
                         break;
                     }
                     if (table == "SysConfig" && op == "UPDP" && filter == null && content is JObject)
@@ -205,13 +202,21 @@ namespace TradingServer
         /// </summary>
         private JObject UserPermission(string userId)
         {
-            var user = Find("CsrUser", "UserID", userId) ?? Find("SysUser", "UserID", userId);
+            var user = UserRecord(userId);
             var role = Find("SysRole", "RoleID", (string)user?["RoleID"]);
             return new JObject
             {
                 ["AccountPermission"] = user?["ProductPermissions"] ?? new JObject(),
                 ["MenuPermissions"] = role?["MenuPermissions"] ?? new JArray()
             };
+        }
+
+        /// <summary>
+        /// A user's record: 用户管理's (CsrUser), else 系统用户's (SysUser).
+        /// </summary>
+        public JObject UserRecord(string userId)
+        {
+            return Find("CsrUser", "UserID", userId) ?? Find("SysUser", "UserID", userId);
         }
 
         public JObject Find(string table, string field, string value)
@@ -228,6 +233,25 @@ namespace TradingServer
         {
             Dictionary<string, JToken> records;
             return tables.TryGetValue(table, out records) ? records.Values.OfType<JObject>().ToList() : new List<JObject>();
+        }
+
+        /// <summary>
+        /// Adds a record the server makes, under the table's next key.
+        /// </summary>
+        public void Add(string table, JObject record)
+        {
+            Table(table)[NewKey(table, record)] = record;
+        }
+
+        private Dictionary<string, JToken> Table(string table)
+        {
+            Dictionary<string, JToken> records;
+            if (!tables.TryGetValue(table, out records))
+            {
+                records = new Dictionary<string, JToken>();
+                tables.Add(table, records);
+            }
+            return records;
         }
 
         /// <summary>

@@ -1,7 +1,8 @@
 // The managing socket's queries of what lies under a trade unit: its cash in the main and sub
-// systems and in its own and the peer market, its positions, its bank balance and its cash
-// balancing tasks, and the start and stop of such a task. The server keeps one cash, one set of
-// positions and one cash balancing task per trade unit and answers each query from those.
+// systems and in its own and the peer market, its positions, its bank balance (and the refresh
+// of such a query) and its cash balancing tasks, and the start and stop of such a task. The
+// server keeps one cash, one set of positions and one cash balancing task per trade unit and
+// answers each query from those.
 using com.cytatix.jalratra.common.netcomm.proto;
 using Google.Protobuf.Collections;
 using System.Collections.Generic;
@@ -12,6 +13,10 @@ namespace TradingServer
     public partial class Server
     {
         private readonly Dictionary<int, TwoMarketAccountCashBalanceTask> cashBalanceTasks = new Dictionary<int, TwoMarketAccountCashBalanceTask>();
+        /// <summary>
+        /// The bank balance queries by the number their records carry.
+        /// </summary>
+        private readonly Dictionary<string, QueryBankBalanceRequest> bankBalanceQueries = new Dictionary<string, QueryBankBalanceRequest>();
 
         /// <summary>
         /// Each trade unit's cash in the system that holds it, and the trade unit with no cash in
@@ -70,19 +75,41 @@ namespace TradingServer
 
         /// <summary>
         /// The server keeps no bank account: the balance the bank reports is the trade unit's
-        /// cash.
+        /// cash. Each query is kept under the number its record carries (EntrustNo), which
+        /// 银证转账's 刷新银证转账结果 names.
         /// </summary>
         private void QueryBankBalance(byte[] identity, QueryBankBalanceRequest request)
+        {
+            string entrustNo = (bankBalanceQueries.Count + 1).ToString();
+            bankBalanceQueries.Add(entrustNo, request);
+            Send(managingSocket, identity, BankBalance(request.SessionToken, request.ClientId, request, entrustNo));
+        }
+
+        /// <summary>
+        /// ForceRefreshBankBalanceRequest: the query its number names, answered again with the
+        /// trade unit's cash now.
+        /// </summary>
+        private void ForceRefreshBankBalance(byte[] identity, ForceRefreshBankBalanceRequest request)
+        {
+            QueryBankBalanceRequest query;
+            var record = bankBalanceQueries.TryGetValue(request.QueryRequestNo, out query)
+                ? BankBalance(request.SessionToken, request.ClientId, query, request.QueryRequestNo)
+                : new BankTransferRecord { EntrustNo = request.QueryRequestNo, RejectReason = "No such bank balance query.", TransferTime = Now() };
+            Send(managingSocket, identity, record);
+        }
+
+        private BankTransferRecord BankBalance(int sessionToken, int clientId, QueryBankBalanceRequest query, string entrustNo)
         {
             var record = new BankTransferRecord
             {
                 Source = CashTransferSource.FromBank,
-                FundAccount = request.Account.ToString(),
-                BankName = request.BankNo,
+                EntrustNo = entrustNo,
+                FundAccount = query.Account.ToString(),
+                BankName = query.BankNo,
                 TransferTime = Now()
             };
-            var user = FindSession(request.SessionToken, request.ClientId);
-            var accounts = Accounts(request.SessionToken, request.ClientId, request.Account, request.CustomerId);
+            var user = FindSession(sessionToken, clientId);
+            var accounts = Accounts(sessionToken, clientId, query.Account, query.CustomerId);
             if (accounts.Count == 0)
             {
                 record.RejectReason = user == null ? "Not logged in." : "No such trade unit.";
@@ -92,7 +119,7 @@ namespace TradingServer
                 record.Balance = tradeUnits[accounts[0]].Cash;
                 record.PostBalance = record.Balance;
             }
-            Send(managingSocket, identity, record);
+            return record;
         }
 
         /// <summary>

@@ -1,6 +1,6 @@
 // The monitoring side of the trading server stand-in (系统监控, 机构监控): the states of the
 // processes the management records hold (SysTradeProcess), the logins of the sessions the
-// server holds and the trade units an administrator froze.
+// server holds, the trade units an administrator froze and who acted on each order when.
 using com.cytatix.jalratra.common.netcomm.proto;
 using Google.Protobuf;
 using NetMQ.Sockets;
@@ -23,6 +23,24 @@ namespace TradingServer
         /// The trade units an administrator froze (普通审批's 冻结), whose orders are refused.
         /// </summary>
         private readonly HashSet<int> frozenUnits = new HashSet<int>();
+
+        /// <summary>
+        /// Whether a trade unit is frozen: through 普通审批's 冻结, or in its record (产品管理's
+        /// 冻结 saves its AccountStatus as Frozen).
+        /// </summary>
+        private bool IsFrozen(int account)
+        {
+            return frozenUnits.Contains(account) || !IsNormal(jsonTables.Find("CsrAccount", "AccountID", account.ToString()), "AccountStatus");
+        }
+
+        /// <summary>
+        /// Keeps that a user acted on an order now (placed, cancelled, suspended or resumed it),
+        /// as 机构监控's 订单历史 queries it (TraOrderActionRecord, the client's TraOrderStatusHis).
+        /// </summary>
+        private void RecordOrderAction(long orderId, int userId)
+        {
+            jsonTables.Add("TraOrderActionRecord", new JObject { ["OrderID"] = orderId, ["UserID"] = userId, ["ChangeTime"] = DateTime.Now });
+        }
 
         /// <summary>
         /// A monitor message's time as the client reads it (yyyyMMdd'T'HH:mm:ss).
@@ -67,7 +85,7 @@ namespace TradingServer
             }
             else if (list is AccountConnStateMsgList)
             {
-                foreach (var state in ((AccountConnStateMsgList)list).Messages.Where(m => frozenUnits.Contains(m.Account)))
+                foreach (var state in ((AccountConnStateMsgList)list).Messages.Where(m => IsFrozen(m.Account)))
                 {
                     state.AccountState = AccountState.AccountFronzen;
                 }
@@ -107,7 +125,7 @@ namespace TradingServer
             Send(socket, identity, new AccountConnStateMsg
             {
                 Account = account,
-                AccountState = frozenUnits.Contains(account) ? AccountState.AccountFronzen : AccountState.AccountNormal,
+                AccountState = IsFrozen(account) ? AccountState.AccountFronzen : AccountState.AccountNormal,
                 ConnState = AccountConnState.AccountConnected,
                 MsgTime = MonitorTime()
             });

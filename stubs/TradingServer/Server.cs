@@ -153,8 +153,7 @@ namespace TradingServer
         {
             if (header.PayloadType == PayloadType.Json)
             {
-                string json = Encoding.UTF8.GetString(body);
-                SendJson(managingSocket, identity, header.MsgName, header.MsgName == "UserPwdModify_UPDF" ? ModifyPassword(json) : jsonTables.Handle(header.MsgName, json));
+                SendJson(managingSocket, identity, header.MsgName, HandleJson(header.MsgName, Encoding.UTF8.GetString(body)));
                 return;
             }
             switch (header.MsgName)
@@ -182,6 +181,12 @@ namespace TradingServer
                     break;
                 case nameof(TwoMarketAccountCashBalanceInstrument):
                     TwoMarketAccountCashBalance(identity, TwoMarketAccountCashBalanceInstrument.Parser.ParseFrom(body));
+                    break;
+                case nameof(ForceRefreshBankBalanceRequest):
+                    ForceRefreshBankBalance(identity, ForceRefreshBankBalanceRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(ModifyPasswordRequest):
+                    ModifyTradeUnitPassword(identity, ModifyPasswordRequest.Parser.ParseFrom(body));
                     break;
                 case nameof(TransferCashInstrument):
                     TransferCash(identity, TransferCashInstrument.Parser.ParseFrom(body));
@@ -430,17 +435,23 @@ namespace TradingServer
         }
 
         /// <summary>
-        /// The password arrives encrypted with the client's salt. A success hands out a new session
+        /// The password arrives encrypted with the client's salt. A user frozen or cancelled in
+        /// 用户管理 or 系统用户 (its record's Status) is refused. A success hands out a new session
         /// and the trading and query addresses ("ip:port", as the client's login address).
         /// </summary>
         private void Login(byte[] identity, LoginRequest request)
         {
             var response = new LoginResponse { ClientId = request.ClientId };
-            User user;
-            if (!users.TryGetValue(request.ClientId, out user) || user.Password != Decrypt(request.Password))
+            var user = FindUser(request.ClientId);
+            if (user == null || user.Password != Decrypt(request.Password))
             {
                 response.IsSuccess = false;
                 response.Text = "Wrong user or password.";
+            }
+            else if (!IsNormal(jsonTables.UserRecord(request.ClientId.ToString()), "Status"))
+            {
+                response.IsSuccess = false;
+                response.Text = "User frozen or cancelled.";
             }
             else
             {
@@ -464,21 +475,15 @@ namespace TradingServer
         /// </summary>
         private string ModifyPassword(string body)
         {
-            var request = JObject.Parse(body);
-            var content = request["Content"] as JObject;
-            var reply = new JsonRepMsg<JToken>(request["ClientReqUID"]?.ToString(), ResultFlag.OK, "", (string)request["Source"]) { last = true };
-            User user;
+            var content = JObject.Parse(body)["Content"] as JObject;
+            var user = FindUser((int?)content?["UserID"] ?? 0);
             string password = Decrypt((string)content?["NewPassword"]);
-            if (!users.TryGetValue((int?)content?["UserID"] ?? 0, out user) || string.IsNullOrEmpty(password))
+            if (user == null || string.IsNullOrEmpty(password))
             {
-                reply.flag = ResultFlag.FAIL;
-                reply.text = "Unknown user or no new password.";
+                return JsonReply(body, "Unknown user or no new password.");
             }
-            else
-            {
-                user.Password = password;
-            }
-            return JsonConvert.SerializeObject(reply, new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore });
+            user.Password = password;
+            return JsonReply(body, null);
         }
 
         private string Decrypt(string password)

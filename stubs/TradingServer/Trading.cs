@@ -91,7 +91,7 @@ namespace TradingServer
                 order.Status = OrdStatus.Rejected;
                 order.Text = "Unknown trade unit.";
             }
-            else if (frozenUnits.Contains(request.Account))
+            else if (IsFrozen(request.Account))
             {
                 order.Status = OrdStatus.Rejected;
                 order.Text = "Trade unit frozen.";
@@ -99,6 +99,7 @@ namespace TradingServer
             else
             {
                 orders.Add(order.OrderId, order);
+                RecordOrderAction(order.OrderId, request.ClientId);
                 order.FillTime = DateTime.Now.AddMilliseconds(fillDelayMs);
                 HoldForApproval(order);
             }
@@ -447,6 +448,7 @@ namespace TradingServer
             foreach (var target in open)
             {
                 target.TransactTime = Now();
+                RecordOrderAction(target.OrderId, request.ClientId);
                 if (request.ActionType == OrderActionType.SuspendAction)
                 {
                     target.ExecType = ExecType.Suspended;

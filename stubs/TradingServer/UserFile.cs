@@ -11,7 +11,8 @@ namespace TradingServer
     /// One line per trade unit: ClientId,Password,UserType,TradeUnit,Cash. Lines starting with '#'
     /// and empty lines are skipped; a user with several trade units has one line for each. A trade
     /// unit that several users share (an instruction's creator, dispatcher and trader) is kept once,
-    /// with the cash of its first line.
+    /// with the cash of its first line; its password (产品管理's 密码校验 and 修改交易单元密码)
+    /// starts as that line's password.
     /// </summary>
     internal static class UserFile
     {
@@ -44,6 +45,7 @@ namespace TradingServer
                     {
                         Account = account,
                         ClientId = clientId,
+                        Password = cells[1].Trim(),
                         InitialCash = double.Parse(cells[4].Trim(), CultureInfo.InvariantCulture)
                     };
                     unit.Cash = unit.InitialCash;
@@ -66,6 +68,7 @@ namespace TradingServer
     {
         public int Account;
         public int ClientId;
+        public string Password;
         public double InitialCash;
         public double Cash;
         /// <summary>

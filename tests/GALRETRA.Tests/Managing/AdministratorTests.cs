@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using Google.Protobuf;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace GALRETRA.Tests.Managing
@@ -24,13 +26,17 @@ namespace GALRETRA.Tests.Managing
         private readonly ManagingConnection admin = new ManagingConnection();
         private readonly ManagingConnectionTests.Spi adminSpi = new ManagingConnectionTests.Spi();
         private readonly ConcurrentQueue<IMessage> adminReplies = new ConcurrentQueue<IMessage>();
+        private readonly ConcurrentQueue<JObject> adminJson = new ConcurrentQueue<JObject>();
+        private readonly List<ManagingConnection> logins = new List<ManagingConnection>();
+        private readonly int managingPort = FreePort();
+        private int lastRequest;
 
         public AdministratorTests() : base(new ManagingConnectionTests.Spi(), 5010, 5001)
         {
             File.AppendAllLines(userFile, new[] { "1002,123456,Admin,5003,2000000" });
             admin.Register(adminSpi);
             admin.OnProtoMessageArrived += (sender, msg) => adminReplies.Enqueue(msg);
-            int managingPort = FreePort();
+            admin.OnJsonMessageArrived += (sender, msg) => adminJson.Enqueue(JObject.Parse(msg.Content));
             server = new TradingServer.Server(managingPort, FreePort(), FreePort(), userFile, "GALRETRA", 0, "records.json");
             server.Start();
             connection.Login(LoginRequest(managingPort));
@@ -42,11 +48,36 @@ namespace GALRETRA.Tests.Managing
 
         void IDisposable.Dispose()
         {
-            if (admin.IsLogin)
+            foreach (var login in logins.Append(admin).Where(l => l.IsLogin))
             {
-                admin.Logout();
+                login.Logout();
             }
             Dispose();
+        }
+
+        /// <summary>
+        /// The administrator's JSON request, as HttpChannel sends it, and its reply.
+        /// </summary>
+        private JObject Json(string messageName, object content, string key = null)
+        {
+            string id = (++lastRequest).ToString();
+            admin.SendJsonToManagingFront(messageName, new { UserID = 1002, UserToken = 0, ClientReqUID = id, Content = content, OpPrimaryKey = key });
+            return Reply(adminJson, r => (string)r["clientReqUID"] == id);
+        }
+
+        /// <summary>
+        /// Another client's login, as the login window sends it.
+        /// </summary>
+        private ManagingConnection LogIn(int clientId, string password)
+        {
+            var login = new ManagingConnection();
+            login.Register(new ManagingConnectionTests.Spi());
+            logins.Add(login);
+            var request = LoginRequest(managingPort);
+            request.ClientId = clientId;
+            request.Password = password;
+            login.Login(request);
+            return login;
         }
 
         private void Buy(long clientOrderId)
@@ -113,6 +144,48 @@ namespace GALRETRA.Tests.Managing
             Reply(adminReplies, m => (m as AccountConnStateMsg)?.AccountState == AccountState.AccountFronzen);
             Buy(13);
             Assert.Equal("Trade unit frozen.", WaitOrder(13, TRXOrderStatus.REJECTED).ErrorMessage);
+        }
+
+        /// <summary>
+        /// 产品管理's 冻结 (the account saved Frozen) refuses the unit's orders, and 用户管理's
+        /// 冻结 (the user saved Frozen) the user's login.
+        /// </summary>
+        [Fact]
+        public void FrozenRecordsRefuseTheUnitsOrdersAndTheUsersLogin()
+        {
+            Json("CsrAccount_ADD", new { AccountID = 5010, AccountStatus = "Frozen", CustomerID = 1, ProductID = 10 }, "5010");
+            Buy(16);
+            Assert.Equal("Trade unit frozen.", WaitOrder(16, TRXOrderStatus.REJECTED).ErrorMessage);
+
+            Json("CsrUser_ADD", new { UserID = 1001, UserType = "Trade", Status = "Frozen", CustomerID = 1, RoleID = 3 }, "1001");
+            Assert.False(LogIn(1001, "123456").IsLogin);
+        }
+
+        /// <summary>
+        /// 用户管理's 新增用户 and 重置密码: the added user logs in with the password its dialog
+        /// gave (encrypted by HttpChannel.AddCsrUser), and after a reset with the new one.
+        /// </summary>
+        [Fact]
+        public void AddedUserLogsInAndTakesAPasswordReset()
+        {
+            Json("CsrUser_ADD", new { UserID = 1100, Password = admin.Encrypt("Added1!x"), UserType = "Trade", CustomerID = 1, RoleID = 3, ProductPermissions = new Dictionary<string, string[]> { { "5001", new[] { "Query", "Trade" } } } });
+            Assert.True(LogIn(1100, "Added1!x").IsLogin);
+
+            Assert.Equal(0, (int)Json("UserPwdModify_UPDF", new { UserID = 1100, NewPassword = admin.Encrypt("Reset1!x") })["flag"]);
+            Assert.True(LogIn(1100, "Reset1!x").IsLogin);
+        }
+
+        /// <summary>
+        /// 产品管理's 修改交易单元密码: the unit takes the new password, which 密码校验 then asks for.
+        /// </summary>
+        [Fact]
+        public void ChangedTradeUnitPasswordIsTheOneThePasswordCheckTakes()
+        {
+            admin.ModifyPassword(new TRXModifyPassword { TradeUnit = 5001, CustomerID = 1, OldPassword = admin.Encrypt("123456"), NewPassword = admin.Encrypt("Unit5001!") });
+            Assert.True((Reply(adminReplies, m => m is ModifyPasswordReport) as ModifyPasswordReport).IsSuccess);
+
+            Assert.Equal(1, (int)Json("AccountPwdCheck_NONE", new { AccountID = 5001, AccountPwd = admin.Encrypt("123456") })["flag"]);
+            Assert.Equal(0, (int)Json("AccountPwdCheck_NONE", new { AccountID = 5001, AccountPwd = admin.Encrypt("Unit5001!") })["flag"]);
         }
 
         /// <summary>

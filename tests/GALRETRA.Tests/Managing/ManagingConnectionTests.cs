@@ -172,6 +172,27 @@ namespace GALRETRA.Tests.Managing
             Assert.Equal("trader7", (string)queried["content"].Single()["UserName"]);
         }
 
+        /// <summary>
+        /// 机构监控's 订单历史 (TraOrderActionRecord, by the order's ID): the order's placing and
+        /// its cancel, each by the user who did it.
+        /// </summary>
+        [Fact]
+        public void OrderHistoryListsThePlacingAndTheCancel()
+        {
+            StartServer(60000);
+            var replies = new ConcurrentQueue<JsonMessage>();
+            connection.OnJsonMessageArrived += (sender, msg) => replies.Enqueue(msg);
+            Buy(61);
+            long orderId = WaitOrder(61, TRXOrderStatus.NEW).OrderID;
+            connection.CancelOrder(new TRXOrderCancelRequest { TradeUnit = TradeUnit, OrderID = orderId });
+            WaitOrder(61, TRXOrderStatus.CANCELED);
+
+            connection.SendJsonToManagingFront("TraOrderActionRecord_QUYF", new { UserID = 1001, UserToken = 0, ClientReqUID = 62L, Content = "[orderID] = '" + orderId + "'", Op = "QUYF" });
+            Assert.True(SpinWait.SpinUntil(() => replies.Any(), Wait));
+            var records = JObject.Parse(replies.Single().Content)["content"];
+            Assert.Equal(new[] { 1001, 1001 }, records.Select(r => (int)r["UserID"]).ToArray());
+        }
+
         [Fact]
         public void LogoutEndsTheSession()
         {

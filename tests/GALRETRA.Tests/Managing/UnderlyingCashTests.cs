@@ -10,9 +10,10 @@ namespace GALRETRA.Tests.Managing
     using com.galretra.api.impl;
 
     /// <summary>
-    /// The bank transfer screens' query of a trade unit's cash in the systems under it and their
-    /// transfers, and the cash balancing task screens' start and query, sent as HttpChannel sends
-    /// them (QueryUnderlyingAccountCash, TransferUnderlyingCash and the flow queries,
+    /// The bank transfer screens' query of a trade unit's cash in the systems under it, of its
+    /// bank balance and their transfers, and the cash balancing task screens' start and query,
+    /// sent as HttpChannel sends them (QueryUnderlyingAccountCash, QueryBankBalance and
+    /// ForceRefreshBankBalance, TransferUnderlyingCash and the flow queries,
     /// TwoMarketAccountCashBalanceInstrument, QueryTwoMarketAccountCashBalanceTaskRequest); the
     /// answers reach UIClient through OnProtoMessageArrived.
     /// </summary>
@@ -61,6 +62,24 @@ namespace GALRETRA.Tests.Managing
             Assert.True(SpinWait.SpinUntil(() => replies.OfType<TransferCashReportList>().Any() && replies.OfType<NonTradeableCashRecordReportList>().Any(), Wait));
             Assert.Equal(report.OrderId, replies.OfType<TransferCashReportList>().Single().Messages.Single().OrderId);
             Assert.Equal(1005000, replies.OfType<NonTradeableCashRecordReportList>().Single().Messages.Single().AvailableAmount);
+        }
+
+        /// <summary>
+        /// 银证转账's 刷新银证转账结果 names the bank balance query by the number its record
+        /// carries (UIClient's BankBalanceRecord.EntrustNo), and is answered under that number.
+        /// </summary>
+        [Fact]
+        public void BankBalanceQueryIsRefreshedByItsNumber()
+        {
+            StartServer(0);
+            var replies = new ConcurrentQueue<IMessage>();
+            connection.OnProtoMessageArrived += (sender, msg) => replies.Enqueue(msg);
+
+            connection.QueryBankBalance(new TRXBankBalanceQueryRequest { TradeUnit = 5001, BankNo = "1", BankPassword = connection.Encrypt("123456") });
+            Assert.True(SpinWait.SpinUntil(() => replies.OfType<BankTransferRecord>().Any(), Wait));
+            string entrustNo = replies.OfType<BankTransferRecord>().Single().EntrustNo;
+            connection.ForceRefreshBankBalance(new TRXForceRefreshBankBalance { TradeUnit = 5001, QueryRequestNO = entrustNo });
+            Assert.True(SpinWait.SpinUntil(() => replies.OfType<BankTransferRecord>().Count(r => r.EntrustNo == entrustNo && r.Balance == 1000000) == 2, Wait));
         }
 
         [Fact]

@@ -75,5 +75,20 @@ namespace GALRETRA.Tests.Net
                 Assert.Equal(5001, reply.Data.Single().AccountID);
             });
         }
+
+        /// <summary>
+        /// 归档结果's 强制归档 keeps the archive's result, which the screen's query after it lists.
+        /// </summary>
+        [Fact]
+        public void ForcedArchiveIsListedByTheArchiveResults()
+        {
+            Watch<EodArchiveResult>(replies =>
+            {
+                HttpChannel.GetDataArchive(new DateTime(2026, 1, 2));
+                HttpChannel.GetArchiveResult("[archiveDate]=to_date('20260102','YYYYMMDD')", "NetTests.Archive");
+                var results = WaitFor(replies, r => r.Source == "NetTests.Archive").Data;
+                Assert.Equal(ArchiveType.Manual, results.Single(a => a.ArchiveDate == new DateTime(2026, 1, 2)).ArchiveType);
+            });
+        }
     }
 }
