@@ -196,12 +196,14 @@ namespace GALRETRA.UI.Net
         {
             CheckReq(report.RequestID, report);
             // Unlike other queries this one is marked as a query result, and ShortName is filled
-            // from FullName.
+            // from FullName. A contract's last trading day is its expiry (the contract carries no
+            // other), which 期货展期 compares to offer the later contracts.
             HttpChannel.PubMsg(value: report.Contracts?.Select(i => new EX_Future()
             {
                 LastDeliveryDate = i.EndDeliveryDate,
                 SettlementDate = i.StartDeliveryDate,
                 ExpireDate = i.ExpireDate,
+                LastTradeDate = i.ExpireDate,
                 EffectiveDate = i.OpenDate,
                 CreateDate = i.CreateDate,
                 TickSize = i.TickSize,

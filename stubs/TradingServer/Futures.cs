@@ -14,7 +14,7 @@ namespace TradingServer
     {
         /// <summary>
         /// The futures and option positions of each trade unit, keyed by symbol, market and
-        /// direction.
+        /// direction (and covered, for an option written covered).
         /// </summary>
         private readonly Dictionary<int, Dictionary<string, ContractPosition>> contractPositions = new Dictionary<int, Dictionary<string, ContractPosition>>();
 
@@ -26,7 +26,8 @@ namespace TradingServer
         /// <summary>
         /// A long (Buy) or short (Sell) position in a futures or option contract. Cost is the value
         /// of the contracts held at their opening prices (price times quantity times multiplier);
-        /// Margin is the money the position holds frozen.
+        /// Margin is the money the position holds frozen. A covered option position (written
+        /// with IsCovered) is kept apart from the other short one.
         /// </summary>
         private class ContractPosition : Position
         {
@@ -34,6 +35,7 @@ namespace TradingServer
             public double Multiplier;
             public double Margin;
             public bool IsOption;
+            public bool IsCovered;
 
             public double Profit
             {
@@ -59,14 +61,15 @@ namespace TradingServer
         /// <summary>
         /// An opening order adds to the position of its side, a closing one takes from the other
         /// side's. A futures position freezes its margin ratio of the value; an option buyer pays
-        /// the premium, a writer receives it and freezes MarginUnit a contract. Closing releases
-        /// the margin's share and settles the futures' profit (or the premium) in cash.
+        /// the premium, a writer receives it and freezes MarginUnit a contract (a covered writer
+        /// none: the locked shares cover it, Options.cs). Closing releases the margin's share and
+        /// settles the futures' profit (or the premium) in cash.
         /// </summary>
         private void BookContract(TradeUnit unit, NewOrderSingle request)
         {
             bool open = request.OpenClose == OpenClose.Open;
             var side = open ? request.Side : (request.Side == Side.Buy ? Side.Sell : Side.Buy);
-            var position = ContractPositionOf(unit.Account, request.Symbol, request.ExDestination, side, request.SecurityType == SecurityType.Option);
+            var position = ContractPositionOf(unit.Account, request.Symbol, request.ExDestination, side, request.SecurityType == SecurityType.Option, request.IsCovered && side == Side.Sell);
             long qty = request.OrderQty;
             double value = qty * request.Price * position.Multiplier;
             position.LastPx = request.Price;
@@ -97,13 +100,13 @@ namespace TradingServer
             if (position.IsOption)
             {
                 var option = OptionRecord(position.Symbol, position.Destination);
-                return position.Side == Side.Sell ? qty * ((double?)option?["MarginUnit"] ?? 0) : 0;
+                return position.Side == Side.Sell && !position.IsCovered ? qty * ((double?)option?["MarginUnit"] ?? 0) : 0;
             }
             var future = FutureRecord(position.Symbol, position.Destination);
             return value * ((double?)future?[position.Side == Side.Sell ? "ShortMarginRatio" : "LongMarginRatio"] ?? 0);
         }
 
-        private ContractPosition ContractPositionOf(int account, string symbol, ExDestination destination, Side side, bool isOption)
+        private ContractPosition ContractPositionOf(int account, string symbol, ExDestination destination, Side side, bool isOption, bool isCovered)
         {
             Dictionary<string, ContractPosition> positions;
             if (!contractPositions.TryGetValue(account, out positions))
@@ -111,7 +114,7 @@ namespace TradingServer
                 positions = new Dictionary<string, ContractPosition>();
                 contractPositions.Add(account, positions);
             }
-            string key = Key(symbol, destination) + "." + side;
+            string key = Key(symbol, destination) + "." + side + (isCovered ? ".Covered" : "");
             ContractPosition position;
             if (!positions.TryGetValue(key, out position))
             {
@@ -122,6 +125,7 @@ namespace TradingServer
                     Destination = destination,
                     Side = side,
                     IsOption = isOption,
+                    IsCovered = isCovered,
                     Multiplier = (double?)record?[isOption ? "ContractMultiplierUnit" : "VolumeMultiple"] ?? 1
                 };
                 positions.Add(key, position);
@@ -136,7 +140,8 @@ namespace TradingServer
         }
 
         /// <summary>
-        /// The trade unit's futures and option positions for the position query.
+        /// The trade unit's futures and option positions for the position query; an option
+        /// position tells whether it is held long, short or covered (PositionType).
         /// </summary>
         private IEnumerable<ClientPositionReport> ContractPositionReports(int account, string symbol)
         {
@@ -146,6 +151,8 @@ namespace TradingServer
                 Symbol = p.Symbol,
                 ExDestination = p.Destination,
                 Side = p.Side,
+                PositionType = !p.IsOption ? OptionPositionType.UnknownOptionPositionType : p.Side == Side.Buy ? OptionPositionType.LongPosition
+                    : p.IsCovered ? OptionPositionType.CoveredPosition : OptionPositionType.ShortPosition,
                 AvailQty = p.Qty,
                 LatestQty = p.Qty,
                 YesterdayQty = p.Qty - p.TodayQty,

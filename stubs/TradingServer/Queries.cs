@@ -32,8 +32,6 @@ namespace TradingServer
             { typeof(OptionStrategyCombinationSplitOrderRequest), typeof(OptionStrategyCombinationSplitOrderReportList) },
             { typeof(OptionCombinationExerciseOrderRequest), typeof(OptionCombinationExerciseReportList) },
             { typeof(QueryCoveredSecuritiesTransferRequest), typeof(OptionCoveredSecuritiesTransferReportList) },
-            { typeof(QueryCoveredSecuritiesTransferQtyRequest), typeof(OptionCoveredTransferAvailableSecurityList) },
-            { typeof(QueryCoveredSecuritiesRequest), typeof(OptionCoveredSecuritiesReportList) },
             { typeof(QueryOptionExerciseDebtRequest), typeof(OptionExerciseDebtReportList) },
             { typeof(QueryOptionExerciseDeliveryRequest), typeof(OptionExerciseDeliveryReportList) },
             { typeof(QueryOptionExerciseAssignRequest), typeof(OptionExerciseAssignReportList) },
@@ -58,7 +56,6 @@ namespace TradingServer
 
         private static readonly Dictionary<ForceRefreshQueryType, Type> refreshLists = new Dictionary<ForceRefreshQueryType, Type>
         {
-            { ForceRefreshQueryType.ForceRefreshOptionCoverStocks, typeof(OptionCoveredSecuritiesReportList) },
             { ForceRefreshQueryType.ForceRefreshOptionExerciseDebts, typeof(OptionExerciseDebtReportList) },
             { ForceRefreshQueryType.ForceRefreshOptionExerciseGap, typeof(OptionExerciseGapReportList) },
             { ForceRefreshQueryType.ForceRefreshOptionExerciseDeliverys, typeof(OptionExerciseDeliveryReportList) },
@@ -84,6 +81,9 @@ namespace TradingServer
                     break;
                 case ForceRefreshQueryType.ForceRefreshOptionAsset:
                     QueryOptionAsset(identity, Copy(request, new QueryOptionAssetRequest()));
+                    break;
+                case ForceRefreshQueryType.ForceRefreshOptionCoverStocks:
+                    QueryCoveredSecurities(identity, Copy(request, new QueryCoveredSecuritiesRequest()));
                     break;
                 case ForceRefreshQueryType.ForceRefreshShareholderMeeting:
                     QueryShareholderMeeting(identity, Copy(request, new QueryShareholderMeetingRequest()));

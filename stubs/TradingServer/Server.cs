@@ -420,6 +420,12 @@ namespace TradingServer
                 case nameof(QueryOptionCombinationPositionRequest):
                     QueryOptionCombinationPosition(identity, QueryOptionCombinationPositionRequest.Parser.ParseFrom(body));
                     break;
+                case nameof(QueryCoveredSecuritiesTransferQtyRequest):
+                    QueryCoveredSecuritiesTransferQty(identity, QueryCoveredSecuritiesTransferQtyRequest.Parser.ParseFrom(body));
+                    break;
+                case nameof(QueryCoveredSecuritiesRequest):
+                    QueryCoveredSecurities(identity, QueryCoveredSecuritiesRequest.Parser.ParseFrom(body));
+                    break;
                 default:
                     if (!QueryNothingKept(identity, header.MsgName, body))
                     {

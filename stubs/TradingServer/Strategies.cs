@@ -230,14 +230,14 @@ namespace TradingServer
         }
 
         /// <summary>
-        /// Suspends a running strategy, resumes a suspended one, stops, completes or removes it; a
-        /// StrategyLegId narrows the action to that leg, whose leaves quantity can be set as well.
-        /// The changed instruction is sent back; an action on a strategy or leg that is unknown or
-        /// not in the state the action needs is rejected.
+        /// Suspends a running strategy, resumes a suspended one, stops or completes it, removes a
+        /// rejected or complete one; a StrategyLegId narrows the action to that leg, whose leaves
+        /// quantity can be set as well. The changed instruction is sent back; an action on a
+        /// strategy or leg that is unknown or not in the state the action needs is rejected.
         /// </summary>
         /// <summary>
-        /// The status an action moves a running or suspended strategy to; Unknown when the
-        /// action does not apply to the current status.
+        /// The status an action moves a running or suspended strategy (for a removal, a rejected
+        /// or complete one) to; Unknown when the action does not apply to the current status.
         /// </summary>
         private static StrategyStatusType NextStatus(StrategyStatusType current, StrategyActionType action)
         {
@@ -253,7 +253,8 @@ namespace TradingServer
                 case StrategyActionType.StrategyCompleteAction:
                     return running ? StrategyStatusType.StrategyStatusComplete : StrategyStatusType.UnknownStrategyStatusType;
                 case StrategyActionType.StrategyRemoveAction:
-                    return running ? StrategyStatusType.StrategyStatusRemoved : StrategyStatusType.UnknownStrategyStatusType;
+                    return current == StrategyStatusType.StrategyStatusRejected || current == StrategyStatusType.StrategyStatusComplete
+                        ? StrategyStatusType.StrategyStatusRemoved : StrategyStatusType.UnknownStrategyStatusType;
                 default:
                     return StrategyStatusType.UnknownStrategyStatusType;
             }

@@ -13,8 +13,8 @@ namespace GALRETRA.Tests.Managing
 
     /// <summary>
     /// The credit, futures and IPO jobs against the trading server stand-in started
-    /// with records.json: user 1001 holds the normal trade unit 5001, the credit unit 5002 and the
-    /// futures unit 5006. Replies ManagingConnection does not convert arrive on
+    /// with records.json: user 1001 holds the normal trade unit 5001, the credit unit 5002, the
+    /// futures unit 5006 and the option unit 5007 (whose stock account is 5001). Replies ManagingConnection does not convert arrive on
     /// OnProtoMessageArrived.
     /// </summary>
     public class TradeKindsTests : TradingServerSession
@@ -26,7 +26,7 @@ namespace GALRETRA.Tests.Managing
         {
         }
 
-        private TradeKindsTests(KindsSpi spi) : base(spi, 5001, 5002, 5006)
+        private TradeKindsTests(KindsSpi spi) : base(spi, 5001, 5002, 5006, 5007)
         {
             this.spi = spi;
             connection.OnProtoMessageArrived += (sender, msg) => replies.Enqueue(msg);
@@ -184,6 +184,47 @@ namespace GALRETRA.Tests.Managing
             Assert.Equal(800, positions.Single(p => p.Symbol == "110059").LatestQty);
             Assert.Equal(1250, positions.Single(p => p.Symbol == "600000").LatestQty);
             Assert.Equal(1000000 + 100 * 100.30, Reply(spi.BalanceLists, l => l.RequestID == 74).Balances.Single().AvailableBalance, 6);
+        }
+
+        /// <summary>
+        /// 期权交易: a bought option is held long (权利方, which the position's double-click closes by
+        /// selling), a written one short (义务方) or, written covered, covered (备兑方).
+        /// </summary>
+        [Fact]
+        public void OptionPositionsTellHowTheyAreHeld()
+        {
+            connection.PlaceOrder(new TRXSingleOrder { TradeUnit = 5007, ClientOrderID = 81, Symbol = "10009001", Market = TRXMarket.SH_OPTION, Side = TRXSide.BUY, OpenClose = TRXOpenClose.OPEN, PriceType = TRXPriceType.LIMIT, Price = 0.085, Quantity = 2 });
+            connection.PlaceOrder(new TRXSingleOrder { TradeUnit = 5007, ClientOrderID = 82, Symbol = "10009002", Market = TRXMarket.SH_OPTION, Side = TRXSide.SELL, OpenClose = TRXOpenClose.OPEN, PriceType = TRXPriceType.LIMIT, Price = 0.038, Quantity = 1 });
+            connection.PlaceOrder(new TRXSingleOrder { TradeUnit = 5007, ClientOrderID = 83, Symbol = "10009001", Market = TRXMarket.SH_OPTION, Side = TRXSide.SELL, OpenClose = TRXOpenClose.OPEN, PriceType = TRXPriceType.LIMIT, Price = 0.085, Quantity = 1, IsCovered = true });
+            WaitOrder(83, TRXOrderStatus.FILLED);
+
+            connection.QueryPosition(new TRXPositionQueryRequest { TradeUnit = 5007, RequestID = 84 }, 0);
+
+            var positions = Reply(spi.PositionLists, l => l.RequestID == 84).Positions.Cast<TRXPositionEx>().ToList();
+            Assert.Equal(TRXOptionPositionType.LongPosition, positions.Single(p => p.Side == TRXSide.BUY).OptionPositionType);
+            Assert.Equal(TRXOptionPositionType.ShortPosition, positions.Single(p => p.Symbol == "10009002").OptionPositionType);
+            Assert.Equal(TRXOptionPositionType.CoveredPosition, positions.Single(p => p.Symbol == "10009001" && p.Side == TRXSide.SELL).OptionPositionType);
+        }
+
+        /// <summary>
+        /// 备兑锁定: a lock takes the shares from the option unit's stock account 5001; they are
+        /// then what 备兑证券 lists and what an unlock can give back (可用数量).
+        /// </summary>
+        [Fact]
+        public void CoveredLockMovesTheSharesFromTheStockAccount()
+        {
+            connection.PlaceOrder(new TRXSingleOrder { TradeUnit = 5001, ClientOrderID = 91, Symbol = "510050", Market = TRXMarket.SH_A, Side = TRXSide.BUY, PriceType = TRXPriceType.LIMIT, Price = 2.66, Quantity = 30000 });
+            WaitOrder(91, TRXOrderStatus.FILLED);
+            connection.PlaceCoveredSecuritiesTransferInstrument(new TRXCoveredSecuritiesTransferOrder { OptionTradeUnit = 5007, CommonStockTradeUnit = "5001", ClientOrderID = 92, Symbol = "510050", Market = TRXMarket.SH_A, Side = TRXOptionCoveredSecuritiesFrozenSide.FrozenCoveredSecurities, Quantity = 20000 });
+            Assert.Equal(OrdStatus.Filled, Reply<CoveredSecuritiesFrozenReport>(r => r.ClOrdId == 92).Status);
+
+            connection.QueryPosition(new TRXPositionQueryRequest { TradeUnit = 5001, RequestID = 93 }, 0);
+            connection.OptionCoveredSecuritiesTransferQuery(new TRXCoveredSecuritiesTransferQueryRequest { RequestID = 94, OptionTradeUnit = 5007, CommonStockTradeUnit = "5001", Symbol = "510050", Market = TRXMarket.SH_A, Side = TRXOptionCoveredSecuritiesFrozenSide.UnFrozenCoveredSecurities });
+            connection.QueryOptionCoveredSecuritiesRequest(95, 5007);
+
+            Assert.Equal(10000, Reply(spi.PositionLists, l => l.RequestID == 93).Positions.Single(p => p.Symbol == "510050").LatestQty);
+            Assert.Equal(20000, Reply<OptionCoveredTransferAvailableSecurityList>(l => l.RequestId == 94).Messages.Single().AvailableQty);
+            Assert.Equal(20000, Reply<OptionCoveredSecuritiesReportList>(l => l.RequestId == 95).Messages.Single(c => c.Symbol == "510050").CoveredLockQty);
         }
 
         private class KindsSpi : ManagingConnectionTests.Spi, ManagingSpi

@@ -57,12 +57,12 @@ namespace GALRETRA.Tests.Net
         {
             Watch<EX_OptionType>(replies =>
             {
-                HttpChannel.AddOPtionType(new EX_OptionType { OptionTypeCode = OptionTypeCode.PUT, OptionTypeName = "put" });
-                HttpChannel.UploadOptionType(new EX_OptionType { OptionTypeCode = OptionTypeCode.PUT, OptionTypeName = "put option" });
+                HttpChannel.AddOPtionType(new EX_OptionType { OptionTypeCode = OptionTypeCode.ETF, OptionTypeName = "etf" });
+                HttpChannel.UploadOptionType(new EX_OptionType { OptionTypeCode = OptionTypeCode.ETF, OptionTypeName = "etf option" });
                 Assert.Equal(ResultFlag.OK, WaitFor(replies, r => r.DataOp == DataOp.UPDF).Flag);
 
                 HttpChannel.GetOptionType("NetTests.OptionType");
-                Assert.Equal("put option", WaitFor(replies, r => r.Source == "NetTests.OptionType").Data.Single(t => t.OptionTypeCode == OptionTypeCode.PUT).OptionTypeName);
+                Assert.Equal("etf option", WaitFor(replies, r => r.Source == "NetTests.OptionType").Data.Single(t => t.OptionTypeCode == OptionTypeCode.ETF).OptionTypeName);
             });
         }
 

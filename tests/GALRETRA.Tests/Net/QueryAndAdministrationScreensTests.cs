@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 
@@ -7,6 +8,7 @@ namespace GALRETRA.Tests.Net
     using com.galretra.api;
     using GALRETRA.UI.Net;
     using GALRETRA.UI.Structs;
+    using GALRETRA.UI.Structs.APIStructs;
 
     /// <summary>
     /// The query and administration screens' requests, through HttpChannel on the fixture's
@@ -63,6 +65,36 @@ namespace GALRETRA.Tests.Net
                 Assert.Equal(DataOp.QUYF, reply.DataOp);
                 Assert.Equal("62000001", reply.Data.Single().BankAccount);
             });
+        }
+
+        /// <summary>
+        /// 标准分类's three lists, 风控规则's categories (one of each tab's codes) and 证券扩展信息
+        /// start from the seeded type tables.
+        /// </summary>
+        [Fact]
+        public void SeededTypeTablesAreQueried()
+        {
+            Assert.Contains(Queried<EX_SecurityType>(() => HttpChannel.GetExSecurityType()), t => t.SecurityTypeCode == StockType.SH_CS_A);
+            Assert.Contains(Queried<EX_OptionType>(() => HttpChannel.GetOptionType()), t => t.OptionTypeCode == OptionTypeCode.CALL);
+            Assert.Contains(Queried<EX_FutureType>(() => HttpChannel.GetExFutureType()), t => t.FutureProductID == "IF");
+            var rskTypes = Queried<RskType>(() => HttpChannel.GetRskTypeByEnable());
+            Assert.All(new[] { Tuple.Create("A", RuleType.Security), Tuple.Create("AF", RuleType.Future), Tuple.Create("AO", RuleType.Option), Tuple.Create("E", RuleType.Global) },
+                code => Assert.Equal(code.Item2, rskTypes.Single(t => t.TypeCode == code.Item1).Scope.Single()));
+            Assert.Contains(Queried<EX_Stock_Extend>(HttpChannel.GetExStockExtend), e => e.MdSymbol == "600000.SH");
+        }
+
+        /// <summary>
+        /// The records of the first query reply (QUYF) of type T that the query brings.
+        /// </summary>
+        private static List<T> Queried<T>(Action query)
+        {
+            List<T> data = null;
+            Watch<T>(replies =>
+            {
+                query();
+                data = WaitFor(replies, r => r.DataOp == DataOp.QUYF).Data;
+            });
+            return data;
         }
 
         /// <summary>

@@ -16,6 +16,7 @@ namespace GALRETRA.Tests.Net
     using GALRETRA.UI.Utility;
     // Named one by one: GALRETRA.UI.Structs has its own ExDestination and ETFReplaceFlag.
     using EX_Stock = GALRETRA.UI.Structs.EX_Stock;
+    using EX_Future = GALRETRA.UI.Structs.EX_Future;
     using StockStatus = GALRETRA.UI.Structs.StockStatus;
 
     /// <summary>
@@ -67,6 +68,18 @@ namespace GALRETRA.Tests.Net
             {
                 connection.OnProtoMessageArrived -= onReply;
             }
+        }
+
+        /// <summary>
+        /// 期货展期's far-contract picker offers a contract of the near one's product (the same
+        /// first two letters) whose last trading day is later, from the futures-contract query.
+        /// </summary>
+        [Fact]
+        public void FuturesQueryGivesTheRollAFarContract()
+        {
+            var futures = Queried<EX_Future>(HttpChannel.QueryFuture);
+            var near = futures.Single(f => f.MdSymbol == "IF2703.CFFEX");
+            Assert.Contains(futures, f => f.MdSymbol.StartsWith("IF") && f.LastTradeDate > near.LastTradeDate);
         }
 
         /// <summary>
