@@ -117,7 +117,7 @@ namespace GALRETRA.UI.Controls.T0
         public StrategyStatusType Status
         {
             get { return status; }
-            set { status = value; this.Set(() => this.Status, ref status, value); }
+            set { this.Set(() => this.Status, ref status, value); }
         }
         private long strategyId;
         public long StrategyId
