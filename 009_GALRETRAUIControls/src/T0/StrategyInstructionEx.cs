@@ -58,31 +58,31 @@ namespace GALRETRA.UI.Controls.T0
         public int Account
         {
             get { return account; }
-            set { account = value; this.Set(() => this.Account, ref account, value); }
+            set { this.Set(() => this.Account, ref account, value); }
         }
         private double capitalAmount;
         public double CapitalAmount
         {
             get { return capitalAmount; }
-            set { capitalAmount = value; this.Set(() => this.CapitalAmount, ref capitalAmount, value); }
+            set { this.Set(() => this.CapitalAmount, ref capitalAmount, value); }
         }
         private int clientId;
         public int ClientId
         {
             get { return clientId; }
-            set { clientId = value; this.Set(() => this.ClientId, ref clientId, value); }
+            set { this.Set(() => this.ClientId, ref clientId, value); }
         }
         private long clientStrategyId;
         public long ClientStrategyId
         {
             get { return clientStrategyId; }
-            set { clientStrategyId = value; this.Set(() => this.ClientStrategyId, ref clientStrategyId, value); }
+            set { this.Set(() => this.ClientStrategyId, ref clientStrategyId, value); }
         }
         private long endTime;
         public long EndTime
         {
             get { return endTime; }
-            set { endTime = value; this.Set(() => this.EndTime, ref endTime, value); }
+            set { this.Set(() => this.EndTime, ref endTime, value); }
         }
 
 
@@ -97,7 +97,7 @@ namespace GALRETRA.UI.Controls.T0
                 }
                 return legSource;
             }
-            set { legSource = value; this.Set(() => this.LegSource, ref legSource, value); }
+            set { this.Set(() => this.LegSource, ref legSource, value); }
         }
 
 
@@ -105,13 +105,13 @@ namespace GALRETRA.UI.Controls.T0
         public string Remark
         {
             get { return remark; }
-            set { remark = value; this.Set(() => this.Remark, ref remark, value); }
+            set { this.Set(() => this.Remark, ref remark, value); }
         }
         private long startTime;
         public long StartTime
         {
             get { return startTime; }
-            set { startTime = value; this.Set(() => this.StartTime, ref startTime, value); }
+            set { this.Set(() => this.StartTime, ref startTime, value); }
         }
         private StrategyStatusType status;
         public StrategyStatusType Status
@@ -123,20 +123,20 @@ namespace GALRETRA.UI.Controls.T0
         public long StrategyId
         {
             get { return strategyId; }
-            set { strategyId = value; this.Set(() => this.StrategyId, ref strategyId, value); }
+            set { this.Set(() => this.StrategyId, ref strategyId, value); }
         }
         private string strategyName;
         public string StrategyName
         {
             get { return strategyName; }
-            set { strategyName = value; this.Set(() => this.StrategyName, ref strategyName, value); }
+            set { this.Set(() => this.StrategyName, ref strategyName, value); }
         }
 
         private double openLimit;
         public double OpenLimit
         {
             get { return openLimit; }
-            set { openLimit = value; this.Set(() => this.OpenLimit, ref openLimit, value); }
+            set { this.Set(() => this.OpenLimit, ref openLimit, value); }
         }
 
 
@@ -149,7 +149,6 @@ namespace GALRETRA.UI.Controls.T0
             }
             set
             {
-                strategySupplier = value;
                 this.Set(() => this.StrategySupplier, ref strategySupplier, value);
             }
         }
@@ -164,7 +163,7 @@ namespace GALRETRA.UI.Controls.T0
             }
             set
             {
-                strategySupplierEx = value; this.Set(() => this.StrategySupplierEx, ref strategySupplierEx, value);
+                this.Set(() => this.StrategySupplierEx, ref strategySupplierEx, value);
             }
         }
 
@@ -172,7 +171,7 @@ namespace GALRETRA.UI.Controls.T0
         public long StrategyTime
         {
             get { return strategyTime; }
-            set { strategyTime = value; this.Set(() => this.StrategyTime, ref strategyTime, value); }
+            set { this.Set(() => this.StrategyTime, ref strategyTime, value); }
         }
         private double totalBuyAmount;
         public double TotalBuyAmount
@@ -183,7 +182,7 @@ namespace GALRETRA.UI.Controls.T0
             }
             set
             {
-                totalBuyAmount = value; this.Set(() => this.TotalBuyAmount, ref totalBuyAmount, value);
+                this.Set(() => this.TotalBuyAmount, ref totalBuyAmount, value);
             }
         }
 
@@ -196,7 +195,7 @@ namespace GALRETRA.UI.Controls.T0
             }
             set
             {
-                totalSellAmount = value; this.Set(() => this.TotalSellAmount, ref totalSellAmount, value);
+                this.Set(() => this.TotalSellAmount, ref totalSellAmount, value);
             }
         }
 
@@ -205,21 +204,21 @@ namespace GALRETRA.UI.Controls.T0
         public double Profit
         {
             get { return profit; }
-            set { profit = value; this.Set(() => this.Profit, ref profit, value); }
+            set { this.Set(() => this.Profit, ref profit, value); }
         }
 
         private bool isChecked;
         public bool IsChecked
         {
             get { return isChecked; }
-            set { isChecked = value; this.Set(() => this.IsChecked, ref isChecked, value); }
+            set { this.Set(() => this.IsChecked, ref isChecked, value); }
         }
 
         private double fee;
         public double Fee
         {
             get { return fee; }
-            set { fee = value; this.Set(() => this.Fee, ref fee, value); }
+            set { this.Set(() => this.Fee, ref fee, value); }
         }
 
         /// <summary>
