@@ -230,12 +230,6 @@ namespace TradingServer
         }
 
         /// <summary>
-        /// Suspends a running strategy, resumes a suspended one, stops or completes it, removes a
-        /// rejected or complete one; a StrategyLegId narrows the action to that leg, whose leaves
-        /// quantity can be set as well. The changed instruction is sent back; an action on a
-        /// strategy or leg that is unknown or not in the state the action needs is rejected.
-        /// </summary>
-        /// <summary>
         /// The status an action moves a running or suspended strategy (for a removal, a rejected
         /// or complete one) to; Unknown when the action does not apply to the current status.
         /// </summary>
@@ -260,6 +254,12 @@ namespace TradingServer
             }
         }
 
+        /// <summary>
+        /// Suspends a running strategy, resumes a suspended one, stops or completes it, removes a
+        /// rejected or complete one; a StrategyLegId narrows the action to that leg, whose leaves
+        /// quantity can be set as well. The changed instruction is sent back; an action on a
+        /// strategy or leg that is unknown or not in the state the action needs is rejected.
+        /// </summary>
         private void StrategyAction(byte[] identity, StrategyActionRequest request)
         {
             StrategyInstruction instruction;
