@@ -290,6 +290,15 @@ namespace TradingServer
         }
 
         /// <summary>
+        /// The margin a trade unit has left: its cash and collateral (CollateralValue) less its
+        /// debts, the money lent for margin buys and the shares lent for short sales.
+        /// </summary>
+        private double MarginLeft(TradeUnit unit)
+        {
+            return Math.Max(0, unit.Cash + CollateralValue(unit) - CreditOf(unit.Account).TotalFinancing - ShortValue(unit));
+        }
+
+        /// <summary>
         /// What the shares a trade unit can still borrow (its BorrowingSecurity records) are worth
         /// at their last close.
         /// </summary>

@@ -244,9 +244,9 @@ namespace TradingServer
 
         /// <summary>
         /// Each trade unit's assets against its debts: the money lent for margin buys and the
-        /// shares lent for short sales. The margin left (its cash and collateral, CollateralValue,
-        /// less its debts) is what it can borrow for margin buys and what it can sell short, up to
-        /// what the shares it can still borrow are worth; its cash buys collateral.
+        /// shares lent for short sales. The margin left (MarginLeft) is what it can borrow for
+        /// margin buys and what it can sell short, up to what the shares it can still borrow are
+        /// worth; its cash buys collateral.
         /// </summary>
         private void QueryCreditAsset(byte[] identity, QueryCreditAssetRequest request)
         {
@@ -258,7 +258,7 @@ namespace TradingServer
                 double shortValue = ShortValue(unit);
                 double marketValue = unit.Positions.Values.Sum(p => p.Qty * p.LastPx);
                 double guaranty = unit.Cash + marketValue;
-                double margin = Math.Max(0, unit.Cash + CollateralValue(unit) - financing - shortValue);
+                double margin = MarginLeft(unit);
                 list.Reports.Add(new ClientCreditAssetReport
                 {
                     Account = account,
@@ -312,8 +312,9 @@ namespace TradingServer
         }
 
         /// <summary>
-        /// The shares a trade unit owes for short sales, one liability per symbol; a repaid one
-        /// stays with nothing owed.
+        /// The shares a trade unit owes for short sales, one liability per symbol, on the position
+        /// type of the shares lent (its BorrowingSecurity record); a repaid one stays with nothing
+        /// owed.
         /// </summary>
         private void QuerySecurityLiability(byte[] identity, QuerySecurityLiabilityRequest request)
         {
@@ -336,6 +337,8 @@ namespace TradingServer
                         TotalDebit = owed.Value * position.LastPx,
                         ContractDayQty = owed.Value,
                         ContractCode = account + "." + owed.Key,
+                        PositionType = Named<CreditPositionType>(jsonTables.Records("BorrowingSecurity").FirstOrDefault(r => (int?)r["Account"] == account
+                            && Text(r["Symbol"]) == position.Symbol && Destination(r) == position.Destination)?["PositionType"]),
                         TradingDay = TradingDay(),
                         UpdatingTime = Now()
                     });

@@ -640,6 +640,10 @@ namespace TradingServer
             Send(querySocket, identity, list);
         }
 
+        /// <summary>
+        /// A credit unit (CsrAccount's AccountType Margin) can borrow its margin left (MarginLeft)
+        /// on either position type (普通/专项头寸可融资金), which bounds 融资融券's 可融买入数量.
+        /// </summary>
         private void QueryCash(byte[] identity, QueryCashRequest request, bool isHistory = false)
         {
             var list = Finish(request, new ClientCashReportList { IsHistory = isHistory });
@@ -647,6 +651,7 @@ namespace TradingServer
             {
                 var unit = tradeUnits[account];
                 double marketValue = unit.Positions.Values.Sum(p => p.Qty * p.LastPx);
+                double borrowing = Text(jsonTables.Find("CsrAccount", "AccountID", account.ToString())?["AccountType"]) == "Margin" ? MarginLeft(unit) : 0;
                 list.Reports.Add(new ClientCashReport
                 {
                     ClientId = unit.ClientId,
@@ -661,7 +666,9 @@ namespace TradingServer
                     TradingDay = TradingDay(),
                     WithdrawableBalance = unit.Cash,
                     NetAsset = unit.Cash + marketValue,
-                    EnableOutAsset = unit.Cash
+                    EnableOutAsset = unit.Cash,
+                    NormalBorrowingCash = borrowing,
+                    SpecialBorrowingCash = borrowing
                 });
             }
             Send(querySocket, identity, list);

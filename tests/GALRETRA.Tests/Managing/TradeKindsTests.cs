@@ -68,7 +68,8 @@ namespace GALRETRA.Tests.Managing
         /// <summary>
         /// 融资融券's 可融买入数量, 可融卖出数量 and 可买数量: after a margin buy of 100 600000 at 10,
         /// the credit unit can borrow its cash and the shares at their conversion rate (1000 × 0.7)
-        /// less the debt (1000), sell short as much (the shares still lent are worth more), and buy
+        /// less the debt (1000), on either position type (its balance's 可融资金, which bounds
+        /// 可融买入数量), sell short as much (the shares still lent are worth more), and buy
         /// collateral with its cash.
         /// </summary>
         [Fact]
@@ -78,11 +79,15 @@ namespace GALRETRA.Tests.Managing
             WaitOrder(81, TRXOrderStatus.FILLED);
 
             connection.QueryCreditAsset(new TRXCreditAssetQueryRequest { TradeUnit = 5002, RequestID = 82 }, 0);
+            connection.QueryBalance(new TRXBalanceQueryRequest { TradeUnit = 5002, RequestID = 83 }, 0);
 
             var asset = Reply(spi.CreditAssets, l => l.RequestID == 82).CreditAssets.Single();
             Assert.Equal(1000000 + 700 - 1000, asset.AvailableMarginBuy, 6);
             Assert.Equal(1000000 + 700 - 1000, asset.AvailableToShortSell, 6);
             Assert.Equal(1000000, asset.AvailableBuyCollateral, 6);
+            var balance = Reply(spi.BalanceLists, l => l.RequestID == 83).Balances.Single();
+            Assert.Equal(asset.AvailableMarginBuy, balance.NormalBorrowingCash, 6);
+            Assert.Equal(asset.AvailableMarginBuy, balance.SpecialBorrowingCash, 6);
         }
 
         /// <summary>
@@ -105,7 +110,8 @@ namespace GALRETRA.Tests.Managing
 
         /// <summary>
         /// 可融证券查询 (and 融资融券's 可融数量): the shares lent to the credit unit, less those its
-        /// short sales owe.
+        /// short sales owe, which are a debt on the lent shares' position type (融资融券's 可还数量
+        /// counts the debts of the chosen one).
         /// </summary>
         [Fact]
         public void BorrowingSecurityQueryTakesTheShortSalesFromTheSharesLent()
@@ -114,11 +120,13 @@ namespace GALRETRA.Tests.Managing
             WaitOrder(11, TRXOrderStatus.FILLED);
 
             connection.QueryBorrowingSecurity(new TRXBorrowingSecurityQueryRequest { TradeUnit = 5002, RequestID = 12 }, 0);
+            connection.QuerySecurityLiability(new TRXSecurityLiabilityQueryRequest { TradeUnit = 5002, RequestID = 13 }, default(DateTime), default(DateTime), 0);
 
             var security = Reply(spi.BorrowingSecurities, l => l.RequestID == 12).BorrowingSecuritys.Single(s => s.Symbol == "000001");
             Assert.Equal(TRXMarket.SZ_A, security.Market);
             Assert.Equal(100000 - 200, security.AvailableToBorrowQty);
             Assert.Equal(200, security.RealSellAmount);
+            Assert.Equal(TRXCreditPositionType.NormalPosition, Reply(spi.SecurityLiabilities, l => l.RequestID == 13).SecurityLiabilities.Single().PositionType);
         }
 
         /// <summary>
@@ -274,9 +282,12 @@ namespace GALRETRA.Tests.Managing
 
             public readonly ConcurrentQueue<TRXUICreditAssetList> CreditAssets = new ConcurrentQueue<TRXUICreditAssetList>();
 
+            public readonly ConcurrentQueue<TRXUISecurityLiabilityList> SecurityLiabilities = new ConcurrentQueue<TRXUISecurityLiabilityList>();
+
             public new void OnQueryUIFinancingLiability(TRXUIFinancingLiabilityList list) => FinancingLiabilities.Enqueue(list);
             public new void OnQueryBorrowingSecurity(TRXBorrowingSecurityList list) => BorrowingSecurities.Enqueue(list);
             public new void OnQueryUICreditAsset(TRXUICreditAssetList list) => CreditAssets.Enqueue(list);
+            public new void OnQueryUISecurityLiability(TRXUISecurityLiabilityList list) => SecurityLiabilities.Enqueue(list);
         }
     }
 }
