@@ -102,9 +102,11 @@ namespace GALRETRA.UI.Controls.Component.Trade
                     break;
             }
 
-            // This check runs after the switch and overrides it. When MarginSide is not one of
-            // these two buy values, the order is treated as a sell; a plain buy set BUY above and a
-            // plain sell set SELL through IsSell.
+            // This check runs after the switch and sets the direction. When MarginSide is not one
+            // of these two buy values, the order is treated as a sell. IsBuy and IsSell reset
+            // SelectedSide to BUY or SELL (IsSell also MarginSide to SELL), so the instruction's
+            // side is set again after them; its setter maps a credit side to SelectedSide.
+            var side = MarginSide;
             if (MarginSide == GALRETRA.UI.Structs.Side.BUY || MarginSide == GALRETRA.UI.Structs.Side.MarginBuy)
             {
                 IsSell = false;
@@ -114,6 +116,10 @@ namespace GALRETRA.UI.Controls.Component.Trade
             {
                 IsBuy = false;
                 IsSell = true;
+            }
+            if (side != GALRETRA.UI.Structs.Side.UNKNOWN)
+            {
+                MarginSide = side;
             }
 
             // This must run after IsBuy is final, because the bound it sets depends on the
