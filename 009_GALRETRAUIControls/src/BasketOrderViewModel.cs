@@ -312,7 +312,7 @@ namespace GALRETRA.UI.Controls
                 {
                     err = "无效的预约数量:" + Quantity;
                 }
-                else if (!int.TryParse(Expire?.Replace("天", ""), out expireValue) || expireValue <= 0)
+                else if ((expireValue = DataHelper.ConvertExpireDay(Expire ?? "")) <= 0)
                 {
                     err = "无效的预约期限:" + Expire;
                 }

@@ -47,8 +47,7 @@ namespace GALRETRA.UI.Controls
                 if (ItemsSource.Contains(i => i.Exchange == item.Exchange && i.Symbol == item.Symbol))
                 {
                     Toast.Show(string.Format("代码[{0}],交易所[{1}]已存在", item.Symbol, item.Exchange));
-                    // Reopens the editor on the same item, whose MdSymbol already had the exchange
-                    // appended, so the next save appends it again.
+                    // Reopens the editor on the same item.
                     DoAdd(item);
                     return;
                 }

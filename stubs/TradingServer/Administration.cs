@@ -86,8 +86,7 @@ namespace TradingServer
             string password = record?["Password"] == null ? null : Decrypt((string)record["Password"]);
             if (!users.TryGetValue(clientId, out user) && password != null)
             {
-                UserType type;
-                Enum.TryParse((string)(record["UserType"] ?? jsonTables.Find("SysRole", "RoleID", (string)record["RoleID"])?["RoleType"]), out type);
+                var type = Named<UserType>(record["UserType"] ?? jsonTables.Find("SysRole", "RoleID", (string)record["RoleID"])?["RoleType"]);
                 user = new User { ClientId = clientId, Password = password, UserType = type };
                 var granted = (record["ProductPermissions"] as JObject)?.Properties().Select(p => int.Parse(p.Name)) ?? Enumerable.Empty<int>();
                 user.TradeUnits.AddRange(granted.Where(tradeUnits.ContainsKey));

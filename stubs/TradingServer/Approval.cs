@@ -149,8 +149,7 @@ namespace TradingServer
         /// </summary>
         private string UserName(int userId)
         {
-            var user = jsonTables.Find("CsrUser", "UserID", userId.ToString()) ?? jsonTables.Find("SysUser", "UserID", userId.ToString());
-            return (string)user?["UserName"] ?? "";
+            return Text(jsonTables.UserRecord(userId.ToString())?["UserName"]);
         }
 
         private void QueryOrderApprovalLog(byte[] identity, QueryOrderApprovalLogRequest request)

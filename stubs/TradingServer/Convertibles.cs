@@ -45,7 +45,7 @@ namespace TradingServer
             var request = order.Request;
             var code = StockRecord(request.Symbol, request.ExDestination);
             double price = (double?)code?["NotradePrice"] ?? 0;
-            if (code == null || price <= 0)
+            if (price <= 0)
             {
                 return;
             }

@@ -83,13 +83,6 @@ namespace TradingServer
                     MsgTime = MonitorTime()
                 }));
             }
-            else if (list is AccountConnStateMsgList)
-            {
-                foreach (var state in ((AccountConnStateMsgList)list).Messages.Where(m => IsFrozen(m.Account)))
-                {
-                    state.AccountState = AccountState.AccountFronzen;
-                }
-            }
             else if (list is ClientLoginStatusList)
             {
                 ((ClientLoginStatusList)list).Messages.AddRange(clientLogins.Where(l => sessions.ContainsKey(l.Key) && (request.CustomerId <= 0

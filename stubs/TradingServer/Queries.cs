@@ -20,9 +20,9 @@ namespace TradingServer
         private readonly List<CreditSecurityRepayReport> securityRepays = new List<CreditSecurityRepayReport>();
 
         /// <summary>
-        /// The list that answers each query of things the server keeps none of (option strategies
-        /// and exercises, security transfers, monitor messages other than the trade units' states,
-        /// the processes and the logins ...).
+        /// The list that answers each query of things the server keeps none of (option strategies,
+        /// combinations' split and exercise orders, covered-security and position transfers,
+        /// exercise debts, deliveries, assignments and gaps).
         /// </summary>
         private static readonly Dictionary<Type, Type> emptyLists = new Dictionary<Type, Type>
         {
@@ -116,9 +116,9 @@ namespace TradingServer
         }
 
         /// <summary>
-        /// The trade units' connection states (each of the user's trade units is connected and
-        /// normal), the processes' states and the logins (Monitoring.cs); the other monitor
-        /// messages are not kept.
+        /// The trade units' connection states (each of the user's trade units is connected, and
+        /// normal unless frozen), the processes' states and the logins (Monitoring.cs); the other
+        /// monitor messages are not kept.
         /// </summary>
         private void QueryMonitor(byte[] identity, QueryMonitorRequest request)
         {
@@ -134,7 +134,7 @@ namespace TradingServer
                 {
                     SessionToken = request.SessionToken,
                     Account = account,
-                    AccountState = AccountState.AccountNormal,
+                    AccountState = IsFrozen(account) ? AccountState.AccountFronzen : AccountState.AccountNormal,
                     ConnState = AccountConnState.AccountConnected,
                     MsgTime = MonitorTime()
                 }));

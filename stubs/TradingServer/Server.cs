@@ -3,11 +3,9 @@
 // cash, positions, orders, trades and management records in memory and answer from them.
 using com.cytatix.jalratra.api;
 using com.cytatix.jalratra.common.netcomm.proto;
-using com.dalbevan.galretra.api.Json;
 using Google.Protobuf;
 using NetMQ;
 using NetMQ.Sockets;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;

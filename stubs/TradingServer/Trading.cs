@@ -221,8 +221,7 @@ namespace TradingServer
         /// </summary>
         private double ClosePrice(string symbol, ExDestination destination)
         {
-            var stock = jsonTables.Records("ExStock").FirstOrDefault(r => Text(r["Symbol"]) == symbol && Destination(r) == destination);
-            return (double?)stock?["PreClosePrice"] ?? (double?)OptionRecord(symbol, destination)?["SecurityClosePx"]
+            return (double?)StockRecord(symbol, destination)?["PreClosePrice"] ?? (double?)OptionRecord(symbol, destination)?["SecurityClosePx"]
                 ?? (double?)FutureRecord(symbol, destination)?["PreSettlementPrice"] ?? 0;
         }
 

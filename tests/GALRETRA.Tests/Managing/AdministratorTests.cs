@@ -28,7 +28,7 @@ namespace GALRETRA.Tests.Managing
         private readonly ConcurrentQueue<IMessage> adminReplies = new ConcurrentQueue<IMessage>();
         private readonly ConcurrentQueue<JObject> adminJson = new ConcurrentQueue<JObject>();
         private readonly List<ManagingConnection> logins = new List<ManagingConnection>();
-        private readonly int managingPort = FreePort();
+        private readonly int managingPort;
         private int lastRequest;
 
         public AdministratorTests() : base(new ManagingConnectionTests.Spi(), 5010, 5001)
@@ -37,13 +37,11 @@ namespace GALRETRA.Tests.Managing
             admin.Register(adminSpi);
             admin.OnProtoMessageArrived += (sender, msg) => adminReplies.Enqueue(msg);
             admin.OnJsonMessageArrived += (sender, msg) => adminJson.Enqueue(JObject.Parse(msg.Content));
-            server = new TradingServer.Server(managingPort, FreePort(), FreePort(), userFile, "GALRETRA", 0, "records.json");
-            server.Start();
-            connection.Login(LoginRequest(managingPort));
+            managingPort = StartServer(0, "records.json");
             var login = LoginRequest(managingPort);
             login.ClientId = 1002;
             admin.Login(login);
-            Assert.True(connection.IsLogin && admin.IsLogin);
+            Assert.True(admin.IsLogin);
         }
 
         void IDisposable.Dispose()
@@ -56,7 +54,7 @@ namespace GALRETRA.Tests.Managing
         }
 
         /// <summary>
-        /// The administrator's JSON request, as HttpChannel sends it, and its reply.
+        /// The administrator's JSON request, in the form HttpChannel's requests take, and its reply.
         /// </summary>
         private JObject Json(string messageName, object content, string key = null)
         {
@@ -163,7 +161,7 @@ namespace GALRETRA.Tests.Managing
 
         /// <summary>
         /// 用户管理's 新增用户 and 重置密码: the added user logs in with the password its dialog
-        /// gave (encrypted by HttpChannel.AddCsrUser), and after a reset with the new one.
+        /// gave (encrypted, as HttpChannel.AddCsrUser sends it), and after a reset with the new one.
         /// </summary>
         [Fact]
         public void AddedUserLogsInAndTakesAPasswordReset()

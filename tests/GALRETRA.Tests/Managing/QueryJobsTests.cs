@@ -35,12 +35,6 @@ namespace GALRETRA.Tests.Managing
             WaitOrder(clientOrderId, TRXOrderStatus.FILLED);
         }
 
-        private static new T Reply<T>(ConcurrentQueue<T> replies, Func<T, bool> match)
-        {
-            Assert.True(SpinWait.SpinUntil(() => replies.Any(match), Wait));
-            return replies.Single(match);
-        }
-
         [Fact]
         public void CreditQueriesShowWhatMarginBuyAndShortSaleOwe()
         {

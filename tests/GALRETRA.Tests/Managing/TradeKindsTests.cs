@@ -13,9 +13,10 @@ namespace GALRETRA.Tests.Managing
     using com.galretra.api.managing;
 
     /// <summary>
-    /// The credit, futures and IPO jobs against the trading server stand-in started
-    /// with records.json: user 1001 holds the normal trade unit 5001, the credit unit 5002, the
-    /// futures unit 5006 and the option unit 5007 (whose stock account is 5001). Replies ManagingConnection does not convert arrive on
+    /// The credit, futures, option, IPO, market-order, rights, vote and conversion jobs against the
+    /// trading server stand-in started with records.json: user 1001 holds the normal trade unit
+    /// 5001, the credit unit 5002, the futures unit 5006 and the option unit 5007 (whose stock
+    /// account is 5001). Replies ManagingConnection does not convert arrive on
     /// OnProtoMessageArrived.
     /// </summary>
     public class TradeKindsTests : TradingServerSession
@@ -31,11 +32,7 @@ namespace GALRETRA.Tests.Managing
         {
             this.spi = spi;
             connection.OnProtoMessageArrived += (sender, msg) => replies.Enqueue(msg);
-            int managingPort = FreePort();
-            server = new TradingServer.Server(managingPort, FreePort(), FreePort(), userFile, "GALRETRA", 0, "records.json");
-            server.Start();
-            connection.Login(LoginRequest(managingPort));
-            Assert.True(connection.IsLogin);
+            StartServer(0, "records.json");
         }
 
         private T Reply<T>(Func<T, bool> match) where T : IMessage

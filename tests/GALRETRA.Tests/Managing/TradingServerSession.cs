@@ -52,13 +52,14 @@ namespace GALRETRA.Tests.Managing
         }
 
         /// <summary>
-        /// The server fills orders after fillDelayMs; the password salt is the one the API
-        /// encrypts with. Returns the managing port, for the logins of other users.
+        /// The server fills orders after fillDelayMs and starts with the records of recordFile, if
+        /// any; the password salt is the one the API encrypts with. Returns the managing port, for
+        /// the logins of other users.
         /// </summary>
-        protected int StartServer(int fillDelayMs)
+        protected int StartServer(int fillDelayMs, string recordFile = null)
         {
             int managingPort = FreePort(), tradingPort = FreePort(), queryPort = FreePort();
-            server = new TradingServer.Server(managingPort, tradingPort, queryPort, userFile, "GALRETRA", fillDelayMs);
+            server = new TradingServer.Server(managingPort, tradingPort, queryPort, userFile, "GALRETRA", fillDelayMs, recordFile);
             server.Start();
             connection.Login(LoginRequest(managingPort));
             Assert.True(connection.IsLogin);

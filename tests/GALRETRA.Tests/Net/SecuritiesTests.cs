@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Concurrent;
-using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using Google.Protobuf;
@@ -13,7 +12,6 @@ namespace GALRETRA.Tests.Net
     using com.galretra.api.impl;
     using com.dalbevan.galretra.mdapi;
     using GALRETRA.UI.Net;
-    using GALRETRA.UI.Utility;
     // Named one by one: GALRETRA.UI.Structs has its own ExDestination and ETFReplaceFlag.
     using EX_Stock = GALRETRA.UI.Structs.EX_Stock;
     using EX_Future = GALRETRA.UI.Structs.EX_Future;
@@ -83,8 +81,8 @@ namespace GALRETRA.Tests.Net
         }
 
         /// <summary>
-        /// DataCoach hands each quotation to its stock (EX_Stock.MarketData): limits at 11.33 and
-        /// 9.27 with the best prices between them, then offered at the lower limit.
+        /// A quotation on its stock (EX_Stock.MarketData, where DataCoach puts it): limits at 11.33
+        /// and 9.27 with the best prices between them, then offered at the lower limit.
         /// </summary>
         [Fact]
         public void QuotationSetsTheStocksLimitsAndStatus()
