@@ -107,8 +107,10 @@ namespace GALRETRA.UI.Net.Broadcast.Models
         /// </summary>
         public IComparable GetKey()
         {
-            var values = GetType().GetProperties().Select(i => new { Attribute = i.GetAttribute<KeyAttribute>(true), Type = i }).Where(i => i.Attribute != null).Select(i => i.Type.GetValue(this)).ToList();
-            return (IComparable)typeof(Tuple).GetMethods().FirstOrDefault(i => i.GetParameters().Length == values.Count()).MakeGenericMethod(values.Select(i => i.GetType()).ToArray()).Invoke(null, values.ToArray());
+            var keys = GetType().GetProperties().Select(i => new { Attribute = i.GetAttribute<KeyAttribute>(true), Type = i }).Where(i => i.Attribute != null).Select(i => i.Type).ToList();
+            var values = keys.Select(i => i.GetValue(this)).ToList();
+            if (values.Count == 0) return this;
+            return (IComparable)typeof(Tuple).GetMethods().FirstOrDefault(i => i.Name == "Create" && i.IsGenericMethodDefinition && i.GetParameters().Length == values.Count).MakeGenericMethod(keys.Select(i => i.PropertyType).ToArray()).Invoke(null, values.ToArray());
         }
         public void RaisePropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
     }
