@@ -142,7 +142,7 @@ namespace GALRETRA.UI.Net.Broadcast
         /// <summary>
         /// 暂时不支持传送IEnumerable对象
         /// </summary>
-        public void SendData(object data, Type type) =>Method?.MakeGenericMethod(type).Invoke(this, new[] { data });
+        public void SendData(object data, Type type) =>Method?.MakeGenericMethod(type).Invoke(this, new object[] { data, SysType.None });
         private void ReceiveCallback(IAsyncResult asyncResult)
         {
             UdpState udpState = (UdpState)asyncResult.AsyncState;
