@@ -13,6 +13,8 @@ namespace GALRETRA.UI.Net
 {
 	public partial class HttpChannel
 	{
+		private static readonly object etfSubLock = new object();
+
 		public static void UploadExTradingRule(EX_TradingRule item)
 		{
 			KeyGroup key = GetKey(item, new DataOp?(DataOp.UPDF), JsonMsgNames.ExTradingRule, null, true, "UploadExTradingRule");
@@ -265,16 +267,25 @@ namespace GALRETRA.UI.Net
 								{
 									try
 									{
-										// The resubscribe works through the reference counts. If
-										// the count is 1, UnSubETF drops it to 0 and unsubscribes,
-										// then SubETF adds it back at 1 and subscribes again. With
-										// a higher count the pair only decrements and increments,
-										// and no request reaches the server.
-										UnSubETF(subETFParam);
+										// The resubscribe goes to the server directly and leaves
+										// the reference count as it is, so it is sent whatever the
+										// count. The subscribe is sent only if the feed is still
+										// counted after the pause.
+										string topicStr = subETFParam.ToString();
+										Client.MarketDataApi.UnSubscribe(topicStr, GetKey(null, true, "UnSubETF"));
 										// Leaves one second between the unsubscribe and the new
 										// subscribe.
 										Thread.Sleep(1000);
-										SubETF(subETFParam);
+										long subKey = GetKey(null, true, "SubETF");
+										lock (etfSubLock)
+										{
+											int count;
+											if (MarketSubMap.TryGetValue(topicStr, out count) && count > 0)
+											{
+												ActionETF(subETFParam);
+												Client.MarketDataApi.Subscribe(topicStr, subKey);
+											}
+										}
 										AppLog.ManageLogger.Warn($"[行情订阅无回报],subETFParam:{subETFParam},进行重新订阅");
 									}
 									catch (Exception ex)
@@ -466,18 +477,21 @@ namespace GALRETRA.UI.Net
 				{
 					// An unsubscribe for a topic with no count is ignored. The server is told only
 					// when the count falls to 0 and the entry is removed.
-					if (MarketSubMap.ContainsKey(topicETFStr))
+					lock (etfSubLock)
 					{
-						int num = MarketSubMap[topicETFStr];
-						// The read and the write are separate steps on the ConcurrentDictionary,
-						// not one atomic decrement.
-						MarketSubMap[topicETFStr] = num - 1;
-						if (MarketSubMap[topicETFStr] == 0)
+						if (MarketSubMap.ContainsKey(topicETFStr))
 						{
-							MarketSubMap.TryRemove(topicETFStr, out num);
-							if (array != null && array.Length == 2 && !array[0].IsEmpty() && !array[1].IsEmpty())
+							int num = MarketSubMap[topicETFStr];
+							// The read and the write are separate steps on the ConcurrentDictionary,
+							// held together by the lock against the background resubscribe.
+							MarketSubMap[topicETFStr] = num - 1;
+							if (MarketSubMap[topicETFStr] == 0)
 							{
-								Client.MarketDataApi.UnSubscribe(topicETFStr, key);
+								MarketSubMap.TryRemove(topicETFStr, out num);
+								if (array != null && array.Length == 2 && !array[0].IsEmpty() && !array[1].IsEmpty())
+								{
+									Client.MarketDataApi.UnSubscribe(topicETFStr, key);
+								}
 							}
 						}
 					}
@@ -507,23 +521,26 @@ namespace GALRETRA.UI.Net
 						// list2 collects only topics whose count reached 0, so one batched
 						// unsubscribe covers them all.
 						List<string> list2 = new List<string>();
-						for (int num = list.Count; num > 0; num--)
+						lock (etfSubLock)
 						{
-							string item = list[num - 1];
-							if (MarketSubMap.ContainsKey(item))
+							for (int num = list.Count; num > 0; num--)
 							{
-								int count = MarketSubMap[item];
-								MarketSubMap[item] = count - 1;
-								if (MarketSubMap[item] == 0)
+								string item = list[num - 1];
+								if (MarketSubMap.ContainsKey(item))
 								{
-									MarketSubMap.TryRemove(item, out count);
-									list2.Add(item);
+									int count = MarketSubMap[item];
+									MarketSubMap[item] = count - 1;
+									if (MarketSubMap[item] == 0)
+									{
+										MarketSubMap.TryRemove(item, out count);
+										list2.Add(item);
+									}
 								}
 							}
-						}
-						if (!list2.IsEmpty())
-						{
-							Client.MarketDataApi.UnSubscribe(list2, key);
+							if (!list2.IsEmpty())
+							{
+								Client.MarketDataApi.UnSubscribe(list2, key);
+							}
 						}
 					}
 					else
