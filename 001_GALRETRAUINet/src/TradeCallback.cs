@@ -20,7 +20,7 @@ namespace GALRETRA.UI.Net
 
         private readonly Dictionary<long, List<TRXOrderReport>> orderMap = new Dictionary<long, List<TRXOrderReport>>();
 
-        private readonly List<TRXPosition> positions = new List<TRXPosition>();
+        private readonly Dictionary<long, List<TRXPosition>> positionMap = new Dictionary<long, List<TRXPosition>>();
 
         public TradeCallback(UIClient client)
         {
@@ -315,22 +315,25 @@ namespace GALRETRA.UI.Net
         }
 
         /// <summary>
-        /// Pages are accumulated in one shared list, not keyed by RequestID, so two position
-        /// queries answered at the same time would have their pages mixed into one result.
+        /// Pages are accumulated per RequestID, so two position queries answered at the same
+        /// time keep their pages apart.
         /// </summary>
         public void OnQueryPosition(TRXPositionList report)
         {
             CheckReq(report.RequestID, report);
+            if (!positionMap.ContainsKey(report.RequestID))
+            {
+                positionMap.Add(report.RequestID, new List<TRXPosition>());
+            }
             if (report.Positions != null)
             {
-                positions.AddRange(report.Positions);
+                positionMap[report.RequestID].AddRange(report.Positions);
             }
             if (report.IsLast)
             {
-                // A copy is published because the shared list is cleared right after; passing the
-                // list itself would hand subscribers a list that empties under them.
-                HttpChannel.PubMsg(new List<TRXPosition>(positions), isLast: report.IsLast);
-                positions.Clear();
+                // The request's buffer is published whole and then dropped from the map.
+                HttpChannel.PubMsg(new List<TRXPosition>(positionMap[report.RequestID]), isLast: report.IsLast);
+                positionMap.Remove(report.RequestID);
             }
         }
 

@@ -53,6 +53,25 @@ namespace GALRETRA.Tests.Net
         }
 
         /// <summary>
+        /// TradeCallback gathers a position query's pages by its RequestID, so two queries whose
+        /// pages arrive interleaved are published apart.
+        /// </summary>
+        [Fact]
+        public void InterleavedPositionPagesArePublishedPerQuery()
+        {
+            var callback = new TradeCallback(fixture.Client);
+            Watch<TRXPosition>(replies =>
+            {
+                callback.OnQueryPosition(new TRXPositionList { RequestID = 9001, Positions = new List<TRXPosition> { new TRXPosition { Symbol = "P9001" } } });
+                callback.OnQueryPosition(new TRXPositionList { RequestID = 9002, Positions = new List<TRXPosition> { new TRXPosition { Symbol = "P9002" } } });
+                callback.OnQueryPosition(new TRXPositionList { RequestID = 9001, IsLast = true });
+                callback.OnQueryPosition(new TRXPositionList { RequestID = 9002, IsLast = true });
+                Assert.Equal("P9001", WaitFor(replies, r => r.Data.Any(p => p.Symbol == "P9001")).Data.Single().Symbol);
+                Assert.Equal("P9002", WaitFor(replies, r => r.Data.Any(p => p.Symbol == "P9002")).Data.Single().Symbol);
+            });
+        }
+
+        /// <summary>
         /// 银证转账 takes the banks of the trade unit from the query's reply (QUYF).
         /// </summary>
         [Fact]
