@@ -211,9 +211,9 @@ namespace GALRETRA.UI.Net
                             }
                         }
 
-                        // This clears the queues for every type, not only T, so actions queued for
-                        // other types before this point are dropped.
-                        TaskQueue.Clear();
+                        // This clears only the queue for T, so actions queued for other types
+                        // stay pending until their own notifier fires.
+                        dic.Clear();
                     }
                 }, false, 300, true));
             return DelayNotificationTaskQueue[typeof(T)];
@@ -363,7 +363,7 @@ namespace GALRETRA.UI.Net
                             // Content may arrive as a JSON string holding JSON, as a JValue, so it
                             // is parsed from the string. Any other token is converted directly to
                             // the mapped type.
-                            if (_result.Content is JValue)
+                            if (_result.Content is JValue && ((JValue) _result.Content).Type == JTokenType.String)
                                 data = JsonHelper.ToObject((string) ((JValue) _result.Content).Value, type);
                             else
                                 data = _result.Content.ToObject(type);
