@@ -10,14 +10,15 @@ namespace GALRETRA.UI.Utility.Log
     internal class Logger : ILogger
     {
         /// <summary>
-        /// Only Error, Fatal, Info and Warn are derived from logType. IsDebugEnabled is never set
-        /// here, so it stays false until a caller assigns it.
+        /// Debug, Error, Fatal, Info and Warn are derived from logType. A caller may still assign
+        /// any of them afterwards.
         /// </summary>
         public Logger(string loggerName, LogType logType)
         {
             LoggerName = loggerName;
             // Each level is tested on its own, so enabling one level does not enable the levels
             // above or below it.
+            IsDebugEnabled = IsBinPower(logType, LogType.Debug);
             IsErrorEnabled = IsBinPower(logType, LogType.Error);
             IsFatalEnabled = IsBinPower(logType, LogType.Fatal);
             IsInfoEnabled = IsBinPower(logType, LogType.Info);
