@@ -79,10 +79,10 @@ namespace GALRETRA.UI.Structs.APIStructs
             {
                 return;
             }
-            foreach (Type type in UserControlMap.Values)
+            foreach (FrameworkElement element in frameworkElementMap.Values)
             {
-                // Tests the Type object itself rather than an instance.
-                if (type is IPluginLifeCycle plugin)
+                // Tests each created instance.
+                if (element is IPluginLifeCycle plugin)
                 {
                     plugin.Stop();
                 }
