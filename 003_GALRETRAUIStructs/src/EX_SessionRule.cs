@@ -53,56 +53,65 @@ namespace GALRETRA.UI.Structs
     /// </summary>
     public class EX_SessionRule_Content : BaseViewModel
     {
-        public EX_SessionRule_Content()
+        static EX_SessionRule_Content()
         {
 
-            // The handler is attached to a static event shared by every CheckData<Operation>, so
-            // it fires for all instances; the parent check keeps changes to this window's own
-            // boxes. Handlers are never detached, so each instance stays referenced by the event.
+            // One handler is attached to the static event shared by every CheckData<Operation>;
+            // it passes each change on to the window that owns the box, so no instance is held
+            // by the event.
             CheckData<Operation>.OnCheckDataIsCheckedChanged += (sender, e, parent) =>
             {
-                CheckData<Operation> model = (CheckData<Operation>)sender;
-                if (parent == this)
+                EX_SessionRule_Content owner = parent as EX_SessionRule_Content;
+                if (owner != null)
                 {
-                    Operation tOperation = model.Content;
-                    //选中
-                    if (e)
-                    {
-                        // The contains checks keep Operations free of duplicates when a box is set
-                        // twice.
-                        if (!Operations.Contains(tOperation))
-                        {
-                            Operations.Add(tOperation);
-                        }
-                    }
-                    else
-                    {
-                        if (Operations.Contains(tOperation))
-                        {
-                            Operations.Remove(tOperation);
-                        }
-                    }
-
-                    //所有操作
-                    if (tOperation == Operation.UNKNOWN)
-                    {
-                        Operations.Clear();
-                        Operations.Add(tOperation);
-                    }
-                    else
-                    {
-                        if (Operations.Contains(Operation.None))
-                        {
-                            Operations.Remove(Operation.None);
-                        }
-                    }
-                    // OperationList is rebuilt on every read, so this notification makes the view
-                    // fetch fresh checkboxes that match Operations.
-                    RaisePropertyChanged(() => OperationList);
+                    owner.OnOperationCheckedChanged(sender, e);
                 }
             };
+        }
 
+        public EX_SessionRule_Content()
+        {
             Operations = new DispatcherObservableCollection<Operation>();
+        }
+
+        private void OnOperationCheckedChanged(object sender, bool e)
+        {
+            CheckData<Operation> model = (CheckData<Operation>)sender;
+            Operation tOperation = model.Content;
+            //选中
+            if (e)
+            {
+                // The contains checks keep Operations free of duplicates when a box is set
+                // twice.
+                if (!Operations.Contains(tOperation))
+                {
+                    Operations.Add(tOperation);
+                }
+            }
+            else
+            {
+                if (Operations.Contains(tOperation))
+                {
+                    Operations.Remove(tOperation);
+                }
+            }
+
+            //所有操作
+            if (tOperation == Operation.UNKNOWN)
+            {
+                Operations.Clear();
+                Operations.Add(tOperation);
+            }
+            else
+            {
+                if (Operations.Contains(Operation.None))
+                {
+                    Operations.Remove(Operation.None);
+                }
+            }
+            // OperationList is rebuilt on every read, so this notification makes the view
+            // fetch fresh checkboxes that match Operations.
+            RaisePropertyChanged(() => OperationList);
         }
 
 
