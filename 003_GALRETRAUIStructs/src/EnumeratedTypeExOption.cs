@@ -56,7 +56,7 @@ namespace GALRETRA.UI.Structs
     public enum OptPositionType
     {
         [Description("未知")]
-        Unknown = 0,
+        Unknown = -1,
 
         [Description("权利方")]
         Call = 0,
