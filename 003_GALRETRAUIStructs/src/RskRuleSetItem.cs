@@ -133,9 +133,8 @@ namespace GALRETRA.UI.Structs
             RuleType ruleType = default(RuleType);
             foreach (FieldInfo field in fields)
             {
-                // Every RskTypeEnum member is scanned, not only rskType, so there can be one entry
-                // per attributed member.
-                if (field.FieldType == typeof(RskTypeEnum))
+                // Only the RskTypeEnum member named by rskType is used, so there is at most one entry.
+                if (field.FieldType == typeof(RskTypeEnum) && field.Name.Equals(rskType.ToString()))
                 {
                     object[] attrs = field.GetCustomAttributes(typeof(RskTypePropertyAttribute), false);
                     if (attrs != null && attrs.Length > 0)
@@ -147,8 +146,7 @@ namespace GALRETRA.UI.Structs
                             ruleType = typeAttr.RskScopeAttribute;
                             itemTypeAtttribute = new RskTypeAttribute();
                             itemTypeAtttribute.Range = (int)ruleType;
-                            // Every entry gets the name of the given rskType, while Range comes
-                            // from each scanned member's attribute.
+                            // The entry gets the name of rskType and the Range of its attribute.
                             itemTypeAtttribute.Type = Enum.GetName(rskType.GetType(), rskType);
                             typeAttrList.Add(itemTypeAtttribute);
                         }
@@ -172,7 +170,7 @@ namespace GALRETRA.UI.Structs
             Type rskSubType;
             foreach (FieldInfo field in fields)
             {
-                if (field.FieldType == typeof(RskTypeEnum))
+                if (field.FieldType == typeof(RskTypeEnum) && field.Name.Equals(rskType.ToString()))
                 {
                     // Only members that carry a RuleSubType attribute contribute. Its sub-type
                     // class supplies the RskSubTypeAttribute instances.
