@@ -55,7 +55,7 @@ namespace GALRETRA.UI.Structs
             else
             {
                 // ReferenceDate is compared as text against this value, so it must use the same
-                // yyyy-MM-dd form. Otherwise no entry ever matches.
+                // yyyy-MM-dd form. Otherwise the date ordering is wrong.
                 string date = DateTime.Now.ToString("yyyy-MM-dd");
                 // The fallback search runs only when an underlying code is given. Without one the
                 // method ends with null.
@@ -83,11 +83,13 @@ namespace GALRETRA.UI.Structs
                                         constituentSecurityDicByDCP.ForEach(kv2 =>
                                         {
                                             EX_ETFSecurity security = kv2.Value;
+                                            EX_ETFSecurity prev;
                                             //按照ETF代码,和日期过滤。
-                                            if (kv2.Key == yUnderlyingSecurityID && security.ReferenceDate == date)
+                                            if (kv2.Key == yUnderlyingSecurityID && string.CompareOrdinal(security.ReferenceDate, date) <= 0
+                                                && (!constituentSecurityDic.TryGetValue(kv2.Key, out prev) || string.CompareOrdinal(prev.ReferenceDate, security.ReferenceDate) <= 0))
                                             {
-                                                // Entries are keyed by ETF code. A later match with
-                                                // the same key overwrites the earlier one.
+                                                // Entries are keyed by ETF code. A match dated the same
+                                                // or later overwrites the earlier one.
                                                 constituentSecurityDic[kv2.Key] = security;
                                             }
                                         });
