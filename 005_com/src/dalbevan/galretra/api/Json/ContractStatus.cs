@@ -10,7 +10,7 @@ namespace com.dalbevan.galretra.api.Json
     public enum ContractStatus
     {
         [Description("开仓未归还")]
-        A,
+        A = 1,
         [Description("部分归还")]
         B,
         [Description("合约已过期")]
