@@ -98,19 +98,25 @@ namespace ZeroMQ
         }
 
         /// <summary>
-        /// Waits for the next message; null with ETERM once the socket is closed.
+        /// Waits for the next message, or with DontWait takes one only if it is there (null with
+        /// EAGAIN if not); null with ETERM once the socket is closed.
         /// </summary>
-        public ZMessage ReceiveMessage(out ZError error)
+        public ZMessage ReceiveMessage(ZSocketFlags flags, out ZError error)
         {
             var message = new NetMQMessage();
             try
             {
                 while (!closed)
                 {
-                    if (Socket.TryReceiveMultipartMessage(TimeSpan.FromMilliseconds(100), ref message))
+                    if (Socket.TryReceiveMultipartMessage(flags == ZSocketFlags.DontWait ? TimeSpan.Zero : TimeSpan.FromMilliseconds(100), ref message))
                     {
                         error = null;
                         return FromNetMQ(message);
+                    }
+                    if (flags == ZSocketFlags.DontWait)
+                    {
+                        error = ZError.EAGAIN;
+                        return null;
                     }
                 }
             }

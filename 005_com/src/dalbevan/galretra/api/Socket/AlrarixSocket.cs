@@ -86,7 +86,7 @@ namespace com.dalbevan.galretra.api.Socket
                 throw new System.Exception("No socket to send message.");
             }
 
-            // The lock makes concurrent senders take turns on the single ZSocket.
+            // The lock makes senders and the receiving thread take turns on the single ZSocket.
             lock (this)
             {
                 socket.SendMessage(message);
@@ -103,7 +103,11 @@ namespace com.dalbevan.galretra.api.Socket
                 while (System.Threading.Thread.CurrentThread.IsAlive)
                 {
                     errno = null;
-                    var message = socket.ReceiveMessage(out errno);
+                    ZMessage message;
+                    lock (this)
+                    {
+                        message = socket.ReceiveMessage(ZSocketFlags.DontWait, out errno);
+                    }
                     if (message == null)
                     {
                         // EAGAIN means nothing was available. The loop waits one millisecond and
@@ -159,16 +163,17 @@ namespace com.dalbevan.galretra.api.Socket
         }
 
         /// <summary>
-        /// The socket is closed first, then the receiving thread is aborted.
+        /// The receiving thread is aborted and joined first, then the socket is closed.
         /// </summary>
         public void Dispose()
         {
-            this.socket?.Close();
             if (receivingThread != null)
             {
                 receivingThread.Abort();
+                receivingThread.Join();
                 receivingThread = null;
             }
+            this.socket?.Close();
         }
     }
 

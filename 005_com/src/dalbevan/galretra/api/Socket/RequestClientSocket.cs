@@ -75,21 +75,22 @@ namespace com.dalbevan.galretra.api.Socket
         }
 
         /// <summary>
-        /// Threads are only interrupted, not joined, so a poll loop may still be running when its
-        /// sockets are closed. Calling this before Initialize throws, because the sockets are still
-        /// null.
+        /// The threads are aborted and joined before their sockets are closed. Calling this before
+        /// Initialize throws, because the sockets are still null.
         /// </summary>
         public new void Dispose()
         {
             if (readThread != null)
             {
-                readThread.Interrupt();
+                readThread.Abort();
+                readThread.Join();
                 readThread = null;
             }
 
             if (ioThread != null)
             {
-                ioThread.Interrupt();
+                ioThread.Abort();
+                ioThread.Join();
                 ioThread = null;
             }
 
