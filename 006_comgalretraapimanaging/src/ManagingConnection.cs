@@ -733,7 +733,10 @@ namespace com.galretra.api.managing
                     req_inst.TraderId = order.TraderId;
                     req_inst.IsBasketOrder = order.IsBasketOrder;
                     req_inst.OrderType = Utils.Convert(order.OrdType);
-                    req_inst.Text = order.Text;
+                    if (order.Text != null)
+                    {
+                        req_inst.Text = order.Text;
+                    }
                     req_inst.AlgoParams = req_params;
 
                     req_basket.Legs.Add(req_inst);
@@ -1897,7 +1900,6 @@ namespace com.galretra.api.managing
                 req.IsFromUi = isUI;
                 req.CustomerId = request.CustomerID;
                 req.BankNo = request.BankNo;
-                req.BankPassword = request.BankPassword;
 
                 if (!string.IsNullOrEmpty(request.BankPassword))
                 {

@@ -82,6 +82,20 @@ namespace GALRETRA.Tests.Managing
             Assert.True(SpinWait.SpinUntil(() => replies.OfType<BankTransferRecord>().Count(r => r.EntrustNo == entrustNo && r.Balance == 1000000) == 2, Wait));
         }
 
+        /// <summary>
+        /// A bank balance query without a bank password is sent without one.
+        /// </summary>
+        [Fact]
+        public void BankBalanceQueryWithoutPasswordIsAnswered()
+        {
+            StartServer(0);
+            var replies = new ConcurrentQueue<IMessage>();
+            connection.OnProtoMessageArrived += (sender, msg) => replies.Enqueue(msg);
+
+            connection.QueryBankBalance(new TRXBankBalanceQueryRequest { TradeUnit = 5001, BankNo = "1" });
+            Assert.True(SpinWait.SpinUntil(() => replies.OfType<BankTransferRecord>().Any(), Wait));
+        }
+
         [Fact]
         public void StartedCashBalanceTaskIsAnsweredAndQueried()
         {

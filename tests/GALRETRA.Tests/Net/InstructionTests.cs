@@ -116,5 +116,16 @@ namespace GALRETRA.Tests.Net
             Assert.Equal(InstructionStatus.InstructionDispatch, dispatched.Legs.Single().InstructionStatus);
             Assert.Equal(1001, dispatched.Legs.Single().TraderId);
         }
+
+        /// <summary>
+        /// A leg without a Text is sent like PlaceInstructioneOrder sends one.
+        /// </summary>
+        [Fact]
+        public void BasketLegWithoutTextIsSent()
+        {
+            var leg = new TRXInstructionOrder { ClientInstructionID = 42, ClientBasketID = 41, TradeUnit = 5001, Symbol = "600000", Market = TRXMarket.SH_A, Side = TRXSide.BUY, OrdType = TRXPriceType.LIMIT, InstructionQty = 100 };
+            connection.PlaceInstructionBasketOrder(new TRXInstructionBasket { ClientBasketID = 41, TradeUnit = 5001, DispatcherId = 1001, BasketName = "basket", Legs = new List<TRXInstructionOrder> { leg } });
+            Assert.Single(WaitPush<InstructionBasket>(b => b.ClientBasketId == 41).Legs);
+        }
     }
 }
