@@ -120,9 +120,9 @@ namespace GALRETRA.UI.CSS
             if (values.Length < 2) return GlobalBrush.Default.BrushStandard;
             if (values[0] == null || values[1] == null) return GlobalBrush.Default.BrushStandard;
             double currentValue;
-            // Second attempt turns '%' into '0', so "2.5%" is read as 2.50 with the same sign and
+            // Second attempt removes a trailing '%', so "2.5%" is read as 2.5 with the same sign and
             // ordering as 2.5.
-            if (!(double.TryParse(values[0].ToString(), out currentValue) || double.TryParse(values[0].ToString().Replace('%', '0'), out currentValue))) return GlobalBrush.Default.BrushStandard;
+            if (!(double.TryParse(values[0].ToString(), out currentValue) || double.TryParse(values[0].ToString().TrimEnd(new char[] { '%' }), out currentValue))) return GlobalBrush.Default.BrushStandard;
             double openValue;
             if (!double.TryParse(values[1].ToString(), out openValue)) return GlobalBrush.Default.BrushStandard;
             if (currentValue > openValue)
