@@ -135,7 +135,7 @@ namespace GALRETRA.UI.CSS.Controls
                 }
             }
 
-            if (e.Key == Key.Up)
+            if (e.Key == Key.Up && ListBox != null)
             {
                 if (ListBox.SelectedIndex > 0)
                 {
@@ -150,7 +150,7 @@ namespace GALRETRA.UI.CSS.Controls
                 ListBox.ScrollIntoView(ListBox.SelectedItem);
             }
 
-            if (e.Key == Key.Down)
+            if (e.Key == Key.Down && ListBox != null)
             {
                 if (ListBox.SelectedIndex < ItemsSource.Count() - 1)
                 {
