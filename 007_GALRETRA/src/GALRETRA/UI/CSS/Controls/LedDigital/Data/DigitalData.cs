@@ -18,6 +18,7 @@ namespace GALRETRA.UI.CSS.Controls.LedDigital.Data
         /// </summary>
         private static Color color; //记录颜色的存储
         private static bool isReSetColor;//是否重置颜色
+        private readonly HashSet<Brush> ownBrushes = new HashSet<Brush>();//本实例创建的画刷
 
         /// <summary>
         /// Property names must match DigitalType members, because SetDigitalType parses them by
@@ -116,13 +117,13 @@ namespace GALRETRA.UI.CSS.Controls.LedDigital.Data
                     var sb = pv.Brush as SolidColorBrush;
                     if (sb != null)
                     {
-                        // Because the flag and colour are static, a brush is replaced only when
-                        // its colour differs from the one recorded last by any instance.
-                        if (!isReSetColor || color != sb.Color)
+                        // A brush is replaced unless this instance created it for this segment.
+                        if (!ownBrushes.Contains(sb))
                         {
                             // The new brush has the same colour, so its Opacity can be set on the
                             // line below.
                             pv.Brush = new SolidColorBrush(sb.Color);
+                            ownBrushes.Add(pv.Brush);
                             isReSetColor = true;
                             color = sb.Color;
                         }
