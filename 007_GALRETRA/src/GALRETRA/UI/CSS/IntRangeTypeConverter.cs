@@ -44,13 +44,13 @@ namespace GALRETRA.UI.CSS {
             }
 
             decimal minimum;
-            // Numbers parse as decimal with the current culture, not the culture argument;
+            // Numbers parse as decimal with the invariant culture, as XAML writes them;
             // surrounding spaces are accepted, so "1, 5" works. Minimum is not checked against
             // maximum.
-            if (!decimal.TryParse( SplitArr[0], out minimum ))
+            if (!decimal.TryParse( SplitArr[0], NumberStyles.Number, CultureInfo.InvariantCulture, out minimum ))
                 return null;
             decimal maximum;
-            if (decimal.TryParse( SplitArr[1], out maximum ))
+            if (decimal.TryParse( SplitArr[1], NumberStyles.Number, CultureInfo.InvariantCulture, out maximum ))
                 return new Range( minimum, maximum,include );
             return null;
         }

@@ -1,6 +1,7 @@
 using GALRETRA.UI.CSS.Controls.LedDigital.Converter;
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 using System.Windows;
 
@@ -53,8 +54,8 @@ namespace GALRETRA.UI.CSS.Controls.LedDigital.Data
             double[] ret = new double[5];
             for (int i = 0; i < list.Count; i++)
             {
-                // Parsed with the current culture, the same culture ToString writes with.
-                ret[i] = double.Parse(list[i]);
+                // Parsed with the invariant culture, the same culture ToString writes with.
+                ret[i] = double.Parse(list[i], CultureInfo.InvariantCulture);
             }
             return new DigitalParam(ret[0], ret[1], ret[2], ret[3], ret[4]);
         }
@@ -82,8 +83,8 @@ namespace GALRETRA.UI.CSS.Controls.LedDigital.Data
         /// </summary>
         public override string ToString()
         {
-            return string.Format("{0},{1},{2},{3},{4}", BevelWidth.ToString(), DigitalHeight.ToString(),
-                DigitalWidth.ToString(), SegmentInterval.ToString(), SegmentThickness.ToString());
+            return string.Format("{0},{1},{2},{3},{4}", BevelWidth.ToString(CultureInfo.InvariantCulture), DigitalHeight.ToString(CultureInfo.InvariantCulture),
+                DigitalWidth.ToString(CultureInfo.InvariantCulture), SegmentInterval.ToString(CultureInfo.InvariantCulture), SegmentThickness.ToString(CultureInfo.InvariantCulture));
         }
     }
 }
