@@ -141,8 +141,8 @@ namespace GALRETRA.UI.CSS.Controls.LedDigital
         {
             base.OnPropertyChanged(e);
 
-            // A Foreground change only repaints the existing drawings; the geometry is not
-            // rebuilt.
+            // A Foreground change redraws the segments in the new brush and shows Value again; the
+            // segment geometry is not rebuilt.
             if (e.Property.Name == "Foreground")
             {
                 SetAllSegmentsColor();
@@ -253,10 +253,11 @@ namespace GALRETRA.UI.CSS.Controls.LedDigital
         {
             if (digitalData != null)
             {
-                foreach (var item in digitalData.GetType().GetProperties())
-                {
-                    ((GeometryDrawing)item.FastGetValue(digitalData)).Brush = Foreground;
-                }
+                digitalData = DrawSegments();
+
+                AddSegmentsToPanel();
+
+                digitalData.DisplayDigital(Value);
             }
         }
 
