@@ -271,6 +271,13 @@ namespace GALRETRA.UI.CSS.Controls.LedDigital
                     }
                 }
             }
+            else
+            {
+                for (int i = 0; i < digitalList.Count; i++)
+                {
+                    digitalList[i].Value = null;
+                }
+            }
         }
         #endregion
 
