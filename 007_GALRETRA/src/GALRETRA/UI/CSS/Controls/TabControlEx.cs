@@ -73,8 +73,8 @@ namespace GALRETRA.UI.CSS.Controls
         }
 
         /// <summary>
-        /// After ItemsSource changes, the list holds the TabItem objects themselves, not their
-        /// content. Items that are not TabItems are skipped, so plain data items give an empty
+        /// After ItemsSource changes, the list holds each TabItem's content, not the TabItem
+        /// itself. Items that are not TabItems are skipped, so plain data items give an empty
         /// list.
         /// </summary>
         protected override void OnItemsSourceChanged(System.Collections.IEnumerable oldValue,
@@ -88,7 +88,7 @@ namespace GALRETRA.UI.CSS.Controls
                 {
                     if (item is TabItem tabItem)
                     {
-                        itemContents.Add(tabItem);
+                        itemContents.Add(tabItem.Content);
                     }
                 }
             }
