@@ -50,14 +50,14 @@ namespace GALRETRA.UI.CSS
         }
 
         /// <summary>
-        /// Editing of the tracked editor ends whenever that editor does not hold focus at the time
-        /// of the click.
+        /// Editing of the tracked editor ends whenever neither that editor nor anything inside it
+        /// holds focus at the time of the click.
         /// </summary>
         private static void OnAnyMouseLeftButtonDownThunk(object sender, MouseButtonEventArgs e)
         {
             //判断当前单元格是否被编辑并且失去焦点
             if(EditingCell!=null)
-            if (!EditingCell.IsFocused && !(Keyboard.FocusedElement is DataGridCell) || !EditingCell.IsFocused)
+            if (!EditingCell.IsKeyboardFocusWithin && !(Keyboard.FocusedElement is DataGridCell) || !EditingCell.IsKeyboardFocusWithin)
                 {
                     if (EditingCell.IsEditing)
                         EditingCell.IsEditing = false;
