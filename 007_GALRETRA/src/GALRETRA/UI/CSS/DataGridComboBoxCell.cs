@@ -90,10 +90,10 @@ namespace GALRETRA.UI.CSS
 
         public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register(nameof(ItemsSource), typeof(IEnumerable), typeof(DataGridComboBoxCell), new PropertyMetadata(null));
         /// <summary>
-        /// The metadata default is a single DataTemplate instance that every cell shares unless
+        /// The metadata default is null, so the ComboBox uses its default item display unless
         /// ItemTemplate is set.
         /// </summary>
-        public static readonly DependencyProperty ItemTemplateProperty = DependencyProperty.Register(nameof(ItemTemplate), typeof(DataTemplate), typeof(DataGridComboBoxCell), new PropertyMetadata(new DataTemplate()));
+        public static readonly DependencyProperty ItemTemplateProperty = DependencyProperty.Register(nameof(ItemTemplate), typeof(DataTemplate), typeof(DataGridComboBoxCell), new PropertyMetadata(null));
         public static readonly DependencyProperty SelectedItemProperty = DependencyProperty.Register(nameof(SelectedItem), typeof(object), typeof(DataGridComboBoxCell), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
         /// <summary>
         /// Text is not two-way by default. An outer binding needs Mode=TwoWay to receive text typed
