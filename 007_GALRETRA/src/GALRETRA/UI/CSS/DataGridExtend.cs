@@ -5,6 +5,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
@@ -44,13 +45,15 @@ namespace GALRETRA.UI.CSS
             DependencyProperty.RegisterAttached("IsLiveSorting", typeof(bool), typeof(DataGridExtend), new PropertyMetadata(false, OnIsLiveSortingPropertyChanged));
 
         /// <summary>
-        /// This map is read from worker-thread loops, so it is a concurrent dictionary.
+        /// This map is read from worker-thread loops, so it is a concurrent dictionary. It holds
+        /// the token of the loop that runs for each grid.
         /// </summary>
-        private static readonly ConcurrentDictionary<DataGrid, bool> AutoRefrushMap = new ConcurrentDictionary<DataGrid, bool>();
+        private static readonly ConcurrentDictionary<DataGrid, object> AutoRefrushMap = new ConcurrentDictionary<DataGrid, object>();
         /// <summary>
-        /// This map is used only from UI-thread handlers.
+        /// This map is used only from UI-thread handlers. It holds its grids weakly, so a closed
+        /// grid can be collected.
         /// </summary>
-        private static readonly Dictionary<DataGrid, Dictionary<DataGridRow, bool>> DataGridRowHighLightMap = new Dictionary<DataGrid, Dictionary<DataGridRow, bool>>();
+        private static readonly ConditionalWeakTable<DataGrid, Dictionary<DataGridRow, bool>> DataGridRowHighLightMap = new ConditionalWeakTable<DataGrid, Dictionary<DataGridRow, bool>>();
 
         public static bool GetIsLiveSorting(DataGrid obj)
         {
@@ -189,12 +192,10 @@ namespace GALRETRA.UI.CSS
             var dataGrid = sender as DataGrid;
             if (dataGrid != null)
             {
-                // The indexer needs an entry for this grid. The entry is added in
-                // OnIsHighLightRowPropertyChanged before this handler is ever attached.
-                var rowHighLightMap = DataGridRowHighLightMap[dataGrid];
+                var rowHighLightMap = DataGridRowHighLightMap.GetOrCreateValue(dataGrid);
                 var highLightBrush = GetRowHighLightBrush(dataGrid);
                 //获取唯一的选中行
-                var rows = dataGrid.SelectedCells.Select(i => i.Column.GetCellContent(i.Item).FindParent<DataGridRow>()).Distinct()
+                var rows = dataGrid.SelectedCells.Select(i => i.Column.GetCellContent(i.Item)?.FindParent<DataGridRow>()).Where(i => i != null).Distinct()
                                                  .Select(i => new RowItem(i.GetIndex(), i)).OrderBy(i => i.Index).ToList();
                 //生成新的行索引
                 for (int i = 1; i < rows.Count; i++)
@@ -284,15 +285,21 @@ namespace GALRETRA.UI.CSS
             {
                 if ((bool)e.NewValue)
                 {
-                    AutoRefrushMap.AddOrUpdate(dataGrid, (bool)e.NewValue, (key, value) => { return (bool)e.NewValue; });
+                    var token = new object();
+                    AutoRefrushMap[dataGrid] = token;
+                    dataGrid.Unloaded -= DataGrid_Unloaded;
+                    dataGrid.Unloaded += DataGrid_Unloaded;
+                    dataGrid.Loaded -= DataGrid_Loaded;
+                    dataGrid.Loaded += DataGrid_Loaded;
                     Task.Run(() =>
                     {
                         try
                         {
-                            // The loop continues only while the map holds true for this grid.
-                            // Setting the property to false removes the entry, so the loop stops
-                            // after its current sleep, which can take up to 10 seconds.
-                            while (AutoRefrushMap.TryGetValue(dataGrid, out bool result) && result)
+                            // The loop continues only while the map holds its token for this grid.
+                            // Setting the property to false or unloading the grid removes the
+                            // entry, so the loop stops after its current sleep, which can take up
+                            // to 10 seconds; a loop started again on Loaded replaces the token.
+                            while (AutoRefrushMap.TryGetValue(dataGrid, out object result) && result == token)
                             {
                                 try
                                 {
@@ -335,16 +342,33 @@ namespace GALRETRA.UI.CSS
             }
         }
 
+        private static void DataGrid_Unloaded(object sender, RoutedEventArgs e)
+        {
+            var dataGrid = sender as DataGrid;
+            if (dataGrid != null)
+            {
+                AutoRefrushMap.TryRemove(dataGrid, out var result);
+            }
+        }
+
+        private static void DataGrid_Loaded(object sender, RoutedEventArgs e)
+        {
+            var dataGrid = sender as DataGrid;
+            if (dataGrid != null)
+            {
+                if (GetIsAutoRefrushSort(dataGrid) && !AutoRefrushMap.ContainsKey(dataGrid))
+                {
+                    OnIsAutoRefrushSortPropertyChanged(dataGrid, new DependencyPropertyChangedEventArgs(IsAutoRefrushSortProperty, false, true));
+                }
+            }
+        }
+
         private static void OnIsHighLightRowPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var dataGrid = d as DataGrid;
             if (dataGrid != null)
             {
-                if (!DataGridRowHighLightMap.ContainsKey(dataGrid))
-                {
-                    DataGridRowHighLightMap.Add(dataGrid, new Dictionary<DataGridRow, bool>());
-                }
-                var rowHighLightMap = DataGridRowHighLightMap[dataGrid];
+                var rowHighLightMap = DataGridRowHighLightMap.GetOrCreateValue(dataGrid);
                 // Outlining is used only when SelectionUnit is not FullRow. Removing the handler
                 // before adding it keeps it attached once, even when the property is set to true
                 // more than once.
