@@ -450,7 +450,7 @@ namespace GALRETRA.UI.CSS
         /// <summary>
         /// Virtualized groups only create their Expanders once they scroll into view or their
         /// parents open. The method therefore re-checks after 50 ms on the UI thread until no
-        /// Expander under the panel differs from the target state.
+        /// Expander named "Expander" under the panel differs from the target state.
         /// </summary>
         private static void SetExpandStatue(object expander, bool IsExpanded)
         {
@@ -461,9 +461,9 @@ namespace GALRETRA.UI.CSS
                 if (vsp != null)
                 {
                     var childs = vsp.FindVisualChilds<Expander>();
-                    // Recursion stops once every Expander under the panel already matches the
-                    // requested state.
-                    if (childs.Any(i => i.IsExpanded != IsExpanded))//这里有判断一下，等于当前状态的Expander就不需要修改啦
+                    // Recursion stops once every Expander named "Expander" under the panel already
+                    // matches the requested state.
+                    if (childs.Any(i => i.Name == "Expander" && i.IsExpanded != IsExpanded))//这里有判断一下，等于当前状态的Expander就不需要修改啦
                     {
                         if (!childs.IsEmpty())
                         {
