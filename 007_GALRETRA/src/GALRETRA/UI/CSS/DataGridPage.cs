@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using System.Windows.Controls;
 using System.Windows;
 using System.ComponentModel;
@@ -21,7 +22,7 @@ namespace GALRETRA.UI.CSS
         /// Maps each DataGrid to its paging control. A grid is added only when its page size is
         /// positive, and the first control registered for a grid is kept.
         /// </summary>
-        private static readonly Dictionary<DataGrid, DataGridPage> Map = new Dictionary<DataGrid, DataGridPage>();
+        private static readonly ConditionalWeakTable<DataGrid, DataGridPage> Map = new ConditionalWeakTable<DataGrid, DataGridPage>();
 
         static DataGridPage()
         {
@@ -117,9 +118,10 @@ namespace GALRETRA.UI.CSS
             // that never registered a page control.
             if (!DesignerHelper.IsInDesignModeStatic)
             {
-                if (Map.ContainsKey(dataGrid))
+                DataGridPage page;
+                if (Map.TryGetValue(dataGrid, out page))
                 {
-                    return Map[dataGrid];
+                    return page;
                 }
             }
             return null;
@@ -156,7 +158,8 @@ namespace GALRETRA.UI.CSS
                 if (this.PageSize > 0)
                 {
                     DataGridPageModel = new DataGridPageModel(this);
-                    if (!Map.ContainsKey(DataGridOwner))
+                    DataGridPage existing;
+                    if (!Map.TryGetValue(DataGridOwner, out existing))
                     {
                         Map.Add(DataGridOwner, this);
                     }
