@@ -118,6 +118,10 @@ namespace GALRETRA.UI.CSS
             // Both template parts must exist. A missing one throws here.
             ExportButton.Click += ExportButton_Click;
             FilterButton.Click += FilterButton_Click;
+            if (DataGridOwner != null)
+            {
+                ExportButton.Visibility = DataGridStatistics.GetHasExportButton(DataGridOwner) ? Visibility.Visible : Visibility.Collapsed;
+            }
         }
         protected T GetChildControl<T>(string controlName) where T : DependencyObject =>
             GetTemplateChild(controlName) as T;
