@@ -25,8 +25,8 @@ namespace GALRETRA.UI.CSS
             Loaded -= DeleteItem_Loaded;
             Loaded += DeleteItem_Loaded;
 
-            DeleteItemEvent.OnDeleteOpened -= DeleteItemEvent_OnDeleteOpened;
-            DeleteItemEvent.OnDeleteOpened += DeleteItemEvent_OnDeleteOpened;
+            Unloaded -= DeleteItem_Unloaded;
+            Unloaded += DeleteItem_Unloaded;
             // Re-raises the wheel as a bubbling MouseWheel from this control, so ancestors such as
             // a scrolling list receive it.
             PreviewMouseWheel += (sender, e) =>
@@ -34,6 +34,7 @@ namespace GALRETRA.UI.CSS
                 MouseWheelEventArgs eventArg = new MouseWheelEventArgs(e.MouseDevice, e.Timestamp, e.Delta);
                 eventArg.RoutedEvent = MouseWheelEvent;
                 eventArg.Source = sender;
+                e.Handled = true;
                 RaiseEvent(eventArg);
             };
         }
@@ -234,6 +235,13 @@ namespace GALRETRA.UI.CSS
             // null before loading. Items with no ItemsControl ancestor also get null, and null
             // equals null, so such items close each other.
             GroupName = itemsControl?.GetHashCode().ToString();
+            DeleteItemEvent.OnDeleteOpened -= DeleteItemEvent_OnDeleteOpened;
+            DeleteItemEvent.OnDeleteOpened += DeleteItemEvent_OnDeleteOpened;
+        }
+
+        private void DeleteItem_Unloaded(object sender, RoutedEventArgs e)
+        {
+            DeleteItemEvent.OnDeleteOpened -= DeleteItemEvent_OnDeleteOpened;
         }
 
         private void DeleteItem_MouseEnter(object sender, MouseEventArgs e)
