@@ -340,10 +340,10 @@ namespace GALRETRA.UI.Framework
                             return JsonConvert.SerializeObject(v); 
                         return v; 
                     }).ToList();
-                    foreach (var column in row)
+                    for (var k = 0; k < row.Count; k++)
                     {
                         // Data rows start at sheet row 2, below the header.
-                        SetCellValue(sheet.Cell(2 + i, row.IndexOf(column) + 1), column);
+                        SetCellValue(sheet.Cell(2 + i, k + 1), row[k]);
                     }
                     count = row.Count();
                     i++;
@@ -685,7 +685,7 @@ namespace GALRETRA.UI.Framework
         /// </summary>
         public static IEnumerable<T> ImportData<T>(this object source) where T : new()
         {
-            // Reads a comma-separated text file into T. Line 1 is a header and is skipped, and
+            // Reads the workbook's first sheet into T. Row 1 is a header and is skipped, and
             // columns are matched to T's mapped properties by position.
             if (source == null) throw new ArgumentNullException(nameof(source));
 
@@ -700,20 +700,20 @@ namespace GALRETRA.UI.Framework
 
             if (ofd.ShowDialog() != true) return null;
 
-            using var sr = new StreamReader(ofd.FileName);
+            using var wb = new XLWorkbook(ofd.FileName);
+            var sheet = wb.Worksheet(1);
+            var lastColumn = sheet.LastColumnUsed()?.ColumnNumber() ?? 0;
 
             var type = typeof(T);
 
             int rowIndex = 0;
 
-            string strLine = sr.ReadLine();
-            while (strLine != null)
+            foreach (var sheetRow in sheet.RowsUsed())
             {
                 if (rowIndex > 0)
                 {
-                    // Fields are split on every comma with no quote handling. A line with fewer
-                    // fields than properties throws at the index.
-                    var values = strLine.Split(',');
+                    // A sheet with fewer columns than properties throws at the index.
+                    var values = Enumerable.Range(1, lastColumn).Select(c => sheetRow.Cell(c).GetString()).ToArray();
                     var properties = type.GetProperties().Where(i => Attribute.GetCustomAttribute(i, typeof(NotMappedAttribute)) == null).ToList();
 
                     T item = new();
@@ -768,7 +768,6 @@ namespace GALRETRA.UI.Framework
                 }
 
                 rowIndex++;
-                strLine = sr.ReadLine();
             }
 
             return results;

@@ -305,9 +305,9 @@ namespace GALRETRA.UI.CSS
                             // so enum properties are written as JSON.
                             return ColumnMapping.Contains(i.PropertyType) ? value : (object)JsonConvert.SerializeObject(value);
                         }).ToList();
-                        foreach (var item1 in itemValues)
+                        for (var k = 0; k < itemValues.Count; k++)
                         {
-                            ws.Cell(2 + j, itemValues.IndexOf(item1) + 1).SetCellValue(item1);
+                            ws.Cell(2 + j, k + 1).SetCellValue(itemValues[k]);
                         }
                         colCount = itemValues.Count;
                         j++;
@@ -346,20 +346,20 @@ namespace GALRETRA.UI.CSS
                 return null;
             }
 
-            // The file is read as plain comma-separated text, one record per line; the first line
+            // The workbook's first sheet is read, one record per row; the first row
             // is the header and is skipped.
-            using (var sr = new StreamReader(openFileDialog.FileName))
+            using (var wb = new XLWorkbook(openFileDialog.FileName))
             {
                 var t = typeof(T);
                 var index = 0;
-                var line = sr.ReadLine();
-                while (line != null)
+                var ws = wb.Worksheet(1);
+                var lastColumn = ws.LastColumnUsed()?.ColumnNumber() ?? 0;
+                foreach (var sheetRow in ws.RowsUsed())
                 {
                     if (index > 0)
                     {
-                        // Plain Split(','), so a field with a comma inside shifts every later
-                        // column. A line with fewer fields than properties throws when indexed.
-                        var rows = line.Split(',');
+                        // A sheet with fewer columns than properties throws when indexed.
+                        var rows = Enumerable.Range(1, lastColumn).Select(c => sheetRow.Cell(c).GetString()).ToArray();
                         // Columns map to properties by position, using the same NotMapped filter
                         // as the export.
                         var properties = t.GetProperties().Where(
@@ -423,7 +423,6 @@ namespace GALRETRA.UI.CSS
                     }
 
                     index++;
-                    line = sr.ReadLine();
                 }
             }
 
