@@ -222,7 +222,10 @@ namespace GALRETRA.UI.CSS
 		{
 			// Example: width 330, ItemMargin 10, MinItemWidth 100 gives floor(340 / 110) = 3 per
 			// row.
-			return (int) Math.Floor((finalSize.Width + ItemMargin)/(MinItemWidth + ItemMargin));
+			double itemSpan = MinItemWidth + ItemMargin;
+			if (itemSpan <= 0)
+				return 1;
+			return Math.Max(1, (int) Math.Floor((finalSize.Width + ItemMargin)/itemSpan));
 		}
 
 		private double CalculateItemWidth(double totalWidth, int itemCountInRow)
