@@ -260,12 +260,16 @@ namespace GALRETRA.UI.CSS
             {
                 return FilterResult[key];
             }
-            // Text matches on the raw value or on its initials. The initials are upper-cased on
-            // both sides, so that form ignores case. With nothing ticked, the tick check passes
-            // every value.
+            // Text matches on the raw value or on its initials; negated types must hold for both.
+            // The initials are upper-cased on both sides, so that form ignores case. With nothing
+            // ticked, the tick check passes every value.
+            var negated = SearchType == SearchType.NotEquals || SearchType == SearchType.NotContains
+                || SearchType == SearchType.NotLike || SearchType == SearchType.NotMatch
+                || SearchType == SearchType.NotStartsWith || SearchType == SearchType.NotEndsWith;
             var f = (FilterText.IsEmpty() 
-                || Search(value?.ToString(),FilterText,SearchType) 
-                || Search(value != null ? Chinese2Spell.FirstPY(value.ToString()).ToUpper() : null, FilterText.ToUpper(), SearchType)) 
+                || (negated
+                    ? Search(value?.ToString(),FilterText,SearchType) && Search(value != null ? Chinese2Spell.FirstPY(value.ToString()).ToUpper() : null, FilterText.ToUpper(), SearchType)
+                    : Search(value?.ToString(),FilterText,SearchType) || Search(value != null ? Chinese2Spell.FirstPY(value.ToString()).ToUpper() : null, FilterText.ToUpper(), SearchType))) 
                 && (CheckFilters.Where(i => i.IsChecked).IsEmpty()
                 || CheckFilters?.Where(i => i.IsChecked).Select(i => i.Content).Contains(value) == true) 
 && ((FilterType.HasFlag(FilterType.EnableRang) == false) || Range.IsIn(value.As<T>()));
@@ -396,11 +400,11 @@ namespace GALRETRA.UI.CSS
                         return !Regex.IsMatch(source, WildCardToRegex(filter), RegexOptions.IgnoreCase);
 
                     case SearchType.Match:
-                        var r = new Regex(filter);
                         if (filter == "*")
                         {
                             return true;
                         }
+                        var r = new Regex(filter);
                         return Regex.IsMatch(source, filter, RegexOptions.IgnoreCase);
 
                     case SearchType.NotMatch:
