@@ -242,6 +242,11 @@ namespace GALRETRA.UI.CSS
 
         private void ScrollToSelection(int index)
         {
+            if (this.itemsControl == null || this.scrollViewer == null)
+            {
+                return;
+            }
+
             if (index < 0 || index >= this.itemsControl.Items.Count)
             {
                 return;
@@ -275,6 +280,11 @@ namespace GALRETRA.UI.CSS
 
         private void SetIsEnableManipulationBoundaryFeedbackProperty()
         {
+            if (this.itemsControl == null)
+            {
+                return;
+            }
+
             if (this.IsEnableManipulationBoundaryFeedback)
             {
                 this.itemsControl.ManipulationBoundaryFeedback += this.UIElement_ManipulationBoundaryFeedback;
