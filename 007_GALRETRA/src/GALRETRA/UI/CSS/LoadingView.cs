@@ -117,7 +117,7 @@ namespace GALRETRA.UI.CSS
                 var content = owner.Content as Grid;
                 if (content != null)
                 {
-                    if (content.RowDefinitions.Count != 1 || content.ColumnDefinitions.Count != 1)
+                    if (content.RowDefinitions.Count > 1 || content.ColumnDefinitions.Count > 1)
                     {
                         var grid = new Grid();
                         owner.Content = grid;
@@ -154,14 +154,14 @@ namespace GALRETRA.UI.CSS
 
                 // Each set starts a new animation loop that runs until the overlay is collapsed,
                 // so repeated sets while it is visible leave several loops writing to the text.
-                // The Visibility read happens off the UI thread and can throw; that exception is
-                // only logged.
+                // The Visibility read is marshalled to the UI thread; any exception is only
+                // logged.
                 Task.Run(() =>
                 {
                     try
                     {
                         int count = 0;
-                        while (Visibility == Visibility.Visible)
+                        while (Dispatcher.Invoke(() => Visibility) == Visibility.Visible)
                         {
                             string str = string.Empty;
                             for (int i = 0; i < count; i++)
@@ -274,7 +274,10 @@ namespace GALRETRA.UI.CSS
                     // thread, so the result is delivered before the count drops.
                     loadingView.Dispatcher.Invoke(() =>
                                                    {
-                                                       loadingView.Visibility = Visibility.Collapsed;
+                                                       if (ShowCount == 1)
+                                                       {
+                                                           loadingView.Visibility = Visibility.Collapsed;
+                                                       }
                                                        syncAction?.Invoke(res);
                                                    });
                 }
@@ -350,7 +353,10 @@ namespace GALRETRA.UI.CSS
                     }
                     loadingView.Dispatcher.Invoke(() =>
                                                 {
-                                                    loadingView.Visibility = Visibility.Collapsed;
+                                                    if (ShowCount == 1)
+                                                    {
+                                                        loadingView.Visibility = Visibility.Collapsed;
+                                                    }
                                                     syncAction?.Invoke();
                                                 });
                 }
@@ -386,12 +392,12 @@ namespace GALRETRA.UI.CSS
                 // throws.
                 SemaphoreDic.TryAdd(key, new Semaphore(0, maximumCount));
             }
-            ShowCount++;
-            loadingView.Visibility = Visibility.Visible;
-            loadingView.Title = title;
             // Unlike the variants with a sync callback, there is no host-window fallback here;
             // with no current window, the Owner setter throws on the UI thread.
             Owner = WindowsManager.Instance.CurrentWindow;
+            ShowCount++;
+            loadingView.Visibility = Visibility.Visible;
+            loadingView.Title = title;
 
             Task.Run(() =>
             {
@@ -440,10 +446,10 @@ namespace GALRETRA.UI.CSS
             {
                 SemaphoreDic.TryAdd(key, new Semaphore(0, maximumCount));
             }
+            Owner = WindowsManager.Instance.CurrentWindow;
             ShowCount++;
             loadingView.Visibility = Visibility.Visible;
             loadingView.Title = title;
-            Owner = WindowsManager.Instance.CurrentWindow;
             Task.Run(() =>
             {
                 try
