@@ -241,7 +241,13 @@ namespace GALRETRA.UI.CSS
             }
             else
             {
-                fele.Loaded += (sender, e1) => SetValue();
+                RoutedEventHandler onLoaded = null;
+                onLoaded = (sender, e1) =>
+                           {
+                               fele.Loaded -= onLoaded;
+                               SetValue();
+                           };
+                fele.Loaded += onLoaded;
             }
             
             void SetValue()
