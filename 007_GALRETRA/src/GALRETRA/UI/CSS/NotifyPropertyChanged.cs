@@ -19,10 +19,12 @@ namespace GALRETRA.UI.CSS
     public abstract class NotifyPropertyChanged : INotifyPropertyChanged
     {
         /// <summary>
-        /// Static and keyed by property name only, so all instances share one pending delayed
-        /// notice per name. It is raised for the instance that created the entry.
+        /// Per instance and keyed by property name, so each instance keeps one pending delayed
+        /// notice per name. It is raised for the instance that owns the map, which is made on
+        /// the first delayed notice.
         /// </summary>
-        private static readonly ConcurrentDictionary<string, DelayNotification<bool>> DelayNofityMap = new ConcurrentDictionary<string, DelayNotification<bool>>();
+        private ConcurrentDictionary<string, DelayNotification<bool>> delayNofityMap;
+        private ConcurrentDictionary<string, DelayNotification<bool>> DelayNofityMap => System.Threading.LazyInitializer.EnsureInitialized(ref delayNofityMap);
 
         public event PropertyChangedEventHandler PropertyChanged;
 
