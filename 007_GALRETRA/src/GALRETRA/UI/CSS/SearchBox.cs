@@ -65,7 +65,7 @@ namespace GALRETRA.UI.CSS
 		private bool isEnabledNextPage;
 
 		/// <summary>
-		/// Set on Enter so the pending delayed search skips one run; that run resets it.
+		/// Set on Enter so the pending delayed search skips one run; that run, or the next typing, resets it.
 		/// </summary>
 		private bool isKeyEnter;
 
@@ -458,6 +458,7 @@ namespace GALRETRA.UI.CSS
 
 		private void PARTTextBox_TextChanged(object sender, TextChangedEventArgs e)
 		{
+			this.isKeyEnter = false;
 			this.Text = this.PARTTextBox.Text;
 			if (this.DelaySearch == null)
 			{
