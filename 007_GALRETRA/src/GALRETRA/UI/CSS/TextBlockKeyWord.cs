@@ -63,7 +63,7 @@ namespace GALRETRA.UI.CSS {
             if (DesignerHelper.IsInDesignModeStatic)
                 return;
             // Nothing is touched unless the keyword, Text and brush are all present.
-            if (String.IsNullOrWhiteSpace( KeyWord ) || String.IsNullOrWhiteSpace( Text ) || KeyWordBrush == null)
+            if (this.textBlock == null || String.IsNullOrWhiteSpace( KeyWord ) || String.IsNullOrWhiteSpace( Text ) || KeyWordBrush == null)
                 return;
             bool isTotalPingYin = false;
             // The runs are built from the TextBlock's own text, while matching uses the Text
@@ -79,7 +79,7 @@ namespace GALRETRA.UI.CSS {
             // of pinyin.
             if (this.IsHanZi( KeyWord ))
             {
-                listIndex.AddRange( Regex.Matches( highLightSource.ToLower(), KeyWord.ToLower() ).OfType<Match>().Select( t => t.Index ) );
+                listIndex.AddRange( Regex.Matches( highLightSource.ToLower(), Regex.Escape( KeyWord.ToLower() ) ).OfType<Match>().Select( t => t.Index ) );
             } else if (!this.Text.Contains( "," ))
             {
                 var totalPinYin = PinYinConverterHelp.GetTotalPingYin( this.Text );
@@ -90,10 +90,10 @@ namespace GALRETRA.UI.CSS {
                     // Syllables of the first full-pinyin reading, one per character, so a
                     // syllable's list position is its character position.
                     var splitPingYin = totalPinYin._TotalPingYin[0].Split( ',' ).ToList();
-                    listIndex.AddRange( Regex.Matches( firstPingYin.ToLower(), KeyWord.ToLower() ).OfType<Match>().Select( t => t.Index ) );//匹配首字母
-                    if (!Regex.Matches( fullPingYin.ToLower(), KeyWord.ToLower() ).OfType<Match>().Select( t => t.Index ).IsEmpty())
+                    listIndex.AddRange( Regex.Matches( firstPingYin.ToLower(), Regex.Escape( KeyWord.ToLower() ) ).OfType<Match>().Select( t => t.Index ) );//匹配首字母
+                    if (!Regex.Matches( fullPingYin.ToLower(), Regex.Escape( KeyWord.ToLower() ) ).OfType<Match>().Select( t => t.Index ).IsEmpty())
                     {
-                        listIndex.AddRange( Regex.Matches( fullPingYin.ToLower(), KeyWord.ToLower() ).OfType<Match>().Select( t => t.Index ) );//匹配全拼
+                        listIndex.AddRange( Regex.Matches( fullPingYin.ToLower(), Regex.Escape( KeyWord.ToLower() ) ).OfType<Match>().Select( t => t.Index ) );//匹配全拼
                         isTotalPingYin = true;
                     }
                     // A syllable contained in the keyword marks that character; e.g. syllables
@@ -105,13 +105,13 @@ namespace GALRETRA.UI.CSS {
                     }
                 } else
                 {
-                    listIndex.AddRange( Regex.Matches( this.Text.ToLower(), KeyWord.ToLower() ).OfType<Match>().Select( t => t.Index ) );
+                    listIndex.AddRange( Regex.Matches( this.Text.ToLower(), Regex.Escape( KeyWord.ToLower() ) ).OfType<Match>().Select( t => t.Index ) );
                 }
             } else //多音字匹配不区分
             {
                 foreach (var item in Text.Split(','))
                 {
-                    listIndex.AddRange( Regex.Matches( item.ToLower(), KeyWord.ToLower() ).OfType<Match>().Select( t => t.Index ) );
+                    listIndex.AddRange( Regex.Matches( item.ToLower(), Regex.Escape( KeyWord.ToLower() ) ).OfType<Match>().Select( t => t.Index ) );
                 }
             }
             foreach (int index in listIndex)
