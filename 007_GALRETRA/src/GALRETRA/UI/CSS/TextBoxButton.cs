@@ -23,8 +23,8 @@ namespace GALRETRA.UI.CSS
         }
 
         /// <summary>
-        /// Static lookup from button to the TextBox found when the flag was set; read on each
-        /// click.
+        /// Static lookup from button to its TextBox, found when the flag is set and again on
+        /// Loaded, dropped on Unloaded; read on each click.
         /// </summary>
         private static readonly Dictionary<Button, TextBox> TextBoxMap = new Dictionary<Button, TextBox>();
 
@@ -41,6 +41,27 @@ namespace GALRETRA.UI.CSS
             }
         }
 
+        private static void Button_Loaded(object sender, RoutedEventArgs e) {
+            var button = sender as Button;
+            if (button == null || TextBoxMap.ContainsKey( button ))
+            {
+                return;
+            }
+            var textbox = button.FindParent<TextBox>();
+            if (textbox != null)
+            {
+                TextBoxMap.Add( button, textbox );
+            }
+        }
+
+        private static void Button_Unloaded(object sender, RoutedEventArgs e) {
+            var button = sender as Button;
+            if (button != null)
+            {
+                TextBoxMap.Remove( button );
+            }
+        }
+
         private static void OnIsClearButtonPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
             var button = d as Button;
             if (button == null)
@@ -50,8 +71,8 @@ namespace GALRETRA.UI.CSS
             bool flag = (bool)e.NewValue;
             if (flag)
             {
-                // The TextBox is looked up once, at the moment the flag turns true; if none is
-                // found yet, no handler is attached.
+                // The TextBox is looked up when the flag turns true; if none is found yet, no
+                // handler is attached.
                 var textbox = button.FindParent<TextBox>();
                 if (textbox == null)
                 {
@@ -65,9 +86,16 @@ namespace GALRETRA.UI.CSS
                 // Removing first keeps repeated true values from attaching the handler twice.
                 button.Click -= Button_Click;
                 button.Click += Button_Click;
+                button.Loaded -= Button_Loaded;
+                button.Loaded += Button_Loaded;
+                button.Unloaded -= Button_Unloaded;
+                button.Unloaded += Button_Unloaded;
             } else
             {
                 button.Click -= Button_Click;
+                button.Loaded -= Button_Loaded;
+                button.Unloaded -= Button_Unloaded;
+                TextBoxMap.Remove( button );
             }
         }
     }
