@@ -152,6 +152,7 @@ namespace GALRETRA.UI.CSS
             {
                 // IsShowing is tested and set under the lock together with the dequeue, so one
                 // caller starts a toast.
+                while (messageQueue.Count > 0 && messageQueue.Peek().IsEmpty()) messageQueue.Dequeue();
                 if (IsShowing || messageQueue.Count <= 0) return;
                 IsShowing = true;
                 TryShow(messageQueue.Dequeue());
