@@ -46,6 +46,8 @@ namespace GALRETRA.UI.CSS
                         grid.Children.Remove(this);
                 }
 
+                if (owner != null)
+                    owner.Closing -= Value_Closing;
                 owner = value;
                 if (value == null) return;
                 // Removing first keeps repeated assignment of the same window from stacking
