@@ -43,6 +43,8 @@ namespace GALRETRA.UI.CSS.Utilitys.Dock
 
         private static Forms.Screen[] screens;
 
+        private static double scale;
+
         /// <summary>
         /// Each screen gets an unshown Window keyed with the screen bounds, so screen edges sit in
         /// the same border tables as real windows.
@@ -54,19 +56,22 @@ namespace GALRETRA.UI.CSS.Utilitys.Dock
             RightBorder = new Dictionary<Window, double>();
             BottomBorder = new Dictionary<Window, double>();
             screens = Forms.Screen.AllScreens;
+            // Screen bounds are in physical pixels; window positions are in device-independent units.
+            scale = SystemParameters.PrimaryScreenWidth / Forms.Screen.PrimaryScreen.Bounds.Width;
             foreach (Forms.Screen screen in screens)
             {
                 Window w = new Window()
                 {
-                    Left = screen.Bounds.Left,
-                    Top = screen.Bounds.Top,
-                    Width = screen.Bounds.Width,
-                    Height = screen.Bounds.Height
+                    Left = screen.Bounds.Left * scale,
+                    Top = screen.Bounds.Top * scale,
+                    Width = screen.Bounds.Width * scale,
+                    Height = screen.Bounds.Height * scale
                 };
-                LeftBorder.Add(w, screen.Bounds.Left);
-                TopBorder.Add(w, screen.Bounds.Top);
-                RightBorder.Add(w, screen.Bounds.Right);
-                BottomBorder.Add(w, screen.Bounds.Bottom);
+                w.Close();
+                LeftBorder.Add(w, screen.Bounds.Left * scale);
+                TopBorder.Add(w, screen.Bounds.Top * scale);
+                RightBorder.Add(w, screen.Bounds.Right * scale);
+                BottomBorder.Add(w, screen.Bounds.Bottom * scale);
             }
 
             Windows = new List<Window>();
@@ -213,8 +218,8 @@ namespace GALRETRA.UI.CSS.Utilitys.Dock
             if (window == window1)
                 // 相同窗体
                 return false;
-            var p = new System.Drawing.Point((int)window.Left, (int)window.Top);
-            var p1 = new System.Drawing.Point((int)window1.Left, (int)window1.Top);
+            var p = new System.Drawing.Point((int)(window.Left / scale), (int)(window.Top / scale));
+            var p1 = new System.Drawing.Point((int)(window1.Left / scale), (int)(window1.Top / scale));
             var screen = screens.FirstOrDefault(i => i.Bounds.Contains(p));
             return screen?.Bounds.Contains(p1) == true;
         }
