@@ -36,13 +36,6 @@ namespace GALRETRA.UI.CSS.Utilitys
 
 		private bool isSettingTip;
 
-		public Intelligent()
-		{
-			// Subscribes to the shared popup on construction, so every instance hears every
-			// selection; Popup_OnSelectedTip returns early when the target is another instance.
-			popup.OnSelectedTip += Popup_OnSelectedTip;
-		}
-
 		public Point TipPoint { get; private set; }
 
 		public IDictionary<string, Func<IEnumerable<string>>> TipsMap
@@ -66,6 +59,8 @@ namespace GALRETRA.UI.CSS.Utilitys
 			AssociatedObject.GotFocus += AssociatedObject_GotFocus;
 			AssociatedObject.LostFocus += AssociatedObject_LostFocus;
 			AssociatedObject.TextChanged += AssociatedObject_TextChanged;
+			popup.OnSelectedTip -= Popup_OnSelectedTip;
+			popup.OnSelectedTip += Popup_OnSelectedTip;
 			AssociatedObject.ToolTip = "Ctrl + J 唤起智能提醒";
 		}
 
@@ -76,6 +71,7 @@ namespace GALRETRA.UI.CSS.Utilitys
 			AssociatedObject.GotFocus -= AssociatedObject_GotFocus;
 			AssociatedObject.LostFocus -= AssociatedObject_LostFocus;
 			AssociatedObject.TextChanged -= AssociatedObject_TextChanged;
+			popup.OnSelectedTip -= Popup_OnSelectedTip;
 		}
 
 		private void AssociatedObject_GotFocus(object sender, RoutedEventArgs e)
@@ -150,7 +146,7 @@ namespace GALRETRA.UI.CSS.Utilitys
 			// last '.' is removed first, and len records how far the caret moves back.
 			if (!TipsMap.ContainsKey(chartag))
 			{
-				int index = AssociatedObject.Text.Substring(0, AssociatedObject.SelectionStart - 1).LastIndexOf('.');
+				int index = AssociatedObject.Text.Substring(0, Math.Max(AssociatedObject.SelectionStart - 1, 0)).LastIndexOf('.');
 				// Example: "a.bc" with the caret at 4 gives index 1, so len = 2 and "bc" is
 				// removed.
 				len = AssociatedObject.SelectionStart - index - 1;
@@ -163,7 +159,7 @@ namespace GALRETRA.UI.CSS.Utilitys
 				var str = AssociatedObject.Text.Substring(AssociatedObject.SelectionStart);
 				char[] chars = TipsMap.Select(i => { return i.Key.FirstOrDefault(); }).ToArray();
 				int index = str.IndexOfAny(chars);
-				if (index > 0)
+				if (index >= 0)
 				{
 					str = str.Substring(0, index);
 				}
