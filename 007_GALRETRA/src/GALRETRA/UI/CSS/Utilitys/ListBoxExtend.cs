@@ -127,7 +127,7 @@ namespace GALRETRA.UI.CSS.Utilitys
 			var datagrid = sv.FindParent<DataGrid>();
 			// The wheel is forwarded only at the top or bottom edge, so an inner list at its limit
 			// lets the outer Selector or DataGrid scroll.
-			if ((sv.VerticalOffset >= sv.ScrollableHeight - 0f) || (sv.VerticalOffset <= 0f))
+			if ((sv.VerticalOffset >= sv.ScrollableHeight - 0f && e.Delta < 0) || (sv.VerticalOffset <= 0f && e.Delta > 0))
 			{
 				MouseWheelEventArgs forward = new MouseWheelEventArgs(e.MouseDevice, e.Timestamp, e.Delta);
 				// A new args object is raised as a bubbling MouseWheel on the parent, since the
