@@ -73,8 +73,8 @@ namespace GALRETRA.UI.CSS.Utilitys
 				var rect = new Rect(width * x, height * y, width, height);
 				var window = new TWindow
 				{
-					Left = rect.X + screen.WorkingArea.X,
-					Top = rect.Y + screen.WorkingArea.Y,
+					Left = rect.X + screen.WorkingArea.X / dpi.X,
+					Top = rect.Y + screen.WorkingArea.Y / dpi.Y,
 					Width = rect.Width,
 					Height = rect.Height,
 					WindowStartupLocation = WindowStartupLocation.Manual,
@@ -121,9 +121,11 @@ namespace GALRETRA.UI.CSS.Utilitys
 		{
 			if (Application.Current.MainWindow == null)
 			{
-				// With no main window this returns (0,0), and dividing by it in DisplayToScreen
-				// gives infinite sizes.
-				return default;
+				// With no main window the scale is read from the desktop instead.
+				using (var desktop = System.Drawing.Graphics.FromHwnd(IntPtr.Zero))
+				{
+					return new Point(desktop.DpiX / DpiPercent, desktop.DpiY / DpiPercent);
+				}
 			}
 			var interopHelper = new WindowInteropHelper(Application.Current.MainWindow);
 			using (var g = System.Drawing.Graphics.FromHwnd(interopHelper.Handle))
