@@ -162,13 +162,13 @@ namespace GALRETRA.UI.CSS
         public static MessageBoxResult Show(string messageBoxText, string caption, MessageBoxButton button = MessageBoxButton.OK, MessageBoxImage icon = MessageBoxImage.Asterisk,
 			MessageBoxResult defaultResult = MessageBoxResult.None, MessageBoxOptions options = MessageBoxOptions.None,Action noTipAction=null, SizeToContent sizeToContent=SizeToContent.Manual)
 		{
-			// The returned value is whatever res holds when control comes back, which is
-			// defaultResult if the delegate has not run by then.
+			// Invoke waits for the dialog on the UI thread, so the clicked result is returned
+			// from any thread.
 			MessageBoxResult  res = defaultResult;
-			GALRETRA.UI.Utility.DispatcherHelper.CheckBeginInvokeOnUI(() =>
+			Application.Current.Dispatcher.Invoke(new Action(() =>
 			{
 				res = MessageBoxExWindow.Show(messageBoxText, caption, button, icon, defaultResult, options, noTipAction, sizeToContent);
-			});
+			}));
 
 			return res;
 		}
@@ -178,11 +178,11 @@ namespace GALRETRA.UI.CSS
               MessageBoxResult defaultResult = MessageBoxResult.None, MessageBoxOptions options = MessageBoxOptions.None,Action noTipAction=null, SizeToContent sizeToContent = SizeToContent.Manual)
         {
 			MessageBoxResult res = defaultResult;
-			GALRETRA.UI.Utility.DispatcherHelper.CheckBeginInvokeOnUI(() =>
+			Application.Current.Dispatcher.Invoke(new Action(() =>
 			{
 				// This overload always uses a fixed caption.
 				res = MessageBoxExWindow.Show(messageBoxText, "提示", button, icon, defaultResult, options, noTipAction, sizeToContent);
-			});
+			}));
 			return res;
 		}
 
@@ -192,11 +192,11 @@ namespace GALRETRA.UI.CSS
            MessageBoxResult defaultResult = MessageBoxResult.None, MessageBoxOptions options = MessageBoxOptions.None,SizeToContent sizeToContent=SizeToContent.Manual)
         {
 			MessageBoxResult res = defaultResult;
-			GALRETRA.UI.Utility.DispatcherHelper.CheckBeginInvokeOnUI(() =>
+			Application.Current.Dispatcher.Invoke(new Action(() =>
 			{
 				// This overload takes no noTipAction.
 				res = MessageBoxExWindow.Show(content, caption, button, icon, defaultResult, options, sizeToContent);
-			});
+			}));
 			return res;
 		}
     }
