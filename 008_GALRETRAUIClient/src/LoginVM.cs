@@ -216,6 +216,7 @@ namespace GALRETRA.UI.Client
                         return;
                     }
                     this.UserConfig.LoginTime = DateTime.Now;
+                    this.UserConfig.Password = this.UserConfig.RememberPassword ? Password : string.Empty;
                     SqliteHelper.Instance(DBFileType.Durable).Update(this.UserConfig);
                     DataCoach.Instance.SaveCache();
                     DispatcherHelper.CheckBeginInvokeOnUI(() =>
@@ -229,6 +230,12 @@ namespace GALRETRA.UI.Client
                 catch (Exception e)
                 {
                     AppLog.ShellLogger.Error(e);
+                    DispatcherHelper.CheckBeginInvokeOnUI(() =>
+                    {
+                        IsEnableLoginButton = true;
+                        this.Status = "准备登录";
+                        this.Progress = 0;
+                    });
                 }
             });
         }
