@@ -11,7 +11,9 @@ namespace GALRETRA.UI.Client
 
         public int CompareTo(object obj)
         {
-            return this.Icon.GetHashCode();
+            var other = obj as MenuItemGroup;
+            if (other == null) return 1;
+            return string.Compare(this.Name, other.Name, StringComparison.CurrentCulture);
         }
     }
 }
