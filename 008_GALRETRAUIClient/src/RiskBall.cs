@@ -38,8 +38,8 @@ namespace GALRETRA.UI.Client
         }
         private void AutoOrder_IsVisibleChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
-            // The popup change is retried until it completes without an exception; each exception
-            // is swallowed and the loop runs again.
+            // The popup change is attempted once; an exception is swallowed and the change is
+            // abandoned so the UI thread is never held in a loop.
             bool repert = false;
             while (!repert)
             {
@@ -63,6 +63,7 @@ namespace GALRETRA.UI.Client
                 }
                 catch
                 {
+                    repert = true;
                 }
             }
         }
