@@ -91,7 +91,7 @@ namespace GALRETRA.UI.Client.ViewModels
             set
             {
                 Set(() => OrderInfoList, ref orderInfoList, value);
-                UnReadCount = (BallMessageList?.Count(i => !i.IsReaded) ?? 0) + (OrderInfoList?.Count(i => !i.IsReaded) ?? 0);
+                SetUnReadCount();
             }
         }
 
