@@ -146,14 +146,17 @@ namespace GALRETRA.UI.Controls
                     for (var n = 1; n < rows; n++)
                     {
                         var row = sheet.GetRow(n);
-                        // Columns 0 and 1 are read without a null check, unlike the GetValue
-                        // columns, so they must be present on every row.
-                        var symbol = row.GetCell(0).ToString();
+                        // Blank rows, and rows missing column 0 or 1, are skipped.
+                        if (row == null)
+                        {
+                            continue;
+                        }
+                        var symbol = GetValue(row, 0);
                         if (string.IsNullOrEmpty(symbol))
                         {
                             continue;
                         }
-                        var symbolName = row.GetCell(1).ToString();
+                        var symbolName = GetValue(row, 1);
                         if (string.IsNullOrEmpty(symbolName))
                         {
                             continue;
@@ -374,11 +377,14 @@ namespace GALRETRA.UI.Controls
                 AppointLogger.Error(ex.Message);
                 Toast.Show(ex.Message);
             }
-            // Runs after both success and the catch, so the workbook opened from the file is
-            // always closed. An early return inside the try skips it.
-            if (workbook != null)
+            finally
             {
-                workbook.Close();
+                // Runs after success, the catch and any early return, so the workbook opened
+                // from the file is always closed.
+                if (workbook != null)
+                {
+                    workbook.Close();
+                }
             }
         }
 
