@@ -686,9 +686,9 @@ namespace GALRETRA.UI.Controls
                 {
                     lock (task)
                     {
-                        // Each report replaces the list of basket IDs with the one it carries, so
-                        // later rounds cancel only the most recently reported basket ID.
-                        task.BasketID = new int[] { orderReport.BasketID };
+                        // Each report adds the basket ID it carries to the list of basket IDs, so
+                        // later rounds cancel every reported basket ID.
+                        task.BasketID = (task.BasketID ?? Enumerable.Empty<int>()).Union(new int[] { orderReport.BasketID }).ToArray();
                         if (basketMap.TryGetValue(orderReport.ClientBasketID, out AutoCancelBasket basket))
                         {
                             if (orderReport.OrderStatus == TRXOrderStatus.CANCELED)
