@@ -68,7 +68,7 @@ namespace GALRETRA.UI.Controls {
                     break;
             }
             this.Leg = leg;
-            this.Rule = DataCoach.Instance.GetTradingRule(DataCoach.Instance.GetStock(this.MdSymbol).TradingRuleCode);
+            this.Rule = DataCoach.Instance.GetTradingRule(this.Stock?.TradingRuleCode ?? default(TradeRuleType));
             this.OrderReport = DataCoach.Instance.GetOrderReportByClientOrderID(leg.ClientOrderID);
             if ((this.EnableQuantity > 0) && this.EnableSell) {
                 HttpChannel.SubStock(this.MdSymbol);
