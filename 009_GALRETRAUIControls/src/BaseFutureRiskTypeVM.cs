@@ -846,7 +846,7 @@ namespace GALRETRA.UI.Controls
             }
             if (this.RskRule.RuleID == 0 || exFutureCommon == null)
                 return;
-            RskSymbolSet rskSymbolSet = this.AllRskSymbolSetList.FirstOrDefault<RskSymbolSet>((Func<RskSymbolSet, bool>)(i => i.MdSymbol == exFutureCommon.MdSymbol && i.RuleID == this.RskRule.RuleID && i.CustomerID == this.RskRule.CustomerID && i.SetType == ruleSetType));
+            RskSymbolSet rskSymbolSet = DataCoach.Instance.GetDataList<RskSymbolSet>().FirstOrDefault<RskSymbolSet>((Func<RskSymbolSet, bool>)(i => i.MdSymbol == exFutureCommon.MdSymbol && i.RuleID == this.RskRule.RuleID && i.CustomerID == this.RskRule.CustomerID && i.SetType == ruleSetType));
             if (rskSymbolSet == null)
                 return;
             HttpChannel.DeleteRskSymbolSet(rskSymbolSet);
@@ -866,7 +866,7 @@ namespace GALRETRA.UI.Controls
             // The position is taken before the edit, so the edited copy goes back into the same
             // place.
             int index = this.RuleThresholdList.IndexOf(this.RuleThreshold);
-            WinEditorThreshold.Show(item, EditorType.Modify);
+            item = WinEditorThreshold.Show(item, EditorType.Modify);
             if (item == null)
                 return;
             this.RuleThresholdList.Remove(this.RuleThreshold);
@@ -1009,7 +1009,7 @@ namespace GALRETRA.UI.Controls
                        break;
                }
                // The entry is matched by kind and by linked rule ID, not by reference.
-               this.RskRule.AssociationProperty.JointMutexRskRuleList.Remove(this.RskRule.AssociationProperty.JointMutexRskRuleList.FirstOrDefault<JointMutexRskRule>((Func<JointMutexRskRule, bool>)(i => i.JointMutexType == this.SelectedJointMutexRskRule.JointMutexType && i.RskRule.RuleID == this.SelectedJointMutexRskRule.RskRule.RuleID)));
+               this.RskRule.AssociationProperty.JointMutexRskRuleList.Remove(this.RskRule.AssociationProperty.JointMutexRskRuleList.FirstOrDefault<JointMutexRskRule>((Func<JointMutexRskRule, bool>)(i => i.JointMutexType == this.SelectedJointMutexRskRule.JointMutexType && i.RskRule?.RuleID == this.SelectedJointMutexRskRule.RskRule?.RuleID)));
            }), (Func<bool>)(() => this.SelectedJointMutexRskRule != null), 0);
         }
 

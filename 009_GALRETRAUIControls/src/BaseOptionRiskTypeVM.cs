@@ -806,7 +806,7 @@ namespace GALRETRA.UI.Controls
             {
                 // The server record must match symbol, rule, customer and set type. Only that
                 // exact set is deleted, never one of another set type holding the same symbol.
-                RskSymbolSet rskSymbolSet = AllRskSymbolSetList.FirstOrDefault(
+                RskSymbolSet rskSymbolSet = DataCoach.Instance.GetDataList<RskSymbolSet>().FirstOrDefault(
                     i =>
                         i.MdSymbol == tempOption.MdSymbol && i.RuleID == RskRule.RuleID &&
                         i.CustomerID == RskRule.CustomerID &&
@@ -829,7 +829,7 @@ namespace GALRETRA.UI.Controls
             // position. The command passes in a deep clone so the list item is untouched while
             // editing.
             int index = RuleThresholdList.IndexOf(RuleThreshold);
-            WinEditorThreshold.Show(item, EditorType.Modify);
+            item = WinEditorThreshold.Show(item, EditorType.Modify);
             if (item != null)
             {
                 RuleThresholdList.Remove(RuleThreshold);
@@ -1011,7 +1011,7 @@ namespace GALRETRA.UI.Controls
                     RskRule.AssociationProperty.JointMutexRskRuleList.FirstOrDefault(
                         i =>
                             i.JointMutexType == SelectedJointMutexRskRule.JointMutexType &&
-                            i.RskRule.RuleID == SelectedJointMutexRskRule.RskRule.RuleID));
+                            i.RskRule?.RuleID == SelectedJointMutexRskRule.RskRule?.RuleID));
             }, () => SelectedJointMutexRskRule != null);
         }
 

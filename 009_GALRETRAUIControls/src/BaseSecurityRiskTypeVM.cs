@@ -947,7 +947,7 @@ namespace GALRETRA.UI.Controls
             // and set type. Unsaved rules change only the local list.
             if (RskRule.RuleID != 0 && tempDes != null)
             {
-                var rskSymbolSet = AllRskSymbolSetList.FirstOrDefault(i => i.MdSymbol == tempDes.MdSymbol && i.RuleID == RskRule.RuleID && i.CustomerID == RskRule.CustomerID && i.SetType == ruleSetType);
+                var rskSymbolSet = DataCoach.Instance.GetDataList<RskSymbolSet>().FirstOrDefault(i => i.MdSymbol == tempDes.MdSymbol && i.RuleID == RskRule.RuleID && i.CustomerID == RskRule.CustomerID && i.SetType == ruleSetType);
                 if (rskSymbolSet != null)
                 {
                     HttpChannel.DeleteRskSymbolSet(rskSymbolSet);
@@ -970,7 +970,7 @@ namespace GALRETRA.UI.Controls
             var index = RuleThresholdList.IndexOf(RuleThreshold);
             // The command passes a deep clone, so cancelling leaves the listed threshold
             // unchanged. The clone then replaces the original.
-            WinEditorThreshold.Show(item, EditorType.Modify, visibility);
+            item = WinEditorThreshold.Show(item, EditorType.Modify, visibility);
             if (item != null)
             {
                 RuleThresholdList.Remove(RuleThreshold);
@@ -1104,7 +1104,7 @@ namespace GALRETRA.UI.Controls
                         break;
                 }
                 // Removes the entry with the same type and rule ID as the selection.
-                RskRule.AssociationProperty.JointMutexRskRuleList.Remove(RskRule.AssociationProperty.JointMutexRskRuleList.FirstOrDefault(i => i.JointMutexType == SelectedJointMutexRskRule.JointMutexType && i.RskRule.RuleID == SelectedJointMutexRskRule.RskRule.RuleID));
+                RskRule.AssociationProperty.JointMutexRskRuleList.Remove(RskRule.AssociationProperty.JointMutexRskRuleList.FirstOrDefault(i => i.JointMutexType == SelectedJointMutexRskRule.JointMutexType && i.RskRule?.RuleID == SelectedJointMutexRskRule.RskRule?.RuleID));
             }, () => SelectedJointMutexRskRule != null);
         }
 
