@@ -180,11 +180,15 @@ namespace GALRETRA.UI.Controls
                     // belongs to the previous customer's type.
                     ExSecCustomTypeCollection = AllExSecurityCustomType.Where(i => i.CustomerID == value.CustomerID).ToDispatcherObservableCollection();
                     ExSecCustomSetsCollection.Clear();
-                    // When the customer has no types, SelectedExSecCustomType keeps its old value,
-                    // so EnableAddCustomSets is not reset here.
+                    // When the customer has no types, SelectedExSecCustomType is cleared, which
+                    // also resets EnableAddCustomSets.
                     if (!ExSecCustomTypeCollection.IsEmpty())
                     {
                         SelectedExSecCustomType = ExSecCustomTypeCollection.First();
+                    }
+                    else
+                    {
+                        SelectedExSecCustomType = null;
                     }
                 }
             }
