@@ -109,7 +109,7 @@ namespace GALRETRA.UI.Controls
             // only that customer's accounts are.
             var temp = obj.Where(i => (SelectedCustomer?.CustomerID ?? 0) == 0 || SelectedCustomer?.CustomerID == i?.CustomerID).ToList();
             CsrAccountList = temp.ConvertAll(i => new KeyValuePair<CsrAccount, Visibility>(i, Visibility.Visible));
-            SelectedCsrAccount = CsrAccountList.FirstOrDefault();
+            SelectedCsrAccount = CsrAccountList.Select(i => (KeyValuePair<CsrAccount, Visibility>?)i).FirstOrDefault();
         }
 
         protected abstract bool DoSearchCommand();

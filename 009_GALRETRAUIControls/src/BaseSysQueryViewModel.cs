@@ -169,7 +169,7 @@ namespace GALRETRA.UI.Controls
 
             // Picking a customer always resets the account to the first entry. It becomes null
             // when the list is empty.
-            SelectedCsrAccount = CsrAccountList.FirstOrDefault();
+            SelectedCsrAccount = CsrAccountList.Select(i => (KeyValuePair<CsrAccount, Visibility>?)i).FirstOrDefault();
         }
 
         /// <summary>查询命令</summary>
