@@ -155,9 +155,10 @@ namespace GALRETRA.UI.Controls
       set
       {
         this.Set<AskBidPriceType>((System.Linq.Expressions.Expression<Func<AskBidPriceType>>) (() => this.AskBidType), ref this.askBidType, value, false);
-        // Changing the quote side resets the price type to no_specific_price, so CreatePrice
-        // recomputes from quotes instead of zeroing the price.
-        this.PriceType = TRXPriceType.no_specific_price;
+        // Changing the quote side resets the price type to no_specific_price when the list allows it,
+        // so CreatePrice recomputes from quotes instead of zeroing the price.
+        if (this.PriceTypeList == null || this.PriceTypeList.Contains<TRXPriceType>(TRXPriceType.no_specific_price))
+          this.PriceType = TRXPriceType.no_specific_price;
         this.RaisePropertyChanged<string>((System.Linq.Expressions.Expression<Func<string>>) (() => this.HeelDescription), false);
         this.CreatePrice();
       }
@@ -394,24 +395,6 @@ namespace GALRETRA.UI.Controls
         if (property == (PropertyInfo) null)
           return;
         double num1 = (double) property.FastGetValue(this.MarketData);
-        double num2 = 0.0;
-        if (tradingRule != null)
-        {
-          double? nullable;
-          // HK rules use a price-banded tick: the first band whose From..To contains the quote.
-          // Other rules use one flat TickSize. No matching band or rule gives a zero tick, so the
-          // offset has no effect.
-          if (!tradingRule.TradingRuleCode.ToString().ToUpper().Contains("HK"))
-          {
-            nullable = new double?(tradingRule.TickSize);
-          }
-          else
-          {
-            TickRule tickRule = tradingRule.TickRules.FirstOrDefault<TickRule>((Func<TickRule, bool>) (i => i.From <= num1 && num1 <= i.To));
-            nullable = tickRule != null ? new double?(tickRule.TickSize) : new double?();
-          }
-          num2 = nullable.GetValueOrDefault();
-        }
         // An empty chosen quote falls back to the deepest level on the same side first: a buy
         // tries AskPrice10 down to AskPrice1, then BidPrice1. The first positive value wins.
         if (num1 == 0.0)
@@ -453,6 +436,24 @@ namespace GALRETRA.UI.Controls
             this.EntrustPrice = num1;
             return;
           }
+        }
+        double num2 = 0.0;
+        if (tradingRule != null)
+        {
+          double? nullable;
+          // HK rules use a price-banded tick: the first band whose From..To contains the quote.
+          // Other rules use one flat TickSize. No matching band or rule gives a zero tick, so the
+          // offset has no effect.
+          if (!tradingRule.TradingRuleCode.ToString().ToUpper().Contains("HK"))
+          {
+            nullable = new double?(tradingRule.TickSize);
+          }
+          else
+          {
+            TickRule tickRule = tradingRule.TickRules.FirstOrDefault<TickRule>((Func<TickRule, bool>) (i => i.From <= num1 && num1 <= i.To));
+            nullable = tickRule != null ? new double?(tickRule.TickSize) : new double?();
+          }
+          num2 = nullable.GetValueOrDefault();
         }
         // Example: quote 10.00, tick 0.01, HeelPlate 3 gives 10.03. If the upper limit is 10.02,
         // the price is 10.02. A limit of 0 or less counts as absent.

@@ -733,17 +733,6 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 {
                     var price = (double)pi.FastGetValue(MarketData);
 
-                    var point = 0.00;
-
-                    if (trading != null)
-                    {
-                        // HK rules pick the tick size from the tier that contains the price; if no
-                        // tier matches, the tick is 0 and following has no effect. Other rules use
-                        // a single tick size.
-                        point = trading.TradingRuleCode.ToString().ToUpper().Contains("HK") ?
-                            trading.TickRules.FirstOrDefault(i => i.From <= price && price <= i.To)?.TickSize ?? 0.00 : trading.TickSize;
-                    }
-
                     // When the chosen quote is empty, the code searches the same-side book from
                     // level 10 down to level 1, then the opposite best price, and takes the first
                     // positive value.
@@ -795,6 +784,17 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
                             return;
                         }
+                    }
+
+                    var point = 0.00;
+
+                    if (trading != null)
+                    {
+                        // HK rules pick the tick size from the tier that contains the price; if no
+                        // tier matches, the tick is 0 and following has no effect. Other rules use
+                        // a single tick size.
+                        point = trading.TradingRuleCode.ToString().ToUpper().Contains("HK") ?
+                            trading.TickRules.FirstOrDefault(i => i.From <= price && price <= i.To)?.TickSize ?? 0.00 : trading.TickSize;
                     }
 
                     // Moves the price by HeelPlate ticks, for example 10.00 + 0.01 × 2 = 10.02. A
