@@ -133,7 +133,7 @@ namespace GALRETRA.UI.Controls
                     // Built before the algorithm dialog because the dialog's leg needs the order
                     // side from it.
                     TRXSingleOrderEx _insertInfo = CreateInsertInfo();
-                    if (UcAlgorithmOrder.Show(trxAlgoParameters, selectedTraSecFund.Account, new BasketLegTemplate[] 
+                    if (_insertInfo != null && UcAlgorithmOrder.Show(trxAlgoParameters, selectedTraSecFund.Account, new BasketLegTemplate[] 
                     { new BasketLegTemplate { Price = EntrustPrice, Quantity = EntrustVolume, Symbol = Stock != null ? Stock.Symbol : Symbol, PriceTypeName = PriceType.GetDescription(), PriceType = PriceType.ToString().ToEnum<PriceType>(), TRXSide = _insertInfo.Side }}, false) == true)
                     {
                         if (_insertInfo != null)
