@@ -99,7 +99,14 @@ namespace GALRETRA.UI.Controls
                 // keeps the newest trade on top.
                 DispatcherHelper.CheckBeginInvokeOnUI((Action)delegate
                 {
-                    TraTransactionComCollection.Insert(0, tradeReport);
+                    if ((order == null || !order.IsChildOrder) && !(this is UcETFOrderViewModel))
+                    {
+                        TraTransactionComCollection.Insert(0, tradeReport);
+                    }
+                    else
+                    {
+                        TraTransactionAlgoCollection.Insert(0, tradeReport);
+                    }
                 });
                 return;
             }
