@@ -129,7 +129,7 @@ namespace GALRETRA.UI.Controls
 					.Where(i =>
 					{
 						// Only here is a missing PinYin tolerated in the filter. The ordering
-						// below still calls ToUpper on it.
+						// below tolerates it as well.
 						if (filter.IsEmpty() || i.MdSymbol.ToUpper().Contains(filter) || i.PinYin?.ToUpper().Contains(filter) == true)
 							if (ExChangedArray.Contains(i.Exchange))
 								if (DataCoach.Instance.GetData<EX_ETFSecurity>().Any(x => x.MdETFSymbol == i.MdSymbol))
@@ -138,7 +138,7 @@ namespace GALRETRA.UI.Controls
 					})
 					.OrderBy(i => i.Symbol.Length)
 					.ThenBy(i => i.MdSymbol.ToUpper().IndexOf(filter))
-					.ThenBy(i => i.PinYin.ToUpper().IndexOf(filter))
+					.ThenBy(i => i.PinYin?.ToUpper().IndexOf(filter) ?? int.MaxValue)
 					.ThenBy(i => i.MdSymbol)
 					.Skip(pageNum * pageSize).Take(pageSize);
 			}
@@ -199,9 +199,8 @@ namespace GALRETRA.UI.Controls
 		#region 挂起算法委托指令
 		void DoSuspendAlgoOrderCommand(Selectable<OrderInfo> selectable)
 		{
-			// With a null selectable this check is skipped, and the Children access below then
-			// throws.
-			if (selectable != null && selectable.Children.IsEmpty())
+			// A null selectable or one without children sends nothing.
+			if (selectable == null || selectable.Children.IsEmpty())
 			{
 				return;
 			}
