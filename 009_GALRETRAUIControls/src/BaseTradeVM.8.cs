@@ -59,7 +59,7 @@ namespace GALRETRA.UI.Controls
                                 _vol = EntrustAmount / _mdata.UpperLimitPrice;
                                 break;
                             case GetPriceType.Market:
-                                _vol = EntrustAmount / _mdata.LastPrice;
+                                _vol = _mdata.LastPrice == 0d ? 0d : EntrustAmount / _mdata.LastPrice;
                                 break;
                         }
                         this.Set(() => EntrustVolume, ref entrustVolume, GetStepValume(_vol));
