@@ -181,10 +181,10 @@ namespace GALRETRA.UI.Controls
                 AlgoSummaryTradeReport.Insert(0, trade);
             }
 
-            // Totals are rebuilt from every algo fill of the symbol rather than added to, so
-            // calling this again for the same symbol gives the same row.
-            trade.TRXTradeReport.TradeAmount = CytaTixs.Where(i => i.TRXTradeReport.Symbol == tradeReport.Symbol).Sum(i => i.TRXTradeReport.TradeAmount);
-            trade.TRXTradeReport.TradeQuantity = CytaTixs.Where(i => i.TRXTradeReport.Symbol == tradeReport.Symbol).Sum(i => i.TRXTradeReport.TradeQuantity);
+            // Totals are rebuilt from every algo fill of the row's unit, symbol, market and side
+            // rather than added to, so calling this again for the same key gives the same row.
+            trade.TRXTradeReport.TradeAmount = CytaTixs.Where(i => CompareTrade(tradeReport, i)).Sum(i => i.TRXTradeReport.TradeAmount);
+            trade.TRXTradeReport.TradeQuantity = CytaTixs.Where(i => CompareTrade(tradeReport, i)).Sum(i => i.TRXTradeReport.TradeQuantity);
             // This is the volume-weighted average price. For fills of 100 at 10 and 200 at 11, the
             // amount is 3200, the quantity is 300 and the price is about 10.67.
             trade.TRXTradeReport.TradePrice = trade.TRXTradeReport.TradeAmount / trade.TRXTradeReport.TradeQuantity;
@@ -202,8 +202,8 @@ namespace GALRETRA.UI.Controls
                 SummaryTradeReport.Insert(0, new TradeReport() { TRXTradeReport = tradeReport.DeepClone() });
             else
             {
-                trade.TRXTradeReport.TradeAmount = Trades.Where(i => i.TRXTradeReport.Symbol == tradeReport.Symbol).Sum(i => i.TRXTradeReport.TradeAmount);
-                trade.TRXTradeReport.TradeQuantity = Trades.Where(i => i.TRXTradeReport.Symbol == tradeReport.Symbol).Sum(i => i.TRXTradeReport.TradeQuantity);
+                trade.TRXTradeReport.TradeAmount = Trades.Where(i => CompareTrade(tradeReport, i)).Sum(i => i.TRXTradeReport.TradeAmount);
+                trade.TRXTradeReport.TradeQuantity = Trades.Where(i => CompareTrade(tradeReport, i)).Sum(i => i.TRXTradeReport.TradeQuantity);
                 trade.TRXTradeReport.TradePrice = trade.TRXTradeReport.TradeAmount / trade.TRXTradeReport.TradeQuantity;
 
                 trade.RaisePropertyChanged(() => trade.TRXTradeReport);
