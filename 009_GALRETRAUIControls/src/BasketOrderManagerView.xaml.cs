@@ -44,24 +44,23 @@ namespace GALRETRA.UI.Controls
         }
 
         /// <summary>
-        /// Sends Rejected for every basket in ImplementationList, with no rejection reason, one
-        /// request per basket.
+        /// Sends Rejected for every pending basket in ImplementationList, with no rejection reason,
+        /// one request per basket.
         /// </summary>
         private void DoApprovalAllCommand()
         {
-            foreach (Implementation implementation in ImplementationVM.ImplementationList)
+            foreach (Implementation implementation in ImplementationVM.ImplementationList.Where(i => i.ApprovalStatus == TRXApprovalStatus.PENDING_APPROVAL).ToList())
             {
                 HttpChannel.ApproveBasketOrder(implementation.AccountID, implementation.BasketID, TRXApprovalStatus.UNAPPROVAED);
             }
         }
 
         /// <summary>
-        /// Sends Approval for every basket in ImplementationList, one request per basket, including
-        /// baskets that are no longer pending.
+        /// Sends Approval for every pending basket in ImplementationList, one request per basket.
         /// </summary>
         private void DoApprovalAllSureCommand()
         {
-            foreach (Implementation implementation in ImplementationVM.ImplementationList)
+            foreach (Implementation implementation in ImplementationVM.ImplementationList.Where(i => i.ApprovalStatus == TRXApprovalStatus.PENDING_APPROVAL).ToList())
             {
                 HttpChannel.ApproveBasketOrder(implementation.AccountID, implementation.BasketID, TRXApprovalStatus.APPROVED);
             }
