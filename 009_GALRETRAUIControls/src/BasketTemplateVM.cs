@@ -512,14 +512,22 @@ namespace GALRETRA.UI.Controls
                 var oldBasket = selectedBasket;
                 if (oldBasket != null && !oldBasket.Children.IsEmpty())
                 {
-                    Task.Run(() =>
+                    Action unSubLegs = () =>
                     {
                         foreach (var item in oldBasket.Children)
                         {
                             item.UnSubMarket();
                             item.PropertyChanged -= Order_PropertyChanged;
                         }
-                    });
+                    };
+                    if (oldBasket == value)
+                    {
+                        unSubLegs();
+                    }
+                    else
+                    {
+                        Task.Run(unSubLegs);
+                    }
                     HttpChannel.UnSubStock(oldBasket.Children.Select(i => i.MdSymbol).ToList());
                 }
                 if (value != null)
@@ -1338,6 +1346,10 @@ namespace GALRETRA.UI.Controls
                     return;
                 }
                 DoAddTemplateCommand();
+                if (SelectedBasket == null)
+                {
+                    return;
+                }
             }
             switch (CurrentTemplate.BasketTemplateType)
             {
@@ -1456,9 +1468,9 @@ namespace GALRETRA.UI.Controls
                        }).ToList(),
                         AlgoParameters = p
                     });
-                    ImplementationVM.UserNewBasketID = source.Item1;
                     if (source != null)
                     {
+                        ImplementationVM.UserNewBasketID = source.Item1;
                         tabIndex.TabSelectedIndex = 1;
                         DataCoach.Instance.Add(new BasketOrderHistory
                         {
@@ -1604,8 +1616,9 @@ namespace GALRETRA.UI.Controls
                          IsInit = true,
                          MarketType = x.Destination,
                          Quantity = x.Quantity,
+                         Symbol = x.Symbol,
                          Stock = stock,
-                         LotSize = DataCoach.Instance.GetTradingRule(stock.TradingRuleCode)?.LotSize ?? 0,
+                         LotSize = DataCoach.Instance.GetTradingRule(stock?.TradingRuleCode ?? default(TradeRuleType))?.LotSize ?? 0,
                          Product = NewOrderTemplate.Product,
                          ForeignID = basket.ID,
                          BasketTemplate = basket
@@ -1705,6 +1718,11 @@ namespace GALRETRA.UI.Controls
         }
         private void DoAlgoInstructionOrderCommand()
         {
+            if (SelectedBasket == null)
+            {
+                Toast.Show("未选中任何篮子");
+                return;
+            }
             if (SelectedBasket.Children.Where(i => i.IsSelected == true).IsEmpty())
             {
                 Toast.Show("未选中任何订单");
@@ -1830,9 +1848,9 @@ namespace GALRETRA.UI.Controls
                 var source = HttpChannel.BasketOrders(order);
                 AutoCancelManager.Instance.AddBasket(order);
 
-                ImplementationVM.UserNewBasketID = source.Item1;
                 if (source != null)
                 {
+                    ImplementationVM.UserNewBasketID = source.Item1;
                     tabIndex.TabSelectedIndex = 1;
                     DataCoach.Instance.Add(new BasketOrderHistory
                     {
