@@ -1,5 +1,5 @@
 using System;
-using System.Drawing;
+using System.Windows.Media;
 using System.Globalization;
 using System.Windows.Data;
 
