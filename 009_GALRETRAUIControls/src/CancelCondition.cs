@@ -56,7 +56,7 @@ namespace GALRETRA.UI.Controls
             }
             set
             {
-                this.condition = value;
+                Set(ref condition, value);
                 // Entries are only added here, never removed. Each item name found in the text
                 // starts with the value 0, so the expression can be checked before real market
                 // values arrive.
@@ -70,8 +70,8 @@ namespace GALRETRA.UI.Controls
                         }
                     }
                 }
-                // This setter does not call Set, so no PropertyChanged is raised for Condition
-                // itself. Validation still runs on every assignment and updates Error.
+                // This setter calls Set, so PropertyChanged is raised for Condition itself when the
+                // text changes. Validation still runs on every assignment and updates Error.
                 this.ConditionValid();
             }
         }
