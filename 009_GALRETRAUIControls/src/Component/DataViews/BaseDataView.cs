@@ -116,16 +116,18 @@ namespace GALRETRA.UI.Controls.Component.DataViews
         {
             ItemsSource.Clear();
 
+            if (EnableSummary)
+                SummaryItemsSource.Clear();
+
             var list = DataCoach.Instance.GetData<T>()?.Where(Where).OrderBy(OrderBy).Select(Converter).ToList();
 
-            // When nothing matches, the summary list is not cleared and keeps its earlier rows.
+            // When nothing matches, both the main list and the summary list stay empty.
             if (!list.IsEmpty())
             {
                 ItemsSource.AddRange(list);
 
                 if (EnableSummary)
                 {
-                    SummaryItemsSource.Clear();
                     SummaryItemsSource.AddRange(Summary());
                 }
             }
