@@ -192,6 +192,8 @@ namespace GALRETRA.UI.Controls.Component.ScanOrder
                         this.IsRunning = true;
                         Task.Run(() =>
                         {
+                            try
+                            {
                             // IsOpen is checked before each pass. If it is off at start, the loop
                             // ends at once.
                             while (ScanOrderSetting.IsOpen)
@@ -307,7 +309,11 @@ namespace GALRETRA.UI.Controls.Component.ScanOrder
                                 }
                                 System.Threading.Thread.Sleep(100);
                             }
-                            this.IsRunning = false;
+                            }
+                            finally
+                            {
+                                this.IsRunning = false;
+                            }
                         });
                     }
                 }
