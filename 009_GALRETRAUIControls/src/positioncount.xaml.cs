@@ -343,7 +343,7 @@ namespace GALRETRA.UI.Controls
             }
 
             var account = DataCoach.Instance.GetAccount(TradeUnit);
-            var availableCash = DataCoach.Instance.GetBalacne(TradeUnit).AvailableBalance;
+            var availableCash = DataCoach.Instance.GetBalacne(TradeUnit)?.AvailableBalance ?? 0;
             // Credit accounts buy monetary funds with the available balance and everything else
             // with AvailableBuyCollateral; other account types use AvailableBalance.
             if (account.AccountType == GALRETRA.UI.Structs.AccountType.Margin)
@@ -431,7 +431,7 @@ namespace GALRETRA.UI.Controls
             if (Stock?.SecurityTypeCode == GALRETRA.UI.Structs.StockType.SH_REPO ||
                 Stock?.SecurityTypeCode == GALRETRA.UI.Structs.StockType.SZ_REPO)
             {
-                AvailableQty = BusinessHelper.CalRepoSellQuantity(Stock, DataCoach.Instance.GetBalacne(TradeUnit).AvailableBalance, TradeUnit);
+                AvailableQty = BusinessHelper.CalRepoSellQuantity(Stock, DataCoach.Instance.GetBalacne(TradeUnit)?.AvailableBalance ?? 0, TradeUnit);
             }
             else
             {

@@ -1059,11 +1059,11 @@ namespace GALRETRA.UI.Controls.Component.Trade
                         // A sell may carry an odd lot only when it matches the odd lot of the
                         // available position, so the whole remainder can be sold. Example: step
                         // 100 and available 1250 allow 350 (odd 50) without asking, but 330
-                        // prompts. Reads Stock here, so the SELL path assumes a stock is set.
+                        // prompts. Without a stock no position matches, so any odd lot prompts.
                         double odd = EntrustQty % VolumeStepSize;
                         if (odd > 0)
                         {
-                            if ((DataCoach.Instance.GetDataList<TRXPosition>().FirstOrDefault(i => i.Symbol == Stock.Symbol && i.Market == Stock.Destination)?.AvailableQty % VolumeStepSize) != odd)
+                            if ((DataCoach.Instance.GetDataList<TRXPosition>().FirstOrDefault(i => i.Symbol == Stock?.Symbol && i.Market == Stock?.Destination)?.AvailableQty % VolumeStepSize) != odd)
                             {
                                 if (MessageBoxEx.Show("[委托数量]包含[零股],与[当前持仓数量] [可用数量] [零股] 不相同,是否继续下单?\r\n是:自动舍弃零股", MessageBoxButton.YesNo, MessageBoxImage.Asterisk) == MessageBoxResult.Yes)
                                 {
@@ -1301,7 +1301,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 if (Stock.SecurityTypeCode == StockType.SH_REPO || Stock.SecurityTypeCode == StockType.SZ_REPO)
                 {
                     CanBuyQty = 0;
-                    CanSellQty = BusinessHelper.CalRepoSellQuantity(Stock, DataCoach.Instance.GetBalacne(Product.Item2.AccountID).AvailableBalance);
+                    CanSellQty = BusinessHelper.CalRepoSellQuantity(Stock, DataCoach.Instance.GetBalacne(Product.Item2.AccountID)?.AvailableBalance ?? 0);
                 }
                 else
                 {
