@@ -121,9 +121,9 @@ namespace GALRETRA.UI.Controls.Component.Trade
             // failed check stops the algo order.
             if (CheckOrder())
             {
-                // Instruction algo parameters are used only when the instruction is flagged as
-                // algo; otherwise null is passed.
-                TRXAlgoParameters algoParameters = InstructOrderModel.IsAglo ? AlgoParams : null;
+                // Preset algo parameters are used when set; otherwise a new instance is passed
+                // for the dialog to fill.
+                TRXAlgoParameters algoParameters = AlgoParams ?? new TRXAlgoParameters();
                 // When AlgoParams is set the dialog is skipped and the order goes out directly.
                 if (AlgoParams != null || UcAlgorithmOrder.Show(algoParameters, DataCoach.Instance.GetAccount(TradeUnit), new BasketLegTemplate[]
                 {

@@ -106,9 +106,9 @@ namespace GALRETRA.UI.Controls.Component.Trade
         {
             if (CheckOrder())
             {
-                // Algo parameters are passed on only when the instruction is an algo instruction
-                // and AlgoParams is set; otherwise they are null.
-                var algoPara = InstructOrderModel.IsAglo && AlgoParams != null ? InstructOrderModel.IsAglo ? AlgoParams : null : null;
+                // Preset algo parameters are used when set; otherwise a new instance is passed
+                // for the dialog to fill.
+                var algoPara = AlgoParams ?? new TRXAlgoParameters();
 
                 // The algo dialog is shown only when AlgoParams is null. If it is already set, the
                 // order is sent without asking.
