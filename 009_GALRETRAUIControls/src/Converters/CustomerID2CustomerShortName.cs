@@ -8,14 +8,13 @@ namespace GALRETRA.UI.Controls.Converters
     public class CustomerID2CustomerShortName : AutoMarkupExtension, IValueConverter
     {
         /// <summary>
-        /// Only int IDs are resolved, anything else gives null. The customer returned by
-        /// GetCustomer is dereferenced without a null check, so an unknown ID fails here.
+        /// Only int IDs are resolved, anything else gives null. An unknown ID also gives null.
         /// </summary>
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             if(value is int customerId)
             {
-                return DataCoach.Instance.GetCustomer(customerId).ShortName;
+                return DataCoach.Instance.GetCustomer(customerId)?.ShortName;
             }
             return null;
         }
