@@ -604,10 +604,10 @@ using AccountType = GALRETRA.UI.Structs.AccountType;
                     // order be accepted directly by AddTradeReport.
                     if (this.orderInfoDict.TryAdd(orderInfo.OrderID, orderInfo))
                     {
-                        DispatcherHelper.UIDispatcher.Invoke(new Action(() =>
+                        DispatcherHelper.ASyncUI(() =>
                         {
                             this.OrderSource.Insert(0, orderInfo);
-                        }));
+                        });
                         this.tradeDict.TryAdd(orderInfo.OrderID, new ConcurrentDictionary<string, TRXTradeReport>());
                     }
                 }
@@ -698,7 +698,7 @@ using AccountType = GALRETRA.UI.Structs.AccountType;
         }
         private void OnCreationTradeRecord(ETFCreationTradeRecord obj, DataOp? arg2)
         {
-            if (this.SelectedTraSecFund.TRXBalance.TradeUnit != obj.Account)
+            if (this.SelectedTraSecFund?.TRXBalance.TradeUnit != obj.Account)
             {
                 return;
             }
@@ -800,6 +800,7 @@ using AccountType = GALRETRA.UI.Structs.AccountType;
                 if (etfLegs != null)
                 {
                     var positionList = DataCoach.Instance.GetDataList<TRXPosition>().Where(i => i.TradeUnit == this.SelectedTraSecFund.TRXBalance.TradeUnit && etfLegs.Any(x => x.Symbol == i.Symbol && x.Destination == i.Market)).ToList();
+                    traSecCache.Clear();
                     foreach (var etfLeg in etfLegs)
                     {
                         var stock = DataCoach.Instance.GetStock(etfLeg.MdSymbol);
