@@ -177,14 +177,14 @@ namespace GALRETRA.UI.Controls
         public EX_Stock Stock => GetETFSecurity();
 
         /// <summary>
-        /// Returns null until any ETF securities are loaded. If the symbol has no stock entry, or
-        /// that entry has an empty ShortName, the symbol is treated as a fund ID and mapped to the
-        /// listed symbol of the ETF whose MdFundID matches.
+        /// Returns null until any ETF securities are loaded, and while ETFSecurity is null. If the
+        /// symbol has no stock entry, or that entry has an empty ShortName, the symbol is treated
+        /// as a fund ID and mapped to the listed symbol of the ETF whose MdFundID matches.
         /// </summary>
         private EX_Stock GetETFSecurity()
         {
             var list = DataCoach.Instance.GetDataList<EX_ETFSecurity>();
-            if (list.IsEmpty())
+            if (list.IsEmpty() || ETFSecurity == null)
             {
                 return null;
             }
