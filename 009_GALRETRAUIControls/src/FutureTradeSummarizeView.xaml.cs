@@ -117,10 +117,9 @@ namespace GALRETRA.UI.Controls
                 // concurrent fills.
                 lock (this)
                 {
-                    // The trade unit and hedge flag are added as numbers before being turned into
-                    // text, so a unit of 1 with flag value 2 gives "3", the same prefix as unit 3
-                    // with flag 0.
-                    var key = ((int)info.TradeUnit + oi.TRXOrderReport.HedgeFlag).ToString() + info.Symbol + info.Market.ToString() + info.Side.ToString() + info.OpenClose.ToString();
+                    // The trade unit and hedge flag are turned into text separately, so each pair
+                    // of values gives its own key prefix.
+                    var key = ((int)info.TradeUnit).ToString() + "_" + oi.TRXOrderReport.HedgeFlag.ToString() + "_" + info.Symbol + info.Market.ToString() + info.Side.ToString() + info.OpenClose.ToString();
                     item = null;
                     if (dicts.ContainsKey(key))
                     {
