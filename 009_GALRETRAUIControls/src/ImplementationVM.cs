@@ -570,6 +570,7 @@ namespace GALRETRA.UI.Controls
                         }
                         if (UcDirectOrder.Show(legs) == true)
                         {
+                            var sentLegs = new List<BasketLegTemplate>();
                             var res = HttpChannel.BasketOrders(new TRXBasketOrder()
                             {
                                 TradeUnit = this.SelectedImplementation.AccountID,
@@ -584,6 +585,10 @@ namespace GALRETRA.UI.Controls
                                     if(lot != null && i.Quantity % lot.LotSize > 0)
                                     {
                                         qty = i.Quantity / lot.LotSize * lot.LotSize;
+                                    }
+                                    if (qty > 0)
+                                    {
+                                        sentLegs.Add(i);
                                     }
                                     return new TRXBasketLegEx()
                                     {
@@ -618,7 +623,7 @@ namespace GALRETRA.UI.Controls
                                     {
                                         BasketID = id,
                                         BasketName = this.SelectedImplementation.BasketName + "(补)",
-                                        BasketLegTemplateID = legs[res.Item2.IndexOf(id)].ID
+                                        BasketLegTemplateID = sentLegs[res.Item2.IndexOf(id)].ID
                                     };
                                     DataCoach.Instance.Add(history);
                                 }
@@ -857,10 +862,11 @@ namespace GALRETRA.UI.Controls
         {
             if (item.BasketID > 0 && !this.TradeHasMap.ContainsKey(item.TradeID))
             {
-                this.TradeHasMap.TryAdd(item.TradeID, item);
                 var implementation = this.ImplementationList.FirstOrDefault(i => i.BasketID == item.BasketID ||
                   i.Children.Any(j => j.BatchOrderMap.ContainsKey(item.OrderID)));
-                if (implementation != null)
+                // Only an attached trade is marked as seen, so the bulk load still attaches one
+                // whose basket was not listed yet.
+                if (implementation != null && this.TradeHasMap.TryAdd(item.TradeID, item))
                 {
                     var trade = new TradeReport()
                     {
@@ -886,7 +892,10 @@ namespace GALRETRA.UI.Controls
                 int degreeOfParallelism = Environment.ProcessorCount * 2;
                 record.Trades.AsParallel().WithDegreeOfParallelism(degreeOfParallelism).ForAll(item =>
                 {
-                    this.TradeHasMap.TryAdd(item.TradeID, item);
+                    if (!this.TradeHasMap.TryAdd(item.TradeID, item))
+                    {
+                        return;
+                    }
                     var implementation = this.ImplementationList.FirstOrDefault(i => i.BasketID == item.BasketID ||
                       i.Children.Any(j => j.BatchOrderMap.ContainsKey(item.OrderID)));
                     if (implementation != null)
