@@ -94,9 +94,9 @@ namespace GALRETRA.UI.Controls
             set
             {
                 hasLastPrice = value;
-                // Reinserts at index 5 so the row goes back between the asks and the bids. Setting
-                // true twice inserts the row twice, and this setter raises no change notification.
-                if (value) AskBidBindStructCollection.Insert(5, LastPrice);
+                // Reinserts at index 5 so the row goes back between the asks and the bids. The row
+                // is inserted only when absent, and this setter raises no change notification.
+                if (value) { if (!AskBidBindStructCollection.Contains(LastPrice)) AskBidBindStructCollection.Insert(5, LastPrice); }
                 else AskBidBindStructCollection.Remove(LastPrice);
             }
         }
