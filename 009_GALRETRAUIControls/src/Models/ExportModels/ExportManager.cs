@@ -119,6 +119,8 @@ namespace GALRETRA.UI.Controls.Models.ExportModels
 
         private bool isRunning;
 
+        private int runGeneration;
+
         public ICommand SelectPath
         {
             get
@@ -160,13 +162,14 @@ namespace GALRETRA.UI.Controls.Models.ExportModels
         }
 
         /// <summary>
-        /// The loop checks ExportSetting.IsRunning on each pass. Setting it false is what stops the
-        /// loop.
+        /// The loop checks ExportSetting.IsRunning on each pass. Setting it false, or a later
+        /// Start launching a newer loop, is what stops the loop.
         /// </summary>
         private void Start()
         {
             if (!isRunning)
             {
+                int generation = System.Threading.Interlocked.Increment(ref runGeneration);
                 Task.Run(() =>
                 {
                     try
@@ -182,8 +185,9 @@ namespace GALRETRA.UI.Controls.Models.ExportModels
                                     // fires on a later pass.
                                     List<TimeSpan> exportTimes = new List<TimeSpan>(ExportSetting.ExportTimes);
                                     List<TimeSpan> complateTimes = new List<TimeSpan>();
+                                    DateTime runDate = DateTime.Today;
                                     isRunning = true;
-                                    while (ExportSetting.IsRunning)
+                                    while (ExportSetting.IsRunning && generation == System.Threading.Volatile.Read(ref runGeneration))
                                     {
                                         if (exportTimes.Any(i => i < DateTime.Now.TimeOfDay))
                                         {
@@ -207,7 +211,12 @@ namespace GALRETRA.UI.Controls.Models.ExportModels
                                         System.Threading.Thread.Sleep(5 * 1000);
                                         // Times are re-read on each pass, so times edited while
                                         // running are picked up. Completed times stay excluded for
-                                        // as long as this loop runs.
+                                        // the rest of the day.
+                                        if (DateTime.Today != runDate)
+                                        {
+                                            runDate = DateTime.Today;
+                                            complateTimes.Clear();
+                                        }
                                         exportTimes = new List<TimeSpan>(ExportSetting.ExportTimes.Where(i => !complateTimes.Contains(i)));
                                     }
                                     break;
@@ -217,7 +226,7 @@ namespace GALRETRA.UI.Controls.Models.ExportModels
                                 // This exports immediately, then sleeps ExportInterval seconds. A
                                 // stop only takes effect after the sleep. An exception escaping
                                 // Export ends the loop through the outer catch.
-                                while (ExportSetting.IsRunning)
+                                while (ExportSetting.IsRunning && generation == System.Threading.Volatile.Read(ref runGeneration))
                                 {
                                     Export();
                                     System.Threading.Thread.Sleep(1000 * ExportSetting.ExportInterval);
@@ -235,7 +244,10 @@ namespace GALRETRA.UI.Controls.Models.ExportModels
                     {
                         // Resetting the flag here lets Start launch a new task after the loop
                         // ends.
-                        isRunning = false;
+                        if (generation == System.Threading.Volatile.Read(ref runGeneration))
+                        {
+                            isRunning = false;
+                        }
                     }
                 });
             }
@@ -374,8 +386,17 @@ namespace GALRETRA.UI.Controls.Models.ExportModels
             }
             // Rows are separated by CRLF and values by commas. A null value is written as an empty
             // field.
-            string content = string.Join("\r\n", exports.Select(j => string.Join(",", j)));
+            string content = string.Join("\r\n", exports.Select(j => string.Join(",", j.Select(CsvField))));
             File.WriteAllText(path, content, utf8);
+        }
+        private static string CsvField(object value)
+        {
+            string s = value?.ToString() ?? "";
+            if (s.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0)
+            {
+                return "\"" + s.Replace("\"", "\"\"") + "\"";
+            }
+            return s;
         }
         private void ExportXlsx(string title, List<List<object>> exports, bool isExportByDate)
         {
