@@ -146,6 +146,7 @@ namespace GALRETRA.UI.Controls.Models.ExportModels.Exports
 
         void QueryData(bool isGroupbyUnit)
         {
+            lock (requestIds)
             if (isGroupbyUnit)
             {
                 foreach (var unit in TradeUnits)
@@ -199,11 +200,10 @@ namespace GALRETRA.UI.Controls.Models.ExportModels.Exports
             {
                 lock (requestIds)
                 {
-                    requestIds.Remove(list.RequestId);
                     // The semaphore is released only when the final outstanding request id is
-                    // removed. Ids that were never issued are removed as no-ops and can still
-                    // trigger the release when the set is empty.
-                    if (requestIds.Count == 0)
+                    // removed. Ids that were never issued are removed as no-ops and do not
+                    // trigger the release.
+                    if (requestIds.Remove(list.RequestId) && requestIds.Count == 0)
                     {
                         _semaphore.Release();
                     }
