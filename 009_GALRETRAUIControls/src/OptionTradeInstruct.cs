@@ -137,6 +137,8 @@ namespace GALRETRA.UI.Controls
                         Symbol = Stock != null ? Stock.Symbol : Symbol,
                         Side = SelectedSide,
                         InstructionId = InstructOrderModel.Content.InstructionId,
+                        OpenClose = OpenClose,
+                        IsCovered = IsCovered,
                         AlgoParameters = aop
                     });
                     RaiseOrderSuccess(TradeType.Algo);
@@ -146,7 +148,7 @@ namespace GALRETRA.UI.Controls
 
         /// <summary>
         /// Does not call CheckOrder, so callers must validate first. This request carries OpenClose
-        /// and IsCovered; the algorithmic order carries neither.
+        /// and IsCovered, as does the algorithmic order.
         /// </summary>
         public override void DoOrder()
         {

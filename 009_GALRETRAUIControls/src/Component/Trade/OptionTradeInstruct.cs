@@ -137,6 +137,8 @@ namespace GALRETRA.UI.Controls.Component.Trade
                     Symbol = Stock != null ? Stock.Symbol : Symbol,
                     Side = SelectedSide,
                     InstructionId = InstructOrderModel.Content.InstructionId,
+                    OpenClose = OpenClose,
+                    IsCovered = IsCovered,
                     AlgoParameters = algoParameters
                 });
                 RaiseOrderSuccess(TradeType.Algo);
