@@ -174,9 +174,10 @@ namespace GALRETRA.UI.Controls
 			{
 				tradeType = value;
 				DataSource.Clear();
+				dicOrderInfo.Clear();
 				// TradeType decides parent versus child listing, so the list is rebuilt from the
-				// cached reports. dicOrderInfo is not cleared here, so orders it already holds are
-				// not added back.
+				// cached reports. dicOrderInfo is cleared as well, so orders it already held are
+				// added back.
 				OnOrderReprot(DataCoach.Instance.GetDataList<OrderInfo>());
 			}
 		}
@@ -361,8 +362,12 @@ namespace GALRETRA.UI.Controls
 
 		private void OnCancelAllChildOrder(object o)
 		{
-			// No null check is made here, so a SelectedOrderInfo is required before this runs.
+			// Nothing is done when no SelectedOrderInfo is set.
 			// Unlike the main-list cancels, child cancels skip the strategy-order warning.
+			if (SelectedOrderInfo == null)
+			{
+				return;
+			}
 			BusinessHelper.CancelOrder(SelectedOrderInfo.Children.ToList(), "撤销全部订单?");
 			SelectedOrderInfo.Children.ToList().ForEach(x => x.IsSelected = false);
 		}
@@ -492,8 +497,9 @@ namespace GALRETRA.UI.Controls
 			var newOrders = new List<OrderInfo>();
 			foreach (var orderInfo in obj)
 			{
-				// Parent orders are kept when TradeType is its default value and child orders
-				// otherwise, so changing TradeType flips which half of the reports is listed.
+				// Non-parent orders are kept when TradeType is its default value (Normal) and
+				// algo parent orders otherwise, so changing TradeType flips which half of the
+				// reports is listed.
 				if (orderInfo.TRXOrderReport.IsParentOrder != (TradeType == default(TradeType)))
 				{
 					if (Filter(orderInfo))
