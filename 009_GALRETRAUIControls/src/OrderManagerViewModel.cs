@@ -93,9 +93,9 @@ namespace GALRETRA.UI.Controls {
             if (obj != null) {
                 // Orders with a non-zero BasketID are never added here.
                 if (obj.TRXOrderReport.BasketID == 0) {
-                    // When not grouping, an order is taken only if its account is already listed,
+                    // When grouping, an order is taken only if its account is already listed,
                     // and that account's pending-approval count is refreshed.
-                    if (!this.IsGroupByTradeUnit) {
+                    if (this.IsGroupByTradeUnit) {
                         var balance = TraSecFundCollection.FirstOrDefault(j => j.TRXBalance.TradeUnit == obj.TRXOrderReport.TradeUnit);
                         if (balance != null) {
                             if (OrderInfoMap.TryAdd(obj.TRXOrderReport.OrderID, obj)) {
@@ -162,7 +162,7 @@ namespace GALRETRA.UI.Controls {
         private void OnTRXOrderReportList(List<TRXOrderReportList> obj) {
             foreach (var item2 in obj) {
                 foreach (var item in item2.Orders.ToList().Where(i => i != null && i.BasketID == 0)) {
-                    // Here the account check applies when grouping, the reverse of the
+                    // Here the account check applies when grouping, as in the
                     // single-report path.
                     if (this.IsGroupByTradeUnit) {
                         var balance = TraSecFundCollection.FirstOrDefault(j => j.TRXBalance.TradeUnit == item.TradeUnit);
