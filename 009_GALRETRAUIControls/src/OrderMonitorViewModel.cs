@@ -166,9 +166,12 @@ namespace GALRETRA.UI.Controls
         {
             if (StrategyId?.StartsWith("AutoCancel:") == true)
             {
-                // int.Parse throws on a malformed suffix. That breaks the whole update pass, which
-                // the loop's catch then logs.
-                return DataCoach.Instance.GetOrderReport(int.Parse(StrategyId.Substring("AutoCancel:".Length)));
+                // A malformed suffix is treated as having no parent report.
+                long parentId;
+                if (long.TryParse(StrategyId.Substring("AutoCancel:".Length), out parentId))
+                {
+                    return DataCoach.Instance.GetOrderReport(parentId);
+                }
             }
 
             return null;
