@@ -101,9 +101,9 @@ namespace GALRETRA.UI.Controls
 
                     var attr = menuItemType.GetAttribute<PermissionAttribute>();
 
-                    // Menu items without PermissionAttribute are always denied. The loaded pers
-                    // list itself is not consulted here.
-                    return attr != null && attr.UserType.Contains(UserType);
+                    // Menu items without PermissionAttribute are always denied. The item must
+                    // also appear in the loaded pers list.
+                    return attr != null && attr.UserType.Contains(UserType) && pers.Contains(menuItemType);
                 }
                 else
                 {
