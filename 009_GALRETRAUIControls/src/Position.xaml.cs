@@ -6,6 +6,7 @@ namespace GALRETRA.UI.Controls {
     using System.ComponentModel;
     using System.Linq;
     using System.Windows;
+    using System.Windows.Data;
     using com.galretra.api;
 
     public partial class Position : WindowBase, INotifyPropertyChanged {
@@ -71,6 +72,7 @@ namespace GALRETRA.UI.Controls {
                 }
                 else {
                     this.Positions.Add(new TraSecPosition { TRXPosition = position });
+                    this.Dispatcher.Invoke(() => CollectionViewSource.GetDefaultView(this.Positions).Refresh());
                 }
             }
         }
