@@ -44,7 +44,11 @@ namespace GALRETRA.UI.Controls
         {
             get { return product; }
 
-            set { Set(() => Product, ref product, value); }
+            set
+            {
+                Set(() => Product, ref product, value);
+                OnProductChanged();
+            }
         }
 
         public List<Tuple<CsrProduct, CsrAccount>> ProductSource
