@@ -69,7 +69,7 @@ namespace GALRETRA.UI.Controls
 
         /// <summary>
         /// Builds one item per account of this group's AccountType. A saved item with the same
-        /// account, product and group ID keeps its checked flag and ratio. Any other item starts
+        /// account, product and group ID keeps its checked flag, ratio and sort. Any other item starts
         /// unchecked with ratio 1 and is written at once. A null list makes every item new.
         /// </summary>
         public void CreateProductGroupItemList(List<ProductGroupItem> produtcGroupItemList)
@@ -86,7 +86,8 @@ namespace GALRETRA.UI.Controls
                     {
                         AccountID = i.AccountID,
                         ProductID = i.ProductID,
-                        ForeignID = ID
+                        ForeignID = ID,
+                        Sort = productGroupItem?.Sort ?? 0
                     };
                     if (productGroupItem != null)
                     {
@@ -100,7 +101,7 @@ namespace GALRETRA.UI.Controls
                         SqliteHelper.Instance(DBFileType.Durable).Add(newProductGroupItem);
                     }
                     return newProductGroupItem;
-                }).ToDispatcherObservableCollection();
+                }).OrderBy(i => i.Sort).ToDispatcherObservableCollection();
         }
 
         /// <summary>
