@@ -56,9 +56,9 @@ namespace GALRETRA.UI.Controls
 
         public override void DoDelCustomSets(EX_SecurityCustomSets ex_SecurityCustomSets)
         {
-            // Needs ExFuture set; entries from OnExSecurityCustomSets always have it, since the
-            // ones without it are dropped.
-            if (MessageBoxEx.Show($"是否删除[{ex_SecurityCustomSets.ExFuture.ShortName}]?", MessageBoxButton.YesNo, MessageBoxImage.Asterisk) == MessageBoxResult.Yes)
+            // ExFuture may be missing for entries whose symbol is not in the future list; the
+            // MdSymbol is shown then.
+            if (MessageBoxEx.Show($"是否删除[{ex_SecurityCustomSets.ExFuture?.ShortName ?? ex_SecurityCustomSets.MdSymbol}]?", MessageBoxButton.YesNo, MessageBoxImage.Asterisk) == MessageBoxResult.Yes)
             {
                 HttpChannel.DeleteExSecurityCustomSets(ex_SecurityCustomSets);
             }

@@ -55,9 +55,9 @@ namespace GALRETRA.UI.Controls
 
         public override void DoDelCustomSets(EX_SecurityCustomSets ex_SecurityCustomSets)
         {
-            // Needs ExOption set; entries from OnExSecurityCustomSets always have it, since the
-            // ones without it are dropped.
-            if (MessageBoxEx.Show($"是否删除[{ex_SecurityCustomSets.ExOption.ContractSymbol}]?", MessageBoxButton.YesNo, MessageBoxImage.Asterisk) == MessageBoxResult.Yes)
+            // ExOption may be missing for entries whose symbol is not in the option list; the
+            // MdSymbol is shown then.
+            if (MessageBoxEx.Show($"是否删除[{ex_SecurityCustomSets.ExOption?.ContractSymbol ?? ex_SecurityCustomSets.MdSymbol}]?", MessageBoxButton.YesNo, MessageBoxImage.Asterisk) == MessageBoxResult.Yes)
             {
                 HttpChannel.DeleteExSecurityCustomSets(ex_SecurityCustomSets);
             }
