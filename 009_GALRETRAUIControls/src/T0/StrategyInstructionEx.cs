@@ -50,7 +50,7 @@ namespace GALRETRA.UI.Controls.T0
         readonly ConcurrentDictionary<long, StrategyInstructionLegEx> dicts = new ConcurrentDictionary<long, StrategyInstructionLegEx>();
         /// <summary>
         /// Legs keyed by symbol for matching order reports; TryAdd keeps the first leg per symbol,
-        /// and entries are never removed, even when a leg leaves dicts.
+        /// and the map is rebuilt from dicts on each update.
         /// </summary>
         readonly ConcurrentDictionary<string, StrategyInstructionLegEx> mdSymbolDicts = new ConcurrentDictionary<string, StrategyInstructionLegEx>();
 
@@ -286,6 +286,7 @@ namespace GALRETRA.UI.Controls.T0
                 }
             }
 
+            mdSymbolDicts.Clear();
             foreach (var item in dicts.Values)
             {
                 // Requires Stock to be resolved for every leg.
