@@ -215,6 +215,7 @@ namespace GALRETRA.UI.Controls
                 {
                     T0StrategyTemplate _clientTemplate = new T0StrategyTemplate();
                     CreateStrategyTemplate(_clientTemplate, strategyTemplate);
+                    if (_clientTemplate.Product == null) return;
                     DataSource.Add(_clientTemplate);
 
                     // Auto-selects only when the first template arrives into an empty list, such
@@ -256,6 +257,7 @@ namespace GALRETRA.UI.Controls
                     {
                         T0StrategyTemplate _clientTemplate = new T0StrategyTemplate();
                         CreateStrategyTemplate(_clientTemplate, strategyTemplate.Template);
+                        if (_clientTemplate.Product == null) return;
                         DataSource.Add(_clientTemplate);
                     }
                 }
