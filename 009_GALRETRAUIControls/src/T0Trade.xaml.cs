@@ -357,13 +357,18 @@ namespace GALRETRA.UI.Controls
             switch (e.Key)
             {
                 case Key.Left:
-                    // Left and Right are not marked handled, so the TextBox may also move the
-                    // caret.
-                    textBox.CaretIndex--;
+                    // Left and Right are marked handled, so the TextBox does not move the caret
+                    // again.
+                    if (textBox.CaretIndex > 0)
+                    {
+                        textBox.CaretIndex--;
+                    }
+                    e.Handled = true;
                     break;
 
                 case Key.Right:
                     textBox.CaretIndex++;
+                    e.Handled = true;
                     break;
 
                 case Key.Up: case Key.Down:
@@ -506,7 +511,10 @@ namespace GALRETRA.UI.Controls
                 (Keyboard.FocusedElement as UIElement)?.MoveFocus(req);
                 var box = Keyboard.FocusedElement as TextBox;
                 // The newly focused element may not be a TextBox, in which case box is null.
-                MoveCaretToPoint(box);
+                if (box != null)
+                {
+                    MoveCaretToPoint(box);
+                }
                 return;
             }
             ProcessKeyModifiers(textBox, e, item, boxType);
