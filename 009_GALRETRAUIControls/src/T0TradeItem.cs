@@ -30,7 +30,7 @@ namespace GALRETRA.UI.Controls
         private long available;
         private EX_TradingRule tradingRule;
         private double tickSize;
-        private int lotSize;
+        private int lotSize = 100;
         private double lastTipPrice;
         private TRXBalance balance;
         private TRXPosition position;
@@ -248,6 +248,8 @@ namespace GALRETRA.UI.Controls
             Stock = DataCoach.Instance.GetData<EX_Stock>().FirstOrDefault(i => i.Symbol == symbol);
             if (Stock != null)
             {
+                // The previous stock's price is cleared so that quotes for this stock refill it.
+                Price = 0;
                 // Balance is dereferenced here, so a balance must be set before a valid symbol is
                 // entered.
                 Position = DataCoach.Instance.GetPostion(Stock.Symbol, Balance.TradeUnit, Stock.Destination.GetValueOrDefault());
@@ -376,7 +378,8 @@ namespace GALRETRA.UI.Controls
                 return;
             }
 
-            // A quantity that is already set is only capped at Available, and otherwise kept.
+            // A quantity above Available is capped at it; any other quantity is recomputed
+            // from the order-quantity setting below.
             if (Quantity != 0 && Quantity > Available)
             {
                 Quantity = Available;
