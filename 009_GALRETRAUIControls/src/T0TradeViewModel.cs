@@ -264,9 +264,11 @@ namespace GALRETRA.UI.Controls
             set
             {
                 this.Setting.ShowCompleteOrder = value;
-                // Changing the setting rebuilds the order list. CheckOrder still excludes IDs
-                // already in orderIds, and orderIds is not reset here.
+                // Changing the setting rebuilds the order list. orderIds is cleared first so that
+                // CheckOrder does not exclude the listed IDs, and is then rebuilt from the new list.
+                this.orderIds = new HashSet<long>();
                 this.OrderReports = DataCoach.Instance.GetData<OrderInfo>().Where(CheckOrder).OrderByDescending(i => i.TRXOrderReport.OrderTime).ToObservableCollection() ?? new ObservableCollection<OrderInfo>();
+                this.orderIds = new HashSet<long>(this.OrderReports.Select(i => i.OrderID));
             }
         }
 
@@ -384,6 +386,11 @@ namespace GALRETRA.UI.Controls
 
         private void OnTradeReport(TRXTradeReport report, GALRETRA.UI.Structs.DataOp? arg2)
         {
+            DispatcherHelper.CheckBeginInvokeOnUI(() => ApplyTradeReport(report));
+        }
+
+        private void ApplyTradeReport(TRXTradeReport report)
+        {
             // Only fills for orders listed in this panel are counted. Fills for other orders or
             // accounts are ignored.
             if (this.orderIds.Contains(report.OrderID))
@@ -417,24 +424,27 @@ namespace GALRETRA.UI.Controls
                     {
                         this.TradeReports.Insert(0, new TradeReport { TRXTradeReport = report });
                     }
+                    CalculateAmount();
                 });
 
                 if (this.Setting.FocusToReverseAfterTrade)
                 {
                     trade.ActiveOther(report.Side == TRXSide.BUY ? TRXSide.SELL : TRXSide.BUY);
                 }
-                // CalculateAmount runs here, but the row is inserted later on the UI thread. The
-                // total may therefore not yet include this fill.
-                CalculateAmount();
             }
         }
 
         private void OnOrderReport(OrderInfo report, GALRETRA.UI.Structs.DataOp? arg2)
         {
+            DispatcherHelper.CheckBeginInvokeOnUI(() => ApplyOrderReport(report));
+        }
+
+        private void ApplyOrderReport(OrderInfo report)
+        {
             if (CheckOrder(report))
             {
-                // The ID is added immediately, off the UI thread, so fills arriving before the row
-                // is inserted are still matched to this order.
+                // The ID is added immediately, before the row is inserted, so fills arriving
+                // before the row is inserted are still matched to this order.
                 this.orderIds.Add(report.OrderID);
                 DispatcherHelper.CheckBeginInvokeOnUI(() =>
                 {
