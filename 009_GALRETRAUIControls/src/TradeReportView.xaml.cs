@@ -25,7 +25,7 @@ namespace GALRETRA.UI.Controls
                 if (uc == null) return;
                 var vm = uc.DataContext as TradeReportViewModel;
                 if (vm == null) return;
-                vm.AccountType = vm.AccountType;
+                vm.AccountType = (AccountType)y.NewValue;
             }));
 
         public TradeReportView()
