@@ -32,7 +32,7 @@ namespace GALRETRA.UI.Controls
                 {
                     // Counts only the filtered items: some checked gives null, otherwise all share
                     // the first item's state, or null when the view is empty.
-                    if (this.ItemsSource.Count(i => i.IsSelected) < this.ItemsSource.Count())
+                    if (this.ItemsSource.Any(i => i.IsSelected) && this.ItemsSource.Count(i => i.IsSelected) < this.ItemsSource.Count())
                     {
                         this.IsSelectedAll = null;
                     }
@@ -114,6 +114,8 @@ namespace GALRETRA.UI.Controls
         {
             Source?.Clear();
             ItemsSource?.Clear();
+            Source = new List<SelectorItem<T>>();
+            IsSelectedAll = false;
         }
 
         private void DoChangeCheckAllCommand()
@@ -136,9 +138,8 @@ namespace GALRETRA.UI.Controls
 
         private void DoSelectedAll()
         {
-            // Negating null gives null, so from the partial state every item is unchecked and the
-            // flag stays null.
-            IsSelectedAll = !IsSelectedAll;
+            // A partial (null) state counts as false, so from it every shown item is checked.
+            IsSelectedAll = !IsSelectedAll.GetValueOrDefault();
             foreach (var item in this.ItemsSource) 
             {
                 item.IsSelected = this.IsSelectedAll ?? false;
