@@ -181,8 +181,8 @@ namespace GALRETRA.UI.Controls
                         // Pick the customer first: its setter sends the query for the current tab.
                         // The login list is searched afterwards, so a login row is only found if
                         // the list already holds it.
-                        SelectedCsrCustomer = CsrCustomerList.FirstOrDefault(i => i.CustomerID == user.CustomerID);
-                        SelectedClientLoginModel = MonClientLoginList.FirstOrDefault(i => i.Content.UserID == user.UserID);
+                        SelectedCsrCustomer = CsrCustomerList?.FirstOrDefault(i => i.CustomerID == user.CustomerID);
+                        SelectedClientLoginModel = MonClientLoginList?.FirstOrDefault(i => i.Content.UserID == user.UserID);
                     }
 
                 }
@@ -226,7 +226,8 @@ namespace GALRETRA.UI.Controls
                     ClientConnModelList = DataCoach.Instance.GetDataList<Mon_ClientConn>().Where(j => j.SessionToken == i.UserToken).Select(j => new ClientConnModel() { Content = j }).OrderBy(j => j.Content?.ClientID).ToList()
                 })
                 .OrderBy(i => i.Content?.UserID)
-                .ThenByDescending(i => i.Content?.LoginTime);
+                .ThenByDescending(i => i.Content?.LoginTime)
+                .ToList();
         }
         private void OnMon_RiskWarningMsg(List<Mon_RiskWarningMsg> obj)
         {
