@@ -71,7 +71,7 @@ namespace GALRETRA.UI.Controls
         {
             // Only alarms above level 3 whose MsgUID is not already shown count as new; this check
             // must run before MonAlertMsgList is replaced.
-            var newAlerts = obj.Where(i => (int)i.MsgLevel > 3 && !MonAlertMsgList.Contains(j => j.Content.MsgUID == i.MsgUID));
+            var newAlerts = obj.Where(i => (int)i.MsgLevel > 3 && (MonAlertMsgList == null || !MonAlertMsgList.Contains(j => j.Content.MsgUID == i.MsgUID))).ToList();
             if (!newAlerts.IsEmpty())
             {
                 DispatcherHelper.CheckBeginInvokeOnUI(() =>
@@ -86,7 +86,7 @@ namespace GALRETRA.UI.Controls
             }
             // Each alarm's trade group is found through its process code; the list is shown newest
             // first.
-            MonAlertMsgList = obj.Select(i => new AlertMsgModel { SysTradeGroup = DataCoach.Instance.GetDataList<SysTradeGroup>().FirstOrDefault(k => k.GroupID == DataCoach.Instance.GetDataList<SysTradeProcess>().FirstOrDefault(j => j.ProcessCode == i.ProcessCode).GroupID), Content = i }).OrderByDescending(i => i.Content.MsgTime);
+            MonAlertMsgList = obj.Select(i => new AlertMsgModel { SysTradeGroup = DataCoach.Instance.GetDataList<SysTradeGroup>().FirstOrDefault(k => k.GroupID == DataCoach.Instance.GetDataList<SysTradeProcess>().FirstOrDefault(j => j.ProcessCode == i.ProcessCode)?.GroupID), Content = i }).OrderByDescending(i => i.Content.MsgTime);
         }
     }
 }
