@@ -123,7 +123,7 @@ namespace GALRETRA.UI.Controls
         {
             // With no account selected, every listed account's desk code goes in as a comma-joined
             // list, so the query covers all of the customer's accounts.
-            var fundIds = SelectedCsrAccount?.Key.AccountDeskCode ?? string.Join(",", CsrAccountList.Select(i => i.Key.AccountDeskCode));
+            var fundIds = SelectedCsrAccount?.Key?.AccountDeskCode ?? string.Join(",", CsrAccountList.Select(i => i.Key.AccountDeskCode));
             var rep = RestfulHelper.QueryCytaTixPerformanceByFundIdAndDate(new QueryCytaTixPerformanceRequest
             {
                 FundIds = fundIds,
