@@ -254,8 +254,8 @@ namespace GALRETRA.UI.Controls
             if (!cancelCondition.IsSingleSymbol)
             {
                 TRXOrderReport[] orderReports = null;
-                // Retries until the order query succeeds, with no delay and no limit, so a query
-                // that keeps failing blocks this call and the background loop with it.
+                // A failed order query is passed on to the caller; the background loop logs it and
+                // retries the rule on its next tick.
                 while (orderReports == null)
                 {
                     try
@@ -270,6 +270,7 @@ namespace GALRETRA.UI.Controls
                     }
                     catch (Exception)
                     {
+                        throw;
                     }
                 }
 
@@ -341,6 +342,7 @@ namespace GALRETRA.UI.Controls
                     }
                     catch (Exception)
                     {
+                        throw;
                     }
                 }
 
@@ -417,9 +419,9 @@ namespace GALRETRA.UI.Controls
                 {
                     while (isRunnding)
                     {
-                        // Enumerates the live collection from a worker thread while the UI may add
-                        // or remove rules.
-                        foreach (var item in CancelConditions.Where(i => i.Enabled))
+                        // Enumerates a snapshot taken on the UI thread, where rules are added or
+                        // removed.
+                        foreach (var item in DispatcherHelper.UIDispatcher.Invoke(() => CancelConditions.Where(i => i.Enabled).ToArray()))
                         {
                             // A rule fires at most once within its matching second: it is recorded
                             // in cancels after evaluating and skipped while the clock still shows
