@@ -118,6 +118,8 @@ namespace GALRETRA.UI.Controls
                 if (value != null)
                 {
                     this.DeskInfoCollection.Clear();
+                    this.BankInfoCollection.Clear();
+                    this.SelectedBankInfo = null;
                     this.TraFundTransferOrderList.Clear();
                     this.TraFundTransferFlowList.Clear();
                     this.BankList.Clear();
