@@ -10,6 +10,12 @@ namespace GALRETRA.UI.Controls
     public partial class UcBasketTrade : UserControl
     {
         private readonly UcBasketTradeVM vm;
+        private static event MouseButtonEventHandler GlobalMouseKeyUp;
+        static UcBasketTrade()
+        {
+            EventManager.RegisterClassHandler(typeof(FrameworkElement), MouseLeftButtonUpEvent,
+                new MouseButtonEventHandler((s, e) => GlobalMouseKeyUp?.Invoke(s, e)));
+        }
         /// <summary>
         /// 构造函数
         /// </summary>
@@ -20,8 +26,8 @@ namespace GALRETRA.UI.Controls
             InitializeComponent();
             // Registered for every FrameworkElement in the application, so a left button release
             // anywhere closes the market popup.
-            EventManager.RegisterClassHandler(typeof(FrameworkElement), MouseLeftButtonUpEvent,
-                new MouseButtonEventHandler(MouseKeyUp));
+            Loaded += (s, e) => { GlobalMouseKeyUp -= MouseKeyUp; GlobalMouseKeyUp += MouseKeyUp; };
+            Unloaded += (s, e) => GlobalMouseKeyUp -= MouseKeyUp;
         }
         private void MouseKeyUp(object sender, MouseButtonEventArgs e)
         {
