@@ -209,7 +209,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         public override void OnBalanceChanged()
         {
-            if (InstructManager != null)
+            if (InstructManager != null && SelectedTraSecFund != null)
                 InstructManager.TradeUnit = SelectedTraSecFund.Account.AccountID;
             if (SelectedTraSecFund != null && TradeMap.TryGetValue(SelectedTraSecFund.Account.AccountType, out BaseTrade trade))
             {

@@ -246,7 +246,7 @@ namespace GALRETRA.UI.Controls
         public override void OnBalanceChanged()
         {
             // The manager can be null here because this may run before the constructor assigns it.
-            if (InstructManager != null)
+            if (InstructManager != null && SelectedTraSecFund != null)
             {
                 InstructManager.TradeUnit = SelectedTraSecFund.Account.AccountID;
             }
