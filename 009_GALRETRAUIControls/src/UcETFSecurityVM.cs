@@ -194,12 +194,13 @@ namespace GALRETRA.UI.Controls
         }
 
         /// <summary>
-        /// Push updates are applied to the selected fund's legs, whichever fund the basket belongs
-        /// to.
+        /// Push updates are applied to the selected fund's legs when the basket belongs to that
+        /// fund: its MdETFSymbol is the fund's ETF symbol or, for legs from the ETF list, its
+        /// MdFundID.
         /// </summary>
         private void OnExETFBasketSingle(EX_ETFBasket arg1, DataOp? arg2)
         {
-            if (arg1 == null) return;
+            if (arg1 == null || SelectedItem == null || (arg1.MdETFSymbol != SelectedItem.MdETFSymbol && arg1.MdETFSymbol != SelectedItem.MdFundID)) return;
             // A null operation falls back to the enum default value.
             switch (arg2.GetValueOrDefault())
             {
