@@ -118,7 +118,7 @@ namespace GALRETRA.UI.Controls {
         /// selected date are fetched again so the grid reflects the archive.
         /// </summary>
         private void OnDataArchive(NetData<List<DataArchive>> obj) {
-            if (obj?.Data.First() == null) return;
+            if (obj?.Data.FirstOrDefault() == null) return;
             Toast.Show(obj.Data.First().Text);
             InitPubMsg(selectedDate);
         }
