@@ -64,7 +64,7 @@ namespace GALRETRA.UI.Controls
         public override void OnCsrAccount(List<CsrAccount> obj)
         {
             // A customer ID of 0 means no customer filter, so every account passes.
-            var l = obj.Where(i => SelectedCustomer?.CustomerID == 0 || SelectedCustomer?.CustomerID == i?.CustomerID).ToList();//按客户过滤
+            var l = obj.Where(i => (SelectedCustomer?.CustomerID ?? 0) == 0 || SelectedCustomer?.CustomerID == i?.CustomerID).ToList();//按客户过滤
             // Only credit accounts carry financing debts, so no "all accounts" entry is added here
             // and the first credit account is preselected.
             l = l.Where(i => i.AccountType == AccountType.Margin).ToList();
@@ -96,12 +96,12 @@ namespace GALRETRA.UI.Controls
 
         private void OnTRXUIFinancingLiability(TRXUIFinancingLiabilityList obj, bool isRefrush = false)
         {
+            if (!isRefrush)
+            {
+                Coach.Add(obj);
+            }
             if (obj.FinancingLiabilities != null)
             {
-                if (!isRefrush)
-                {
-                    Coach.Add(obj);
-                }
                 // Symbol.Contains throws if Filter is null, so Filter is expected to be at least
                 // an empty string.
                 ItemsSource.AddRange(obj.FinancingLiabilities.Where(i => i.Symbol.Contains(Filter)).Select(i => new FinancingLiability { TRXUIFinancingLiability = i }));
@@ -145,14 +145,14 @@ namespace GALRETRA.UI.Controls
                         InterestPaid = i.Sum(j => j.TRXUIFinancingLiability.InterestPaid),
                         MarginRatio = i.Sum(j => j.TRXUIFinancingLiability.MarginRatio) / i.Count(),
                         Market = i.Key.Market,
-                        OrderPrice = i.Sum(j => j.TRXUIFinancingLiability.OrderPrice* j.TRXUIFinancingLiability.OrderQty) / i.Sum(j=>j.TRXUIFinancingLiability.OrderQty),
+                        OrderPrice = i.Sum(j => j.TRXUIFinancingLiability.OrderQty) == 0 ? 0 : i.Sum(j => j.TRXUIFinancingLiability.OrderPrice* j.TRXUIFinancingLiability.OrderQty) / i.Sum(j=>j.TRXUIFinancingLiability.OrderQty),
                         OrderQty = i.Sum(j => j.TRXUIFinancingLiability.OrderQty),
                         PositionType = i.Key.PositionType,
                         StockAccount = i.Key.StockAccount,
                         Symbol = i.Key.Symbol,
                         TotalDebit = i.Sum(j => j.TRXUIFinancingLiability.TotalDebit),
                         TradeCharges = i.Sum(j => j.TRXUIFinancingLiability.TradeCharges),
-                        TradePrice = i.Sum(j => j.TRXUIFinancingLiability.TradeTurnover) / i.Sum(j => j.TRXUIFinancingLiability.TradeQty),
+                        TradePrice = i.Sum(j => j.TRXUIFinancingLiability.TradeQty) == 0 ? 0 : i.Sum(j => j.TRXUIFinancingLiability.TradeTurnover) / i.Sum(j => j.TRXUIFinancingLiability.TradeQty),
                         TradeQty = i.Sum(j => j.TRXUIFinancingLiability.TradeQty),
                         TradeUnit = i.Key.TradeUnit,
                         TradeTurnover = i.Sum(j => j.TRXUIFinancingLiability.TradeTurnover),

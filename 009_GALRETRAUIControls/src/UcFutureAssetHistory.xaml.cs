@@ -123,10 +123,10 @@ namespace GALRETRA.UI.Controls
         {
             // Unlike the other screens, the last-page check sits outside the request-ID check, so
             // the last page of an older request also ends the loading state.
+            if (!isRefrush && obj.RequestId == this.balanceRequestID)
+                Coach.Add(obj);
             if (obj.Reports != null && obj.RequestId == this.balanceRequestID)
             {
-                if (!isRefrush)
-                    Coach.Add(obj);
                 ItemsSource.AddRange(obj.Reports.Where(i =>
                 {
                     // The filter matches on the account number's text, not on the symbol.

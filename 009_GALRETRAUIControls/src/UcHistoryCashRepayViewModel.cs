@@ -69,12 +69,12 @@ namespace GALRETRA.UI.Controls
             // cannot end the current load.
             if (obj.RequestID == requestID)
             {
+                // Only first arrivals are cached, so replaying on a filter change does not
+                // duplicate pages.
+                if (!isRefrush)
+                    Coach.Add(obj);
                 if (obj.Reports != null)
                 {
-                    // Only first arrivals are cached, so replaying on a filter change does not
-                    // duplicate pages.
-                    if (!isRefrush)
-                        Coach.Add(obj);
                     // Here the filter matches on contract ID.
                     ItemsSource.AddRange(obj.Reports.Where(i => i.ContractID.Contains(Filter)).Select(i=>new CreditCashRepayReport(){TRXCreditCashRepayReport=i}));
                 }

@@ -78,12 +78,12 @@ namespace GALRETRA.UI.Controls
 
         private void OnTRXCollateralOrderReportList(TRXCollateralOrderReportList obj, bool isRefrush = false)
         {
+            if (isRefrush == false)
+            {
+                Coach.Add(obj);
+            }
             if (obj.Orders != null)
             {
-                if (isRefrush == false)
-                {
-                    Coach.Add(obj);
-                }
                 // Contains on an empty filter is true, so every row shows when no filter is set.
                 ItemsSource.AddRange(obj.Orders.Where(i => i.Symbol.ToString().Contains(Filter)).Select(i => new CollateralOrderReport()
                 {

@@ -60,12 +60,12 @@ namespace GALRETRA.UI.Controls
 
         private void OnTRXOrderReportList(com.galretra.api.TRXUICreditAssetList obj, bool isRefrush = false)
         {
+            // Pages are cached only on first arrival, so a filter refresh does not add them
+            // twice.
+            if (!isRefrush)
+                Coach.Add(obj);
             if (obj.CreditAssets != null)
             {
-                // Pages are cached only on first arrival, so a filter refresh does not add them
-                // twice.
-                if (!isRefrush)
-                    Coach.Add(obj);
                 // Rows are matched by the text form of TradeUnit containing Filter.
                 ItemsSource.AddRange(obj.CreditAssets.Where(i => i.TradeUnit.ToString().Contains(Filter)).Select(i=>new CreditAsset(){TRXUICreditAsset=i}));
             }

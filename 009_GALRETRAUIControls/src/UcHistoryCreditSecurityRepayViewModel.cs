@@ -69,12 +69,12 @@ namespace GALRETRA.UI.Controls
 
         private void OnTRXCreditSecurityRepayReportList(com.galretra.api.TRXCreditSecurityRepayReportList obj, bool isRefrush = false)
         {
+            // Only first arrivals are cached, so replaying on a filter change does not
+            // duplicate pages.
+            if (!isRefrush)
+                Coach.Add(obj);
             if (obj.Reports != null)
             {
-                // Only first arrivals are cached, so replaying on a filter change does not
-                // duplicate pages.
-                if (!isRefrush)
-                    Coach.Add(obj);
                 ItemsSource.AddRange(obj.Reports.Where(i => i.Symbol.Contains(Filter)).Select(i=>new CreditSecurityRepayReport(){TRXCreditSecurityRepayReport=i}));
             }
             if (obj.IsLast)

@@ -76,11 +76,11 @@ namespace GALRETRA.UI.Controls
 
         private void OnOptionAssetList(OptionAssetList obj,bool isRefrush=false)
         {
-            // Pages with no messages or for another request add nothing and are not cached.
+            // Pages for another request add nothing and are not cached; pages with no messages
+            // are cached but add nothing.
+            if (!isRefrush && obj.RequestId == RequestID) Coach.Add(obj);
             if (obj.Messages!=null && obj.RequestId == RequestID)
             {
-                if (!isRefrush) Coach.Add(obj);
-
                 // The filter matches the account number as text, so "12" matches account 3120.
                 ItemsSource.AddRange(obj.Messages.Where(i => i.Account.ToString().Contains(Filter)).Select(i =>
                 {

@@ -84,15 +84,15 @@ namespace GALRETRA.UI.Controls
 
         private void OnRiskWarningMsgList(RiskWarningMsgList obj, bool isRefrush = false)
         {
-            // Batches from other requests are dropped, and so are batches with no messages. The
-            // IsLast check below still runs for matching and non-matching batches alike.
+            // Batches from other requests are dropped; batches with no messages are cached but add
+            // no rows. The IsLast check below still runs for matching and non-matching batches
+            // alike.
+            if (!isRefrush && obj.RequestId == queryMonitorMessageID)
+            {
+                Coach.Add(obj);
+            }
             if (obj.Messages != null && obj.RequestId == queryMonitorMessageID)
             {
-                if (!isRefrush)
-                {
-                    Coach.Add(obj);
-                }
-
                 // The filter matches on the account number. Warnings whose text starts with "T0"
                 // are excluded, and the message time is parsed as yyyyMMddTHH:mm:ss.
                 ItemsSource.AddRange(obj.Messages.Where(i => i.Account.ToString().Contains(Filter))

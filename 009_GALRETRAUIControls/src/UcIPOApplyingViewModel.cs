@@ -72,10 +72,9 @@ namespace GALRETRA.UI.Controls
             // Replies to any request but the latest are ignored, including during a replay.
             if (obj.RequestId == RequestID)
             {
+                if (!isRefrush) Coach.Add(obj);
                 if (obj.Messages != null)
                 {
-                    if (!isRefrush) Coach.Add(obj);
-
                     ItemsSource.AddRange(obj.Messages.Where(i => i.Symbol.Contains(Filter)).Select(i =>
                     {
                         return new ApplyingNewStockIPOResultModel(i);

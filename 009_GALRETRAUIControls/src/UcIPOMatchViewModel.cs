@@ -73,10 +73,9 @@ namespace GALRETRA.UI.Controls
             // Only pages for the latest request are shown or cached.
             if (obj.RequestId == RequestID)
             {
+                if (!isRefrush) Coach.Add(obj);
                 if (obj.Messages != null)
                 {
-                    if (!isRefrush) Coach.Add(obj);
-
                     ItemsSource.AddRange(obj.Messages.Where(i => i.Symbol.Contains(Filter)).Select(i =>
                     {
                         return new NewStockMatchNOModel() { NewStockMatchNO = i };

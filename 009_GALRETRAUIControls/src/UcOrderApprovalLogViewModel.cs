@@ -60,10 +60,10 @@ namespace GALRETRA.UI.Controls
             // Drops batches from older requests, so replies to a superseded search cannot mix into
             // the current rows.
             if (obj.RequestId != requestID) return;
+            if (!isRefrush)
+                Coach.Add(obj);
             if (obj.Reports != null)
             {
-                if (!isRefrush)
-                    Coach.Add(obj);
                 ItemsSource.AddRange(obj.Reports.Where(i => i.Symbol.Contains(Filter)).Select(i => new OrderApprovalReport(i)));
             }
             // Only the final batch sorts newest-first and releases the loading view started by

@@ -149,12 +149,12 @@ namespace GALRETRA.UI.Controls
         {
             // Batches from other requests are not accumulated, but any batch marked last still
             // triggers a rebuild from what has been collected.
+            if (!isRefrush && obj.RequestID == this.balanceRequestID)
+            {
+                base.Coach.Add(obj);
+            }
             if ((obj.Balances != null) && (obj.RequestID == this.balanceRequestID))
             {
-                if (!isRefrush)
-                {
-                    base.Coach.Add(obj);
-                }
                 this.TRXBalances.AddRange(obj.Balances);
             }
             if (obj.IsLast)

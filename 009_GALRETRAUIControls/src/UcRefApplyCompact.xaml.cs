@@ -82,12 +82,12 @@ namespace GALRETRA.UI.Controls
             // replies to a superseded search.
             if (obj.RequestId == RequestID)
             {
+                if (!isRefrush)
+                {
+                    Coach.Add(obj);
+                }
                 if (obj.Messages != null)
                 {
-                    if (!isRefrush)
-                    {
-                        Coach.Add(obj);
-                    }
                     // The symbol filter is a case-sensitive substring match.
                     ItemsSource.AddRange(obj.Messages.Where(i => i.Symbol.Contains(Filter)).Select(i => new RefApplyCompactModel(i)));
                 }

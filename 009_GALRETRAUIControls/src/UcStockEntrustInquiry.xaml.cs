@@ -80,12 +80,12 @@ namespace GALRETRA.UI.Controls
         {
             if (obj.RequestID == requestID)
             {
+                if (!isRefrush)
+                {
+                    Coach.Add(obj);
+                }
                 if (obj.Orders != null)
                 {
-                    if (!isRefrush)
-                    {
-                        Coach.Add(obj);
-                    }
                     ItemsSource.AddRange(obj.Orders.Where(i => i.Symbol.Contains(Filter))
                         .Select(i => new OrderReport { TRXOrderReport = i }));
                 }

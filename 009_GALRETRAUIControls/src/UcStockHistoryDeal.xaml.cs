@@ -78,12 +78,12 @@ namespace GALRETRA.UI.Controls
         {
             if (obj.RequestID == requestID)
             {
+                if (!isRefrush)
+                {
+                    Coach.Add(obj);
+                }
                 if (obj.Trades != null)
                 {
-                    if (!isRefrush)
-                    {
-                        Coach.Add(obj);
-                    }
                     ItemsSource.AddRange(obj.Trades.Where(i => i.Symbol.Contains(Filter))
                         .Select(i => new TradeReport { TRXTradeReport = i }));
                 }

@@ -98,12 +98,12 @@ namespace GALRETRA.UI.Controls
 
         private void OnTRXBalanceList(com.galretra.api.TRXBalanceList obj, bool isRefrush = false)
         {
+            if (!isRefrush && obj.RequestID == balanceRequestID)
+            {
+                Coach.Add(obj);
+            }
             if (obj.Balances != null && obj.RequestID == balanceRequestID)
             {
-                if (!isRefrush)
-                {
-                    Coach.Add(obj);
-                }
                 // Rows are kept when the trade unit's text contains the filter. Each total starts
                 // from any HK value the balance already carries.
                 ItemsSource.AddRange(obj.Balances.Where(i => i.TradeUnit.ToString().Contains(this.Filter)).Select(i => new TraSecFund() { TRXBalance = i, TotalAssetWithHK = i.TotalAsset + ((i as com.galretra.api.TRXBalanceEx)?.HKMarketValue ?? 0) }));

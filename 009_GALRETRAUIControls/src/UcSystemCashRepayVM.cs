@@ -90,10 +90,10 @@ namespace GALRETRA.UI.Controls
             if (obj.RequestID == requestID)
             {
                  
+                if(!isRefrush)
+                    Coach.Add(obj);
                 if (obj.Reports != null)
                 {
-                    if(!isRefrush)
-                        Coach.Add(obj);
                     // Filtering is by contract id substring.
                     ItemsSource.AddRange(obj.Reports.Where(i => i.ContractID.Contains(Filter)).Select(i => new CreditCashRepayReport { TRXCreditCashRepayReport = i }));
                 }

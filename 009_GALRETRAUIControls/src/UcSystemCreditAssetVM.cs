@@ -65,9 +65,9 @@ namespace GALRETRA.UI.Controls
 
         private void OnTRXOrderReportList(com.galretra.api.TRXUICreditAssetList obj, bool isRefrush = false)
         {
+            if (!isRefrush) Coach.Add(obj);
             if (obj.CreditAssets != null)
             {
-                if (!isRefrush) Coach.Add(obj);
                 // The typed filter matches against the TradeUnit text only.
                 ItemsSource.AddRange(obj.CreditAssets.Where(i => i.TradeUnit.ToString().Contains(Filter)).Select(i => new CreditAsset { TRXUICreditAsset = i }));
             }

@@ -52,10 +52,10 @@ namespace GALRETRA.UI.Controls {
         }
 
         private void OnTRXCreditSecurityRepayReportList(TRXCreditSecurityRepayReportList obj, bool isRefrush = false) {
+            if (!isRefrush) {
+                Coach.Add(obj);
+            }
             if (obj.Reports != null) {
-                if (!isRefrush) {
-                    Coach.Add(obj);
-                }
                 ItemsSource.AddRange(obj.Reports.Where(i => i.Symbol.Contains(Filter)).Select(i => new CreditSecurityRepayReport() { TRXCreditSecurityRepayReport = i, }));
             }
             if (obj.IsLast) {

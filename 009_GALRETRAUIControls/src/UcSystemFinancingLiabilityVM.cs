@@ -93,12 +93,12 @@ namespace GALRETRA.UI.Controls
 
         private void OnTRXUIFinancingLiability(TRXUIFinancingLiabilityList obj, bool isRefrush = false)
         {
+            if (!isRefrush)
+            {
+                Coach.Add(obj);
+            }
             if (obj.FinancingLiabilities != null)
             {
-                if (!isRefrush)
-                {
-                    Coach.Add(obj);
-                }
                 // Symbol.Contains throws if Filter is null, so Filter is expected to be at least
                 // an empty string.
                 ItemsSource.AddRange(obj.FinancingLiabilities.Where(i => i.Symbol.Contains(Filter)).Select(i => new FinancingLiability { TRXUIFinancingLiability = i }));

@@ -88,14 +88,14 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         private void OnRiskWarningMsgList(com.cytatix.jalratra.common.netcomm.proto.RiskWarningMsgList obj,bool isRefrush=false)
         {
+            // Only pages received from the network are cached; a refresh from the cache must
+            // not add them a second time.
+            if (!isRefrush && obj.RequestId == queryMonitorMessageID)
+            {
+                Coach.Add(obj);
+            }
             if (obj.Messages != null && obj.RequestId == queryMonitorMessageID)
             {
-                // Only pages received from the network are cached; a refresh from the cache must
-                // not add them a second time.
-                if (!isRefrush)
-                {
-                    Coach.Add(obj);
-                }
                 // The filter is a substring match on the account number, so "12" matches account
                 // 3120.
                 ItemsSource.AddRange(obj.Messages.Where(i => i.Account.ToString().Contains(Filter)).Select(i =>new RiskWarningMsgModel

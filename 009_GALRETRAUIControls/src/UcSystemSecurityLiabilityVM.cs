@@ -93,11 +93,10 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         private void OnTRXUISecurityLiability(TRXUISecurityLiabilityList obj, bool isRefrush = false)
         {
+            if (!isRefrush)
+                Coach.Add(obj);
             if(obj.SecurityLiabilities != null)
             {
-                if (!isRefrush)
-                    Coach.Add(obj);
-
                 ItemsSource.AddRange(
                     obj.SecurityLiabilities.Where(i => i.Symbol.Contains(Filter)).Select(i => new SecurityLiability() { TRXUISecurityLiability = i })
                 );

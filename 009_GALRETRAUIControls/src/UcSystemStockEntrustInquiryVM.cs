@@ -69,9 +69,9 @@ namespace GALRETRA.UI.Controls
             // A batch from an older request would mix stale rows into the grid, so it is dropped.
             if (obj.RequestID == requestID)
             {
+                if (!isRefrush) Coach.Add(obj);
                 if (obj.Orders != null)
                 {
-                    if (!isRefrush) Coach.Add(obj);
                     // The typed filter matches against the Symbol only.
                     ItemsSource.AddRange(obj.Orders.Where(i => i.Symbol.Contains(Filter)).Select(i => new OrderReport { TRXOrderReport = i }));
                 }

@@ -76,10 +76,10 @@ namespace GALRETRA.UI.Controls {
         private void OnTRXTradeReportList(TRXTradeReportList obj, bool isRefrush = false) {
             // Pages from an older or another request are dropped.
             if (obj.RequestID == requestID) {
+                if (!isRefrush) {
+                    Coach.Add(obj);
+                }
                 if (obj.Trades != null) {
-                    if (!isRefrush) {
-                        Coach.Add(obj);
-                    }
                     // The symbol filter is a case-sensitive substring match applied page by page.
                     ItemsSource.AddRange(obj.Trades.Where(i => i.Symbol.Contains(Filter)).Select(i => new TradeReport() { TRXTradeReport = i, }));
                 }

@@ -55,10 +55,10 @@ namespace GALRETRA.UI.Controls {
         private void OnTRXPositionList(TRXPositionList obj, bool isRefrush = false) {
             // Drops pages whose request ID does not match the latest search.
             if (obj.RequestID == RequestID) {
+                if (!isRefrush) {
+                    Coach.Add(obj);
+                }
                 if (obj.Positions != null) {
-                    if (!isRefrush) {
-                        Coach.Add(obj);
-                    }
                     ItemsSource.AddRange(obj.Positions.Where(i => i.Symbol.Contains(Filter)).Select(i => new TraSecPosition() { TRXPosition = i, }));
                 }
                 if (obj.IsLast) {

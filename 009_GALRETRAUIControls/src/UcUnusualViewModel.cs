@@ -56,10 +56,10 @@ namespace GALRETRA.UI.Controls
             // Pages from older searches carry another request ID and are ignored.
             if (list.RequestId == this.requestID)
             {
+                if (!isRefrush)
+                    Coach.Add(list);
                 if(list.Reports!=null)
                 {
-                    if (!isRefrush)
-                        Coach.Add(list);
                     // Rows are not filtered by text here, so changing the filter only rebuilds the
                     // same rows.
                     ItemsSource.AddRange(list.Reports.Select(i=>new TrxUnusualTradeReport(i)));
