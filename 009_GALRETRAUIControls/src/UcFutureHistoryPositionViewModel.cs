@@ -101,10 +101,10 @@ namespace GALRETRA.UI.Controls
         {
             if (obj.RequestID == RequestID)
             {
+                if (!isRefrush)
+                    Coach.Add(obj);
                 if (obj.Positions != null)
                 {
-                    if (!isRefrush)
-                        Coach.Add(obj);
                     var csrPosition = new List<GALRETRA.UI.Framework.TRXPositionExt>();
                     foreach (var x in obj.Positions)
                     {
@@ -146,8 +146,8 @@ namespace GALRETRA.UI.Controls
                                 ShortFrozen = i.Sum(j => j.ShortFrozen),
                                 OpenCostPrice = i.Sum(j => j.OpenCostPrice)/i.Count(),
                                 PositionCostPrice = i.Sum(j => j.PositionCostPrice) / i.Count(),
-                                CostPrice = i.Sum(j => j.CostPrice*j.CurrentQty)/ i.Sum(j => j.CurrentQty),
-                                LastPrice= i.Sum(j => j.LastPrice * j.CurrentQty) / i.Sum(j => j.CurrentQty),
+                                CostPrice = i.Sum(j => j.CurrentQty) == 0 ? i.Sum(j => j.CostPrice) / i.Count() : i.Sum(j => j.CostPrice*j.CurrentQty)/ i.Sum(j => j.CurrentQty),
+                                LastPrice= i.Sum(j => j.CurrentQty) == 0 ? i.Sum(j => j.LastPrice) / i.Count() : i.Sum(j => j.LastPrice * j.CurrentQty) / i.Sum(j => j.CurrentQty),
                                 OptionPositionType=i.Key.Item5,
                                 PositionCost=i.Sum(j=>j.PositionCost),
                                 OpenCost=i.Sum(j=>j.OpenCost),
