@@ -190,6 +190,8 @@ namespace GALRETRA.UI.Controls
             // Detaches the callback so product changes no longer refresh the lists of this view
             // model.
             this.FutureOrderViewModel.OnProductChanged = null;
+            FutureConfig.OnChanged -= FutureConfig_OnChanged;
+            DataCoach.Instance.UnSubMarketData(OnMarketData);
             base.ClearUp();
         }
 
