@@ -304,8 +304,8 @@ namespace GALRETRA.UI.Controls
         private void SetProcessManagerCollection()
         {
             // Filters the processes for the selected group, ordered by ProcessID. With no group
-            // selected the list becomes null; with no processes loaded yet it is left as it is.
-            if (!allSysProcessList.IsEmpty()) if (SelectedSysTradeGroup != null) SysTradeProcessCollection = allSysProcessList.Where(i => i.GroupID == SelectedSysTradeGroup.GroupID).OrderBy(i => i.ProcessID).ToDispatcherObservableCollection();
+            // selected the list becomes null; with no processes loaded it becomes empty.
+            if (SelectedSysTradeGroup != null) SysTradeProcessCollection = allSysProcessList.Where(i => i.GroupID == SelectedSysTradeGroup.GroupID).OrderBy(i => i.ProcessID).ToDispatcherObservableCollection();
             if (SelectedSysTradeGroup == null) SysTradeProcessCollection = null;
         }
 
