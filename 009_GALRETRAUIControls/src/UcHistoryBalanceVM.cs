@@ -43,7 +43,7 @@ namespace GALRETRA.UI.Controls
 
         public override void OnCsrAccount(List<CsrAccount> obj)
         {
-            var l = obj.Where(i => SelectedCustomer?.CustomerID == 0 || SelectedCustomer?.CustomerID == i?.CustomerID).ToList();//按客户过滤
+            var l = obj.Where(i => (SelectedCustomer?.CustomerID ?? 0) == 0 || SelectedCustomer?.CustomerID == i?.CustomerID).ToList();//按客户过滤
             // Adds an "all" entry at the front; its AccountID stays at the default, so the query
             // is sent without an account.
             l.Insert(0, new CsrAccount { AccountName = "全部" });
@@ -74,12 +74,12 @@ namespace GALRETRA.UI.Controls
 
         private void OnTRXBalanceList(com.galretra.api.TRXBalanceList obj, bool isRefrush = false)
         {
+            if (!isRefrush && obj.RequestID == balanceRequestID)
+            {
+                Coach.Add(obj);
+            }
             if (obj.Balances != null && obj.RequestID == balanceRequestID)
             {
-                if (!isRefrush)
-                {
-                    Coach.Add(obj);
-                }
                 // Here the text filter matches against the trade unit rather than a symbol.
                 ItemsSource.AddRange(obj.Balances.Where(i => i.TradeUnit.ToString().Contains(Filter)).Select(i =>
                 new TraSecFund { TRXBalance = i ,

@@ -61,7 +61,7 @@ namespace GALRETRA.UI.Controls
         public override void OnCsrAccount(List<CsrAccount> obj)
         {
             // A customer ID of 0 means no customer filter, so every account passes.
-            var l = obj.Where(i => SelectedCustomer?.CustomerID == 0 || SelectedCustomer?.CustomerID == i?.CustomerID).ToList();//按客户过滤
+            var l = obj.Where(i => (SelectedCustomer?.CustomerID ?? 0) == 0 || SelectedCustomer?.CustomerID == i?.CustomerID).ToList();//按客户过滤
             // Only credit accounts carry financing debts, so no "all accounts" entry is added here
             // and the first credit account is preselected.
             l = l.Where(i => i.AccountType == AccountType.Margin).ToList();
