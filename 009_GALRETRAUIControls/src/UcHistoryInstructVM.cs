@@ -83,10 +83,9 @@ namespace GALRETRA.UI.Controls
         {
             if (isRefrush || requestID.Contains(obj.RequestId))
             {
+                if (!isRefrush) Coach.Add(obj);
                 if (obj.Orders != null)
                 {
-                    if (!isRefrush) Coach.Add(obj);
-
                     // Rows whose symbol does not contain the filter text are dropped.
                     ItemsSource.AddRange(obj.Orders.Where(i => i.Symbol.Contains(Filter)).Select(i =>
                      {
@@ -99,9 +98,9 @@ namespace GALRETRA.UI.Controls
                 {
                     ItemsSource = ItemsSource.OrderByDescending(i => i.Content.OrderTime).ToList();
                 }
-                // The id is removed on every page, so later pages of the same request fail the
+                // The id is removed after the last page, so later replies of the same request fail the
                 // Contains check and are ignored.
-                requestID.Remove(obj.RequestId);
+                if (obj.IsLast) requestID.Remove(obj.RequestId);
                 if (requestID.IsEmpty())
                 {
                     LoadingView.Release("SearchCommand");
@@ -113,10 +112,9 @@ namespace GALRETRA.UI.Controls
         {
             if (isRefrush || requestID.Contains(obj.RequestId))
             {
+                if (!isRefrush) Coach.Add(obj);
                 if (obj.Baskets != null)
                 {
-                    if (!isRefrush) Coach.Add(obj);
-
                     // Each basket is flattened into its legs, so the grid shows one row per leg.
                     ItemsSource.AddRange(obj.Baskets.SelectMany(i=>i.Legs).Where(i => i.Symbol.Contains(Filter)).Select(i =>
                     {
@@ -127,7 +125,7 @@ namespace GALRETRA.UI.Controls
                 {
                     ItemsSource = ItemsSource.OrderByDescending(i => i.Content.OrderTime).ToList();
                 }
-                requestID.Remove(obj.RequestId);
+                if (obj.IsLast) requestID.Remove(obj.RequestId);
                 if (requestID.IsEmpty())
                 {
                     LoadingView.Release("SearchCommand");
