@@ -48,7 +48,7 @@ namespace GALRETRA.UI.Controls
         {
             Coach.Clear();
             ItemsSource = new List<PrepaidOrderConfirmItem>();
-            return HttpChannel.QueryHistoryStrategyOrderReport(SelectedDate, SelectedDate, SelectedCsrAccount?.Key?.AccountID ?? 0, SelectedCustomer.CustomerID);
+            return HttpChannel.QueryHistoryStrategyOrderReport(SelectedDate, SelectedDate, SelectedCsrAccount?.Key?.AccountID ?? 0, SelectedCustomer?.CustomerID ?? 0);
         }
         protected override void FilterChange(string filter)
         {

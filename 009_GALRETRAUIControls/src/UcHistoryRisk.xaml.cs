@@ -67,9 +67,8 @@ namespace GALRETRA.UI.Controls
         {
             Coach.Clear();
             ItemsSource = new List<RiskWarningMsgModel>();
-            // The request covers only the selected day. SelectedCustomer must be non-null here,
-            // because CustomerID is read without a null check.
-            queryMonitorMessageID = HttpChannel.QueryMonitorMessageHistory(TRXMonitorMessageType.RiskWarningMsgType, SelectedDate, SelectedDate, 0, SelectedCustomer.CustomerID);
+            // The request covers only the selected day; no customer selected sends 0 (all).
+            queryMonitorMessageID = HttpChannel.QueryMonitorMessageHistory(TRXMonitorMessageType.RiskWarningMsgType, SelectedDate, SelectedDate, 0, SelectedCustomer?.CustomerID ?? 0);
             return queryMonitorMessageID > 0;
         }
 

@@ -64,7 +64,7 @@ namespace GALRETRA.UI.Controls
             Coach.Clear();
             ItemsSource = new List<RiskWarningMsgModel>();
             // The search covers a single day, sending SelectedDate as both the start and the end.
-            queryMonitorMessageID = HttpChannel.QueryMonitorMessageHistory(TRXMonitorMessageType.RiskWarningMsgType, SelectedDate, SelectedDate, 0, SelectedCustomer.CustomerID);
+            queryMonitorMessageID = HttpChannel.QueryMonitorMessageHistory(TRXMonitorMessageType.RiskWarningMsgType, SelectedDate, SelectedDate, 0, SelectedCustomer?.CustomerID ?? 0);
             // A non-positive ID is treated as a failed request.
             return queryMonitorMessageID > 0;
         }
