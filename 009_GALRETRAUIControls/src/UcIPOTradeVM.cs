@@ -60,10 +60,13 @@ namespace GALRETRA.UI.Controls
             DataCoach.Instance.SubSingleEvent<OrderInfo>(OnTRXOrderReport);
             DataCoach.Instance.SubEvent<OrderInfo>(OnTRXOrderReportList);
             // These run before any account event can have arrived, and both read
-            // SelectedTraSecFund.Content. They therefore rely on a selection already existing at
-            // construction time.
-            RequestsNewStockMatch();
-            RequestApplyingNewIPO();
+            // SelectedTraSecFund.Content. They are therefore only sent when a selection already
+            // exists at construction time.
+            if (SelectedTraSecFund != null)
+            {
+                RequestsNewStockMatch();
+                RequestApplyingNewIPO();
+            }
             // When the IPO symbol filter in the user config changes, the offering list is rebuilt
             // (see UserConfig_PropertyChanged).
             APIStructs.UserConfig.OnUserConfigChanged += new Action<string>(UserConfig_PropertyChanged);
@@ -135,9 +138,9 @@ namespace GALRETRA.UI.Controls
                         )
                         .ToList();
 
-                // With no eligible offerings, IPOList keeps its previous contents, or stays null,
-                // rather than being cleared.
-                if (!IPOList.IsEmpty())
+                // With no eligible offerings or no account, IPOList keeps its previous contents,
+                // or stays null, rather than being cleared.
+                if (!IPOList.IsEmpty() && value != null)
                 {
                     // Each offering's quota is looked up per destination for the newly selected
                     // account. The default price is the offering's HighPrice.
