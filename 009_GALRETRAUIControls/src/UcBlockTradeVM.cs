@@ -213,7 +213,7 @@ namespace GALRETRA.UI.Controls
 		/// </summary>
 		public override bool CheckOrder(bool isAlgo, bool isShowToast = true)
 		{
-			bool flag = base.CheckOrder(isAlgo, true);
+			bool flag = base.CheckOrder(isAlgo, isShowToast);
 			if (flag)
 			{
 				if (this.SelectedBlockTradeType == TRXBlockTradeType.ExecutionOrders)

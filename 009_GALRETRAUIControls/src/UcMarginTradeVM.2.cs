@@ -356,7 +356,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         public override bool CheckOrder(bool isAlgo, bool isShowToast = true)
         {
-            var isSucess = base.CheckOrder(isAlgo);
+            var isSucess = base.CheckOrder(isAlgo, isShowToast);
             if (isSucess &&
             this.SelectedMarginTradeType != Side.BUY &&
             this.SelectedMarginTradeType != Side.SELL)
