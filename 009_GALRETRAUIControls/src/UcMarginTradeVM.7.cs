@@ -49,7 +49,7 @@ namespace GALRETRA.UI.Controls
                                                   InterestPaid = g.Sum(j => j.Content.TRXUISecurityLiability.InterestPaid),
                                                   MarginRatio = g.Sum(j => j.Content.TRXUISecurityLiability.MarginRatio) / g.Count(),
                                                   Market = g.Key.Market,
-                                                  OrderPrice = g.Sum(j => j.Content.TRXUISecurityLiability.OrderPrice * j.Content.TRXUISecurityLiability.OrderQty) / g.Sum(j => j.Content.TRXUISecurityLiability.OrderQty),
+                                                  OrderPrice = g.Sum(j => j.Content.TRXUISecurityLiability.OrderQty) == 0 ? 0 : g.Sum(j => j.Content.TRXUISecurityLiability.OrderPrice * j.Content.TRXUISecurityLiability.OrderQty) / g.Sum(j => j.Content.TRXUISecurityLiability.OrderQty),
                                                   OrderQty = g.Sum(j => j.Content.TRXUISecurityLiability.OrderQty),
                                                   PositionType = g.Key.PositionType,
                                                   QtyPaid = g.Sum(j => j.Content.TRXUISecurityLiability.QtyPaid),
@@ -58,7 +58,7 @@ namespace GALRETRA.UI.Controls
                                                   Symbol = g.Key.Symbol,
                                                   TotalDebit = g.Sum(j => j.Content.TRXUISecurityLiability.TotalDebit),
                                                   TradeCharges = g.Sum(j => j.Content.TRXUISecurityLiability.TradeCharges),
-                                                  TradePrice = g.Sum(j => j.Content.TRXUISecurityLiability.TradeTurnover) / g.Sum(j => j.Content.TRXUISecurityLiability.TradeQty),
+                                                  TradePrice = g.Sum(j => j.Content.TRXUISecurityLiability.TradeQty) == 0 ? 0 : g.Sum(j => j.Content.TRXUISecurityLiability.TradeTurnover) / g.Sum(j => j.Content.TRXUISecurityLiability.TradeQty),
                                                   TradeQty = g.Sum(j => j.Content.TRXUISecurityLiability.TradeQty),
                                                   TradeTurnover = g.Sum(j => j.Content.TRXUISecurityLiability.TradeTurnover),
                                                   TradeUnit = g.Key.TradeUnit
