@@ -263,9 +263,8 @@ namespace GALRETRA.UI.Controls
             {
                 var account = CsrAccountArrays.FirstOrDefault(i => (i?.AccountType == AccountType.Normal)
                     && i.ProductID == SelectedTraSecFund?.CsrProduct?.ProductID);
-                // The command shows when the matched account is not a normal one, which includes
-                // no match at all.
-                return AccountCoach.GetAccountType(account) != AccountType.Normal; //只普通账户显示
+                // The command shows only when a matching normal account exists.
+                return account != null && AccountCoach.GetAccountType(account) == AccountType.Normal; //只普通账户显示
             }
         }
         /// <summary>
@@ -663,7 +662,11 @@ namespace GALRETRA.UI.Controls
             RefApplyCompact object_Ref = new RefApplyCompact();
             decimal qty;
             var refApplyContract =
-                DefaultTraFinDebits.FirstOrDefault().TRXUIFinancingLiability.TRXUIRefApplyContract;
+                DefaultTraFinDebits?.FirstOrDefault()?.TRXUIFinancingLiability?.TRXUIRefApplyContract;
+            if (refApplyContract == null)
+            {
+                return;
+            }
             object_Ref.PositionSymbol = refApplyContract.PositionSymbol;
             object_Ref.Market = refApplyContract.Market;
             object_Ref.AccountID = refApplyContract.AccountID;
@@ -1005,8 +1008,9 @@ namespace GALRETRA.UI.Controls
 
             var ens = EnumExtend.GetEnumDescription(obj.Value.Entity.MarketCode);
             // The holder is matched by comparing its market name to the basket market's enum
-            // description; no match leaves the shareholder id null.
+            // description; with no match nothing is sent.
             var selectedShareHolder = lstShareHolder.FirstOrDefault(m => m.Content.MarketCode.GetMarketName() == ens);
+            if (selectedShareHolder == null) { return; }
             obj.Value.Entity.ShareholderID = selectedShareHolder?.Content.ShareHolderID;
             // 发送队列
             int count = 0;
