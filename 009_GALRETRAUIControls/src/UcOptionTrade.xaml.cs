@@ -27,7 +27,7 @@ namespace GALRETRA.UI.Controls
             // when the chain fires.
             otv.OnOrderOptionChanged = (x) =>
             {
-                (DataContext as UcOptionTradeViewModel).SetOrder(x);
+                (DataContext as UcOptionTradeViewModel)?.SetOrder(x);
             };
             // The view model and fund lookup are built inside the loading callback, and only the
             // DataContext assignment is posted to the dispatcher. If anything throws, the error is
