@@ -114,11 +114,11 @@ namespace GALRETRA.UI.Controls
         private void OnMon_FixConnStatus(List<Mon_FixConnStatus> obj)
         {
             // Each FIX connection is kept only if its process's group matches the selected one; a
-            // ProcessCode with no SysTradeProcess makes FirstOrDefault return null here.
+            // ProcessCode with no SysTradeProcess is dropped.
             MonFixConnStatusList = obj.Where(i =>
                     DataCoach.Instance.GetDataList<SysTradeProcess>()
-                        .FirstOrDefault(j => j.ProcessCode == i.ProcessCode)
-                        .GroupID == SelectedSysTradeGroup?.GroupID)
+                        .FirstOrDefault(j => j.ProcessCode == i.ProcessCode) is SysTradeProcess p
+                    && p.GroupID == SelectedSysTradeGroup?.GroupID)
                 .ToList()
                 .ConvertAll(i => new FixConnStatusModel { Content = i });
         }
