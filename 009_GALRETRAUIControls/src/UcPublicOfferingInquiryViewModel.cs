@@ -71,10 +71,13 @@ namespace GALRETRA.UI.Controls
             this.NewStockMatchCommand = new Utility.RelayCommand(new Action(this.RequestsNewStockMatch), (null as Func<bool>), Priority.Normal);
             this.ApplyingNewIPOCommand = new Utility.RelayCommand(new Action(this.RequestApplyingNewIPO), (null as Func<bool>), Priority.Normal);
             DataCoach.Instance.SubEvent<OrderInfo>(new System.Action<System.Collections.Generic.List<OrderInfo>>(OnTRXOrderReportList));
-            // The first queries use the default date range. At this point they depend on
-            // SelectedTraSecFund.
-            this.RequestsNewStockMatch();
-            this.RequestApplyingNewIPO();
+            // The first queries use the default date range. They read SelectedTraSecFund, so
+            // they run only when a fund is already selected.
+            if (this.SelectedTraSecFund != null)
+            {
+                this.RequestsNewStockMatch();
+                this.RequestApplyingNewIPO();
+            }
             GALRETRA.UI.Structs.APIStructs.UserConfig.OnUserConfigChanged += new Action<string>(this.UserConfig_PropertyChanged);
             this.IPOCallBack = new CallBackCommand(new GALRETRA.UI.CSS.CallBackFunc(this.DoIPOCallBack));
             // The single-order quantity picker leaves out Min, while the bulk picker offers every
@@ -207,7 +210,7 @@ namespace GALRETRA.UI.Controls
                 // Each offering gets its quota for the selected account's trade unit, and the list
                 // is sorted by IpoSymbol. An empty or null source leaves an empty list rather than
                 // null, so the SetAll commands see "empty" and stay disabled.
-                if (!iPOSecuritys.IsEmpty())
+                if (!iPOSecuritys.IsEmpty() && value != null)
                     IPOList = iPOSecuritys.Select(i => new CSS.SelectorItem<IPO>
                     {
                         Content = new IPO
@@ -458,10 +461,9 @@ namespace GALRETRA.UI.Controls
 
         private void DoIPOCommand()
         {
-            // The symbol error shows only when the offering, symbol and market are all missing.
-            // Otherwise the checks go on to market, then quantity, then price, and show the first
-            // failure.
-            if (this.PerIPO == null && this.Symbol.IsEmpty<char>() && this.Market == com.galretra.api.TRXMarket.Unknown_Destination)
+            // The symbol error shows when the symbol is empty. Otherwise the checks go on to
+            // market, then quantity, then price, and show the first failure.
+            if (this.Symbol.IsEmpty<char>())
             {
                 Toast.Show("[代码]不能为空");
             }

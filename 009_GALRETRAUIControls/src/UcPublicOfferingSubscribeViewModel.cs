@@ -95,10 +95,13 @@ namespace GALRETRA.UI.Controls
 
             DataCoach.Instance.SubEvent<OrderInfo>(OnTRXOrderReportList);
 
-            // These queries run in the constructor and read SelectedTraSecFund.Content, so a fund
-            // must already be selected when they run.
-            RequestsNewStockMatch();
-            RequestApplyingNewIPO();
+            // These queries read SelectedTraSecFund.Content, so in the constructor they run only
+            // when a fund is already selected.
+            if (SelectedTraSecFund != null)
+            {
+                RequestsNewStockMatch();
+                RequestApplyingNewIPO();
+            }
 
             UserConfig.OnUserConfigChanged += UserConfig_PropertyChanged;
 
@@ -164,11 +167,10 @@ namespace GALRETRA.UI.Controls
                 // (the inquiry phase, listed by the inquiry screen) are offered; the prefix filter
                 // matches the start of Symbol.
                 var filterIPOs = DataCoach.Instance.GetData<IPOSecurity>()?.Where(i => i.Status == "Normal" && (value_filter.IsEmpty() || value_filter?.Contains(j => i.Symbol.StartsWith(j)) == true) && i.IssueType > IssueType.BookbuildingIssueTypeBook).ToList();
-                if (!filterIPOs.IsEmpty())
+                if (!filterIPOs.IsEmpty() && value != null)
                 {
                     // Each entry carries the quota for its market and the newly selected trade
-                    // unit, so the list is rebuilt on every selection change; value must not be
-                    // null here.
+                    // unit, so the list is rebuilt on every selection change.
                     IPOList = filterIPOs
                         .Select(i => new SelectorItem<IPO>() { Content = new IPO() { IPOSecurity = i, IPOQuota = DataCoach.Instance.GetIPOQuota(i.Destintion, value.Content.TRXBalance.TradeUnit) } })
                         .OrderBy(i => i.Content.IPOSecurity.IpoSymbol)
@@ -497,7 +499,7 @@ namespace GALRETRA.UI.Controls
         {
             // 判断 市场 和 证券代码
 
-            if (PerIPO == null && Symbol.IsEmpty() && Market == default(TRXMarket))
+            if (Symbol.IsEmpty())
             {
                 Toast.Show("[代码]不能为空");
                 return;
