@@ -48,7 +48,7 @@ namespace GALRETRA.UI.Controls
             // through.
             cashaccountList = cashaccountList.Where(i => i.AccountType == AccountType.Margin).ToList();
             CsrAccountList = cashaccountList.ConvertAll(i => new KeyValuePair<CsrAccount, Visibility>(i, Visibility.Visible));
-            SelectedCsrAccount = CsrAccountList.FirstOrDefault();
+            SelectedCsrAccount = CsrAccountList.Select(i => (KeyValuePair<CsrAccount, Visibility>?)i).FirstOrDefault();
         }
 
         protected override bool DoSearchCommand()
@@ -84,8 +84,8 @@ namespace GALRETRA.UI.Controls
                         if (itemOld != null)
                         {
                             int index = Coach.Cast<TRXBorrowingSecurity>().ToList().IndexOf(itemOld);
-                            Coach.Cast<TRXBorrowingSecurity>().ToList().Remove(itemOld);
-                            Coach.Cast<TRXBorrowingSecurity>().ToList().Insert(index, newItem);
+                            Coach.Remove(itemOld);
+                            Coach.Insert(index, newItem);
                         }
                         else
                         {
