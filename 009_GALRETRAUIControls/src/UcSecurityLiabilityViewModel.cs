@@ -75,12 +75,12 @@ namespace GALRETRA.UI.Controls
 
         void OnTRXUISecurityLiability(TRXUISecurityLiabilityList obj,bool isRefrush = false)
         {
+            if (!isRefrush)
+            {
+                Coach.Add(obj);
+            }
             if (obj.SecurityLiabilities != null)
             {
-                if (!isRefrush)
-                {
-                    Coach.Add(obj);
-                }
                 // Symbol filtering is a case-sensitive substring match on Filter.
                 ItemsSource.AddRange(obj.SecurityLiabilities.Where(i => i.Symbol.Contains(this.Filter)).Select(i => new GALRETRA.UI.Framework.DataStructs.SecurityLiability() { TRXUISecurityLiability = i }));
             }
@@ -101,7 +101,7 @@ namespace GALRETRA.UI.Controls
         /// One summary row per position key, sorted by symbol. Quantities and amounts are summed;
         /// AnnualRate and MarginRatio are plain means. OrderPrice is weighted by quantity, so 100
         /// at 10 and 300 at 12 give 11. TradePrice is turnover divided by quantity. A group whose
-        /// OrderQty or TradeQty sums to zero has nothing to divide by.
+        /// OrderQty or TradeQty sums to zero gets that price as 0.
         /// </summary>
         void Summary()
         {
@@ -121,7 +121,7 @@ namespace GALRETRA.UI.Controls
                     InterestPaid = i.Sum(j => j.TRXUISecurityLiability.InterestPaid),
                     MarginRatio = i.Sum(j => j.TRXUISecurityLiability.MarginRatio) / i.Count(),
                     Market = i.Key.Market,
-                    OrderPrice = i.Sum(j => j.TRXUISecurityLiability.OrderPrice * j.TRXUISecurityLiability.OrderQty) / i.Sum(j => j.TRXUISecurityLiability.OrderQty),
+                    OrderPrice = i.Sum(j => j.TRXUISecurityLiability.OrderQty) == 0 ? 0 : i.Sum(j => j.TRXUISecurityLiability.OrderPrice * j.TRXUISecurityLiability.OrderQty) / i.Sum(j => j.TRXUISecurityLiability.OrderQty),
                     OrderQty = i.Sum(j => j.TRXUISecurityLiability.OrderQty),
                     PositionType = i.Key.PositionType,
                     QtyPaid = i.Sum(j => j.TRXUISecurityLiability.QtyPaid),
@@ -129,7 +129,7 @@ namespace GALRETRA.UI.Controls
                     Symbol = i.Key.Symbol,
                     TotalDebit = i.Sum(j => j.TRXUISecurityLiability.TotalDebit),
                     TradeCharges = i.Sum(j => j.TRXUISecurityLiability.TradeCharges),
-                    TradePrice = i.Sum(j => j.TRXUISecurityLiability.TradeTurnover) / i.Sum(j => j.TRXUISecurityLiability.TradeQty),
+                    TradePrice = i.Sum(j => j.TRXUISecurityLiability.TradeQty) == 0 ? 0 : i.Sum(j => j.TRXUISecurityLiability.TradeTurnover) / i.Sum(j => j.TRXUISecurityLiability.TradeQty),
                     TradeQty = i.Sum(j => j.TRXUISecurityLiability.TradeQty),
                     TradeTurnover = i.Sum(j => j.TRXUISecurityLiability.TradeTurnover),
                     TradeUnit = i.Key.TradeUnit

@@ -116,7 +116,7 @@ namespace GALRETRA.UI.Controls
         /// Groups rows by account, position type, trade unit, product, stock, symbol and market.
         /// Quantities and money are summed, while rates are plain means: 2% and 4% give 3%. Prices
         /// are weighted by quantity: 100 at 10 and 300 at 14 give 13. A group whose quantities sum
-        /// to zero divides by zero.
+        /// to zero gets a price of 0.
         /// </summary>
         private void Summary()
         {
@@ -145,7 +145,7 @@ namespace GALRETRA.UI.Controls
                     InterestPaid = i.Sum(j => j.TRXUISecurityLiability.InterestPaid),
                     MarginRatio = i.Sum(j => j.TRXUISecurityLiability.MarginRatio) / i.Count(),
                     Market = i.Key.Market,
-                    OrderPrice = i.Sum(j => j.TRXUISecurityLiability.OrderPrice * j.TRXUISecurityLiability.OrderQty) / i.Sum(j => j.TRXUISecurityLiability.OrderQty),
+                    OrderPrice = i.Sum(j => j.TRXUISecurityLiability.OrderQty) == 0 ? 0 : i.Sum(j => j.TRXUISecurityLiability.OrderPrice * j.TRXUISecurityLiability.OrderQty) / i.Sum(j => j.TRXUISecurityLiability.OrderQty),
                     OrderQty = i.Sum(j => j.TRXUISecurityLiability.OrderQty),
                     PositionType = i.Key.PositionType,
                     QtyPaid = i.Sum(j => j.TRXUISecurityLiability.QtyPaid),
@@ -153,7 +153,7 @@ namespace GALRETRA.UI.Controls
                     Symbol = i.Key.Symbol,
                     TotalDebit = i.Sum(j => j.TRXUISecurityLiability.TotalDebit),
                     TradeCharges = i.Sum(j => j.TRXUISecurityLiability.TradeCharges),
-                    TradePrice = i.Sum(j => j.TRXUISecurityLiability.TradeTurnover) / i.Sum(j => j.TRXUISecurityLiability.TradeQty),
+                    TradePrice = i.Sum(j => j.TRXUISecurityLiability.TradeQty) == 0 ? 0 : i.Sum(j => j.TRXUISecurityLiability.TradeTurnover) / i.Sum(j => j.TRXUISecurityLiability.TradeQty),
                     TradeQty = i.Sum(j => j.TRXUISecurityLiability.TradeQty),
                     TradeTurnover = i.Sum(j => j.TRXUISecurityLiability.TradeTurnover),
                     TradeUnit = i.Key.TradeUnit,

@@ -52,7 +52,7 @@ namespace GALRETRA.UI.Controls.Component.DataViews
             // One summary row is produced per TradeUnit, PositionType, Symbol, Market and
             // StockAccount. Rates are plain averages. Prices are weighted by quantity, for example
             // 10 at 5 and 30 at 9 gives (50+270)/40 = 8. All other amounts are summed. If the
-            // quantities in a group sum to zero, the division has no meaningful result.
+            // quantities in a group sum to zero, the price is 0.
             return ItemsSource.GroupBy(i => new { i.TRXUIFinancingLiability.TradeUnit, i.TRXUIFinancingLiability.PositionType, i.TRXUIFinancingLiability.Symbol, i.TRXUIFinancingLiability.Market, i.TRXUIFinancingLiability.StockAccount })
                 .Select(i => new TraFinDebit
                 {
@@ -71,14 +71,14 @@ namespace GALRETRA.UI.Controls.Component.DataViews
                         InterestPaid = i.Sum(j => j.TRXUIFinancingLiability.InterestPaid),
                         MarginRatio = i.Sum(j => j.TRXUIFinancingLiability.MarginRatio) / i.Count(),
                         Market = i.Key.Market,
-                        OrderPrice = i.Sum(j => j.TRXUIFinancingLiability.OrderPrice * j.TRXUIFinancingLiability.OrderQty) / i.Sum(j => j.TRXUIFinancingLiability.OrderQty),
+                        OrderPrice = i.Sum(j => j.TRXUIFinancingLiability.OrderQty) == 0 ? 0 : i.Sum(j => j.TRXUIFinancingLiability.OrderPrice * j.TRXUIFinancingLiability.OrderQty) / i.Sum(j => j.TRXUIFinancingLiability.OrderQty),
                         OrderQty = i.Sum(j => j.TRXUIFinancingLiability.OrderQty),
                         PositionType = i.Key.PositionType,
                         StockAccount = i.Key.StockAccount,
                         Symbol = i.Key.Symbol,
                         TotalDebit = i.Sum(j => j.TRXUIFinancingLiability.TotalDebit),
                         TradeCharges = i.Sum(j => j.TRXUIFinancingLiability.TradeCharges),
-                        TradePrice = i.Sum(j => j.TRXUIFinancingLiability.TradeTurnover) / i.Sum(j => j.TRXUIFinancingLiability.TradeQty),
+                        TradePrice = i.Sum(j => j.TRXUIFinancingLiability.TradeQty) == 0 ? 0 : i.Sum(j => j.TRXUIFinancingLiability.TradeTurnover) / i.Sum(j => j.TRXUIFinancingLiability.TradeQty),
                         TradeQty = i.Sum(j => j.TRXUIFinancingLiability.TradeQty),
                         TradeTurnover = i.Sum(j => j.TRXUIFinancingLiability.TradeTurnover),
                         TradeUnit = i.Key.TradeUnit
