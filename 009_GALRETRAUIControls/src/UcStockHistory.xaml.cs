@@ -70,11 +70,11 @@ namespace GALRETRA.UI.Controls
             // Messages from an earlier search carry an older RequestID and are dropped.
             if (obj.RequestID == RequestID)
             {
+                // Replays from FilterChange pass isRefrush, so a message is stored in Coach
+                // once and can be filtered again later.
+                if (!isRefrush) Coach.Add(obj);
                 if (obj.Positions != null)
                 {
-                    // Replays from FilterChange pass isRefrush, so a message is stored in Coach
-                    // once and can be filtered again later.
-                    if (!isRefrush) Coach.Add(obj);
                     // Every request issued by this screen keeps only positions whose symbol
                     // contains Filter; positions arrive in several messages, so the summary is
                     // rebuilt over all rows received so far.
@@ -99,8 +99,8 @@ namespace GALRETRA.UI.Controls
                                 Market = i.Key.Item2,
                                 Side = i.Key.Item4,
                                 Symbol = i.Key.Item1,
-                                CostPrice = i.Sum<TraSecPosition>(j => j.TRXPosition.CostPrice * j.TRXPosition.LatestQty) / i.Sum<TraSecPosition>(j => j.TRXPosition.LatestQty),
-                                LastPrice = i.Sum<TraSecPosition>(j => j.TRXPosition.LastPrice * j.TRXPosition.LatestQty) / i.Sum<TraSecPosition>(j => j.TRXPosition.LatestQty),
+                                CostPrice = i.Sum<TraSecPosition>(j => j.TRXPosition.LatestQty) == 0 ? 0 : i.Sum<TraSecPosition>(j => j.TRXPosition.CostPrice * j.TRXPosition.LatestQty) / i.Sum<TraSecPosition>(j => j.TRXPosition.LatestQty),
+                                LastPrice = i.Sum<TraSecPosition>(j => j.TRXPosition.LatestQty) == 0 ? 0 : i.Sum<TraSecPosition>(j => j.TRXPosition.LastPrice * j.TRXPosition.LatestQty) / i.Sum<TraSecPosition>(j => j.TRXPosition.LatestQty),
                                 OptionPositionType = i.Key.Item5
                             }
                         }).ToList();
