@@ -596,21 +596,23 @@ namespace GALRETRA.UI.Net
             return true;
         }
         /// <summary>
-        /// The request ID is not kept, so it does not appear in the log line. customerID is sent
-        /// but not logged.
+        /// Returns the request ID, which the replies carry, or 0 when the request fails. The ID
+        /// does not appear in the log line. customerID is sent but not logged.
         /// </summary>
-        public static void QuerySettledCashAndSecurityRecordRequest(int account, DateTime beginTime, DateTime endTime, int customerID = 0)
+        public static long QuerySettledCashAndSecurityRecordRequest(int account, DateTime beginTime, DateTime endTime, int customerID = 0)
         {
             try
             {
-                Client.Connection.QuerySettledCashAndSecurityRecordRequest(GetKey(), account, beginTime, endTime, customerID);
-                // Any failure is only logged and shown, because this method returns void.
+                long requestID = GetKey();
+                Client.Connection.QuerySettledCashAndSecurityRecordRequest(requestID, account, beginTime, endTime, customerID);
                 TradeLogger.Info(() => string.Format("[Client][{0}] Account:{1}, BeginTime:{2}, EndTime:{3}", "QuerySettledCashAndSecurityRecordRequest", account, beginTime, endTime));
+                return requestID;
             }
             catch (Exception ex)
             {
                 TradeLogger.Error(ex);
                 Toast.Show(ex.Message);
+                return 0;
             }
         }
 

@@ -33,11 +33,15 @@ namespace GALRETRA.UI.Controls
                 }
             });
         }
+        /// <summary>
+        /// ID of the latest search; pages carrying any other RequestId are ignored.
+        /// </summary>
+        private long requestID;
         protected override bool DoSearchCommand()
         {
             Coach.Clear();
             ItemsSource = new List<SettledCashAndSecurityRecord>();          
-            HttpChannel.QuerySettledCashAndSecurityRecordRequest(SelectedCsrAccount?.Key?.AccountID??0, new DateTime(BeginDate.Year,BeginDate.Month,BeginDate.Day), new DateTime(EndDate.Year,EndDate.Month,EndDate.Day), SelectedCustomer?.CustomerID??0);
+            requestID = HttpChannel.QuerySettledCashAndSecurityRecordRequest(SelectedCsrAccount?.Key?.AccountID??0, new DateTime(BeginDate.Year,BeginDate.Month,BeginDate.Day), new DateTime(EndDate.Year,EndDate.Month,EndDate.Day), SelectedCustomer?.CustomerID??0);
             return true;
         }
         public DateTime BeginDate { get => beginDate; set => Set(() => BeginDate, ref beginDate, value); }
@@ -45,6 +49,7 @@ namespace GALRETRA.UI.Controls
 
         private void OnDataChanged(SettledCashAndSecurityRecordReportList obj,DataOp? arg2)
         {
+            if (obj.RequestId != requestID) return;
             ItemsSource.AddRange(obj.Messages);
             if (obj.IsLast)
             {

@@ -70,12 +70,17 @@ namespace GALRETRA.UI.Controls
             return arg;
         }
 
+        /// <summary>
+        /// ID of the latest search; pages carrying any other RequestId are ignored.
+        /// </summary>
+        private long requestID;
+
         protected override bool DoSearchCommand()
         {
             Coach.Clear();
             ItemsSource = new List<com.cytatix.jalratra.common.netcomm.proto.SettledCashAndSecurityRecord>();
             // Both dates are truncated to midnight before they are sent.
-            HttpChannel.QuerySettledCashAndSecurityRecordRequest(SelectedCsrAccount?.Key?.AccountID ?? 0, new DateTime(this.BeginDate.Year, this.BeginDate.Month, this.BeginDate.Day), new DateTime(this.EndDate.Year, this.EndDate.Month, this.EndDate.Day), SelectedCustomer?.CustomerID??0);
+            requestID = HttpChannel.QuerySettledCashAndSecurityRecordRequest(SelectedCsrAccount?.Key?.AccountID ?? 0, new DateTime(this.BeginDate.Year, this.BeginDate.Month, this.BeginDate.Day), new DateTime(this.EndDate.Year, this.EndDate.Month, this.EndDate.Day), SelectedCustomer?.CustomerID??0);
             return true;
         }
 
@@ -87,6 +92,7 @@ namespace GALRETRA.UI.Controls
         {
             // Pages are appended as they arrive, and the list is sorted newest OrderTime first
             // only once the last page is in.
+            if (obj.RequestId != requestID) return;
             ItemsSource.AddRange(obj.Messages);
             if (obj.IsLast)
             {
