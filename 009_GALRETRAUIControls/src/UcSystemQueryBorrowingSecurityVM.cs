@@ -63,7 +63,7 @@ namespace GALRETRA.UI.Controls
                 .Where(i => i.AccountType == AccountType.Margin).ToArray();
 
             CsrAccountList = cs.ToList().ConvertAll(i => new KeyValuePair<CsrAccount, Visibility>(i, Visibility.Visible));
-            SelectedCsrAccount = CsrAccountList.FirstOrDefault();
+            SelectedCsrAccount = CsrAccountList.Select(i => (KeyValuePair<CsrAccount, Visibility>?)i).FirstOrDefault();
         }
 
         private void OnTRXBorrowingSecurity(List<TRXBorrowingSecurity> obj, bool isRefrush = false)
@@ -94,8 +94,8 @@ namespace GALRETRA.UI.Controls
                         if (oldItem != null)
                         {
                             int index = Coach.Cast<TRXBorrowingSecurity>().ToList().IndexOf(oldItem);
-                            Coach.Cast<TRXBorrowingSecurity>().ToList().Remove(oldItem);
-                            Coach.Cast<TRXBorrowingSecurity>().ToList().Insert(index, newItem);
+                            Coach.Remove(oldItem);
+                            Coach.Insert(index, newItem);
                         }
                         else
                         {
