@@ -150,10 +150,12 @@ namespace GALRETRA.UI.Controls
         private void OnAddUser(SysUser sysUser)
         {
             sysUser.CreateDate = DateTime.Now;
-            // FirstOrDefault followed by .ProcessID throws when no process has GroupID -1 and code
-            // "QF-C", so that entry must be in SysTradeProcessList before a user is added or
-            // edited.
-            sysUser.QueryFront = SysTradeProcessList.FirstOrDefault(i => i.GroupID == -1 && i.ProcessCode == "QF-C").ProcessID;
+            // When no process has GroupID -1 and code "QF-C", QueryFront is left as it is.
+            var queryFront = SysTradeProcessList.FirstOrDefault(i => i.GroupID == -1 && i.ProcessCode == "QF-C");
+            if (queryFront != null)
+            {
+                sysUser.QueryFront = queryFront.ProcessID;
+            }
             var result = WinAddSysUser.Show(sysUser, sysRoleList, EditorType.Add);
             if (result)
             {
@@ -196,7 +198,11 @@ namespace GALRETRA.UI.Controls
             // The role object is looked up again from the current role list because the edit
             // dialog's role selection matches against instances in that list.
             sysUser.SysRole = sysRoleList.FirstOrDefault(i => i.RoleID == sysUser.RoleID);
-            sysUser.QueryFront = SysTradeProcessList.FirstOrDefault(i => i.GroupID == -1 && i.ProcessCode == "QF-C").ProcessID;
+            var queryFront = SysTradeProcessList.FirstOrDefault(i => i.GroupID == -1 && i.ProcessCode == "QF-C");
+            if (queryFront != null)
+            {
+                sysUser.QueryFront = queryFront.ProcessID;
+            }
             var result = WinAddSysUser.Show(sysUser, sysRoleList, EditorType.Modify);
             if (result)
             {
