@@ -260,7 +260,7 @@ namespace GALRETRA.UI.Controls
 
         /// <summary>
         /// Rebuilds the three comma lists from the grid, each ordered by ProposalCode. Setting them
-        /// runs the setters, which call SetBillStatus, so any bill whose VoteCode matches an entry
+        /// runs the setters, which call SetBillStatus, so any bill whose ProposalCode matches an entry
         /// is set again to that status.
         /// </summary>
         private void BillStatusChanged()
@@ -573,14 +573,14 @@ namespace GALRETRA.UI.Controls
                 {
                     foreach (var item in billNumbers)
                     {
-                        VoteBill voteBill = VoteBillList.FirstOrDefault(i => i.Vote.VoteCode == item);
+                        VoteBill voteBill = VoteBillList?.FirstOrDefault(i => i.Vote.ProposalCode.ToString() == item);
                         voteBill?.SetBillStatus(billStatus);
                     }
                 }
             }
             else
             {
-                foreach (var item in VoteBillList)
+                foreach (var item in VoteBillList ?? Enumerable.Empty<VoteBill>())
                 {
                     if (item.BillStatus == billStatus)
                     {
