@@ -50,10 +50,10 @@ namespace GALRETRA.UI.Controls.ViewModel
             // The option is resolved before deduplication, so an update also triggers a lookup
             // even though only Content is copied.
             item.Option = DataCoach.Instance.GetOption(item.Content.Symbol, com.galretra.api.impl.Utils.Convert(item.Content.Destination));
-            // The key is the string for account plus position type cast to OptionPositionType,
-            // followed by symbol and destination. A later report with the same key replaces the
+            // The key is the account followed by the position type cast to OptionPositionType,
+            // then symbol and destination. A later report with the same key replaces the
             // row's content.
-            var key = ((OptionPositionType)(item.Content.Account + (int)item.Content.PositionType)).ToString() +
+            var key = item.Content.Account + ((OptionPositionType)(int)item.Content.PositionType).ToString() +
                       item.Content.Symbol + item.Content.Destination;
             if (dicts.ContainsKey(key))
             {
