@@ -45,9 +45,9 @@ namespace GALRETRA.UI.Controls.ViewModel
                 {
                     return false;
                 }
-                // Account plus destination is cast to ExDestination and turned into a string, then
-                // the symbol is appended. A repeat key updates the existing row.
-                var key = ((ExDestination)(item.Content.Account + (int)item.Content.Destination)).ToString() + item.Content.Symbol;
+                // Account, destination and symbol are joined into one key. A repeat key updates the
+                // existing row.
+                var key = $"{item.Content.Account}_{(int)item.Content.Destination}_{item.Content.Symbol}";
                 if (dicts.ContainsKey(key))
                 {
                     dicts[key].Set(item.Content);
