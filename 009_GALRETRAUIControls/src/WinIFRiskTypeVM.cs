@@ -87,6 +87,7 @@ namespace GALRETRA.UI.Controls
             if (string.IsNullOrWhiteSpace(RskRule.SpecialProperty))
             {
                 this.SelectedFutureContractType = this.FutureContractTypeList.FirstOrDefault();
+                base.InitModelToView();
                 return;
             }
             var jobj = RskRule.SpecialProperty.ToObject<Dictionary<string, object>>();
