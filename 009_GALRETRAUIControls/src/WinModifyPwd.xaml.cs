@@ -19,12 +19,14 @@ namespace GALRETRA.UI.Controls
 
         /// <summary>
         /// Blocks until the dialog closes, then returns the old and new password as (Item1, Item2)
-        /// straight from the view model.
+        /// straight from the view model, or two empty strings (no change) if the dialog was not
+        /// confirmed.
         /// </summary>
         public static new Tuple<String,String> Show()
         {
             WinModifyPwd win = new WinModifyPwd();
-            win.ShowDialog();
+            if (win.ShowDialog() != true)
+                return Tuple.Create(String.Empty, String.Empty);
             return Tuple.Create(win.vm.OldPassword, win.vm.NewPassword);
         }
     }
