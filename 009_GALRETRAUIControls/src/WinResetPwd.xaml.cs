@@ -18,10 +18,10 @@ namespace GALRETRA.UI.Controls
         public static string Show()
         {
             WinResetPwd win = new WinResetPwd();
-            win.ShowDialog();
-            // Returns whatever the view model holds when the dialog closes, even when it was
-            // cancelled; callers treat an empty string as "no change".
-            return win.vm.NewPassword;
+            bool? confirmed = win.ShowDialog();
+            // Returns the view model's password only when the dialog was confirmed; otherwise an
+            // empty string, which callers treat as "no change".
+            return confirmed == true ? win.vm.NewPassword : string.Empty;
         }
     }
 }
