@@ -247,6 +247,7 @@ namespace GALRETRA.UI.Controls
                     {
                         LineSeriesMap.Add(realNavInfo.ProductId, CreateLineSeries(realNavInfo.ProductId, realNavInfo));
                         RealNavInfoChartModel.Customers.Add(LineSeriesMap[realNavInfo.ProductId]);
+                        SortListMap[realNavInfo.ProductId] = new SortedList<DateTime, DateTimePoint>(LineSeriesMap[realNavInfo.ProductId].Values.Cast<DateTimePoint>().ToDictionary(j => j.DateTime));
                     }
 
                     // Pads the new value by 0.1 and rounds it outward, and the axis only ever
