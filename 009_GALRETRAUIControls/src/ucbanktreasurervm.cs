@@ -182,9 +182,9 @@ namespace GALRETRA.UI.Controls
             if (csrAccount != null)
             {
                 // FirstOrDefault can return null if no SysTradeProcess matches the account's
-                // ProcessID, and the next line reads process.DeskID without checking.
+                // ProcessID, and then no desk is looked up.
                 var process = DataCoach.Instance.GetDataList<SysTradeProcess>().FirstOrDefault(i => i.ProcessID == CsrAccount.ProcessID);
-                var desk = GetSysDesk(process.DeskID);
+                var desk = process == null ? null : GetSysDesk(process.DeskID);
                 if (desk != null && desk.DeskType == DeskType.EXCH)
                 {
                     list.Add(TransferSide.SecuritiesToBank);
