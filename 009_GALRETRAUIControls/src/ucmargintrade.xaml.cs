@@ -19,9 +19,14 @@ namespace GALRETRA.UI.Controls
             InitializeComponent();
             Focus();
 
-            // The manager holds this handler until unsubscribed, which keeps the control alive
-            // after it leaves the visual tree.
-            HotKeyManager.Instance.KeyDownEvent += Instance_KeyDownEvent;
+            // The handler is attached only while the control is loaded, so the manager does not
+            // keep the control alive after it leaves the visual tree.
+            Loaded += (s, e) =>
+            {
+                HotKeyManager.Instance.KeyDownEvent -= Instance_KeyDownEvent;
+                HotKeyManager.Instance.KeyDownEvent += Instance_KeyDownEvent;
+            };
+            Unloaded += (s, e) => HotKeyManager.Instance.KeyDownEvent -= Instance_KeyDownEvent;
         }
 
         /// <summary>
