@@ -69,7 +69,7 @@ namespace GALRETRA.UI.Utility
         /// </summary>
         public static void AddOrUpdate<T>(this IList<T> source, T target, Func<T, bool> predicate)
         {
-            var one = source.FirstOrDefault(predicate);
+            var one = source.Select((item, i) => new { Item = item, Index = i }).FirstOrDefault(x => predicate(x.Item));
             if (one == null)
             {
                 source.Add(target);
@@ -78,9 +78,9 @@ namespace GALRETRA.UI.Utility
             {
                 // Inserting at the old element's index before removing it keeps the replacement in
                 // the same position. With no match, the target goes to the end.
-                var index = source.IndexOf(one);
+                var index = one.Index;
                 source.Insert(index, target);
-                source.Remove(one);
+                source.RemoveAt(index + 1);
             }
         }
 
@@ -464,15 +464,15 @@ namespace GALRETRA.UI.Utility
         {
             // Returns true when the target was put at the front because nothing matched. Returns
             // false when it replaced the match in place.
-            var one = source.FirstOrDefault(predicate);
+            var one = source.Select((item, i) => new { Item = item, Index = i }).FirstOrDefault(x => predicate(x.Item));
             if (one == null)
             {
                 source.Insert(0, target);
                 return true;
             }
-            var index = source.IndexOf(one);
+            var index = one.Index;
             source.Insert(index, target);
-            source.Remove(one);
+            source.RemoveAt(index + 1);
             return false;
         }
 

@@ -39,5 +39,15 @@ namespace GALRETRA.Tests.Utility
                 Assert.Equal(new[] { 5 }, fired);
             }
         }
+
+        [Fact]
+        public void InsertOrUpdate_OnValueTypes_InsertsOrReplacesTheMatch()
+        {
+            var list = new List<int> { 0, 2 };
+            Assert.True(list.InsertOrUpdate(5, i => i == 9));
+            Assert.False(list.InsertOrUpdate(7, i => i == 2));
+            list.AddOrUpdate(8, i => i == 9);
+            Assert.Equal(new[] { 5, 0, 7, 8 }, list);
+        }
     }
 }
