@@ -20,6 +20,7 @@ namespace GALRETRA.UI.Framework {
 
         private static SqlConfig SqlConfig;
         private static int UserName;
+        private static int reSyncGeneration;
 
         /// <summary>
         /// Permission results arrive by event; the handler stores them, defaulting nulls to empty,
@@ -105,8 +106,13 @@ namespace GALRETRA.UI.Framework {
             // falls, e.g. 10 start, 4 left gives currentStep + 0.6.
             var taskCount = DataCoach.Instance.IsCompletedInit;
             var currentStep = appBootInfo.CurrentStep;
-            // Each call adds another handler to OnTypesChanged; earlier handlers stay subscribed.
+            var generation = Interlocked.Increment(ref reSyncGeneration);
+            // Each call adds another handler to OnTypesChanged; earlier handlers stay subscribed but
+            // ignore events once a newer call has started.
             DataCoach.Instance.OnTypesChanged += (types, hasError) => {
+                if (generation != Volatile.Read(ref reSyncGeneration)) {
+                    return;
+                }
                 // An error releases the wait early; the result is then read from HasError.
                 if (hasError) {
                     SemaphoreHelper.Release(nameof(ReSyncBastData));
@@ -249,14 +255,9 @@ namespace GALRETRA.UI.Framework {
 
                 // Counts remaining types that are not stored in the durable database.
                 var leftTask = DataCoach.Instance.Types.Count(i => i.Value.DBFileType != DBFileType.Durable);
-                // The stored count tracks the remaining count; a repeated identical count resets
-                // it to 0.
+                // The stored count tracks the remaining count.
                 if (SqlConfig.DBUnCompleted != leftTask) {
                     SqlConfig.DBUnCompleted = leftTask;
-                    SqliteHelper.Instance(DBFileType.Durable).Update(SqlConfig);
-                }
-                else {
-                    SqlConfig.DBUnCompleted = 0;
                     SqliteHelper.Instance(DBFileType.Durable).Update(SqlConfig);
                 }
             };
