@@ -73,6 +73,7 @@ namespace GALRETRA.UI.Framework {
             set {
                 Set<double>(() => PreClose, ref preClose, value);
                 RaisePropertyChanged(() => Brush);
+                RaisePropertyChanged(() => Chg);
             }
         }
 
