@@ -358,8 +358,8 @@ namespace GALRETRA.UI.Framework
                                 Add(new TRXOrderReportList() { Orders = new List<TRXOrderReport>() });
                             }
 
-                            // ToDictionary throws on duplicate OrderIDs within one message.
-                            foreach (var kp in obj.Data.Cast<TRXOrderReport>().ToDictionary(i => i.OrderID, i => i))
+                            // Where one message carries an order twice, its last report wins.
+                            foreach (var kp in obj.Data.Cast<TRXOrderReport>().GroupBy(i => i.OrderID).ToDictionary(g => g.Key, g => g.Last()))
                             {
                                 // Where the server sends a basket order with no client basket id,
                                 // the id is carried over from the report already cached.
@@ -529,7 +529,7 @@ namespace GALRETRA.UI.Framework
                         {
                             if (reports != null)
 
-                                foreach (var report in reports)
+                                foreach (var report in reports.Where(r => r.BasketID == reject.BasketID && r.OrderID == reject.OrderID))
                                 {
                                     report.OrderStatus = reject.OrderStatus;
                                     report.ErrorMessage = reject.ErrorMessage;
