@@ -53,11 +53,15 @@ namespace GALRETRA.UI.Framework
         /// <param name="action"></param>
         public void SubAllMarketData(Action<MarketData> action)
         {
-            // Subscribers are keyed by the delegate's hash code, so two distinct delegates with
-            // equal hash codes share one slot and the second is silently not added.
-            if (!subAllMarketDatas.ContainsKey(action.GetHashCode()))
+            // Subscribers are matched by delegate equality; each one gets its own free key, starting
+            // from the delegate's hash code.
+            if (!subAllMarketDatas.Any(i => action.Equals(i.Value)))
             {
-                subAllMarketDatas.TryAdd(action.GetHashCode(), action);
+                int key = action.GetHashCode();
+                while (!subAllMarketDatas.TryAdd(key, action))
+                {
+                    key++;
+                }
             }
         }
 
@@ -175,11 +179,11 @@ namespace GALRETRA.UI.Framework
         /// <param name="action"></param>
         public void UnSubAllMarketData(Action<MarketData> action)
         {
-            // Removal uses the same hash-code key as SubAllMarketData, so the passed delegate must
-            // hash equal to the one that subscribed.
-            if (subAllMarketDatas.ContainsKey(action.GetHashCode()))
+            // Removal finds the entry whose delegate equals the one passed, as SubAllMarketData does.
+            var keyValue = subAllMarketDatas.FirstOrDefault(i => action.Equals(i.Value));
+            if (keyValue.Value != null)
             {
-                subAllMarketDatas.TryRemove(action.GetHashCode(), out _);
+                subAllMarketDatas.TryRemove(keyValue.Key, out _);
             }
         }
 
