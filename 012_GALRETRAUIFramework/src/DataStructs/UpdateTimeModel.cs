@@ -103,12 +103,29 @@ namespace GALRETRA.UI.Framework.DataStructs
         protected UpdateTimeModel()
         {
             // Subscribes on every render tick so staleness is re-checked as time passes without
-            // new data. The handler is never removed, so the hub keeps the instance alive.
-            DataCoach.Instance.OnRender += () =>
+            // new data. The handler holds the instance only weakly, so the hub does not keep it alive,
+            // and removes itself once the instance is gone.
+            WeakReference weakSelf = new WeakReference(this);
+            Action onRender = null;
+            onRender = () =>
             {
-                this.RaisePropertyChanged(() => this.UpdateTimeBrush);
-                this.RaisePropertyChanged(() => this.UpdateTimeToolTip);
+                UpdateTimeModel<T> model = weakSelf.Target as UpdateTimeModel<T>;
+                if (model != null)
+                {
+                    model.RaiseUpdateTimeChanged();
+                }
+                else
+                {
+                    DataCoach.Instance.OnRender -= onRender;
+                }
             };
+            DataCoach.Instance.OnRender += onRender;
+        }
+
+        private void RaiseUpdateTimeChanged()
+        {
+            this.RaisePropertyChanged(() => this.UpdateTimeBrush);
+            this.RaisePropertyChanged(() => this.UpdateTimeToolTip);
         }
 
         public override void OnContentChanged()
