@@ -32,7 +32,7 @@ namespace GALRETRA.UI.Framework
             // flag combination shows only its own description.
             foreach (dynamic x in Enum.GetValues(value.GetType()))
             {
-                if (x == value)
+                if (((Enum)x).Equals(value))
                 {
                     // Any member whose name contains "unknow", in any letter case, is shown as a
                     // dash.
