@@ -332,7 +332,7 @@ namespace GALRETRA.UI.Net
             if (report.IsLast)
             {
                 // The request's buffer is published whole and then dropped from the map.
-                HttpChannel.PubMsg(new List<TRXPosition>(positionMap[report.RequestID]), isLast: report.IsLast);
+                HttpChannel.PubMsg(positionMap[report.RequestID], isLast: report.IsLast);
                 positionMap.Remove(report.RequestID);
             }
         }

@@ -133,7 +133,8 @@ namespace GALRETRA.UI.Structs
             RuleType ruleType = default(RuleType);
             foreach (FieldInfo field in fields)
             {
-                // Only the RskTypeEnum member named by rskType is used, so there is at most one entry.
+                // Only the RskTypeEnum member named by rskType is used, so there is at most one
+                // entry.
                 if (field.FieldType == typeof(RskTypeEnum) && field.Name.Equals(rskType.ToString()))
                 {
                     object[] attrs = field.GetCustomAttributes(typeof(RskTypePropertyAttribute), false);

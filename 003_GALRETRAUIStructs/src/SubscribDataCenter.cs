@@ -88,8 +88,8 @@ namespace GALRETRA.UI.Structs
                                             if (kv2.Key == yUnderlyingSecurityID && string.CompareOrdinal(security.ReferenceDate, date) <= 0
                                                 && (!constituentSecurityDic.TryGetValue(kv2.Key, out prev) || string.CompareOrdinal(prev.ReferenceDate, security.ReferenceDate) <= 0))
                                             {
-                                                // Entries are keyed by ETF code. A match dated the same
-                                                // or later overwrites the earlier one.
+                                                // Entries are keyed by ETF code. A match dated
+                                                // the same or later overwrites the earlier one.
                                                 constituentSecurityDic[kv2.Key] = security;
                                             }
                                         });

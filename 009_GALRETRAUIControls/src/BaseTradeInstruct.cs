@@ -155,8 +155,8 @@ namespace GALRETRA.UI.Controls
       set
       {
         this.Set<AskBidPriceType>((System.Linq.Expressions.Expression<Func<AskBidPriceType>>) (() => this.AskBidType), ref this.askBidType, value, false);
-        // Changing the quote side resets the price type to no_specific_price when the list allows it,
-        // so CreatePrice recomputes from quotes instead of zeroing the price.
+        // Changing the quote side resets the price type to no_specific_price when the list
+        // allows it, so CreatePrice recomputes from quotes instead of zeroing the price.
         if (this.PriceTypeList == null || this.PriceTypeList.Contains<TRXPriceType>(TRXPriceType.no_specific_price))
           this.PriceType = TRXPriceType.no_specific_price;
         this.RaisePropertyChanged<string>((System.Linq.Expressions.Expression<Func<string>>) (() => this.HeelDescription), false);

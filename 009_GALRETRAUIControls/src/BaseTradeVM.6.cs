@@ -128,8 +128,8 @@ namespace GALRETRA.UI.Controls
 				res = DataCoach.Instance.GetData<EX_Stock>()
 					.Where(i =>
 					{
-						// Only here is a missing PinYin tolerated in the filter. The ordering
-						// below tolerates it as well.
+						// Only here is a missing PinYin tolerated, in the filter and in the
+						// ordering below.
 						if (filter.IsEmpty() || i.MdSymbol.ToUpper().Contains(filter) || i.PinYin?.ToUpper().Contains(filter) == true)
 							if (ExChangedArray.Contains(i.Exchange))
 								if (DataCoach.Instance.GetData<EX_ETFSecurity>().Any(x => x.MdETFSymbol == i.MdSymbol))

@@ -520,6 +520,8 @@ namespace GALRETRA.UI.Controls
                             item.PropertyChanged -= Order_PropertyChanged;
                         }
                     };
+                    // Re-selecting the same basket unsubscribes at once, so a late background pass
+                    // cannot undo the subscription below.
                     if (oldBasket == value)
                     {
                         unSubLegs();

@@ -363,11 +363,11 @@ namespace GALRETRA.UI.Controls
 		private void OnCancelAllChildOrder(object o)
 		{
 			// Nothing is done when no SelectedOrderInfo is set.
-			// Unlike the main-list cancels, child cancels skip the strategy-order warning.
 			if (SelectedOrderInfo == null)
 			{
 				return;
 			}
+			// Unlike the main-list cancels, child cancels skip the strategy-order warning.
 			BusinessHelper.CancelOrder(SelectedOrderInfo.Children.ToList(), "撤销全部订单?");
 			SelectedOrderInfo.Children.ToList().ForEach(x => x.IsSelected = false);
 		}

@@ -167,8 +167,7 @@ namespace GALRETRA.UI.Controls
             if (StrategyId?.StartsWith("AutoCancel:") == true)
             {
                 // A malformed suffix is treated as having no parent report.
-                long parentId;
-                if (long.TryParse(StrategyId.Substring("AutoCancel:".Length), out parentId))
+                if (long.TryParse(StrategyId.Substring("AutoCancel:".Length), out long parentId))
                 {
                     return DataCoach.Instance.GetOrderReport(parentId);
                 }

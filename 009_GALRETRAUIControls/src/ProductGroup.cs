@@ -69,8 +69,8 @@ namespace GALRETRA.UI.Controls
 
         /// <summary>
         /// Builds one item per account of this group's AccountType. A saved item with the same
-        /// account, product and group ID keeps its checked flag, ratio and sort. Any other item starts
-        /// unchecked with ratio 1 and is written at once. A null list makes every item new.
+        /// account, product and group ID keeps its checked flag, ratio and sort. Any other item
+        /// starts unchecked with ratio 1 and is written at once. A null list makes every item new.
         /// </summary>
         public void CreateProductGroupItemList(List<ProductGroupItem> produtcGroupItemList)
         {

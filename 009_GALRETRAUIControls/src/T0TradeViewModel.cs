@@ -265,7 +265,8 @@ namespace GALRETRA.UI.Controls
             {
                 this.Setting.ShowCompleteOrder = value;
                 // Changing the setting rebuilds the order list. orderIds is cleared first so that
-                // CheckOrder does not exclude the listed IDs, and is then rebuilt from the new list.
+                // CheckOrder does not exclude the listed IDs, and is then rebuilt from the new
+                // list.
                 this.orderIds = new HashSet<long>();
                 this.OrderReports = DataCoach.Instance.GetData<OrderInfo>().Where(CheckOrder).OrderByDescending(i => i.TRXOrderReport.OrderTime).ToObservableCollection() ?? new ObservableCollection<OrderInfo>();
                 this.orderIds = new HashSet<long>(this.OrderReports.Select(i => i.OrderID));
@@ -443,8 +444,8 @@ namespace GALRETRA.UI.Controls
         {
             if (CheckOrder(report))
             {
-                // The ID is added immediately, before the row is inserted, so fills arriving
-                // before the row is inserted are still matched to this order.
+                // The ID is added before the row is inserted, so later fills for this order are
+                // matched to it.
                 this.orderIds.Add(report.OrderID);
                 DispatcherHelper.CheckBeginInvokeOnUI(() =>
                 {

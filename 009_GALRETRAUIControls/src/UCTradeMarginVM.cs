@@ -67,8 +67,8 @@ namespace GALRETRA.UI.Controls
 
         public override void DoUpdate(EX_MarginSecurity item)
         {
-            // The edit copy is made through JSON, which leaves out the [JsonIgnore] Exchange, and so
-            // do the rows that 刷新 reads; the row's MdSymbol carries it as its suffix.
+            // The edit copy is made through JSON, which leaves out the [JsonIgnore] Exchange, and
+            // so do the rows that 刷新 reads; the row's MdSymbol carries it as its suffix.
             item.Exchange = item.MdSymbol.Split('.').Last().ToEnum<Exchange>().GetValueOrDefault();
             if (UCTradeMarginEditor.Show(item, EditorType.Modify) == true)
             {

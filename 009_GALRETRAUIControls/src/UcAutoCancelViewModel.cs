@@ -253,26 +253,15 @@ namespace GALRETRA.UI.Controls
 
             if (!cancelCondition.IsSingleSymbol)
             {
-                TRXOrderReport[] orderReports = null;
                 // A failed order query is passed on to the caller; the background loop logs it and
                 // retries the rule on its next tick.
-                while (orderReports == null)
-                {
-                    try
-                    {
-                        orderReports = DataCoach.Instance.GetOrderReports()
-                            .Where(i =>
-                                    i.Side == TRXSide.BUY &&
-                                    i.TradeUnit == cancelCondition.AccountId
-                                    && i.OrderStatus != TRXOrderStatus.CANCELED
-                                    && i.OrderStatus != TRXOrderStatus.PENDING_CANCEL)
-                            .ToArray();
-                    }
-                    catch (Exception)
-                    {
-                        throw;
-                    }
-                }
+                TRXOrderReport[] orderReports = DataCoach.Instance.GetOrderReports()
+                    .Where(i =>
+                            i.Side == TRXSide.BUY &&
+                            i.TradeUnit == cancelCondition.AccountId
+                            && i.OrderStatus != TRXOrderStatus.CANCELED
+                            && i.OrderStatus != TRXOrderStatus.PENDING_CANCEL)
+                    .ToArray();
 
                 // Iterates a copy because the loop writes back into the same dictionary.
                 foreach (var item in cancelCondition.ConditionValues.ToArray())
@@ -326,25 +315,14 @@ namespace GALRETRA.UI.Controls
             {
                 // Single-symbol mode groups orders by (Symbol, Market) and evaluates the rule once
                 // per group. OrdA and PosA are per symbol, while TAS stays account-wide.
-                Dictionary<(string Symbol, TRXMarket Market), TRXOrderReport[]> orderReports = null;
-                while (orderReports == null)
-                {
-                    try
-                    {
-                        orderReports = DataCoach.Instance.GetOrderReports()
-                            .Where(i =>
-                                i.Side == TRXSide.BUY && i.TradeUnit == cancelCondition.AccountId
-                                                              && i.OrderStatus != TRXOrderStatus.CANCELED
-                                                              && i.OrderStatus !=
-                                                              TRXOrderStatus.PENDING_CANCEL)
-                            .GroupBy(i => (i.Symbol, i.Market))
-                            .ToDictionary(i => i.Key, i => i.ToArray());
-                    }
-                    catch (Exception)
-                    {
-                        throw;
-                    }
-                }
+                Dictionary<(string Symbol, TRXMarket Market), TRXOrderReport[]> orderReports = DataCoach.Instance.GetOrderReports()
+                    .Where(i =>
+                        i.Side == TRXSide.BUY && i.TradeUnit == cancelCondition.AccountId
+                                                      && i.OrderStatus != TRXOrderStatus.CANCELED
+                                                      && i.OrderStatus !=
+                                                      TRXOrderStatus.PENDING_CANCEL)
+                    .GroupBy(i => (i.Symbol, i.Market))
+                    .ToDictionary(i => i.Key, i => i.ToArray());
 
                 // With no outstanding orders the dictionary is empty and nothing is logged, unlike
                 // the whole-account branch.

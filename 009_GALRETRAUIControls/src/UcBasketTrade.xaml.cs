@@ -11,6 +11,10 @@ namespace GALRETRA.UI.Controls
     {
         private readonly UcBasketTradeVM vm;
         private static event MouseButtonEventHandler GlobalMouseKeyUp;
+        /// <summary>
+        /// Registers one class handler for every FrameworkElement in the application, so a left
+        /// button release anywhere closes the market popup of each loaded control.
+        /// </summary>
         static UcBasketTrade()
         {
             EventManager.RegisterClassHandler(typeof(FrameworkElement), MouseLeftButtonUpEvent,
@@ -24,8 +28,8 @@ namespace GALRETRA.UI.Controls
             vm = new UcBasketTradeVM();
             DataContext = vm;
             InitializeComponent();
-            // Registered for every FrameworkElement in the application, so a left button release
-            // anywhere closes the market popup.
+            // Listens to the shared handler only while loaded, so an unloaded control is not kept
+            // alive by it.
             Loaded += (s, e) => { GlobalMouseKeyUp -= MouseKeyUp; GlobalMouseKeyUp += MouseKeyUp; };
             Unloaded += (s, e) => GlobalMouseKeyUp -= MouseKeyUp;
         }

@@ -98,8 +98,8 @@ namespace GALRETRA.UI.Controls
                 {
                     ItemsSource = ItemsSource.OrderByDescending(i => i.Content.OrderTime).ToList();
                 }
-                // The id is removed after the last page, so later replies of the same request fail the
-                // Contains check and are ignored.
+                // The id is removed after the last page, so later replies of the same request fail
+                // the Contains check and are ignored.
                 if (obj.IsLast) requestID.Remove(obj.RequestId);
                 if (requestID.IsEmpty())
                 {

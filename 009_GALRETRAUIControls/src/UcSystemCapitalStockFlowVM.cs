@@ -90,9 +90,9 @@ namespace GALRETRA.UI.Controls
 
         private void OnDataChanged(com.cytatix.jalratra.common.netcomm.proto.SettledCashAndSecurityRecordReportList obj, DataOp? arg2)
         {
+            if (obj.RequestId != requestID) return;
             // Pages are appended as they arrive, and the list is sorted newest OrderTime first
             // only once the last page is in.
-            if (obj.RequestId != requestID) return;
             ItemsSource.AddRange(obj.Messages);
             if (obj.IsLast)
             {

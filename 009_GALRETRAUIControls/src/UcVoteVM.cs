@@ -260,8 +260,8 @@ namespace GALRETRA.UI.Controls
 
         /// <summary>
         /// Rebuilds the three comma lists from the grid, each ordered by ProposalCode. Setting them
-        /// runs the setters, which call SetBillStatus, so any bill whose ProposalCode matches an entry
-        /// is set again to that status.
+        /// runs the setters, which call SetBillStatus, so any bill whose ProposalCode matches an
+        /// entry is set again to that status.
         /// </summary>
         private void BillStatusChanged()
         {

@@ -1,6 +1,5 @@
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Framework;
-using GALRETRA.UI.Net;
 using GALRETRA.UI.Structs;
 using GALRETRA.UI.Utility;
 using System;
@@ -281,8 +280,8 @@ namespace GALRETRA.UI.Controls
             }
             CsrUser.PermissionType = IsTrade ? PermissionType.Trade : PermissionType.Approval;
             CsrUser.ProductPermissions = ReAssignProductPermission(ProductPermissionCollection);
-            // The password stays as typed: HttpChannel.AddCsrUser encrypts it (a modify hides it and
-            // sends the stored one).
+            // The password stays as typed: HttpChannel.AddCsrUser encrypts it (a modify hides it
+            // and sends the stored one).
             obj.DialogResult = true;
         }
 

@@ -20,7 +20,7 @@ namespace GALRETRA.UI.Framework {
 
         private static SqlConfig SqlConfig;
         private static int UserName;
-        private static int reSyncGeneration;
+        private static int ReSyncGeneration;
 
         /// <summary>
         /// Permission results arrive by event; the handler stores them, defaulting nulls to empty,
@@ -106,11 +106,11 @@ namespace GALRETRA.UI.Framework {
             // falls, e.g. 10 start, 4 left gives currentStep + 0.6.
             var taskCount = DataCoach.Instance.IsCompletedInit;
             var currentStep = appBootInfo.CurrentStep;
-            var generation = Interlocked.Increment(ref reSyncGeneration);
-            // Each call adds another handler to OnTypesChanged; earlier handlers stay subscribed but
-            // ignore events once a newer call has started.
+            var generation = Interlocked.Increment(ref ReSyncGeneration);
+            // Each call adds another handler to OnTypesChanged; earlier handlers stay subscribed
+            // but ignore events once a newer call has started.
             DataCoach.Instance.OnTypesChanged += (types, hasError) => {
-                if (generation != Volatile.Read(ref reSyncGeneration)) {
+                if (generation != Volatile.Read(ref ReSyncGeneration)) {
                     return;
                 }
                 // An error releases the wait early; the result is then read from HasError.

@@ -53,8 +53,8 @@ namespace GALRETRA.UI.Framework
         /// <param name="action"></param>
         public void SubAllMarketData(Action<MarketData> action)
         {
-            // Subscribers are matched by delegate equality; each one gets its own free key, starting
-            // from the delegate's hash code.
+            // Subscribers are matched by delegate equality; each one gets its own free key,
+            // starting from the delegate's hash code.
             if (!subAllMarketDatas.Any(i => action.Equals(i.Value)))
             {
                 int key = action.GetHashCode();
@@ -179,7 +179,8 @@ namespace GALRETRA.UI.Framework
         /// <param name="action"></param>
         public void UnSubAllMarketData(Action<MarketData> action)
         {
-            // Removal finds the entry whose delegate equals the one passed, as SubAllMarketData does.
+            // Removal finds the entry whose delegate equals the one passed, as SubAllMarketData
+            // does.
             var keyValue = subAllMarketDatas.FirstOrDefault(i => action.Equals(i.Value));
             if (keyValue.Value != null)
             {

@@ -700,8 +700,8 @@ namespace GALRETRA.UI.Framework
 
             if (ofd.ShowDialog() != true) return null;
 
-            using var wb = new XLWorkbook(ofd.FileName);
-            var sheet = wb.Worksheet(1);
+            using var excel = new XLWorkbook(ofd.FileName);
+            var sheet = excel.Worksheet(1);
             var lastColumn = sheet.LastColumnUsed()?.ColumnNumber() ?? 0;
 
             var type = typeof(T);

@@ -9,7 +9,6 @@ using System;
 using System.Collections.Concurrent;
 using com.galretra.api.impl;
 using AccountType = GALRETRA.UI.Structs.AccountType;
-using ExDestination = com.cytatix.jalratra.common.netcomm.proto.ExDestination;
 
 namespace GALRETRA.UI.Controls.ViewModel
 {

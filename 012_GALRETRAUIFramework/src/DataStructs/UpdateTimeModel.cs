@@ -103,8 +103,8 @@ namespace GALRETRA.UI.Framework.DataStructs
         protected UpdateTimeModel()
         {
             // Subscribes on every render tick so staleness is re-checked as time passes without
-            // new data. The handler holds the instance only weakly, so the hub does not keep it alive,
-            // and removes itself once the instance is gone.
+            // new data. The handler holds the instance only weakly, so the hub does not keep it
+            // alive, and removes itself once the instance is gone.
             WeakReference weakSelf = new WeakReference(this);
             Action onRender = null;
             onRender = () =>

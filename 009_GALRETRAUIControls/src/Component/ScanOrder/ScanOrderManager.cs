@@ -194,121 +194,121 @@ namespace GALRETRA.UI.Controls.Component.ScanOrder
                         {
                             try
                             {
-                            // IsOpen is checked before each pass. If it is off at start, the loop
-                            // ends at once.
-                            while (ScanOrderSetting.IsOpen)
-                            {
-                                //导入所有文件
-                              var files= System.IO.Directory.GetFiles(ScanOrderSetting.ScanPath).Select(i => new System.IO.FileInfo(i)).Where(i =>
+                                // IsOpen is checked before each pass. If it is off at start, the loop
+                                // ends at once.
+                                while (ScanOrderSetting.IsOpen)
                                 {
-                                    // Office lock files starting with "~$" are skipped. EndsWith
-                                    // is case-sensitive, so ".XLSX" or ".CSV" files are ignored.
-                                    return !i.Name.StartsWith("~$") && (i.Name.EndsWith(".xlsx") || i.Name.EndsWith(".csv"));
-                                });
-                                if(!files.IsEmpty())
-                                {
-                                    foreach (var file in files)
+                                    //导入所有文件
+                                  var files= System.IO.Directory.GetFiles(ScanOrderSetting.ScanPath).Select(i => new System.IO.FileInfo(i)).Where(i =>
                                     {
-                                        lock (this)
+                                        // Office lock files starting with "~$" are skipped. EndsWith
+                                        // is case-sensitive, so ".XLSX" or ".CSV" files are ignored.
+                                        return !i.Name.StartsWith("~$") && (i.Name.EndsWith(".xlsx") || i.Name.EndsWith(".csv"));
+                                    });
+                                    if(!files.IsEmpty())
+                                    {
+                                        foreach (var file in files)
                                         {
-                                            var scanOrder = new ImportScanOrder();
-                                            var scanOrderFile = new ScanOrderFile(file.Name);
-                                            logger.Info("starting import file" + file.Name);
-                                            // A file counts as a duplicate by name alone,
-                                            // including names seen on earlier days, because the
-                                            // map is stored.
-                                            if (!ScanOrderFileMap.ContainsKey(file.Name))
+                                            lock (this)
                                             {
-                                                // The name is recorded before the import, so a
-                                                // failed import still marks it as seen. It is saved
-                                                // on a background task so the loop does not wait.
-                                                ScanOrderFileMap.Add(file.Name, scanOrderFile);
-                                                Task.Run(() =>
+                                                var scanOrder = new ImportScanOrder();
+                                                var scanOrderFile = new ScanOrderFile(file.Name);
+                                                logger.Info("starting import file" + file.Name);
+                                                // A file counts as a duplicate by name alone,
+                                                // including names seen on earlier days, because the
+                                                // map is stored.
+                                                if (!ScanOrderFileMap.ContainsKey(file.Name))
                                                 {
-                                                    SqliteHelper.Instance(DBFileType.Durable).Add(scanOrderFile, false);
-                                                });
+                                                    // The name is recorded before the import, so a
+                                                    // failed import still marks it as seen. It is saved
+                                                    // on a background task so the loop does not wait.
+                                                    ScanOrderFileMap.Add(file.Name, scanOrderFile);
+                                                    Task.Run(() =>
+                                                    {
+                                                        SqliteHelper.Instance(DBFileType.Durable).Add(scanOrderFile, false);
+                                                    });
 
-                                                var errorCount = 0;
-                                                // There are at most four import attempts: the first
-                                                // plus three retries, 200 ms apart. The same
-                                                // scanOrder is passed by ref to each attempt.
-                                                while (!ExcelHelper.ImportScanOrder(this, file.FullName, (tradeUnit) =>
-                                                {
-                                                    return DataCoach.Instance.GetAccount(tradeUnit);
-                                                }, ref scanOrder) && errorCount < 3)
-                                                {
-                                                    logger.Warn($"Import Error:errorCount:{errorCount},error:{scanOrder.ErrorMessage}");
-                                                    System.Threading.Thread.Sleep(200);
-                                                    errorCount++;
-                                                }
-                                                if (scanOrder.IsError)
-                                                {
-                                                    logger.Info("import file" + file.Name + " faild");
-                                                    logger.Error(scanOrder.ErrorMessage);
-                                                    Toast.Show($"文件单:文件《[{file.Name}]》文件错误");
+                                                    var errorCount = 0;
+                                                    // There are at most four import attempts: the first
+                                                    // plus three retries, 200 ms apart. The same
+                                                    // scanOrder is passed by ref to each attempt.
+                                                    while (!ExcelHelper.ImportScanOrder(this, file.FullName, (tradeUnit) =>
+                                                    {
+                                                        return DataCoach.Instance.GetAccount(tradeUnit);
+                                                    }, ref scanOrder) && errorCount < 3)
+                                                    {
+                                                        logger.Warn($"Import Error:errorCount:{errorCount},error:{scanOrder.ErrorMessage}");
+                                                        System.Threading.Thread.Sleep(200);
+                                                        errorCount++;
+                                                    }
+                                                    if (scanOrder.IsError)
+                                                    {
+                                                        logger.Info("import file" + file.Name + " faild");
+                                                        logger.Error(scanOrder.ErrorMessage);
+                                                        Toast.Show($"文件单:文件《[{file.Name}]》文件错误");
+                                                    }
+                                                    else
+                                                    {
+                                                        logger.Info("import file" + file.Name + " success");
+                                                        //显示提示框
+
+                                                        foreach (var i in scanOrder.Orders)
+                                                        {
+                                                            // While IsOrderTip is set, each order needs a Yes.
+                                                            // Any other answer skips that order without
+                                                            // recording it as an error. The callback clears
+                                                            // IsOrderTip and saves it, after which later orders
+                                                            // are placed without asking.
+                                                            if (ScanOrderSetting.IsOrderTip)
+                                                            {
+                                                                if (MessageBoxEx.Show($"是否确认下单?\r\n代码[{i.Key.Symbol}],价格类型[{i.Key.PriceType.GetDescription()}]{(i.Key.PriceType == TRXPriceType.LIMIT ? $",委托价[{i.Key.Price}]" : "")},{$"委托数量[{i.Key.Quantity:N0}]"}", i.Key.Side.GetDescription(), MessageBoxButton.YesNo, MessageBoxImage.Asterisk, MessageBoxResult.None, MessageBoxOptions.None, () =>
+                                                                {
+                                                                    //设置 已经提示过了
+                                                                    this.ScanOrderSetting.IsOrderTip = false;
+                                                                    SqliteHelper.Instance(DBFileType.Durable).Update(this.ScanOrderSetting, false);
+                                                                }) != MessageBoxResult.Yes)
+                                                                {
+                                                                    //取消下单处理
+                                                                    continue;
+                                                                }
+                                                            }
+
+                                                            // Item1 is success. On failure, Item2 is added to
+                                                            // the order's row as JSON and the row is collected
+                                                            // for the error file.
+                                                            var result = Net.HttpChannel.NormalOrders(i.Key);
+                                                            if (!result.Item1)
+                                                            {
+                                                                i.Value.Add(result.Item2?.ToJson(Newtonsoft.Json.Formatting.None));
+                                                                scanOrder.ErrorOrders.Add(i.Value);
+                                                                logger.Error(result.Item2);
+                                                            }
+                                                            else if (AutoCancelManager.Instance.AutoCancelConfig.IsAutoCancel)
+                                                            {
+                                                                AutoCancelManager.Instance.AddOrder(i.Key, 0, false);
+                                                            }
+                                                        }
+                                                        // Failed rows go to a file of the same name in the
+                                                        // error folder. The source file still goes to
+                                                        // ImportSuccess.
+                                                        if (!scanOrder.ErrorOrders.IsEmpty())
+                                                        {
+                                                            ExcelHelper.ExportErrorScanOrders(this, scanOrder.ErrorOrders, Path.Combine(ScanOrderSetting.ScanPath, ScanOrderDirectory.ErrorFiles.GetDescription(), file.Name));
+                                                        }
+                                                        Toast.Show($"文件单:文件《[{file.Name}]》文件单完成");
+                                                    }
                                                 }
                                                 else
                                                 {
-                                                    logger.Info("import file" + file.Name + " success");
-                                                    //显示提示框
-
-                                                    foreach (var i in scanOrder.Orders)
-                                                    {
-                                                        // While IsOrderTip is set, each order needs a Yes.
-                                                        // Any other answer skips that order without
-                                                        // recording it as an error. The callback clears
-                                                        // IsOrderTip and saves it, after which later orders
-                                                        // are placed without asking.
-                                                        if (ScanOrderSetting.IsOrderTip)
-                                                        {
-                                                            if (MessageBoxEx.Show($"是否确认下单?\r\n代码[{i.Key.Symbol}],价格类型[{i.Key.PriceType.GetDescription()}]{(i.Key.PriceType == TRXPriceType.LIMIT ? $",委托价[{i.Key.Price}]" : "")},{$"委托数量[{i.Key.Quantity:N0}]"}", i.Key.Side.GetDescription(), MessageBoxButton.YesNo, MessageBoxImage.Asterisk, MessageBoxResult.None, MessageBoxOptions.None, () =>
-                                                            {
-                                                                //设置 已经提示过了
-                                                                this.ScanOrderSetting.IsOrderTip = false;
-                                                                SqliteHelper.Instance(DBFileType.Durable).Update(this.ScanOrderSetting, false);
-                                                            }) != MessageBoxResult.Yes)
-                                                            {
-                                                                //取消下单处理
-                                                                continue;
-                                                            }
-                                                        }
-
-                                                        // Item1 is success. On failure, Item2 is added to
-                                                        // the order's row as JSON and the row is collected
-                                                        // for the error file.
-                                                        var result = Net.HttpChannel.NormalOrders(i.Key);
-                                                        if (!result.Item1)
-                                                        {
-                                                            i.Value.Add(result.Item2?.ToJson(Newtonsoft.Json.Formatting.None));
-                                                            scanOrder.ErrorOrders.Add(i.Value);
-                                                            logger.Error(result.Item2);
-                                                        }
-                                                        else if (AutoCancelManager.Instance.AutoCancelConfig.IsAutoCancel)
-                                                        {
-                                                            AutoCancelManager.Instance.AddOrder(i.Key, 0, false);
-                                                        }
-                                                    }
-                                                    // Failed rows go to a file of the same name in the
-                                                    // error folder. The source file still goes to
-                                                    // ImportSuccess.
-                                                    if (!scanOrder.ErrorOrders.IsEmpty())
-                                                    {
-                                                        ExcelHelper.ExportErrorScanOrders(this, scanOrder.ErrorOrders, Path.Combine(ScanOrderSetting.ScanPath, ScanOrderDirectory.ErrorFiles.GetDescription(), file.Name));
-                                                    }
-                                                    Toast.Show($"文件单:文件《[{file.Name}]》文件单完成");
+                                                    logger.Info("mult import file" + file.Name);
                                                 }
+                                                //移动文件
+                                                MoveToDirectory(file, scanOrder.IsError ? ScanOrderDirectory.ErrorFiles : ScanOrderDirectory.Completed);
                                             }
-                                            else
-                                            {
-                                                logger.Info("mult import file" + file.Name);
-                                            }
-                                            //移动文件
-                                            MoveToDirectory(file, scanOrder.IsError ? ScanOrderDirectory.ErrorFiles : ScanOrderDirectory.Completed);
                                         }
                                     }
+                                    System.Threading.Thread.Sleep(100);
                                 }
-                                System.Threading.Thread.Sleep(100);
-                            }
                             }
                             finally
                             {

@@ -385,7 +385,7 @@ namespace GALRETRA.UI.Controls.Models.ExportModels
                 utf8 = new UTF8Encoding(false);
             }
             // Rows are separated by CRLF and values by commas. A null value is written as an empty
-            // field.
+            // field; a value holding a comma, quote or line break is quoted, its quotes doubled.
             string content = string.Join("\r\n", exports.Select(j => string.Join(",", j.Select(CsvField))));
             File.WriteAllText(path, content, utf8);
         }

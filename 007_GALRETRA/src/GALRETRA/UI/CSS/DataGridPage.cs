@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Windows.Controls;
 using System.Windows;
@@ -158,8 +157,7 @@ namespace GALRETRA.UI.CSS
                 if (this.PageSize > 0)
                 {
                     DataGridPageModel = new DataGridPageModel(this);
-                    DataGridPage existing;
-                    if (!Map.TryGetValue(DataGridOwner, out existing))
+                    if (!Map.TryGetValue(DataGridOwner, out _))
                     {
                         Map.Add(DataGridOwner, this);
                     }

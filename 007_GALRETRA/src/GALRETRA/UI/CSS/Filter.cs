@@ -404,7 +404,6 @@ namespace GALRETRA.UI.CSS
                         {
                             return true;
                         }
-                        var r = new Regex(filter);
                         return Regex.IsMatch(source, filter, RegexOptions.IgnoreCase);
 
                     case SearchType.NotMatch:

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Threading;
 
 using GALRETRA.UI.Utility;
 
@@ -24,7 +25,7 @@ namespace GALRETRA.UI.CSS
         /// the first delayed notice.
         /// </summary>
         private ConcurrentDictionary<string, DelayNotification<bool>> delayNofityMap;
-        private ConcurrentDictionary<string, DelayNotification<bool>> DelayNofityMap => System.Threading.LazyInitializer.EnsureInitialized(ref delayNofityMap);
+        private ConcurrentDictionary<string, DelayNotification<bool>> DelayNofityMap => LazyInitializer.EnsureInitialized(ref delayNofityMap);
 
         public event PropertyChangedEventHandler PropertyChanged;
 

@@ -65,7 +65,8 @@ namespace GALRETRA.UI.CSS
 		private bool isEnabledNextPage;
 
 		/// <summary>
-		/// Set on Enter so the pending delayed search skips one run; that run, or the next typing, resets it.
+		/// Set on Enter so the pending delayed search skips one run; that run, or the next typing,
+		/// resets it.
 		/// </summary>
 		private bool isKeyEnter;
 

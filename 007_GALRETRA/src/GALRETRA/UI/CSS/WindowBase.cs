@@ -165,7 +165,7 @@ namespace GALRETRA.UI.CSS
 			// Invoke waits for the dialog on the UI thread, so the clicked result is returned
 			// from any thread.
 			MessageBoxResult  res = defaultResult;
-			Application.Current.Dispatcher.Invoke(new Action(() =>
+			GALRETRA.UI.Utility.DispatcherHelper.UIDispatcher.Invoke(new Action(() =>
 			{
 				res = MessageBoxExWindow.Show(messageBoxText, caption, button, icon, defaultResult, options, noTipAction, sizeToContent);
 			}));
@@ -178,7 +178,7 @@ namespace GALRETRA.UI.CSS
               MessageBoxResult defaultResult = MessageBoxResult.None, MessageBoxOptions options = MessageBoxOptions.None,Action noTipAction=null, SizeToContent sizeToContent = SizeToContent.Manual)
         {
 			MessageBoxResult res = defaultResult;
-			Application.Current.Dispatcher.Invoke(new Action(() =>
+			GALRETRA.UI.Utility.DispatcherHelper.UIDispatcher.Invoke(new Action(() =>
 			{
 				// This overload always uses a fixed caption.
 				res = MessageBoxExWindow.Show(messageBoxText, "提示", button, icon, defaultResult, options, noTipAction, sizeToContent);
@@ -192,7 +192,7 @@ namespace GALRETRA.UI.CSS
            MessageBoxResult defaultResult = MessageBoxResult.None, MessageBoxOptions options = MessageBoxOptions.None,SizeToContent sizeToContent=SizeToContent.Manual)
         {
 			MessageBoxResult res = defaultResult;
-			Application.Current.Dispatcher.Invoke(new Action(() =>
+			GALRETRA.UI.Utility.DispatcherHelper.UIDispatcher.Invoke(new Action(() =>
 			{
 				// This overload takes no noTipAction.
 				res = MessageBoxExWindow.Show(content, caption, button, icon, defaultResult, options, sizeToContent);

@@ -147,22 +147,24 @@ namespace GALRETRA.UI.Controls.Models.ExportModels.Exports
         void QueryData(bool isGroupbyUnit)
         {
             lock (requestIds)
-            if (isGroupbyUnit)
             {
-                foreach (var unit in TradeUnits)
+                if (isGroupbyUnit)
                 {
-                    // The window runs from today's midnight to 23:59:59 today, so only the current
-                    // day's statistics are requested.
-                    requestIds.Add(HttpChannel.QueryUnusualTrade(unit, 0, DateTime.Now.Date, DateTime.Now.Date.AddDays(1).AddSeconds(-1)));
+                    foreach (var unit in TradeUnits)
+                    {
+                        // The window runs from today's midnight to 23:59:59 today, so only the
+                        // current day's statistics are requested.
+                        requestIds.Add(HttpChannel.QueryUnusualTrade(unit, 0, DateTime.Now.Date, DateTime.Now.Date.AddDays(1).AddSeconds(-1)));
+                    }
                 }
-            }
-            else
-            {
-                // Without grouping, every known account is queried rather than TradeUnits, and the
-                // results are merged into a single list.
-                foreach (var account in DataCoach.Instance.GetDataList<CsrAccount>())
+                else
                 {
-                    requestIds.Add(HttpChannel.QueryUnusualTrade(account.AccountID, 0, DateTime.Now.Date, DateTime.Now.Date.AddDays(1).AddSeconds(-1)));
+                    // Without grouping, every known account is queried rather than TradeUnits, and
+                    // the results are merged into a single list.
+                    foreach (var account in DataCoach.Instance.GetDataList<CsrAccount>())
+                    {
+                        requestIds.Add(HttpChannel.QueryUnusualTrade(account.AccountID, 0, DateTime.Now.Date, DateTime.Now.Date.AddDays(1).AddSeconds(-1)));
+                    }
                 }
             }
         }

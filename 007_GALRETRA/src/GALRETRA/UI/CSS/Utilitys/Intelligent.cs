@@ -54,12 +54,12 @@ namespace GALRETRA.UI.CSS.Utilitys
 			AssociatedObject.GotFocus -= AssociatedObject_GotFocus;
 			AssociatedObject.LostFocus -= AssociatedObject_LostFocus;
 			AssociatedObject.TextChanged -= AssociatedObject_TextChanged;
+			popup.OnSelectedTip -= Popup_OnSelectedTip;
 			AssociatedObject.PreviewKeyDown += AssociatedObject_KeyDown;
 			AssociatedObject.KeyUp += AssociatedObject_KeyUp;
 			AssociatedObject.GotFocus += AssociatedObject_GotFocus;
 			AssociatedObject.LostFocus += AssociatedObject_LostFocus;
 			AssociatedObject.TextChanged += AssociatedObject_TextChanged;
-			popup.OnSelectedTip -= Popup_OnSelectedTip;
 			popup.OnSelectedTip += Popup_OnSelectedTip;
 			AssociatedObject.ToolTip = "Ctrl + J 唤起智能提醒";
 		}

@@ -125,8 +125,8 @@ namespace GALRETRA.UI.CSS.Utilitys
 			var sv = (ScrollViewer)sender;
 			var parentList = sv.FindParent<Selector>();
 			var datagrid = sv.FindParent<DataGrid>();
-			// The wheel is forwarded only at the top or bottom edge, so an inner list at its limit
-			// lets the outer Selector or DataGrid scroll.
+			// The wheel is forwarded only when it pushes past the top or bottom edge, so an inner
+			// list at its limit lets the outer Selector or DataGrid scroll.
 			if ((sv.VerticalOffset >= sv.ScrollableHeight - 0f && e.Delta < 0) || (sv.VerticalOffset <= 0f && e.Delta > 0))
 			{
 				MouseWheelEventArgs forward = new MouseWheelEventArgs(e.MouseDevice, e.Timestamp, e.Delta);

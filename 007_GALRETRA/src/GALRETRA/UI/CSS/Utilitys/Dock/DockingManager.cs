@@ -56,7 +56,8 @@ namespace GALRETRA.UI.CSS.Utilitys.Dock
             RightBorder = new Dictionary<Window, double>();
             BottomBorder = new Dictionary<Window, double>();
             screens = Forms.Screen.AllScreens;
-            // Screen bounds are in physical pixels; window positions are in device-independent units.
+            // Screen bounds are in physical pixels; window positions are in device-independent
+            // units.
             scale = SystemParameters.PrimaryScreenWidth / Forms.Screen.PrimaryScreen.Bounds.Width;
             foreach (Forms.Screen screen in screens)
             {

@@ -12,12 +12,6 @@ namespace GALRETRA.UI.CSS.Controls.LedDigital.Data
     {
         #region 数据
 
-        /// <summary>
-        /// Both fields are static, so every DigitalData in the process shares one remembered colour
-        /// and flag.
-        /// </summary>
-        private static Color color; //记录颜色的存储
-        private static bool isReSetColor;//是否重置颜色
         private readonly HashSet<Brush> ownBrushes = new HashSet<Brush>();//本实例创建的画刷
 
         /// <summary>
@@ -124,8 +118,6 @@ namespace GALRETRA.UI.CSS.Controls.LedDigital.Data
                             // line below.
                             pv.Brush = new SolidColorBrush(sb.Color);
                             ownBrushes.Add(pv.Brush);
-                            isReSetColor = true;
-                            color = sb.Color;
                         }
 
                     }
