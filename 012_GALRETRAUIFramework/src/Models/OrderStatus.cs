@@ -19,7 +19,7 @@ namespace GALRETRA.UI.Framework.Models
         EXPIRED = 5,
         PENDING_CANCEL = 6,
         FILLED = 7,
-        CANCELED = 7,
-        REJECTED = 7
+        CANCELED = 8,
+        REJECTED = 9
     }
 }
