@@ -495,7 +495,7 @@ namespace GALRETRA.UI.Framework
                         i.RejectCount = i.Children.Count(a => a.TRXOrderReport.OrderStatus == TRXOrderStatus.REJECTED);
                         // Calls the handler directly so the parent's Quantity refreshes even when
                         // no collection change fires.
-                        i[orderReport.OrderID].Item_PropertyChanged(null, null);
+                        i.Item_PropertyChanged(null, null);
                     }
                 }
                 else
@@ -513,7 +513,7 @@ namespace GALRETRA.UI.Framework
                 // TryAdd's result tells a first sighting apart from an update. A first sighting
                 // always takes the report and is added to orderInfos. A later one needs
                 // CheckReplaceOrderReport to agree.
-                var we = OrderInfoHasMap.TryAdd(orderReport.OrderID, new OrderInfo(orderReport, null) { BasketID = orderReport.BasketID });
+                var we = !OrderInfoHasMap.ContainsKey(orderReport.OrderID) && OrderInfoHasMap.TryAdd(orderReport.OrderID, new OrderInfo(orderReport, null) { BasketID = orderReport.BasketID });
                 i = OrderInfoHasMap[orderReport.OrderID];
                 if (we || DataCoach.CheckReplaceOrderReport(i.TRXOrderReport, orderReport))
                 {
