@@ -16,10 +16,9 @@ namespace GALRETRA.UI.Framework
         {
             get
             {
-                // Not cached, unlike Product, and the account is not null-checked, so an unknown
-                // TradeUnit throws here.
+                // Not cached, unlike Product; an unknown TradeUnit gives null.
                 var account = DataCoach.Instance.GetAccount(TRXTradeReport.TradeUnit);
-                return DataCoach.Instance.GetProduct(account.ProductID);
+                return account == null ? null : DataCoach.Instance.GetProduct(account.ProductID);
             }
         }
         public string Group => $"{TRXTradeReport.TradeUnit}{TRXTradeReport.Symbol}{TRXTradeReport.Side}{TRXTradeReport.Market}";
@@ -92,6 +91,7 @@ namespace GALRETRA.UI.Framework
                 if (_TRXTradeReport != value)
                 {
                     Set(() => TRXTradeReport, ref _TRXTradeReport, value);
+                    product = null;
                     OnTRXTradeReportChanged();
                 }
                 // Runs even when the same report is assigned again, so a stock lookup that failed

@@ -77,10 +77,8 @@ namespace GALRETRA.UI.Framework.DataStructs {
 	public class CreditAsset  {
 		public CsrProduct Product {
 			get {
-				// GetAccount's result is dereferenced without a null check, unlike
-				// FinancingLiability.Product.
 				var account = DataCoach.Instance.GetAccount(TRXUICreditAsset.TradeUnit);
-				return DataCoach.Instance.GetProduct(account.ProductID);
+				return account == null ? null : DataCoach.Instance.GetProduct(account.ProductID);
 			}
 		}
 		public TRXUICreditAsset TRXUICreditAsset { get; set; } = null!;
@@ -197,7 +195,7 @@ namespace GALRETRA.UI.Framework.DataStructs {
 		public CsrProduct Product {
 			get {
 				var account = DataCoach.Instance.GetAccount(TRXOrderReport.TradeUnit);
-				return DataCoach.Instance.GetProduct(account.ProductID);
+				return account == null ? null : DataCoach.Instance.GetProduct(account.ProductID);
 			}
 		}
 
@@ -340,7 +338,7 @@ namespace GALRETRA.UI.Framework.DataStructs {
 		public CsrProduct CsrProduct {
 			get {
 				var account = DataCoach.Instance.GetAccount(TRXCreditSecurityRepayReport!.TradeUnit);
-				return DataCoach.Instance.GetProduct(account.ProductID);
+				return account == null ? null : DataCoach.Instance.GetProduct(account.ProductID);
 			}
 		}
 		public Brush? RepayResultBrush {
@@ -373,7 +371,7 @@ namespace GALRETRA.UI.Framework.DataStructs {
 		public CsrProduct CsrProduct {
 			get {
 				var account = DataCoach.Instance.GetAccount(TRXCreditCashRepayReport.TradeUnit);
-				return DataCoach.Instance.GetProduct(account.ProductID);
+				return account == null ? null : DataCoach.Instance.GetProduct(account.ProductID);
 			}
 		}
 		public string RepayResult {
