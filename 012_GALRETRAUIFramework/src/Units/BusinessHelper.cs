@@ -68,9 +68,9 @@ namespace GALRETRA.UI.Framework.Units
                 {//处理卖出ETF，LOF
                     var thePosition = DataCoach.Instance.GetPostion(stock.Symbol, tradeUnit, stock.Destination.GetValueOrDefault());
                     availableBalance = thePosition?.AvailableQty ?? 0;
-                    // Both operands are double, so dividing and multiplying by lotSize does not
-                    // round down to a whole lot; e.g. 250 / 100 * 100 stays 250.
-                    return (long)(availableBalance / lotSize * lotSize);
+                    // The quotient is cut to an integer before multiplying by lotSize, so the
+                    // result rounds down to a whole lot; e.g. 250 with lot 100 gives 200.
+                    return (long)(availableBalance / lotSize) * lotSize;
                 }
                 // Price is inflated by the fee rate before dividing; e.g. price 10, rate 0.001
                 // gives 10.01, so a balance of 10000 buys 999 shares.
@@ -117,9 +117,9 @@ namespace GALRETRA.UI.Framework.Units
                 {//处理卖出ETF，LOF
                     var position = DataCoach.Instance.GetPostion(stock.Symbol, tradeUnit, stock.Destination.GetValueOrDefault());
                     availableBalance = position?.AvailableQty ?? 0;
-                    // The double arithmetic does not round down to whole lots; the position
-                    // quantity is returned as it is, cut to an integer.
-                    return (long)(availableBalance / lotSize * lotSize);
+                    // The quotient is cut to an integer before multiplying by lotSize, so the
+                    // position quantity is rounded down to whole lots.
+                    return (long)(availableBalance / lotSize) * lotSize;
                 }
 
                 // Each unit is costed at 100.01; e.g. a balance of 100010 gives 1000 units, which
@@ -290,9 +290,8 @@ namespace GALRETRA.UI.Framework.Units
                         var stockInfo = etfSecurity.FirstOrDefault(x => x.FundID == symbol && x.Destination == market);
                         if (stockInfo != null)
                         {
-                            // This key uses the market's ToString, while the first lookup used
-                            // GetMarketName.
-                            stock = DataCoach.Instance.GetStock($"{stockInfo.Symbol}.{market}");
+                            // This key uses GetMarketName, like the first lookup.
+                            stock = DataCoach.Instance.GetStock($"{stockInfo.Symbol}.{market.GetMarketName()}");
                         }
                     }
                 }
