@@ -58,9 +58,17 @@ namespace GALRETRA.UI.Framework.Units.DBCoachHelper
             dbData.Add(value);
             DBDatas.AddOrUpdate(value.GetType(), dbData, (key, _value) =>
             {
-                _value.Add(value);
+                AddAsRuntimeType(value);
                 return _value;
             });
+        }
+
+        private void AddAsRuntimeType(object value)
+        {
+            typeof(DBCoach).GetMethods()
+                .First(m => m.Name == nameof(Add) && m.IsGenericMethodDefinition)
+                .MakeGenericMethod(value.GetType())
+                .Invoke(this, new[] { value });
         }
 
         public void AddList<T>(IEnumerable<T> values)
@@ -85,7 +93,8 @@ namespace GALRETRA.UI.Framework.Units.DBCoachHelper
             // mixed sequence fails when the method is invoked.
             var type = iter.Current?.GetType();
             var dbMethod = GetType().GetMethod(nameof(AddList))?.MakeGenericMethod(type);
-            dbMethod?.Invoke(this, new[] { values });
+            var typedValues = typeof(Enumerable).GetMethod(nameof(Enumerable.Cast))?.MakeGenericMethod(type).Invoke(null, new object[] { arr });
+            dbMethod?.Invoke(this, new[] { typedValues });
         }
 
         public void Clear<T>()
@@ -163,7 +172,8 @@ namespace GALRETRA.UI.Framework.Units.DBCoachHelper
                 {
                     if (item.PropertyType.IsValueType)
                     {
-                        if (item.PropertyType != value.GetType() || item.PropertyType != otherValue.GetType())
+                        var valueType = Nullable.GetUnderlyingType(item.PropertyType) ?? item.PropertyType;
+                        if (valueType != value.GetType() || valueType != otherValue.GetType())
                         {
                             return false;
                         }
@@ -219,9 +229,9 @@ namespace GALRETRA.UI.Framework.Units.DBCoachHelper
                     }
                     else
                     {
-                        // Reference-type properties, strings included, are compared recursively by
-                        // their read/write properties.
-                        if (!CompareObjects(value, otherValue))
+                        // Strings are compared by value; other reference-type properties are compared
+                        // recursively by their read/write properties.
+                        if (value is string ? !value.Equals(otherValue) : !CompareObjects(value, otherValue))
                         {
                             return false;
                         }
