@@ -15,8 +15,8 @@ namespace GALRETRA.UI.Framework.Units
     public class DataGridColumnUnit
     {
         /// <summary>
-        /// The default collection is created once when the property is registered, so every
-        /// DataGrid that never sets its own value shares this single instance.
+        /// The default collection is created once when the property is registered, so
+        /// GetDataGridCustomColumns gives a DataGrid that has no value of its own a new collection.
         /// </summary>
         public static readonly DependencyProperty DataGridCustomColumnsProperty = DependencyProperty.RegisterAttached(name: "DataGridCustomColumns", propertyType: typeof(DispatcherObservableCollection<DataGridColumn>), ownerType: typeof(DataGridColumnUnit), defaultMetadata: new PropertyMetadata(defaultValue: new DispatcherObservableCollection<DataGridColumn>()));
 
@@ -44,6 +44,10 @@ namespace GALRETRA.UI.Framework.Units
 
         public static DispatcherObservableCollection<DataGridColumn> GetDataGridCustomColumns(DataGrid obj)
         {
+            if (DependencyPropertyHelper.GetValueSource(obj, DataGridCustomColumnsProperty).BaseValueSource == BaseValueSource.Default)
+            {
+                SetDataGridCustomColumns(obj, new DispatcherObservableCollection<DataGridColumn>());
+            }
             return (DispatcherObservableCollection<DataGridColumn>)obj.GetValue(DataGridCustomColumnsProperty);
         }
 
@@ -73,18 +77,9 @@ namespace GALRETRA.UI.Framework.Units
                 throw new Exception("该附加属性只能应用于Datagrid");
             }
             var customColumns = GetDataGridCustomColumns(dataGrid);
-            // Local function so the handler captures this grid and can replace customColumns, the
-            // variable it closes over.
+            // Local function so the handler captures this grid and its custom columns.
             void refreshColumnMenu(object sender1, NotifyCollectionChangedEventArgs e1)
             {
-                // An empty collection is swapped for a fresh one owned by this grid, so a grid
-                // holding the shared default stops sharing it; the handler stays subscribed to the
-                // old instance.
-                if (customColumns.IsEmpty())
-                {
-                    customColumns = new DispatcherObservableCollection<DataGridColumn>();
-                    SetDataGridCustomColumns(dataGrid, customColumns);
-                }
                 var contextMenu = new MenuItem { Header = "添加列" };
                 foreach (DataGridColumn item in customColumns)
                 {
@@ -112,9 +107,9 @@ namespace GALRETRA.UI.Framework.Units
                     dataGrid.ContextMenu = new ContextMenu();
                 }
                 // Any earlier "add column" submenu is found by header and removed, so a rebuild
-                // replaces it rather than stacking a second one. The cast to MenuItem throws if
-                // the context menu holds any other item type, such as a Separator.
-                var removeSubContextMenu = dataGrid.ContextMenu.Items.Cast<MenuItem>().FirstOrDefault(i => i.Header == contextMenu.Header);
+                // replaces it rather than stacking a second one. Items of any other type, such as
+                // a Separator, are skipped.
+                var removeSubContextMenu = dataGrid.ContextMenu.Items.OfType<MenuItem>().FirstOrDefault(i => i.Header == contextMenu.Header);
                 if (removeSubContextMenu != null)
                 {
                     dataGrid.ContextMenu.Items.Remove(removeSubContextMenu);
@@ -149,9 +144,9 @@ namespace GALRETRA.UI.Framework.Units
                 {
                     // The key joins the header JSON, the ItemsSource binding path and the
                     // enclosing UserControl's type name, then hashes it. Renaming a header, the
-                    // binding path or the control therefore starts a new saved order. It throws if
-                    // ItemsSource has no binding or there is no parent UserControl.
-                    var dataGridName = JsonHelper.ToJson(rowHeaders) + "_" + dataGrid.GetBindingExpression(ItemsControl.ItemsSourceProperty).ParentBinding.Path.Path + "_" + dataGrid.FindParent<UserControl>().GetType().FullName;
+                    // binding path or the control therefore starts a new saved order. A missing
+                    // ItemsSource binding or parent UserControl contributes an empty part.
+                    var dataGridName = JsonHelper.ToJson(rowHeaders) + "_" + dataGrid.GetBindingExpression(ItemsControl.ItemsSourceProperty)?.ParentBinding.Path.Path + "_" + dataGrid.FindParent<UserControl>()?.GetType().FullName;
                     dataGridName = MD5Helper.GetCustomMD5(dataGridName);
                     var colSort = SqliteHelper.Instance(DBFileType.Durable).Query<DataGridColumnSort>(r => r.DataGridName == dataGridName);
                     if (colSort != null)
@@ -159,7 +154,7 @@ namespace GALRETRA.UI.Framework.Units
                         if (!dataGridColumnSortMap.ContainsKey(dataGrid))
                         {
                             dataGridColumnSortMap.Add(dataGrid, colSort);
-                            SqliteHelper.Instance(DBFileType.Durable).Add(colSort, false);
+                            SqliteHelper.Instance(DBFileType.Durable).Update(colSort, false);
                         }
                         // A saved order is applied only when its length matches the current column
                         // count, so adding or removing a column drops the old order.
