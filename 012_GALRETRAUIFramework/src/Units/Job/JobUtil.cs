@@ -44,7 +44,10 @@ namespace GALRETRA.UI.Framework.Units.Job
             jobUtilMap.TryAdd(timeSpan, new List<JobUtil>());
             if (jobUtilMap.TryGetValue(timeSpan, out var jobUtilList))
             {
-                jobUtilList.Add(this);
+                lock (jobUtilList)
+                {
+                    jobUtilList.Add(this);
+                }
             }
         }
 
@@ -62,12 +65,11 @@ namespace GALRETRA.UI.Framework.Units.Job
         {
             try
             {
-                // The flag stops overlapping runs. If a job throws, the flag is never reset and no
-                // later job runs.
+                // The flag stops overlapping runs. If a job throws, the flag is reset after logging.
                 if (IsRunning == false)
                 {
                     IsRunning = true;
-                    var enableTask = jobUtilMap.Where(i => i.Key <= DateTime.Now.TimeOfDay).SelectMany(i => i.Value).Where(i => i.InvokeDate != DateTime.Now.Date).ToList();
+                    var enableTask = jobUtilMap.Where(i => i.Key <= DateTime.Now.TimeOfDay).SelectMany(i => { lock (i.Value) { return i.Value.ToArray(); } }).Where(i => i.InvokeDate != DateTime.Now.Date).ToList();
                     // 开启运行时间到的任务
                     if (enableTask.Any())
                     {
@@ -82,7 +84,11 @@ namespace GALRETRA.UI.Framework.Units.Job
                                     // invoked.
                                     if (jobUtilMap.TryRemove(i.TimeSpan, out var jobUtilList))
                                     {
-                                        jobUtilCompletedMap.TryAdd(i.TimeSpan, jobUtilList);
+                                        var completedList = jobUtilCompletedMap.GetOrAdd(i.TimeSpan, new List<JobUtil>());
+                                        lock (completedList)
+                                        {
+                                            completedList.AddRange(jobUtilList);
+                                        }
                                     }
                                     i.Action();
                                 });
@@ -91,6 +97,7 @@ namespace GALRETRA.UI.Framework.Units.Job
                             catch (Exception ex)
                             {
                                 AppLog.ShellLogger.Error(ex);
+                                IsRunning = false;
                             }
                         });
                     }
@@ -100,7 +107,7 @@ namespace GALRETRA.UI.Framework.Units.Job
                     }
                 }
                 // 把过去的 日期任务 还原
-                if (DateTime.Date >= DateTime.Now.Date || DateTime.DayOfWeek == DayOfWeek.Saturday || DateTime.DayOfWeek == DayOfWeek.Sunday)
+                if (DateTime.Date >= DateTime.Now.Date || DateTime.Now.DayOfWeek == DayOfWeek.Saturday || DateTime.Now.DayOfWeek == DayOfWeek.Sunday)
                 {
                     return;
                 }
