@@ -122,7 +122,7 @@ namespace GALRETRA.UI.Framework
 
                 // Built-ins are refreshed by position, so stored rows must start with them in the
                 // same enum order; only IP and Port are overwritten, and selection is kept.
-                for (int i = 0; i < newWebSettingItems.Count; i++)
+                for (int i = 0; i < Math.Min(newWebSettingItems.Count, webSettingConfigs.Count); i++)
                 {
                     if (webSettingConfigs[i].IP != newWebSettingItems[i].IP || webSettingConfigs[i].Port != newWebSettingItems[i].Port)
                     {
@@ -130,6 +130,13 @@ namespace GALRETRA.UI.Framework
                         webSettingConfigs[i].Port = newWebSettingItems[i].Port;
                         SqliteHelper.Instance(DBFileType.Durable).Update(webSettingConfigs[i], false);
                     }
+                }
+                // Built-ins added since the rows were stored are stored as on first run.
+                var addedWebSettingItems = newWebSettingItems.Skip(webSettingConfigs.Count).ToList();
+                if (addedWebSettingItems.Any())
+                {
+                    webSettingConfigs.AddRange(addedWebSettingItems);
+                    SqliteHelper.Instance(DBFileType.Durable).AddList(addedWebSettingItems, false);
                 }
             }
             #endregion
@@ -296,7 +303,7 @@ namespace GALRETRA.UI.Framework
             var userConfig = SqliteHelper.Instance(DBFileType.Durable).Query<UserConfig>();
             // This runs on deselection too, and it saves the first selected interface, not
             // necessarily obj.
-            userConfig.SelectedMac = NetworkInterfaces.FirstOrDefault(i=> i.IsSelected).Mac;
+            userConfig.SelectedMac = NetworkInterfaces.FirstOrDefault(i=> i.IsSelected)?.Mac;
             SqliteHelper.Instance(DBFileType.Durable).Update(userConfig, false);
         }
 
