@@ -352,7 +352,7 @@ namespace GALRETRA.Plugin.Appoint
 
         /// <summary>
         /// Raises OnClear, then waits on an empty task list, so WaitAll succeeds at once and
-        /// OnSynchronizeDataEnd is raised only when that wait times out.
+        /// OnSynchronizeDataEnd is raised once that wait completes.
         /// </summary>
         public void SynchronizeData()
         {
@@ -361,7 +361,7 @@ namespace GALRETRA.Plugin.Appoint
                 OnClear?.Invoke();
                 var requertTasks = new List<Task>();
                 requertTasks.ForEach(x => x.Start());
-                if (!Task.WaitAll(requertTasks.ToArray(), 6000))
+                if (Task.WaitAll(requertTasks.ToArray(), 6000))
                 {
                     OnSynchronizeDataEnd?.Invoke();
                 }
