@@ -392,7 +392,7 @@ namespace GALRETRA.UI.Framework
                     // Fields are joined with commas and not quoted, so a value that contains a
                     // comma moves the columns that follow it.
                     string str = string.Join("\n", errorOrders.Select(i => string.Join(",", i)).ToArray());
-                    File.WriteAllText(path, str);
+                    File.WriteAllText(path, str, Encoding.GetEncoding("GB2312"));
                 }
                 else
                 {
@@ -569,7 +569,7 @@ namespace GALRETRA.UI.Framework
                     // Numeric codes are left-padded with zeros to 5 digits for markets whose name
                     // contains "HK" and to 6 digits otherwise. For example, "700" on HK becomes
                     // "00700" and "1" becomes "000001".
-                    while (symbol.Length < (market.ToString().Contains("HK") ? 5 : 6))
+                    while (symbol.Split('.')[0].Length < (market.ToString().Contains("HK") ? 5 : 6))
                     {
                         symbol = symbol.Insert(0, "0");
                     }
@@ -905,7 +905,7 @@ namespace GALRETRA.UI.Framework
                     {
                         if (rowItem.Count < 9)
                         {
-                            rowItem.AddRange(new List<string>(9 - rowItem.Count));
+                            rowItem.AddRange(Enumerable.Repeat(string.Empty, 9 - rowItem.Count));
                         }
                         var tag = rowItem[0];
                         // An unparsable trade unit becomes 0, and getAccount is expected to return
@@ -1041,11 +1041,11 @@ namespace GALRETRA.UI.Framework
                             string algoName = rowItem[9];
                             if (!algoName.IsEmpty())
                             {
-                                var startTime = rowItem.Count < 10 ? default : rowItem[10].ToDateTime();
+                                var startTime = rowItem.Count < 11 ? default : rowItem[10].ToDateTime();
                                 // Only the time of day from the cell is used; the date is replaced
                                 // with today. For example, "09:30:00" becomes today at 09:30.
                                 startTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, startTime.Hour, startTime.Minute, startTime.Second);
-                                var endTime = rowItem.Count < 11 ? default : rowItem[11].ToDateTime();
+                                var endTime = rowItem.Count < 12 ? default : rowItem[11].ToDateTime();
                                 endTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, endTime.Hour, endTime.Minute, endTime.Second);
                                 if (startTime > endTime)
                                 {
@@ -1067,9 +1067,9 @@ namespace GALRETRA.UI.Framework
                                     row++;
                                     continue;
                                 }
-                                var rate = rowItem.Count >= 12 ? rowItem[12].ToDouble(0) : 0;
-                                var style = rowItem.Count >= 13 ? rowItem[13].ToInt32(0) : 0;
-                                var am = rowItem.Count >= 14 && rowItem[14].ToBoolean(false);
+                                var rate = rowItem.Count > 12 ? rowItem[12].ToDouble(0) : 0;
+                                var style = rowItem.Count > 13 ? rowItem[13].ToInt32(0) : 0;
+                                var am = rowItem.Count > 14 && rowItem[14].ToBoolean(false);
                                 algoParameters = new TRXAlgoParameters()
                                 {
                                     AlgoName = algoName,
@@ -1432,9 +1432,9 @@ namespace GALRETRA.UI.Framework
         private static List<object> GetErrorRow(IXLWorksheet ws, int row, string errorMessage)
         {
             var result = new List<object>();
-            // Returns 15 cells from the sheet row plus an optional reason. ExportErrorScanOrders
+            // Returns 16 cells from the sheet row plus an optional reason. ExportErrorScanOrders
             // writes up to 17 columns.
-            for(int i = 0; i < 15; i++)
+            for(int i = 0; i < 16; i++)
             {
                 result.Add(ws.Cell(row, i + 1).Value);
             }
@@ -1458,10 +1458,10 @@ namespace GALRETRA.UI.Framework
         {
             var result = new List<object>();
             // Copies the first 16 fields of the CSV line at index row, plus an optional reason.
-            // The line must have at least 16 fields.
+            // Fields missing from a shorter line are left empty.
             for (int i = 0; i < 16; i++)
             {
-                result.Add(ws[row][i]);
+                result.Add(i < ws[row].Count ? ws[row][i] : string.Empty);
             }
             if (errorMessage != null)
             {
