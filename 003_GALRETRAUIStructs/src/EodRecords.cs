@@ -68,12 +68,12 @@ namespace GALRETRA.UI.Structs
     public class EodArchiveResult
     {
         /// <summary>
-        /// 归档日期 (the archiveDate that 归档结果's query names)
+        /// 归档日期
         /// </summary>
         public DateTime ArchiveDate { get; set; }
 
         /// <summary>
-        /// 自动 or 手动 (强制归档)
+        /// 归档类型(自动,或强制归档的手动)
         /// </summary>
         public ArchiveType ArchiveType { get; set; }
 

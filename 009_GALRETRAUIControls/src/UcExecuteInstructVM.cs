@@ -245,7 +245,8 @@ namespace GALRETRA.UI.Controls
 
         public override void OnBalanceChanged()
         {
-            // The manager can be null here because this may run before the constructor assigns it.
+            // The manager can be null here because this may run before the constructor assigns it,
+            // and no fund may be selected yet.
             if (InstructManager != null && SelectedTraSecFund != null)
             {
                 InstructManager.TradeUnit = SelectedTraSecFund.Account.AccountID;

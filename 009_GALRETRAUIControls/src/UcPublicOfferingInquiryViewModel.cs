@@ -208,8 +208,8 @@ namespace GALRETRA.UI.Controls
                 i.Status == "Normal" && (sp.IsEmpty() || sp?.Contains(j => i.Symbol.StartsWith(j)) != true) &&
                 i.IssueType == IssueType.BookbuildingIssueTypeBook).ToList();
                 // Each offering gets its quota for the selected account's trade unit, and the list
-                // is sorted by IpoSymbol. An empty or null source leaves an empty list rather than
-                // null, so the SetAll commands see "empty" and stay disabled.
+                // is sorted by IpoSymbol. An empty or null source, or no account, leaves an empty
+                // list rather than null, so the SetAll commands see "empty" and stay disabled.
                 if (!iPOSecuritys.IsEmpty() && value != null)
                     IPOList = iPOSecuritys.Select(i => new CSS.SelectorItem<IPO>
                     {

@@ -17,8 +17,7 @@ namespace GALRETRA.UI.Framework
             get
             {
                 // Not cached, unlike Product; an unknown TradeUnit gives null.
-                var account = DataCoach.Instance.GetAccount(TRXTradeReport.TradeUnit);
-                return account == null ? null : DataCoach.Instance.GetProduct(account.ProductID);
+                return DataCoach.Instance.GetProductByTradeUnit(TRXTradeReport.TradeUnit);
             }
         }
         public string Group => $"{TRXTradeReport.TradeUnit}{TRXTradeReport.Symbol}{TRXTradeReport.Side}{TRXTradeReport.Market}";

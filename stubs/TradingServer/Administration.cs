@@ -5,7 +5,6 @@ using com.cytatix.jalratra.common.netcomm.proto;
 using com.dalbevan.galretra.api.Json;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using System;
 using System.Linq;
 
 namespace TradingServer

@@ -77,8 +77,7 @@ namespace GALRETRA.UI.Framework.DataStructs {
 	public class CreditAsset  {
 		public CsrProduct Product {
 			get {
-				var account = DataCoach.Instance.GetAccount(TRXUICreditAsset.TradeUnit);
-				return account == null ? null : DataCoach.Instance.GetProduct(account.ProductID);
+				return DataCoach.Instance.GetProductByTradeUnit(TRXUICreditAsset.TradeUnit);
 			}
 		}
 		public TRXUICreditAsset TRXUICreditAsset { get; set; } = null!;
@@ -194,8 +193,7 @@ namespace GALRETRA.UI.Framework.DataStructs {
 		}
 		public CsrProduct Product {
 			get {
-				var account = DataCoach.Instance.GetAccount(TRXOrderReport.TradeUnit);
-				return account == null ? null : DataCoach.Instance.GetProduct(account.ProductID);
+				return DataCoach.Instance.GetProductByTradeUnit(TRXOrderReport.TradeUnit);
 			}
 		}
 
@@ -337,8 +335,7 @@ namespace GALRETRA.UI.Framework.DataStructs {
 		}
 		public CsrProduct CsrProduct {
 			get {
-				var account = DataCoach.Instance.GetAccount(TRXCreditSecurityRepayReport!.TradeUnit);
-				return account == null ? null : DataCoach.Instance.GetProduct(account.ProductID);
+				return DataCoach.Instance.GetProductByTradeUnit(TRXCreditSecurityRepayReport!.TradeUnit);
 			}
 		}
 		public Brush? RepayResultBrush {
@@ -370,8 +367,7 @@ namespace GALRETRA.UI.Framework.DataStructs {
 		}
 		public CsrProduct CsrProduct {
 			get {
-				var account = DataCoach.Instance.GetAccount(TRXCreditCashRepayReport.TradeUnit);
-				return account == null ? null : DataCoach.Instance.GetProduct(account.ProductID);
+				return DataCoach.Instance.GetProductByTradeUnit(TRXCreditCashRepayReport.TradeUnit);
 			}
 		}
 		public string RepayResult {

@@ -178,7 +178,7 @@ namespace GALRETRA.Tests.Managing
         /// <summary>
         /// Records the query callbacks the shared Spi leaves empty.
         /// </summary>
-        private class QuerySpi : ManagingConnectionTests.Spi, ManagingSpi
+        internal class QuerySpi : ManagingConnectionTests.Spi, ManagingSpi
         {
             public readonly ConcurrentQueue<TRXUICreditAssetList> CreditAssets = new ConcurrentQueue<TRXUICreditAssetList>();
             public readonly ConcurrentQueue<TRXUIFinancingLiabilityList> FinancingLiabilities = new ConcurrentQueue<TRXUIFinancingLiabilityList>();

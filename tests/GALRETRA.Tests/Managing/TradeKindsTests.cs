@@ -271,20 +271,11 @@ namespace GALRETRA.Tests.Managing
             Assert.Equal(20000, Reply<OptionCoveredSecuritiesReportList>(l => l.RequestId == 95).Messages.Single(c => c.Symbol == "510050").CoveredLockQty);
         }
 
-        private class KindsSpi : ManagingConnectionTests.Spi, ManagingSpi
+        private class KindsSpi : QueryJobsTests.QuerySpi, ManagingSpi
         {
-            public readonly ConcurrentQueue<TRXUIFinancingLiabilityList> FinancingLiabilities = new ConcurrentQueue<TRXUIFinancingLiabilityList>();
-
             public readonly ConcurrentQueue<TRXBorrowingSecurityList> BorrowingSecurities = new ConcurrentQueue<TRXBorrowingSecurityList>();
 
-            public readonly ConcurrentQueue<TRXUICreditAssetList> CreditAssets = new ConcurrentQueue<TRXUICreditAssetList>();
-
-            public readonly ConcurrentQueue<TRXUISecurityLiabilityList> SecurityLiabilities = new ConcurrentQueue<TRXUISecurityLiabilityList>();
-
-            public new void OnQueryUIFinancingLiability(TRXUIFinancingLiabilityList list) => FinancingLiabilities.Enqueue(list);
             public new void OnQueryBorrowingSecurity(TRXBorrowingSecurityList list) => BorrowingSecurities.Enqueue(list);
-            public new void OnQueryUICreditAsset(TRXUICreditAssetList list) => CreditAssets.Enqueue(list);
-            public new void OnQueryUISecurityLiability(TRXUISecurityLiabilityList list) => SecurityLiabilities.Enqueue(list);
         }
     }
 }

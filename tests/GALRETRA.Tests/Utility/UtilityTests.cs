@@ -41,7 +41,7 @@ namespace GALRETRA.Tests.Utility
         }
 
         [Fact]
-        public void InsertOrUpdate_OnValueTypes_InsertsOrReplacesTheMatch()
+        public void InsertOrUpdateAndAddOrUpdate_OnValueTypes_AddOrReplaceTheMatch()
         {
             var list = new List<int> { 0, 2 };
             Assert.True(list.InsertOrUpdate(5, i => i == 9));

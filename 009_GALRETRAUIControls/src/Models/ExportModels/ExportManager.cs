@@ -243,7 +243,8 @@ namespace GALRETRA.UI.Controls.Models.ExportModels
                     finally
                     {
                         // Resetting the flag here lets Start launch a new task after the loop
-                        // ends.
+                        // ends. Only the newest loop resets it, so an older loop ending late
+                        // cannot clear the flag of one still running.
                         if (generation == System.Threading.Volatile.Read(ref runGeneration))
                         {
                             isRunning = false;

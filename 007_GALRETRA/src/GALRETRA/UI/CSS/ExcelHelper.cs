@@ -346,8 +346,8 @@ namespace GALRETRA.UI.CSS
                 return null;
             }
 
-            // The workbook's first sheet is read, one record per row; the first row
-            // is the header and is skipped.
+            // The workbook's first sheet is read, one record per row; the first row is the header
+            // and is skipped.
             using (var wb = new XLWorkbook(openFileDialog.FileName))
             {
                 var t = typeof(T);

@@ -142,7 +142,7 @@ namespace GALRETRA.UI.CSS.Controls.LedDigital
             base.OnPropertyChanged(e);
 
             // A Foreground change redraws the segments in the new brush and shows Value again; the
-            // segment geometry is not rebuilt.
+            // segment points are not recomputed.
             if (e.Property.Name == "Foreground")
             {
                 SetAllSegmentsColor();
