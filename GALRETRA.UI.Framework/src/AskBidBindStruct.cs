@@ -41,8 +41,7 @@ namespace GALRETRA.UI.Framework {
             get {
                 BrushConverter converter = new BrushConverter();
                 if (Price > PreClose) {
-                    var brush = (Brush)converter.ConvertFromString("#FC2721");
-                    return brush;
+                    return (Brush)converter.ConvertFromString("#FC2721");
                 }
                 else if (Math.Abs(Price - PreClose) < .00001) {
                     return Brushes.White;

@@ -85,8 +85,7 @@ namespace GALRETRA.UI.Framework
             {
                 // Sum of the child orders' quantities, not this order's own quantity; 0 when there
                 // are no children.
-                var i1 = Children.Sum(i => i.TRXOrderReport.Quantity);
-                return i1;
+                return Children.Sum(i => i.TRXOrderReport.Quantity);
             }
         }
 

@@ -306,13 +306,13 @@ namespace GALRETRA.UI.Framework
             {
                 // A property's Description is used as its header if it has one, otherwise its
                 // name.
-                string temp = i.Name;
-                var temp1 = Attribute.GetCustomAttribute(i, typeof(DescriptionAttribute)) as DescriptionAttribute;
-                if (temp1 != null)
+                string header = i.Name;
+                var descriptionAttribute = Attribute.GetCustomAttribute(i, typeof(DescriptionAttribute)) as DescriptionAttribute;
+                if (descriptionAttribute != null)
                 {
-                    temp = temp1.Description;
+                    header = descriptionAttribute.Description;
                 }
-                return temp;
+                return header;
             }).ToList();
 
             LoadingView.Show((Action<string> changeTitle) =>

@@ -161,12 +161,12 @@ namespace GALRETRA.UI.Framework
             }
 
             //只有自己和直接子节点可以改变IsSelected状态
-            var i1 = Children.Count(i => i.IsSelected.GetValueOrDefault());
-            var i2 = i1 == 0 ? false : i1 == Children.Count ? true : default(bool?);
+            var selectedCount = Children.Count(i => i.IsSelected.GetValueOrDefault());
+            var selectedState = selectedCount == 0 ? false : selectedCount == Children.Count ? true : default(bool?);
 
             // Set without raising events so the recount does not loop back through this same
             // handler.
-            Set(() => IsSelected, ref isSelected, i2, false);
+            Set(() => IsSelected, ref isSelected, selectedState, false);
         }
     }
 }

@@ -395,10 +395,10 @@ namespace GALRETRA.UI.Framework
                     {
                         if (!value)
                         {
-                            var odS = Children as DispatcherObservableCollection<OrderInfo>;
-                            if (odS != null)
+                            var observableChildren = Children as DispatcherObservableCollection<OrderInfo>;
+                            if (observableChildren != null)
                             {
-                                odS.CollectionChanged -= OrderInfos_CollectionChanged;
+                                observableChildren.CollectionChanged -= OrderInfos_CollectionChanged;
                             }
                             Children = new List<OrderInfo>(Children);
                             return;
@@ -513,9 +513,9 @@ namespace GALRETRA.UI.Framework
                 // TryAdd's result tells a first sighting apart from an update. A first sighting
                 // always takes the report and is added to orderInfos. A later one needs
                 // CheckReplaceOrderReport to agree.
-                var we = !OrderInfoHasMap.ContainsKey(orderReport.OrderID) && OrderInfoHasMap.TryAdd(orderReport.OrderID, new OrderInfo(orderReport, null) { BasketID = orderReport.BasketID });
+                var isNew = !OrderInfoHasMap.ContainsKey(orderReport.OrderID) && OrderInfoHasMap.TryAdd(orderReport.OrderID, new OrderInfo(orderReport, null) { BasketID = orderReport.BasketID });
                 i = OrderInfoHasMap[orderReport.OrderID];
-                if (we || DataCoach.CheckReplaceOrderReport(i.TRXOrderReport, orderReport))
+                if (isNew || DataCoach.CheckReplaceOrderReport(i.TRXOrderReport, orderReport))
                 {
                     i.TRXOrderReport = orderReport as TRXOrderReportEx;
                     i.BatchOrderMap.AddOrUpdate(orderReport.OrderID, key2 =>
@@ -529,7 +529,7 @@ namespace GALRETRA.UI.Framework
                 }
                 // The non-short-circuit & still means "list given and newly added". Both operands
                 // are plain bools with no side effects.
-                if (orderInfos != null & we)
+                if (orderInfos != null & isNew)
                 {
                     orderInfos.Add(i);
                 }

@@ -42,13 +42,13 @@ namespace GALRETRA.UI.Framework
         {
             get
             {
-                long number = TRXPosition.LatestQty;
+                long latestQty = TRXPosition.LatestQty;
                 var orderReports = DataCoach.Instance.GetData<Impl.TRXCollateralOrderReport>();
                 // Subtracts quantity in collateral orders that are still open (New or
                 // PartiallyFilled) for this symbol, action and trade unit. For example, a latest
                 // quantity of 1000 with 300 open gives 700.
-                long number2 = orderReports?.Where(i => i.Symbol == TRXPosition.Symbol && CheckTradeUnit(i) && i.Action == ActionType && (i.OrderStatus == TRXOrderStatus.NEW || i.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED)).Sum(i => i.Quantity) ?? 0;
-                long enableQty = number - number2;
+                long openQty = orderReports?.Where(i => i.Symbol == TRXPosition.Symbol && CheckTradeUnit(i) && i.Action == ActionType && (i.OrderStatus == TRXOrderStatus.NEW || i.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED)).Sum(i => i.Quantity) ?? 0;
+                long enableQty = latestQty - openQty;
                 if (enableQty > 0)
                 {
                     if (Quantity > enableQty)

@@ -20,9 +20,9 @@ namespace GALRETRA.UI.Utility
                 using (var mc = new ManagementClass("Win32_NetworkAdapterConfiguration"))
                 {
                     var result = "";
-                    using (ManagementObjectCollection moc2 = mc.GetInstances())
+                    using (ManagementObjectCollection moc = mc.GetInstances())
                     {
-                        foreach (ManagementObject mo in moc2.Cast<ManagementObject>().Where(mo => (bool)mo["IPEnabled"]))
+                        foreach (ManagementObject mo in moc.Cast<ManagementObject>().Where(mo => (bool)mo["IPEnabled"]))
                         {
                             result = mo["MacAddress"].ToString();
                             break;

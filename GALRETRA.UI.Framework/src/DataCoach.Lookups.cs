@@ -31,12 +31,12 @@ namespace GALRETRA.UI.Framework
         /// <summary>
         /// 权限变更重新取相关数据
         /// </summary>
-        private void OnUserPermissionChanged(UserPermissionChanged arg1, DataOp? arg2)
+        private void OnUserPermissionChanged(UserPermissionChanged permissionChanged, DataOp? dataOp)
         {
             // Only accounts that now carry the trade-detail permission and are not yet loaded as a
             // UserAccount are refetched, so a repeated change does not reload accounts already
             // present.
-            var accounts = arg1.AccountPermission.Where(i => i.Value.Contains(Permission.Query) && !this.GetDataList<UserAccount>().Contains(j => j.AccountID == i.Key)).ToArray();
+            var accounts = permissionChanged.AccountPermission.Where(i => i.Value.Contains(Permission.Query) && !this.GetDataList<UserAccount>().Contains(j => j.AccountID == i.Key)).ToArray();
             HttpChannel.GetCsrAccount(accounts.Select(i => i.Key).ToList(), "DataCoach");
             foreach (var account in accounts)
             {
@@ -46,7 +46,7 @@ namespace GALRETRA.UI.Framework
                 // Margin accounts also need lendable securities, collateral orders and credit
                 // repayments reloaded. AccountMap must contain every key taken from
                 // AccountPermission, or the indexer throws.
-                if (arg1.AccountMap[account.Key].AccountType == AccountType.Margin)
+                if (permissionChanged.AccountMap[account.Key].AccountType == AccountType.Margin)
                 {
                     HttpChannel.QueryAvailableLoaningSecurity(account.Key, 0);
                     HttpChannel.QueryCollateralOrder(account.Key);

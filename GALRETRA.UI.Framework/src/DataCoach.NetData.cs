@@ -292,7 +292,7 @@ namespace GALRETRA.UI.Framework
                                             // Child orders are re-sorted newest first by
                                             // OrderTime, then the whole list is written back to
                                             // dbCoach.
-                                            ord.Children = (from i in ord.Children orderby ((TRXOrderReport)i.TRXOrderReport).OrderTime descending select i).ToDispatcherObservableCollection();
+                                            ord.Children = (from i in ord.Children orderby i.TRXOrderReport.OrderTime descending select i).ToDispatcherObservableCollection();
                                         }
                                         dbCoach.AddList(list);
 

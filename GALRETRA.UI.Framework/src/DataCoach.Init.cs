@@ -31,24 +31,24 @@ namespace GALRETRA.UI.Framework
             {
                 // Branch taken when InitDatas returns false: reload all securities lists and every
                 // exchange table.
-                var ss = GetDataList<EX_Stock>();
-                var time = ss.IsEmpty() ? new DateTime(1970, 1, 1) : ss.Select(i => i.UpdateTime).Max();
+                var stocks = GetDataList<EX_Stock>();
+                var time = stocks.IsEmpty() ? new DateTime(1970, 1, 1) : stocks.Select(i => i.UpdateTime).Max();
                 // Stock query starts seven days before the newest cached UpdateTime to overlap the
                 // last load; with no cache it starts at 1970-01-01 minus seven days.
                 HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.QueryCommonSecurity, time.AddDays(-7), false);
-                var secu = GetDataList<EX_CollateralSecurity>();
-                time = secu.IsEmpty() ? new DateTime(1970, 1, 1) : secu.Select(i => i.UpdateTime).Max();
+                var collateralSecurities = GetDataList<EX_CollateralSecurity>();
+                time = collateralSecurities.IsEmpty() ? new DateTime(1970, 1, 1) : collateralSecurities.Select(i => i.UpdateTime).Max();
                 // Collateral query passes null, so the time computed above is not used.
                 HttpChannel.QueryCollateralSecurity(null);
-                var securit = GetDataList<EX_MarginSecurity>();
-                time = securit.IsEmpty() ? new DateTime(1970, 1, 1) : securit.Max(i => i.UpdateTime);
+                var marginSecurities = GetDataList<EX_MarginSecurity>();
+                time = marginSecurities.IsEmpty() ? new DateTime(1970, 1, 1) : marginSecurities.Max(i => i.UpdateTime);
                 // Only a real cached time is moved back seven days, e.g. 2024-03-10 becomes
                 // 2024-03-03; the 1970 default is sent unchanged.
                 if (time.Year > 1970)
                     time = time.AddDays(-7);
                 HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.QueryMarginSecurity, time, false);
-                var s = GetDataList<EX_ETFSecurity>();
-                time = s.IsEmpty() ? new DateTime(1970, 1, 1) : s.Max(i => i.UpdateTime);
+                var etfs = GetDataList<EX_ETFSecurity>();
+                time = etfs.IsEmpty() ? new DateTime(1970, 1, 1) : etfs.Max(i => i.UpdateTime);
                 if (time.Year > 1970)
                     time = time.AddDays(-7);
                 HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.QueryETF, time, false);
@@ -64,13 +64,13 @@ namespace GALRETRA.UI.Framework
             {
                 // Cached data loaded: only ETF and stock lists are refreshed, from seven days
                 // before their newest UpdateTime.
-                var sdss = GetDataList<EX_ETFSecurity>();
-                var dsds = sdss.IsEmpty() ? new DateTime(1970, 1, 1) : sdss.Max(i => i.UpdateTime);
-                if (dsds.Year > 1970)
-                    dsds = dsds.AddDays(-7);
-                HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.QueryETF, dsds, false);
-                var ss = GetDataList<EX_Stock>();
-                var time = ss.IsEmpty() ? new DateTime(1970, 1, 1) : ss.Max(i => i.UpdateTime);
+                var etfs = GetDataList<EX_ETFSecurity>();
+                var etfTime = etfs.IsEmpty() ? new DateTime(1970, 1, 1) : etfs.Max(i => i.UpdateTime);
+                if (etfTime.Year > 1970)
+                    etfTime = etfTime.AddDays(-7);
+                HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.QueryETF, etfTime, false);
+                var stocks = GetDataList<EX_Stock>();
+                var time = stocks.IsEmpty() ? new DateTime(1970, 1, 1) : stocks.Max(i => i.UpdateTime);
                 if (time.Year > 1970)
                     time = time.AddDays(-7);
                 HttpChannel.QuerySecuritiesInfo(TRXQuerySecuritiesType.QueryCommonSecurity, time, false);

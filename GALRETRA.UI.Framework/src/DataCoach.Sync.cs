@@ -406,7 +406,7 @@ namespace GALRETRA.UI.Framework
                                     break;
                             }
                         }
-                        var task1 = Task.Factory.StartNew(delegate
+                        var manageDataTask = Task.Factory.StartNew(delegate
                         {
                             // The data is stored first, so the subscribers called below can
                             // already look up the new records through GetData.
@@ -435,8 +435,8 @@ namespace GALRETRA.UI.Framework
 
         private void ManagerData<T>(IEnumerable<T> data)
         {
-            var data2 = data as T[] ?? data.ToArray();
-            switch (data2)
+            var items = data as T[] ?? data.ToArray();
+            switch (items)
             {
                 // Orders can arrive a second time through a different checkpoint. An existing
                 // record is replaced only when CheckReplaceOrderReport accepts the new one, but
@@ -482,7 +482,7 @@ namespace GALRETRA.UI.Framework
                         break;
                     }
                 default:
-                    dbCoach.AddList(data2);
+                    dbCoach.AddList(items);
                     break;
             }
         }

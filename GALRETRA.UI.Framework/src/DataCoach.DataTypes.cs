@@ -162,7 +162,7 @@ namespace GALRETRA.UI.Framework
         /// with the same key but different field values still counts as present. The class
         /// constraint lets the result of the lookup be tested against null.
         /// </summary>
-        private bool fx<T>(T i) where T : class
+        private bool IsStored<T>(T i) where T : class
         {
             // The key is taken from i itself and then used for a fresh lookup, so the answer
             // reflects what dbCoach currently holds rather than the object passed in. A non-null

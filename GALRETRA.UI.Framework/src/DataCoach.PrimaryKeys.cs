@@ -83,9 +83,9 @@ namespace GALRETRA.UI.Framework
 			SetPK<EX_PriceLimit>(p => new Tuple<string>(p.TypeCode));
 			SetPK<EX_SecurityCustomSets>(p => new Tuple<string, string>(p.CustomTypeCode, p.MdSymbol));
 			SetPK<EX_SecurityCustomType>(p => new Tuple<string>(p.CustomTypeCode));
-			// Keyed through the EX_SecurityCustomType view, so it uses the same CustomTypeCode
-			// field as line 76.
-			SetPK<FullSecurityCustomType>(p => new Tuple<string>(((EX_SecurityCustomType)p).CustomTypeCode));
+			// FullSecurityCustomType derives from EX_SecurityCustomType, so it uses the same
+			// CustomTypeCode field as the EX_SecurityCustomType key above.
+			SetPK<FullSecurityCustomType>(p => new Tuple<string>(p.CustomTypeCode));
 			SetPK<EX_SecurityType>(p => new Tuple<StockType>(p.SecurityTypeCode));
 			SetPK<EX_Stock>(p => new Tuple<string>(p.MdSymbol));
 			SetPK<EX_TradingDay>(p => new Tuple<Exchange>(p.Exchange));
