@@ -78,7 +78,7 @@ namespace GALRETRA.UI.CSS
 				// retried on the next call.
 				if (this.scrollViewer == null)
 				{
-					this.scrollViewer = (ScrollViewer)WPFHelper.GetVisualChild<ScrollViewer>(this.AssociatedObject);
+					this.scrollViewer = WPFHelper.GetVisualChild<ScrollViewer>(this.AssociatedObject);
 				}
 				if (this.scrollViewer != null)
 				{

@@ -321,8 +321,7 @@ namespace GALRETRA.UI.CSS
             try
             {
                 DataGridGroup dgg = (DataGridGroup)d;
-                object valueRaw = e.NewValue;
-                if (valueRaw is DataGrid dg)
+                if (e.NewValue is DataGrid dg)
                 {
                     dgg.Visibility = GetCanDataGridGroup(dg) ? Visibility.Visible : Visibility.Collapsed;
                     // Hooks the DataGrid's own column-reorder drag, so that dragging a header up

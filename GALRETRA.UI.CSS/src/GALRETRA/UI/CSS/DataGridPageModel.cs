@@ -116,11 +116,11 @@ namespace GALRETRA.UI.CSS
                 {
                     // Only the first registered filter is applied here.
                     Func<object, bool, bool> filter = DataGridFilter.GetFilters(DataGridPage.DataGridOwner).FirstOrDefault().Filt;
-                    SortList = ((List<object>)DataGridPage.DataGridOwner.ItemsSource.ToList()).Where(i => filter(i, false)).ToList();
+                    SortList = DataGridPage.DataGridOwner.ItemsSource.ToList().Where(i => filter(i, false)).ToList();
                 }
                 else
                 {
-                    SortList = (List<object>)DataGridPage.DataGridOwner.ItemsSource.ToList();
+                    SortList = DataGridPage.DataGridOwner.ItemsSource.ToList();
                 }
                 if (!DataGridPage.DataGridOwner.Items.SortDescriptions.IsEmpty())
                 {

@@ -133,7 +133,7 @@ namespace GALRETRA.UI.CSS
         {
             // Both attached properties default to true, so the statistics and the export button
             // show unless a grid turns them off.
-            return (bool)((DataGrid)obj).GetValue(HasExportButtonProperty);
+            return (bool)obj.GetValue(HasExportButtonProperty);
         }
 
         /// <summary>
@@ -141,7 +141,7 @@ namespace GALRETRA.UI.CSS
         /// </summary>
         public static bool GetHasStatistics(DataGrid obj)
         {
-            return (bool)((DataGrid)obj).GetValue(HasStatisticsProperty);
+            return (bool)obj.GetValue(HasStatisticsProperty);
         }
 
         /// <summary>
@@ -149,7 +149,7 @@ namespace GALRETRA.UI.CSS
         /// </summary>
         public static void SetHasExportButton(DataGrid obj, bool value)
         {
-            ((DataGrid)obj).SetValue(HasExportButtonProperty, value);
+            obj.SetValue(HasExportButtonProperty, value);
         }
 
 
@@ -158,7 +158,7 @@ namespace GALRETRA.UI.CSS
         /// </summary>
         public static void SetHasStatistics(DataGrid obj, bool value)
         {
-            ((DataGrid)obj).SetValue(HasStatisticsProperty, value);
+            obj.SetValue(HasStatisticsProperty, value);
         }
 
         private static void OnDataGridOwnerPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)

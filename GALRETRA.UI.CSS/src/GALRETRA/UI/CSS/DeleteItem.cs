@@ -167,8 +167,7 @@ namespace GALRETRA.UI.CSS
             // The events are raised on every call, even when the state doesn't change (for example
             // closing an item that is already closed). Old value is always the opposite of the new
             // one.
-            RoutedPropertyChangedEventArgs<bool> routedPropertyChangedEventArgs = new RoutedPropertyChangedEventArgs<bool>(!isOpen, isOpen, isOpen ? DeleteOpenEvent : DeleteCloseEvent);
-            RaiseEvent(routedPropertyChangedEventArgs);
+            RaiseEvent(new RoutedPropertyChangedEventArgs<bool>(!isOpen, isOpen, isOpen ? DeleteOpenEvent : DeleteCloseEvent));
             IsOpen = isOpen;
             // Only opening is broadcast, so the other items in the same list can close theirs and
             // at most one item per group stays open.

@@ -303,7 +303,7 @@ namespace GALRETRA.UI.CSS
 
                             // Unlike the grid export, the check is on the declared property type,
                             // so enum properties are written as JSON.
-                            return ColumnMapping.Contains(i.PropertyType) ? value : (object)JsonConvert.SerializeObject(value);
+                            return ColumnMapping.Contains(i.PropertyType) ? value : JsonConvert.SerializeObject(value);
                         }).ToList();
                         for (var k = 0; k < itemValues.Count; k++)
                         {

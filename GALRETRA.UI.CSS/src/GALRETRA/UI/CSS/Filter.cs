@@ -443,11 +443,11 @@ namespace GALRETRA.UI.CSS
             }
         }
 
-        private static string WildCardToRegex(string rex)
+        private static string WildCardToRegex(string wildcard)
         {
             // Regex.Escape turns * and ? into \* and \?, and only those escaped forms become
             // wildcards. All other characters match literally.
-            return "^" + Regex.Escape(rex).Replace("\\?", ".").Replace("\\*", ".*") + "$";
+            return "^" + Regex.Escape(wildcard).Replace("\\?", ".").Replace("\\*", ".*") + "$";
         }
 
         private void SetIsFilte()

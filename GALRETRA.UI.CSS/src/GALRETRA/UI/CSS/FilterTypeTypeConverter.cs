@@ -29,9 +29,9 @@ namespace GALRETRA.UI.CSS
                 return FilterType.None;
             }
             // Any value that is not a string throws at this cast.
-            var vvv = ((string)value).Split('|');
+            var names = ((string)value).Split('|');
             var filterType = FilterType.Auto;
-            foreach (var s in vvv)
+            foreach (var s in names)
             {
                 // A name that does not parse adds the enum's default value.
                 filterType = filterType | s.ToEnum<FilterType>().GetValueOrDefault();

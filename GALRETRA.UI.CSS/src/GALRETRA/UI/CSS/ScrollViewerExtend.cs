@@ -19,8 +19,7 @@ namespace GALRETRA.UI.CSS
             if (!(border?.Child is ScrollViewer))
                 return null;
 
-            var scrollViewer = border.Child as ScrollViewer;
-            return scrollViewer;
+            return border.Child as ScrollViewer;
         }
 
 

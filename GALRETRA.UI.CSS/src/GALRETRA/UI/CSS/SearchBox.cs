@@ -223,54 +223,54 @@ namespace GALRETRA.UI.CSS
 
 		private static void OnSelectedItemPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
 		{
-			var this0 = (SearchBox)d;
+			var searchBox = (SearchBox)d;
 			if (e.NewValue != null)
 			{
-				if (this0.Datas == null)
+				if (searchBox.Datas == null)
 				{
 					return;
 				}
 
 				// A value set from outside that is not in the loaded pages is appended, so
 				// SelectedIndex can point at it.
-				if (!this0.Datas.Contains(e.NewValue))
+				if (!searchBox.Datas.Contains(e.NewValue))
 				{
-					this0.Datas.Add(e.NewValue);
+					searchBox.Datas.Add(e.NewValue);
 				}
 
-				this0.SelectedIndex = this0.Datas.IndexOf(e.NewValue);
+				searchBox.SelectedIndex = searchBox.Datas.IndexOf(e.NewValue);
 			}
 			else
 			{
-				this0.SelectedIndex = -1;
+				searchBox.SelectedIndex = -1;
 			}
 		}
 
 		private static void OnTextPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
 		{
-			var this0 = (SearchBox)d;
+			var searchBox = (SearchBox)d;
 			// Empty text marks the next delayed search as a clear, which keeps it from opening the
 			// drop-down.
 			if (((string)e.NewValue).IsEmpty())
 			{
-				this0.isClearText = true;
+				searchBox.isClearText = true;
 			}
 
-			if (this0.PARTTextBox == null)
+			if (searchBox.PARTTextBox == null)
 			{
 				return;
 			}
 
-			this0.PARTTextBox.Text = (string)e.NewValue;
-			if (!this0.Text.IsEmpty())
+			searchBox.PARTTextBox.Text = (string)e.NewValue;
+			if (!searchBox.Text.IsEmpty())
 			{
 				return;
 			}
 
-			this0.PARTTextBox.Visibility = Visibility.Visible;
-			if (this0.IsClearText)
+			searchBox.PARTTextBox.Visibility = Visibility.Visible;
+			if (searchBox.IsClearText)
 			{
-				this0.Text = string.Empty;
+				searchBox.Text = string.Empty;
 			}
 		}
 

@@ -307,7 +307,7 @@ namespace GALRETRA.UI.CSS
         [Category("外观")]
         public object TitleBar
         {
-            get { return (object)GetValue(TitleBarProperty); }
+            get { return GetValue(TitleBarProperty); }
             set { SetValue(TitleBarProperty, value); }
         }
 

@@ -93,8 +93,7 @@ namespace GALRETRA.UI.CSS.Utilitys
 			// Copies the screen's whole bounds, taskbar included, into a bitmap the size of that
 			// screen.
 			graphics.CopyFromScreen(screen.Bounds.Location, default, screen.Bounds.Size);
-			var image = BitmapToBitmapImage(map);
-			return image;
+			return BitmapToBitmapImage(map);
 		}
 
 		private static BitmapImage BitmapToBitmapImage(System.Drawing.Image bitmap)

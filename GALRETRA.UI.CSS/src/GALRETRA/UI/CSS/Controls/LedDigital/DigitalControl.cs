@@ -71,7 +71,7 @@ namespace GALRETRA.UI.CSS.Controls.LedDigital
         /// </summary>
         public static readonly DependencyProperty ValueProperty =
              DependencyProperty.Register("Value", typeof(string), typeof(DigitalControl),
-                 new FrameworkPropertyMetadata((string)null,FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnValuePropertyChanged));
+                 new FrameworkPropertyMetadata(null,FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnValuePropertyChanged));
         #endregion
 
         /// <summary>
