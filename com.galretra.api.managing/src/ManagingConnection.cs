@@ -422,9 +422,9 @@ namespace com.galretra.api.managing
         public void PlaceExtraOrder(TRXSingleOrderEx order)
         {
             CheckLoginStatus();
-            // The cast makes the base order's checks run. The extended fields are checked only by
-            // the conditions below.
-            Utils.Check((TRXSingleOrder)order);
+            // Check refuses only a null order. The extended fields are checked only by the
+            // conditions below.
+            Utils.Check(order);
             // Every order must name a price type or it is refused before anything is sent.
             if (order.PriceType == null || order.PriceType == TRXPriceType.UNKNOWN)
             {

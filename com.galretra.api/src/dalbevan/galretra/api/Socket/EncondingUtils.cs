@@ -105,11 +105,11 @@ namespace com.dalbevan.galretra.api.Socket
                 PayloadType = PayloadType.Proto
             };
 
-            var msg2 = new ZMessage { new ZFrame(header.ToByteArray()), new ZFrame(message.ToByteArray()) };
+            var sending = new ZMessage { new ZFrame(header.ToByteArray()), new ZFrame(message.ToByteArray()) };
 
             try
             {
-                socket.Send(msg2);
+                socket.Send(sending);
             }
             finally
             {
