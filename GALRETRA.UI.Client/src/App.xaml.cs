@@ -239,14 +239,14 @@ namespace GALRETRA.UI.Client
                 if (reg == null) return;
                 var list = (from string i in reg.GetSubKeyNames() where i.Contains("开源KMAX") select i).OrderBy(i => i).ToList();
                 if (list.IsEmpty()) return;
-                JumpList jumpList1 = new JumpList();
+                JumpList jumpList = new JumpList();
                 foreach (var name in list)
                 {
                     // Entries without a string InstallLocation are skipped, and quotes are
                     // stripped from the path.
                     if (reg.OpenSubKey(name)?.GetValue("InstallLocation") is string path)
                     {
-                        JumpTask task1 = new JumpTask
+                        JumpTask task = new JumpTask
                         {
                             ApplicationPath = Path.Combine(path.Replace("\"", ""), "Launcher.exe"),
                             IconResourcePath = "Launcher.exe",
@@ -254,11 +254,11 @@ namespace GALRETRA.UI.Client
                             CustomCategory = "KMAX安装列表",
                             Description = "打开" + name
                         };
-                        jumpList1.JumpItems.Add(task1);
+                        jumpList.JumpItems.Add(task);
                     }
                 }
-                jumpList1.Apply();
-                JumpList.SetJumpList(this, jumpList1);
+                jumpList.Apply();
+                JumpList.SetJumpList(this, jumpList);
             }
             catch (Exception e)
             {

@@ -96,12 +96,12 @@ namespace GALRETRA.UI.Client
 
         private void DoShowConsole()
         {
-            MenuManager.Instance.ConsoleVisibility = MenuManager.Instance.ConsoleVisibility == 0 ? Visibility.Collapsed : Visibility.Visible;
+            MenuManager.Instance.ConsoleVisibility = MenuManager.Instance.ConsoleVisibility == Visibility.Visible ? Visibility.Collapsed : Visibility.Visible;
         }
 
         private void DoShowLog()
         {
-            MenuManager.Instance.LogVisibility = MenuManager.Instance.LogVisibility == 0 ? Visibility.Collapsed : Visibility.Visible;
+            MenuManager.Instance.LogVisibility = MenuManager.Instance.LogVisibility == Visibility.Visible ? Visibility.Collapsed : Visibility.Visible;
         }
 
         private void OnAppBootInfo(AppBootInfo msg)
@@ -123,14 +123,14 @@ namespace GALRETRA.UI.Client
             }
         }
 
-        private void OnSysConfig(SysConfig arg1, DataOp? arg2)
+        private void OnSysConfig(SysConfig sysConfig, DataOp? dataOp)
         {
-            Version = arg1.Version;
+            Version = sysConfig.Version;
         }
 
-        private void OnTRXUILoginResponse(TRXUILoginResponse arg1, DataOp? arg2)
+        private void OnTRXUILoginResponse(TRXUILoginResponse response, DataOp? dataOp)
         {
-            if (!arg1.IsSuccess && arg1.ErrorMessage.Contains("密码"))
+            if (!response.IsSuccess && response.ErrorMessage.Contains("密码"))
             {
                 var pw = Views.ReloginPassword.Show(LoginInfo.UserName);
                 if (pw != null)

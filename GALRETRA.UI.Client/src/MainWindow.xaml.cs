@@ -608,10 +608,10 @@ namespace GALRETRA.UI.Client
             }
         }
 
-        private void OnSysConfig(SysConfig arg1, DataOp? arg2)
+        private void OnSysConfig(SysConfig sysConfig, DataOp? dataOp)
         {
             // Keeps Env in step when the system configuration changes after startup.
-            this.Env = arg1.Env;
+            this.Env = sysConfig.Env;
         }
 
         private ConsoleCommandType GetCommand()

@@ -1,4 +1,4 @@
-// Stands in for the algo-performance query service that RestfulHelper (001) posts to at the
+// Stands in for the algo-performance query service that RestfulHelper (GALRETRA.UI.Net) posts to at the
 // client's AlgoQuery setting: an HTTP endpoint on 127.0.0.1 answering
 // POST /queryCytaTixPerformanceByFundIdAndDate from the algo orders the trading server holds.
 using Newtonsoft.Json;

@@ -225,7 +225,7 @@ namespace GALRETRA.UI.Client.ViewModels
             }).OrderByDescending(i => i.Content.MsgTime);
         }
 
-        private void OnTRXOrderReport(TRXOrderReport obj, DataOp? arg2)
+        private void OnTRXOrderReport(TRXOrderReport obj, DataOp? dataOp)
         {
             if (obj != null && obj.BasketID == 0 && !DataCoach.Instance.ContainsAccount(obj.TradeUnit))
             {

@@ -7,11 +7,11 @@ namespace GALRETRA.Plugin.Appoint
 {
     public class AppointBasketEx : NotifyPropertyChanged, IKeyDataBase
     {
-        public AppointBasketEx(AppointBasket appointBasketEx)
+        public AppointBasketEx(AppointBasket appointBasket)
         {
-            Content = appointBasketEx;
+            Content = appointBasket;
             // Baskets are keyed by name alone, so two baskets with the same name share one key.
-            Key = appointBasketEx.BasketName;
+            Key = appointBasket.BasketName;
         }
 
         public AppointBasket Item

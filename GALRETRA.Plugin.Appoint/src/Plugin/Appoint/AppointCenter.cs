@@ -409,11 +409,11 @@ namespace GALRETRA.Plugin.Appoint
             {
                 var url = ConfigManagerHelper.GetValue<string>("Appoint", null, false);
                 var strs = url.Split(':');
-                if (strs.Length != 2 || !IPAddress.TryParse(strs[0], out IPAddress ipEndPoint) || !int.TryParse(strs[1], out int port))
+                if (strs.Length != 2 || !IPAddress.TryParse(strs[0], out IPAddress ipAddress) || !int.TryParse(strs[1], out int port))
                 {
                     throw new Exception("无效的约券平台地址:" + url);
                 }
-                await Connect(new IPEndPoint(ipEndPoint, port));
+                await Connect(new IPEndPoint(ipAddress, port));
                 AppLog.AppointLogger.Info($"URL={url}");
             }
             catch (Exception e)
@@ -477,20 +477,20 @@ namespace GALRETRA.Plugin.Appoint
                 }
                 // Parses with the descriptor's generic parser, so the waiter receives the concrete
                 // response type matching the name.
-                var parser = descriptor.Parser.ParseFrom(response.Content);
+                var body = descriptor.Parser.ParseFrom(response.Content);
 
                 var item = GetResponseResetItem(response.RequestId);
                 var message = string.Empty;
-                if (parser != null)
+                if (body != null)
                 {
-                    message = parser.ToString();
+                    message = body.ToString();
                 }
                 AppLog.AppointLogger.Info($"[Response][{response.Type}][{response.RequestId}]{message}");
                 if (item != null)
                 {
                     // Message must be set before Set(), because the waiting thread reads it as
                     // soon as it wakes.
-                    item.Message = parser;
+                    item.Message = body;
                     item.ManualReset.Set();
                 }
 

@@ -92,10 +92,10 @@ namespace GALRETRA.Plugin.Appoint
             expireDayTypeDicts.Add(GALRETRA.APPOINT.Proto.ExpireDayType.TodayAndBefore, "该日(含)前有效");
         }
 
-        public static string FromExperiodStatus(GALRETRA.APPOINT.Proto.ExperiodStatus exchange)
+        public static string FromExperiodStatus(GALRETRA.APPOINT.Proto.ExperiodStatus experiodStatus)
         {
             string value;
-            if (experiodStatusDicts.TryGetValue(exchange, out value) == false)
+            if (experiodStatusDicts.TryGetValue(experiodStatus, out value) == false)
             {
                 return "-";
             }

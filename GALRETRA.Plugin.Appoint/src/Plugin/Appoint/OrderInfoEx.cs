@@ -13,10 +13,10 @@ namespace GALRETRA.Plugin.Appoint
         private object content;
         private string key;
 
-        public OrderInfoEx(OrderInfo response)
+        public OrderInfoEx(OrderInfo orderInfo)
         {
-            Content = response;
-            key = response.OrderID;
+            Content = orderInfo;
+            key = orderInfo.OrderID;
         }
 
         public object Content

@@ -20,8 +20,7 @@ namespace GALRETRA.Plugin.Appoint.Signature
         {
             DateTime time = DateTime.Now;
             time = time.ToUniversalTime();
-            long ret = (time.Ticks - 621355968000000000) / 10000;
-            return ret;
+            return (time.Ticks - 621355968000000000) / 10000;
         }
     }
 }
