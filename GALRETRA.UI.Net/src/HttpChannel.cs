@@ -26,7 +26,7 @@ namespace GALRETRA.UI.Net
         /// must handle concurrent access themselves.
         /// </summary>
         public static long SelfIncrement;
-        private static readonly object obj = new object();
+        private static readonly object syncObject = new object();
         /// <summary>
         /// Batches log output: repeated triggers within 200 ms collapse into one write of the
         /// current ETF and market data subscription lists.
@@ -37,7 +37,7 @@ namespace GALRETRA.UI.Net
             {
                 // Takes the same lock that guards etfQueue, because a SortedSet is not thread safe
                 // and string.Join enumerates it while other threads may add or remove entries.
-                lock (obj)
+                lock (syncObject)
                 {
                     // The message is built lazily inside a lambda, so the joins over both
                     // collections run only when the logger actually emits at Info level.
@@ -60,7 +60,7 @@ namespace GALRETRA.UI.Net
 
         /// <summary>
         /// Keyed by a string with an int value per entry; being concurrent, it can be read for
-        /// logging without taking obj.
+        /// logging without taking syncObject.
         /// </summary>
         private static readonly ConcurrentDictionary<string, int> MarketSubMap = new ConcurrentDictionary<string, int>();
 

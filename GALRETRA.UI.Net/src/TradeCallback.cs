@@ -427,8 +427,8 @@ namespace GALRETRA.UI.Net
             HttpChannel.PubMsg(new List<TRXTradeReport>() { report });
             // The fill is published to subscribers before the config is read, so the balloon
             // setting never holds back the message.
-            var mon = DataCoachGet.GetUserConfig.Invoke();
-            if (mon.IsTradeTip)
+            var userConfig = DataCoachGet.GetUserConfig.Invoke();
+            if (userConfig.IsTradeTip)
             {
                 var stock = DataCoachGet.GetStockByMarket.Invoke(report.Symbol, report.Market);
                 // The balloon is a UI element and this callback runs off the UI thread, so it is

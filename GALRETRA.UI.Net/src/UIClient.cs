@@ -303,28 +303,28 @@ namespace GALRETRA.UI.Net
                                 // fall back to 0 when the text does not parse.
                                 if (jsonMessage.DataOp == DataOp.ADD)
                                 {
-                                    var tp = data != null
+                                    var keyProperty = data != null
                                         ? data.GetType().GetProperties()
                                             .FirstOrDefault(
                                                 i =>
                                                 {
-                                                    var fi = i.GetCustomAttributes(typeof(ColumnAttribute), true).FirstOrDefault();
-                                                    return fi != null && ((ColumnAttribute) fi).IsPrimaryKey;
+                                                    var column = i.GetCustomAttributes(typeof(ColumnAttribute), true).FirstOrDefault();
+                                                    return column != null && ((ColumnAttribute) column).IsPrimaryKey;
                                                 })
                                         : null;
-                                    if (tp != null && _result.Content != null)
+                                    if (keyProperty != null && _result.Content != null)
                                     {
                                         if (type == typeof(string))
                                         {
-                                            tp.FastSetValue(data, _result.Content?.ToString());
+                                            keyProperty.FastSetValue(data, _result.Content?.ToString());
                                         }
                                         else if (type == typeof(int))
                                         {
-                                            tp.FastSetValue(data, _result.Content?.ToString().ToInt32(0));
+                                            keyProperty.FastSetValue(data, _result.Content?.ToString().ToInt32(0));
                                         }
                                         else if (type == typeof(long))
                                         {
-                                            tp.FastSetValue(data, _result.Content?.ToString().ToInt64(0));
+                                            keyProperty.FastSetValue(data, _result.Content?.ToString().ToInt64(0));
                                         }
                                     }
                                 }

@@ -26,26 +26,26 @@ namespace GALRETRA.UI.Net.Broadcast
             }
             List<Package> list = new List<Package>();
             //计算多少个包
-            int temp1 = datagram.Length / chunkLength;
-            int temp2 = datagram.Length % chunkLength;
-            int total = temp1;
-            if (temp2 > 0)
+            int fullChunkCount = datagram.Length / chunkLength;
+            int remainder = datagram.Length % chunkLength;
+            int total = fullChunkCount;
+            if (remainder > 0)
             {
                 total++;
             }
             //对每个包进行重新构造
-            for (int index = 1; index <= temp1; index++)
+            for (int index = 1; index <= fullChunkCount; index++)
             {
                 byte[] buffer = new byte[chunkLength];
                 Buffer.BlockCopy(datagram, (index - 1) * chunkLength, buffer, 0, chunkLength);
-                list.Add(new Package(sequence, total, index, buffer, temp2));
+                list.Add(new Package(sequence, total, index, buffer, remainder));
             }
-            if (temp2 > 0)
+            if (remainder > 0)
             {
-                int temp3 = datagram.Length - chunkLength * temp1;
-                byte[] buffer = new byte[temp3];
-                Buffer.BlockCopy(datagram, chunkLength * temp1, buffer, 0, temp3);
-                list.Add(new Package(sequence, total, total, buffer, temp2));
+                int lastChunkLength = datagram.Length - chunkLength * fullChunkCount;
+                byte[] buffer = new byte[lastChunkLength];
+                Buffer.BlockCopy(datagram, chunkLength * fullChunkCount, buffer, 0, lastChunkLength);
+                list.Add(new Package(sequence, total, total, buffer, remainder));
             }
             return list;
         }

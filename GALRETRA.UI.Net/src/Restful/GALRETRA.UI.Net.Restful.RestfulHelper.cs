@@ -22,18 +22,18 @@ namespace GALRETRA.UI.Net.Restful
 
         public static Response<List<CytaTixPerformance>> QueryCytaTixPerformanceByFundIdAndDate(QueryCytaTixPerformanceRequest request)
         {
-            Response<List<CytaTixPerformance>> list = Query<QueryCytaTixPerformanceRequest, Response<List<CytaTixPerformance>>>(request, "QueryCytaTixPerformanceByFundIdAndDate");
-            if (list == null)
+            Response<List<CytaTixPerformance>> result = Query<QueryCytaTixPerformanceRequest, Response<List<CytaTixPerformance>>>(request, "QueryCytaTixPerformanceByFundIdAndDate");
+            if (result == null)
             {
-                return list;
+                return result;
             }
-            Response<List<CytaTixPerformance>> response = list;
-            List<CytaTixPerformance> data = list.Data;
-            List<CytaTixPerformance> list3 = (data == null) ? null : (from i in data
+            Response<List<CytaTixPerformance>> response = result;
+            List<CytaTixPerformance> data = result.Data;
+            List<CytaTixPerformance> sortedData = (data == null) ? null : (from i in data
                                                                         orderby i.TradingDay, i.EnvName descending
                                                                         select i).ToList<CytaTixPerformance>();
-            response.Data = list3;
-            return list;
+            response.Data = sortedData;
+            return result;
         }
 
         private static TResult Query<T, TResult>(T request, [CallerMemberName] string methodName = "") where T: class
@@ -41,15 +41,15 @@ namespace GALRETRA.UI.Net.Restful
             RestClient client = new RestClient(BaseUrl + "/" + methodName.FirstLetterToLower()) {
                 Timeout = -1
             };
-            RestRequest request2 = new RestRequest(Method.POST);
-            request2.AddHeader("Content-Type", "application/json");
+            RestRequest restRequest = new RestRequest(Method.POST);
+            restRequest.AddHeader("Content-Type", "application/json");
             if (request != null)
             {
                 string str = JsonHelper.ToJson(request, Formatting.None);
                 AppLog.MarketDataLogger.Info(methodName + str);
-                request2.AddParameter("application/json", str, ParameterType.RequestBody);
+                restRequest.AddParameter("application/json", str, ParameterType.RequestBody);
             }
-            return JsonHelper.ToObject<TResult>(client.Execute(request2).Content);
+            return JsonHelper.ToObject<TResult>(client.Execute(restRequest).Content);
         }
     }
 }

@@ -21,7 +21,7 @@ namespace GALRETRA.UI.Net
 			JsonReqMsg<EX_TradingRule> jsonReqMsg = new JsonReqMsg<EX_TradingRule>(new DataOp?(DataOp.UPDF), key.Key, item);
 			// The log text, including the JSON serialization, is built inside a lambda, so it is
 			// produced only when the logger evaluates it.
-			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, (Swifter.Json.JsonFormatterOptions)2)));
+			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, Swifter.Json.JsonFormatterOptions.MultiReferencingNull)));
 			Client.SendJsonRequest(key.MsgFullName, jsonReqMsg);
 		}
 
@@ -29,7 +29,7 @@ namespace GALRETRA.UI.Net
 		{
 			KeyGroup key = GetKey(item, new DataOp?(DataOp.UPDF), JsonMsgNames.ExOption, null, true, "UploadOption");
 			JsonReqMsg<EX_Option> jsonReqMsg = new JsonReqMsg<EX_Option>(new DataOp?(DataOp.UPDF), key.Key, item);
-			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, (Swifter.Json.JsonFormatterOptions)2)));
+			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, Swifter.Json.JsonFormatterOptions.MultiReferencingNull)));
 			Client.SendJsonRequest(key.MsgFullName, jsonReqMsg);
 		}
 
@@ -37,7 +37,7 @@ namespace GALRETRA.UI.Net
 		{
 			KeyGroup key = GetKey(item, new DataOp?(DataOp.UPDF), JsonMsgNames.ExOptionType, null, true, "UploadOptionType");
 			JsonReqMsg<EX_OptionType> jsonReqMsg = new JsonReqMsg<EX_OptionType>(new DataOp?(DataOp.UPDF), key.Key, item);
-			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, (Swifter.Json.JsonFormatterOptions)2)));
+			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, Swifter.Json.JsonFormatterOptions.MultiReferencingNull)));
 			Client.SendJsonRequest(key.MsgFullName, jsonReqMsg);
 		}
 
@@ -48,7 +48,7 @@ namespace GALRETRA.UI.Net
 			{
 				OpPrimaryKey = saftyConfigs.AccountID.ToString()
 			};
-			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, (Swifter.Json.JsonFormatterOptions)2)));
+			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, Swifter.Json.JsonFormatterOptions.MultiReferencingNull)));
 			Client.SendJsonRequest(key.MsgFullName, jsonReqMsg);
 		}
 
@@ -79,7 +79,7 @@ namespace GALRETRA.UI.Net
 			{
 				OpPrimaryKey = item.UserID.ToString()
 			};
-			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, (Swifter.Json.JsonFormatterOptions)2)));
+			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, Swifter.Json.JsonFormatterOptions.MultiReferencingNull)));
 			Client.SendJsonRequest(key.MsgFullName, jsonReqMsg);
 		}
 
@@ -89,7 +89,7 @@ namespace GALRETRA.UI.Net
 			// The settings are sent as the flat string dictionary that GetDic returns, not as the
 			// SysConfig object.
 			JsonReqMsg<Dictionary<string, string>> jsonReqMsg = new JsonReqMsg<Dictionary<string, string>>(new DataOp?(DataOp.UPDP), key.Key, dicConfigs.GetDic());
-			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, (Swifter.Json.JsonFormatterOptions)2)));
+			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, Swifter.Json.JsonFormatterOptions.MultiReferencingNull)));
 			Client.SendJsonRequest(key.MsgFullName, jsonReqMsg);
 		}
 
@@ -100,7 +100,7 @@ namespace GALRETRA.UI.Net
 			{
 				OpPrimaryKey = sysDesk.DeskID.ToString()
 			};
-			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, (Swifter.Json.JsonFormatterOptions)2)));
+			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, Swifter.Json.JsonFormatterOptions.MultiReferencingNull)));
 			Client.SendJsonRequest(key.MsgFullName, jsonReqMsg);
 		}
 
@@ -111,7 +111,7 @@ namespace GALRETRA.UI.Net
 			{
 				OpPrimaryKey = sysRole.RoleID.ToString()
 			};
-			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, (Swifter.Json.JsonFormatterOptions)2)));
+			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, Swifter.Json.JsonFormatterOptions.MultiReferencingNull)));
 			Client.SendJsonRequest(key.MsgFullName, jsonReqMsg);
 		}
 
@@ -122,7 +122,7 @@ namespace GALRETRA.UI.Net
 			{
 				OpPrimaryKey = sysTradeGroup.GroupID.ToString()
 			};
-			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, (Swifter.Json.JsonFormatterOptions)2)));
+			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, Swifter.Json.JsonFormatterOptions.MultiReferencingNull)));
 			Client.SendJsonRequest(key.MsgFullName, jsonReqMsg);
 		}
 
@@ -133,7 +133,7 @@ namespace GALRETRA.UI.Net
 			{
 				OpPrimaryKey = sysTradeProcess.ProcessID.ToString()
 			};
-			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, (Swifter.Json.JsonFormatterOptions)2)));
+			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, Swifter.Json.JsonFormatterOptions.MultiReferencingNull)));
 			Client.SendJsonRequest(key.MsgFullName, jsonReqMsg);
 		}
 
@@ -144,7 +144,7 @@ namespace GALRETRA.UI.Net
 			{
 				OpPrimaryKey = sysUser.UserID.ToString()
 			};
-			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, (Swifter.Json.JsonFormatterOptions)2)));
+			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, Swifter.Json.JsonFormatterOptions.MultiReferencingNull)));
 			Client.SendJsonRequest(key.MsgFullName, jsonReqMsg);
 		}
 
@@ -153,7 +153,7 @@ namespace GALRETRA.UI.Net
 			// The unlock is sent as the UPDF operation on the CsrUser message.
 			KeyGroup key = GetKey(csrUser, new DataOp?(DataOp.UPDF), JsonMsgNames.CsrUser, null, true, "UserUnlock");
 			JsonReqMsg<CsrUser> jsonReqMsg = new JsonReqMsg<CsrUser>(new DataOp?(DataOp.UPDF), key.Key, csrUser);
-			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, (Swifter.Json.JsonFormatterOptions)2)));
+			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, Swifter.Json.JsonFormatterOptions.MultiReferencingNull)));
 			Client.SendJsonRequest(key.MsgFullName, jsonReqMsg);
 		}
 
@@ -213,7 +213,7 @@ namespace GALRETRA.UI.Net
 			Client = UIClient.Instance;
 			OptionDic = new ConcurrentDictionary<long, Option>();
 			SelfIncrement = 0L;
-			obj = new object();
+			syncObject = new object();
 			etfQueue = new SortedSet<SubETFParam>(new SubETFParamComparer());
 			etfReSubCountMap = new ConcurrentDictionary<SubETFParam, Action<com.dalbevan.galretra.mdapi.ETFArbMarketData>>();
 			MarketSubMap = new ConcurrentDictionary<string, int>();
@@ -518,9 +518,9 @@ namespace GALRETRA.UI.Net
 					if (Client.MarketDataApi.IsConnected)
 					{
 						List<string> list = topics.Select((SubETFParam i) => i.ToString()).ToList();
-						// list2 collects only topics whose count reached 0, so one batched
+						// unsubscribeList collects only topics whose count reached 0, so one batched
 						// unsubscribe covers them all.
-						List<string> list2 = new List<string>();
+						List<string> unsubscribeList = new List<string>();
 						lock (etfSubLock)
 						{
 							for (int num = list.Count; num > 0; num--)
@@ -533,13 +533,13 @@ namespace GALRETRA.UI.Net
 									if (MarketSubMap[item] == 0)
 									{
 										MarketSubMap.TryRemove(item, out count);
-										list2.Add(item);
+										unsubscribeList.Add(item);
 									}
 								}
 							}
-							if (!list2.IsEmpty())
+							if (!unsubscribeList.IsEmpty())
 							{
-								Client.MarketDataApi.UnSubscribe(list2, key);
+								Client.MarketDataApi.UnSubscribe(unsubscribeList, key);
 							}
 						}
 					}

@@ -35,20 +35,19 @@ namespace GALRETRA.UI.Net
         {
             // Shares the lock and SelfIncrement with CreateKey, so a counter value is never handed
             // out twice within the process, whichever method asks.
-            lock (obj)
+            lock (syncObject)
             {
                 // RandomFlag is multiplied by 100000, which leaves five decimal digits for
                 // SelfIncrement. The flag and counter parts stay distinct only while SelfIncrement
                 // is below 100000.
-                long itemp = (((Client.RandomFlag * 0x2710L) * 10L) + SelfIncrement);
+                long counter = (((Client.RandomFlag * 0x2710L) * 10L) + SelfIncrement);
                 SelfIncrement += 1L;
                 DateTime dtNow = DateTime.Now;
                 // The key is built by joining digit strings, not by adding numbers. long.Parse
                 // throws OverflowException once the joined text passes 19 digits, so the counter
                 // part must stay within 11 digits. A negative counter part would put a minus sign
                 // mid-string and fail to parse.
-                long key = long.Parse(dtNow.ToString("yyyyMMdd") + itemp.ToString());
-                return key;
+                return long.Parse(dtNow.ToString("yyyyMMdd") + counter.ToString());
             }
         }
 
@@ -58,11 +57,11 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static long CreateKey()
         {
-            lock (obj)
+            lock (syncObject)
             {
-                long itemp = (((Client.RandomFlag * 0x2710L) * 10L) + SelfIncrement);
+                long counter = (((Client.RandomFlag * 0x2710L) * 10L) + SelfIncrement);
                 SelfIncrement += 1L;
-                return itemp;
+                return counter;
             }
         }
 
