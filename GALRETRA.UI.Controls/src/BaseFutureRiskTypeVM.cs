@@ -75,7 +75,7 @@ namespace GALRETRA.UI.Controls
             // Registered after the subscription so that every path that opens the window can also
             // unsubscribe.
             windowBase.Closed += new EventHandler(this.WindowBase_Closed);
-            this.RiskHedgeFlags = LinqExtend.Enums<RiskHedgeFlag>((object)this).ToList<RiskHedgeFlag>();
+            this.RiskHedgeFlags = LinqExtend.Enums<RiskHedgeFlag>(this).ToList<RiskHedgeFlag>();
         }
 
         public List<SelectorItem<RuleActionRange>> ActionRangeList
@@ -373,21 +373,17 @@ namespace GALRETRA.UI.Controls
             {
                 this.CsrProductList = this.GetProductContainsFutureTradeUnit(this.RskRule.CustomerID).Select<CsrProduct, SelectorItem<CsrProduct>>((Func<CsrProduct, SelectorItem<CsrProduct>>)(i =>
                {
-                   SelectorItem<CsrProduct> selectorItem1 = new SelectorItem<CsrProduct>();
-                   selectorItem1.Content = i;
-                   int num = 0;
-                   selectorItem1.IsSelected = num != 0;
-                   SelectorItem<CsrProduct> selectorItem2 = selectorItem1;
-                   return selectorItem2;
+                   SelectorItem<CsrProduct> selectorItem = new SelectorItem<CsrProduct>();
+                   selectorItem.Content = i;
+                   selectorItem.IsSelected = false;
+                   return selectorItem;
                })).ToDispatcherObservableCollection<SelectorItem<CsrProduct>>();
                 this.CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where<CsrAccount>((Func<CsrAccount, bool>)(i => i.AccountType == AccountType.Future && i.CustomerID == this.RskRule.CustomerID)).Select<CsrAccount, SelectorItem<CsrAccount>>((Func<CsrAccount, SelectorItem<CsrAccount>>)(i =>
                {
-                   SelectorItem<CsrAccount> selectorItem1 = new SelectorItem<CsrAccount>();
-                   selectorItem1.Content = i;
-                   int num = 0;
-                   selectorItem1.IsSelected = num != 0;
-                   SelectorItem<CsrAccount> selectorItem2 = selectorItem1;
-                   return selectorItem2;
+                   SelectorItem<CsrAccount> selectorItem = new SelectorItem<CsrAccount>();
+                   selectorItem.Content = i;
+                   selectorItem.IsSelected = false;
+                   return selectorItem;
                })).ToList<SelectorItem<CsrAccount>>();
                 this.ExSecurityCustomTypeList = DataCoach.Instance.GetDataList<EX_SecurityCustomType>().Where<EX_SecurityCustomType>((Func<EX_SecurityCustomType, bool>)(i => i.Scope == RiskScope.FUTURE && i.CustomerID == this.RskRule.CustomerID)).ToList<EX_SecurityCustomType>();
             }
@@ -396,12 +392,10 @@ namespace GALRETRA.UI.Controls
                 this.CsrProductList = new DispatcherObservableCollection<SelectorItem<CsrProduct>>();
                 this.CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where<CsrAccount>((Func<CsrAccount, bool>)(i => i.AccountType == AccountType.Future && i.CustomerID == this.RskRule.CustomerID && i.ProductID == this.RskRule.ProductID)).Select<CsrAccount, SelectorItem<CsrAccount>>((Func<CsrAccount, SelectorItem<CsrAccount>>)(i =>
                {
-                   SelectorItem<CsrAccount> selectorItem1 = new SelectorItem<CsrAccount>();
-                   selectorItem1.Content = i;
-                   int num = 0;
-                   selectorItem1.IsSelected = num != 0;
-                   SelectorItem<CsrAccount> selectorItem2 = selectorItem1;
-                   return selectorItem2;
+                   SelectorItem<CsrAccount> selectorItem = new SelectorItem<CsrAccount>();
+                   selectorItem.Content = i;
+                   selectorItem.IsSelected = false;
+                   return selectorItem;
                })).ToList<SelectorItem<CsrAccount>>();
                 this.ExSecurityCustomTypeList = DataCoach.Instance.GetDataList<EX_SecurityCustomType>().Where<EX_SecurityCustomType>((Func<EX_SecurityCustomType, bool>)(i => i.Scope == RiskScope.FUTURE && i.CustomerID == this.RskRule.CustomerID)).ToList<EX_SecurityCustomType>();
             }
@@ -409,21 +403,17 @@ namespace GALRETRA.UI.Controls
             {
                 this.CsrProductList = this.GetProductContainsFutureTradeUnit(this.RskRule.CustomerID).Select<CsrProduct, SelectorItem<CsrProduct>>((Func<CsrProduct, SelectorItem<CsrProduct>>)(i =>
                {
-                   SelectorItem<CsrProduct> selectorItem1 = new SelectorItem<CsrProduct>();
-                   selectorItem1.Content = i;
-                   int num = 0;
-                   selectorItem1.IsSelected = num != 0;
-                   SelectorItem<CsrProduct> selectorItem2 = selectorItem1;
-                   return selectorItem2;
+                   SelectorItem<CsrProduct> selectorItem = new SelectorItem<CsrProduct>();
+                   selectorItem.Content = i;
+                   selectorItem.IsSelected = false;
+                   return selectorItem;
                })).ToDispatcherObservableCollection<SelectorItem<CsrProduct>>();
                 this.CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where<CsrAccount>((Func<CsrAccount, bool>)(i => i.AccountType == AccountType.Future && i.CustomerID == this.RskRule.CustomerID)).Select<CsrAccount, SelectorItem<CsrAccount>>((Func<CsrAccount, SelectorItem<CsrAccount>>)(i =>
                {
-                   SelectorItem<CsrAccount> selectorItem1 = new SelectorItem<CsrAccount>();
-                   selectorItem1.Content = i;
-                   int num = 0;
-                   selectorItem1.IsSelected = num != 0;
-                   SelectorItem<CsrAccount> selectorItem2 = selectorItem1;
-                   return selectorItem2;
+                   SelectorItem<CsrAccount> selectorItem = new SelectorItem<CsrAccount>();
+                   selectorItem.Content = i;
+                   selectorItem.IsSelected = false;
+                   return selectorItem;
                })).ToList<SelectorItem<CsrAccount>>();
                 // Non-customer users take custom types from FullSecurityCustomTypeList. It is
                 // filled only by the manager callback, and only if that arrives before this line
@@ -435,12 +425,10 @@ namespace GALRETRA.UI.Controls
                 this.CsrProductList = new DispatcherObservableCollection<SelectorItem<CsrProduct>>();
                 this.CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where<CsrAccount>((Func<CsrAccount, bool>)(i => i.AccountType == AccountType.Future && i.CustomerID == this.RskRule.CustomerID && i.ProductID == this.RskRule.ProductID)).Select<CsrAccount, SelectorItem<CsrAccount>>((Func<CsrAccount, SelectorItem<CsrAccount>>)(i =>
                {
-                   SelectorItem<CsrAccount> selectorItem1 = new SelectorItem<CsrAccount>();
-                   selectorItem1.Content = i;
-                   int num = 0;
-                   selectorItem1.IsSelected = num != 0;
-                   SelectorItem<CsrAccount> selectorItem2 = selectorItem1;
-                   return selectorItem2;
+                   SelectorItem<CsrAccount> selectorItem = new SelectorItem<CsrAccount>();
+                   selectorItem.Content = i;
+                   selectorItem.IsSelected = false;
+                   return selectorItem;
                })).ToList<SelectorItem<CsrAccount>>();
                 this.ExSecurityCustomTypeList = this.FullSecurityCustomTypeList.Where<EX_SecurityCustomType>((Func<EX_SecurityCustomType, bool>)(i => i.Scope == RiskScope.FUTURE && i.CustomerID == this.RskRule.CustomerID)).ToList<EX_SecurityCustomType>();
             }
@@ -448,14 +436,14 @@ namespace GALRETRA.UI.Controls
             this.RskTemplateList = DataCoach.Instance.GetDataList<RskTemplate>().Where<RskTemplate>((Func<RskTemplate, bool>)(i => i.TypeCode == this.RskRule.TypeCode)).OrderBy<RskTemplate, string>((Func<RskTemplate, string>)(i => i.TemplateCode)).ToList<RskTemplate>();
             // Exchange future types are given CustomerID -1 and the CSRFutures source, so they can
             // be told apart from customer custom types, which keep their real CustomerID.
-            List<CommonSecurityType> list1 = this.ExFutureTypeList.ConvertAll<CommonSecurityType>((Converter<EX_FutureType, CommonSecurityType>)(i => new CommonSecurityType()
+            List<CommonSecurityType> futureTypes = this.ExFutureTypeList.ConvertAll<CommonSecurityType>((Converter<EX_FutureType, CommonSecurityType>)(i => new CommonSecurityType()
             {
                 Code = i.FutureProductID.ToString(),
                 Name = i.FutureProductName,
                 CustomerID = -1,
                 SecurityTypeSource = SecurityTypeSource.Common
             }));
-            List<CommonSecurityType> list2 = this.ExSecurityCustomTypeList.ConvertAll<CommonSecurityType>((Converter<EX_SecurityCustomType, CommonSecurityType>)(i => new CommonSecurityType()
+            List<CommonSecurityType> customTypes = this.ExSecurityCustomTypeList.ConvertAll<CommonSecurityType>((Converter<EX_SecurityCustomType, CommonSecurityType>)(i => new CommonSecurityType()
             {
                 Code = i.CustomTypeCode,
                 Name = i.CustomTypeName,
@@ -466,32 +454,32 @@ namespace GALRETRA.UI.Controls
             // Order in the list is: exchange future types, customer custom types, contract types,
             // then main contract types. The contract and main contract entries use the enum name
             // as their Code.
-            this.CommonSecurityTypeList.AddRange((IEnumerable<SelectorItem<CommonSecurityType>>)list1.ConvertAll<SelectorItem<CommonSecurityType>>((Converter<CommonSecurityType, SelectorItem<CommonSecurityType>>)(i => new SelectorItem<CommonSecurityType>()
+            this.CommonSecurityTypeList.AddRange((IEnumerable<SelectorItem<CommonSecurityType>>)futureTypes.ConvertAll<SelectorItem<CommonSecurityType>>((Converter<CommonSecurityType, SelectorItem<CommonSecurityType>>)(i => new SelectorItem<CommonSecurityType>()
             {
                 Content = i,
                 IsSelected = false
             })));
-            this.CommonSecurityTypeList.AddRange((IEnumerable<SelectorItem<CommonSecurityType>>)list2.ConvertAll<SelectorItem<CommonSecurityType>>((Converter<CommonSecurityType, SelectorItem<CommonSecurityType>>)(i => new SelectorItem<CommonSecurityType>()
+            this.CommonSecurityTypeList.AddRange((IEnumerable<SelectorItem<CommonSecurityType>>)customTypes.ConvertAll<SelectorItem<CommonSecurityType>>((Converter<CommonSecurityType, SelectorItem<CommonSecurityType>>)(i => new SelectorItem<CommonSecurityType>()
             {
                 Content = i,
                 IsSelected = false
             })));
             // The All member is left out of the selectable contract types, and likewise of the
             // main contract types below.
-            foreach (FutureContractType type in LinqExtend.Enums<FutureContractType>((object)this).Where<FutureContractType>((Func<FutureContractType, bool>)(x => x != FutureContractType.Unknown)))
+            foreach (FutureContractType type in LinqExtend.Enums<FutureContractType>(this).Where<FutureContractType>((Func<FutureContractType, bool>)(x => x != FutureContractType.Unknown)))
             {
                 CommonSecurityType commonSecurityType = new CommonSecurityType();
                 commonSecurityType.Code = type.ToString();
-                commonSecurityType.Name = type.GetDescription<FutureContractType>((string)null, true);
+                commonSecurityType.Name = type.GetDescription<FutureContractType>(null, true);
                 commonSecurityType.CustomerID = -1;
                 commonSecurityType.SecurityTypeSource = SecurityTypeSource.ContractType;
                 this.CommonSecurityTypeList.Add(new SelectorItem<CommonSecurityType>(commonSecurityType));
             }
-            foreach (FutureMainContType mainContType in LinqExtend.Enums<FutureMainContType>((object)this).Where<FutureMainContType>((Func<FutureMainContType, bool>)(x => x != FutureMainContType.UNKNOWN)))
+            foreach (FutureMainContType mainContType in LinqExtend.Enums<FutureMainContType>(this).Where<FutureMainContType>((Func<FutureMainContType, bool>)(x => x != FutureMainContType.UNKNOWN)))
             {
                 CommonSecurityType commonSecurityType = new CommonSecurityType();
                 commonSecurityType.Code = mainContType.ToString();
-                commonSecurityType.Name = mainContType.GetDescription<FutureMainContType>((string)null, true);
+                commonSecurityType.Name = mainContType.GetDescription<FutureMainContType>(null, true);
                 commonSecurityType.CustomerID = -1;
                 commonSecurityType.SecurityTypeSource = SecurityTypeSource.HoldSharesMainContType;
                 this.CommonSecurityTypeList.Add(new SelectorItem<CommonSecurityType>(commonSecurityType));
@@ -499,28 +487,24 @@ namespace GALRETRA.UI.Controls
             // The black list is a deep copy, so checking an item in one list never checks it in
             // the other.
             this.CommonSecurityTypeBlackList = this.CommonSecurityTypeList.DeepCloneJson<List<SelectorItem<CommonSecurityType>>>();
-            this.ActionRangeList = LinqExtend.Enums<RuleActionRange>((object)this).Select<RuleActionRange, SelectorItem<RuleActionRange>>((Func<RuleActionRange, SelectorItem<RuleActionRange>>)(i =>
+            this.ActionRangeList = LinqExtend.Enums<RuleActionRange>(this).Select<RuleActionRange, SelectorItem<RuleActionRange>>((Func<RuleActionRange, SelectorItem<RuleActionRange>>)(i =>
            {
-               SelectorItem<RuleActionRange> selectorItem1 = new SelectorItem<RuleActionRange>();
-               selectorItem1.Content = i;
-               int num = 0;
-               selectorItem1.IsSelected = num != 0;
-               SelectorItem<RuleActionRange> selectorItem2 = selectorItem1;
-               return selectorItem2;
+               SelectorItem<RuleActionRange> selectorItem = new SelectorItem<RuleActionRange>();
+               selectorItem.Content = i;
+               selectorItem.IsSelected = false;
+               return selectorItem;
            })).ToList<SelectorItem<RuleActionRange>>();
-            this.ControlTypeList = LinqExtend.Enums<RuleControlType>((object)this).Select<RuleControlType, SelectorItem<RuleControlType>>((Func<RuleControlType, SelectorItem<RuleControlType>>)(i =>
+            this.ControlTypeList = LinqExtend.Enums<RuleControlType>(this).Select<RuleControlType, SelectorItem<RuleControlType>>((Func<RuleControlType, SelectorItem<RuleControlType>>)(i =>
            {
-               SelectorItem<RuleControlType> selectorItem1 = new SelectorItem<RuleControlType>();
-               selectorItem1.Content = i;
-               int num = 0;
-               selectorItem1.IsSelected = num != 0;
-               SelectorItem<RuleControlType> selectorItem2 = selectorItem1;
-               return selectorItem2;
+               SelectorItem<RuleControlType> selectorItem = new SelectorItem<RuleControlType>();
+               selectorItem.Content = i;
+               selectorItem.IsSelected = false;
+               return selectorItem;
            })).ToList<SelectorItem<RuleControlType>>();
             // A symbol control type starts selected only when its name matches the template's
             // CalType name. The choice can be changed only for a CustomFuture template. Without a
             // template, nothing is selected or enabled.
-            this.SymbolControlTypeList = LinqExtend.Enums<RuleSymbolControlType>((object)this).Select<RuleSymbolControlType, SelectorEnableItem<RuleSymbolControlType>>((Func<RuleSymbolControlType, SelectorEnableItem<RuleSymbolControlType>>)(i => new SelectorEnableItem<RuleSymbolControlType>()
+            this.SymbolControlTypeList = LinqExtend.Enums<RuleSymbolControlType>(this).Select<RuleSymbolControlType, SelectorEnableItem<RuleSymbolControlType>>((Func<RuleSymbolControlType, SelectorEnableItem<RuleSymbolControlType>>)(i => new SelectorEnableItem<RuleSymbolControlType>()
             {
                 Content = i,
                 IsSelected = this.RskRule.RskTemplate != null && this.RskRule.RskTemplate.CalType.ToString() == i.ToString(),
@@ -529,7 +513,7 @@ namespace GALRETRA.UI.Controls
             if (this.RskRule.RskTemplate != null)
                 this.RuleCalType = this.RskRule.RskTemplate.CalType;
             // Every enum value is offered. The one that applies is loaded later by SetSymbolSets.
-            this.RuleSetValueTypeList = LinqExtend.Enums<RuleSetValueType>((object)this).ToList<RuleSetValueType>();
+            this.RuleSetValueTypeList = LinqExtend.Enums<RuleSetValueType>(this).ToList<RuleSetValueType>();
         }
 
         /// <summary>
@@ -547,9 +531,7 @@ namespace GALRETRA.UI.Controls
                 case RuleSetType.Black:
                     // The Add case matches only when oper has a value equal to Add. A null oper
                     // still reaches the Remove test below as the default value.
-                    DataOp? nullable = oper;
-                    DataOp dataOp = DataOp.ADD;
-                    if ((nullable.GetValueOrDefault() == dataOp ? (nullable.HasValue ? 1 : 0) : 0) != 0)
+                    if (oper == DataOp.ADD)
                     {
                         this.RskRule.Futures.Add(this.Future);
                         break;
@@ -559,9 +541,7 @@ namespace GALRETRA.UI.Controls
                     this.RskRule.Futures.Remove(this.SelectedFuture);
                     break;
                 case RuleSetType.White:
-                    DataOp? nullable1 = oper;
-                    DataOp dataOp1 = DataOp.ADD;
-                    if ((nullable1.GetValueOrDefault() == dataOp1 ? (nullable1.HasValue ? 1 : 0) : 0) != 0)
+                    if (oper == DataOp.ADD)
                     {
                         this.RskRule.FuturesOther.Add(this.FutureOther);
                         break;
@@ -685,11 +665,11 @@ namespace GALRETRA.UI.Controls
             // product may only target accounts.
             if (this.RskRule.ProductID == -1)
             {
-                this.RuleDomainTypeList = LinqExtend.Enums<RuleDomainType>((object)this).ToList<RuleDomainType>();
+                this.RuleDomainTypeList = LinqExtend.Enums<RuleDomainType>(this).ToList<RuleDomainType>();
             }
             else
             {
-                this.RuleDomainTypeList = Enumerable.Where<RuleDomainType>(LinqExtend.Enums<RuleDomainType>((object)this), (Func<RuleDomainType, bool>)(i => i == RuleDomainType.Account)).ToList<RuleDomainType>();
+                this.RuleDomainTypeList = Enumerable.Where<RuleDomainType>(LinqExtend.Enums<RuleDomainType>(this), (Func<RuleDomainType, bool>)(i => i == RuleDomainType.Account)).ToList<RuleDomainType>();
             }
         }
 
@@ -728,9 +708,8 @@ namespace GALRETRA.UI.Controls
                         // For NotStand, Futures is rebuilt from this rule's symbol set rows of the
                         // same set type. Symbols that are not known futures are dropped.
                         this.RskRule.Futures.Clear();
-                        foreach (RskSymbolSet rskSymbolSet1 in this.RskSymbolSetList)
+                        foreach (RskSymbolSet set in this.RskSymbolSetList)
                         {
-                            RskSymbolSet set = rskSymbolSet1;
                             if (set.SetType == symbolSet.SetType)
                             {
                                 EX_FutureCommon data = this.ExFutureList.FirstOrDefault<EX_FutureCommon>((Func<EX_FutureCommon, bool>)(i => i.MdSymbol == set.MdSymbol));
@@ -894,13 +873,13 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         private List<CsrProduct> GetProductContainsFutureTradeUnit(int customerId)
         {
-            List<CsrAccount> list1 = DataCoach.Instance.GetDataList<CsrAccount>();
-            if (list1.IsNullOrEmpty<CsrAccount>())
+            List<CsrAccount> accounts = DataCoach.Instance.GetDataList<CsrAccount>();
+            if (accounts.IsNullOrEmpty<CsrAccount>())
                 return new List<CsrProduct>();
-            List<CsrAccount> list2 = list1.Where<CsrAccount>((Func<CsrAccount, bool>)(x => x.CustomerID == customerId && x.AccountType == AccountType.Future)).ToList<CsrAccount>();
+            List<CsrAccount> futureAccounts = accounts.Where<CsrAccount>((Func<CsrAccount, bool>)(x => x.CustomerID == customerId && x.AccountType == AccountType.Future)).ToList<CsrAccount>();
             List<CsrProduct> dataList = DataCoach.Instance.GetDataList<CsrProduct>();
             List<CsrProduct> productContainsFutureTradeUnit = new List<CsrProduct>();
-            foreach (CsrAccount csrAccount in list2)
+            foreach (CsrAccount csrAccount in futureAccounts)
             {
                 int aid = csrAccount.ProductID;
                 CsrProduct data = dataList.FirstOrDefault<CsrProduct>((Func<CsrProduct, bool>)(x => x.ProductID == aid));
@@ -952,7 +931,7 @@ namespace GALRETRA.UI.Controls
                // link is refused.
                if (this.RskRule.AssociationProperty.JointMutexRskRuleList.Any<JointMutexRskRule>((Func<JointMutexRskRule, bool>)(j => j.JointMutexType == i)))
                {
-                   Toast.Show("已设置有[" + i.GetDescription<JointMutexType>((string)null, true) + "]风控，不能重复设置");
+                   Toast.Show("已设置有[" + i.GetDescription<JointMutexType>(null, true) + "]风控，不能重复设置");
                }
                else
                {
@@ -971,9 +950,7 @@ namespace GALRETRA.UI.Controls
                        }
                        else
                        {
-                           DispatcherObservableCollection<JointMutexRskRule> jointMutexRskRuleList = this.RskRule.AssociationProperty.JointMutexRskRuleList;
-                           JointMutexRskRule jointMutexRskRule = new JointMutexRskRule(i, rskRule);
-                           jointMutexRskRuleList.Add(jointMutexRskRule);
+                           this.RskRule.AssociationProperty.JointMutexRskRuleList.Add(new JointMutexRskRule(i, rskRule));
                        }
                    }
                    else
@@ -981,16 +958,14 @@ namespace GALRETRA.UI.Controls
                        if (i != JointMutexType.Joint)
                            return;
                        this.RskRule.AssociationProperty.UnionRule = rskRule.RuleID;
-                       JointMutexRskRule jointMutexRskRule1 = this.RskRule.AssociationProperty.JointMutexRskRuleList.FirstOrDefault<JointMutexRskRule>((Func<JointMutexRskRule, bool>)(j => j.JointMutexType == i));
-                       if (jointMutexRskRule1 != null)
+                       JointMutexRskRule jointRskRule = this.RskRule.AssociationProperty.JointMutexRskRuleList.FirstOrDefault<JointMutexRskRule>((Func<JointMutexRskRule, bool>)(j => j.JointMutexType == i));
+                       if (jointRskRule != null)
                        {
-                           jointMutexRskRule1.RskRule = rskRule;
+                           jointRskRule.RskRule = rskRule;
                        }
                        else
                        {
-                           DispatcherObservableCollection<JointMutexRskRule> jointMutexRskRuleList = this.RskRule.AssociationProperty.JointMutexRskRuleList;
-                           JointMutexRskRule jointMutexRskRule2 = new JointMutexRskRule(i, rskRule);
-                           jointMutexRskRuleList.Add(jointMutexRskRule2);
+                           this.RskRule.AssociationProperty.JointMutexRskRuleList.Add(new JointMutexRskRule(i, rskRule));
                        }
                    }
                }

@@ -621,8 +621,8 @@ namespace GALRETRA.UI.Controls
             if (type == null) return;
             // The editor works on a clone. Cancelling the dialog or declining the prompt leaves
             // the bound rule unchanged.
-            var rskRule2 = rskRule.DeepCloneJson();
-            WindowBase win = (WindowBase)Activator.CreateInstance(type, new object[] { rskRule2, RskRuleEditorType.Modify });
+            var ruleCopy = rskRule.DeepCloneJson();
+            WindowBase win = (WindowBase)Activator.CreateInstance(type, new object[] { ruleCopy, RskRuleEditorType.Modify });
             win.ShowDialog();
             if (win.DialogResult.GetValueOrDefault())
             {
@@ -630,8 +630,8 @@ namespace GALRETRA.UI.Controls
                 {
                     // Every saved modification is sent as unapproved, whether or not it was
                     // approved before.
-                    rskRule2.PassCheck = false;
-                    HttpChannel.UploadRskRule(rskRule2);
+                    ruleCopy.PassCheck = false;
+                    HttpChannel.UploadRskRule(ruleCopy);
                 }
             }
         }

@@ -1063,10 +1063,10 @@ namespace GALRETRA.UI.Controls
                         // The ID is stored for saving. JointMutexRskRuleList holds the rule object
                         // for display.
                         RskRule.AssociationProperty.MutexRule = rskRule.RuleID;
-                        var jointMutexRskRule1 = RskRule.AssociationProperty.JointMutexRskRuleList.FirstOrDefault(j => j.JointMutexType == i);
-                        if (jointMutexRskRule1 != null)
+                        var mutexRskRule = RskRule.AssociationProperty.JointMutexRskRuleList.FirstOrDefault(j => j.JointMutexType == i);
+                        if (mutexRskRule != null)
                         {
-                            jointMutexRskRule1.RskRule = rskRule;
+                            mutexRskRule.RskRule = rskRule;
                         }
                         else
                         {
@@ -1076,10 +1076,10 @@ namespace GALRETRA.UI.Controls
                     else if (i == JointMutexType.Joint)
                     {
                         RskRule.AssociationProperty.UnionRule = rskRule.RuleID;
-                        var jointMutexRskRule1 = RskRule.AssociationProperty.JointMutexRskRuleList.FirstOrDefault(j => j.JointMutexType == i);
-                        if (jointMutexRskRule1 != null)
+                        var jointRskRule = RskRule.AssociationProperty.JointMutexRskRuleList.FirstOrDefault(j => j.JointMutexType == i);
+                        if (jointRskRule != null)
                         {
-                            jointMutexRskRule1.RskRule = rskRule;
+                            jointRskRule.RskRule = rskRule;
                         }
                         else
                         {

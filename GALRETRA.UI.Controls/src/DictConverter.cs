@@ -252,8 +252,8 @@ using Currency = com.cytatix.jalratra.common.netcomm.proto.Currency;
                 }
                 else if (value is double)
                 {
-                    double value1 =   (double) value;
-                    if (0.0 == value1)
+                    double doubleValue =   (double) value;
+                    if (0.0 == doubleValue)
                     {
                         return "-";
                     }
@@ -264,8 +264,8 @@ using Currency = com.cytatix.jalratra.common.netcomm.proto.Currency;
                 }
                 else if (value is int)
                 {
-                    int value2 = (int) value;
-                    if (0 == value2)
+                    int intValue = (int) value;
+                    if (0 == intValue)
                     {
                         return "-";
                     }
@@ -291,8 +291,8 @@ using Currency = com.cytatix.jalratra.common.netcomm.proto.Currency;
                 }
                 else if (value is double)
                 {
-                    double value1 = (double)value;
-                    if (0.0 == value1)
+                    double doubleValue = (double)value;
+                    if (0.0 == doubleValue)
                     {
                         return "";
                     }
@@ -303,8 +303,8 @@ using Currency = com.cytatix.jalratra.common.netcomm.proto.Currency;
                 }
                 else if (value is int)
                 {
-                    int value2 = (int)value;
-                    if (0 == value2)
+                    int intValue = (int)value;
+                    if (0 == intValue)
                     {
                         return "";
                     }

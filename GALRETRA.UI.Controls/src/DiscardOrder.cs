@@ -92,12 +92,12 @@ namespace GALRETRA.UI.Controls
         public void Update(IEnumerable<TRXOrderReport> reports)
         {
             // Materialised once so the six filters below don't enumerate the source again.
-            var reports1 = reports as TRXOrderReport[] ?? reports.ToArray();
+            var reportArray = reports as TRXOrderReport[] ?? reports.ToArray();
             #region 父单状态计算
 
             {
-                var reports2 = reports1.Where(i => i.IsParentOrder && i.Side == TRXSide.BUY);
-                BuyParent = MonitorTask.Divide(reports2.Count(i => i.OrderStatus == TRXOrderStatus.CANCELED), reports2.Count());
+                var orders = reportArray.Where(i => i.IsParentOrder && i.Side == TRXSide.BUY);
+                BuyParent = MonitorTask.Divide(orders.Count(i => i.OrderStatus == TRXOrderStatus.CANCELED), orders.Count());
             }
 
             #endregion 父单状态计算
@@ -108,8 +108,8 @@ namespace GALRETRA.UI.Controls
                 // Child orders are the ones with ParentOrderID > 0. This is a different test from
                 // IsParentOrder, so one report can fall into both a parent count and a child
                 // count.
-                var reports2 = reports1.Where(i => i.ParentOrderID > 0 && i.Side == TRXSide.BUY);
-                BuyChildren = MonitorTask.Divide(reports2.Count(i => i.OrderStatus == TRXOrderStatus.CANCELED), reports2.Count());
+                var orders = reportArray.Where(i => i.ParentOrderID > 0 && i.Side == TRXSide.BUY);
+                BuyChildren = MonitorTask.Divide(orders.Count(i => i.OrderStatus == TRXOrderStatus.CANCELED), orders.Count());
             }
             
             #endregion 子单状态计算
@@ -117,8 +117,8 @@ namespace GALRETRA.UI.Controls
             #region 父单状态计算
 
             {
-                var reports2 = reports1.Where(i => i.IsParentOrder && i.Side == TRXSide.SELL);
-                SellParent = MonitorTask.Divide(reports2.Count(i => i.OrderStatus == TRXOrderStatus.CANCELED), reports2.Count());
+                var orders = reportArray.Where(i => i.IsParentOrder && i.Side == TRXSide.SELL);
+                SellParent = MonitorTask.Divide(orders.Count(i => i.OrderStatus == TRXOrderStatus.CANCELED), orders.Count());
             }
 
             #endregion 父单状态计算
@@ -126,8 +126,8 @@ namespace GALRETRA.UI.Controls
             #region 子单状态计算
 
             {
-                var reports2 = reports1.Where(i => i.ParentOrderID > 0 && i.Side == TRXSide.SELL);
-                SellChildren = MonitorTask.Divide(reports2.Count(i => i.OrderStatus == TRXOrderStatus.CANCELED), reports2.Count());
+                var orders = reportArray.Where(i => i.ParentOrderID > 0 && i.Side == TRXSide.SELL);
+                SellChildren = MonitorTask.Divide(orders.Count(i => i.OrderStatus == TRXOrderStatus.CANCELED), orders.Count());
             }
 
             #endregion 子单状态计算
@@ -137,8 +137,8 @@ namespace GALRETRA.UI.Controls
             {
                 // These two counts cover both sides together and are computed on their own, so
                 // they are not the average of the buy and sell ratios.
-                var reports2 = reports1.Where(i => i.IsParentOrder);
-                BuySellParent = MonitorTask.Divide(reports2.Count(i => i.OrderStatus == TRXOrderStatus.CANCELED), reports2.Count());
+                var orders = reportArray.Where(i => i.IsParentOrder);
+                BuySellParent = MonitorTask.Divide(orders.Count(i => i.OrderStatus == TRXOrderStatus.CANCELED), orders.Count());
             }
 
             #endregion 父单状态计算
@@ -146,8 +146,8 @@ namespace GALRETRA.UI.Controls
             #region 子单状态计算
 
             {
-                var reports2 = reports1.Where(i => i.ParentOrderID > 0);
-                BuySellChildren = MonitorTask.Divide(reports2.Count(i => i.OrderStatus == TRXOrderStatus.CANCELED), reports2.Count());
+                var orders = reportArray.Where(i => i.ParentOrderID > 0);
+                BuySellChildren = MonitorTask.Divide(orders.Count(i => i.OrderStatus == TRXOrderStatus.CANCELED), orders.Count());
             }
             #endregion 子单状态计算
 

@@ -835,10 +835,10 @@ namespace GALRETRA.UI.Controls
                         // offered as the near leg.
                         if (value.TradeUnit == Product.Account.AccountID && value.AvailableQty != 0)
                         {
-                            EX_Future value2 = DataCoach.Instance.GetFuture(value.Symbol, value.Market);
-                            if (value2 != null)
+                            EX_Future future = DataCoach.Instance.GetFuture(value.Symbol, value.Market);
+                            if (future != null)
                             {
-                                ret.Add(value2);
+                                ret.Add(future);
                             }
                         }
                     }

@@ -150,14 +150,14 @@ namespace GALRETRA.UI.Controls
             try
             {
                 if (!Checked()) return;
-                var config1 = OptionOrderConfig.Get(OptionOrderConfigEnum.UpWarm);
+                var upWarmConfig = OptionOrderConfig.Get(OptionOrderConfigEnum.UpWarm);
                 // Stored as text via the current culture's ToString, so whatever reads it back
                 // must parse with the same culture.
-                config1.Value = UpWarm.ToString();
-                OptionOrderConfig.Save(config1);
-                var config2 = OptionOrderConfig.Get(OptionOrderConfigEnum.DownWarm);
-                config2.Value = DownWarm.ToString();
-                OptionOrderConfig.Save(config2);
+                upWarmConfig.Value = UpWarm.ToString();
+                OptionOrderConfig.Save(upWarmConfig);
+                var downWarmConfig = OptionOrderConfig.Get(OptionOrderConfigEnum.DownWarm);
+                downWarmConfig.Value = DownWarm.ToString();
+                OptionOrderConfig.Save(downWarmConfig);
                 // Setting DialogResult on a modal window already closes it; Close is a second
                 // request to the same window.
                 windowBase.DialogResult = true;

@@ -62,18 +62,18 @@ namespace GALRETRA.UI.Controls {
         /// </summary>
         private void OnCsrAccount(List<CsrAccount> obj) {
             foreach (var item in obj.OrderBy(i => i.AccountID)) {
-                var item2 = DataCoach.Instance.GetDataList<TRXTradeUnitConnStatusNotice>().FirstOrDefault(j => j.TradeUnit == item.AccountID);
+                var connStatusNotice = DataCoach.Instance.GetDataList<TRXTradeUnitConnStatusNotice>().FirstOrDefault(j => j.TradeUnit == item.AccountID);
                 var traSecFund = TraSecFundCollection.FirstOrDefault(i => i.TRXBalance?.TradeUnit == item.AccountID);
                 if (traSecFund != null) {
-                    traSecFund.ConnectStatus = item2?.ConnStatus ?? default;
-                    traSecFund.Status = item2?.Status ?? default;
+                    traSecFund.ConnectStatus = connStatusNotice?.ConnStatus ?? default;
+                    traSecFund.Status = connStatusNotice?.Status ?? default;
                     // An account with no balance yet gets an empty balance carrying only its
                     // TradeUnit, so later lookups by TradeUnit never hit a null TRXBalance.
                     traSecFund.TRXBalance = DataCoach.Instance.GetDataList<TRXBalance>().FirstOrDefault(j => j.TradeUnit == item.AccountID) ?? new TRXBalanceEx { TradeUnit = item.AccountID };
                 } else {
                     TraSecFundCollection.Add(new TraSecFund {
-                        ConnectStatus = item2?.ConnStatus ?? default,
-                        Status = item2?.Status ?? default,
+                        ConnectStatus = connStatusNotice?.ConnStatus ?? default,
+                        Status = connStatusNotice?.Status ?? default,
                         TRXBalance = DataCoach.Instance.GetDataList<TRXBalance>().FirstOrDefault(j => j.TradeUnit == item.AccountID) ?? new TRXBalanceEx { TradeUnit = item.AccountID }
                     });
                 }
@@ -160,8 +160,8 @@ namespace GALRETRA.UI.Controls {
         /// Bulk snapshot load; unlike single reports it neither flashes nor plays a sound.
         /// </summary>
         private void OnTRXOrderReportList(List<TRXOrderReportList> obj) {
-            foreach (var item2 in obj) {
-                foreach (var item in item2.Orders.ToList().Where(i => i != null && i.BasketID == 0)) {
+            foreach (var reportList in obj) {
+                foreach (var item in reportList.Orders.ToList().Where(i => i != null && i.BasketID == 0)) {
                     // Here the account check applies when grouping, as in the
                     // single-report path.
                     if (this.IsGroupByTradeUnit) {

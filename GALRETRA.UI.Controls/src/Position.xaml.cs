@@ -53,7 +53,7 @@ namespace GALRETRA.UI.Controls {
         /// <summary>
         /// Balances for other trade units are ignored.
         /// </summary>
-        private void OnBalance(TRXBalance balance, DataOp? nullable) {
+        private void OnBalance(TRXBalance balance, DataOp? dataOp) {
             if (balance.TradeUnit == this.SelectedAccount.AccountID) {
                 this.Balance = balance;
             }
@@ -63,7 +63,7 @@ namespace GALRETRA.UI.Controls {
         /// A position is matched on symbol, market and trade unit. A match has its report replaced
         /// in place, and anything else is appended as a new row.
         /// </summary>
-        private void OnPosition(TRXPosition position, DataOp? nullable) {
+        private void OnPosition(TRXPosition position, DataOp? dataOp) {
             if (position.TradeUnit == this.SelectedAccount.AccountID) {
                 var findPosition = this.Positions.FirstOrDefault(i => (i.TRXPosition.Symbol == position.Symbol) && (i.TRXPosition.Market == position.Market) &&
                                                                       (i.TRXPosition.TradeUnit == position.TradeUnit));

@@ -146,8 +146,8 @@ namespace GALRETRA.UI.Controls
                     // The target is based on the assets of every trade unit of this row's product.
                     List<TRXBalance> balances = DataCoach.Instance.GetData<TRXBalance>().Where(i =>
                       {
-                          CsrAccount account0 = DataCoach.Instance.GetAccount(i.TradeUnit);
-                          return account0 is not null && account0.ProductID == account?.ProductID;
+                          CsrAccount balanceAccount = DataCoach.Instance.GetAccount(i.TradeUnit);
+                          return balanceAccount is not null && balanceAccount.ProductID == account?.ProductID;
                       }).ToList();
                     switch (this.ProductGroupTrade.AllocationStrategy)
                     {

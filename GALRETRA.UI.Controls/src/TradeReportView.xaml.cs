@@ -159,16 +159,16 @@ namespace GALRETRA.UI.Controls
                 return;
             }
 
-            var r2 = GetTRXTradeReportExt(tRXTradeReport);
+            var reportExt = GetTRXTradeReportExt(tRXTradeReport);
 
             // Only the first report per TradeID is inserted; later ones are dropped.
-            if (!dicts.TryAdd(r2.Content.TradeID, r2)) return;
+            if (!dicts.TryAdd(reportExt.Content.TradeID, reportExt)) return;
 
             DispatcherHelper.CheckBeginInvokeOnUI(() =>
             {
                 // Index 0 puts the latest arrival on top; the collection is changed only on the UI
                 // thread.
-                DataSource.Insert(0, r2);
+                DataSource.Insert(0, reportExt);
             });
         }
 

@@ -71,7 +71,7 @@ namespace GALRETRA.UI.Controls
         {
             // Only alarms above level 3 whose MsgUID is not already shown count as new; this check
             // must run before MonAlertMsgList is replaced.
-            var newAlerts = obj.Where(i => (int)i.MsgLevel > 3 && (MonAlertMsgList == null || !MonAlertMsgList.Contains(j => j.Content.MsgUID == i.MsgUID))).ToList();
+            var newAlerts = obj.Where(i => i.MsgLevel > com.cytatix.jalratra.common.netcomm.proto.AlertLevel.Critical && (MonAlertMsgList == null || !MonAlertMsgList.Contains(j => j.Content.MsgUID == i.MsgUID))).ToList();
             if (!newAlerts.IsEmpty())
             {
                 DispatcherHelper.CheckBeginInvokeOnUI(() =>

@@ -94,8 +94,7 @@ namespace GALRETRA.UI.Controls
 
         private System.Collections.IList DoStockCallBack(string filter, int pageNum, int pageSize)
         {
-            var list = DataCoach.Instance.GetData<EX_Stock>().Where(i => (filter.IsEmpty() || i.MdSymbol.Contains(filter) || i.PinYin.Contains(filter)) && ExChangedArray.Contains(i.Exchange)).OrderBy(i => i.MdSymbol.IndexOf(filter)).ThenBy(i => i.PinYin.IndexOf(filter)).ThenBy(i => i.MdSymbol).Skip(pageNum * pageSize).Take(pageSize).ToList();
-            return list;
+            return DataCoach.Instance.GetData<EX_Stock>().Where(i => (filter.IsEmpty() || i.MdSymbol.Contains(filter) || i.PinYin.Contains(filter)) && ExChangedArray.Contains(i.Exchange)).OrderBy(i => i.MdSymbol.IndexOf(filter)).ThenBy(i => i.PinYin.IndexOf(filter)).ThenBy(i => i.MdSymbol).Skip(pageNum * pageSize).Take(pageSize).ToList();
         }
     }
 }

@@ -144,14 +144,14 @@ namespace GALRETRA.UI.Controls
             // Status_NotInit. The result is lazy and is re-evaluated each time it is enumerated.
             MonProcessStatusList = tmp.Select(i =>
             {
-                Mon_ProcessStatus tmp1 = obj.FirstOrDefault(j => i.ProcessCode == j.ProcessCode);
+                Mon_ProcessStatus processStatus = obj.FirstOrDefault(j => i.ProcessCode == j.ProcessCode);
 
-                if (tmp1 == null)
+                if (processStatus == null)
                 {
-                    tmp1 = new Mon_ProcessStatus { ProcessCode = i.ProcessCode, ProcessStatus = SystemStatus.UnknownSysStatus };
+                    processStatus = new Mon_ProcessStatus { ProcessCode = i.ProcessCode, ProcessStatus = SystemStatus.UnknownSysStatus };
                 }
 
-                return new ProcessStatusModel { Content = tmp1 };
+                return new ProcessStatusModel { Content = processStatus };
             });
         }
 

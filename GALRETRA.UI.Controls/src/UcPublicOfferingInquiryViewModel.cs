@@ -43,11 +43,11 @@ namespace GALRETRA.UI.Controls
             OrderInfos = new List<OrderInfo>();
             applyingNewStockIPOResultList = new GALRETRA.UI.Utility.DispatcherObservableCollection<ApplyingNewStockIPOResultModel>();
             // The default range runs from midnight yesterday to midnight today, using local time.
-            System.DateTime dateTime1 = System.DateTime.Now;
-            endTime = dateTime1.Date;
+            System.DateTime dateTime = System.DateTime.Now;
+            endTime = dateTime.Date;
             newStockMatchNOModelList = new GALRETRA.UI.Utility.DispatcherObservableCollection<NewStockMatchNOModel>();
-            dateTime1 = System.DateTime.Now.AddDays(-1);
-            startTime = dateTime1.Date;
+            dateTime = System.DateTime.Now.AddDays(-1);
+            startTime = dateTime.Date;
             traClientOrderComCollection = new GALRETRA.UI.Framework.Selectable<GALRETRA.UI.Framework.OrderInfo>();
             traSecFundCollection = new GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.CSS.SelectorItem<Structs.TraSecFund>>();
             // Markets offered for manual entry, in display order.
@@ -82,12 +82,9 @@ namespace GALRETRA.UI.Controls
             this.IPOCallBack = new CallBackCommand(new GALRETRA.UI.CSS.CallBackFunc(this.DoIPOCallBack));
             // The single-order quantity picker leaves out Min, while the bulk picker offers every
             // QuantityType.
-            List<Models.QuantityType> list = ((IEnumerable<Models.QuantityType>)Utility.LinqExtend.Enums<Models.QuantityType>((object)this)).Where<Models.QuantityType>((Func<Models.QuantityType, bool>)(i => i != Models.QuantityType.Min)).ToList<Models.QuantityType>();
-            this.QuantityTypes = list;
-            List<Models.OrderPriceType> list2 = Utility.LinqExtend.Enums<Models.OrderPriceType>((object)this).ToList<Models.OrderPriceType>();
-            this.PriceTypeList = list2;
-            List<Models.QuantityType> list3 = Utility.LinqExtend.Enums<Models.QuantityType>((object)this).ToList<Models.QuantityType>();
-            this.AllQuantityTypes = list3;
+            this.QuantityTypes = ((IEnumerable<Models.QuantityType>)Utility.LinqExtend.Enums<Models.QuantityType>(this)).Where<Models.QuantityType>((Func<Models.QuantityType, bool>)(i => i != Models.QuantityType.Min)).ToList<Models.QuantityType>();
+            this.PriceTypeList = Utility.LinqExtend.Enums<Models.OrderPriceType>(this).ToList<Models.OrderPriceType>();
+            this.AllQuantityTypes = Utility.LinqExtend.Enums<Models.QuantityType>(this).ToList<Models.QuantityType>();
             // Per-offering quantity shortcuts need a chosen offering. The bulk price and quantity
             // shortcuts need a non empty offering list.
             this.SetQuantity = new Utility.RelayCommand<Models.QuantityType>(new Action<Models.QuantityType>(this.DoSetQuantity), (Func<Models.QuantityType, bool>)(i => (object)this.PerIPO != null), Utility.Priority.Normal);
@@ -272,11 +269,11 @@ namespace GALRETRA.UI.Controls
                 return;
             this.OrderInfos.Add(obj);
             int tradeUnit = obj.TRXOrderReport.TradeUnit;
-            System.Nullable<int> nullable = this.selectedTraSecFund?.Content.TRXBalance.TradeUnit;
+            System.Nullable<int> selectedTradeUnit = this.selectedTraSecFund?.Content.TRXBalance.TradeUnit;
             // The order is kept in OrderInfos for any trade unit, but it goes into the visible
             // list only when it belongs to the selected account and passes the status filter. A
             // null selection never matches, because the nullable comparison needs HasValue.
-            if ((tradeUnit == nullable.GetValueOrDefault() ? (nullable.HasValue ? 1 : 0) : 0) == 0 || !this.CheckOrderFilter(obj.TRXOrderReport))
+            if (tradeUnit != selectedTradeUnit || !this.CheckOrderFilter(obj.TRXOrderReport))
                 return;
             // Inserting at index 0 keeps the newest first, which matches the descending OrderTime
             // sort used when the whole list is rebuilt.
@@ -319,8 +316,8 @@ namespace GALRETRA.UI.Controls
             if (!i.TRXOrderReport.IsParentOrder)
             {
                 int tradeUnit = i.TRXOrderReport.TradeUnit;
-                System.Nullable<int> nullable = SelectedTraSecFund?.Content.TRXBalance.TradeUnit;
-                return tradeUnit == nullable.GetValueOrDefault() && nullable.HasValue && CheckOrderFilter(i.TRXOrderReport);
+                System.Nullable<int> selectedTradeUnit = SelectedTraSecFund?.Content.TRXBalance.TradeUnit;
+                return tradeUnit == selectedTradeUnit && CheckOrderFilter(i.TRXOrderReport);
             }
             return false;
         }
@@ -502,7 +499,7 @@ namespace GALRETRA.UI.Controls
                     if (DataCoach.Instance.GetUserConfig().IsClearOrderParams)
                     {
                         this.PerIPO = null;
-                        this.Symbol = (string)null;
+                        this.Symbol = null;
                         this.Market = new System.Nullable<com.galretra.api.TRXMarket>();
                         this.Price = 0.0;
                         this.Quantity = 0;

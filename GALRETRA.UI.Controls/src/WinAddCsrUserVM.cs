@@ -248,7 +248,7 @@ namespace GALRETRA.UI.Controls
                 return;
             }
             //用户类型,角色检查
-            if ((CsrUser.UserType != CsrUser.SysRole.RoleType) && (int)CsrUser.UserType < 8)
+            if ((CsrUser.UserType != CsrUser.SysRole.RoleType) && CsrUser.UserType < UserType.InstructionManager)
             {
                 Toast.Show("[用户类型]与[角色类型]不匹配");
                 return;

@@ -40,7 +40,7 @@ namespace GALRETRA.UI.Controls
             SaveCommand = new RelayCommand<System.Windows.Window>(DoSaveCommand);
             CancelCommand = new RelayCommand<System.Windows.Window>(DoCancelCommand);
             // Only UserType values below 8 are offered as role types.
-            RoleTypeList = this.Enums<UserType>().Where(i => (int)i < 8).ToList();
+            RoleTypeList = this.Enums<UserType>().Where(i => i < UserType.InstructionManager).ToList();
         }
 
         public RelayCommand<System.Windows.Window> CancelCommand { get; set; }

@@ -136,17 +136,17 @@ namespace GALRETRA.UI.Controls
             if (!commonSecurityTypes.IsNullOrEmpty() && !blackCommonSecurityTypes.IsNullOrEmpty())
             {
                 List<string> scurityType = new List<string>();
-                List<string> scurityType1 = new List<string>();
+                List<string> blackScurityType = new List<string>();
 
-                IEnumerable<string> status2 = commonSecurityTypes.Select(x => x.Where(y => y.IsSelected).Select(z => z.Content.Code)).SelectMany(t => t);
-                scurityType.AddRange(status2);
+                IEnumerable<string> whiteCodes = commonSecurityTypes.Select(x => x.Where(y => y.IsSelected).Select(z => z.Content.Code)).SelectMany(t => t);
+                scurityType.AddRange(whiteCodes);
 
-                IEnumerable<string> status1 = blackCommonSecurityTypes.Select(x => x.Where(y => y.IsSelected).Select(z => z.Content.Code)).SelectMany(t => t);
-                scurityType1.AddRange(status1);
+                IEnumerable<string> blackCodes = blackCommonSecurityTypes.Select(x => x.Where(y => y.IsSelected).Select(z => z.Content.Code)).SelectMany(t => t);
+                blackScurityType.AddRange(blackCodes);
 
                 // Intersect drops duplicates, so a code selected on both sides is listed once in
                 // the message. For example, white {A,B} and black {B,C} give "B".
-                IEnumerable<string> membership = scurityType.Intersect(scurityType1);
+                IEnumerable<string> membership = scurityType.Intersect(blackScurityType);
                 if (membership.Count() > 0)
                 {
                     return "黑白名单中添加了相同成员 " + string.Join(",", membership);
@@ -320,14 +320,14 @@ namespace GALRETRA.UI.Controls
 
         protected override void SetSymbolSet()
         {
-            SymbolSet outSet1 = ViewToModelGetSymbolSet(RuleSetType.White);
-            ViewToModelAddSecurityTypes(outSet1, this.commonSecurityTypes);
+            SymbolSet whiteSet = ViewToModelGetSymbolSet(RuleSetType.White);
+            ViewToModelAddSecurityTypes(whiteSet, this.commonSecurityTypes);
 
-            SymbolSet outSet2 = ViewToModelGetSymbolSet(RuleSetType.Black);
+            SymbolSet blackSet = ViewToModelGetSymbolSet(RuleSetType.Black);
             // The black-list set is written under RuleSetType.WhiteList, with its value type taken
             // from the IsStandTypeOther flag.
-            outSet2.ValueType = IsStandTypeOther ? RuleSetValueType.Category : RuleSetValueType.Symbols;
-            ViewToModelAddSecurityTypes(outSet2, this.blackCommonSecurityTypes);
+            blackSet.ValueType = IsStandTypeOther ? RuleSetValueType.Category : RuleSetValueType.Symbols;
+            ViewToModelAddSecurityTypes(blackSet, this.blackCommonSecurityTypes);
         }
         #endregion 功能函数
     }

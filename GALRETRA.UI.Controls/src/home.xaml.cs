@@ -100,8 +100,7 @@ namespace GALRETRA.UI.Controls
         #region MyRegion
         private bool CheckProduct(int productID)
         {
-            bool result = Products.Any(i => i.IsSelected && i.Content.ProductID == productID);
-            return result;
+            return Products.Any(i => i.IsSelected && i.Content.ProductID == productID);
         }
 
         private void CreateChart()

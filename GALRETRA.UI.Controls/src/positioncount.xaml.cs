@@ -477,7 +477,7 @@ namespace GALRETRA.UI.Controls
                         break;
 
                     case RoundingType.Rounding:
-                        value += ((double)(quantity % LotSize / (double)LotSize) >= 0.5 ? 1 : 0) * LotSize;
+                        value += ((quantity % LotSize / (double)LotSize) >= 0.5 ? 1 : 0) * LotSize;
                         break;
                 }
                 quantity = value;

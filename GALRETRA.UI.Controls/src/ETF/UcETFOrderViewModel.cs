@@ -39,7 +39,7 @@ using AccountType = GALRETRA.UI.Structs.AccountType;
                 // Syncing is offered only when the loaded component list is from an earlier day.
                 return ETFInfo != null && ETFInfo.TradingDay.Date < DateTime.Now.Date;
             });
-            DataCoach.Instance.SubSingleEvent<TRXPosition>(OnTRXPosition1);
+            DataCoach.Instance.SubSingleEvent<TRXPosition>(OnConstituentPosition);
             DataCoach.Instance.SubSingleEvent<ETFCreationTradeRecord>(OnCreationTradeRecord);
             DataCoach.Instance.SubSingleEvent<EX_ETFSecurity>(OnETFSecurity);
 
@@ -837,7 +837,7 @@ using AccountType = GALRETRA.UI.Structs.AccountType;
                         trasec.SetPosition(tempPosition);
 
                         // The key is symbol plus destination. The lookups in
-                        // OnEntrustVolumeChanged, OnTRXPosition1 and OnCreationTradeRecord build
+                        // OnEntrustVolumeChanged, OnConstituentPosition and OnCreationTradeRecord build
                         // the same key, so all four must stay in the same form. A second leg with
                         // the same key is ignored by TryAdd.
                         traSecCache.TryAdd(trasec.Stock.Symbol + trasec.Stock.Destination.ToString(), trasec);
@@ -928,7 +928,7 @@ using AccountType = GALRETRA.UI.Structs.AccountType;
                 GALRETRA.UI.Utility.MessageHub.PubAppMsg(info);
             }, true);
         }
-        private void OnTRXPosition1(TRXPosition obj, DataOp? dataOp)
+        private void OnConstituentPosition(TRXPosition obj, DataOp? dataOp)
         {
             // Position updates for other accounts are ignored, and so are updates that arrive
             // before any constituents exist.

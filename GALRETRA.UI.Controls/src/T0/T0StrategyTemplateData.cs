@@ -73,7 +73,7 @@ namespace GALRETRA.UI.Controls.T0
         private ProductListItem product;
         private StrategySupplierEx selectedT0Strategy;
         private DateTime startDate = DateTime.Now.Date;
-        private long strategyId;
+        private long templateId;
         private string templateName;
 
         /// <summary>
@@ -173,11 +173,11 @@ namespace GALRETRA.UI.Controls.T0
         {
             get
             {
-                return strategyId;
+                return templateId;
             }
             set
             {
-                Set(() => TemplateId, ref strategyId, value);
+                Set(() => TemplateId, ref templateId, value);
             }
         }
 

@@ -421,8 +421,8 @@ namespace GALRETRA.UI.Controls.Component.UserOrder
                     // assets.
                     List<TRXBalance> balances = DataCoach.Instance.GetData<TRXBalance>().Where(i =>
                       {
-                          CsrAccount account0 = DataCoach.Instance.GetAccount(i.TradeUnit);
-                          return account0 is not null && account0.ProductID == account.ProductID;
+                          CsrAccount unitAccount = DataCoach.Instance.GetAccount(i.TradeUnit);
+                          return unitAccount is not null && unitAccount.ProductID == account.ProductID;
                       }).ToList();
                     switch (this.UserOrder.AllocationStrategy)
                     {

@@ -405,18 +405,18 @@ namespace GALRETRA.UI.Controls.Models.ExportModels
             {
                 var sheet = book.Worksheets.Add("Sheet1");
 
-                int i2 = 1;
+                int row = 1;
                 foreach (var excel in exports)
                 {
-                    int j2 = 1;
+                    int column = 1;
                     foreach (var excelColumn in excel)
                     {
-                        sheet.Cell(i2, j2).Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Right;
-                        ExcelHelper.SetCellValue(sheet.Cell(i2, j2), excelColumn);
+                        sheet.Cell(row, column).Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Right;
+                        ExcelHelper.SetCellValue(sheet.Cell(row, column), excelColumn);
 
-                        j2++;
+                        column++;
                     }
-                    i2++;
+                    row++;
                 }
                 // The column count comes from the header row, which is always present.
                 int len = exports.FirstOrDefault().Count;

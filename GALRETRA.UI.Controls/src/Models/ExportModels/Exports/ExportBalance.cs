@@ -21,7 +21,7 @@ namespace GALRETRA.UI.Controls.Models.ExportModels.Exports
             this.InitialBalance = balance.InitialBalance;
             this.AvailableBalance = balance.AvailableBalance;
             this.FrozenBalance = balance.FrozenBalance;
-            this.Margin = ((com.galretra.api.TRXBalanceEx)(object)balance).CurrentMargin;
+            this.Margin = ((com.galretra.api.TRXBalanceEx)balance).CurrentMargin;
             this.HKAvailableBalance = balance.HKAvailableBalance;
             this.MarketValue = balance.MarketValue;
             this.TotalAsset = balance.TotalAsset;

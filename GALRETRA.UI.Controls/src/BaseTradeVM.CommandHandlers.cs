@@ -38,17 +38,17 @@ namespace GALRETRA.UI.Controls
         {
             // Only selected, unfinished orders that are confirmed or partially filled qualify for
             // auto cancel-and-resubmit. Credit, IPO and ET sides are excluded.
-            List<OrderInfo>  selectCollection= ((Selectable<OrderInfo>)TraClientOrderComCollection).Children.Where(i => i.IsSelected == true && i.Progress < 1 &&
-            ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.SellRepay &&
-            ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.MarginBuy &&
-            ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.ShortSell &&
-            ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.BuyRepay &&
-            ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.Redemption &&
-            ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.Creation &&
-            ((TRXOrderReport)i.TRXOrderReport).Side != TRXSide.SellRepay &&
-            ((TRXOrderReport)i.TRXOrderReport).OrderStatus != TRXOrderStatus.FILLED &&
-            (((TRXOrderReport)i.TRXOrderReport).OrderStatus == TRXOrderStatus.NEW ||                                                                                                    
-            ((TRXOrderReport)i.TRXOrderReport).OrderStatus == TRXOrderStatus.PARTIALLY_FILLED)).ToList();
+            List<OrderInfo>  selectCollection= TraClientOrderComCollection.Children.Where(i => i.IsSelected == true && i.Progress < 1 &&
+            i.TRXOrderReport.Side != TRXSide.SellRepay &&
+            i.TRXOrderReport.Side != TRXSide.MarginBuy &&
+            i.TRXOrderReport.Side != TRXSide.ShortSell &&
+            i.TRXOrderReport.Side != TRXSide.BuyRepay &&
+            i.TRXOrderReport.Side != TRXSide.Redemption &&
+            i.TRXOrderReport.Side != TRXSide.Creation &&
+            i.TRXOrderReport.Side != TRXSide.SellRepay &&
+            i.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED &&
+            (i.TRXOrderReport.OrderStatus == TRXOrderStatus.NEW ||                                                                                                    
+            i.TRXOrderReport.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED)).ToList();
 
             if (!selectCollection.IsEmpty())
             {
@@ -195,7 +195,7 @@ namespace GALRETRA.UI.Controls
         {
             // Every cancellable child is targeted whether selected or not, and each is deselected
             // after its cancel is sent.
-            IEnumerable<OrderInfo> items = ((ObservableNode<OrderInfo>)selectable).Children.Where(i => !UnCancelStates.Contains(((TRXOrderReport)i.TRXOrderReport).OrderStatus));
+            IEnumerable<OrderInfo> items = selectable.Children.Where(i => !UnCancelStates.Contains(i.TRXOrderReport.OrderStatus));
             if (items.IsEmpty())
             {
                 Toast.Show("无可撤单订单");
@@ -224,7 +224,7 @@ namespace GALRETRA.UI.Controls
 
         private void DoCancelAllOrder(Selectable<OrderInfo> selectable)
         {
-            IEnumerable<OrderInfo> items = ((ObservableNode<OrderInfo>)selectable).Children.Where(i => !UnCancelStates.Contains(((TRXOrderReport)i.TRXOrderReport).OrderStatus));
+            IEnumerable<OrderInfo> items = selectable.Children.Where(i => !UnCancelStates.Contains(i.TRXOrderReport.OrderStatus));
             if (items.IsEmpty())
             {
                 Toast.Show("无可撤单订单");
@@ -269,7 +269,7 @@ namespace GALRETRA.UI.Controls
 
         private void DoCancelChildOrderCommand(Selectable<OrderInfo> selectable)
         {
-            List<OrderInfo> items = ((ObservableNode<OrderInfo>)selectable).Children.Where(i => !UnCancelStates.Contains(((TRXOrderReport)i.TRXOrderReport).OrderStatus)).Where(i => i.IsSelected == true).ToList();
+            List<OrderInfo> items = selectable.Children.Where(i => !UnCancelStates.Contains(i.TRXOrderReport.OrderStatus)).Where(i => i.IsSelected == true).ToList();
             if (items.IsEmpty())
             {
                 Toast.Show("未选中可撤单订单");
@@ -295,13 +295,13 @@ namespace GALRETRA.UI.Controls
 
         private void DoCancelOrder(Selectable<OrderInfo> selectable)
         {
-            List<OrderInfo> items = ((ObservableNode<OrderInfo>)selectable).Children.Where(i => !UnCancelStates.Contains(((TRXOrderReport)i.TRXOrderReport).OrderStatus)).Where(i => i.IsSelected == true).ToList();
+            List<OrderInfo> items = selectable.Children.Where(i => !UnCancelStates.Contains(i.TRXOrderReport.OrderStatus)).Where(i => i.IsSelected == true).ToList();
 
             // Selection is cleared even when nothing qualified, so stale checks do not carry over
             // to the next attempt.
             if (items.IsEmpty())
             {
-                ((ObservableNode<OrderInfo>)selectable).Children.ForEach(i => i.IsSelected = false);
+                selectable.Children.ForEach(i => i.IsSelected = false);
                 Toast.Show("未选中可撤单订单");
                 return;
             }
@@ -333,7 +333,7 @@ namespace GALRETRA.UI.Controls
                     }
                 }
             }
-            ((ObservableNode<OrderInfo>)selectable).Children.ForEach(i => i.IsSelected = false);
+            selectable.Children.ForEach(i => i.IsSelected = false);
             Toast.Show($"撤销指令发送完成,共发出[{items.Count()}]条撤单请求");
         }
 
@@ -341,11 +341,11 @@ namespace GALRETRA.UI.Controls
         {
             // All highlighted rows are set to the inverse of the current row's check state, so a
             // mixed selection becomes uniform.
-            bool? dialogResult = ((OrderInfo)obj.SelectedItem).IsSelected;
+            bool? isSelected = ((OrderInfo)obj.SelectedItem).IsSelected;
             IEnumerable<OrderInfo> values = obj.SelectedItems.Cast<OrderInfo>();
             foreach (OrderInfo value in values)
             {
-                value.IsSelected = !dialogResult;
+                value.IsSelected = !isSelected;
             }
         }
 
@@ -424,14 +424,14 @@ namespace GALRETRA.UI.Controls
         private void DoResumeAlgoOrderCommand(Selectable<OrderInfo> selectable)
         {
             // A null or empty node returns silently, without a toast.
-            if (selectable == null || ((ObservableNode<OrderInfo>)selectable).Children.IsEmpty())
+            if (selectable == null || selectable.Children.IsEmpty())
             {
                 return;
             }
 
             // Only selected orders in PENDINGAMEND status, which this command treats as paused
             // algo orders, are resumed.
-            IEnumerable<OrderInfo> orders = ((ObservableNode<OrderInfo>)selectable).Children.Where(i => i.IsSelected == true && i.TRXOrderReport.OrderStatus == TRXOrderStatus.SUSPENDED);
+            IEnumerable<OrderInfo> orders = selectable.Children.Where(i => i.IsSelected == true && i.TRXOrderReport.OrderStatus == TRXOrderStatus.SUSPENDED);
             if (!orders.IsEmpty())
             {
                 foreach (OrderInfo obj in orders)

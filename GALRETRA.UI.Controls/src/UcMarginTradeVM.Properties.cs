@@ -24,7 +24,7 @@ namespace GALRETRA.UI.Controls
             get => this.selectedMarginTradeType;
             set
             {
-                this.Set<Side>((System.Linq.Expressions.Expression<Func<Side>>)(() => this.SelectedMarginTradeType), ref this.selectedMarginTradeType, value, false);
+                this.Set<Side>(() => this.SelectedMarginTradeType, ref this.selectedMarginTradeType, value, false);
                 this.IsBuy = value == Side.BUY;
                 this.ShortSellVisibility = value == Side.ShortSell ? Visibility.Visible : Visibility.Collapsed;
                 this.MarginBuyVisibility = value == Side.MarginBuy ? Visibility.Visible : Visibility.Collapsed;
@@ -90,8 +90,8 @@ namespace GALRETRA.UI.Controls
                 this.OnOrderSended();
                 this.SelectedRepayType = RepayType.Sort;
                 this.CreditPositionType = new TRXCreditPositionType?();
-                this.OrderTraFinDebit = (TraFinDebit)null;
-                this.OrderTraMarginDebit = (SelectorItem<TraMarginDebit>)null;
+                this.OrderTraFinDebit = null;
+                this.OrderTraMarginDebit = null;
             }
         }
 
@@ -104,27 +104,27 @@ namespace GALRETRA.UI.Controls
                 // are.
                 if (this.IsLockRepayType)
                     return;
-                this.Set<RepayType>((System.Linq.Expressions.Expression<Func<RepayType>>)(() => this.SelectedRepayType), ref this.selectedRepayType, value, false);
+                this.Set<RepayType>(() => this.SelectedRepayType, ref this.selectedRepayType, value, false);
                 this.ContractVisibility = value == RepayType.Contract ? Visibility.Visible : Visibility.Collapsed;
-                double? nullable;
+                double? amount;
                 // Direct repay clears any chosen contract and pays the sum of every financing
                 // debt's TotalDebit. For example, debts of 1000 and 250.5 give 1250.5. A null
                 // collection gives 0.
                 if (this.SelectedRepayType == RepayType.Sort)
                 {
-                    this.OrderTraFinDebit = (TraFinDebit)null;
-                    this.OrderTraMarginDebit = (SelectorItem<TraMarginDebit>)null;
+                    this.OrderTraFinDebit = null;
+                    this.OrderTraMarginDebit = null;
                     ObservableCollection<TraFinDebit> traFinDebitCollection = this.TraFinDebitCollection;
-                    double? sumAllowNull1;
+                    double? debitSum;
                     if (traFinDebitCollection == null)
                     {
-                        nullable = new double?();
-                        sumAllowNull1 = nullable;
+                        amount = new double?();
+                        debitSum = amount;
                     }
                     else
-                        sumAllowNull1 = new double?(traFinDebitCollection.Sum<TraFinDebit>((Func<TraFinDebit, double>)(i => i.TRXUIFinancingLiability.TotalDebit)));
-                    nullable = sumAllowNull1;
-                    this.RepayAmount = nullable.GetValueOrDefault();
+                        debitSum = new double?(traFinDebitCollection.Sum<TraFinDebit>(i => i.TRXUIFinancingLiability.TotalDebit));
+                    amount = debitSum;
+                    this.RepayAmount = amount.GetValueOrDefault();
                 }
                 else if (this.OrderTraFinDebit != null)
                 {
@@ -132,13 +132,13 @@ namespace GALRETRA.UI.Controls
                     TraFinDebit traFinDebit;
                     if (traFinDebitCollection == null)
                     {
-                        nullable = new double?();
-                        traFinDebit = (TraFinDebit)null;
+                        amount = new double?();
+                        traFinDebit = null;
                     }
                     else
-                        traFinDebit = traFinDebitCollection.FirstOrDefault<TraFinDebit>((Func<TraFinDebit, bool>)(i => i.TRXUIFinancingLiability.ContractCode == this.OrderTraFinDebit.TRXUIFinancingLiability.ContractCode));
-                    nullable = traFinDebit?.TRXUIFinancingLiability.TotalDebit;
-                    this.RepayAmount = nullable.GetValueOrDefault();
+                        traFinDebit = traFinDebitCollection.FirstOrDefault<TraFinDebit>(i => i.TRXUIFinancingLiability.ContractCode == this.OrderTraFinDebit.TRXUIFinancingLiability.ContractCode);
+                    amount = traFinDebit?.TRXUIFinancingLiability.TotalDebit;
+                    this.RepayAmount = amount.GetValueOrDefault();
                 }
                 else
                     this.RepayAmount = 0.0;
@@ -148,31 +148,31 @@ namespace GALRETRA.UI.Controls
         public TraFinDebit SelectedSummaryTraFinDebit
         {
             get => this.selectedSummaryTraFinDebit;
-            set => this.Set<TraFinDebit>((System.Linq.Expressions.Expression<Func<TraFinDebit>>)(() => this.SelectedSummaryTraFinDebit), ref this.selectedSummaryTraFinDebit, value, false);
+            set => this.Set<TraFinDebit>(() => this.SelectedSummaryTraFinDebit, ref this.selectedSummaryTraFinDebit, value, false);
         }
 
         public TraMarginDebit SelectedSummaryTraMarginDebit
         {
             get => this.selectedSummaryTraMarginDebit;
-            set => this.Set<TraMarginDebit>((System.Linq.Expressions.Expression<Func<TraMarginDebit>>)(() => this.SelectedSummaryTraMarginDebit), ref this.selectedSummaryTraMarginDebit, value, false);
+            set => this.Set<TraMarginDebit>(() => this.SelectedSummaryTraMarginDebit, ref this.selectedSummaryTraMarginDebit, value, false);
         }
 
         public TraCreditAssets SelectedTraCreditAssets
         {
             get => this.selectedTraCreditAssets;
-            set => this.Set<TraCreditAssets>((System.Linq.Expressions.Expression<Func<TraCreditAssets>>)(() => this.SelectedTraCreditAssets), ref this.selectedTraCreditAssets, value, false);
+            set => this.Set<TraCreditAssets>(() => this.SelectedTraCreditAssets, ref this.selectedTraCreditAssets, value, false);
         }
 
         public TraFinDebit SelectedTraFinDebit
         {
             get => this.selectedTraFinDebit;
-            set => this.Set<TraFinDebit>((System.Linq.Expressions.Expression<Func<TraFinDebit>>)(() => this.SelectedTraFinDebit), ref this.selectedTraFinDebit, value, false);
+            set => this.Set<TraFinDebit>(() => this.SelectedTraFinDebit, ref this.selectedTraFinDebit, value, false);
         }
 
         public SelectorItem<TraMarginDebit> SelectedTraMarginDebit
         {
             get => this.selectedTraMarginDebit;
-            set => this.Set<SelectorItem<TraMarginDebit>>((System.Linq.Expressions.Expression<Func<SelectorItem<TraMarginDebit>>>)(() => this.SelectedTraMarginDebit), ref this.selectedTraMarginDebit, value, false);
+            set => this.Set<SelectorItem<TraMarginDebit>>(() => this.SelectedTraMarginDebit, ref this.selectedTraMarginDebit, value, false);
         }
 
         public BorrowingSecurity SelectedTRXBorrowingSecurity
@@ -186,7 +186,7 @@ namespace GALRETRA.UI.Controls
                 if (value != null && value != this.selectedTRXBorrowingSecurity && this.SelectedMarginTradeType != Side.ShortSell)
                     this.SelectedMarginTradeType = Side.ShortSell;
                 this.EntrustPrice = 0.0;
-                this.Set<BorrowingSecurity>((System.Linq.Expressions.Expression<Func<BorrowingSecurity>>)(() => this.SelectedTRXBorrowingSecurity), ref this.selectedTRXBorrowingSecurity, value, false);
+                this.Set<BorrowingSecurity>(() => this.SelectedTRXBorrowingSecurity, ref this.selectedTRXBorrowingSecurity, value, false);
                 if (value == null)
                     return;
                 // Without a resolved EX_Stock the order is keyed by raw symbol and market. Stock
@@ -199,7 +199,7 @@ namespace GALRETRA.UI.Controls
                 }
                 else
                 {
-                    this.Stock = (EX_Stock)null;
+                    this.Stock = null;
                     this.Symbol = value.TRXBorrowingSecurity.Symbol;
                     this.Market = new TRXMarket?(value.TRXBorrowingSecurity.Market);
                 }
@@ -212,25 +212,25 @@ namespace GALRETRA.UI.Controls
         public Visibility SellRepayVisibility
         {
             get => this.sellRepayVisibility;
-            set => this.Set<Visibility>((System.Linq.Expressions.Expression<Func<Visibility>>)(() => this.SellRepayVisibility), ref this.sellRepayVisibility, value, false);
+            set => this.Set<Visibility>(() => this.SellRepayVisibility, ref this.sellRepayVisibility, value, false);
         }
 
         public Visibility SellVisibility
         {
             get => this.sellVisibility;
-            set => this.Set<Visibility>((System.Linq.Expressions.Expression<Func<Visibility>>)(() => this.SellVisibility), ref this.sellVisibility, value, false);
+            set => this.Set<Visibility>(() => this.SellVisibility, ref this.sellVisibility, value, false);
         }
 
         public Visibility ShortSellVisibility
         {
             get => this.shortSellVisibility;
-            set => this.Set<Visibility>((System.Linq.Expressions.Expression<Func<Visibility>>)(() => this.ShortSellVisibility), ref this.shortSellVisibility, value, false);
+            set => this.Set<Visibility>(() => this.ShortSellVisibility, ref this.shortSellVisibility, value, false);
         }
 
         public string StockAccount
         {
             get => this.stockAccount;
-            set => this.Set<string>((System.Linq.Expressions.Expression<Func<string>>)(() => this.StockAccount), ref this.stockAccount, value, false);
+            set => this.Set<string>(() => this.StockAccount, ref this.stockAccount, value, false);
         }
 
         public RelayCommand StockRepayCommand { get; set; }
@@ -245,20 +245,20 @@ namespace GALRETRA.UI.Controls
             {
                 if (this.IsLockStockRepayCount)
                     return;
-                this.Set<double>((System.Linq.Expressions.Expression<Func<double>>)(() => this.StockRepayCount), ref this.stockRepayCount, value, false);
+                this.Set<double>(() => this.StockRepayCount, ref this.stockRepayCount, value, false);
             }
         }
 
         public Visibility StockRepayVisibility
         {
             get => this.stockRepayVisibility;
-            set => this.Set<Visibility>((System.Linq.Expressions.Expression<Func<Visibility>>)(() => this.StockRepayVisibility), ref this.stockRepayVisibility, value, false);
+            set => this.Set<Visibility>(() => this.StockRepayVisibility, ref this.stockRepayVisibility, value, false);
         }
 
         public List<TraFinDebit> SummaryTraFinDebitCollection
         {
             get => this.summaryTraFinDebitCollection;
-            set => this.Set<List<TraFinDebit>>((System.Linq.Expressions.Expression<Func<List<TraFinDebit>>>)(() => this.SummaryTraFinDebitCollection), ref this.summaryTraFinDebitCollection, value, false);
+            set => this.Set<List<TraFinDebit>>(() => this.SummaryTraFinDebitCollection, ref this.summaryTraFinDebitCollection, value, false);
         }
 
         public ICommand SummaryTraFinDebitCommand { get; private set; }
@@ -266,7 +266,7 @@ namespace GALRETRA.UI.Controls
         public List<TraMarginDebit> SummaryTraMarginDebitCollection
         {
             get => this.summaryTraMarginDebitCollection;
-            set => this.Set<List<TraMarginDebit>>((System.Linq.Expressions.Expression<Func<List<TraMarginDebit>>>)(() => this.SummaryTraMarginDebitCollection), ref this.summaryTraMarginDebitCollection, value, false);
+            set => this.Set<List<TraMarginDebit>>(() => this.SummaryTraMarginDebitCollection, ref this.summaryTraMarginDebitCollection, value, false);
         }
 
         public ICommand SummaryTraMarginDebitCommand { get; private set; }
@@ -276,24 +276,24 @@ namespace GALRETRA.UI.Controls
         /// <summary>
         /// With no CreditPositionType selected the filter matches nothing, so the total is 0.
         /// </summary>
-        public double TotalDebit => this.TraFinDebitCollection.Where<TraFinDebit>((Func<TraFinDebit, bool>)(i => i.TRXUIFinancingLiability.PositionType == this.CreditPositionType.GetValueOrDefault() & this.CreditPositionType.HasValue)).Sum<TraFinDebit>((Func<TraFinDebit, double>)(i => i.TRXUIFinancingLiability.TotalDebit));
+        public double TotalDebit => this.TraFinDebitCollection.Where<TraFinDebit>(i => i.TRXUIFinancingLiability.PositionType == this.CreditPositionType.GetValueOrDefault() & this.CreditPositionType.HasValue).Sum<TraFinDebit>(i => i.TRXUIFinancingLiability.TotalDebit);
 
         public Selectable<CollateralOrderInfo> TraClientCollateralOrderComCollection
         {
             get => this.traClientCollateralOrderComCollection;
-            set => this.Set<Selectable<CollateralOrderInfo>>((System.Linq.Expressions.Expression<Func<Selectable<CollateralOrderInfo>>>)(() => this.TraClientCollateralOrderComCollection), ref this.traClientCollateralOrderComCollection, value, false);
+            set => this.Set<Selectable<CollateralOrderInfo>>(() => this.TraClientCollateralOrderComCollection, ref this.traClientCollateralOrderComCollection, value, false);
         }
 
         public DispatcherObservableCollection<TraCreditAssets> TraCreditAssetsCollection
         {
             get => this.traCreditAssetsCollection;
-            set => this.Set<DispatcherObservableCollection<TraCreditAssets>>((System.Linq.Expressions.Expression<Func<DispatcherObservableCollection<TraCreditAssets>>>)(() => this.TraCreditAssetsCollection), ref this.traCreditAssetsCollection, value, false);
+            set => this.Set<DispatcherObservableCollection<TraCreditAssets>>(() => this.TraCreditAssetsCollection, ref this.traCreditAssetsCollection, value, false);
         }
 
         public Visibility TradeVisibility
         {
             get => this.tradeVisibility;
-            set => this.Set<Visibility>((System.Linq.Expressions.Expression<Func<Visibility>>)(() => this.TradeVisibility), ref this.tradeVisibility, value, false);
+            set => this.Set<Visibility>(() => this.TradeVisibility, ref this.tradeVisibility, value, false);
         }
 
         public CallBackCommand TraFinDebitCallBack { get; set; }
@@ -301,13 +301,13 @@ namespace GALRETRA.UI.Controls
         public DispatcherObservableCollection<TraFinDebit> TraFinDebitCollection
         {
             get => this.traFinDebitCollection;
-            set => this.Set<DispatcherObservableCollection<TraFinDebit>>((System.Linq.Expressions.Expression<Func<DispatcherObservableCollection<TraFinDebit>>>)(() => this.TraFinDebitCollection), ref this.traFinDebitCollection, value, false);
+            set => this.Set<DispatcherObservableCollection<TraFinDebit>>(() => this.TraFinDebitCollection, ref this.traFinDebitCollection, value, false);
         }
 
         public DispatcherObservableCollection<SelectorItem<TraMarginDebit>> TraMarginDebitCollection
         {
             get => this.traMarginDebitCollection;
-            set => this.Set<DispatcherObservableCollection<SelectorItem<TraMarginDebit>>>((System.Linq.Expressions.Expression<Func<DispatcherObservableCollection<SelectorItem<TraMarginDebit>>>>)(() => this.TraMarginDebitCollection), ref this.traMarginDebitCollection, value, false);
+            set => this.Set<DispatcherObservableCollection<SelectorItem<TraMarginDebit>>>(() => this.TraMarginDebitCollection, ref this.traMarginDebitCollection, value, false);
         }
 
         public RelayCommand TransferInCommand { get; set; }
@@ -315,13 +315,13 @@ namespace GALRETRA.UI.Controls
         public TransferModel<TraSecPosition> TransferModelIn
         {
             get => this.transferModelIn;
-            set => this.Set<TransferModel<TraSecPosition>>((System.Linq.Expressions.Expression<Func<TransferModel<TraSecPosition>>>)(() => this.TransferModelIn), ref this.transferModelIn, value, false);
+            set => this.Set<TransferModel<TraSecPosition>>(() => this.TransferModelIn, ref this.transferModelIn, value, false);
         }
 
         public TransferModel<TraSecPosition> TransferModelOut
         {
             get => this.transferModelOut;
-            set => this.Set<TransferModel<TraSecPosition>>((System.Linq.Expressions.Expression<Func<TransferModel<TraSecPosition>>>)(() => this.TransferModelOut), ref this.transferModelOut, value, false);
+            set => this.Set<TransferModel<TraSecPosition>>(() => this.TransferModelOut, ref this.transferModelOut, value, false);
         }
 
         public RelayCommand TransferOutCommand { get; set; }
@@ -329,24 +329,24 @@ namespace GALRETRA.UI.Controls
         public DispatcherObservableCollection<BorrowingSecurity> TRXBorrowingSecurityList
         {
             get => this.lKXAvailableLoaningSecurityRspList;
-            set => this.Set<DispatcherObservableCollection<BorrowingSecurity>>((System.Linq.Expressions.Expression<Func<DispatcherObservableCollection<BorrowingSecurity>>>)(() => this.TRXBorrowingSecurityList), ref this.lKXAvailableLoaningSecurityRspList, value, false);
+            set => this.Set<DispatcherObservableCollection<BorrowingSecurity>>(() => this.TRXBorrowingSecurityList, ref this.lKXAvailableLoaningSecurityRspList, value, false);
         }
 
         /// <summary>
         /// Created lazily on first access and then reused.
         /// </summary>
-        public ICommand RefrushRefApplyCompact => (ICommand)(this.refrushRefApplyCompact ?? (this.refrushRefApplyCompact = new RelayCommand(new Action(this.PerformRefrushRefApplyCompact))));
+        public ICommand RefrushRefApplyCompact => this.refrushRefApplyCompact ?? (this.refrushRefApplyCompact = new RelayCommand(new Action(this.PerformRefrushRefApplyCompact)));
 
         /// <summary>
         /// Batch repay can execute only while at least one compact repay row is selected; before
         /// the first refresh there are no rows.
         /// </summary>
-        public ICommand BantchRepay => (ICommand)(this.bantchRepay ?? (this.bantchRepay = new RelayCommand(new Action(this.PerformBantchRepay), (Func<bool>)(() => this.RefApplyCompactRepayModels?.Any<RefApplyCompactRepayModel>((Func<RefApplyCompactRepayModel, bool>)(i => i.IsSelected)) == true))));
+        public ICommand BantchRepay => this.bantchRepay ?? (this.bantchRepay = new RelayCommand(new Action(this.PerformBantchRepay), () => this.RefApplyCompactRepayModels?.Any<RefApplyCompactRepayModel>(i => i.IsSelected) == true));
 
         public bool ShowBSColor
         {
             get => this.showBSColor;
-            set => this.Set<bool>((System.Linq.Expressions.Expression<Func<bool>>)(() => this.ShowBSColor), ref this.showBSColor, value, false);
+            set => this.Set<bool>(() => this.ShowBSColor, ref this.showBSColor, value, false);
         }
 
         /// <summary>

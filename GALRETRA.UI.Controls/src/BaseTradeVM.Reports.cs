@@ -20,15 +20,15 @@ namespace GALRETRA.UI.Controls
             if (obj != null && TraClientOrderComCollection != null && !TraSecFundCollection.IsEmpty())
             {
                 foreach (OrderInfo item in (from i in obj
-                                            where i != null && CheckOrderEx(i) && i.BasketID == 0 && MarketTypeArray.Contains(((TRXOrderReport)i.TRXOrderReport).Market) && TraSecFundCollection.Contains((TraSecFund j) => j.TRXBalance.TradeUnit == ((TRXOrderReport)i.TRXOrderReport).TradeUnit) && SideFilterList.Contains(((TRXOrderReport)i.TRXOrderReport).Side)
+                                            where i != null && CheckOrderEx(i) && i.BasketID == 0 && MarketTypeArray.Contains(i.TRXOrderReport.Market) && TraSecFundCollection.Contains((TraSecFund j) => j.TRXBalance.TradeUnit == i.TRXOrderReport.TradeUnit) && SideFilterList.Contains(i.TRXOrderReport.Side)
                                             select i).ToList())
                 {
 					// OrderInfos and OrderMap are only added to here, never replaced. An order
 					// already known by OrderID is not added again.
-					if (!OrderMap.ContainsKey(((TRXOrderReport)item.TRXOrderReport).OrderID))
+					if (!OrderMap.ContainsKey(item.TRXOrderReport.OrderID))
 					{
 						OrderInfos.Add(item);
-						OrderMap.TryAdd(((TRXOrderReport)item.TRXOrderReport).OrderID, item);
+						OrderMap.TryAdd(item.TRXOrderReport.OrderID, item);
 					}
 					if (!item?.Children.IsEmpty() == true)
 					{
@@ -36,9 +36,9 @@ namespace GALRETRA.UI.Controls
 						{
 							// Children are added only to the map, so trades on child orders can be
 							// matched. An OrderID of 0 is skipped.
-							if (((TRXOrderReport)child.TRXOrderReport).OrderID != 0 && !OrderMap.ContainsKey(((TRXOrderReport)child.TRXOrderReport).OrderID))
+							if (child.TRXOrderReport.OrderID != 0 && !OrderMap.ContainsKey(child.TRXOrderReport.OrderID))
 							{
-								OrderMap.TryAdd(((TRXOrderReport)child.TRXOrderReport).OrderID, child);
+								OrderMap.TryAdd(child.TRXOrderReport.OrderID, child);
 							}
 						}
 					}
@@ -46,21 +46,21 @@ namespace GALRETRA.UI.Controls
                 // The normal list holds non-parent, non-ETF-side orders. The algo list below holds
                 // the complement. Both are newest first and rebuilt on every call.
                 TraClientOrderComCollection.Children = (from i in OrderInfos
-                                                        where !((TRXOrderReport)i.TRXOrderReport).IsParentOrder && !ETFSideFilter.Contains(((TRXOrderReport)i.TRXOrderReport).Side) && (((TRXOrderReport)i.TRXOrderReport).TradeUnit == SelectedTraSecFund?.TRXBalance.TradeUnit || MultTabIndex == 1)
+                                                        where !i.TRXOrderReport.IsParentOrder && !ETFSideFilter.Contains(i.TRXOrderReport.Side) && (i.TRXOrderReport.TradeUnit == SelectedTraSecFund?.TRXBalance.TradeUnit || MultTabIndex == 1)
                                                         where CheckOrderFilter(i.TRXOrderReport, TradeType.Normal)
-                                                        select i).OrderByDescending((OrderInfo i) => ((TRXOrderReport)i.TRXOrderReport).OrderTime).ToDispatcherObservableCollection();
+                                                        select i).OrderByDescending((OrderInfo i) => i.TRXOrderReport.OrderTime).ToDispatcherObservableCollection();
                 // The selection and the multi-selection are read before the algo children are
                 // replaced, because the new collection holds fresh items.
                 long? sel = SelectedTraClientOrderAlgo?.TRXOrderReport.OrderID;
                 List<long> sels = GetSels(TraClientAlgoOrderComCollection);
                 TraClientAlgoOrderComCollection.Children = (from i in OrderInfos
-                                                            where (((TRXOrderReport)i.TRXOrderReport).IsParentOrder || ETFSideFilter.Contains(((TRXOrderReport)i.TRXOrderReport).Side)) && (((TRXOrderReport)i.TRXOrderReport).TradeUnit == SelectedTraSecFund?.TRXBalance.TradeUnit || MultTabIndex == 1)
+                                                            where (i.TRXOrderReport.IsParentOrder || ETFSideFilter.Contains(i.TRXOrderReport.Side)) && (i.TRXOrderReport.TradeUnit == SelectedTraSecFund?.TRXBalance.TradeUnit || MultTabIndex == 1)
                                                             where CheckOrderFilter(i.TRXOrderReport, TradeType.Algo)
-                                                            select i).OrderByDescending((OrderInfo i) => ((TRXOrderReport)i.TRXOrderReport).OrderTime).ToDispatcherObservableCollection();
+                                                            select i).OrderByDescending((OrderInfo i) => i.TRXOrderReport.OrderTime).ToDispatcherObservableCollection();
                 // The selection is restored by OrderID only when replacing the list cleared it.
                 if (sel.HasValue && SelectedTraClientOrderAlgo == null)
                 {
-                    SelectedTraClientOrderAlgo = ((IEnumerable<OrderInfo>)TraClientAlgoOrderComCollection.Children).FirstOrDefault((OrderInfo i) => ((TRXOrderReport)i.TRXOrderReport).OrderID == sel);
+                    SelectedTraClientOrderAlgo = ((IEnumerable<OrderInfo>)TraClientAlgoOrderComCollection.Children).FirstOrDefault((OrderInfo i) => i.TRXOrderReport.OrderID == sel);
                 }
                 if (!sels.IsEmpty())
                 {
@@ -123,8 +123,8 @@ namespace GALRETRA.UI.Controls
                     // The map is rebuilt from this snapshot, so trades dropped by the clear above
                     // can be added again.
                     TradeHasMap.Clear();
-                    List<TradeReport> list = new List<TradeReport>();
-                    List<TradeReport> list2 = new List<TradeReport>();
+                    List<TradeReport> normalTrades = new List<TradeReport>();
+                    List<TradeReport> algoTrades = new List<TradeReport>();
                     foreach (TRXTradeReportList item in obj)
                     {
                         if (item == null)
@@ -162,19 +162,19 @@ namespace GALRETRA.UI.Controls
                                 // the ETF view, go to the algo lists.
                                 if ((order == null || !order.IsChildOrder) && !(this is UcETFOrderViewModel))
                                 {
-                                    list.Add(tradeReport);
+                                    normalTrades.Add(tradeReport);
                                 }
                                 else
                                 {
-                                    list2.Add(tradeReport);
+                                    algoTrades.Add(tradeReport);
                                 }
                             }
                         }
                     }
-                    TraTransactionComCollection = (from i in list
+                    TraTransactionComCollection = (from i in normalTrades
                                                    orderby i.TRXTradeReport.TradeTime descending
                                                    select i).ToDispatcherObservableCollection();
-                    NormalSummaryTradeReport = (from i in list
+                    NormalSummaryTradeReport = (from i in normalTrades
                                                 group i by new
                                                 {
                                                     // One summary row is made per trade unit, calendar
@@ -203,10 +203,10 @@ namespace GALRETRA.UI.Controls
                                                         TradeUnit = i.Key.TradeUnit
                                                     }
                                                 }).ToDispatcherObservableCollection();
-                    TraTransactionAlgoCollection = (from i in list2
+                    TraTransactionAlgoCollection = (from i in algoTrades
                                                     orderby i.TRXTradeReport.TradeTime descending
                                                     select i).ToDispatcherObservableCollection();
-                    AlgoSummaryTradeReport = (from i in list2
+                    AlgoSummaryTradeReport = (from i in algoTrades
                                               group i by new
                                               {
                                                   i.TRXTradeReport.TradeUnit,
@@ -253,7 +253,7 @@ namespace GALRETRA.UI.Controls
                 // further. Otherwise the trade must not be an ETF trade, its side must be allowed,
                 // and its order must be known, either directly in OrderMap or as an auto-cancel
                 // order under a known order. Any exception counts as a rejection.
-                return (trade != null && (trade.TradeUnit == SelectedTraSecFund?.TRXBalance.TradeUnit || MultTabIndex == 1) && trade.BasketID == 0 && MarketTypeArray.Contains(trade.Market)) && (this is UcETFOrderViewModel ? DataCoach.Instance.IsETFTrade(trade.OrderID) : ((!DataCoach.Instance.IsETFTrade(trade.OrderID) && SideFilterList.Contains(trade.Side)) && (OrderMap.ContainsKey(trade.OrderID) || OrderMap.Any((j) => j.Value.AutoCancelOrders?.Select(k => ((TRXOrderReport)k.TRXOrderReport).OrderID).Contains(trade.OrderID) == true))));
+                return (trade != null && (trade.TradeUnit == SelectedTraSecFund?.TRXBalance.TradeUnit || MultTabIndex == 1) && trade.BasketID == 0 && MarketTypeArray.Contains(trade.Market)) && (this is UcETFOrderViewModel ? DataCoach.Instance.IsETFTrade(trade.OrderID) : ((!DataCoach.Instance.IsETFTrade(trade.OrderID) && SideFilterList.Contains(trade.Side)) && (OrderMap.ContainsKey(trade.OrderID) || OrderMap.Any((j) => j.Value.AutoCancelOrders?.Select(k => k.TRXOrderReport.OrderID).Contains(trade.OrderID) == true))));
             }
             catch (Exception e)
             {
@@ -266,8 +266,7 @@ namespace GALRETRA.UI.Controls
         {
             BrushConverter brushConverter = new BrushConverter();
             // The button colour depends only on the side: one colour for buy, another for sell.
-            string text = (isBuy ? "#FC2721" : "#FF008000");
-            OrderBtnBackground = (Brush)brushConverter.ConvertFromString(text);
+            OrderBtnBackground = (Brush)brushConverter.ConvertFromString(isBuy ? "#FC2721" : "#FF008000");
         }
 
         private bool CheckOrderEx(OrderInfo orderInfo)

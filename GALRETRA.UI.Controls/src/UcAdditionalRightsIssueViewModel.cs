@@ -259,21 +259,21 @@ namespace GALRETRA.UI.Controls
             foreach (var item in obj.OrderBy(i => i.AccountID))
             {
                 var acconnted = TraSecFundCollection.FirstOrDefault(i => i.TRXBalance?.TradeUnit == item.AccountID);
-                var params0 = DataCoach.Instance.GetDataList<TRXTradeUnitConnStatusNotice>().FirstOrDefault(j => j.TradeUnit == item.AccountID);
+                var connStatusNotice = DataCoach.Instance.GetDataList<TRXTradeUnitConnStatusNotice>().FirstOrDefault(j => j.TradeUnit == item.AccountID);
                 if (acconnted != null)
                 {
                     // A missing connection notice falls back to the enum defaults. A missing
                     // balance gets a placeholder holding only the trade unit, so TRXBalance is
                     // never null for matching later on.
-                    acconnted.ConnectStatus = params0?.ConnStatus ?? default(TRXTradeUnitConnectStatus);
-                    acconnted.Status = params0?.Status ?? default(TRXTradeUnitStatus);
+                    acconnted.ConnectStatus = connStatusNotice?.ConnStatus ?? default(TRXTradeUnitConnectStatus);
+                    acconnted.Status = connStatusNotice?.Status ?? default(TRXTradeUnitStatus);
                     acconnted.TRXBalance = DataCoach.Instance.GetDataList<TRXBalance>().FirstOrDefault(j => j.TradeUnit == item.AccountID) ?? new TRXBalanceEx() { TradeUnit = item.AccountID };
                 }
                 else
                     TraSecFundCollection.Add(new TraSecFund()
                     {
-                        ConnectStatus = params0?.ConnStatus ?? default(TRXTradeUnitConnectStatus),
-                        Status = params0?.Status ?? default(TRXTradeUnitStatus),
+                        ConnectStatus = connStatusNotice?.ConnStatus ?? default(TRXTradeUnitConnectStatus),
+                        Status = connStatusNotice?.Status ?? default(TRXTradeUnitStatus),
                         TRXBalance = DataCoach.Instance.GetDataList<TRXBalance>().FirstOrDefault(j => j.TradeUnit == item.AccountID) ?? new TRXBalanceEx() { TradeUnit = item.AccountID }
                     });
             }

@@ -334,8 +334,8 @@ namespace GALRETRA.UI.Controls
                         // Without stock details, the symbol and market are taken from the position
                         // record.
                         Stock = value.Stock;
-                        if (this is UcHKSzStockTradeVM tmpThis1)
-                            tmpThis1.MarketType = value.TRXPosition.Market;
+                        if (this is UcHKSzStockTradeVM hkSzTradeVM)
+                            hkSzTradeVM.MarketType = value.TRXPosition.Market;
                     }
                     else
                     {
