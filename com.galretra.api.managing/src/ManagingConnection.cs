@@ -3130,7 +3130,7 @@ namespace com.galretra.api.managing
             }
             else if (msg is ClientSecurityRepayList)
             {
-                HandleQueryCreditSecirotuRepayList(msg as ClientSecurityRepayList);
+                HandleQueryCreditSecurityRepayList(msg as ClientSecurityRepayList);
             }
             else if (msg is ClientCashRepayList)
             {
@@ -4039,7 +4039,7 @@ namespace com.galretra.api.managing
         /// Security repay list: the same handling as cash repay, with the symbol, stock account and
         /// quantity taken from the SecRepay fields.
         /// </summary>
-        private void HandleQueryCreditSecirotuRepayList(ClientSecurityRepayList list)
+        private void HandleQueryCreditSecurityRepayList(ClientSecurityRepayList list)
         {
             TRXCreditSecurityRepayReportList result = new TRXCreditSecurityRepayReportList();
             if (!list.IsSuccess)
