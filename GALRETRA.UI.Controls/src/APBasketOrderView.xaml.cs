@@ -52,7 +52,7 @@ public class APBasketOrderViewModel : CSS.BaseViewModel
 
     public APBasketOrderViewModel()
     {
-        ((DataAdapter)AppointCenter.Instance).Subscribe<BasketOrderInfoEx>(OnOrderInfoChanged);
+        AppointCenter.Instance.Subscribe<BasketOrderInfoEx>(OnOrderInfoChanged);
         QueryCommand = new Prism.Commands.DelegateCommand<object>(OnQuery);
         Get();
     }
@@ -73,7 +73,7 @@ public class APBasketOrderViewModel : CSS.BaseViewModel
 
     private void Get()
     {
-        var orders = ((DataAdapter)AppointCenter.Instance).Get<BasketOrderInfoEx>();
+        var orders = AppointCenter.Instance.Get<BasketOrderInfoEx>();
         if (!orders.IsNullOrEmpty<BasketOrderInfoEx>())
         {
             var list = new List<BasketOrderInfoEx>();

@@ -51,7 +51,7 @@ namespace GALRETRA.UI.Controls
             // cast throws for any other object); a Tag of null, as on the stock list's batch
             // button, finds no details.
             string token = (string)window.Caller.Tag;
-            List<GALRETRA.Plugin.Appoint.BasketOrderInfoEx> data = ((DotNetty.ProCli.DataAdapter)GALRETRA.Plugin.Appoint.AppointCenter.Instance).Get<GALRETRA.Plugin.Appoint.BasketOrderInfoEx>(token);
+            List<GALRETRA.Plugin.Appoint.BasketOrderInfoEx> data = Plugin.Appoint.AppointCenter.Instance.Get<GALRETRA.Plugin.Appoint.BasketOrderInfoEx>(token);
             if (!data.IsNullOrEmpty<GALRETRA.Plugin.Appoint.BasketOrderInfoEx>())
             {
                 // The title comes from the first detail row only. All rows of a batch are taken to

@@ -173,7 +173,7 @@ namespace GALRETRA.UI.Controls
                         next.CreateCell(1).SetCellValue(appoint.Item.SymbolName);
                         next.CreateCell(2).SetCellValue(AppointConverter.FromExchange(appoint.Item.Exchange));
                         next.CreateCell(3).SetCellValue(appoint.Item.AppointType);
-                        next.CreateCell(4).SetCellValue((double)appoint.Item.Quantity);
+                        next.CreateCell(4).SetCellValue(appoint.Item.Quantity);
                         next.CreateCell(5).SetCellValue(appoint.Item.Expire);
                         next.CreateCell(6).SetCellValue(appoint.Item.Rate);
 

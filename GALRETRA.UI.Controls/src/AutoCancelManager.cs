@@ -154,7 +154,7 @@ namespace GALRETRA.UI.Controls
 
 
             ModifyConfig = new RelayCommand(DoModifyConfig);
-            ((ObservableCollection<AutoCancelOrder>)AutoCancelOrderList).CollectionChanged += AutoCancelOrderList_CollectionChanged;
+            AutoCancelOrderList.CollectionChanged += AutoCancelOrderList_CollectionChanged;
             AutoCancelOrder.OnOrderCompleted += AutoCancelOrder_OnOrderCompleted;
             StopAutoCancelOrderCommand = new RelayCommand<AutoCancelOrder>(DoStopAutoCancelOrderCommand);
         }

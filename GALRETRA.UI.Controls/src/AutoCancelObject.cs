@@ -14,10 +14,10 @@ namespace GALRETRA.UI.Controls {
         private com.galretra.api.TRXOrderReport orderReport;
 
         public AutoCancelObject(com.galretra.api.TRXSingleOrder singleOrder) {
-            this.TradeUnit = (int)singleOrder.TradeUnit;
+            this.TradeUnit = singleOrder.TradeUnit;
             this.Quantity = singleOrder.Quantity;
             // The market-data key is the symbol, a dot, then the market name.
-            this.MdSymbol = singleOrder.Symbol + "." + ((com.galretra.api.TRXMarket) singleOrder.Market).GetMarketName();
+            this.MdSymbol = singleOrder.Symbol + "." + singleOrder.Market.GetMarketName();
             // Buy sides reprice from the configured ask price type and buy offset, and sell sides
             // from the bid type and sell offset. Any other side leaves HeelPlate at 0, so Price
             // returns the raw quote.
@@ -54,7 +54,7 @@ namespace GALRETRA.UI.Controls {
         public AutoCancelObject(com.galretra.api.TRXBasketLeg leg, int tradeUnit) {
             this.TradeUnit = tradeUnit;
             this.Quantity = leg.Quantity;
-            this.MdSymbol = leg.Symbol + "." + ((com.galretra.api.TRXMarket) leg.Market).GetMarketName();
+            this.MdSymbol = leg.Symbol + "." + leg.Market.GetMarketName();
             this.Stock = DataCoach.Instance.GetStock(this.MdSymbol);
             switch (leg.Side) {
                 case com.galretra.api.TRXSide.BUY:

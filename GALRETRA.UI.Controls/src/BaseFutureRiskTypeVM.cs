@@ -81,7 +81,7 @@ namespace GALRETRA.UI.Controls
         public List<SelectorItem<RuleActionRange>> ActionRangeList
         {
             get => this.actionRangeList;
-            set => this.Set<List<SelectorItem<RuleActionRange>>>((Expression<Func<List<SelectorItem<RuleActionRange>>>>)(() => this.ActionRangeList), ref this.actionRangeList, value);
+            set => this.Set<List<SelectorItem<RuleActionRange>>>(() => this.ActionRangeList, ref this.actionRangeList, value);
         }
 
         public List<RskSymbolSet> AllRskSymbolSetList { get; set; } = new List<RskSymbolSet>();
@@ -117,7 +117,7 @@ namespace GALRETRA.UI.Controls
         public RuleCalType RuleCalType
         {
             get => this.ruleCalType;
-            set => this.Set<RuleCalType>((Expression<Func<RuleCalType>>)(() => this.RuleCalType), ref this.ruleCalType, value);
+            set => this.Set<RuleCalType>(() => this.RuleCalType, ref this.ruleCalType, value);
         }
 
         public RelayCommand<JointMutexType> AddJointMutexRuleCommand { get; set; }
@@ -131,7 +131,7 @@ namespace GALRETRA.UI.Controls
         public DispatcherObservableCollection<SelectorItem<CsrProduct>> CsrProductList
         {
             get => this.csrProductList;
-            set => this.Set<DispatcherObservableCollection<SelectorItem<CsrProduct>>>((Expression<Func<DispatcherObservableCollection<SelectorItem<CsrProduct>>>>)(() => this.CsrProductList), ref this.csrProductList, value);
+            set => this.Set<DispatcherObservableCollection<SelectorItem<CsrProduct>>>(() => this.CsrProductList, ref this.csrProductList, value);
         }
 
         public RelayCommand DeleteJointMutualCommand { get; set; }
@@ -143,7 +143,7 @@ namespace GALRETRA.UI.Controls
         public EX_FutureCommon Future
         {
             get => this.future;
-            set => this.Set<EX_FutureCommon>((Expression<Func<EX_FutureCommon>>)(() => this.Future), ref this.future, value);
+            set => this.Set<EX_FutureCommon>(() => this.Future, ref this.future, value);
         }
 
         public CallBackCommand FutureCallBack { get; set; }
@@ -151,13 +151,13 @@ namespace GALRETRA.UI.Controls
         public EX_FutureCommon FutureOther
         {
             get => this.futureOther;
-            set => this.Set<EX_FutureCommon>((Expression<Func<EX_FutureCommon>>)(() => this.FutureOther), ref this.futureOther, value);
+            set => this.Set<EX_FutureCommon>(() => this.FutureOther, ref this.futureOther, value);
         }
 
         public bool IsAccount
         {
             get => this.isAccount;
-            set => this.Set<bool>((Expression<Func<bool>>)(() => this.IsAccount), ref this.isAccount, value);
+            set => this.Set<bool>(() => this.IsAccount, ref this.isAccount, value);
         }
 
         public bool IsAddRule { get; set; }
@@ -165,31 +165,31 @@ namespace GALRETRA.UI.Controls
         public bool IsComboBoxEnabled
         {
             get => this.isComboBoxEnabled;
-            set => this.Set<bool>((Expression<Func<bool>>)(() => this.IsComboBoxEnabled), ref this.isComboBoxEnabled, value);
+            set => this.Set<bool>(() => this.IsComboBoxEnabled, ref this.isComboBoxEnabled, value);
         }
 
         public bool IsModifyType
         {
             get => this.isModifyType;
-            set => this.Set<bool>((Expression<Func<bool>>)(() => this.IsModifyType), ref this.isModifyType, value);
+            set => this.Set<bool>(() => this.IsModifyType, ref this.isModifyType, value);
         }
 
         public bool IsNotStandType
         {
             get => this.isNotStandType;
-            set => this.Set<bool>((Expression<Func<bool>>)(() => this.IsNotStandType), ref this.isNotStandType, value);
+            set => this.Set<bool>(() => this.IsNotStandType, ref this.isNotStandType, value);
         }
 
         public bool IsProduct
         {
             get => this.isProduct;
-            set => this.Set<bool>((Expression<Func<bool>>)(() => this.IsProduct), ref this.isProduct, value);
+            set => this.Set<bool>(() => this.IsProduct, ref this.isProduct, value);
         }
 
         public bool IsStandType
         {
             get => this.isStandType;
-            set => this.Set<bool>((Expression<Func<bool>>)(() => this.IsStandType), ref this.isStandType, value);
+            set => this.Set<bool>(() => this.IsStandType, ref this.isStandType, value);
         }
 
         public RelayCommand ModifyThresholdCommand { get; set; }
@@ -197,13 +197,13 @@ namespace GALRETRA.UI.Controls
         public RiskHedgeFlag RiskHedgeFlag
         {
             get => this.riskHedgeFlag;
-            set => this.Set<RiskHedgeFlag>((Expression<Func<RiskHedgeFlag>>)(() => this.RiskHedgeFlag), ref this.riskHedgeFlag, value);
+            set => this.Set<RiskHedgeFlag>(() => this.RiskHedgeFlag, ref this.riskHedgeFlag, value);
         }
 
         public List<RiskHedgeFlag> RiskHedgeFlags
         {
             get => this.riskHedgeFlags;
-            set => this.Set<List<RiskHedgeFlag>>((Expression<Func<List<RiskHedgeFlag>>>)(() => this.RiskHedgeFlags), ref this.riskHedgeFlags, value);
+            set => this.Set<List<RiskHedgeFlag>>(() => this.RiskHedgeFlags, ref this.riskHedgeFlags, value);
         }
 
         public RskRule RskRule
@@ -214,12 +214,12 @@ namespace GALRETRA.UI.Controls
                 // The handler is detached from the old rule so that a rule that is no longer shown
                 // stops driving this view model.
                 if (this.rskRule != null)
-                    ((NotifyPropertyChanged)this.rskRule).PropertyChanged -= new PropertyChangedEventHandler(this.RskRule_PropertyChanged);
-                this.Set<RskRule>((Expression<Func<RskRule>>)(() => this.RskRule), ref this.rskRule, value);
+                    this.rskRule.PropertyChanged -= new PropertyChangedEventHandler(this.RskRule_PropertyChanged);
+                this.Set<RskRule>(() => this.RskRule, ref this.rskRule, value);
                 if (value == null)
                     return;
-                ((NotifyPropertyChanged)value).PropertyChanged -= new PropertyChangedEventHandler(this.RskRule_PropertyChanged);
-                ((NotifyPropertyChanged)value).PropertyChanged += new PropertyChangedEventHandler(this.RskRule_PropertyChanged);
+                value.PropertyChanged -= new PropertyChangedEventHandler(this.RskRule_PropertyChanged);
+                value.PropertyChanged += new PropertyChangedEventHandler(this.RskRule_PropertyChanged);
             }
         }
 
@@ -228,7 +228,7 @@ namespace GALRETRA.UI.Controls
             get => this.ruleDomainType;
             set
             {
-                this.Set<RuleDomainType>((Expression<Func<RuleDomainType>>)(() => this.RuleDomainType), ref this.ruleDomainType, value);
+                this.Set<RuleDomainType>(() => this.RuleDomainType, ref this.ruleDomainType, value);
                 // Exactly one of IsProduct and IsAccount is true for these two domain values.
                 // ViewToModel uses them to choose which list becomes DomainValues.
                 this.IsProduct = value == RuleDomainType.Product;
@@ -239,13 +239,13 @@ namespace GALRETRA.UI.Controls
         public RuleThreshold RuleThreshold
         {
             get => this.ruleThreshold;
-            set => this.Set<RuleThreshold>((Expression<Func<RuleThreshold>>)(() => this.RuleThreshold), ref this.ruleThreshold, value);
+            set => this.Set<RuleThreshold>(() => this.RuleThreshold, ref this.ruleThreshold, value);
         }
 
         public DispatcherObservableCollection<RuleThreshold> RuleThresholdList
         {
             get => this.ruleThresholdList;
-            set => this.Set<DispatcherObservableCollection<RuleThreshold>>((Expression<Func<DispatcherObservableCollection<RuleThreshold>>>)(() => this.RuleThresholdList), ref this.ruleThresholdList, value);
+            set => this.Set<DispatcherObservableCollection<RuleThreshold>>(() => this.RuleThresholdList, ref this.ruleThresholdList, value);
         }
 
         public RelayCommand<Window> SaveCommand { get; set; }
@@ -253,19 +253,19 @@ namespace GALRETRA.UI.Controls
         public EX_FutureCommon SelectedFuture
         {
             get => this.selectedFuture;
-            set => this.Set<EX_FutureCommon>((Expression<Func<EX_FutureCommon>>)(() => this.SelectedFuture), ref this.selectedFuture, value);
+            set => this.Set<EX_FutureCommon>(() => this.SelectedFuture, ref this.selectedFuture, value);
         }
 
         public EX_FutureCommon SelectedFutureOther
         {
             get => this.selectedFutureOther;
-            set => this.Set<EX_FutureCommon>((Expression<Func<EX_FutureCommon>>)(() => this.SelectedFutureOther), ref this.selectedFutureOther, value);
+            set => this.Set<EX_FutureCommon>(() => this.SelectedFutureOther, ref this.selectedFutureOther, value);
         }
 
         public JointMutexRskRule SelectedJointMutexRskRule
         {
             get => this.selectedJointMutexRskRule;
-            set => this.Set<JointMutexRskRule>((Expression<Func<JointMutexRskRule>>)(() => this.SelectedJointMutexRskRule), ref this.selectedJointMutexRskRule, value);
+            set => this.Set<JointMutexRskRule>(() => this.SelectedJointMutexRskRule, ref this.selectedJointMutexRskRule, value);
         }
 
         public RuleSetValueType SelectedRuleSetValueType
@@ -277,7 +277,7 @@ namespace GALRETRA.UI.Controls
                 // OnSelectedRuleSetValueType can tell whether the value changed and can restore it
                 // on cancel.
                 this.lastRuleSetValueType = this.ruleSetValueType;
-                this.Set<RuleSetValueType>((Expression<Func<RuleSetValueType>>)(() => this.SelectedRuleSetValueType), ref this.ruleSetValueType, value);
+                this.Set<RuleSetValueType>(() => this.SelectedRuleSetValueType, ref this.ruleSetValueType, value);
                 // The reaction is queued on the UI dispatcher, so it runs after the setter returns
                 // and the binding has taken the new value. That lets the handler put the old value
                 // back and raise the change again if the user cancels.
@@ -288,13 +288,13 @@ namespace GALRETRA.UI.Controls
         public DispatcherObservableCollection<SelectorEnableItem<RuleSymbolControlType>> SymbolControlTypeList
         {
             get => this.symbolControlTypeList;
-            set => this.Set<DispatcherObservableCollection<SelectorEnableItem<RuleSymbolControlType>>>((Expression<Func<DispatcherObservableCollection<SelectorEnableItem<RuleSymbolControlType>>>>)(() => this.SymbolControlTypeList), ref this.symbolControlTypeList, value);
+            set => this.Set<DispatcherObservableCollection<SelectorEnableItem<RuleSymbolControlType>>>(() => this.SymbolControlTypeList, ref this.symbolControlTypeList, value);
         }
 
         public string Title
         {
             get => this.title;
-            set => this.Set<string>((Expression<Func<string>>)(() => this.Title), ref this.title, value);
+            set => this.Set<string>(() => this.Title, ref this.title, value);
         }
 
         public abstract RuleSetType RuleSetType { get; }
@@ -305,10 +305,10 @@ namespace GALRETRA.UI.Controls
         {
             // An empty type or template code leaves the reference null, and no lookup is made. An
             // unknown code also gives null through FirstOrDefault.
-            this.RskRule.RskType = this.RskRule.TypeCode.IsEmpty<char>() ? (RskType)null : DataCoach.Instance.GetDataList<RskType>().FirstOrDefault<RskType>((Func<RskType, bool>)(i => i.TypeCode == this.RskRule.TypeCode));
+            this.RskRule.RskType = this.RskRule.TypeCode.IsEmpty<char>() ? null : DataCoach.Instance.GetDataList<RskType>().FirstOrDefault<RskType>(i => i.TypeCode == this.RskRule.TypeCode);
             // The template is looked up in RskTemplateList, which InitProperty has already
             // filtered to this rule's TypeCode.
-            this.RskRule.RskTemplate = this.RskRule.TemplateCode.IsEmpty<char>() ? (RskTemplate)null : this.RskTemplateList.FirstOrDefault<RskTemplate>((Func<RskTemplate, bool>)(i => i.TemplateCode == this.RskRule.TemplateCode));
+            this.RskRule.RskTemplate = this.RskRule.TemplateCode.IsEmpty<char>() ? null : this.RskTemplateList.FirstOrDefault<RskTemplate>(i => i.TemplateCode == this.RskRule.TemplateCode);
             RuleControlDomain controlDomain = this.RskRule.ControlDomain;
             if (controlDomain.DomainType == RuleDomainType.Product)
             {
@@ -318,7 +318,7 @@ namespace GALRETRA.UI.Controls
                     int id = productId;
                     // Saved product IDs that are not in the list built for this user are ignored
                     // without any message.
-                    SelectorItem<CsrProduct> selectorItem = ((IEnumerable<SelectorItem<CsrProduct>>)this.CsrProductList).FirstOrDefault<SelectorItem<CsrProduct>>((Func<SelectorItem<CsrProduct>, bool>)(i => id == i.Content.ProductID));
+                    SelectorItem<CsrProduct> selectorItem = this.CsrProductList.FirstOrDefault<SelectorItem<CsrProduct>>(i => id == i.Content.ProductID);
                     if (selectorItem != null)
                         selectorItem.IsSelected = true;
                 }
@@ -331,8 +331,8 @@ namespace GALRETRA.UI.Controls
                     int id = accountId;
                     // Any is checked first so that an account ID missing from the list is skipped
                     // instead of failing on a null item.
-                    if (((IEnumerable<SelectorItem<CsrAccount>>)this.CsrAccountList).Any<SelectorItem<CsrAccount>>((Func<SelectorItem<CsrAccount>, bool>)(i => id == i.Content.AccountID)))
-                        ((IEnumerable<SelectorItem<CsrAccount>>)this.CsrAccountList).FirstOrDefault<SelectorItem<CsrAccount>>((Func<SelectorItem<CsrAccount>, bool>)(i => id == i.Content.AccountID)).IsSelected = true;
+                    if (this.CsrAccountList.Any<SelectorItem<CsrAccount>>(i => id == i.Content.AccountID))
+                        this.CsrAccountList.FirstOrDefault<SelectorItem<CsrAccount>>(i => id == i.Content.AccountID).IsSelected = true;
                 }
             }
             // A new collection is built from ThresholdSet, so edits stay in the view until
@@ -342,15 +342,15 @@ namespace GALRETRA.UI.Controls
             foreach (RuleActionRange ruleActionRange in this.RskRule.ActionRange)
             {
                 RuleActionRange item = ruleActionRange;
-                ((IEnumerable<SelectorItem<RuleActionRange>>)this.ActionRangeList).FirstOrDefault<SelectorItem<RuleActionRange>>((Func<SelectorItem<RuleActionRange>, bool>)(i => i.Content == item)).IsSelected = true;
+                this.ActionRangeList.FirstOrDefault<SelectorItem<RuleActionRange>>(i => i.Content == item).IsSelected = true;
             }
             // The symbol control type saved on the rule is marked only when the template has not
             // already selected one. This keeps at most one item selected.
-            if (((IEnumerable<SelectorEnableItem<RuleSymbolControlType>>)this.SymbolControlTypeList).All<SelectorEnableItem<RuleSymbolControlType>>((Func<SelectorEnableItem<RuleSymbolControlType>, bool>)(x => !x.IsSelected)))
+            if (this.SymbolControlTypeList.All<SelectorEnableItem<RuleSymbolControlType>>(x => !x.IsSelected))
             {
-                ((IEnumerable<SelectorEnableItem<RuleSymbolControlType>>)this.SymbolControlTypeList).FirstOrDefault<SelectorEnableItem<RuleSymbolControlType>>((Func<SelectorEnableItem<RuleSymbolControlType>, bool>)(i => i.Content == this.RskRule.SymbolControlType)).IsSelected = true;
+                this.SymbolControlTypeList.FirstOrDefault<SelectorEnableItem<RuleSymbolControlType>>(i => i.Content == this.RskRule.SymbolControlType).IsSelected = true;
             }
-            ((IEnumerable<SelectorItem<RuleControlType>>)this.ControlTypeList).FirstOrDefault<SelectorItem<RuleControlType>>((Func<SelectorItem<RuleControlType>, bool>)(i => i.Content == this.RskRule.ControlType)).IsSelected = true;
+            this.ControlTypeList.FirstOrDefault<SelectorItem<RuleControlType>>(i => i.Content == this.RskRule.ControlType).IsSelected = true;
         }
 
         public virtual void InitProperty()
@@ -359,7 +359,7 @@ namespace GALRETRA.UI.Controls
             // rule's sets, because deletion also looks them up by rule and customer.
             this.AllRskSymbolSetList = DataCoach.Instance.GetDataList<RskSymbolSet>().Distinct<RskSymbolSet>().ToList<RskSymbolSet>();
             if (this.AllRskSymbolSetList != null)
-                this.RskSymbolSetList = this.AllRskSymbolSetList.Where<RskSymbolSet>((Func<RskSymbolSet, bool>)(i => i.RuleID == this.RskRule.RuleID)).ToList<RskSymbolSet>();
+                this.RskSymbolSetList = this.AllRskSymbolSetList.Where<RskSymbolSet>(i => i.RuleID == this.RskRule.RuleID).ToList<RskSymbolSet>();
             this.CsrCustomerList = DataCoach.Instance.GetDataList<CsrCustomer>();
             this.CsrUserList = DataCoach.Instance.GetDataList<CsrUser>();
             this.ExFutureList = DataCoach.Instance.GetDataList<EX_FutureCommon>();
@@ -371,102 +371,102 @@ namespace GALRETRA.UI.Controls
             // product.
             if (LoginInfo.UserType == UserType.Trade && this.RskRule.ProductID == -1)
             {
-                this.CsrProductList = this.GetProductContainsFutureTradeUnit(this.RskRule.CustomerID).Select<CsrProduct, SelectorItem<CsrProduct>>((Func<CsrProduct, SelectorItem<CsrProduct>>)(i =>
+                this.CsrProductList = this.GetProductContainsFutureTradeUnit(this.RskRule.CustomerID).Select<CsrProduct, SelectorItem<CsrProduct>>(i =>
                {
                    SelectorItem<CsrProduct> selectorItem = new SelectorItem<CsrProduct>();
                    selectorItem.Content = i;
                    selectorItem.IsSelected = false;
                    return selectorItem;
-               })).ToDispatcherObservableCollection<SelectorItem<CsrProduct>>();
-                this.CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where<CsrAccount>((Func<CsrAccount, bool>)(i => i.AccountType == AccountType.Future && i.CustomerID == this.RskRule.CustomerID)).Select<CsrAccount, SelectorItem<CsrAccount>>((Func<CsrAccount, SelectorItem<CsrAccount>>)(i =>
+               }).ToDispatcherObservableCollection<SelectorItem<CsrProduct>>();
+                this.CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where<CsrAccount>(i => i.AccountType == AccountType.Future && i.CustomerID == this.RskRule.CustomerID).Select<CsrAccount, SelectorItem<CsrAccount>>(i =>
                {
                    SelectorItem<CsrAccount> selectorItem = new SelectorItem<CsrAccount>();
                    selectorItem.Content = i;
                    selectorItem.IsSelected = false;
                    return selectorItem;
-               })).ToList<SelectorItem<CsrAccount>>();
-                this.ExSecurityCustomTypeList = DataCoach.Instance.GetDataList<EX_SecurityCustomType>().Where<EX_SecurityCustomType>((Func<EX_SecurityCustomType, bool>)(i => i.Scope == RiskScope.FUTURE && i.CustomerID == this.RskRule.CustomerID)).ToList<EX_SecurityCustomType>();
+               }).ToList<SelectorItem<CsrAccount>>();
+                this.ExSecurityCustomTypeList = DataCoach.Instance.GetDataList<EX_SecurityCustomType>().Where<EX_SecurityCustomType>(i => i.Scope == RiskScope.FUTURE && i.CustomerID == this.RskRule.CustomerID).ToList<EX_SecurityCustomType>();
             }
             else if (LoginInfo.UserType == UserType.Trade && this.RskRule.ProductID != -1)
             {
                 this.CsrProductList = new DispatcherObservableCollection<SelectorItem<CsrProduct>>();
-                this.CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where<CsrAccount>((Func<CsrAccount, bool>)(i => i.AccountType == AccountType.Future && i.CustomerID == this.RskRule.CustomerID && i.ProductID == this.RskRule.ProductID)).Select<CsrAccount, SelectorItem<CsrAccount>>((Func<CsrAccount, SelectorItem<CsrAccount>>)(i =>
+                this.CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where<CsrAccount>(i => i.AccountType == AccountType.Future && i.CustomerID == this.RskRule.CustomerID && i.ProductID == this.RskRule.ProductID).Select<CsrAccount, SelectorItem<CsrAccount>>(i =>
                {
                    SelectorItem<CsrAccount> selectorItem = new SelectorItem<CsrAccount>();
                    selectorItem.Content = i;
                    selectorItem.IsSelected = false;
                    return selectorItem;
-               })).ToList<SelectorItem<CsrAccount>>();
-                this.ExSecurityCustomTypeList = DataCoach.Instance.GetDataList<EX_SecurityCustomType>().Where<EX_SecurityCustomType>((Func<EX_SecurityCustomType, bool>)(i => i.Scope == RiskScope.FUTURE && i.CustomerID == this.RskRule.CustomerID)).ToList<EX_SecurityCustomType>();
+               }).ToList<SelectorItem<CsrAccount>>();
+                this.ExSecurityCustomTypeList = DataCoach.Instance.GetDataList<EX_SecurityCustomType>().Where<EX_SecurityCustomType>(i => i.Scope == RiskScope.FUTURE && i.CustomerID == this.RskRule.CustomerID).ToList<EX_SecurityCustomType>();
             }
             else if (LoginInfo.UserType != UserType.Trade && this.RskRule.ProductID == -1)
             {
-                this.CsrProductList = this.GetProductContainsFutureTradeUnit(this.RskRule.CustomerID).Select<CsrProduct, SelectorItem<CsrProduct>>((Func<CsrProduct, SelectorItem<CsrProduct>>)(i =>
+                this.CsrProductList = this.GetProductContainsFutureTradeUnit(this.RskRule.CustomerID).Select<CsrProduct, SelectorItem<CsrProduct>>(i =>
                {
                    SelectorItem<CsrProduct> selectorItem = new SelectorItem<CsrProduct>();
                    selectorItem.Content = i;
                    selectorItem.IsSelected = false;
                    return selectorItem;
-               })).ToDispatcherObservableCollection<SelectorItem<CsrProduct>>();
-                this.CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where<CsrAccount>((Func<CsrAccount, bool>)(i => i.AccountType == AccountType.Future && i.CustomerID == this.RskRule.CustomerID)).Select<CsrAccount, SelectorItem<CsrAccount>>((Func<CsrAccount, SelectorItem<CsrAccount>>)(i =>
+               }).ToDispatcherObservableCollection<SelectorItem<CsrProduct>>();
+                this.CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where<CsrAccount>(i => i.AccountType == AccountType.Future && i.CustomerID == this.RskRule.CustomerID).Select<CsrAccount, SelectorItem<CsrAccount>>(i =>
                {
                    SelectorItem<CsrAccount> selectorItem = new SelectorItem<CsrAccount>();
                    selectorItem.Content = i;
                    selectorItem.IsSelected = false;
                    return selectorItem;
-               })).ToList<SelectorItem<CsrAccount>>();
+               }).ToList<SelectorItem<CsrAccount>>();
                 // Non-customer users take custom types from FullSecurityCustomTypeList. It is
                 // filled only by the manager callback, and only if that arrives before this line
                 // runs.
-                this.ExSecurityCustomTypeList = this.FullSecurityCustomTypeList.Where<EX_SecurityCustomType>((Func<EX_SecurityCustomType, bool>)(i => i.Scope == RiskScope.FUTURE && i.CustomerID == this.RskRule.CustomerID)).ToList<EX_SecurityCustomType>();
+                this.ExSecurityCustomTypeList = this.FullSecurityCustomTypeList.Where<EX_SecurityCustomType>(i => i.Scope == RiskScope.FUTURE && i.CustomerID == this.RskRule.CustomerID).ToList<EX_SecurityCustomType>();
             }
             else if (LoginInfo.UserType != UserType.Trade && this.RskRule.ProductID != -1)
             {
                 this.CsrProductList = new DispatcherObservableCollection<SelectorItem<CsrProduct>>();
-                this.CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where<CsrAccount>((Func<CsrAccount, bool>)(i => i.AccountType == AccountType.Future && i.CustomerID == this.RskRule.CustomerID && i.ProductID == this.RskRule.ProductID)).Select<CsrAccount, SelectorItem<CsrAccount>>((Func<CsrAccount, SelectorItem<CsrAccount>>)(i =>
+                this.CsrAccountList = DataCoach.Instance.GetDataList<CsrAccount>().Where<CsrAccount>(i => i.AccountType == AccountType.Future && i.CustomerID == this.RskRule.CustomerID && i.ProductID == this.RskRule.ProductID).Select<CsrAccount, SelectorItem<CsrAccount>>(i =>
                {
                    SelectorItem<CsrAccount> selectorItem = new SelectorItem<CsrAccount>();
                    selectorItem.Content = i;
                    selectorItem.IsSelected = false;
                    return selectorItem;
-               })).ToList<SelectorItem<CsrAccount>>();
-                this.ExSecurityCustomTypeList = this.FullSecurityCustomTypeList.Where<EX_SecurityCustomType>((Func<EX_SecurityCustomType, bool>)(i => i.Scope == RiskScope.FUTURE && i.CustomerID == this.RskRule.CustomerID)).ToList<EX_SecurityCustomType>();
+               }).ToList<SelectorItem<CsrAccount>>();
+                this.ExSecurityCustomTypeList = this.FullSecurityCustomTypeList.Where<EX_SecurityCustomType>(i => i.Scope == RiskScope.FUTURE && i.CustomerID == this.RskRule.CustomerID).ToList<EX_SecurityCustomType>();
             }
             this.ExFutureTypeList = DataCoach.Instance.GetDataList<EX_FutureType>();
-            this.RskTemplateList = DataCoach.Instance.GetDataList<RskTemplate>().Where<RskTemplate>((Func<RskTemplate, bool>)(i => i.TypeCode == this.RskRule.TypeCode)).OrderBy<RskTemplate, string>((Func<RskTemplate, string>)(i => i.TemplateCode)).ToList<RskTemplate>();
+            this.RskTemplateList = DataCoach.Instance.GetDataList<RskTemplate>().Where<RskTemplate>(i => i.TypeCode == this.RskRule.TypeCode).OrderBy<RskTemplate, string>(i => i.TemplateCode).ToList<RskTemplate>();
             // Exchange future types are given CustomerID -1 and the CSRFutures source, so they can
             // be told apart from customer custom types, which keep their real CustomerID.
-            List<CommonSecurityType> futureTypes = this.ExFutureTypeList.ConvertAll<CommonSecurityType>((Converter<EX_FutureType, CommonSecurityType>)(i => new CommonSecurityType()
+            List<CommonSecurityType> futureTypes = this.ExFutureTypeList.ConvertAll<CommonSecurityType>(i => new CommonSecurityType()
             {
                 Code = i.FutureProductID.ToString(),
                 Name = i.FutureProductName,
                 CustomerID = -1,
                 SecurityTypeSource = SecurityTypeSource.Common
-            }));
-            List<CommonSecurityType> customTypes = this.ExSecurityCustomTypeList.ConvertAll<CommonSecurityType>((Converter<EX_SecurityCustomType, CommonSecurityType>)(i => new CommonSecurityType()
+            });
+            List<CommonSecurityType> customTypes = this.ExSecurityCustomTypeList.ConvertAll<CommonSecurityType>(i => new CommonSecurityType()
             {
                 Code = i.CustomTypeCode,
                 Name = i.CustomTypeName,
                 SortCode = i.SortCode,
                 CustomerID = i.CustomerID,
                 SecurityTypeSource = SecurityTypeSource.Custom
-            }));
+            });
             // Order in the list is: exchange future types, customer custom types, contract types,
             // then main contract types. The contract and main contract entries use the enum name
             // as their Code.
-            this.CommonSecurityTypeList.AddRange((IEnumerable<SelectorItem<CommonSecurityType>>)futureTypes.ConvertAll<SelectorItem<CommonSecurityType>>((Converter<CommonSecurityType, SelectorItem<CommonSecurityType>>)(i => new SelectorItem<CommonSecurityType>()
+            this.CommonSecurityTypeList.AddRange(futureTypes.ConvertAll<SelectorItem<CommonSecurityType>>(i => new SelectorItem<CommonSecurityType>()
             {
                 Content = i,
                 IsSelected = false
-            })));
-            this.CommonSecurityTypeList.AddRange((IEnumerable<SelectorItem<CommonSecurityType>>)customTypes.ConvertAll<SelectorItem<CommonSecurityType>>((Converter<CommonSecurityType, SelectorItem<CommonSecurityType>>)(i => new SelectorItem<CommonSecurityType>()
+            }));
+            this.CommonSecurityTypeList.AddRange(customTypes.ConvertAll<SelectorItem<CommonSecurityType>>(i => new SelectorItem<CommonSecurityType>()
             {
                 Content = i,
                 IsSelected = false
-            })));
+            }));
             // The All member is left out of the selectable contract types, and likewise of the
             // main contract types below.
-            foreach (FutureContractType type in LinqExtend.Enums<FutureContractType>(this).Where<FutureContractType>((Func<FutureContractType, bool>)(x => x != FutureContractType.Unknown)))
+            foreach (FutureContractType type in LinqExtend.Enums<FutureContractType>(this).Where<FutureContractType>(x => x != FutureContractType.Unknown))
             {
                 CommonSecurityType commonSecurityType = new CommonSecurityType();
                 commonSecurityType.Code = type.ToString();
@@ -475,7 +475,7 @@ namespace GALRETRA.UI.Controls
                 commonSecurityType.SecurityTypeSource = SecurityTypeSource.ContractType;
                 this.CommonSecurityTypeList.Add(new SelectorItem<CommonSecurityType>(commonSecurityType));
             }
-            foreach (FutureMainContType mainContType in LinqExtend.Enums<FutureMainContType>(this).Where<FutureMainContType>((Func<FutureMainContType, bool>)(x => x != FutureMainContType.UNKNOWN)))
+            foreach (FutureMainContType mainContType in LinqExtend.Enums<FutureMainContType>(this).Where<FutureMainContType>(x => x != FutureMainContType.UNKNOWN))
             {
                 CommonSecurityType commonSecurityType = new CommonSecurityType();
                 commonSecurityType.Code = mainContType.ToString();
@@ -487,29 +487,29 @@ namespace GALRETRA.UI.Controls
             // The black list is a deep copy, so checking an item in one list never checks it in
             // the other.
             this.CommonSecurityTypeBlackList = this.CommonSecurityTypeList.DeepCloneJson<List<SelectorItem<CommonSecurityType>>>();
-            this.ActionRangeList = LinqExtend.Enums<RuleActionRange>(this).Select<RuleActionRange, SelectorItem<RuleActionRange>>((Func<RuleActionRange, SelectorItem<RuleActionRange>>)(i =>
+            this.ActionRangeList = LinqExtend.Enums<RuleActionRange>(this).Select<RuleActionRange, SelectorItem<RuleActionRange>>(i =>
            {
                SelectorItem<RuleActionRange> selectorItem = new SelectorItem<RuleActionRange>();
                selectorItem.Content = i;
                selectorItem.IsSelected = false;
                return selectorItem;
-           })).ToList<SelectorItem<RuleActionRange>>();
-            this.ControlTypeList = LinqExtend.Enums<RuleControlType>(this).Select<RuleControlType, SelectorItem<RuleControlType>>((Func<RuleControlType, SelectorItem<RuleControlType>>)(i =>
+           }).ToList<SelectorItem<RuleActionRange>>();
+            this.ControlTypeList = LinqExtend.Enums<RuleControlType>(this).Select<RuleControlType, SelectorItem<RuleControlType>>(i =>
            {
                SelectorItem<RuleControlType> selectorItem = new SelectorItem<RuleControlType>();
                selectorItem.Content = i;
                selectorItem.IsSelected = false;
                return selectorItem;
-           })).ToList<SelectorItem<RuleControlType>>();
+           }).ToList<SelectorItem<RuleControlType>>();
             // A symbol control type starts selected only when its name matches the template's
             // CalType name. The choice can be changed only for a CustomFuture template. Without a
             // template, nothing is selected or enabled.
-            this.SymbolControlTypeList = LinqExtend.Enums<RuleSymbolControlType>(this).Select<RuleSymbolControlType, SelectorEnableItem<RuleSymbolControlType>>((Func<RuleSymbolControlType, SelectorEnableItem<RuleSymbolControlType>>)(i => new SelectorEnableItem<RuleSymbolControlType>()
+            this.SymbolControlTypeList = LinqExtend.Enums<RuleSymbolControlType>(this).Select<RuleSymbolControlType, SelectorEnableItem<RuleSymbolControlType>>(i => new SelectorEnableItem<RuleSymbolControlType>()
             {
                 Content = i,
                 IsSelected = this.RskRule.RskTemplate != null && this.RskRule.RskTemplate.CalType.ToString() == i.ToString(),
                 IsEnabled = this.RskRule.RskTemplate != null && this.RskRule.RskTemplate.CalType == RuleCalType.Select
-            })).ToDispatcherObservableCollection<SelectorEnableItem<RuleSymbolControlType>>();
+            }).ToDispatcherObservableCollection<SelectorEnableItem<RuleSymbolControlType>>();
             if (this.RskRule.RskTemplate != null)
                 this.RuleCalType = this.RskRule.RskTemplate.CalType;
             // Every enum value is offered. The one that applies is loaded later by SetSymbolSets.
@@ -522,7 +522,7 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         public void OnSymBolSet(RskSymbolSet obj, DataOp? oper)
         {
-            if (obj == null || this.ExFutureList.FirstOrDefault<EX_FutureCommon>((Func<EX_FutureCommon, bool>)(x => x.MdSymbol == obj.MdSymbol)) == null)
+            if (obj == null || this.ExFutureList.FirstOrDefault<EX_FutureCommon>(x => x.MdSymbol == obj.MdSymbol) == null)
                 return;
             RuleSetType setType = obj.SetType;
             switch (setType)
@@ -600,9 +600,9 @@ namespace GALRETRA.UI.Controls
             }
             // One control type must be selected here. If none is, FirstOrDefault returns null and
             // reading Content throws.
-            this.RskRule.ControlType = ((IEnumerable<SelectorItem<RuleControlType>>)this.ControlTypeList).FirstOrDefault<SelectorItem<RuleControlType>>((Func<SelectorItem<RuleControlType>, bool>)(i => i.IsSelected)).Content;
+            this.RskRule.ControlType = this.ControlTypeList.FirstOrDefault<SelectorItem<RuleControlType>>(i => i.IsSelected).Content;
             // With no symbol control type selected, the enum default is stored.
-            this.RskRule.SymbolControlType = ((IEnumerable<SelectorEnableItem<RuleSymbolControlType>>)this.SymbolControlTypeList).FirstOrDefault<SelectorEnableItem<RuleSymbolControlType>>((Func<SelectorEnableItem<RuleSymbolControlType>, bool>)(i => i.IsSelected)) == null ? default(RuleSymbolControlType) : ((IEnumerable<SelectorEnableItem<RuleSymbolControlType>>)this.SymbolControlTypeList).FirstOrDefault<SelectorEnableItem<RuleSymbolControlType>>((Func<SelectorEnableItem<RuleSymbolControlType>, bool>)(i => i.IsSelected)).Content;
+            this.RskRule.SymbolControlType = this.SymbolControlTypeList.FirstOrDefault<SelectorEnableItem<RuleSymbolControlType>>(i => i.IsSelected) == null ? default(RuleSymbolControlType) : this.SymbolControlTypeList.FirstOrDefault<SelectorEnableItem<RuleSymbolControlType>>(i => i.IsSelected).Content;
         }
 
         protected virtual void SetModelSymbolSets()
@@ -613,7 +613,7 @@ namespace GALRETRA.UI.Controls
                 return;
             // The rule keeps a single Standard set. One is created if missing, and otherwise the
             // existing one is updated in place.
-            if (!Enumerable.Any<SymbolSet>((IEnumerable<SymbolSet>)this.RskRule.SymbolSets, (Func<SymbolSet, bool>)(i => i.SetType == RuleSetType.Normal)))
+            if (!Enumerable.Any<SymbolSet>(this.RskRule.SymbolSets, i => i.SetType == RuleSetType.Normal))
             {
                 SymbolSet symbolSet = new SymbolSet()
                 {
@@ -639,7 +639,7 @@ namespace GALRETRA.UI.Controls
             }
             else
             {
-                SymbolSet symbolSet = this.RskRule.SymbolSets.FirstOrDefault<SymbolSet>((Func<SymbolSet, bool>)(i => i.SetType == RuleSetType.Normal));
+                SymbolSet symbolSet = this.RskRule.SymbolSets.FirstOrDefault<SymbolSet>(i => i.SetType == RuleSetType.Normal);
                 symbolSet.ValueType = this.IsStandType ? RuleSetValueType.Category : RuleSetValueType.Symbols;
                 // The types are cleared before they are re-added, so unchecked categories do not
                 // stay in the set.
@@ -669,7 +669,7 @@ namespace GALRETRA.UI.Controls
             }
             else
             {
-                this.RuleDomainTypeList = Enumerable.Where<RuleDomainType>(LinqExtend.Enums<RuleDomainType>(this), (Func<RuleDomainType, bool>)(i => i == RuleDomainType.Account)).ToList<RuleDomainType>();
+                this.RuleDomainTypeList = Enumerable.Where<RuleDomainType>(LinqExtend.Enums<RuleDomainType>(this), i => i == RuleDomainType.Account).ToList<RuleDomainType>();
             }
         }
 
@@ -686,7 +686,7 @@ namespace GALRETRA.UI.Controls
                     // The backing field is set through Set rather than through
                     // SelectedRuleSetValueType. Loading a saved rule therefore skips the queued
                     // prompt that would clear the current set.
-                    this.Set<RuleSetValueType>((Expression<Func<RuleSetValueType>>)(() => this.SelectedRuleSetValueType), ref this.ruleSetValueType, symbolSet.ValueType);
+                    this.Set<RuleSetValueType>(() => this.SelectedRuleSetValueType, ref this.ruleSetValueType, symbolSet.ValueType);
                     if (symbolSet.ValueType == RuleSetValueType.Category)
                     {
                         this.IsStandType = true;
@@ -697,8 +697,8 @@ namespace GALRETRA.UI.Controls
                             // Saved type codes are matched on Code alone. A code missing from the
                             // list is skipped, and when codes repeat across sources, the first
                             // match is checked.
-                            if (((IEnumerable<SelectorItem<CommonSecurityType>>)this.CommonSecurityTypeList).Any<SelectorItem<CommonSecurityType>>((Func<SelectorItem<CommonSecurityType>, bool>)(i => rskSecurityType.TypeCode == i.Content.Code)))
-                                ((IEnumerable<SelectorItem<CommonSecurityType>>)this.CommonSecurityTypeList).FirstOrDefault<SelectorItem<CommonSecurityType>>((Func<SelectorItem<CommonSecurityType>, bool>)(i => rskSecurityType.TypeCode == i.Content.Code)).IsSelected = true;
+                            if (this.CommonSecurityTypeList.Any<SelectorItem<CommonSecurityType>>(i => rskSecurityType.TypeCode == i.Content.Code))
+                                this.CommonSecurityTypeList.FirstOrDefault<SelectorItem<CommonSecurityType>>(i => rskSecurityType.TypeCode == i.Content.Code).IsSelected = true;
                         }
                     }
                     else
@@ -712,7 +712,7 @@ namespace GALRETRA.UI.Controls
                         {
                             if (set.SetType == symbolSet.SetType)
                             {
-                                EX_FutureCommon data = this.ExFutureList.FirstOrDefault<EX_FutureCommon>((Func<EX_FutureCommon, bool>)(i => i.MdSymbol == set.MdSymbol));
+                                EX_FutureCommon data = this.ExFutureList.FirstOrDefault<EX_FutureCommon>(i => i.MdSymbol == set.MdSymbol);
                                 if (data != null)
                                     this.RskRule.Futures.Add(data);
                             }
@@ -730,13 +730,13 @@ namespace GALRETRA.UI.Controls
         {
             if (!(e.PropertyName == "RskTemplate"))
                 return;
-            this.SymbolControlTypeList.ForEach((Action<SelectorEnableItem<RuleSymbolControlType>>)(i =>
+            this.SymbolControlTypeList.ForEach(i =>
            {
                i.IsSelected = this.RskRule.RskTemplate != null && this.RskRule.RskTemplate.CalType.ToString() == i.Content.ToString();
                i.IsEnabled = this.RskRule.RskTemplate != null && this.RskRule.RskTemplate.CalType == RuleCalType.Select;
-           }));
-            if (Enumerable.All<SelectorEnableItem<RuleSymbolControlType>>((IEnumerable<SelectorEnableItem<RuleSymbolControlType>>)this.SymbolControlTypeList, (Func<SelectorEnableItem<RuleSymbolControlType>, bool>)(x => !x.IsSelected)))
-                ((IEnumerable<SelectorEnableItem<RuleSymbolControlType>>)this.SymbolControlTypeList).FirstOrDefault<SelectorEnableItem<RuleSymbolControlType>>((Func<SelectorEnableItem<RuleSymbolControlType>, bool>)(i => i.Content == this.RskRule.SymbolControlType)).IsSelected = true;
+           });
+            if (Enumerable.All<SelectorEnableItem<RuleSymbolControlType>>(this.SymbolControlTypeList, x => !x.IsSelected))
+                this.SymbolControlTypeList.FirstOrDefault<SelectorEnableItem<RuleSymbolControlType>>(i => i.Content == this.RskRule.SymbolControlType).IsSelected = true;
             // This assumes a template is still set once the change is raised.
             this.RuleCalType = this.RskRule.RskTemplate.CalType;
         }
@@ -754,7 +754,7 @@ namespace GALRETRA.UI.Controls
                 case RuleSetType.Black:
                     // A repeated MdSymbol is refused with a toast before any server call, so one
                     // contract cannot be added twice.
-                    if (this.RskRule.Futures.Any<EX_FutureCommon>((Func<EX_FutureCommon, bool>)(i => i.MdSymbol == this.Future.MdSymbol)))
+                    if (this.RskRule.Futures.Any<EX_FutureCommon>(i => i.MdSymbol == this.Future.MdSymbol))
                     {
                         Toast.Show("已经添加相同[证券标的],添加失败!");
                         break;
@@ -773,7 +773,7 @@ namespace GALRETRA.UI.Controls
                     this.RskRule.Futures.Add(this.Future);
                     break;
                 case RuleSetType.White:
-                    if (this.RskRule.FuturesOther.Any<EX_FutureCommon>((Func<EX_FutureCommon, bool>)(i => i.MdSymbol == this.FutureOther.MdSymbol)))
+                    if (this.RskRule.FuturesOther.Any<EX_FutureCommon>(i => i.MdSymbol == this.FutureOther.MdSymbol))
                     {
                         Toast.Show("已经添加相同[证券标的],添加失败!");
                         break;
@@ -815,17 +815,17 @@ namespace GALRETRA.UI.Controls
             {
                 case RuleSetType.Normal:
                 case RuleSetType.Black:
-                    exFutureCommon = this.RskRule.Futures.FirstOrDefault<EX_FutureCommon>((Func<EX_FutureCommon, bool>)(i => i.MdSymbol == this.SelectedFuture.MdSymbol));
+                    exFutureCommon = this.RskRule.Futures.FirstOrDefault<EX_FutureCommon>(i => i.MdSymbol == this.SelectedFuture.MdSymbol);
                     this.RskRule.Futures.Remove(exFutureCommon);
                     break;
                 case RuleSetType.White:
-                    exFutureCommon = this.RskRule.FuturesOther.FirstOrDefault<EX_FutureCommon>((Func<EX_FutureCommon, bool>)(i => i.MdSymbol == this.SelectedFutureOther.MdSymbol));
+                    exFutureCommon = this.RskRule.FuturesOther.FirstOrDefault<EX_FutureCommon>(i => i.MdSymbol == this.SelectedFutureOther.MdSymbol);
                     this.RskRule.FuturesOther.Remove(exFutureCommon);
                     break;
             }
             if (this.RskRule.RuleID == 0 || exFutureCommon == null)
                 return;
-            RskSymbolSet rskSymbolSet = DataCoach.Instance.GetDataList<RskSymbolSet>().FirstOrDefault<RskSymbolSet>((Func<RskSymbolSet, bool>)(i => i.MdSymbol == exFutureCommon.MdSymbol && i.RuleID == this.RskRule.RuleID && i.CustomerID == this.RskRule.CustomerID && i.SetType == ruleSetType));
+            RskSymbolSet rskSymbolSet = DataCoach.Instance.GetDataList<RskSymbolSet>().FirstOrDefault<RskSymbolSet>(i => i.MdSymbol == exFutureCommon.MdSymbol && i.RuleID == this.RskRule.RuleID && i.CustomerID == this.RskRule.CustomerID && i.SetType == ruleSetType);
             if (rskSymbolSet == null)
                 return;
             HttpChannel.DeleteRskSymbolSet(rskSymbolSet);
@@ -838,7 +838,7 @@ namespace GALRETRA.UI.Controls
         /// ordered by where the filter occurs and then by symbol, so for the filter "05", "05X"
         /// sorts before "A05". Page 2 with size 20 skips 40 items.
         /// </summary>
-        private IList DoFutureCallBack(string filter, int pageNum, int pageSize) => (IList)this.ExFutureList.Where<EX_FutureCommon>((Func<EX_FutureCommon, bool>)(i => filter.IsEmpty<char>() || i.MdSymbol.Contains(filter))).OrderBy<EX_FutureCommon, int>((Func<EX_FutureCommon, int>)(i => i.MdSymbol.IndexOf(filter))).ThenBy<EX_FutureCommon, string>((Func<EX_FutureCommon, string>)(i => i.MdSymbol)).Skip<EX_FutureCommon>(pageNum * pageSize).Take<EX_FutureCommon>(pageSize).ToList<EX_FutureCommon>();
+        private IList DoFutureCallBack(string filter, int pageNum, int pageSize) => this.ExFutureList.Where<EX_FutureCommon>(i => filter.IsEmpty<char>() || i.MdSymbol.Contains(filter)).OrderBy<EX_FutureCommon, int>(i => i.MdSymbol.IndexOf(filter)).ThenBy<EX_FutureCommon, string>(i => i.MdSymbol).Skip<EX_FutureCommon>(pageNum * pageSize).Take<EX_FutureCommon>(pageSize).ToList<EX_FutureCommon>();
 
         private void DoModifyThreshold(RuleThreshold item)
         {
@@ -876,13 +876,13 @@ namespace GALRETRA.UI.Controls
             List<CsrAccount> accounts = DataCoach.Instance.GetDataList<CsrAccount>();
             if (accounts.IsNullOrEmpty<CsrAccount>())
                 return new List<CsrProduct>();
-            List<CsrAccount> futureAccounts = accounts.Where<CsrAccount>((Func<CsrAccount, bool>)(x => x.CustomerID == customerId && x.AccountType == AccountType.Future)).ToList<CsrAccount>();
+            List<CsrAccount> futureAccounts = accounts.Where<CsrAccount>(x => x.CustomerID == customerId && x.AccountType == AccountType.Future).ToList<CsrAccount>();
             List<CsrProduct> dataList = DataCoach.Instance.GetDataList<CsrProduct>();
             List<CsrProduct> productContainsFutureTradeUnit = new List<CsrProduct>();
             foreach (CsrAccount csrAccount in futureAccounts)
             {
                 int aid = csrAccount.ProductID;
-                CsrProduct data = dataList.FirstOrDefault<CsrProduct>((Func<CsrProduct, bool>)(x => x.ProductID == aid));
+                CsrProduct data = dataList.FirstOrDefault<CsrProduct>(x => x.ProductID == aid);
                 if (data != null)
                     productContainsFutureTradeUnit.Add(data);
             }
@@ -891,7 +891,7 @@ namespace GALRETRA.UI.Controls
 
         private void InitCommand()
         {
-            this.AddSymbolCommand = new RelayCommand<RuleSetType>((Action<RuleSetType>)(i => this.DoAddSymbol(i)), (Func<RuleSetType, bool>)(i =>
+            this.AddSymbolCommand = new RelayCommand<RuleSetType>(i => this.DoAddSymbol(i), i =>
            {
                switch (i)
                {
@@ -903,8 +903,8 @@ namespace GALRETRA.UI.Controls
                    default:
                        return true;
                }
-           }) ,0);
-            this.DeleteSymbolCommand = new RelayCommand<RuleSetType>((Action<RuleSetType>)(i => this.DoDeleteSymbol(i)), (Func<RuleSetType, bool>)(i =>
+           }, 0);
+            this.DeleteSymbolCommand = new RelayCommand<RuleSetType>(i => this.DoDeleteSymbol(i), i =>
            {
                switch (i)
                {
@@ -916,26 +916,26 @@ namespace GALRETRA.UI.Controls
                    default:
                        return true;
                }
-           }), 0);
-            this.AddThresholdCommand = new RelayCommand((Action)(() => this.DoAddThreshold(new RuleThreshold())), (Func<bool>)null, 0);
+           }, 0);
+            this.AddThresholdCommand = new RelayCommand(() => this.DoAddThreshold(new RuleThreshold()), null, 0);
             // A deep copy is passed to the editor, so changes leave the listed threshold as it is
             // until it is swapped in.
-            this.ModifyThresholdCommand = new RelayCommand((Action)(() => this.DoModifyThreshold(this.RuleThreshold.DeepCloneJson<RuleThreshold>())), (Func<bool>)(() => this.RuleThreshold != null), 0);
-            this.DeleteThresholdCommand = new RelayCommand((Action)(() => this.DoDeleteThreshold(this.RuleThreshold)), (Func<bool>)(() => this.RuleThreshold != null), 0);
+            this.ModifyThresholdCommand = new RelayCommand(() => this.DoModifyThreshold(this.RuleThreshold.DeepCloneJson<RuleThreshold>()), () => this.RuleThreshold != null, 0);
+            this.DeleteThresholdCommand = new RelayCommand(() => this.DoDeleteThreshold(this.RuleThreshold), () => this.RuleThreshold != null, 0);
             this.FutureCallBack = new CallBackCommand(new CallBackFunc(this.DoFutureCallBack));
             this.SaveCommand = new RelayCommand<Window>(new Action<Window>(this.DoSave), 0);
             this.CancelCommand = new RelayCommand<Window>(new Action<Window>(this.DoCancel), 0);
-            this.AddJointMutexRuleCommand = new RelayCommand<JointMutexType>((Action<JointMutexType>)(i =>
+            this.AddJointMutexRuleCommand = new RelayCommand<JointMutexType>(i =>
            {
                // Only one associated rule of each kind is allowed, so a second Joint or Mutual
                // link is refused.
-               if (this.RskRule.AssociationProperty.JointMutexRskRuleList.Any<JointMutexRskRule>((Func<JointMutexRskRule, bool>)(j => j.JointMutexType == i)))
+               if (this.RskRule.AssociationProperty.JointMutexRskRuleList.Any<JointMutexRskRule>(j => j.JointMutexType == i))
                {
                    Toast.Show("已设置有[" + i.GetDescription<JointMutexType>(null, true) + "]风控，不能重复设置");
                }
                else
                {
-                   RskRule rskRule = WinEditorJointMutexRule.Show(this.RskRule, this.RskRule.AssociationProperty.JointMutexRskRuleList.FirstOrDefault<JointMutexRskRule>((Func<JointMutexRskRule, bool>)(j => j.JointMutexType == i))?.RskRule, i);
+                   RskRule rskRule = WinEditorJointMutexRule.Show(this.RskRule, this.RskRule.AssociationProperty.JointMutexRskRuleList.FirstOrDefault<JointMutexRskRule>(j => j.JointMutexType == i)?.RskRule, i);
                    if (rskRule == null)
                        return;
                    // The linked rule's ID goes into MutexRule or UnionRule, and the list entry is
@@ -943,7 +943,7 @@ namespace GALRETRA.UI.Controls
                    if (i == JointMutexType.Mutex)
                    {
                        this.RskRule.AssociationProperty.MutexRule = rskRule.RuleID;
-                       JointMutexRskRule mutexRskRule = this.RskRule.AssociationProperty.JointMutexRskRuleList.FirstOrDefault<JointMutexRskRule>((Func<JointMutexRskRule, bool>)(j => j.JointMutexType == i));
+                       JointMutexRskRule mutexRskRule = this.RskRule.AssociationProperty.JointMutexRskRuleList.FirstOrDefault<JointMutexRskRule>(j => j.JointMutexType == i);
                        if (mutexRskRule != null)
                        {
                            mutexRskRule.RskRule = rskRule;
@@ -958,7 +958,7 @@ namespace GALRETRA.UI.Controls
                        if (i != JointMutexType.Joint)
                            return;
                        this.RskRule.AssociationProperty.UnionRule = rskRule.RuleID;
-                       JointMutexRskRule jointRskRule = this.RskRule.AssociationProperty.JointMutexRskRuleList.FirstOrDefault<JointMutexRskRule>((Func<JointMutexRskRule, bool>)(j => j.JointMutexType == i));
+                       JointMutexRskRule jointRskRule = this.RskRule.AssociationProperty.JointMutexRskRuleList.FirstOrDefault<JointMutexRskRule>(j => j.JointMutexType == i);
                        if (jointRskRule != null)
                        {
                            jointRskRule.RskRule = rskRule;
@@ -969,8 +969,8 @@ namespace GALRETRA.UI.Controls
                        }
                    }
                }
-           }) , 0);
-            this.DeleteJointMutualCommand = new RelayCommand((Action)(() =>
+           }, 0);
+            this.DeleteJointMutualCommand = new RelayCommand(() =>
            {
                // The ID field is cleared together with removing the list entry. Otherwise
                // InitRuleAssociation would add the entry again the next time the editor opens.
@@ -984,8 +984,8 @@ namespace GALRETRA.UI.Controls
                        break;
                }
                // The entry is matched by kind and by linked rule ID, not by reference.
-               this.RskRule.AssociationProperty.JointMutexRskRuleList.Remove(this.RskRule.AssociationProperty.JointMutexRskRuleList.FirstOrDefault<JointMutexRskRule>((Func<JointMutexRskRule, bool>)(i => i.JointMutexType == this.SelectedJointMutexRskRule.JointMutexType && i.RskRule?.RuleID == this.SelectedJointMutexRskRule.RskRule?.RuleID)));
-           }), (Func<bool>)(() => this.SelectedJointMutexRskRule != null), 0);
+               this.RskRule.AssociationProperty.JointMutexRskRuleList.Remove(this.RskRule.AssociationProperty.JointMutexRskRuleList.FirstOrDefault<JointMutexRskRule>(i => i.JointMutexType == this.SelectedJointMutexRskRule.JointMutexType && i.RskRule?.RuleID == this.SelectedJointMutexRskRule.RskRule?.RuleID));
+           }, () => this.SelectedJointMutexRskRule != null, 0);
         }
 
         /// <summary>
@@ -996,13 +996,13 @@ namespace GALRETRA.UI.Controls
         private void InitRuleAssociation()
         {
             List<RskRule> dataList = DataCoach.Instance.GetDataList<RskRule>();
-            if (this.RskRule.AssociationProperty.MutexRule > 0 && !this.RskRule.AssociationProperty.JointMutexRskRuleList.Any<JointMutexRskRule>((Func<JointMutexRskRule, bool>)(i => i.JointMutexType == JointMutexType.Mutex)))
-                this.RskRule.AssociationProperty.JointMutexRskRuleList.Add(new JointMutexRskRule(JointMutexType.Mutex, dataList.FirstOrDefault<RskRule>((Func<RskRule, bool>)(i => i.RuleID == this.RskRule.AssociationProperty.MutexRule))));
+            if (this.RskRule.AssociationProperty.MutexRule > 0 && !this.RskRule.AssociationProperty.JointMutexRskRuleList.Any<JointMutexRskRule>(i => i.JointMutexType == JointMutexType.Mutex))
+                this.RskRule.AssociationProperty.JointMutexRskRuleList.Add(new JointMutexRskRule(JointMutexType.Mutex, dataList.FirstOrDefault<RskRule>(i => i.RuleID == this.RskRule.AssociationProperty.MutexRule)));
             if (this.RskRule.AssociationProperty.UnionRule <= 0)
                 return;
-            if (this.RskRule.AssociationProperty.JointMutexRskRuleList.Any<JointMutexRskRule>((Func<JointMutexRskRule, bool>)(i => i.JointMutexType == JointMutexType.Joint)))
+            if (this.RskRule.AssociationProperty.JointMutexRskRuleList.Any<JointMutexRskRule>(i => i.JointMutexType == JointMutexType.Joint))
                 return;
-            this.RskRule.AssociationProperty.JointMutexRskRuleList.Add(new JointMutexRskRule(JointMutexType.Joint, dataList.FirstOrDefault<RskRule>((Func<RskRule, bool>)(i => i.RuleID == this.RskRule.AssociationProperty.UnionRule))));
+            this.RskRule.AssociationProperty.JointMutexRskRuleList.Add(new JointMutexRskRule(JointMutexType.Joint, dataList.FirstOrDefault<RskRule>(i => i.RuleID == this.RskRule.AssociationProperty.UnionRule)));
         }
 
         private void OnFullSecurityCustomType(List<FullSecurityCustomType> obj)
@@ -1010,7 +1010,7 @@ namespace GALRETRA.UI.Controls
             // The list is cleared and filled again in place, not replaced, so that existing
             // references to it see the new contents.
             this.FullSecurityCustomTypeList.Clear();
-            this.FullSecurityCustomTypeList.AddRange((IEnumerable<EX_SecurityCustomType>)obj);
+            this.FullSecurityCustomTypeList.AddRange(obj);
         }
 
         private void OnSelectedRuleSetValueType()
@@ -1022,11 +1022,11 @@ namespace GALRETRA.UI.Controls
             // The user is asked to confirm only when something would be lost: a checked security
             // category or at least one contract in Futures. With nothing selected, the switch goes
             // ahead without a prompt.
-            if (Enumerable.Any<SelectorItem<CommonSecurityType>>((IEnumerable<SelectorItem<CommonSecurityType>>)this.CommonSecurityTypeList, (Func<SelectorItem<CommonSecurityType>, bool>)(i => i.IsSelected)) || !this.RskRule.Futures.IsEmpty<EX_FutureCommon>())
+            if (Enumerable.Any<SelectorItem<CommonSecurityType>>(this.CommonSecurityTypeList, i => i.IsSelected) || !this.RskRule.Futures.IsEmpty<EX_FutureCommon>())
             {
-                if (MessageBoxEx.Show("当前集合不为空,是否确认切换,切换后当前集合清空？", MessageBoxButton.OKCancel, MessageBoxImage.Asterisk, MessageBoxResult.None, MessageBoxOptions.None, (Action)null, SizeToContent.Manual) == MessageBoxResult.OK)
+                if (MessageBoxEx.Show("当前集合不为空,是否确认切换,切换后当前集合清空？", MessageBoxButton.OKCancel, MessageBoxImage.Asterisk, MessageBoxResult.None, MessageBoxOptions.None, null, SizeToContent.Manual) == MessageBoxResult.OK)
                 {
-                    this.CommonSecurityTypeList.ForEach((Action<SelectorItem<CommonSecurityType>>)(i => i.IsSelected = false));
+                    this.CommonSecurityTypeList.ForEach(i => i.IsSelected = false);
                     // For a rule that already exists on the server, each contract's stored symbol
                     // set row, except NotStand rows, is deleted on the server before the local
                     // list is cleared. When IsAddRule is true, only the local list is cleared.
@@ -1035,7 +1035,7 @@ namespace GALRETRA.UI.Controls
                         foreach (EX_FutureCommon future in this.RskRule.Futures)
                         {
                             EX_FutureCommon item = future;
-                            RskSymbolSet rskSymbolSet = DataCoach.Instance.GetDataList<RskSymbolSet>().Distinct<RskSymbolSet>().FirstOrDefault<RskSymbolSet>((Func<RskSymbolSet, bool>)(i => i.MdSymbol == item.MdSymbol && i.RuleID == this.RskRule.RuleID && i.CustomerID == this.RskRule.CustomerID && i.SetType != RuleSetType.White));
+                            RskSymbolSet rskSymbolSet = DataCoach.Instance.GetDataList<RskSymbolSet>().Distinct<RskSymbolSet>().FirstOrDefault<RskSymbolSet>(i => i.MdSymbol == item.MdSymbol && i.RuleID == this.RskRule.RuleID && i.CustomerID == this.RskRule.CustomerID && i.SetType != RuleSetType.White);
                             if (rskSymbolSet != null)
                                 HttpChannel.DeleteRskSymbolSet(rskSymbolSet);
                         }
@@ -1048,7 +1048,7 @@ namespace GALRETRA.UI.Controls
                     // would queue this handler again. The change event then moves the bound
                     // selector back to the old value.
                     this.ruleSetValueType = this.lastRuleSetValueType;
-                    this.RaisePropertyChanged<RuleSetValueType>((Expression<Func<RuleSetValueType>>)(() => this.SelectedRuleSetValueType));
+                    this.RaisePropertyChanged<RuleSetValueType>(() => this.SelectedRuleSetValueType);
                 }
             }
             // The two visibility flags are always opposite, and they follow the value left after

@@ -210,14 +210,14 @@ namespace GALRETRA.UI.Controls
                 // Detaches from the old rule so a replaced rule no longer drives this view model.
                 if (rskRule != null)
                 {
-                    ((NotifyPropertyChanged)rskRule).PropertyChanged -= RskRule_PropertyChanged;
+                    rskRule.PropertyChanged -= RskRule_PropertyChanged;
                 }
 
                 Set(() => RskRule, ref rskRule, value);
                 if (value != null)
                 {
-                    ((NotifyPropertyChanged)value).PropertyChanged -= RskRule_PropertyChanged;
-                    ((NotifyPropertyChanged)value).PropertyChanged += RskRule_PropertyChanged;
+                    value.PropertyChanged -= RskRule_PropertyChanged;
+                    value.PropertyChanged += RskRule_PropertyChanged;
                 }
             }
         }

@@ -126,7 +126,7 @@ namespace GALRETRA.UI.Controls
                                     // Rounding adds a lot only when the remainder is at least half
                                     // a lot: 1,250 → 1,300, 1,249 → 1,200. Any other rounding mode
                                     // keeps the truncated value.
-                                    rounded += (int)((double)(volume % lotSize) / lotSize >= 0.5 ? 1 : 0) * lotSize;
+                                    rounded += ((double)(volume % lotSize) / lotSize >= 0.5 ? 1 : 0) * lotSize;
                                     break;
                             }
                             volume = rounded;

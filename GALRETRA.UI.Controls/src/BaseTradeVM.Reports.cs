@@ -60,7 +60,7 @@ namespace GALRETRA.UI.Controls
                 // The selection is restored by OrderID only when replacing the list cleared it.
                 if (sel.HasValue && SelectedTraClientOrderAlgo == null)
                 {
-                    SelectedTraClientOrderAlgo = ((IEnumerable<OrderInfo>)TraClientAlgoOrderComCollection.Children).FirstOrDefault((OrderInfo i) => i.TRXOrderReport.OrderID == sel);
+                    SelectedTraClientOrderAlgo = TraClientAlgoOrderComCollection.Children.FirstOrDefault((OrderInfo i) => i.TRXOrderReport.OrderID == sel);
                 }
                 if (!sels.IsEmpty())
                 {
@@ -197,7 +197,7 @@ namespace GALRETRA.UI.Controls
                                                         Side = i.Key.Side,
                                                         Symbol = i.Key.Symbol,
                                                         TradeAmount = i.Sum((TradeReport j) => j.TRXTradeReport.TradeAmount),
-                                                        TradePrice = i.Sum((TradeReport j) => j.TRXTradeReport.TradeAmount) / (double)i.Sum((TradeReport j) => j.TRXTradeReport.TradeQuantity),
+                                                        TradePrice = i.Sum((TradeReport j) => j.TRXTradeReport.TradeAmount) / i.Sum((TradeReport j) => j.TRXTradeReport.TradeQuantity),
                                                         TradeQuantity = i.Sum((TradeReport j) => j.TRXTradeReport.TradeQuantity),
                                                         TradeTime = i.Key.Date,
                                                         TradeUnit = i.Key.TradeUnit
@@ -226,7 +226,7 @@ namespace GALRETRA.UI.Controls
                                                       Side = i.Key.Side,
                                                       Symbol = i.Key.Symbol,
                                                       TradeAmount = i.Sum((TradeReport j) => j.TRXTradeReport.TradeAmount),
-                                                      TradePrice = i.Sum((TradeReport j) => j.TRXTradeReport.TradeAmount) / (double)i.Sum((TradeReport j) => j.TRXTradeReport.TradeQuantity),
+                                                      TradePrice = i.Sum((TradeReport j) => j.TRXTradeReport.TradeAmount) / i.Sum((TradeReport j) => j.TRXTradeReport.TradeQuantity),
                                                       TradeQuantity = i.Sum((TradeReport j) => j.TRXTradeReport.TradeQuantity),
                                                       TradeTime = i.Key.Date,
                                                       TradeUnit = i.Key.TradeUnit

@@ -365,7 +365,7 @@ namespace GALRETRA.UI.Controls
                     // Legs without a positive price are valued at the latest market price. A leg
                     // with neither gives null, and Sum skips nulls, so that leg adds nothing to
                     // its side's total.
-                    return $@"合计:[{SelectedBasket.Children.Count():N0}]笔  {string.Join("  ", SelectedBasket.Children.GroupBy(i => i.TRXSide).Select(i => $"{ i.Key.GetDescription()}金额:[{i.Sum(j => { double quantity = j.Quantity; double? price = j.Price > 0 ? (double?)j.Price : j.MarketData?.LastPrice; return price == null ? null : (quantity * price); }):N2}]元"))}(市价单按最新价格进行预估)";
+                    return $@"合计:[{SelectedBasket.Children.Count():N0}]笔  {string.Join("  ", SelectedBasket.Children.GroupBy(i => i.TRXSide).Select(i => $"{ i.Key.GetDescription()}金额:[{i.Sum(j => { double quantity = j.Quantity; double? price = j.Price > 0 ? j.Price : j.MarketData?.LastPrice; return price == null ? null : (quantity * price); }):N2}]元"))}(市价单按最新价格进行预估)";
                 }
             }
         }
@@ -1363,10 +1363,10 @@ namespace GALRETRA.UI.Controls
                     // Every leg, old and new, gets the same whole-number share of the basket
                     // amount, with the fraction dropped. For example, 10001 over 3 existing legs
                     // plus the new one gives 2500 each. The remainder is never allocated.
-                    NewOrderTemplate.Amount = (double)(long)(CurrentTemplate.Amount / count);
+                    NewOrderTemplate.Amount = (long)(CurrentTemplate.Amount / count);
                     CurrentTemplate.Children.ForEach(i =>
                     {
-                        i.Amount = (double)(long)(CurrentTemplate.Amount / count);
+                        i.Amount = (long)(CurrentTemplate.Amount / count);
                     });
                     break;
             }

@@ -95,7 +95,7 @@ namespace GALRETRA.UI.Controls {
                 HttpChannel.NormalOrders(new com.galretra.api.TRXSingleOrderEx {
                     CreditPositionType = leg.PositionType,
                     ExtraTradingType = this.extraTrading,
-                    Market = (com.galretra.api.TRXMarket) leg.MarketType,
+                    Market = leg.MarketType,
                     Price = leg.Price,
                     PriceType = leg.GetPriceType(),
                     Quantity = leg.Quantity,

@@ -70,7 +70,7 @@ namespace GALRETRA.UI.Controls
             {
                 if (this.cancelCommand == null)
                 {
-                    this.cancelCommand = new RelayCommand((System.Action)this.Cancel);
+                    this.cancelCommand = new RelayCommand(this.Cancel);
                 }
 
                 return this.cancelCommand;
@@ -83,7 +83,7 @@ namespace GALRETRA.UI.Controls
             {
                 if (this.sureCommand == null)
                 {
-                    this.sureCommand = new RelayCommand((System.Action)this.Sure);
+                    this.sureCommand = new RelayCommand(this.Sure);
                 }
 
                 return this.sureCommand;

@@ -104,7 +104,7 @@ namespace GALRETRA.UI.Controls
                 {
                     // Created on first read with a filter that accepts every item. The position
                     // and trade report view models below follow the same pattern.
-                    this.orderInfoViewModel = new OrderInfoViewModel((Func<OrderInfo, bool>)(x => true));
+                    this.orderInfoViewModel = new OrderInfoViewModel(x => true);
                 }
                 return this.orderInfoViewModel;
             }
@@ -120,7 +120,7 @@ namespace GALRETRA.UI.Controls
             {
                 if (this.positionViewModel == null)
                 {
-                    this.positionViewModel = new PositionViewModel((Func<object, bool>)(x => true));
+                    this.positionViewModel = new PositionViewModel(x => true);
                 }
                 return this.positionViewModel;
             }
@@ -186,7 +186,7 @@ namespace GALRETRA.UI.Controls
             {
                 if (this.tradeReportViewModel == null)
                 {
-                    this.tradeReportViewModel = new TradeReportViewModel((Func<TRXTradeReport, bool>)(x => true));
+                    this.tradeReportViewModel = new TradeReportViewModel(x => true);
                 }
                 return this.tradeReportViewModel;
             }

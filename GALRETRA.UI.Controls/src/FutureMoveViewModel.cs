@@ -74,7 +74,7 @@ namespace GALRETRA.UI.Controls
                     // row. With no row selected, no order passes the filter.
                     orderInfoViewModel = new OrderInfoViewModel(x =>
                     {
-                        var rp = x.TRXOrderReport as TRXOrderReportEx;
+                        var rp = x.TRXOrderReport;
                         if (rp == null)
                         {
                             return false;

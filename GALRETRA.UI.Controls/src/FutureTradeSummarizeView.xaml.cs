@@ -119,7 +119,7 @@ namespace GALRETRA.UI.Controls
                 {
                     // The trade unit and hedge flag are turned into text separately, so each pair
                     // of values gives its own key prefix.
-                    var key = ((int)info.TradeUnit).ToString() + "_" + oi.TRXOrderReport.HedgeFlag.ToString() + "_" + info.Symbol + info.Market.ToString() + info.Side.ToString() + info.OpenClose.ToString();
+                    var key = info.TradeUnit.ToString() + "_" + oi.TRXOrderReport.HedgeFlag.ToString() + "_" + info.Symbol + info.Market.ToString() + info.Side.ToString() + info.OpenClose.ToString();
                     item = null;
                     if (dicts.ContainsKey(key))
                     {

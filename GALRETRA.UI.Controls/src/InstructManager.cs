@@ -175,7 +175,7 @@ namespace GALRETRA.UI.Controls {
 		}
 
 		private void OnOrderInfo(OrderInfo order, DataOp? op) {
-			var report = order.TRXOrderReport as TRXOrderReportEx;
+			var report = order.TRXOrderReport;
 			if (report == null || !instructMap.TryGetValue(report.InstructionID, out var model)) return;
 			model.Add(order);
 			if (!orderMap.ContainsKey(report.OrderID)) {

@@ -41,7 +41,7 @@ namespace GALRETRA.UI.Controls {
         private void DoApprovalAllCommand(Selectable<OrderInfo> obj) {
             foreach (var order in obj.Children) {
                 if (order.TRXOrderReport.ApprovalStatus == TRXApprovalStatus.PENDING_APPROVAL) {
-                    HttpChannel.ApproveOrder(order.TRXOrderReport.TradeUnit, (order as OrderInfo).TRXOrderReport.OrderID, TRXApprovalStatus.APPROVED, null);
+                    HttpChannel.ApproveOrder(order.TRXOrderReport.TradeUnit, order.TRXOrderReport.OrderID, TRXApprovalStatus.APPROVED, null);
                 }
             }
         }
@@ -51,7 +51,7 @@ namespace GALRETRA.UI.Controls {
         private void DoApprovalAllSureCommand(Selectable<OrderInfo> obj) {
             foreach (var order in obj.Children) {
                 if (order.TRXOrderReport.ApprovalStatus == TRXApprovalStatus.PENDING_APPROVAL) {
-                    HttpChannel.ApproveOrder(order.TRXOrderReport.TradeUnit, (order as OrderInfo).TRXOrderReport.OrderID, TRXApprovalStatus.APPROVED, null);
+                    HttpChannel.ApproveOrder(order.TRXOrderReport.TradeUnit, order.TRXOrderReport.OrderID, TRXApprovalStatus.APPROVED, null);
                 }
             }
         }
@@ -67,7 +67,7 @@ namespace GALRETRA.UI.Controls {
         /// </summary>
         private void DoApprovalSureCommand(Selectable<OrderInfo> obj) {
             foreach (var order in obj.Children.Where(i => i.IsSelected == true)) {
-                HttpChannel.ApproveOrder(order.TRXOrderReport.TradeUnit, (order as OrderInfo).TRXOrderReport.OrderID, TRXApprovalStatus.APPROVED, null);
+                HttpChannel.ApproveOrder(order.TRXOrderReport.TradeUnit, order.TRXOrderReport.OrderID, TRXApprovalStatus.APPROVED, null);
             }
         }
         /// <summary>

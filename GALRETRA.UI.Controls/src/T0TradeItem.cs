@@ -319,7 +319,7 @@ namespace GALRETRA.UI.Controls
                 case PriceChangUnit.Default:
                     // Default steps by the exchange tick, which is 0 when no trading rule was
                     // found, so the price does not move.
-                    increment = tickSize * (double)value;
+                    increment = tickSize * value;
                     break;
                 case PriceChangUnit.Fen:
                     increment = value / 100d;

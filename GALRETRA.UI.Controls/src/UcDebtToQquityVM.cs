@@ -33,7 +33,7 @@ namespace GALRETRA.UI.Controls
             }
             set
             {
-                this.Set<long>((System.Linq.Expressions.Expression<Func<long>>)(() => (long)this.CanConverterQty), ref this.canConverterQty, value, false);
+                this.Set<long>(() => this.CanConverterQty, ref this.canConverterQty, value, false);
             }
         }
 
@@ -101,7 +101,7 @@ namespace GALRETRA.UI.Controls
             // The position is looked up by the underlying symbol when the bond has one, falling
             // back to the bond's own symbol; a missing position yields zero, so the convertible
             // quantity is never left at a stale value.
-            this.CanConverterQty = DataCoach.Instance.GetPostion(LinqExtend.IsEmpty<char>((IEnumerable<char>)this.Stock.UnderlyingSymbol) ? this.Stock.Symbol : this.Stock.UnderlyingSymbol, this.SelectedTraSecFund.TRXBalance.TradeUnit, this.Stock.Destination.GetValueOrDefault(), TRXSide.UNKNOWN, TRXOptionPositionType.UnknownOptionPositionType)?.AvailableQty ?? 0L;
+            this.CanConverterQty = DataCoach.Instance.GetPostion(LinqExtend.IsEmpty<char>(this.Stock.UnderlyingSymbol) ? this.Stock.Symbol : this.Stock.UnderlyingSymbol, this.SelectedTraSecFund.TRXBalance.TradeUnit, this.Stock.Destination.GetValueOrDefault(), TRXSide.UNKNOWN, TRXOptionPositionType.UnknownOptionPositionType)?.AvailableQty ?? 0L;
         }
     }
 }

@@ -64,12 +64,12 @@ namespace GALRETRA.UI.Controls
             GALRETRA.UI.Framework.DataCoach.Instance.SubSingleEvent<com.cytatix.jalratra.common.netcomm.proto.ApplyingNewStockIPOResultList>(new Action<com.cytatix.jalratra.common.netcomm.proto.ApplyingNewStockIPOResultList, DataOp?>(this.OnApplyingNewStockIPOResult), false);
             GALRETRA.UI.Framework.DataCoach.Instance.SubSingleEvent<OrderInfo>(new Action<OrderInfo, DataOp?>(this.OnTRXOrderReport), false);
             GALRETRA.UI.Framework.DataCoach.Instance.SubSingleEvent<com.galretra.api.TRXTradeUnitConnStatusNotice>(new Action<com.galretra.api.TRXTradeUnitConnStatusNotice, DataOp?>(this.OnTRXTradeUnitConnStatusNotice), false);
-            this.IPOListCommand = new Utility.RelayCommand(new Action(this.DoIPOListCommand), (null as Func<bool>), Priority.Normal);
-            this.IPOCommand = new Utility.RelayCommand(new Action(this.DoIPOCommand), (null as Func<bool>), Priority.Normal);
-            this.CancelOrderCommand = new Utility.RelayCommand(new Action(this.DoCancelOrderCommand), (null as Func<bool>), Priority.Normal);
-            this.CancelAllOrderCommand = new Utility.RelayCommand(new Action(this.DoCancelAllOrderCommand), (null as Func<bool>), Priority.Normal);
-            this.NewStockMatchCommand = new Utility.RelayCommand(new Action(this.RequestsNewStockMatch), (null as Func<bool>), Priority.Normal);
-            this.ApplyingNewIPOCommand = new Utility.RelayCommand(new Action(this.RequestApplyingNewIPO), (null as Func<bool>), Priority.Normal);
+            this.IPOListCommand = new Utility.RelayCommand(new Action(this.DoIPOListCommand), null, Priority.Normal);
+            this.IPOCommand = new Utility.RelayCommand(new Action(this.DoIPOCommand), null, Priority.Normal);
+            this.CancelOrderCommand = new Utility.RelayCommand(new Action(this.DoCancelOrderCommand), null, Priority.Normal);
+            this.CancelAllOrderCommand = new Utility.RelayCommand(new Action(this.DoCancelAllOrderCommand), null, Priority.Normal);
+            this.NewStockMatchCommand = new Utility.RelayCommand(new Action(this.RequestsNewStockMatch), null, Priority.Normal);
+            this.ApplyingNewIPOCommand = new Utility.RelayCommand(new Action(this.RequestApplyingNewIPO), null, Priority.Normal);
             DataCoach.Instance.SubEvent<OrderInfo>(new System.Action<System.Collections.Generic.List<OrderInfo>>(OnTRXOrderReportList));
             // The first queries use the default date range. They read SelectedTraSecFund, so
             // they run only when a fund is already selected.
@@ -82,16 +82,16 @@ namespace GALRETRA.UI.Controls
             this.IPOCallBack = new CallBackCommand(new GALRETRA.UI.CSS.CallBackFunc(this.DoIPOCallBack));
             // The single-order quantity picker leaves out Min, while the bulk picker offers every
             // QuantityType.
-            this.QuantityTypes = ((IEnumerable<Models.QuantityType>)Utility.LinqExtend.Enums<Models.QuantityType>(this)).Where<Models.QuantityType>((Func<Models.QuantityType, bool>)(i => i != Models.QuantityType.Min)).ToList<Models.QuantityType>();
+            this.QuantityTypes = this.Enums<Models.QuantityType>().Where<Models.QuantityType>(i => i != Models.QuantityType.Min).ToList<Models.QuantityType>();
             this.PriceTypeList = Utility.LinqExtend.Enums<Models.OrderPriceType>(this).ToList<Models.OrderPriceType>();
             this.AllQuantityTypes = Utility.LinqExtend.Enums<Models.QuantityType>(this).ToList<Models.QuantityType>();
             // Per-offering quantity shortcuts need a chosen offering. The bulk price and quantity
             // shortcuts need a non empty offering list.
-            this.SetQuantity = new Utility.RelayCommand<Models.QuantityType>(new Action<Models.QuantityType>(this.DoSetQuantity), (Func<Models.QuantityType, bool>)(i => (object)this.PerIPO != null), Utility.Priority.Normal);
-            this.SetAllQuantity = new Utility.RelayCommand<Models.QuantityType>(new Action<Models.QuantityType>(this.DoSetAllQuantity), (Func<Models.QuantityType, bool>)(i => !Utility.LinqExtend.IsEmpty<CSS.SelectorItem<IPO>>((IEnumerable<CSS.SelectorItem<IPO>>)this.IPOList)), Utility.Priority.Normal);
-            this.SetAllPrice = new Utility.RelayCommand<Models.OrderPriceType>(new Action<Models.OrderPriceType>(this.DoSetAllPrice), (Func<Models.OrderPriceType, bool>)(i => !Utility.LinqExtend.IsEmpty<CSS.SelectorItem<IPO>>((IEnumerable<CSS.SelectorItem<IPO>>)this.IPOList)), Utility.Priority.Normal);
+            this.SetQuantity = new Utility.RelayCommand<Models.QuantityType>(new Action<Models.QuantityType>(this.DoSetQuantity), i => this.PerIPO != null, Utility.Priority.Normal);
+            this.SetAllQuantity = new Utility.RelayCommand<Models.QuantityType>(new Action<Models.QuantityType>(this.DoSetAllQuantity), i => !Utility.LinqExtend.IsEmpty<CSS.SelectorItem<IPO>>(this.IPOList), Utility.Priority.Normal);
+            this.SetAllPrice = new Utility.RelayCommand<Models.OrderPriceType>(new Action<Models.OrderPriceType>(this.DoSetAllPrice), i => !Utility.LinqExtend.IsEmpty<CSS.SelectorItem<IPO>>(this.IPOList), Utility.Priority.Normal);
             // Reconnect is offered only for an account that is not already connected.
-            this.ReConnectCommand = new Utility.RelayCommand<Structs.TraSecFund>(new Action<Structs.TraSecFund>(this.DoReConnectCommand), (Func<Structs.TraSecFund, bool>)(i => (object)i != null && i.ConnectStatus != TRXTradeUnitConnectStatus.Connected), Utility.Priority.Normal);
+            this.ReConnectCommand = new Utility.RelayCommand<Structs.TraSecFund>(new Action<Structs.TraSecFund>(this.DoReConnectCommand), i => i != null && i.ConnectStatus != TRXTradeUnitConnectStatus.Connected, Utility.Priority.Normal);
         }
 
         public List<Models.OrderPriceType> PriceTypeList { get; set; }
@@ -115,7 +115,7 @@ namespace GALRETRA.UI.Controls
         public GALRETRA.UI.Utility.DispatcherObservableCollection<ApplyingNewStockIPOResultModel> ApplyingNewStockIPOResultList
         {
             get => this.applyingNewStockIPOResultList;
-            set => this.Set<GALRETRA.UI.Utility.DispatcherObservableCollection<ApplyingNewStockIPOResultModel>>((System.Linq.Expressions.Expression<Func<GALRETRA.UI.Utility.DispatcherObservableCollection<ApplyingNewStockIPOResultModel>>>)(() => this.ApplyingNewStockIPOResultList), ref this.applyingNewStockIPOResultList, value, false);
+            set => this.Set<GALRETRA.UI.Utility.DispatcherObservableCollection<ApplyingNewStockIPOResultModel>>(() => this.ApplyingNewStockIPOResultList, ref this.applyingNewStockIPOResultList, value, false);
         }
 
         public Utility.RelayCommand CancelAllOrderCommand { get; set; }
@@ -125,7 +125,7 @@ namespace GALRETRA.UI.Controls
         public System.DateTime EndTime
         {
             get => this.endTime;
-            set => this.Set<System.DateTime>((System.Linq.Expressions.Expression<Func<System.DateTime>>)(() => this.EndTime), ref this.endTime, value, false);
+            set => this.Set<System.DateTime>(() => this.EndTime, ref this.endTime, value, false);
         }
 
         public Utility.RelayCommand IPOListCommand { get; set; }
@@ -140,8 +140,8 @@ namespace GALRETRA.UI.Controls
                 // The stored value changes even when it is null. Only a non null offering fills
                 // the entry fields below, so clearing it keeps the last symbol, market, price and
                 // quantity.
-                this.Set<IPO>((System.Linq.Expressions.Expression<Func<IPO>>)(() => this.PerIPO), ref this.perIPO, value, false);
-                if ((object)value == null)
+                this.Set<IPO>(() => this.PerIPO, ref this.perIPO, value, false);
+                if (value == null)
                     return;
                 this.symbol = value.IPOSecurity.IpoSymbol;
                 this.Market = new System.Nullable<com.galretra.api.TRXMarket>(com.galretra.api.impl.Utils.Convert(value.IPOSecurity.Destintion));
@@ -154,19 +154,19 @@ namespace GALRETRA.UI.Controls
         public int Quantity
         {
             get => this.quantity;
-            set => this.Set<int>((System.Linq.Expressions.Expression<Func<int>>)(() => this.Quantity), ref this.quantity, value, false);
+            set => this.Set<int>(() => this.Quantity, ref this.quantity, value, false);
         }
 
         public double Price
         {
             get => this.price;
-            set => this.Set<double>((System.Linq.Expressions.Expression<Func<double>>)(() => this.Price), ref this.price, value, false);
+            set => this.Set<double>(() => this.Price, ref this.price, value, false);
         }
 
         public GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.CSS.SelectorItem<IPO>> IPOList
         {
             get => this.ipoList;
-            set => this.Set<GALRETRA.UI.Utility.DispatcherObservableCollection<CSS.SelectorItem<IPO>>>((System.Linq.Expressions.Expression<Func<GALRETRA.UI.Utility.DispatcherObservableCollection<CSS.SelectorItem<IPO>>>>)(() => this.IPOList), ref this.ipoList, value, false);
+            set => this.Set<GALRETRA.UI.Utility.DispatcherObservableCollection<CSS.SelectorItem<IPO>>>(() => this.IPOList, ref this.ipoList, value, false);
         }
 
         public Utility.RelayCommand NewStockMatchCommand { get; set; }
@@ -174,7 +174,7 @@ namespace GALRETRA.UI.Controls
         public GALRETRA.UI.Utility.DispatcherObservableCollection<NewStockMatchNOModel> NewStockMatchNOModelList
         {
             get => this.newStockMatchNOModelList;
-            set => this.Set<GALRETRA.UI.Utility.DispatcherObservableCollection<NewStockMatchNOModel>>((System.Linq.Expressions.Expression<Func<GALRETRA.UI.Utility.DispatcherObservableCollection<NewStockMatchNOModel>>>)(() => this.NewStockMatchNOModelList), ref this.newStockMatchNOModelList, value, false);
+            set => this.Set<GALRETRA.UI.Utility.DispatcherObservableCollection<NewStockMatchNOModel>>(() => this.NewStockMatchNOModelList, ref this.newStockMatchNOModelList, value, false);
         }
 
         public Structs.OrderFilter NormalOrderFilterIndex
@@ -182,11 +182,11 @@ namespace GALRETRA.UI.Controls
             get => this.normalOrderFilterIndex;
             set
             {
-                this.Set<Structs.OrderFilter>((System.Linq.Expressions.Expression<Func<Structs.OrderFilter>>)(() => this.NormalOrderFilterIndex), ref this.normalOrderFilterIndex, value, false);
+                this.Set<Structs.OrderFilter>(() => this.NormalOrderFilterIndex, ref this.normalOrderFilterIndex, value, false);
                 // Changing the status filter rebuilds the visible list from all held orders. It
                 // must run after Set, because CheckOrderFilter reads the new
                 // NormalOrderFilterIndex.
-                this.TraClientOrderComCollection.Children = (IList<OrderInfo>)Enumerable.OrderByDescending<OrderInfo, DateTime>(Enumerable.Where<OrderInfo>((global::System.Collections.Generic.IEnumerable<OrderInfo>)this.OrderInfos, new Func<OrderInfo, bool>(TraAccount_Judge)), new Func<OrderInfo, DateTime>(TraAccount_Selector)).ToDispatcherObservableCollection<GALRETRA.UI.Framework.OrderInfo>();
+                this.TraClientOrderComCollection.Children = Enumerable.OrderByDescending<OrderInfo, DateTime>(Enumerable.Where<OrderInfo>(this.OrderInfos, new Func<OrderInfo, bool>(TraAccount_Judge)), new Func<OrderInfo, DateTime>(TraAccount_Selector)).ToDispatcherObservableCollection<GALRETRA.UI.Framework.OrderInfo>();
             }
         }
 
@@ -195,7 +195,7 @@ namespace GALRETRA.UI.Controls
             get => this.selectedTraSecFund;
             set
             {
-                this.Set<GALRETRA.UI.CSS.SelectorItem<GALRETRA.UI.Structs.TraSecFund>>((System.Linq.Expressions.Expression<Func<GALRETRA.UI.CSS.SelectorItem<GALRETRA.UI.Structs.TraSecFund>>>)(() => this.SelectedTraSecFund), ref this.selectedTraSecFund, value, false);
+                this.Set<GALRETRA.UI.CSS.SelectorItem<GALRETRA.UI.Structs.TraSecFund>>(() => this.SelectedTraSecFund, ref this.selectedTraSecFund, value, false);
 
                 // IPOFilter is a comma separated list of symbol prefixes, and empty entries are
                 // dropped. A security whose Symbol starts with any of these prefixes is left out
@@ -227,19 +227,19 @@ namespace GALRETRA.UI.Controls
         public System.DateTime StartTime
         {
             get => this.startTime;
-            set => this.Set<System.DateTime>((System.Linq.Expressions.Expression<Func<System.DateTime>>)(() => this.StartTime), ref this.startTime, value, false);
+            set => this.Set<System.DateTime>(() => this.StartTime, ref this.startTime, value, false);
         }
 
         public GALRETRA.UI.Framework.Selectable<GALRETRA.UI.Framework.OrderInfo> TraClientOrderComCollection
         {
             get => this.traClientOrderComCollection;
-            set => this.Set<GALRETRA.UI.Framework.Selectable<GALRETRA.UI.Framework.OrderInfo>>((System.Linq.Expressions.Expression<Func<GALRETRA.UI.Framework.Selectable<GALRETRA.UI.Framework.OrderInfo>>>)(() => this.TraClientOrderComCollection), ref this.traClientOrderComCollection, value, false);
+            set => this.Set<GALRETRA.UI.Framework.Selectable<GALRETRA.UI.Framework.OrderInfo>>(() => this.TraClientOrderComCollection, ref this.traClientOrderComCollection, value, false);
         }
 
         public GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.CSS.SelectorItem<GALRETRA.UI.Structs.TraSecFund>> TraSecFundCollection
         {
             get => this.traSecFundCollection;
-            set => this.Set<GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.CSS.SelectorItem<GALRETRA.UI.Structs.TraSecFund>>>((System.Linq.Expressions.Expression<Func<GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.CSS.SelectorItem<GALRETRA.UI.Structs.TraSecFund>>>>)(() => this.TraSecFundCollection), ref this.traSecFundCollection, value, false);
+            set => this.Set<GALRETRA.UI.Utility.DispatcherObservableCollection<GALRETRA.UI.CSS.SelectorItem<GALRETRA.UI.Structs.TraSecFund>>>(() => this.TraSecFundCollection, ref this.traSecFundCollection, value, false);
         }
 
         public GALRETRA.UI.Structs.APIStructs.UserConfig UserConfig
@@ -250,7 +250,7 @@ namespace GALRETRA.UI.Controls
         public string Symbol
         {
             get => this.symbol;
-            set => this.Set<string>((System.Linq.Expressions.Expression<Func<string>>)(() => this.Symbol), ref this.symbol, value, false);
+            set => this.Set<string>(() => this.Symbol, ref this.symbol, value, false);
         }
 
         public List<com.galretra.api.TRXMarket> Markets { get; }
@@ -258,14 +258,14 @@ namespace GALRETRA.UI.Controls
         public System.Nullable<com.galretra.api.TRXMarket> Market
         {
             get => this.market;
-            set => this.Set<System.Nullable<com.galretra.api.TRXMarket>>((System.Linq.Expressions.Expression<Func<System.Nullable<com.galretra.api.TRXMarket>>>)(() => this.Market), ref this.market, value, false);
+            set => this.Set<System.Nullable<com.galretra.api.TRXMarket>>(() => this.Market, ref this.market, value, false);
         }
 
         protected virtual void OnTRXOrderReport(GALRETRA.UI.Framework.OrderInfo obj, DataOp? dataOp = null)
         {
             // Only hidden IPO placing orders are tracked. A report whose OrderID is already held
             // is ignored, so repeated pushes of the same order add nothing.
-            if (obj == null || (obj.TRXOrderReport as TRXOrderReportEx)?.ExtraTradingType != TRXExtraTradingRequestType.IpoQuote || OrderInfos.Contains<OrderInfo>((Func<OrderInfo, bool>)(i => i.TRXOrderReport.OrderID == obj.TRXOrderReport.OrderID)))
+            if (obj == null || obj.TRXOrderReport?.ExtraTradingType != TRXExtraTradingRequestType.IpoQuote || OrderInfos.Contains<OrderInfo>(i => i.TRXOrderReport.OrderID == obj.TRXOrderReport.OrderID))
                 return;
             this.OrderInfos.Add(obj);
             int tradeUnit = obj.TRXOrderReport.TradeUnit;
@@ -295,15 +295,15 @@ namespace GALRETRA.UI.Controls
             // This keeps IPO placing orders that are not in a basket (BasketID 0) and belong to a
             // trade unit in the account list. Orders already held, matched by OrderID, are
             // skipped, so a repeated full push does not duplicate rows.
-            foreach (GALRETRA.UI.Framework.OrderInfo incoming in Enumerable.ToList<OrderInfo>(Enumerable.Where<OrderInfo>((global::System.Collections.Generic.IEnumerable<OrderInfo>)obj, (Func<OrderInfo, bool>)(i => i?.TRXOrderReport != null && i.TRXOrderReport.ExtraTradingType == TRXExtraTradingRequestType.IpoQuote && i.BasketID == 0 && this.TraSecFundCollection.Contains<CSS.SelectorItem<GALRETRA.UI.Structs.TraSecFund>>(j => j.Content.TRXBalance.TradeUnit == i.TRXOrderReport.TradeUnit)))))
+            foreach (GALRETRA.UI.Framework.OrderInfo incoming in Enumerable.ToList<OrderInfo>(Enumerable.Where<OrderInfo>(obj, i => i?.TRXOrderReport != null && i.TRXOrderReport.ExtraTradingType == TRXExtraTradingRequestType.IpoQuote && i.BasketID == 0 && this.TraSecFundCollection.Contains<CSS.SelectorItem<GALRETRA.UI.Structs.TraSecFund>>(j => j.Content.TRXBalance.TradeUnit == i.TRXOrderReport.TradeUnit))))
             {
-                if (!OrderInfos.Contains<OrderInfo>((Func<OrderInfo, bool>)(i => i.TRXOrderReport.OrderID == incoming.TRXOrderReport.OrderID)))
+                if (!OrderInfos.Contains<OrderInfo>(i => i.TRXOrderReport.OrderID == incoming.TRXOrderReport.OrderID))
                     OrderInfos.Add(incoming);
             }
 
             // The visible list is rebuilt from every held order, not only the incoming ones, so a
             // change of account or filter also shows orders that arrived earlier.
-            TraClientOrderComCollection.Children = (IList<OrderInfo>)Enumerable.OrderByDescending<OrderInfo, DateTime>(Enumerable.Where<OrderInfo>((global::System.Collections.Generic.IEnumerable<OrderInfo>)this.OrderInfos, new Func<OrderInfo, bool>(TraAccount_Judge)), new Func<OrderInfo, DateTime>(TraAccount_Selector)).ToDispatcherObservableCollection<GALRETRA.UI.Framework.OrderInfo>();
+            TraClientOrderComCollection.Children = Enumerable.OrderByDescending<OrderInfo, DateTime>(Enumerable.Where<OrderInfo>(this.OrderInfos, new Func<OrderInfo, bool>(TraAccount_Judge)), new Func<OrderInfo, DateTime>(TraAccount_Selector)).ToDispatcherObservableCollection<GALRETRA.UI.Framework.OrderInfo>();
         }
 
         /// <summary>
@@ -357,7 +357,7 @@ namespace GALRETRA.UI.Controls
                 return;
             // Every listed entry with the notice's trade unit takes the new status and connection
             // state. The ReConnect command's can-execute check reads ConnectStatus.
-            foreach (GALRETRA.UI.CSS.SelectorItem<GALRETRA.UI.Structs.TraSecFund> traSecFund in Enumerable.Where<CSS.SelectorItem<GALRETRA.UI.Structs.TraSecFund>>((global::System.Collections.Generic.IEnumerable<CSS.SelectorItem<GALRETRA.UI.Structs.TraSecFund>>)this.TraSecFundCollection, (Func<CSS.SelectorItem<GALRETRA.UI.Structs.TraSecFund>, bool>)(i => i.Content.TRXBalance.TradeUnit == tRXTradeUnitConnStatusNotice.TradeUnit)))
+            foreach (GALRETRA.UI.CSS.SelectorItem<GALRETRA.UI.Structs.TraSecFund> traSecFund in Enumerable.Where<CSS.SelectorItem<GALRETRA.UI.Structs.TraSecFund>>(this.TraSecFundCollection, i => i.Content.TRXBalance.TradeUnit == tRXTradeUnitConnStatusNotice.TradeUnit))
             {
                 traSecFund.Content.Status = tRXTradeUnitConnStatusNotice.Status;
                 traSecFund.Content.ConnectStatus = tRXTradeUnitConnStatusNotice.ConnStatus;
@@ -427,7 +427,7 @@ namespace GALRETRA.UI.Controls
             // Lower-cases the filter, then matches it against Symbol, IpoSymbol or the lower-cased
             // pinyin initials of Name. It returns page pageNum (zero based) with pageSize items. A
             // null list returns null.
-            return (ipoList != null ? (IList)Enumerable.ToList<IPO>(Enumerable.Select<CSS.SelectorItem<IPO>, IPO>(Enumerable.Take<CSS.SelectorItem<IPO>>(Enumerable.Skip<CSS.SelectorItem<IPO>>(Enumerable.Where<CSS.SelectorItem<IPO>>((global::System.Collections.Generic.IEnumerable<CSS.SelectorItem<IPO>>)ipoList, (Func<CSS.SelectorItem<IPO>, bool>)(i => i.Content.IPOSecurity.Symbol.Contains(filter) || i.Content.IPOSecurity.IpoSymbol.Contains(filter) || Chinese2Spell.FirstPY(i.Content.IPOSecurity.Name).ToLower().Contains(filter))), pageNum * pageSize), pageSize), (Func<CSS.SelectorItem<IPO>, IPO>)(i => i.Content))) : (IList)null);
+            return (ipoList != null ? Enumerable.Select<CSS.SelectorItem<IPO>, IPO>(Enumerable.Take<CSS.SelectorItem<IPO>>(Enumerable.Skip<CSS.SelectorItem<IPO>>(Enumerable.Where<CSS.SelectorItem<IPO>>(ipoList, i => i.Content.IPOSecurity.Symbol.Contains(filter) || i.Content.IPOSecurity.IpoSymbol.Contains(filter) || Chinese2Spell.FirstPY(i.Content.IPOSecurity.Name).ToLower().Contains(filter)), pageNum * pageSize), pageSize), i => i.Content).ToList<IPO>() : (IList)null);
         }
 
         /// <summary>
@@ -478,7 +478,7 @@ namespace GALRETRA.UI.Controls
                 {
                     Toast.Show("代码[" + this.Symbol + "]询价价格为[0]");
                 }
-                else if (!DataCoach.Instance.GetUserConfig().IsTipOrderSure || MessageBoxEx.Show("是否对代码[" + this.Symbol + "]询价?", MessageBoxButton.YesNo, MessageBoxImage.Asterisk, MessageBoxResult.None, MessageBoxOptions.None, (Action)(() => DataCoach.Instance.GetUserConfig().IsTipOrderSure = false), SizeToContent.Manual) == MessageBoxResult.Yes)
+                else if (!DataCoach.Instance.GetUserConfig().IsTipOrderSure || MessageBoxEx.Show("是否对代码[" + this.Symbol + "]询价?", MessageBoxButton.YesNo, MessageBoxImage.Asterisk, MessageBoxResult.None, MessageBoxOptions.None, () => DataCoach.Instance.GetUserConfig().IsTipOrderSure = false, SizeToContent.Manual) == MessageBoxResult.Yes)
                 {
                     TRXSingleOrderEx order = new TRXSingleOrderEx();
                     // The order is a limit buy sent as a hidden IPO placing order, which is the
@@ -512,7 +512,7 @@ namespace GALRETRA.UI.Controls
         {
             GALRETRA.UI.Utility.DispatcherObservableCollection<CSS.SelectorItem<IPO>> ipoList = this.IPOList;
             // Only offerings ticked in the list are sent, and IPOSureView must confirm them first.
-            List<CSS.SelectorItem<IPO>> ipos = ipoList != null ? Enumerable.ToList<CSS.SelectorItem<IPO>>(Enumerable.Where<CSS.SelectorItem<IPO>>((global::System.Collections.Generic.IEnumerable<CSS.SelectorItem<IPO>>)ipoList, (Func<CSS.SelectorItem<IPO>, bool>)(i => i.IsSelected))) : (List<CSS.SelectorItem<IPO>>)null;
+            List<CSS.SelectorItem<IPO>> ipos = ipoList != null ? Enumerable.ToList<CSS.SelectorItem<IPO>>(Enumerable.Where<CSS.SelectorItem<IPO>>(ipoList, i => i.IsSelected)) : null;
             if (ipos.IsEmpty<CSS.SelectorItem<IPO>>())
                 Toast.Show("未选中任何新股进行询价");
             else if (IPOSureView.Show(ipos))
@@ -555,9 +555,9 @@ namespace GALRETRA.UI.Controls
                 return;
             // Only rows for the selected account are kept. Rows are matched by Symbol, so a later
             // row for the same symbol replaces the earlier one instead of adding a second row.
-            foreach (ApplyingNewStockIPOResult incoming in list.Messages.Where<ApplyingNewStockIPOResult>((Func<ApplyingNewStockIPOResult, bool>)(i => i.Account == this.SelectedTraSecFund.Content.TRXBalance.TradeUnit)))
+            foreach (ApplyingNewStockIPOResult incoming in list.Messages.Where<ApplyingNewStockIPOResult>(i => i.Account == this.SelectedTraSecFund.Content.TRXBalance.TradeUnit))
             {
-                ApplyingNewStockIPOResultModel stockIpoResultModel = Enumerable.FirstOrDefault<ApplyingNewStockIPOResultModel>((IEnumerable<ApplyingNewStockIPOResultModel>)this.ApplyingNewStockIPOResultList, (Func<ApplyingNewStockIPOResultModel, bool>)(i => i.ApplyingNewStockIPOResult.Symbol == incoming.Symbol));
+                ApplyingNewStockIPOResultModel stockIpoResultModel = Enumerable.FirstOrDefault<ApplyingNewStockIPOResultModel>(this.ApplyingNewStockIPOResultList, i => i.ApplyingNewStockIPOResult.Symbol == incoming.Symbol);
                 if (stockIpoResultModel == null)
                     this.ApplyingNewStockIPOResultList.Add(new ApplyingNewStockIPOResultModel(incoming));
                 else
@@ -604,7 +604,7 @@ namespace GALRETRA.UI.Controls
             }
             // The first account is selected automatically only when nothing is selected yet, so a
             // balance or account refresh never overrides the user's choice.
-            if ((object)this.SelectedTraSecFund != null)
+            if (this.SelectedTraSecFund != null)
                 return;
             this.SelectedTraSecFund = this.TraSecFundCollection.FirstOrDefault<CSS.SelectorItem<Structs.TraSecFund>>();
         }
@@ -617,16 +617,16 @@ namespace GALRETRA.UI.Controls
             // an older query cannot fill the list after a newer one has cleared it.
             if (list.RequestId != this.newStockMatchNORequestID || list.Messages.IsEmpty<HistoryNewStockMatchNO>())
                 return;
-            foreach (HistoryNewStockMatchNO incoming in Enumerable.Where<HistoryNewStockMatchNO>((global::System.Collections.Generic.IEnumerable<HistoryNewStockMatchNO>)list.Messages, (Func<HistoryNewStockMatchNO, bool>)(i => i.Account == this.SelectedTraSecFund.Content.TRXBalance.TradeUnit)))
+            foreach (HistoryNewStockMatchNO incoming in Enumerable.Where<HistoryNewStockMatchNO>(list.Messages, i => i.Account == this.SelectedTraSecFund.Content.TRXBalance.TradeUnit))
             {
                 // A match number row is identified by SerialNo together with ReportNo. A repeat
                 // updates the existing row in place.
-                NewStockMatchNOModel stockMatchNoModel = this.NewStockMatchNOModelList.FirstOrDefault<NewStockMatchNOModel>((Func<NewStockMatchNOModel, bool>)(i =>
+                NewStockMatchNOModel stockMatchNoModel = this.NewStockMatchNOModelList.FirstOrDefault<NewStockMatchNOModel>(i =>
                 {
                     if (i.NewStockMatchNO.SerialNo == incoming.SerialNo)
                         return i.NewStockMatchNO.ReportNo == incoming.ReportNo;
                     return false;
-                }));
+                });
                 if (stockMatchNoModel != null)
                     stockMatchNoModel.NewStockMatchNO = incoming;
                 else

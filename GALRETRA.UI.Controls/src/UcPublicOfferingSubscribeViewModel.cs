@@ -405,7 +405,7 @@ namespace GALRETRA.UI.Controls
                 .Skip(pageNum * pageSize)
                 .Take(pageSize)
                 .Select(i => i.Content)
-                .ToList() as IList;
+                .ToList();
         }
 
         /// <summary>

@@ -104,7 +104,7 @@ namespace GALRETRA.UI.Controls {
                     i.TRXTradeReport.TradeUnit,
                     i.TRXTradeReport.TradeTime.Date,
                     i.Product,
-                    Stock = (object)i.Stock,
+                    Stock = i.Stock,
                     i.ProductName,
                     i.TRXTradeReport.Symbol,
                     i.TRXTradeReport.Market,

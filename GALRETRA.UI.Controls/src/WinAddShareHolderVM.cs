@@ -98,10 +98,10 @@ namespace GALRETRA.UI.Controls
         {
             // Member 0 of each enum is excluded from the drop-down lists, so it can never be
             // picked here.
-            DestinationList = this.Enums<TRXMarket>().Where(i => (Int32)i != 0);
-            MainFlagList = this.Enums<MainFlag>().Where(i => (Int32)i != 0);
-            HoldeKindList = this.Enums<HoldeKind>().Where(i => (Int32)i != 0);
-            HolderRightsList = this.Enums<HolderRights>().Where(i => (Int32)i != 0);
+            DestinationList = this.Enums<TRXMarket>().Where(i => i != 0);
+            MainFlagList = this.Enums<MainFlag>().Where(i => i != 0);
+            HoldeKindList = this.Enums<HoldeKind>().Where(i => i != 0);
+            HolderRightsList = this.Enums<HolderRights>().Where(i => i != 0);
         }
     }
 }

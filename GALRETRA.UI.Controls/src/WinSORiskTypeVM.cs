@@ -108,7 +108,7 @@ namespace GALRETRA.UI.Controls
 
             // Runs after either branch, so after a cancel the flags still match the restored
             // value.
-            switch ((RuleSetValueType)ruleSetValueTypeOther)
+            switch (ruleSetValueTypeOther)
             {
                 case RuleSetValueType.Category:
                     this.IsStandTypeOther = true;

@@ -40,10 +40,10 @@ namespace GALRETRA.UI.Controls
             "Side", typeof(Side), typeof(PositionCount), new FrameworkPropertyMetadata(Side.BUY, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnValueChanged));
 
         public static readonly DependencyProperty StockProperty = DependencyProperty.Register(
-            "Stock", typeof(EX_Stock), typeof(PositionCount), new FrameworkPropertyMetadata((object)null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnValueChanged));
+            "Stock", typeof(EX_Stock), typeof(PositionCount), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnValueChanged));
 
         public static readonly DependencyProperty SymbolProperty = DependencyProperty.Register(
-            "Symbol", typeof(string), typeof(PositionCount), new FrameworkPropertyMetadata((object)null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnValueChanged));
+            "Symbol", typeof(string), typeof(PositionCount), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnValueChanged));
 
         public static readonly DependencyProperty TradeUnitProperty = DependencyProperty.Register(
             "TradeUnit", typeof(int), typeof(PositionCount), new FrameworkPropertyMetadata(0, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnValueChanged));

@@ -124,7 +124,7 @@ namespace GALRETRA.UI.Framework
 			SetPK<OptionCombinationExerciseReport>(p => new Tuple<long>(p.OrderId));
 			// A record with no Content gets an empty-string key, so all such records share one key
 			// and replace each other.
-			SetPK<OptionCombinationPositionEx>(p => p.Content == null ? (object)string.Empty : new Tuple<string>(p.Content.CombStrategyId));
+			SetPK<OptionCombinationPositionEx>(p => p.Content == null ? string.Empty : new Tuple<string>(p.Content.CombStrategyId));
 			SetPK<ETFCreationTradeRecord>(p => new Tuple<string, ExDestination, int>(p.Symbol, p.ExDestination, p.Account));
 			SetPK<StrategyInstruction>(p => new Tuple<long>(p.StrategyId));
 			SetPK<TRXRealNavInfo>(p => new Tuple<int, TimeSpan>(p.ProductId, p.NavTime));

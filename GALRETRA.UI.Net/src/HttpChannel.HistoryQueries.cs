@@ -239,7 +239,7 @@ namespace GALRETRA.UI.Net
                     TradeUnit = AccountID,
                     RequestID = GetKey(methodName: "QueryBalance")
                 };
-                ((GALRETRAApi)Client.Connection).QueryBalance(request);
+                Client.Connection.QueryBalance(request);
                 AppLog.TradeLogger.Info(() => "[TRXBalanceQueryRequest]:" + JsonHelper.SwifterToJson(request, Swifter.Json.JsonFormatterOptions.PrintFields));
             }
             catch (Exception ex)
@@ -332,7 +332,7 @@ namespace GALRETRA.UI.Net
                     TradeUnit = AccountID,
                     RequestID = GetKey(methodName: "QueryCreditAsset")
                 };
-                ((GALRETRAApi)Client.Connection).QueryCreditAsset(request);
+                Client.Connection.QueryCreditAsset(request);
                 AppLog.TradeLogger.Info(() => "[QueryCreditAsset]:" + JsonHelper.SwifterToJson(request, Swifter.Json.JsonFormatterOptions.PrintFields));
             }
             catch (Exception ex)
@@ -475,7 +475,7 @@ namespace GALRETRA.UI.Net
                     RequestID = GetKey(methodName: "QueryFinDebit"),
                     Symbol = symbol
                 };
-                ((GALRETRAApi)Client.Connection).QueryFinancingLiability(request);
+                Client.Connection.QueryFinancingLiability(request);
                 AppLog.TradeLogger.Info(() => "[Client][QueryFinDebit]:" + JsonHelper.SwifterToJson(request, Swifter.Json.JsonFormatterOptions.PrintFields));
             }
             catch (Exception ex)
@@ -498,7 +498,7 @@ namespace GALRETRA.UI.Net
                 {
                     RequestID = GetKey(methodName: "QueryFuture")
                 };
-                ((GALRETRAApi)Client.Connection).QueryFutureContracts(request);
+                Client.Connection.QueryFutureContracts(request);
                 AppLog.TradeLogger.Info(() => "[TRXFutureContractQueryRequest]:" + JsonHelper.SwifterToJson(request, Swifter.Json.JsonFormatterOptions.PrintFields));
             }
             catch (Exception ex)

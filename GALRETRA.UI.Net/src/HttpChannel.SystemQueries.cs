@@ -349,10 +349,8 @@ namespace GALRETRA.UI.Net
         /// <param name="source"></param>
         public static void GetTraTransaction(string condition, string source = "")
         {
-            // The cast to object makes the condition bind to the object-typed key parameter rather
-            // than to a string-typed overload. The same condition is also passed as the third
-            // constructor argument.
-            var groupKey = GetKey((object)condition, DataOp.QUYF, JsonMsgNames.TraTransaction);
+            // The same condition is also passed as the third constructor argument.
+            var groupKey = GetKey(condition, DataOp.QUYF, JsonMsgNames.TraTransaction);
             var obj = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key, condition)
             {
                 Source = source

@@ -19,7 +19,7 @@ namespace GALRETRA.UI.Utility
             {
                 return defaultValue;
             }
-            var description = ((object)value).GetAttribute<DescriptionAttribute>()?.Description;
+            var description = value.GetAttribute<DescriptionAttribute>()?.Description;
             if (description == null)
             {
                 return defaultValue ?? value.ToString();

@@ -76,7 +76,7 @@ namespace GALRETRA.UI.Utility
         /// </summary>
         public static T? ToEnum<T>(this string value) where T : struct
         {
-            return Enum.TryParse(value?.Trim(), true, out T result) ? result : (T?)null;
+            return Enum.TryParse(value?.Trim(), true, out T result) ? result : null;
         }
     }
 }

@@ -140,8 +140,7 @@ namespace GALRETRA.UI.Controls.T0
             if (orderInfo == null || SelectedItem == null || SelectedLeg == null) return false;
             if (orderInfo.TRXOrderReport == null || SelectedLeg.Stock == null) return false;
             if (orderInfo.TRXOrderReport.StrategyType != com.galretra.api.impl.TRXStrategyType.HighFrequencyQuant) return false;
-            // The report is cast to the concrete report type to read Symbol.
-            if (((com.galretra.api.TRXOrderReport)orderInfo.TRXOrderReport).Symbol != SelectedLeg.Stock.Symbol) return false;
+            if (orderInfo.TRXOrderReport.Symbol != SelectedLeg.Stock.Symbol) return false;
             return true;
         }
 

@@ -220,7 +220,7 @@ namespace GALRETRA.UI.Controls.ViewModel
         {
             // Keeps only reports for the selected account and hides exercise-cancel reports. When
             // no product or account is selected, nothing is shown.
-            if (x == null || x.TRXOrderReport == null || Product == null || Product.Account == null || ((com.galretra.api.TRXOrderReport)x.TRXOrderReport).TradeUnit != Product.Account.AccountID)
+            if (x == null || x.TRXOrderReport == null || Product == null || Product.Account == null || x.TRXOrderReport.TradeUnit != Product.Account.AccountID)
                 return false;
 
             return true;

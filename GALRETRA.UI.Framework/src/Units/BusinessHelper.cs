@@ -78,7 +78,7 @@ namespace GALRETRA.UI.Framework.Units
                 long buyableQty = (long)(availableBalance / future);
                 // Integer division truncates to whole lots; continuing the example, 999 with lot
                 // 100 gives 900.
-                return (long)(buyableQty / lotSize) * lotSize;
+                return buyableQty / lotSize * lotSize;
             }
             catch (Exception ex)
             {
@@ -125,7 +125,7 @@ namespace GALRETRA.UI.Framework.Units
                 // Each unit is costed at 100.01; e.g. a balance of 100010 gives 1000 units, which
                 // with lot 1000 stays 1000.
                 long buyableQty = (long)(availableBalance / 100.01);//保险起见，仍使用金额
-                return (long)(buyableQty / lotSize) * lotSize;
+                return buyableQty / lotSize * lotSize;
             }
             catch (Exception ex)
             {

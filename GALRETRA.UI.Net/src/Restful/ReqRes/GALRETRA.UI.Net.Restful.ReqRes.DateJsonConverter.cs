@@ -9,7 +9,7 @@ namespace GALRETRA.UI.Net.Restful.ReqRes
             (objectType == typeof(DateTime));
 
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer) => 
-            reader.Value == null ? null : (object)Convert.ToDateTime(reader.Value, reader.Culture);
+            reader.Value == null ? null : Convert.ToDateTime(reader.Value, reader.Culture);
 
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
         {

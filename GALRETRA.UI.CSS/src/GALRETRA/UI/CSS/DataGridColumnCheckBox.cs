@@ -77,7 +77,7 @@ namespace GALRETRA.UI.CSS
                 return;
             var dataGrid = (DataGrid)sender;
             int count = dataGrid.SelectedItems.Count;
-            headerCheckBox.IsChecked = count == 0 ? false : count == dataGrid.Items.Count ? true : (bool?)null;
+            headerCheckBox.IsChecked = count == 0 ? false : count == dataGrid.Items.Count ? true : null;
             SelectedCountChanged?.Invoke(dataGrid, count);
         }
     }

@@ -40,7 +40,7 @@ namespace GALRETRA.UI.CSS
         }
 
         public static readonly RoutedEvent DeleteCloseEvent = EventManager.RegisterRoutedEvent("DeleteClose", RoutingStrategy.Bubble, typeof(RoutedPropertyChangedEventHandler<bool>), typeof(DeleteItem));
-        public static readonly DependencyProperty DeleteCommandParameterProperty = DependencyProperty.Register("DeleteCommandParameter", typeof(Object), typeof(DeleteItem), new PropertyMetadata((PropertyChangedCallback)null));
+        public static readonly DependencyProperty DeleteCommandParameterProperty = DependencyProperty.Register("DeleteCommandParameter", typeof(Object), typeof(DeleteItem), new PropertyMetadata(null));
         public static readonly DependencyProperty DeleteCommandProperty = DependencyProperty.Register("DeleteCommand", typeof(ICommand), typeof(DeleteItem), new PropertyMetadata(null, OnDeleteCommandPropertyChanged));
         public static readonly RoutedEvent DeleteOpenEvent = EventManager.RegisterRoutedEvent("DeleteOpen", RoutingStrategy.Bubble, typeof(RoutedPropertyChangedEventHandler<bool>), typeof(DeleteItem));
         public static readonly DependencyProperty HeaderProperty = DependencyProperty.Register("Header", typeof(string), typeof(DeleteItem), new PropertyMetadata(null, OnHeaderChanged));

@@ -253,8 +253,8 @@ namespace GALRETRA.UI.CSS
             // Properties marked NotMapped are left out, the same rule ImportData uses, so columns
             // line up between export and import.
             var properties = itemType.GetProperties().Where(
-                    (Condition)(i =>
-                        i.GetCustomAttribute(typeof(Chloe.Annotations.NotMappedAttribute)) == null))
+                    i =>
+                        i.GetCustomAttribute(typeof(Chloe.Annotations.NotMappedAttribute)) == null)
                 .ToArray();
             var columns = properties.Select(i =>
             {
@@ -363,8 +363,8 @@ namespace GALRETRA.UI.CSS
                         // Columns map to properties by position, using the same NotMapped filter
                         // as the export.
                         var properties = t.GetProperties().Where(
-                                (Condition)(ij =>
-                                    ij.GetCustomAttribute(typeof(Chloe.Annotations.NotMappedAttribute)) == null))
+                                ij =>
+                                    ij.GetCustomAttribute(typeof(Chloe.Annotations.NotMappedAttribute)) == null)
                             .ToList();
                         var item = new T();
                         foreach (var p in properties)

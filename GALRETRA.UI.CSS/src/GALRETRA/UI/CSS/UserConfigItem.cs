@@ -14,8 +14,8 @@ namespace GALRETRA.UI.CSS
 
         static UserConfigItem()
         {
-            TitleProperty = DependencyProperty.Register("Title", typeof(string), typeof(UserConfigItem), new PropertyMetadata((PropertyChangedCallback)null));
-            TitleToolTipProperty = DependencyProperty.Register("TitleToolTip", typeof(string), typeof(UserConfigItem), new PropertyMetadata((PropertyChangedCallback)null));
+            TitleProperty = DependencyProperty.Register("Title", typeof(string), typeof(UserConfigItem), new PropertyMetadata(null));
+            TitleToolTipProperty = DependencyProperty.Register("TitleToolTip", typeof(string), typeof(UserConfigItem), new PropertyMetadata(null));
 
             DefaultStyleKeyProperty.OverrideMetadata(typeof(UserConfigItem), new FrameworkPropertyMetadata(typeof(UserConfigItem)));
         }
