@@ -803,7 +803,7 @@ namespace GALRETRA.UI.Controls
             this.RuleThresholdList.Add(ruleThreshold);
         }
 
-        private void DoCancel(Window win) => win.DialogResult = new bool?(false);
+        private void DoCancel(Window win) => win.DialogResult = false;
 
         private void DoDeleteSymbol(RuleSetType ruleSetType)
         {
@@ -863,7 +863,7 @@ namespace GALRETRA.UI.Controls
             else
             {
                 this.ViewToModel();
-                win.DialogResult = new bool?(true);
+                win.DialogResult = true;
             }
         }
 

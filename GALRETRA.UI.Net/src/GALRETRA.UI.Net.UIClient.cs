@@ -16,7 +16,7 @@ namespace GALRETRA.UI.Net
     {
         private sealed partial class mf
         {
-            private const JsonFormatterOptions LogJsonOptions = (JsonFormatterOptions)2;
+            private const JsonFormatterOptions LogJsonOptions = JsonFormatterOptions.MultiReferencingNull;
 
             internal string adu()
             {

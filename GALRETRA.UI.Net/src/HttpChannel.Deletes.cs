@@ -18,8 +18,8 @@ namespace GALRETRA.UI.Net
         public static void CheckPwdCsrAccount(UserAccount userAccount)
         {
             userAccount.AccountPwd = Client.Connection.Encrypt(userAccount.AccountPwd);
-            KeyGroup key = GetKey(userAccount, new DataOp?(DataOp.NONE), JsonMsgNames.AccountPwdCheck, null, false, "CheckPwdCsrAccount");
-            JsonReqMsg<UserAccount> msg = new JsonReqMsg<UserAccount>(new DataOp?(DataOp.NONE), key.Key, userAccount);
+            KeyGroup key = GetKey(userAccount, DataOp.NONE, JsonMsgNames.AccountPwdCheck, null, false, "CheckPwdCsrAccount");
+            JsonReqMsg<UserAccount> msg = new JsonReqMsg<UserAccount>(DataOp.NONE, key.Key, userAccount);
             // Unlike the other requests here, only the message name is logged. The body, which
             // holds the password field, is never written to the log.
             GALRETRA.UI.Utility.AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}]", key.MsgFullName));
@@ -71,8 +71,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DataSynCsrAccount(UserAccount userAccount)
         {
-            KeyGroup key = GetKey(userAccount, new DataOp?(DataOp.NONE), JsonMsgNames.AccountSync, null, false, "DataSynCsrAccount");
-            JsonReqMsg<UserAccount> msg = new JsonReqMsg<UserAccount>(new DataOp?(DataOp.NONE), key.Key, userAccount);
+            KeyGroup key = GetKey(userAccount, DataOp.NONE, JsonMsgNames.AccountSync, null, false, "DataSynCsrAccount");
+            JsonReqMsg<UserAccount> msg = new JsonReqMsg<UserAccount>(DataOp.NONE, key.Key, userAccount);
             GALRETRA.UI.Utility.AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, GALRETRA.UI.Utility.JsonHelper.SwifterToJson(msg, JsonFormatterOptions.MultiReferencingNull)));
             Client.SendJsonRequest(key.MsgFullName, msg);
         }
@@ -84,8 +84,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteCsrAccount(CsrAccount csrAccount)
         {
-            KeyGroup key = GetKey(csrAccount, new DataOp?(DataOp.DEL), JsonMsgNames.CsrAccount, null, isShow: true, methodName: "DeleteCsrAccount");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
+            KeyGroup key = GetKey(csrAccount, DataOp.DEL, JsonMsgNames.CsrAccount, null, isShow: true, methodName: "DeleteCsrAccount");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null)
             {
                 Content = string.Format("[accountID]={0}", csrAccount.AccountID),
                 OpPrimaryKey = csrAccount.AccountID.ToString()
@@ -101,8 +101,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteRskCustomizeCondition(RskCustomizeCondition condition)
         {
-            KeyGroup key = GetKey(condition, new DataOp?(DataOp.DEL), JsonMsgNames.RskCustomizeCondition, null, isShow: true, methodName: "DeleteRskCustomizeCondition");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
+            KeyGroup key = GetKey(condition, DataOp.DEL, JsonMsgNames.RskCustomizeCondition, null, isShow: true, methodName: "DeleteRskCustomizeCondition");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null)
             {
                 Content = $"[conditionID]={condition.ConditionID}",
                 OpPrimaryKey = condition.ConditionID.ToString()
@@ -117,8 +117,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteCsrCustomer(CsrCustomer csrCustomer)
         {
-            KeyGroup key = GetKey(csrCustomer, new DataOp?(DataOp.DEL), JsonMsgNames.CsrCustomer, null, isShow: true, methodName: "DeleteCsrCustomer");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
+            KeyGroup key = GetKey(csrCustomer, DataOp.DEL, JsonMsgNames.CsrCustomer, null, isShow: true, methodName: "DeleteCsrCustomer");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null)
             {
                 Content = string.Format("[customerID]={0}", csrCustomer.CustomerID),
                 OpPrimaryKey = csrCustomer.CustomerID.ToString()
@@ -132,8 +132,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteCsrProduct(CsrProduct csrProduct)
         {
-            KeyGroup key = GetKey(csrProduct, new DataOp?(DataOp.DEL), JsonMsgNames.CsrProduct, null, isShow: true, methodName: "DeleteCsrProduct");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
+            KeyGroup key = GetKey(csrProduct, DataOp.DEL, JsonMsgNames.CsrProduct, null, isShow: true, methodName: "DeleteCsrProduct");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null)
             {
                 Content = string.Format("[productID]={0}", csrProduct.ProductID),
                 OpPrimaryKey = csrProduct.ProductID.ToString()
@@ -148,8 +148,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteCsrProductCharge(CsrProductCharge csrProductCharge, string source = "")
         {
-            KeyGroup key = GetKey(csrProductCharge, new DataOp?(DataOp.DEL), JsonMsgNames.CsrProductCharge, null, isShow: true, methodName: "DeleteCsrProductCharge");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
+            KeyGroup key = GetKey(csrProductCharge, DataOp.DEL, JsonMsgNames.CsrProductCharge, null, isShow: true, methodName: "DeleteCsrProductCharge");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null)
             {
                 Content = string.Format("[productID]={0} and [destination]='{1}' and [mdSymbol]='{2}'", csrProductCharge.ProductID, EscapeQuotes(csrProductCharge.Destination), EscapeQuotes(csrProductCharge.MDSymbol)),
                 Source = source,
@@ -165,8 +165,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteCsrProductData(CsrProductData csrProductData)
         {
-            KeyGroup key = GetKey(csrProductData, new DataOp?(DataOp.DEL), JsonMsgNames.CsrProductData, null, isShow: true, methodName: "DeleteCsrProductData");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
+            KeyGroup key = GetKey(csrProductData, DataOp.DEL, JsonMsgNames.CsrProductData, null, isShow: true, methodName: "DeleteCsrProductData");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null)
             {
                 Content = string.Format("[productID]={0}", csrProductData.ProductID),
                 OpPrimaryKey = csrProductData.ProductID.ToString()
@@ -182,8 +182,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteCsrShareHolder(CsrShareHolder csrShareHolder, string source = "")
         {
-            KeyGroup key = GetKey(csrShareHolder, new DataOp?(DataOp.DEL), JsonMsgNames.CsrShareholder, null, isShow: true, methodName: "DeleteCsrShareHolder");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
+            KeyGroup key = GetKey(csrShareHolder, DataOp.DEL, JsonMsgNames.CsrShareholder, null, isShow: true, methodName: "DeleteCsrShareHolder");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null)
             {
                 Content = string.Format("[accountID]={0} and [destination]='{1}'", csrShareHolder.AccountID, EscapeQuotes(csrShareHolder.Destination)),
                 Source = source
@@ -198,8 +198,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteCsrShareHolder(int accountID, IEnumerable<CsrShareHolder> list, string source = "")
         {
-            KeyGroup key = GetKey(list, new DataOp?(DataOp.DEL), JsonMsgNames.CsrShareholder, null, isShow: true, methodName: "DeleteCsrShareHolder");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
+            KeyGroup key = GetKey(list, DataOp.DEL, JsonMsgNames.CsrShareholder, null, isShow: true, methodName: "DeleteCsrShareHolder");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null)
             {
                 Content = string.Format("[accountID]={0}", accountID),
                 Source = source
@@ -213,8 +213,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteExchange(EX_Exchange item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DEL), JsonMsgNames.Exchange, null, isShow: true, methodName: "DeleteExchange");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
+            KeyGroup key = GetKey(item, DataOp.DEL, JsonMsgNames.Exchange, null, isShow: true, methodName: "DeleteExchange");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null)
             {
                 Content = $"[exchange]='{EscapeQuotes(item.Exchange)}'"
             };
@@ -227,8 +227,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteExchangeRate(EX_ExchangeRate item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DEL), JsonMsgNames.ExExchangeRate, null, isShow: true, methodName: "DeleteExchangeRate");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
+            KeyGroup key = GetKey(item, DataOp.DEL, JsonMsgNames.ExExchangeRate, null, isShow: true, methodName: "DeleteExchangeRate");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null)
             {
                 Content = $"[destination]='{EscapeQuotes(item.Destination)}' and [currency]='{EscapeQuotes(item.Currency)}' and [tradingDay]=to_date('{item.TradingDay.Date:yyyy-MM-dd}','YYYY-MM-DD')"
             };
@@ -238,8 +238,8 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteExDestination(EX_Destination item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DEL), JsonMsgNames.ExDestination, null, isShow: true, methodName: "DeleteExDestination");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
+            KeyGroup key = GetKey(item, DataOp.DEL, JsonMsgNames.ExDestination, null, isShow: true, methodName: "DeleteExDestination");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null)
             {
                 Content = $"[destination]='{EscapeQuotes(item.Destination)}'"
             };
@@ -252,8 +252,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteExETFBasket(EX_ETFBasket exETFBasket)
         {
-            KeyGroup key = GetKey(exETFBasket, new DataOp?(DataOp.DEL), JsonMsgNames.ExETFBasket, null, isShow: true, methodName: "DeleteExETFBasket");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
+            KeyGroup key = GetKey(exETFBasket, DataOp.DEL, JsonMsgNames.ExETFBasket, null, isShow: true, methodName: "DeleteExETFBasket");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null)
             {
                 Content = "[mdSymbol]='" + EscapeQuotes(exETFBasket.MdSymbol) + "' and [mdETFSymbol] = '" + EscapeQuotes(exETFBasket.MdETFSymbol) + "'"
             };
@@ -266,8 +266,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteExETFSecurity(EX_ETFSecurity exETFSecurity)
         {
-            KeyGroup key = GetKey(exETFSecurity, new DataOp?(DataOp.DEL), JsonMsgNames.ExETFSecurity, null, isShow: true, methodName: "DeleteExETFSecurity");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
+            KeyGroup key = GetKey(exETFSecurity, DataOp.DEL, JsonMsgNames.ExETFSecurity, null, isShow: true, methodName: "DeleteExETFSecurity");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null)
             {
                 Content = "[mdETFSymbol]='" + EscapeQuotes(exETFSecurity.MdETFSymbol) + "'"
             };
@@ -277,8 +277,8 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteExFutureType(EX_FutureType item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DEL), JsonMsgNames.ExFutureType, null, isShow: true, methodName: "DeleteExFutureType");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
+            KeyGroup key = GetKey(item, DataOp.DEL, JsonMsgNames.ExFutureType, null, isShow: true, methodName: "DeleteExFutureType");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null)
             {
                 Content = "[futureProductID]='" + EscapeQuotes(item.FutureProductID) + "'"
             };
@@ -288,8 +288,8 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteExMarginSecurity(EX_MarginSecurity item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DEL), JsonMsgNames.ExMarginSecurity, null, isShow: true, methodName: "DeleteExMarginSecurity");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
+            KeyGroup key = GetKey(item, DataOp.DEL, JsonMsgNames.ExMarginSecurity, null, isShow: true, methodName: "DeleteExMarginSecurity");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null)
             {
                 Content = "[mdSymbol]='" + EscapeQuotes(item.MdSymbol) + "'"
             };
@@ -303,8 +303,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteExPriceLimit(EX_PriceLimit exPriceLimit)
         {
-            KeyGroup key = GetKey(exPriceLimit, new DataOp?(DataOp.DEL), JsonMsgNames.ExPriceLimit, null, isShow: true, methodName: "DeleteExPriceLimit");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
+            KeyGroup key = GetKey(exPriceLimit, DataOp.DEL, JsonMsgNames.ExPriceLimit, null, isShow: true, methodName: "DeleteExPriceLimit");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null)
             {
                 Content = "[typeCode]='" + EscapeQuotes(exPriceLimit.TypeCode) + "'",
                 OpPrimaryKey = exPriceLimit.TypeCode.ToString()
@@ -315,8 +315,8 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteExSecurityType(EX_SecurityType item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DEL), JsonMsgNames.ExSecurityType, null, isShow: true, methodName: "DeleteExSecurityType");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
+            KeyGroup key = GetKey(item, DataOp.DEL, JsonMsgNames.ExSecurityType, null, isShow: true, methodName: "DeleteExSecurityType");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null)
             {
                 Content = $"[securityTypeCode]='{EscapeQuotes(item.SecurityTypeCode)}'"
             };
@@ -326,8 +326,8 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteExSessionRule(EX_SessionRule item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DEL), JsonMsgNames.ExSessionRule, null, isShow: true, methodName: "DeleteExSessionRule");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
+            KeyGroup key = GetKey(item, DataOp.DEL, JsonMsgNames.ExSessionRule, null, isShow: true, methodName: "DeleteExSessionRule");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null)
             {
                 Content = $"[sessionRuleCode]='{EscapeQuotes(item.SessionRuleCode)}'"
             };
@@ -337,8 +337,8 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteExStock(EX_Stock item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DEL), JsonMsgNames.ExStock, null, isShow: true, methodName: "DeleteExStock");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
+            KeyGroup key = GetKey(item, DataOp.DEL, JsonMsgNames.ExStock, null, isShow: true, methodName: "DeleteExStock");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null)
             {
                 Content = "[mdSymbol]='" + EscapeQuotes(item.MdSymbol) + "'"
             };
@@ -352,8 +352,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteExTradingDay(EX_TradingDay item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DEL), JsonMsgNames.ExTradingDay, null, isShow: true, methodName: "DeleteExTradingDay");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
+            KeyGroup key = GetKey(item, DataOp.DEL, JsonMsgNames.ExTradingDay, null, isShow: true, methodName: "DeleteExTradingDay");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null)
             {
                 Content = $"[exchange]='{EscapeQuotes(item.Exchange)}'"
             };
@@ -363,8 +363,8 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteExTradingRule(EX_TradingRule item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DEL), JsonMsgNames.ExTradingRule, null, isShow: true, methodName: "DeleteExTradingRule");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
+            KeyGroup key = GetKey(item, DataOp.DEL, JsonMsgNames.ExTradingRule, null, isShow: true, methodName: "DeleteExTradingRule");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null)
             {
                 Content = $"[tradingRuleCode]='{EscapeQuotes(item.TradingRuleCode)}'"
             };
@@ -374,8 +374,8 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteOption(EX_Option item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DEL), JsonMsgNames.ExOption, null, isShow: true, methodName: "DeleteOption");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
+            KeyGroup key = GetKey(item, DataOp.DEL, JsonMsgNames.ExOption, null, isShow: true, methodName: "DeleteOption");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null)
             {
                 Content = "[mdSymbol]='" + EscapeQuotes(item.MdSymbol) + "'"
             };
@@ -385,8 +385,8 @@ namespace GALRETRA.UI.Net
 
         public static void DeleteOptionType(EX_OptionType item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DEL), JsonMsgNames.ExOptionType, null, isShow: true, methodName: "DeleteOptionType");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
+            KeyGroup key = GetKey(item, DataOp.DEL, JsonMsgNames.ExOptionType, null, isShow: true, methodName: "DeleteOptionType");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null)
             {
                 Content = string.Format("[optionTypeCode]='{0}'", EscapeQuotes(item.OptionTypeCode))
             };
@@ -400,8 +400,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteSaftyConfigs(EX_SaftyConfigs item)
         {
-            KeyGroup key = GetKey(item, new DataOp?(DataOp.DEL), JsonMsgNames.ExSaftyConfigs, null, isShow: true, methodName: "DeleteSaftyConfigs");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
+            KeyGroup key = GetKey(item, DataOp.DEL, JsonMsgNames.ExSaftyConfigs, null, isShow: true, methodName: "DeleteSaftyConfigs");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null)
             {
                 Content = string.Format("[accountID]='{0}'", EscapeQuotes(item.AccountID))
             };
@@ -414,8 +414,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteSysDesk(SysDesk sysDesk)
         {
-            KeyGroup key = GetKey(sysDesk, new DataOp?(DataOp.DEL), JsonMsgNames.SysDesk, null, isShow: true, methodName: "DeleteSysDesk");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
+            KeyGroup key = GetKey(sysDesk, DataOp.DEL, JsonMsgNames.SysDesk, null, isShow: true, methodName: "DeleteSysDesk");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null)
             {
                 Content = $"[deskID]='{EscapeQuotes(sysDesk.DeskID)}'"
             };
@@ -428,8 +428,8 @@ namespace GALRETRA.UI.Net
         /// </summary>
         public static void DeleteSysRole(SysRole sysRole)
         {
-            KeyGroup key = GetKey(sysRole, new DataOp?(DataOp.DEL), JsonMsgNames.SysRole, null, isShow: true, methodName: "DeleteSysRole");
-            JsonReqMsg<string> msg = new JsonReqMsg<string>(new DataOp?(DataOp.DEL), key.Key, null)
+            KeyGroup key = GetKey(sysRole, DataOp.DEL, JsonMsgNames.SysRole, null, isShow: true, methodName: "DeleteSysRole");
+            JsonReqMsg<string> msg = new JsonReqMsg<string>(DataOp.DEL, key.Key, null)
             {
                 Content = string.Format("[roleID]={0}", sysRole.RoleID),
                 OpPrimaryKey = sysRole.RoleID.ToString()

@@ -17,8 +17,8 @@ namespace GALRETRA.UI.Net
 
 		public static void UploadExTradingRule(EX_TradingRule item)
 		{
-			KeyGroup key = GetKey(item, new DataOp?(DataOp.UPDF), JsonMsgNames.ExTradingRule, null, true, "UploadExTradingRule");
-			JsonReqMsg<EX_TradingRule> jsonReqMsg = new JsonReqMsg<EX_TradingRule>(new DataOp?(DataOp.UPDF), key.Key, item);
+			KeyGroup key = GetKey(item, DataOp.UPDF, JsonMsgNames.ExTradingRule, null, true, "UploadExTradingRule");
+			JsonReqMsg<EX_TradingRule> jsonReqMsg = new JsonReqMsg<EX_TradingRule>(DataOp.UPDF, key.Key, item);
 			// The log text, including the JSON serialization, is built inside a lambda, so it is
 			// produced only when the logger evaluates it.
 			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, Swifter.Json.JsonFormatterOptions.MultiReferencingNull)));
@@ -27,24 +27,24 @@ namespace GALRETRA.UI.Net
 
 		public static void UploadOption(EX_Option item)
 		{
-			KeyGroup key = GetKey(item, new DataOp?(DataOp.UPDF), JsonMsgNames.ExOption, null, true, "UploadOption");
-			JsonReqMsg<EX_Option> jsonReqMsg = new JsonReqMsg<EX_Option>(new DataOp?(DataOp.UPDF), key.Key, item);
+			KeyGroup key = GetKey(item, DataOp.UPDF, JsonMsgNames.ExOption, null, true, "UploadOption");
+			JsonReqMsg<EX_Option> jsonReqMsg = new JsonReqMsg<EX_Option>(DataOp.UPDF, key.Key, item);
 			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, Swifter.Json.JsonFormatterOptions.MultiReferencingNull)));
 			Client.SendJsonRequest(key.MsgFullName, jsonReqMsg);
 		}
 
 		public static void UploadOptionType(EX_OptionType item)
 		{
-			KeyGroup key = GetKey(item, new DataOp?(DataOp.UPDF), JsonMsgNames.ExOptionType, null, true, "UploadOptionType");
-			JsonReqMsg<EX_OptionType> jsonReqMsg = new JsonReqMsg<EX_OptionType>(new DataOp?(DataOp.UPDF), key.Key, item);
+			KeyGroup key = GetKey(item, DataOp.UPDF, JsonMsgNames.ExOptionType, null, true, "UploadOptionType");
+			JsonReqMsg<EX_OptionType> jsonReqMsg = new JsonReqMsg<EX_OptionType>(DataOp.UPDF, key.Key, item);
 			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, Swifter.Json.JsonFormatterOptions.MultiReferencingNull)));
 			Client.SendJsonRequest(key.MsgFullName, jsonReqMsg);
 		}
 
 		public static void UploadSaftyConfigs(EX_SaftyConfigs saftyConfigs)
 		{
-			KeyGroup key = GetKey(saftyConfigs, new DataOp?(DataOp.UPDF), JsonMsgNames.ExSaftyConfigs, null, true, "UploadSaftyConfigs");
-			JsonReqMsg<EX_SaftyConfigs> jsonReqMsg = new JsonReqMsg<EX_SaftyConfigs>(new DataOp?(DataOp.UPDF), key.Key, saftyConfigs)
+			KeyGroup key = GetKey(saftyConfigs, DataOp.UPDF, JsonMsgNames.ExSaftyConfigs, null, true, "UploadSaftyConfigs");
+			JsonReqMsg<EX_SaftyConfigs> jsonReqMsg = new JsonReqMsg<EX_SaftyConfigs>(DataOp.UPDF, key.Key, saftyConfigs)
 			{
 				OpPrimaryKey = saftyConfigs.AccountID.ToString()
 			};
@@ -56,10 +56,10 @@ namespace GALRETRA.UI.Net
 		{
 			// The display message shows the user id and user name followed by the Chinese word for
 			// "modify".
-			KeyGroup key = GetKey(item, new DataOp?(DataOp.UPDP), JsonMsgNames.SysUser, string.Format("[{0}][{1}]修改", item.UserID, item.UserName), true, "UploadSiteInfo");
+			KeyGroup key = GetKey(item, DataOp.UPDP, JsonMsgNames.SysUser, string.Format("[{0}][{1}]修改", item.UserID, item.UserName), true, "UploadSiteInfo");
 			// Only the siteInfos column is changed. "cnd" selects the row by userID, and "set"
 			// carries the site list as a JSON string, or an empty string when ToJson gives null.
-			JsonReqMsg<Dictionary<string, object>> jsonReqMsg = new JsonReqMsg<Dictionary<string, object>>(new DataOp?(DataOp.UPDP), key.Key, new Dictionary<string, object>
+			JsonReqMsg<Dictionary<string, object>> jsonReqMsg = new JsonReqMsg<Dictionary<string, object>>(DataOp.UPDP, key.Key, new Dictionary<string, object>
 			{
 				{
 					"cnd",
@@ -85,18 +85,18 @@ namespace GALRETRA.UI.Net
 
 		public static void UploadSysConfig(SysConfig dicConfigs)
 		{
-			KeyGroup key = GetKey(dicConfigs, new DataOp?(DataOp.UPDP), JsonMsgNames.SysConfig, null, true, "UploadSysConfig");
+			KeyGroup key = GetKey(dicConfigs, DataOp.UPDP, JsonMsgNames.SysConfig, null, true, "UploadSysConfig");
 			// The settings are sent as the flat string dictionary that GetDic returns, not as the
 			// SysConfig object.
-			JsonReqMsg<Dictionary<string, string>> jsonReqMsg = new JsonReqMsg<Dictionary<string, string>>(new DataOp?(DataOp.UPDP), key.Key, dicConfigs.GetDic());
+			JsonReqMsg<Dictionary<string, string>> jsonReqMsg = new JsonReqMsg<Dictionary<string, string>>(DataOp.UPDP, key.Key, dicConfigs.GetDic());
 			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, Swifter.Json.JsonFormatterOptions.MultiReferencingNull)));
 			Client.SendJsonRequest(key.MsgFullName, jsonReqMsg);
 		}
 
 		public static void UploadSysDesk(SysDesk sysDesk)
 		{
-			KeyGroup key = GetKey(sysDesk, new DataOp?(DataOp.UPDF), JsonMsgNames.SysDesk, null, true, "UploadSysDesk");
-			JsonReqMsg<SysDesk> jsonReqMsg = new JsonReqMsg<SysDesk>(new DataOp?(DataOp.UPDF), key.Key, sysDesk)
+			KeyGroup key = GetKey(sysDesk, DataOp.UPDF, JsonMsgNames.SysDesk, null, true, "UploadSysDesk");
+			JsonReqMsg<SysDesk> jsonReqMsg = new JsonReqMsg<SysDesk>(DataOp.UPDF, key.Key, sysDesk)
 			{
 				OpPrimaryKey = sysDesk.DeskID.ToString()
 			};
@@ -106,8 +106,8 @@ namespace GALRETRA.UI.Net
 
 		public static void UploadSysRole(SysRole sysRole)
 		{
-			KeyGroup key = GetKey(sysRole, new DataOp?(DataOp.UPDF), JsonMsgNames.SysRole, null, true, "UploadSysRole");
-			JsonReqMsg<SysRole> jsonReqMsg = new JsonReqMsg<SysRole>(new DataOp?(DataOp.UPDF), key.Key, sysRole)
+			KeyGroup key = GetKey(sysRole, DataOp.UPDF, JsonMsgNames.SysRole, null, true, "UploadSysRole");
+			JsonReqMsg<SysRole> jsonReqMsg = new JsonReqMsg<SysRole>(DataOp.UPDF, key.Key, sysRole)
 			{
 				OpPrimaryKey = sysRole.RoleID.ToString()
 			};
@@ -117,8 +117,8 @@ namespace GALRETRA.UI.Net
 
 		public static void UploadSysTradeGroup(SysTradeGroup sysTradeGroup)
 		{
-			KeyGroup key = GetKey(sysTradeGroup, new DataOp?(DataOp.UPDF), JsonMsgNames.SysTradeGroup, null, true, "UploadSysTradeGroup");
-			JsonReqMsg<SysTradeGroup> jsonReqMsg = new JsonReqMsg<SysTradeGroup>(new DataOp?(DataOp.UPDF), key.Key, sysTradeGroup)
+			KeyGroup key = GetKey(sysTradeGroup, DataOp.UPDF, JsonMsgNames.SysTradeGroup, null, true, "UploadSysTradeGroup");
+			JsonReqMsg<SysTradeGroup> jsonReqMsg = new JsonReqMsg<SysTradeGroup>(DataOp.UPDF, key.Key, sysTradeGroup)
 			{
 				OpPrimaryKey = sysTradeGroup.GroupID.ToString()
 			};
@@ -128,8 +128,8 @@ namespace GALRETRA.UI.Net
 
 		public static void UploadSysTradeProcess(SysTradeProcess sysTradeProcess)
 		{
-			KeyGroup key = GetKey(sysTradeProcess, new DataOp?(DataOp.UPDF), JsonMsgNames.SysTradeProcess, null, true, "UploadSysTradeProcess");
-			JsonReqMsg<SysTradeProcess> jsonReqMsg = new JsonReqMsg<SysTradeProcess>(new DataOp?(DataOp.UPDF), key.Key, sysTradeProcess)
+			KeyGroup key = GetKey(sysTradeProcess, DataOp.UPDF, JsonMsgNames.SysTradeProcess, null, true, "UploadSysTradeProcess");
+			JsonReqMsg<SysTradeProcess> jsonReqMsg = new JsonReqMsg<SysTradeProcess>(DataOp.UPDF, key.Key, sysTradeProcess)
 			{
 				OpPrimaryKey = sysTradeProcess.ProcessID.ToString()
 			};
@@ -139,8 +139,8 @@ namespace GALRETRA.UI.Net
 
 		public static void UploadSysUser(SysUser sysUser)
 		{
-			KeyGroup key = GetKey(sysUser, new DataOp?(DataOp.UPDF), JsonMsgNames.SysUser, null, true, "UploadSysUser");
-			JsonReqMsg<SysUser> jsonReqMsg = new JsonReqMsg<SysUser>(new DataOp?(DataOp.UPDF), key.Key, sysUser)
+			KeyGroup key = GetKey(sysUser, DataOp.UPDF, JsonMsgNames.SysUser, null, true, "UploadSysUser");
+			JsonReqMsg<SysUser> jsonReqMsg = new JsonReqMsg<SysUser>(DataOp.UPDF, key.Key, sysUser)
 			{
 				OpPrimaryKey = sysUser.UserID.ToString()
 			};
@@ -151,8 +151,8 @@ namespace GALRETRA.UI.Net
 		public static void UserUnlock(CsrUser csrUser)
 		{
 			// The unlock is sent as the UPDF operation on the CsrUser message.
-			KeyGroup key = GetKey(csrUser, new DataOp?(DataOp.UPDF), JsonMsgNames.CsrUser, null, true, "UserUnlock");
-			JsonReqMsg<CsrUser> jsonReqMsg = new JsonReqMsg<CsrUser>(new DataOp?(DataOp.UPDF), key.Key, csrUser);
+			KeyGroup key = GetKey(csrUser, DataOp.UPDF, JsonMsgNames.CsrUser, null, true, "UserUnlock");
+			JsonReqMsg<CsrUser> jsonReqMsg = new JsonReqMsg<CsrUser>(DataOp.UPDF, key.Key, csrUser);
 			AppLog.ManageLogger.Info(() => string.Format("[Client]:[{0}] {1}", key.MsgFullName, JsonHelper.SwifterToJson(jsonReqMsg, Swifter.Json.JsonFormatterOptions.MultiReferencingNull)));
 			Client.SendJsonRequest(key.MsgFullName, jsonReqMsg);
 		}
