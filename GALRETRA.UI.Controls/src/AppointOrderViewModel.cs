@@ -212,8 +212,8 @@ namespace GALRETRA.UI.Controls
                     // "T+n" booking mode (default 2), plus one day after 09:30. For example, "T+1"
                     // at 10:00 starts 2 days out.
                     int n = 2;//T+2
-                    string[] array = Content.Item.AppointType.Split('+');
-                    if (array.Length == 2 && int.TryParse(array[1], out n))
+                    string[] parts = Content.Item.AppointType.Split('+');
+                    if (parts.Length == 2 && int.TryParse(parts[1], out n))
                     {
                         var startTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 9, 30, 0);
                         if (DateTime.Now > startTime)

@@ -579,7 +579,7 @@ namespace GALRETRA.UI.Controls
             RskTemplateList = DataCoach.Instance.GetDataList<RskTemplate>().Where(i => i.TypeCode == RskRule.TypeCode).OrderBy(i => i.TemplateCode).ToList();
 
             //  4.x 集合2 组装有序的证券集合
-            var commonSecurityTypes1 = ExSecurityTypeList.ConvertAll(i => new CommonSecurityType
+            var commonTypes = ExSecurityTypeList.ConvertAll(i => new CommonSecurityType
             {
                 Code = i.SecurityTypeCode.ToString(),
                 Name = i.SecurityTypeName,
@@ -588,7 +588,7 @@ namespace GALRETRA.UI.Controls
                 SecurityTypeSource = SecurityTypeSource.Common
             });
             // 4.x 集合4 组装有序的标的结构体
-            var commonSecurityTypes2 = DataCoach.Instance.GetData<EX_Stock_Extend>().Select(i => i.UlCompcrDesc).Distinct().OrderBy(i => i).Select(i => new CommonSecurityType
+            var extendTypes = DataCoach.Instance.GetData<EX_Stock_Extend>().Select(i => i.UlCompcrDesc).Distinct().OrderBy(i => i).Select(i => new CommonSecurityType
             {
                 Code = i,
                 Name = i,
@@ -596,7 +596,7 @@ namespace GALRETRA.UI.Controls
                 SecurityTypeSource = SecurityTypeSource.Extend
             }).ToList();
             // 4.x 集合3 组装有序的自定义证券集合
-            var commonSecurityTypes3 = ExSecurityCustomTypeList.ConvertAll(i => new CommonSecurityType
+            var customTypes = ExSecurityCustomTypeList.ConvertAll(i => new CommonSecurityType
             {
                 Code = i.CustomTypeCode,
                 Name = i.CustomTypeName,
@@ -605,10 +605,10 @@ namespace GALRETRA.UI.Controls
                 SecurityTypeSource = SecurityTypeSource.Custom
             });
             // 4.3 组合证券类型选择集
-            CommonSecurityTypeList.AddRange(commonSecurityTypes1.ConvertAll(i => new SelectorItem<CommonSecurityType> { Content = i, IsSelected = false }));
-            CommonSecurityTypeList.AddRange(commonSecurityTypes3.ConvertAll(i => new SelectorItem<CommonSecurityType> { Content = i, IsSelected = false }));
+            CommonSecurityTypeList.AddRange(commonTypes.ConvertAll(i => new SelectorItem<CommonSecurityType> { Content = i, IsSelected = false }));
+            CommonSecurityTypeList.AddRange(customTypes.ConvertAll(i => new SelectorItem<CommonSecurityType> { Content = i, IsSelected = false }));
             CommonSecurityTypeList.AddRange(RiskHelper.CreateBondRatings());
-            CommonSecurityTypeList.AddRange(commonSecurityTypes2.ConvertAll(i => new SelectorItem<CommonSecurityType> { Content = i, IsSelected = false }));
+            CommonSecurityTypeList.AddRange(extendTypes.ConvertAll(i => new SelectorItem<CommonSecurityType> { Content = i, IsSelected = false }));
             CommonSecurityTypeList.AddRange(RiskHelper.CreateMonetaryFund());
             // 4.4 批限制值类型选择集
             ActionRangeList = LinqExtend.Enums<RuleActionRange>(this).Select(i => new SelectorItem<RuleActionRange>

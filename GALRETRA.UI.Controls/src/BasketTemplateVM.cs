@@ -1182,7 +1182,7 @@ namespace GALRETRA.UI.Controls
                     }
                 });
             }
-            var lists = new Dictionary<StockStatus, int>();
+            var skippedByStatus = new Dictionary<StockStatus, int>();
             var skipCount = 0;
             if (SkipSuspension)
             {
@@ -1192,7 +1192,7 @@ namespace GALRETRA.UI.Controls
                 skipCount = legs.Count(i => i.StockStatus == StockStatus.Stop);
                 if (skipCount > 0)
                 {
-                    lists.Add(StockStatus.Stop, skipCount);
+                    skippedByStatus.Add(StockStatus.Stop, skipCount);
                 }
             }
             if (SkipUpLimit)
@@ -1201,7 +1201,7 @@ namespace GALRETRA.UI.Controls
                 skipCount = legs.Count(i => i.StockStatus == StockStatus.UpLimit);
                 if (skipCount > 0)
                 {
-                    lists.Add(StockStatus.UpLimit, skipCount);
+                    skippedByStatus.Add(StockStatus.UpLimit, skipCount);
                 }
             }
             if (SkipDownLimit)
@@ -1210,12 +1210,12 @@ namespace GALRETRA.UI.Controls
                 skipCount = legs.Count(i => i.StockStatus == StockStatus.DownLimit);
                 if (skipCount > 0)
                 {
-                    lists.Add(StockStatus.DownLimit, skipCount);
+                    skippedByStatus.Add(StockStatus.DownLimit, skipCount);
                 }
             }
-            if (lists.Any())
+            if (skippedByStatus.Any())
             {
-                Toast.Show(string.Join(" ", lists.Select(i => $"剔除[{i.Key.GetDescription()} [{i.Value}]条]")));
+                Toast.Show(string.Join(" ", skippedByStatus.Select(i => $"剔除[{i.Key.GetDescription()} [{i.Value}]条]")));
             }
             //检查是否存在零下单
             if (sl.Any(i => i.Quantity == 0))

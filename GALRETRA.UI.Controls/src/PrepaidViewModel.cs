@@ -1009,8 +1009,8 @@ namespace GALRETRA.UI.Controls
                 // short at price 10 gives 5,000, and 30,000 margin at ratio 0.5 gives 60,000, so
                 // the result is 5,000. The first cap appears twice, which does not change the
                 // minimum.
-                double[] arrays = new double[] { (long)(tRXUICreditAsset.AvailableToShortSell / this.EntrustPrice), (long)(tRXUICreditAsset.AvailableToShortSell / this.EntrustPrice), (long)(SelectedTraSecFund.TRXBalance.AvailableMargin / Stock2.Slo_Ratio) };
-                UsableQty = (long)arrays.Min();
+                double[] qtyCaps = new double[] { (long)(tRXUICreditAsset.AvailableToShortSell / this.EntrustPrice), (long)(tRXUICreditAsset.AvailableToShortSell / this.EntrustPrice), (long)(SelectedTraSecFund.TRXBalance.AvailableMargin / Stock2.Slo_Ratio) };
+                UsableQty = (long)qtyCaps.Min();
             }
         }
     }

@@ -213,8 +213,8 @@ namespace GALRETRA.UI.Controls
 		/// </summary>
 		public override bool CheckOrder(bool isAlgo, bool isShowToast = true)
 		{
-			bool flag = base.CheckOrder(isAlgo, isShowToast);
-			if (flag)
+			bool isValid = base.CheckOrder(isAlgo, isShowToast);
+			if (isValid)
 			{
 				if (this.SelectedBlockTradeType == TRXBlockTradeType.ExecutionOrders)
 				{
@@ -265,7 +265,7 @@ namespace GALRETRA.UI.Controls
 					}
 				}
 			}
-			return flag;
+			return isValid;
 		}
 
 		public override TRXSingleOrderEx CreateInsertInfo()

@@ -146,9 +146,9 @@ namespace GALRETRA.UI.Controls
                     var productPermission = rootList.FirstOrDefault(i => i.ID == item.Key) ??
                                             new ProductPermission();
                     if (item.Value.Count != 0)
-                        foreach (var val in item.Value)
+                        foreach (var permission in item.Value)
                         {
-                            switch (val)
+                            switch (permission)
                             {
                                 case Permission.Query:
                                     productPermission.IsQueryPer = true;

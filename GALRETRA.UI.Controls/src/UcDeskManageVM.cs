@@ -69,17 +69,17 @@ namespace GALRETRA.UI.Controls
             {
                 IEnumerable<SelectorItem<CsrAccount>> select = Accounts.Where(i => i.IsSelected);
                 List<CsrUser> users = DataCoach.Instance.GetDataList<CsrUser>();
-                int num = 0;
+                int sentCount = 0;
                 foreach (var item in select)
                 {
                     CsrUser user = users.FirstOrDefault(i => i.ProductPermissions.ContainsKey(item.Content.AccountID) && i.ProductPermissions[item.Content.AccountID].Contains(Permission.Trade));
                     if (user != null)
                     {
-                        num++;
+                        sentCount++;
                         HttpChannel.AccountReLoginConnAction(item.Content.AccountID, user.UserID);
                     }
                 }
-                Toast.Show($"共{num}条件[强制重新登录]请求被发出");
+                Toast.Show($"共{sentCount}条件[强制重新登录]请求被发出");
             }
 
         }

@@ -147,7 +147,7 @@ namespace GALRETRA.UI.Controls
                 // For the estimate, a leg with no positive price is valued at its last market
                 // price. A leg with no market data adds null, which Sum skips.
                 return
-                    $"合计:[{(this.Legs.Count()):N0}]笔  {string.Join("  ", this.Legs.GroupBy(i => i.TRXSide).Select(i => $"{i.Key.GetDescription()}金额:[{i.Sum(j => { var num = (j.Quantity * (j.Price > 0 ? j.Price : j.MarketData?.LastPrice)); return num; }):N2}]元"))}(市价单按最新价格进行预估)";
+                    $"合计:[{(this.Legs.Count()):N0}]笔  {string.Join("  ", this.Legs.GroupBy(i => i.TRXSide).Select(i => $"{i.Key.GetDescription()}金额:[{i.Sum(j => { var legAmount = (j.Quantity * (j.Price > 0 ? j.Price : j.MarketData?.LastPrice)); return legAmount; }):N2}]元"))}(市价单按最新价格进行预估)";
             }
         }
 

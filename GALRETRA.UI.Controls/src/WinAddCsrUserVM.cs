@@ -270,10 +270,10 @@ namespace GALRETRA.UI.Controls
                 return;
             }
             //终端重复Mac
-            var lists = CsrUser.SiteInfos.Select(i=>i.Mac).ToList();
+            var macs = CsrUser.SiteInfos.Select(i=>i.Mac).ToList();
             // MAC addresses must be unique across terminals; the comparison is exact, so case
             // differences are treated as distinct.
-            if (lists.Distinct().Count() != lists.Count)
+            if (macs.Distinct().Count() != macs.Count)
             {
                 Toast.Show("请修改[终端信息],因为有重复的[终端MAC]");
                 return;

@@ -900,7 +900,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
             RaisePropertyChanged(() => PriceBrush);
         }
 
-        private void OnPosition(TRXPosition position, DataOp? nullable)
+        private void OnPosition(TRXPosition position, DataOp? dataOp)
         {
             // Only positions for this symbol, market and trade unit are accepted.
             if (position.Symbol == Symbol && position.Market == Market && position.TradeUnit == TradeUnit)
