@@ -146,8 +146,8 @@ namespace GALRETRA.UI.Framework
         {
             get
             {
-                var item = Children.Any(i => i.ShareHolderVisibility == Visibility.Visible);
-                if (!item)
+                var anyShowsShareHolder = Children.Any(i => i.ShareHolderVisibility == Visibility.Visible);
+                if (!anyShowsShareHolder)
                 {
                     return Visibility.Collapsed;
                 }

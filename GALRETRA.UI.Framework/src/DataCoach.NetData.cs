@@ -203,13 +203,13 @@ namespace GALRETRA.UI.Framework
                                 {
                                     stock.MarketData = item;
                                 }
-                                var str = item.Symbol + "." + item.Market;
+                                var stockKey = item.Symbol + "." + item.Market;
 
                                 // Each subscriber key is a function, so it is evaluated at
                                 // dispatch time and a subscriber's current selection is matched.
                                 foreach (var sub in subMarketDatas)
                                 {
-                                    if (sub.Key.Invoke()?.ToLower() == str.ToLower())
+                                    if (sub.Key.Invoke()?.ToLower() == stockKey.ToLower())
                                         sub.Value.Invoke(item);
                                 }
 

@@ -386,13 +386,13 @@ namespace GALRETRA.UI.Framework
                     {
                         // For CSV, the first 16 header cells of the template become line 1. This
                         // inserts into the caller's errorOrders list.
-                        var row1 = sheet.Row(1).Cells().Take(16).Select(i => i.Value).ToList();
-                        errorOrders.Insert(0, row1.ToList());
+                        var headerRow = sheet.Row(1).Cells().Take(16).Select(i => i.Value).ToList();
+                        errorOrders.Insert(0, headerRow.ToList());
                     }
                     // Fields are joined with commas and not quoted, so a value that contains a
                     // comma moves the columns that follow it.
-                    string str = string.Join("\n", errorOrders.Select(i => string.Join(",", i)).ToArray());
-                    File.WriteAllText(path, str, Encoding.GetEncoding("GB2312"));
+                    string csvText = string.Join("\n", errorOrders.Select(i => string.Join(",", i)).ToArray());
+                    File.WriteAllText(path, csvText, Encoding.GetEncoding("GB2312"));
                 }
                 else
                 {

@@ -316,7 +316,7 @@ namespace GALRETRA.UI.Framework
             {
                 // The previous report is captured first so OnChildrenChanged fires only on updates
                 // to an order that already had a symbol, not on its first assignment.
-                var t = lKXOrderInfo;
+                var previousReport = lKXOrderInfo;
                 if (value != null)
                 {
                     // Remembers the status before a pending cancel so the earlier state stays
@@ -348,7 +348,7 @@ namespace GALRETRA.UI.Framework
                     Color = TRXOrderStatus2Brush.ToBrush(TRXOrderReport.OrderStatus);
                     ApprovalBrush = TRXOrderStatus2Brush.ToBrush(TRXOrderReport.ApprovalStatus);
                 }
-                if (t?.Symbol != null)
+                if (previousReport?.Symbol != null)
                 {
                     OnChildrenChanged?.Invoke(this);
                 }

@@ -575,9 +575,9 @@ namespace GALRETRA.UI.Framework {
         /// The cast yields null for other position types, and those are skipped without error.
         /// </summary>
         public void Set(TRXPosition position) {
-            var tmp = position as TRXPositionEx;
-            if (tmp != null) {
-                Set(tmp);
+            var positionEx = position as TRXPositionEx;
+            if (positionEx != null) {
+                Set(positionEx);
             }
         }
 

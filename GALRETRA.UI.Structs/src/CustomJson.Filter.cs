@@ -37,12 +37,12 @@ namespace GALRETRA.UI.Structs
             }
             // Content that is not a JSON object gives null here, so JsonRepMsg stays null rather
             // than throwing.
-            var obj = JsonConvert.DeserializeObject(jsonMessage.Content) as JObject;
+            var jsonObject = JsonConvert.DeserializeObject(jsonMessage.Content) as JObject;
             // A failure converting to JsonRepMsg<T> is logged and swallowed; callers must expect
             // JsonRepMsg to be null.
             try
             {
-                JsonRepMsg = obj?.ToObject<JsonRepMsg<T>>();
+                JsonRepMsg = jsonObject?.ToObject<JsonRepMsg<T>>();
             }
             catch (Exception ex)
             {

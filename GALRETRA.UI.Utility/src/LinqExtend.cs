@@ -140,13 +140,13 @@ namespace GALRETRA.UI.Utility
             // character that follows at least one printable ASCII character. The pattern is not
             // anchored, so only some 8 to 30 character stretch has to satisfy it. A null password
             // throws.
-            var regex = Regex.Match(password, @"(?=.*[0-9])(?=.*[a-z])(?=.*[A-Z])(?=([\x21-\x7e]+)[^a-zA-Z0-9]).{8,30}");
+            var match = Regex.Match(password, @"(?=.*[0-9])(?=.*[a-z])(?=.*[A-Z])(?=([\x21-\x7e]+)[^a-zA-Z0-9]).{8,30}");
             message = null;
-            if (!regex.Success)
+            if (!match.Success)
             {
                 message = "密码必须包含[数字]、[大小写字母]、[特殊符号]且至少[8]位";
             }
-            return regex.Success;
+            return match.Success;
         }
 
         /// <summary>

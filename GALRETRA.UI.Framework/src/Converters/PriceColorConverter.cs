@@ -123,14 +123,14 @@ namespace GALRETRA.UI.Framework.Converters
         {
             Brush brush = Brushes.White;
             if (value == null) return brush;
-            double num;
-            if (!double.TryParse(value.ToString(), out num)) return brush;
+            double profit;
+            if (!double.TryParse(value.ToString(), out profit)) return brush;
             BrushConverter brushConverter = new BrushConverter();
-            if (num > 0)
+            if (profit > 0)
             {
                 brush = (Brush)brushConverter.ConvertFromString("#FC2721");
             }
-            else if (num < 0)
+            else if (profit < 0)
             {
                 brush = Brushes.LimeGreen;
             }

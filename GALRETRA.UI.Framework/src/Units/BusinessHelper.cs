@@ -237,23 +237,23 @@ namespace GALRETRA.UI.Framework.Units
             string name = string.Empty;
             // Options show their contract symbol rather than a full name; an unknown type or null
             // gives an empty string.
-            EX_Stock stock1 = stock as EX_Stock;
-            if (stock1 != null)
+            EX_Stock exStock = stock as EX_Stock;
+            if (exStock != null)
             {
-                name = stock1.FullName;
+                name = exStock.FullName;
             }
             else
             {
-                EX_Future future1 = stock as EX_Future;
-                if (future1 != null)
+                EX_Future exFuture = stock as EX_Future;
+                if (exFuture != null)
                 {
-                    name = future1.FullName;
+                    name = exFuture.FullName;
                 }
                 else
                 {
-                    EX_Option option1 = stock as EX_Option;
-                    if (option1 != null)
-                        name = option1.ContractSymbol;
+                    EX_Option exOption = stock as EX_Option;
+                    if (exOption != null)
+                        name = exOption.ContractSymbol;
                 }
             }
             return name;
@@ -434,9 +434,9 @@ namespace GALRETRA.UI.Framework.Units
             }
             else
             {
-                string s1 = symbol1.Substring(0, 2);
-                string s2 = symbol2.Substring(0, 2);
-                return s1 == s2;
+                string prefix1 = symbol1.Substring(0, 2);
+                string prefix2 = symbol2.Substring(0, 2);
+                return prefix1 == prefix2;
             }
         }
     }

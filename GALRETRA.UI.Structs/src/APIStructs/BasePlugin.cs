@@ -59,8 +59,8 @@ namespace GALRETRA.UI.Structs.APIStructs
         {
             // Scans every type in T's assembly, registering concrete UserControls by simple name;
             // Add throws if two share a name or Start runs twice.
-            var files = Assembly.GetAssembly(typeof(T)).GetTypes();
-            foreach (Type item in files)
+            var types = Assembly.GetAssembly(typeof(T)).GetTypes();
+            foreach (Type item in types)
             {
                 if (item.IsInterface)
                     continue;

@@ -24,14 +24,14 @@ namespace GALRETRA.UI.Structs.APIStructs
             {
                 var pan = new TRXPairTime();
 
-                if (DateTime.TryParseExact(ss[0], stringformat, null, System.Globalization.DateTimeStyles.None, out DateTime d1))
+                if (DateTime.TryParseExact(ss[0], stringformat, null, System.Globalization.DateTimeStyles.None, out DateTime start))
                 {
-                    pan.Start = d1;
+                    pan.Start = start;
                 }
 
-                if (DateTime.TryParseExact(ss[1], stringformat, null, System.Globalization.DateTimeStyles.None, out DateTime d2))
+                if (DateTime.TryParseExact(ss[1], stringformat, null, System.Globalization.DateTimeStyles.None, out DateTime end))
                 {
-                    pan.End = d2;
+                    pan.End = end;
                 }
 
                 return pan;

@@ -208,9 +208,9 @@ namespace GALRETRA.UI.Framework.Units.DBCoachHelper
                         }
                         else if (item.PropertyType == typeof(DateTime))
                         {
-                            var num = Convert.ToDateTime(value);
-                            var otherNum = Convert.ToDateTime(otherValue);
-                            if (num != otherNum)
+                            var time = Convert.ToDateTime(value);
+                            var otherTime = Convert.ToDateTime(otherValue);
+                            if (time != otherTime)
                             {
                                 return false;
                             }

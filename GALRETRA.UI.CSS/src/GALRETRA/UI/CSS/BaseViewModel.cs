@@ -40,10 +40,10 @@ namespace GALRETRA.UI.CSS
                     {
                         if (info.PropertyType.GetInterfaces().Contains(i => i.FullName != null && i.FullName.Contains("ICollection`1")))
                         {
-                            var value1 = info.FastGetValue(this);
-                            if (value1 != null)
+                            var collection = info.FastGetValue(this);
+                            if (collection != null)
                             {
-                                ((dynamic)value1).Clear();
+                                ((dynamic)collection).Clear();
                             }
                         }
                     }

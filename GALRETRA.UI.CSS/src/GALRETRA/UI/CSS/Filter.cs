@@ -139,10 +139,10 @@ namespace GALRETRA.UI.CSS
                 }
                 if (FilterType.HasFlag(FilterType.EnableRang))
                 {
-                    var str = Range.GetDescription(DataGridColumn.Header);
-                    if (!str.IsEmpty())
+                    var rangeDescription = Range.GetDescription(DataGridColumn.Header);
+                    if (!rangeDescription.IsEmpty())
                     {
-                        desclist.Add(str);
+                        desclist.Add(rangeDescription);
                     }
                 }
 

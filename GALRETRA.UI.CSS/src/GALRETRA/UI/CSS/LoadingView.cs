@@ -163,15 +163,15 @@ namespace GALRETRA.UI.CSS
                         int count = 0;
                         while (Dispatcher.Invoke(() => Visibility) == Visibility.Visible)
                         {
-                            string str = string.Empty;
+                            string dots = string.Empty;
                             for (int i = 0; i < count; i++)
                             {
-                                str += ".";
+                                dots += ".";
                             }
 
                             DispatcherHelper.CheckBeginInvokeOnUI(() =>
                              {
-                                 var res = TextBlockHelper.CreateHighLightTextBlock(title + str);
+                                 var res = TextBlockHelper.CreateHighLightTextBlock(title + dots);
                                  res.HorizontalAlignment = HorizontalAlignment.Center;
                                  content.Content = res;
                              });

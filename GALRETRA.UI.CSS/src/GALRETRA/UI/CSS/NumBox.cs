@@ -166,9 +166,9 @@ namespace GALRETRA.UI.CSS
 
 			// Resetting to 0 first forces a change, so the callback clamps and rewrites the text
 			// even when the parsed value equals the current Value.
-			string str = Text;
+			string typedText = Text;
 			Value = 0;
-			Value = str.ToDouble();
+			Value = typedText.ToDouble();
 		}
 
 		private void AddBtn_Click(object sender, RoutedEventArgs e)

@@ -498,8 +498,8 @@ namespace GALRETRA.UI.CSS
 			var sv = sender as ScrollViewer;
 			// Milliseconds since the last scroll fetch; a fetch needs the bottom of the list and a
 			// gap above 1.
-			var ss = (DateTime.Now - this.dateTime).TotalMilliseconds;
-			if (ScrollViewerExtend.IsVerticalScrollBarAtButtom(sv) && ss > 1)
+			var elapsedMs = (DateTime.Now - this.dateTime).TotalMilliseconds;
+			if (ScrollViewerExtend.IsVerticalScrollBarAtButtom(sv) && elapsedMs > 1)
 			{
 				this.NextPage();
 				this.dateTime = DateTime.Now;

@@ -68,8 +68,8 @@ namespace GALRETRA.UI.CSS
             {
                 return;
             }
-            bool flag = (bool)e.NewValue;
-            if (flag)
+            bool isClearButton = (bool)e.NewValue;
+            if (isClearButton)
             {
                 // The TextBox is looked up when the flag turns true; if none is found yet, no
                 // handler is attached.

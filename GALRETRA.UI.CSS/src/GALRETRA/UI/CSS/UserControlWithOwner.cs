@@ -39,9 +39,9 @@ namespace GALRETRA.UI.CSS
             {
                 if (owner == value) return;
                 // Takes the control out of the old owner's root grid before switching windows.
-                if (owner?.Content is Grid grid1)
+                if (owner?.Content is Grid ownerGrid)
                 {
-                    grid = grid1;
+                    grid = ownerGrid;
                     if (grid.Children.Contains(this))
                         grid.Children.Remove(this);
                 }

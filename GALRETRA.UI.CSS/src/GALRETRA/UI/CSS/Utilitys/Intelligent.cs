@@ -156,18 +156,18 @@ namespace GALRETRA.UI.CSS.Utilitys
 			{
 				// After a '.' trigger, the text after the caret up to the next trigger character,
 				// minus one trailing space, is taken as the old member name and replaced.
-				var str = AssociatedObject.Text.Substring(AssociatedObject.SelectionStart);
+				var oldMemberName = AssociatedObject.Text.Substring(AssociatedObject.SelectionStart);
 				char[] chars = TipsMap.Select(i => { return i.Key.FirstOrDefault(); }).ToArray();
-				int index = str.IndexOfAny(chars);
+				int index = oldMemberName.IndexOfAny(chars);
 				if (index >= 0)
 				{
-					str = str.Substring(0, index);
+					oldMemberName = oldMemberName.Substring(0, index);
 				}
-				if (str.EndsWith(" "))
+				if (oldMemberName.EndsWith(" "))
 				{
-					str = str.Remove(str.Length - 1);
+					oldMemberName = oldMemberName.Remove(oldMemberName.Length - 1);
 				}
-				AssociatedObject.Text = AssociatedObject.Text.Remove(AssociatedObject.SelectionStart, str.Length);
+				AssociatedObject.Text = AssociatedObject.Text.Remove(AssociatedObject.SelectionStart, oldMemberName.Length);
 			}
 
 

@@ -176,7 +176,7 @@ namespace GALRETRA.UI.CSS.Utilitys
 		{
 			message = message.Replace("\n", "");
 			var pattern = @"\[[^\]]*\]";
-			var match = System.Text.RegularExpressions.Regex.Matches(message, pattern);
+			var matches = System.Text.RegularExpressions.Regex.Matches(message, pattern);
 			var textBlock = new TextBlock()
 			{
 				FontSize = 16,
@@ -191,11 +191,11 @@ namespace GALRETRA.UI.CSS.Utilitys
 			// '\n' was removed earlier.
 			List<Run> runs = message.Where(item => item != '\n').Select(item => item == '\r' ? new Run("\r\n") : new Run(item.ToString())).ToList();
 
-			foreach (System.Text.RegularExpressions.Match match1 in match)
+			foreach (System.Text.RegularExpressions.Match bracketMatch in matches)
 			{
 				Brush b = Brush;
-				var message1 = match1.ToString();
-				var arr = message1.Split('|');
+				var bracketText = bracketMatch.ToString();
+				var arr = bracketText.Split('|');
 				if (arr.Length > 1)
 				{
 					try
@@ -203,16 +203,16 @@ namespace GALRETRA.UI.CSS.Utilitys
 						b = (Brush)BrushConverter.ConvertFromString(arr[0].Replace("[", ""));
 						// Marks the colour text and the '|' for removal; the '[' and ']' runs are
 						// dropped separately by text.
-						for (int i = 1; i < message1.Length + 1; i++)
+						for (int i = 1; i < bracketText.Length + 1; i++)
 						{
-							if (message1[i - 1] == '|')
+							if (bracketText[i - 1] == '|')
 								break;
-							skipOffsets.Add(match1.Index + i + 1);
+							skipOffsets.Add(bracketMatch.Index + i + 1);
 						}
 					}
 					catch { };
 				}
-				for (int i = match1.Index + 1; i < match1.Index + match1.Length - 1; i++)
+				for (int i = bracketMatch.Index + 1; i < bracketMatch.Index + bracketMatch.Length - 1; i++)
 				{
 					runs[i].Foreground = b;
 				}
