@@ -274,8 +274,8 @@ namespace GALRETRA.UI.Client
         {
             try
             {
-                var np = Process.GetCurrentProcess().Id;
-                var list = Process.GetProcesses().Where(p => p.ProcessName == "GALRETRA.UI.Client" && (!p.ProcessName.Contains("vshost")) && p.Id != np).ToList();
+                var currentId = Process.GetCurrentProcess().Id;
+                var list = Process.GetProcesses().Where(p => p.ProcessName == "GALRETRA.UI.Client" && (!p.ProcessName.Contains("vshost")) && p.Id != currentId).ToList();
                 if (list.Count > 0)
                 {
                     foreach (var process in list)

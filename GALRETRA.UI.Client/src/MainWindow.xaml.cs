@@ -193,19 +193,19 @@ namespace GALRETRA.UI.Client
                 activedWindow = WindowsManager.Instance.WindowList.FirstOrDefault(i => i.IsActive);
                 // Screens are ordered bottom row first (largest Y), then left to right, so the
                 // number each drop target shows (its index + 1) follows that order.
-                var r = ScreenExtend.GetScreens()
+                var screenRects = ScreenExtend.GetScreens()
                     .Select(i => i.Bounds)
                     .OrderByDescending(i => i.Y)
                     .ThenBy(i => i.X)
                     .Select(i => new Rect(i.X, i.Y, i.Width, i.Height)).ToList();
-                foreach (var i in r)
+                foreach (var i in screenRects)
                 {
                     var rect = i;
                     // The dictionary is keyed by screen bounds, so holding Ctrl+Alt, which repeats
                     // KeyDown, never opens a second drop target on the same screen.
                     if (!dragViews.ContainsKey(rect))
                     {
-                        var drag = new DragView(r.IndexOf(rect) + 1, rect, r)
+                        var drag = new DragView(screenRects.IndexOf(rect) + 1, rect, screenRects)
                         {
                             Left = rect.Left,
                             Top = rect.Top,
@@ -221,15 +221,15 @@ namespace GALRETRA.UI.Client
 
         private void MainWindow_DragEnter(object sender, DragEventArgs e)
         {
-            var ss = (System.String[])e.Data.GetData(System.Windows.DataFormats.FileDrop);
-            if (ss.IsEmpty() || ss == null)
+            var files = (System.String[])e.Data.GetData(System.Windows.DataFormats.FileDrop);
+            if (files.IsEmpty() || files == null)
             {
                 return;
             }
 
             // Effects is overwritten on every pass, so the last file in the list decides the
             // result. For example, a .tdx file followed by a .txt file gives None.
-            foreach (var i in ss)
+            foreach (var i in files)
             {
                 if (i.EndsWith(".xlsx"))
                 {
@@ -255,13 +255,13 @@ namespace GALRETRA.UI.Client
 
         private void MainWindow_Drop(object sender, DragEventArgs e)
         {
-            var ss = (System.String[])e.Data.GetData(System.Windows.DataFormats.FileDrop);
-            if (ss.IsEmpty() || ss == null)
+            var files = (System.String[])e.Data.GetData(System.Windows.DataFormats.FileDrop);
+            if (files.IsEmpty() || files == null)
             {
                 return;
             }
 
-            foreach (var i in ss)
+            foreach (var i in files)
             {
                 if (i.EndsWith(".xlsx"))
                 {
@@ -547,8 +547,8 @@ namespace GALRETRA.UI.Client
             LoadingView.Show((changtile) =>
             {
                 var command = new ConsoleCommand(commandText);
-                var flag = command.TryCommand(out string result);
-                return new Tuple<bool, string>(flag, result);
+                var succeeded = command.TryCommand(out string result);
+                return new Tuple<bool, string>(succeeded, result);
             }, (res) =>
             {
                 if (res.Item1)

@@ -253,11 +253,11 @@ namespace GALRETRA.UI.Net
 							{
 								Thread.Sleep(subETFParam.ReSubTime - DateTime.Now.TimeOfDay);
 							}
-							int num;
+							int refCount;
 							// A resubscribe is sent only if someone still holds a count on this
 							// feed and the ETF security is known locally. A feed dropped while it
 							// waited in the queue is skipped silently.
-							if (MarketSubMap.TryGetValue(subETFParam.ToString(), out num) && num > 0 && DataCoachGet.GetETFSecurity(subETFParam.ToString()) != null)
+							if (MarketSubMap.TryGetValue(subETFParam.ToString(), out refCount) && refCount > 0 && DataCoachGet.GetETFSecurity(subETFParam.ToString()) != null)
 							{
 								// Records how many resubscribe attempts this entry has had.
 								subETFParam.SubCount++;
@@ -310,7 +310,7 @@ namespace GALRETRA.UI.Net
 			try
 			{
 				string topicETFStr = topicETF.ToString();
-				string[] array = topicETFStr?.Split('.');
+				string[] topicParts = topicETFStr?.Split('.');
 				long key = GetKey(null, true, "SubETF");
 				if (Client.MarketDataApi.IsConnected)
 				{
@@ -323,7 +323,7 @@ namespace GALRETRA.UI.Net
 						PrintSubList();
 						return;
 					}
-					else if (array != null && array.Length == 2 && !array[0].IsEmpty() && !array[1].IsEmpty())
+					else if (topicParts != null && topicParts.Length == 2 && !topicParts[0].IsEmpty() && !topicParts[1].IsEmpty())
 					{
 						// ActionETF is called before Subscribe.
 						ActionETF(topicETF);
@@ -357,13 +357,13 @@ namespace GALRETRA.UI.Net
 						// topic does not shift the indexes still to be visited. If a batch holds
 						// the same topic twice, the later copy is added and the earlier one only
 						// raises the count.
-						for (int num = list.Count; num > 0; num--)
+						for (int remaining = list.Count; remaining > 0; remaining--)
 						{
-							string item = list[num - 1];
-							if (!MarketSubMap.TryAdd(item, 1))
+							string topic = list[remaining - 1];
+							if (!MarketSubMap.TryAdd(topic, 1))
 							{
-								MarketSubMap[item]++;
-								list.Remove(item);
+								MarketSubMap[topic]++;
+								list.Remove(topic);
 							}
 						}
 						if (!list.IsEmpty())
@@ -395,7 +395,7 @@ namespace GALRETRA.UI.Net
 		{
 			try
 			{
-				string[] array = topic?.Split('.');
+				string[] topicParts = topic?.Split('.');
 				long key = GetKey(null, true, "SubStock");
 				if (Client.MarketDataApi.IsConnected)
 				{
@@ -405,7 +405,7 @@ namespace GALRETRA.UI.Net
 						PrintSubList();
 						return;
 					}
-					else if (array != null && array.Length == 2 && !array[0].IsEmpty() && !array[1].IsEmpty())
+					else if (topicParts != null && topicParts.Length == 2 && !topicParts[0].IsEmpty() && !topicParts[1].IsEmpty())
 					{
 						// The server receives the topic in lower case, but the count stays keyed
 						// by the caller's spelling. "SH.600000" and "sh.600000" are counted
@@ -438,13 +438,13 @@ namespace GALRETRA.UI.Net
 					long key = GetKey(null, true, "SubStock");
 					if (Client.MarketDataApi.IsConnected)
 					{
-						for (int num = list.Count; num > 0; num--)
+						for (int remaining = list.Count; remaining > 0; remaining--)
 						{
-							string item = list[num - 1];
-							if (!MarketSubMap.TryAdd(item, 1))
+							string topic = list[remaining - 1];
+							if (!MarketSubMap.TryAdd(topic, 1))
 							{
-								MarketSubMap[item]++;
-								list.Remove(item);
+								MarketSubMap[topic]++;
+								list.Remove(topic);
 							}
 						}
 						if (!list.IsEmpty())
@@ -471,7 +471,7 @@ namespace GALRETRA.UI.Net
 			try
 			{
 				string topicETFStr = topicETF.ToString();
-				string[] array = topicETFStr?.Split('.');
+				string[] topicParts = topicETFStr?.Split('.');
 				long key = GetKey(null, true, "UnSubETF");
 				if (Client.MarketDataApi.IsConnected)
 				{
@@ -481,14 +481,14 @@ namespace GALRETRA.UI.Net
 					{
 						if (MarketSubMap.ContainsKey(topicETFStr))
 						{
-							int num = MarketSubMap[topicETFStr];
+							int count = MarketSubMap[topicETFStr];
 							// The read and the write are separate steps on the ConcurrentDictionary,
 							// held together by the lock against the background resubscribe.
-							MarketSubMap[topicETFStr] = num - 1;
+							MarketSubMap[topicETFStr] = count - 1;
 							if (MarketSubMap[topicETFStr] == 0)
 							{
-								MarketSubMap.TryRemove(topicETFStr, out num);
-								if (array != null && array.Length == 2 && !array[0].IsEmpty() && !array[1].IsEmpty())
+								MarketSubMap.TryRemove(topicETFStr, out count);
+								if (topicParts != null && topicParts.Length == 2 && !topicParts[0].IsEmpty() && !topicParts[1].IsEmpty())
 								{
 									Client.MarketDataApi.UnSubscribe(topicETFStr, key);
 								}
@@ -523,17 +523,17 @@ namespace GALRETRA.UI.Net
 						List<string> unsubscribeList = new List<string>();
 						lock (etfSubLock)
 						{
-							for (int num = list.Count; num > 0; num--)
+							for (int remaining = list.Count; remaining > 0; remaining--)
 							{
-								string item = list[num - 1];
-								if (MarketSubMap.ContainsKey(item))
+								string topic = list[remaining - 1];
+								if (MarketSubMap.ContainsKey(topic))
 								{
-									int count = MarketSubMap[item];
-									MarketSubMap[item] = count - 1;
-									if (MarketSubMap[item] == 0)
+									int count = MarketSubMap[topic];
+									MarketSubMap[topic] = count - 1;
+									if (MarketSubMap[topic] == 0)
 									{
-										MarketSubMap.TryRemove(item, out count);
-										unsubscribeList.Add(item);
+										MarketSubMap.TryRemove(topic, out count);
+										unsubscribeList.Add(topic);
 									}
 								}
 							}
@@ -615,18 +615,18 @@ namespace GALRETRA.UI.Net
 		{
 			try
 			{
-				string[] array = topic?.Split('.');
+				string[] topicParts = topic?.Split('.');
 				long key = GetKey(null, true, "UnSubStock");
 				if (Client.MarketDataApi.IsConnected)
 				{
 					if (MarketSubMap.ContainsKey(topic))
 					{
-						int num = MarketSubMap[topic];
-						MarketSubMap[topic] = num - 1;
+						int count = MarketSubMap[topic];
+						MarketSubMap[topic] = count - 1;
 						if (MarketSubMap[topic] == 0)
 						{
-							MarketSubMap.TryRemove(topic, out num);
-							if (array != null && array.Length == 2 && !array[0].IsEmpty() && !array[1].IsEmpty())
+							MarketSubMap.TryRemove(topic, out count);
+							if (topicParts != null && topicParts.Length == 2 && !topicParts[0].IsEmpty() && !topicParts[1].IsEmpty())
 							{
 								Client.MarketDataApi.UnSubscribe(topic.ToLower(), key);
 							}

@@ -31,15 +31,15 @@ namespace GALRETRA.UI.Net
             // The key is registered without the order item. The account, order and trading day are
             // identified only by the filter in Content.
             var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.HisTransaction);
-            var obj = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key)
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key)
             {
                 Content = $"[accountID]={item.AccountID} and [orderID] = {item.OrderId} and [tradingDay] = to_date('{item.TradingDay.Date:yyyy-MM-dd}', 'YYYY-MM-DD')",
                 Source = source
             };
             // The lambda hands the indented JSON serialization to the logger instead of building
             // the string before the call.
-            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(obj, JsonFormatterOptions.Indent)}"; });
-            Client.SendJsonRequest(groupKey.MsgFullName, obj);
+            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Indent)}"; });
+            Client.SendJsonRequest(groupKey.MsgFullName, msg);
         }
         #endregion
 
@@ -51,12 +51,12 @@ namespace GALRETRA.UI.Net
         public static void GetMonAccountConn(string source = "")
         {
             var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.MonAccountConn);
-            var obj = new JsonReqMsg<CsrCustomer>(DataOp.QUYF, groupKey.Key)
+            var msg = new JsonReqMsg<CsrCustomer>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
-            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(obj, JsonFormatterOptions.Indent)}"; });
-            Client.SendJsonRequest(groupKey.MsgFullName, obj);
+            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Indent)}"; });
+            Client.SendJsonRequest(groupKey.MsgFullName, msg);
         }
 
         /// <summary>
@@ -66,12 +66,12 @@ namespace GALRETRA.UI.Net
         public static void GetMonAlertMsg(string source = "")
         {
             var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.MonAlertMsg);
-            var obj = new JsonReqMsg<CsrCustomer>(DataOp.QUYF, groupKey.Key)
+            var msg = new JsonReqMsg<CsrCustomer>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
-            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(obj, JsonFormatterOptions.Indent)}"; });
-            Client.SendJsonRequest(groupKey.MsgFullName, obj);
+            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Indent)}"; });
+            Client.SendJsonRequest(groupKey.MsgFullName, msg);
         }
 
         /// <summary>
@@ -81,12 +81,12 @@ namespace GALRETRA.UI.Net
         public static void GetMonClientConn(string source = "")
         {
             var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.MonClientConn);
-            var obj = new JsonReqMsg<CsrCustomer>(DataOp.QUYF, groupKey.Key)
+            var msg = new JsonReqMsg<CsrCustomer>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
-            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(obj, JsonFormatterOptions.Indent)}"; });
-            Client.SendJsonRequest(groupKey.MsgFullName, obj);
+            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Indent)}"; });
+            Client.SendJsonRequest(groupKey.MsgFullName, msg);
         }
 
         /// <summary>
@@ -96,12 +96,12 @@ namespace GALRETRA.UI.Net
         public static void GetMonClientLogin(string source = "")
         {
             var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.MonClientLogin);
-            var obj = new JsonReqMsg<CsrCustomer>(DataOp.QUYF, groupKey.Key)
+            var msg = new JsonReqMsg<CsrCustomer>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
-            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(obj, JsonFormatterOptions.Indent)}"; });
-            Client.SendJsonRequest(groupKey.MsgFullName, obj);
+            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Indent)}"; });
+            Client.SendJsonRequest(groupKey.MsgFullName, msg);
         }
 
         /// <summary>
@@ -111,12 +111,12 @@ namespace GALRETRA.UI.Net
         public static void GetMonFixConnStatus(string source = "")
         {
             var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.MonFixConnStatus);
-            var obj = new JsonReqMsg<CsrCustomer>(DataOp.QUYF, groupKey.Key)
+            var msg = new JsonReqMsg<CsrCustomer>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
-            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(obj, JsonFormatterOptions.Indent)}"; });
-            Client.SendJsonRequest(groupKey.MsgFullName, obj);
+            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Indent)}"; });
+            Client.SendJsonRequest(groupKey.MsgFullName, msg);
         }
 
         /// <summary>
@@ -126,12 +126,12 @@ namespace GALRETRA.UI.Net
         public static void GetMonProcessConn(string source = "")
         {
             var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.MonProcessConn);
-            var obj = new JsonReqMsg<CsrCustomer>(DataOp.QUYF, groupKey.Key)
+            var msg = new JsonReqMsg<CsrCustomer>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
-            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(obj, JsonFormatterOptions.Indent)}"; });
-            Client.SendJsonRequest(groupKey.MsgFullName, obj);
+            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Indent)}"; });
+            Client.SendJsonRequest(groupKey.MsgFullName, msg);
         }
 
         /// <summary>
@@ -141,12 +141,12 @@ namespace GALRETRA.UI.Net
         public static void GetMonProcessStatus(string source = "")
         {
             var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.MonProcessStatus);
-            var obj = new JsonReqMsg<CsrCustomer>(DataOp.QUYF, groupKey.Key)
+            var msg = new JsonReqMsg<CsrCustomer>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
-            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(obj, JsonFormatterOptions.Indent)}"; });
-            Client.SendJsonRequest(groupKey.MsgFullName, obj);
+            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Indent)}"; });
+            Client.SendJsonRequest(groupKey.MsgFullName, msg);
         }
         /// <summary>
         /// 获取风控预警消息
@@ -157,12 +157,12 @@ namespace GALRETRA.UI.Net
             var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.MonRiskWarningMsg);
             // The content type here is string, unlike the other monitoring queries, which use
             // CsrCustomer.
-            var obj = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key)
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
-            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(obj, JsonFormatterOptions.Indent)}"; });
-            Client.SendJsonRequest(groupKey.MsgFullName, obj);
+            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Indent)}"; });
+            Client.SendJsonRequest(groupKey.MsgFullName, msg);
         }
         #endregion
 
@@ -175,12 +175,12 @@ namespace GALRETRA.UI.Net
         {
             // isShow is forwarded to the key registration. It is not part of the request body.
             var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.ExOption, null, isShow);
-            var obj = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key)
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
-            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(obj, JsonFormatterOptions.Indent)}"; });
-            Client.SendJsonRequest(groupKey.MsgFullName, obj);
+            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Indent)}"; });
+            Client.SendJsonRequest(groupKey.MsgFullName, msg);
         }
 
         /// <summary>
@@ -189,12 +189,12 @@ namespace GALRETRA.UI.Net
         public static void GetOptionType(string source = "", bool isShow = true)
         {
             var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.ExOptionType, null, isShow);
-            var obj = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key)
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
-            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(obj, JsonFormatterOptions.Indent)}"; });
-            Client.SendJsonRequest(groupKey.MsgFullName, obj);
+            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Indent)}"; });
+            Client.SendJsonRequest(groupKey.MsgFullName, msg);
         }
         #endregion
 
@@ -208,76 +208,76 @@ namespace GALRETRA.UI.Net
         {
             // The method name is passed explicitly here instead of relying on the caller name.
             var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.ExSaftyConfigs, null, isShow, "GetSaftyConfigs");
-            var obj = new JsonReqMsg<EX_SaftyConfigs>(DataOp.QUYF, groupKey.Key)
+            var msg = new JsonReqMsg<EX_SaftyConfigs>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
-            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(obj, JsonFormatterOptions.Indent)}"; });
-            Client.SendJsonRequest(groupKey.MsgFullName, obj);
+            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Indent)}"; });
+            Client.SendJsonRequest(groupKey.MsgFullName, msg);
         }
 
         public static void GetSysConfig(string source = "")
         {
             var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.SysConfig);
-            var obj = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key)
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
-            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(obj, JsonFormatterOptions.Indent)}"; });
-            Client.SendJsonRequest(groupKey.MsgFullName, obj);
+            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Indent)}"; });
+            Client.SendJsonRequest(groupKey.MsgFullName, msg);
         }
 
         public static void GetSysDesk(string source = "")
         {
             var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.SysDesk);
-            var obj = new JsonReqMsg<SysDesk>(DataOp.QUYF, groupKey.Key)
+            var msg = new JsonReqMsg<SysDesk>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
-            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(obj, JsonFormatterOptions.Indent)}"; });
-            Client.SendJsonRequest(groupKey.MsgFullName, obj);
+            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Indent)}"; });
+            Client.SendJsonRequest(groupKey.MsgFullName, msg);
         }
 
         public static void GetSysMenu()
         {
             var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.SysMenu);
             // No Source is set, so the request carries the constructor's default.
-            var obj = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key);
-            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(obj, JsonFormatterOptions.Indent)}"; });
-            Client.SendJsonRequest(groupKey.MsgFullName, obj);
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key);
+            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Indent)}"; });
+            Client.SendJsonRequest(groupKey.MsgFullName, msg);
         }
 
         public static void GetSysRole(string source = "")
         {
             var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.SysRole);
-            var obj = new JsonReqMsg<SysRole>(DataOp.QUYF, groupKey.Key)
+            var msg = new JsonReqMsg<SysRole>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
-            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(obj, JsonFormatterOptions.Indent)}"; });
-            Client.SendJsonRequest(groupKey.MsgFullName, obj);
+            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Indent)}"; });
+            Client.SendJsonRequest(groupKey.MsgFullName, msg);
         }
 
         public static void GetSysTradeGroup(string source = "")
         {
             var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.SysTradeGroup);
-            var obj = new JsonReqMsg<SysTradeGroup>(DataOp.QUYF, groupKey.Key)
+            var msg = new JsonReqMsg<SysTradeGroup>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
-            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(obj, JsonFormatterOptions.Indent)}"; });
-            Client.SendJsonRequest(groupKey.MsgFullName, obj);
+            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Indent)}"; });
+            Client.SendJsonRequest(groupKey.MsgFullName, msg);
         }
 
         public static void GetSysTradeProcess(string source = "")
         {
             var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.SysTradeProcess);
-            var obj = new JsonReqMsg<SysTradeProcess>(DataOp.QUYF, groupKey.Key)
+            var msg = new JsonReqMsg<SysTradeProcess>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
-            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(obj, JsonFormatterOptions.Indent)}"; });
-            Client.SendJsonRequest(groupKey.MsgFullName, obj);
+            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Indent)}"; });
+            Client.SendJsonRequest(groupKey.MsgFullName, msg);
         }
 
         public static void GetSysTradeProcess(int groupID, string source = "")
@@ -286,24 +286,24 @@ namespace GALRETRA.UI.Net
             // This overload sends a string filter that limits the query to one group and to the
             // Connectivity and TradeServer process types. The overload without groupID sends a
             // typed request with no filter.
-            var obj = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key)
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key)
             {
                 Content = $"[groupID] = {groupID} and ([processType] = 'Connectivity' or [processType] = 'TradeServer')",
                 Source = source
             };
-            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(obj, JsonFormatterOptions.Indent)}"; });
-            Client.SendJsonRequest(groupKey.MsgFullName, obj);
+            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Indent)}"; });
+            Client.SendJsonRequest(groupKey.MsgFullName, msg);
         }
 
         public static void GetSysUser(string source = "")
         {
             var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.SysUser);
-            var obj = new JsonReqMsg<SysUser>(DataOp.QUYF, groupKey.Key)
+            var msg = new JsonReqMsg<SysUser>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source
             };
-            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(obj, JsonFormatterOptions.Indent)}"; });
-            Client.SendJsonRequest(groupKey.MsgFullName, obj);
+            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Indent)}"; });
+            Client.SendJsonRequest(groupKey.MsgFullName, msg);
         }
 
         public static void GetSysUser(int userId, string source = "")
@@ -311,13 +311,13 @@ namespace GALRETRA.UI.Net
             var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.SysUser);
             // This overload sends a string filter for a single userID. The overload without userId
             // sends a typed request with no filter.
-            var obj = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key)
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source,
                 Content = $"[userID] = {userId}"
             };
-            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(obj, JsonFormatterOptions.Indent)}"; });
-            Client.SendJsonRequest(groupKey.MsgFullName, obj);
+            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Indent)}"; });
+            Client.SendJsonRequest(groupKey.MsgFullName, msg);
         }
 
         #endregion
@@ -334,12 +334,12 @@ namespace GALRETRA.UI.Net
             // orderKey goes both into the key registration and into the request constructor, so
             // the entry and the request carry the same value.
             var groupKey = GetKey(orderKey, DataOp.QUYF, JsonMsgNames.TraClientOrder);
-            var obj = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key, orderKey)
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key, orderKey)
             {
                 Source = source
             };
-            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(obj, JsonFormatterOptions.Indent)}"; });
-            Client.SendJsonRequest(groupKey.MsgFullName, obj);
+            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Indent)}"; });
+            Client.SendJsonRequest(groupKey.MsgFullName, msg);
         }
 
         /// <summary>
@@ -351,12 +351,12 @@ namespace GALRETRA.UI.Net
         {
             // The same condition is also passed as the third constructor argument.
             var groupKey = GetKey(condition, DataOp.QUYF, JsonMsgNames.TraTransaction);
-            var obj = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key, condition)
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key, condition)
             {
                 Source = source
             };
-            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(obj, JsonFormatterOptions.Indent)}"; });
-            Client.SendJsonRequest(groupKey.MsgFullName, obj);
+            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Indent)}"; });
+            Client.SendJsonRequest(groupKey.MsgFullName, msg);
         }
 
         /// <summary>
@@ -369,13 +369,13 @@ namespace GALRETRA.UI.Net
             var groupKey = GetKey(null, DataOp.QUYF, JsonMsgNames.TraOrderActionRecord);
             // The key is registered without the orderID. The order is identified only by the
             // filter in Content.
-            var obj = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key)
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, groupKey.Key)
             {
                 Source = source,
                 Content = "[orderID] = '" + orderID?.Replace("'", "''") + "'"
             };
-            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(obj, JsonFormatterOptions.Indent)}"; });
-            Client.SendJsonRequest(groupKey.MsgFullName, obj);
+            AppLog.ManageLogger.Info(() => { return $"[Client]:[{groupKey.MsgFullName}] {JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Indent)}"; });
+            Client.SendJsonRequest(groupKey.MsgFullName, msg);
         }
         #endregion
 
@@ -387,9 +387,9 @@ namespace GALRETRA.UI.Net
             var key = GetKey(null, DataOp.QUYF, JsonMsgNames.UserPermission);
             // The key and the message both carry DataOp.QUYF. It is sent through the client
             // passed in, not the static Client.
-            var obj = new JsonReqMsg<string>(DataOp.QUYF, key.Key);
-            AppLog.ManageLogger.Info(() => { return $"[Client]:[{key.MsgFullName}] {JsonHelper.SwifterToJson(obj, JsonFormatterOptions.Indent)}"; });
-            client.SendJsonRequest(key.MsgFullName, obj);
+            var msg = new JsonReqMsg<string>(DataOp.QUYF, key.Key);
+            AppLog.ManageLogger.Info(() => { return $"[Client]:[{key.MsgFullName}] {JsonHelper.SwifterToJson(msg, JsonFormatterOptions.Indent)}"; });
+            client.SendJsonRequest(key.MsgFullName, msg);
         }
         #endregion
 
@@ -466,13 +466,13 @@ namespace GALRETRA.UI.Net
             };
             // The UserInfo object itself is passed when the key is created.
             var data = GetKey(info, DataOp.UPDF, JsonMsgNames.UserPwdModify);
-            var obj = new JsonReqMsg<UserInfo>(DataOp.UPDF, data.Key)
+            var msg = new JsonReqMsg<UserInfo>(DataOp.UPDF, data.Key)
             {
                 Source = source,
                 Content = info
             };
             // Unlike the query methods, this request is not written to the manage log.
-            Client.SendJsonRequest(data.MsgFullName, obj);
+            Client.SendJsonRequest(data.MsgFullName, msg);
         }
         #endregion
 

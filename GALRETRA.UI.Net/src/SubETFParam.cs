@@ -27,12 +27,12 @@ namespace GALRETRA.UI.Net
             {
                 return null;
             }
-            var arr = s.Split('_');
-            if (arr.Length != 3)
+            var parts = s.Split('_');
+            if (parts.Length != 3)
             {
                 return null;
             }
-            return new SubETFParam(arr[2], arr[1].ToInt32());
+            return new SubETFParam(parts[2], parts[1].ToInt32());
         }
         /// <summary>
         /// Equality compares hash codes only, so two distinct values whose hashes collide count as

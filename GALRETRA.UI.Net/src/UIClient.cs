@@ -200,10 +200,10 @@ namespace GALRETRA.UI.Net
             if (!DelayNotificationTaskQueue.ContainsKey(typeof(T)))
                 DelayNotificationTaskQueue.Add(typeof(T), new DelayNotification<bool>(() =>
                 {
-                    var dic = GetQueue<T>();
-                    lock (dic)
+                    var queue = GetQueue<T>();
+                    lock (queue)
                     {
-                        foreach (var pair in dic)
+                        foreach (var pair in queue)
                         {
                             foreach (var task in pair.Value)
                             {
@@ -213,7 +213,7 @@ namespace GALRETRA.UI.Net
 
                         // This clears only the queue for T, so actions queued for other types
                         // stay pending until their own notifier fires.
-                        dic.Clear();
+                        queue.Clear();
                     }
                 }, false, 300, true));
             return DelayNotificationTaskQueue[typeof(T)];

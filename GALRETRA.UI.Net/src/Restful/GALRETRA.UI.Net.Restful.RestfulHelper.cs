@@ -45,9 +45,9 @@ namespace GALRETRA.UI.Net.Restful
             restRequest.AddHeader("Content-Type", "application/json");
             if (request != null)
             {
-                string str = JsonHelper.ToJson(request, Formatting.None);
-                AppLog.MarketDataLogger.Info(methodName + str);
-                restRequest.AddParameter("application/json", str, ParameterType.RequestBody);
+                string json = JsonHelper.ToJson(request, Formatting.None);
+                AppLog.MarketDataLogger.Info(methodName + json);
+                restRequest.AddParameter("application/json", json, ParameterType.RequestBody);
             }
             return JsonHelper.ToObject<TResult>(client.Execute(restRequest).Content);
         }

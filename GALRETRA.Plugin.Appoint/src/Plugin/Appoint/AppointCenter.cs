@@ -408,8 +408,8 @@ namespace GALRETRA.Plugin.Appoint
             try
             {
                 var url = ConfigManagerHelper.GetValue<string>("Appoint", null, false);
-                var strs = url.Split(':');
-                if (strs.Length != 2 || !IPAddress.TryParse(strs[0], out IPAddress ipAddress) || !int.TryParse(strs[1], out int port))
+                var hostAndPort = url.Split(':');
+                if (hostAndPort.Length != 2 || !IPAddress.TryParse(hostAndPort[0], out IPAddress ipAddress) || !int.TryParse(hostAndPort[1], out int port))
                 {
                     throw new Exception("无效的约券平台地址:" + url);
                 }

@@ -713,10 +713,10 @@ namespace com.dalbevan.galretra.mdapi
                 {
                     lastTime = lastRecvPingTime;
                 }
-                TimeSpan ts1 = DateTime.Now.Subtract(lastTime);
+                TimeSpan sinceLastPing = DateTime.Now.Subtract(lastTime);
                 // Only logs after two minutes without a ping reply; the connected flag and the
                 // handler are left unchanged here.
-                if (ts1.TotalMinutes >= 2)
+                if (sinceLastPing.TotalMinutes >= 2)
                 {
                     Logger.Info("It seems disconnected.");
                 }

@@ -143,9 +143,9 @@ namespace com.dalbevan.galretra.api.Socket
                     }
                 }
             }
-            catch (System.Exception e2)
+            catch (System.Exception e)
             {
-                Logger.Error(e2);
+                Logger.Error(e);
             }
         }
 
