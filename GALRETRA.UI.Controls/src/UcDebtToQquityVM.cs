@@ -33,7 +33,9 @@ namespace GALRETRA.UI.Controls
             }
             set
             {
-                this.Set<long>(() => this.CanConverterQty, ref this.canConverterQty, value, false);
+                // The (long) cast makes the expression's body a conversion, not a property access,
+                // so GetPropertyName throws ArgumentException.
+                this.Set<long>(() => (long)this.CanConverterQty, ref this.canConverterQty, value, false);
             }
         }
 

@@ -143,40 +143,40 @@ namespace GALRETRA.UI.Structs
         /// enums keeps the level, e.g. BidSize1 and BidPrice1 are both 5.
         /// </summary>
         [Description("卖一")]
-        AskSize1 = AskBidPriceType.AskPrice1,
+        AskSize1 = (int)AskBidPriceType.AskPrice1,
 
         [Description("卖二")]
-        AskSize2 = AskBidPriceType.AskPrice2,
+        AskSize2 = (int)AskBidPriceType.AskPrice2,
 
         [Description("卖三")]
-        AskSize3 = AskBidPriceType.AskPrice3,
+        AskSize3 = (int)AskBidPriceType.AskPrice3,
 
         [Description("卖四")]
-        AskSize4 = AskBidPriceType.AskPrice4,
+        AskSize4 = (int)AskBidPriceType.AskPrice4,
 
         [Description("卖五")]
-        AskSize5 = AskBidPriceType.AskPrice5,
+        AskSize5 = (int)AskBidPriceType.AskPrice5,
 
         [Description("买一")]
-        BidSize1 = AskBidPriceType.BidPrice1,
+        BidSize1 = (int)AskBidPriceType.BidPrice1,
 
         [Description("买二")]
-        BidSize2 = AskBidPriceType.BidPrice2,
+        BidSize2 = (int)AskBidPriceType.BidPrice2,
 
         [Description("买三")]
-        BidSize3 = AskBidPriceType.BidPrice3,
+        BidSize3 = (int)AskBidPriceType.BidPrice3,
 
         [Description("买四")]
-        BidSize4 = AskBidPriceType.BidPrice4,
+        BidSize4 = (int)AskBidPriceType.BidPrice4,
 
         [Description("买五")]
-        BidSize5 = AskBidPriceType.BidPrice5,
+        BidSize5 = (int)AskBidPriceType.BidPrice5,
 
         /// <summary>
         /// None shares the value of LastPrice (10) and carries the label 最新.
         /// </summary>
         [Description("最新")]
-        None = AskBidPriceType.LastPrice
+        None = (int)AskBidPriceType.LastPrice
     }
 
     public enum BasketTemplateType

@@ -1,6 +1,7 @@
-// Stands in for the securities-lending appointment centre that AppointCenter (GALRETRA.Plugin.Appoint) connects to: a
-// TCP server on 127.0.0.1 (DotNetty) that reads RequestItem frames and answers with ResponseItem
-// frames, each a protobuf message behind a 4-byte big-endian length.
+// Stands in for the securities-lending appointment centre that AppointCenter
+// (GALRETRA.Plugin.Appoint) connects to: a TCP server on 127.0.0.1 (DotNetty) that reads
+// RequestItem frames and answers with ResponseItem frames, each a protobuf message behind a 4-byte
+// big-endian length.
 using DotNetty.Buffers;
 using DotNetty.Codecs;
 using DotNetty.Transport.Bootstrapping;

@@ -1,5 +1,6 @@
-// Stands in for the market-data server that MarketDataApi (com.dalbevan.galretra.mdapi) connects to: a ROUTER socket on
-// 127.0.0.1 that takes (un)subscriptions and pings and publishes the quotations it holds.
+// Stands in for the market-data server that MarketDataApi (com.dalbevan.galretra.mdapi) connects
+// to: a ROUTER socket on 127.0.0.1 that takes (un)subscriptions and pings and publishes the
+// quotations it holds.
 using com.cytatix.jalratra.common.netcomm.proto;
 using Google.Protobuf;
 using NetMQ;

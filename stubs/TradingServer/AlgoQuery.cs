@@ -1,5 +1,5 @@
-// Stands in for the algo-performance query service that RestfulHelper (GALRETRA.UI.Net) posts to at the
-// client's AlgoQuery setting: an HTTP endpoint on 127.0.0.1 answering
+// Stands in for the algo-performance query service that RestfulHelper (GALRETRA.UI.Net) posts to at
+// the client's AlgoQuery setting: an HTTP endpoint on 127.0.0.1 answering
 // POST /queryCytaTixPerformanceByFundIdAndDate from the algo orders the trading server holds.
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

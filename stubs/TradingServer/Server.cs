@@ -1,6 +1,7 @@
 // Stands in for the broker's managing (login), trading and query servers that ManagingConnection
-// (com.galretra.api.managing) connects to: three ROUTER sockets on 127.0.0.1 that keep users, sessions, trade units,
-// cash, positions, orders, trades and management records in memory and answer from them.
+// (com.galretra.api.managing) connects to: three ROUTER sockets on 127.0.0.1 that keep users,
+// sessions, trade units, cash, positions, orders, trades and management records in memory and
+// answer from them.
 using com.cytatix.jalratra.api;
 using com.cytatix.jalratra.common.netcomm.proto;
 using Google.Protobuf;

@@ -12,7 +12,6 @@ using Microsoft.Win32;
 using Newtonsoft.Json;
 using GALRETRA.UI.Utility;
 using ComponentModel = System.ComponentModel;
-using Condition = System.Func<System.Reflection.PropertyInfo, bool>;
 
 namespace GALRETRA.UI.CSS
 {
