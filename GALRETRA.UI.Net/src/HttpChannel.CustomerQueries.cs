@@ -257,11 +257,10 @@ namespace GALRETRA.UI.Net
         public static void GetCsrProduct(List<int> list, string source = "", bool isShow = true)
         {
             KeyGroup keys = GetKey(null, DataOp.QUYF, JsonMsgNames.CsrProduct, null, isShow);
-            // This builds the same message as the parameterless overload; list does not appear in
-            // the request.
             var msg = new JsonReqMsg<string>(DataOp.QUYF, keys.Key, null)
             {
-                Source = source
+                Source = source,
+                Content = "[productID] in (" + string.Join(",", list) + ")"
             };
             AppLog.ManageLogger.Info(() => "[Client]:[" + keys.MsgFullName + "] " + JsonHelper.SwifterToJson(msg));
             Client.SendJsonRequest(keys.MsgFullName, msg);

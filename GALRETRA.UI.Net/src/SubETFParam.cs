@@ -36,7 +36,7 @@ namespace GALRETRA.UI.Net
         }
         /// <summary>
         /// Equality compares hash codes only, so two distinct values whose hashes collide count as
-        /// equal; ReSubTime is ignored.
+        /// equal; ReSubTime and SubCount are ignored.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -47,9 +47,6 @@ namespace GALRETRA.UI.Net
             var hashCode = -1624147791;
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(MDSymbol);
             hashCode = hashCode * -1521134295 + ProductID.GetHashCode();
-            // SubCount is part of the hash, so an entry stored in a hashed collection can no
-            // longer be found there once SubCount changes.
-            hashCode = hashCode * -1521134295 + SubCount.GetHashCode();
             return hashCode;
         }
         public override string ToString()

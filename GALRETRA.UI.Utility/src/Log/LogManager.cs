@@ -31,9 +31,10 @@ namespace GALRETRA.UI.Utility.Log
         /// <param name="retainTimeLong"></param>
         public static void SetRetainTimeLong(int retainTimeLong)
         {
-            // Zero or a negative value turns off removal of old day folders, and the check runs
-            // only once, in the static constructor.
+            // Zero or a negative value turns off removal of old day folders; a positive one removes
+            // them now.
             RetainTimeLong = retainTimeLong;
+            CheckDirectory();
         }
 
         /// <summary>
@@ -151,7 +152,7 @@ namespace GALRETRA.UI.Utility.Log
         /// </summary>
         private static void CheckDirectory()
         {
-            if (RetainTimeLong > 0)
+            if (RetainTimeLong > 0 && Directory.Exists(Path.Combine(LogPath, "Log")))
             {
                 DirectoryInfo dir = new DirectoryInfo(Path.Combine(LogPath, "Log"));
 
@@ -313,8 +314,7 @@ namespace GALRETRA.UI.Utility.Log
         static LogManager()
         {
             SetPrintType();
-            // Old day folders are pruned only here, with the retention value in force at first use
-            // of the class.
+            // The retention is still 0 here, so nothing is pruned until SetRetainTimeLong sets it.
             CheckDirectory();
         }
         private LogManager()

@@ -107,6 +107,32 @@ namespace GALRETRA.Tests.Net
         }
 
         /// <summary>
+        /// Under Mono an answer holding a Trader product (product 1) cannot be read, as its
+        /// ManageModel setter touches CsrUser, a BaseViewModel; so an unfiltered answer never comes.
+        /// </summary>
+        [Fact]
+        public void ProductsQueryWithAListAnswersOnlyTheListedProducts()
+        {
+            Watch<CsrProduct>(replies =>
+            {
+                HttpChannel.GetCsrProduct(new List<int> { 2 }, "NetTests.Products");
+                Assert.True(SpinWait.SpinUntil(() => replies.Any(r => r.DataOp == DataOp.QUYF && r.Source == "NetTests.Products"), Wait));
+                var products = replies.First(r => r.DataOp == DataOp.QUYF && r.Source == "NetTests.Products").Data;
+                Assert.Equal(new[] { 2 }, products.Select(p => p.ProductID));
+            });
+        }
+
+        [Fact]
+        public void SubETFParamStaysFoundInAHashSetAfterItsSubCountRises()
+        {
+            var param = new SubETFParam("510050", 1);
+            var set = new HashSet<SubETFParam> { param };
+            param.SubCount++;
+            Assert.Contains(param, set);
+            Assert.True(set.Remove(param));
+        }
+
+        /// <summary>
         /// Only the order reports are watched: TradeCallback.OnTradeEvent reads the UserConfig
         /// (a BaseViewModel, see NetFixture), which Mono cannot load.
         /// </summary>

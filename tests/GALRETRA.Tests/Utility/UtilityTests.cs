@@ -1,6 +1,9 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Threading;
 using GALRETRA.UI.Utility;
+using GALRETRA.UI.Utility.Log;
 using Xunit;
 
 namespace GALRETRA.Tests.Utility
@@ -37,6 +40,24 @@ namespace GALRETRA.Tests.Utility
             lock (fired)
             {
                 Assert.Equal(new[] { 5 }, fired);
+            }
+        }
+
+        [Fact]
+        public void SetRetainTimeLong_RemovesDayFoldersOlderThanTheRetention()
+        {
+            var old = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", "2000-01-01");
+            Directory.CreateDirectory(old);
+            try
+            {
+                // Ten years keeps the day folders of recent test runs.
+                LogManager.SetRetainTimeLong(3650);
+                Assert.False(Directory.Exists(old));
+            }
+            finally
+            {
+                LogManager.SetRetainTimeLong(0);
+                if (Directory.Exists(old)) Directory.Delete(old, true);
             }
         }
 
