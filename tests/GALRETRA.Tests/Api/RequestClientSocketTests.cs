@@ -45,5 +45,50 @@ namespace GALRETRA.Tests.Api
                 client.Dispose();
             }
         }
+
+        /// <summary>
+        /// Lets a test keep hold of the read thread, which Dispose clears.
+        /// </summary>
+        private class ThreadsProbe : RequestClientSocket
+        {
+            public ThreadsProbe(ZeroMQ.ZContext context) : base(context)
+            {
+            }
+
+            public Thread ReadThread => readThread;
+        }
+
+        [Fact]
+        public void DisposeStopsTheReadThreadBeforeItReturns()
+        {
+            var client = new ThreadsProbe(ContextManager.Manager().Context);
+            var handling = new ManualResetEventSlim();
+            // The reply's handler is still busy (spinning, so not in a wait) when Dispose is
+            // called.
+            client.MessageReceived += (sender, message) =>
+            {
+                handling.Set();
+                var busy = System.Diagnostics.Stopwatch.StartNew();
+                while (busy.Elapsed < Wait)
+                {
+                }
+            };
+            using (var peer = new RouterSocket())
+            {
+                int port = peer.BindRandomPort("tcp://127.0.0.1");
+                client.Initialize("tcp://127.0.0.1:" + port);
+                Assert.True(SpinWait.SpinUntil(() => client.IsConnected, Wait));
+                EncodingUtils.SendProtoMessage(new PingPong { Text = " " }, client);
+                NetMQMessage request = null;
+                Assert.True(peer.TryReceiveMultipartMessage(Wait, ref request));
+                peer.SendMultipartMessage(request);
+                Assert.True(handling.Wait(Wait));
+                Thread readThread = client.ReadThread;
+
+                client.Dispose();
+
+                Assert.False(readThread.IsAlive);
+            }
+        }
     }
 }
