@@ -338,6 +338,11 @@ namespace GALRETRA.UI.CSS
                 var result = filter.Filter.Filt(filter.GetColoumnValue(obj));
                 if (result == false)
                 {
+                    // A rejected last row ends the pass too.
+                    if (Count <= _index + 1)
+                    {
+                        isFilting[this] = false;
+                    }
                     return false;
                 }
             }

@@ -31,7 +31,7 @@ namespace GALRETRA.UI.CSS
 
 		public static readonly DependencyProperty MaxItemWidthProperty =
 			DependencyProperty.Register("MaxItemWidth", typeof(double), typeof(FillWrapPanel),
-				new FrameworkPropertyMetadata(0D, FrameworkPropertyMetadataOptions.AffectsArrange, OnPropertyChanged));
+				new FrameworkPropertyMetadata(double.PositiveInfinity, FrameworkPropertyMetadataOptions.AffectsArrange, OnPropertyChanged));
 
 		public static readonly DependencyProperty MinItemWidthProperty =
 			DependencyProperty.Register("MinItemWidth", typeof(double), typeof(FillWrapPanel),
@@ -230,8 +230,8 @@ namespace GALRETRA.UI.CSS
 
 		private double CalculateItemWidth(double totalWidth, int itemCountInRow)
 		{
-			// Example: (330 - 2*10) / 3 = 103.33. MaxItemWidth defaults to 0, so any positive
-			// width is clamped to 0 unless it is set.
+			// Example: (330 - 2*10) / 3 = 103.33. MaxItemWidth defaults to no limit, so the width
+			// is clamped only when it is set.
 			double width = ((totalWidth - (itemCountInRow - 1)*ItemMargin)/itemCountInRow);
 			if (width > MaxItemWidth)
 				width = MaxItemWidth;
