@@ -416,8 +416,8 @@ namespace GALRETRA.UI.Controls
                    return selectorItem;
                }).ToList<SelectorItem<CsrAccount>>();
                 // Non-customer users take custom types from FullSecurityCustomTypeList. It is
-                // filled only by the manager callback, and only if that arrives before this line
-                // runs.
+                // filled only by the manager callback; one that arrives after this line runs adds
+                // the custom types to the selector lists itself.
                 this.ExSecurityCustomTypeList = this.FullSecurityCustomTypeList.Where<EX_SecurityCustomType>(i => i.Scope == RiskScope.FUTURE && i.CustomerID == this.RskRule.CustomerID).ToList<EX_SecurityCustomType>();
             }
             else if (LoginInfo.UserType != UserType.Trade && this.RskRule.ProductID != -1)
@@ -1005,12 +1005,48 @@ namespace GALRETRA.UI.Controls
             this.RskRule.AssociationProperty.JointMutexRskRuleList.Add(new JointMutexRskRule(JointMutexType.Joint, dataList.FirstOrDefault<RskRule>(i => i.RuleID == this.RskRule.AssociationProperty.UnionRule)));
         }
 
+        /// <summary>
+        /// A response that comes after InitProperty built the selector lists from the still empty
+        /// list adds the customer's custom types to them, after the exchange future types, ticked
+        /// as the rule's sets store them.
+        /// </summary>
         private void OnFullSecurityCustomType(List<FullSecurityCustomType> obj)
         {
             // The list is cleared and filled again in place, not replaced, so that existing
             // references to it see the new contents.
             this.FullSecurityCustomTypeList.Clear();
             this.FullSecurityCustomTypeList.AddRange(obj);
+            DispatcherHelper.CheckBeginInvokeOnUI(() =>
+            {
+                // Before InitProperty the selector list is empty, and InitProperty reads the
+                // custom types itself.
+                if (this.CommonSecurityTypeList.Count == 0 || this.CommonSecurityTypeList.Any<SelectorItem<CommonSecurityType>>(i => i.Content.SecurityTypeSource == SecurityTypeSource.Custom))
+                    return;
+                this.ExSecurityCustomTypeList = this.FullSecurityCustomTypeList.Where<EX_SecurityCustomType>(i => i.Scope == RiskScope.FUTURE && i.CustomerID == this.RskRule.CustomerID).ToList<EX_SecurityCustomType>();
+                List<CommonSecurityType> customTypes = this.ExSecurityCustomTypeList.ConvertAll<CommonSecurityType>(i => new CommonSecurityType()
+                {
+                    Code = i.CustomTypeCode,
+                    Name = i.CustomTypeName,
+                    SortCode = i.SortCode,
+                    CustomerID = i.CustomerID,
+                    SecurityTypeSource = SecurityTypeSource.Custom
+                });
+                // Ticked as the view load ticks them: the Normal set's types in the content list,
+                // the White set's in the black list.
+                Func<CommonSecurityType, RuleSetType, bool> isStored = (type, setType) => this.RskRule.SymbolSets.Any<SymbolSet>(set =>
+                    set.SetType == setType && set.ValueType == RuleSetValueType.Category && set.SecurityTypes.Any<RskSecurityType>(t => t.TypeCode == type.Code));
+                // New lists, so that the bound list boxes show the added items.
+                List<SelectorItem<CommonSecurityType>> commonSecurityTypeList = this.CommonSecurityTypeList.ToList<SelectorItem<CommonSecurityType>>();
+                commonSecurityTypeList.InsertRange(commonSecurityTypeList.FindLastIndex(i => i.Content.SecurityTypeSource == SecurityTypeSource.Common) + 1,
+                    customTypes.ConvertAll<SelectorItem<CommonSecurityType>>(i => new SelectorItem<CommonSecurityType>() { Content = i, IsSelected = isStored(i, RuleSetType.Normal) }));
+                List<SelectorItem<CommonSecurityType>> commonSecurityTypeBlackList = this.CommonSecurityTypeBlackList.ToList<SelectorItem<CommonSecurityType>>();
+                commonSecurityTypeBlackList.InsertRange(commonSecurityTypeBlackList.FindLastIndex(i => i.Content.SecurityTypeSource == SecurityTypeSource.Common) + 1,
+                    customTypes.ConvertAll<SelectorItem<CommonSecurityType>>(i => new SelectorItem<CommonSecurityType>() { Content = i, IsSelected = isStored(i, RuleSetType.White) }));
+                this.CommonSecurityTypeList = commonSecurityTypeList;
+                this.CommonSecurityTypeBlackList = commonSecurityTypeBlackList;
+                this.RaisePropertyChanged(() => this.CommonSecurityTypeList);
+                this.RaisePropertyChanged(() => this.CommonSecurityTypeBlackList);
+            });
         }
 
         private void OnSelectedRuleSetValueType()

@@ -1039,12 +1039,43 @@ namespace GALRETRA.UI.Controls
         }
 
         /// <summary>
-        /// Replaces the whole custom-type list with the server's response.
+        /// Replaces the whole custom-type list with the server's response. A response that comes
+        /// after InitProperty built the selector lists from the still empty list adds the
+        /// customer's custom types to them, ticked as the rule's sets store them.
         /// </summary>
         private void OnFullSecurityCustomType(List<FullSecurityCustomType> obj)
         {
             this.FullSecurityCustomTypeList.Clear();
             this.FullSecurityCustomTypeList.AddRange(obj);
+            DispatcherHelper.CheckBeginInvokeOnUI(() =>
+            {
+                // Before InitProperty the selector list is empty, and InitProperty reads the
+                // custom types itself.
+                if (CommonSecurityTypeList.Count == 0 || CommonSecurityTypeList.Any(i => i.Content.SecurityTypeSource == SecurityTypeSource.Custom))
+                    return;
+                ExSecurityCustomTypeList = FullSecurityCustomTypeList
+                    .Where(i => i.Scope == RiskScope.COMMON_STOCK && i.CustomerID == RskRule.CustomerID).ToList();
+                List<CommonSecurityType> exSecurityCustomType = ExSecurityCustomTypeList.ConvertAll(i =>
+                    new CommonSecurityType
+                    {
+                        Code = i.CustomTypeCode,
+                        Name = i.CustomTypeName,
+                        SortCode = i.SortCode,
+                        CustomerID = i.CustomerID,
+                        SecurityTypeSource = SecurityTypeSource.Custom
+                    });
+                // Ticked as InitModelToView ticks them: the Normal set's types in the content
+                // list, the White set's in the black list.
+                Func<CommonSecurityType, RuleSetType, bool> isStored = (type, setType) => RskRule.SymbolSets.Any(set =>
+                    set.SetType == setType && set.ValueType == RuleSetValueType.Category && set.SecurityTypes.Any(t => t.TypeCode == type.Code));
+                // New lists, so that the bound list boxes show the added items.
+                CommonSecurityTypeList = CommonSecurityTypeList.Concat(exSecurityCustomType.ConvertAll(i =>
+                    new SelectorItem<CommonSecurityType> { Content = i, IsSelected = isStored(i, RuleSetType.Normal) })).ToList();
+                CommonSecurityTypeBlackList = CommonSecurityTypeBlackList.Concat(exSecurityCustomType.ConvertAll(i =>
+                    new SelectorItem<CommonSecurityType> { Content = i, IsSelected = isStored(i, RuleSetType.White) })).ToList();
+                RaisePropertyChanged(() => CommonSecurityTypeList);
+                RaisePropertyChanged(() => CommonSecurityTypeBlackList);
+            });
         }
         private void OnSelectedRuleSetValueType()
         {

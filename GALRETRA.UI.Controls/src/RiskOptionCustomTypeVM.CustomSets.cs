@@ -82,7 +82,9 @@ namespace GALRETRA.UI.Controls
             switch (arg2.GetValueOrDefault())
             {
                 case DataOp.UPDF:
-                // Edit appends like Add without removing the earlier entry for the same key.
+                    // Edit replaces the earlier entry for the same key.
+                    AllExSecurityCustomSets.Remove(AllExSecurityCustomSets.Find(i => i.CustomTypeCode == arg1.CustomTypeCode && i.MdSymbol == arg1.MdSymbol));
+                    goto case DataOp.ADD;
                 case DataOp.ADD:
                     arg1.ExOption = ExTargetList.FirstOrDefault(i => i.MdSymbol == arg1.MdSymbol);
                     AllExSecurityCustomSets.Add(arg1);
