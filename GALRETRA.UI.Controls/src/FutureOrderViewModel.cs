@@ -368,8 +368,8 @@ namespace GALRETRA.UI.Controls
                     EntrustQty = 0;
                     Symbol = string.Empty;
                 }
-                EntrustPrice = 0;
                 IsOrderConfirm = false;
+                EntrustPrice = 0;
             }
         }
 

@@ -127,15 +127,15 @@ namespace GALRETRA.UI.Controls {
         }
 
         /// <summary>
-        /// Despite the toast wording, the filter does not look at check state, so every open child
-        /// is cancelled.
+        /// Only checked children that are still open are cancelled.
         /// </summary>
         private void DoCancelChildOrderCommand(Selectable<OrderInfo> selectable) {
 
             var selList = selectable.Children.Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED
                                                     && i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED
                                                     && i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED
-                                                    && i.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED).ToList();
+                                                    && i.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED
+                                                    && i.IsSelected.GetValueOrDefault()).ToList();
             if (selList.IsEmpty()) {
                 Toast.Show("未选中可撤单订单");
                 return;

@@ -619,7 +619,7 @@ namespace GALRETRA.UI.Controls.Models {
             // in the second part and the stock symbol in the third.
             var symbol = this.EtfArbMarektData.Symbol.Split('_');
 
-            if (symbol.Length != 3 && symbol[2] != this.Stock.Symbol) {
+            if (symbol.Length != 3 || symbol[2] != this.Stock.Symbol) {
                 return false;
 
             }

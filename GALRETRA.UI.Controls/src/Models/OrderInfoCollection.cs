@@ -87,10 +87,9 @@ namespace GALRETRA.UI.Controls.Models
 
         public void RefreshTotal(EX_ETFSecurity etf)
         {
-            // Unlike the unit totals, these two counts do not skip items whose TRXOrderReport is
-            // null.
-            TotalBuyCount = this.Count(x => x.TRXOrderReport.Side == TRXSide.BUY);
-            TotalSellCount = this.Count(x => x.TRXOrderReport.Side == TRXSide.SELL);
+            // Like the unit totals, these two counts skip items whose TRXOrderReport is null.
+            TotalBuyCount = this.Count(x => x.TRXOrderReport != null && x.TRXOrderReport.Side == TRXSide.BUY);
+            TotalSellCount = this.Count(x => x.TRXOrderReport != null && x.TRXOrderReport.Side == TRXSide.SELL);
 
             // Both unit totals start at zero, and stay zero when no ETF is given or its LotSize is
             // zero or less, which also keeps the division below from dividing by zero.

@@ -205,9 +205,9 @@ namespace GALRETRA.UI.Controls.T0
 
 		internal void SetOrderInfo(OrderInfo arg1)
 		{
-			// Only the first report per order ID is stored; a later report for the same order does
-			// not replace it, so its cumulative quantity and amount are not refreshed.
-			if (!this.orderInfos.ContainsKey(arg1.OrderID)) this.orderInfos.TryAdd(arg1.OrderID, arg1);
+			// A later report for the same order ID replaces the stored one, so its cumulative
+			// quantity and amount are counted.
+			this.orderInfos[arg1.OrderID] = arg1;
 
 			// BorrowsToSell is counted with buys and CoverShort with sells; any other side falls
 			// into neither total.

@@ -140,6 +140,11 @@ namespace GALRETRA.UI.Controls.Component.DataViews
                 // The credit account is replaced by the normal account sharing its ProductID, and
                 // that account receives the transfer.
                 account = DataCoach.Instance.GetDataList<CsrAccount>().FirstOrDefault(i => i?.AccountType == GALRETRA.UI.Structs.AccountType.Stock && i.ProductID == account.ProductID);
+                if (account == null)
+                {
+                    Toast.Show("无法找到目标交易单元，无法执行划出操作");
+                    return;
+                }
 
                 // The dialog returns the quantities to move. An empty result sends nothing.
                 var trans = TransformView.Show(source, TRXCollateralActionType.FromCreditToNormalAccount, account.AccountID);

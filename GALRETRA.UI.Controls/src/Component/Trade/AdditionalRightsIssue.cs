@@ -105,10 +105,10 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 return false;
             }
             //限价委托价格为0
-            if (EntrustPrice == 0 && PriceType == TRXPriceType.LIMIT)
+            if (EntrustPrice == 0)
             {
-                // The zero-price and zero-quantity checks apply only to limit orders, so another
-                // PriceType with a zero price or zero quantity passes here.
+                // DoOrder always sends a limit order, so a zero price or zero quantity is
+                // rejected whatever PriceType the form holds.
                 if (Stock != null)
                     Toast.Show($"名称:[{Stock.ShortName}],代码:[{Stock.Symbol}],方向:[{SelectedExtraTradingRequestType.GetDescription()}],委托价:[0],不能下单!");
                 else
@@ -116,7 +116,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 return false;
             }
             //委托数量
-            if (EntrustQty == 0 && PriceType == TRXPriceType.LIMIT)
+            if (EntrustQty == 0)
             {
                 if (Stock != null)
                     Toast.Show($"名称:[{Stock.ShortName}],代码:[{Stock.Symbol}],方向:[{SelectedExtraTradingRequestType.GetDescription()}],委托数量:[0],不能下单!");

@@ -76,7 +76,7 @@ namespace GALRETRA.UI.Controls.Component.UdpCancel
                     Status = reject.OrderStatus,
                     ErrorMsg = reject.ErrorMessage,
                     OrderGuid = orderGuid,
-                    IsCancelReject = false
+                    IsCancelReject = true
                 };
                 MessageManager.Instance.UdpBroadcast.SendData(message, SysType.KSTREAM);
             }

@@ -5,7 +5,6 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
@@ -193,24 +192,22 @@ namespace GALRETRA.UI.Controls.Models.ColumnIndex
         }
 
         /// <summary>
-        /// Every change saves the whole list for that grid on a background task. The list is read
-        /// there while the UI may still be changing it, and writes can finish out of order.
+        /// Every change saves the whole list for that grid. The list is read here, on the thread
+        /// that changed it, and SqliteHelper's write queue runs the saves in the order of the
+        /// changes.
         /// </summary>
         private void ColumnData_ColumnIndexChanged(ColumnData columnIndex)
         {
-            Task.Run(() =>
+            var columnDataList = this.ColumnIndexListMap[columnIndex.Key];
+            var columnDataTable = new ColumnDataTable()
             {
-                var columnDataList = this.ColumnIndexListMap[columnIndex.Key];
-                var columnDataTable = new ColumnDataTable()
-                {
-                    Key = columnIndex.Key,
-                    ColumnDataList = columnDataList,
-                };
+                Key = columnIndex.Key,
+                ColumnDataList = columnDataList,
+            };
 
-                SqliteHelper
-                    .Instance(DBFileType.Durable)
-                    .Update(columnDataTable, false);
-            });
+            SqliteHelper
+                .Instance(DBFileType.Durable)
+                .Update(columnDataTable);
         }
     }
 
