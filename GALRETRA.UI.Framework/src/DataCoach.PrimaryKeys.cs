@@ -49,7 +49,7 @@ namespace GALRETRA.UI.Framework
 			// The key casts to TRXPositionEx to include the option position type, so a TRXPosition
 			// that is not a TRXPositionEx throws an invalid cast when its key is built.
 			SetPK<TRXPosition>(p => new Tuple<string, long, TRXMarket, TRXSide, TRXOptionPositionType>(p.Symbol, p.TradeUnit, p.Market, p.Side, ((TRXPositionEx)p).OptionPositionType));
-			SetPK<TRXTradeReport>(p => new Tuple<long>(p.OrderID));
+			SetPK<TRXTradeReport>(p => new Tuple<long, string>(p.OrderID, p.TradeID));
 			SetPK<TRXTradeUnitConnStatusNotice>(p => new Tuple<int>(p.TradeUnit));
 			SetPK<TRXUICreditAsset>(p => new Tuple<long>(p.TradeUnit));
 			SetPK<TRXUIFinancingLiability>(p => new Tuple<string, long, TRXMarket, string>(p.Symbol, p.TradeUnit, p.Market, p.ContractCode));

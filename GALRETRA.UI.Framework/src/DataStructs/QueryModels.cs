@@ -64,11 +64,11 @@ namespace GALRETRA.UI.Framework.DataStructs {
 
 		public override Brush StatusBrush {
 			get {
-				// Success maps to red and failure to orange; a null Content or any other status
+				// Failure maps to red and success to orange; a null Content or any other status
 				// stays transparent.
 				return Content?.LoginStatus switch {
-					LoginStatus.LoginIn => Brushes.Red,
-					LoginStatus.LoginFail => Brushes.Orange,
+					LoginStatus.LoginIn => Brushes.Orange,
+					LoginStatus.LoginFail => Brushes.Red,
 					_ => Brushes.Transparent
 				};
 			}

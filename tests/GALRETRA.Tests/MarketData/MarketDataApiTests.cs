@@ -18,13 +18,13 @@ namespace GALRETRA.Tests.MarketData
     {
         private static readonly TimeSpan Wait = TimeSpan.FromSeconds(15);
 
-        private readonly MarketDataServer.Server server;
+        private readonly int port = GALRETRA.Tests.Managing.TradingServerSession.FreePort();
+        private MarketDataServer.Server server;
         private readonly MarketDataApi api = new MarketDataApi();
         private readonly Spi spi = new Spi();
 
         public MarketDataApiTests()
         {
-            int port = GALRETRA.Tests.Managing.TradingServerSession.FreePort();
             server = new MarketDataServer.Server(port, "quotes.csv", 100);
             server.Start();
             api.Register(spi);
@@ -95,6 +95,23 @@ namespace GALRETRA.Tests.MarketData
 
             Assert.True(SpinWait.SpinUntil(() => spi.Quotes.Count > received + 1, Wait));
             Assert.Empty(spi.UnSubscribed);
+        }
+
+        /// <summary>
+        /// The resubscription after a reconnect does not count the topic again.
+        /// </summary>
+        [Fact]
+        public void OneUnsubscribeReleasesATopicAfterReconnect()
+        {
+            api.Subscribe("600000.sh", 8);
+            Assert.True(SpinWait.SpinUntil(() => spi.Subscribed.Count == 1, Wait));
+            server.Dispose();
+            server = new MarketDataServer.Server(port, "quotes.csv", 100);
+            server.Start();
+            Assert.True(SpinWait.SpinUntil(() => spi.Subscribed.Count == 2, Wait));
+
+            Assert.True(api.UnSubscribe("600000.sh", 9));
+            Assert.True(SpinWait.SpinUntil(() => spi.UnSubscribed.Contains("600000.sh"), Wait));
         }
 
         private class Spi : MarketDataSpi

@@ -47,6 +47,8 @@ namespace com.dalbevan.galretra.mdapi
         /// </summary>
         private readonly ConcurrentDictionary<string, SymbolRef> subscribed =
             new ConcurrentDictionary<string, SymbolRef>();
+        // Request id of the last resubscription after a reconnect; its confirmation adds no count.
+        private long reSubRequestId = -1;
         public MarketDataApi()
         {
         }
@@ -568,7 +570,7 @@ namespace com.dalbevan.galretra.mdapi
         protected void OnSubscription(SubscriptionResponseList response)
         {
             Logger.Info(string.Format("SubedReply:{0}", response));
-            if (response.IsSuccess)
+            if (response.IsSuccess && response.RequestId != this.reSubRequestId)
             {
                 foreach (var topic in response.Topics)
                 {
@@ -614,8 +616,8 @@ namespace com.dalbevan.galretra.mdapi
 
         /// <summary>
         /// Called on each reconnect to restore every topic that still has a live reference, sent as
-        /// one list request. The counts are not reset, so the confirmation replies raise each count
-        /// again.
+        /// one list request. The counts are kept, and the confirmation of this request does not
+        /// raise them again.
         /// </summary>
         protected void ReSubAll()
         {
@@ -635,6 +637,7 @@ namespace com.dalbevan.galretra.mdapi
             long requestId = long.Parse(DateTime.Now.ToString("HHmmssffff"));
             if (subs.Count > 0)
             {
+                this.reSubRequestId = requestId;
                 InternalSub(subs, requestId);
             }
         }
