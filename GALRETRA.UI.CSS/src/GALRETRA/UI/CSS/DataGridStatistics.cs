@@ -24,9 +24,10 @@ namespace GALRETRA.UI.CSS
 
         public DataGridStatistics()
         {
-            // This event is static and fires for every grid, so only events for DataGridOwner are
-            // used.
-            DataGridColumnCheckBox.SelectedCountChanged += (dataGrid, selectedCount) =>
+            // These events are static and fire for every grid, so only events for DataGridOwner
+            // are used. They are held only while the control is loaded, so that a static event
+            // does not keep a discarded control and its grid alive.
+            Action<DataGrid, int> selectedCountChanged = (dataGrid, selectedCount) =>
             {
                 if (dataGrid == DataGridOwner)
                 {
@@ -35,12 +36,26 @@ namespace GALRETRA.UI.CSS
                 }
             };
 
-            DataGridFilter.FiltedCountChanged += (dataGrid, count) =>
+            Action<DataGrid, int> filtedCountChanged = (dataGrid, count) =>
             {
                 if (dataGrid == DataGridOwner)
                 {
                     FiltedCount = count;
                 }
+            };
+            Loaded += (sender, e) =>
+            {
+                // Loaded can come twice without an Unloaded between, so each handler is removed
+                // before it is added.
+                DataGridColumnCheckBox.SelectedCountChanged -= selectedCountChanged;
+                DataGridColumnCheckBox.SelectedCountChanged += selectedCountChanged;
+                DataGridFilter.FiltedCountChanged -= filtedCountChanged;
+                DataGridFilter.FiltedCountChanged += filtedCountChanged;
+            };
+            Unloaded += (sender, e) =>
+            {
+                DataGridColumnCheckBox.SelectedCountChanged -= selectedCountChanged;
+                DataGridFilter.FiltedCountChanged -= filtedCountChanged;
             };
             // A FiltedCount of 0 is read as no active filter, so the full source count is shown. A
             // null ItemsSource shows "共[0]条".

@@ -285,10 +285,10 @@ namespace GALRETRA.UI.CSS.Controls.TimePicker
             foreach (KeyValuePair<TimePart, ObservableCollection<ValueItem>> item in parts)
             {
                 ObservableCollection<ValueItem> items = item.Value;
-                // An empty time picks each wheel's first item. Otherwise the time must have three
-                // colon-separated parts, or time[(int)item.Key] throws. An unmatched part, such as
-                // "7" instead of "07", leaves that wheel unchanged.
-                ValueItem value = items.FirstOrDefault(it => !time.Any() || it.Value == time[(int)item.Key]);
+                // An empty time picks each wheel's first item. A missing part, such as the seconds
+                // of "09:30", or an unmatched part, such as "7" instead of "07", leaves that wheel
+                // unchanged.
+                ValueItem value = items.FirstOrDefault(it => !time.Any() || (int)item.Key < time.Length && it.Value == time[(int)item.Key]);
                 if (value != null)
                 {
                     int index = items.IndexOf(value);
