@@ -165,13 +165,13 @@ namespace GALRETRA.UI.Controls {
         /// <summary>
         /// Reads the quote property named like AskBidPriceType, then moves it by HeelPlate ticks.
         /// For example, 10.00 with a 0.01 tick and an offset of 2 gives 10.02, and an offset of -2
-        /// gives 9.98. With a non-zero offset it returns 0 when no property matches or there is no
-        /// rule.
+        /// gives 9.98. It returns 0 before the first quote or when no property matches, and with a
+        /// non-zero offset also when there is no rule.
         /// </summary>
         public double Price {
             get {
                 var priceType = this.AskBidPriceType.ToString();
-                var propertyInfo = this.MarketData.GetType().GetProperty(priceType);
+                var propertyInfo = this.MarketData?.GetType().GetProperty(priceType);
                 if (propertyInfo != null) {
                     double price = (double) propertyInfo.FastGetValue(this.MarketData);
                     if (this.HeelPlate == 0) {

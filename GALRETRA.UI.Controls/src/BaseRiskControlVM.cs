@@ -792,7 +792,7 @@ namespace GALRETRA.UI.Controls
                         {
                             if (rskrule.RuleType == RuleType.Security)
                             {
-                                var symbolSets = PreRskSymbolSets.Where(i => i.RuleID == rskrule.RuleID);
+                                var symbolSets = PreRskSymbolSets.Where(i => i.RuleID == rskrule.RuleID && i.SetType == item.SetType);
                                 if (!symbolSets.IsNullOrEmpty())
                                 {
                                     foreach (var symbolSet in symbolSets)
@@ -813,7 +813,7 @@ namespace GALRETRA.UI.Controls
                             }
                             else if (rskrule.RuleType == RuleType.Option)
                             {
-                                var symbolSets = PreRskSymbolSets.Where(i => i.RuleID == rskrule.RuleID);
+                                var symbolSets = PreRskSymbolSets.Where(i => i.RuleID == rskrule.RuleID && i.SetType == item.SetType);
                                 if (!symbolSets.IsNullOrEmpty())
                                 {
                                     foreach (var symbolSet in symbolSets)
@@ -831,7 +831,7 @@ namespace GALRETRA.UI.Controls
                             }
                             else if (rskrule.RuleType == RuleType.Future)
                             {
-                                var symbolSets = PreRskSymbolSets.Where(i => i.RuleID == rskrule.RuleID);
+                                var symbolSets = PreRskSymbolSets.Where(i => i.RuleID == rskrule.RuleID && i.SetType == item.SetType);
                                 if (!symbolSets.IsNullOrEmpty())
                                 {
                                     foreach (var symbolSet in symbolSets)

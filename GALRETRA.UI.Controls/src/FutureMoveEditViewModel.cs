@@ -389,10 +389,12 @@ namespace GALRETRA.UI.Controls
                 CDiff = 0;
                 return;
             }
-            // The spread is far ask minus near bid whatever the selected side, so it can differ
-            // from the formula shown in Remark for a long position. With near bid 3500 and far ask
-            // 3520, CDiff is 20.
-            CDiff = forwardDataHelper.MarketData.AskPrice1 - nearbyDataHelper.MarketData.BidPrice1;
+            // The spread follows the formula shown in Remark: far bid minus near ask for a long
+            // position, far ask minus near bid otherwise. With near bid 3500 and far ask 3520, a
+            // short roll's CDiff is 20.
+            CDiff = SelectedPositionSide == TRXSide.BUY
+                ? forwardDataHelper.MarketData.BidPrice1 - nearbyDataHelper.MarketData.AskPrice1
+                : forwardDataHelper.MarketData.AskPrice1 - nearbyDataHelper.MarketData.BidPrice1;
         }
 
         /// <summary>
@@ -621,10 +623,11 @@ namespace GALRETRA.UI.Controls
             {
                 AppLog.ShellLogger.Error(ex.Message);
                 Toast.Show(ex.Message);
+                return;
             }
           
-            // The dialog reports success and closes even when building or sending the order threw.
-            // The exception is only logged and shown as a toast.
+            // The dialog reports success and closes only when the order was built and handed on.
+            // If that threw, the error is toasted and the dialog stays open with its input.
             DialogResult = true;
             Parent.Close();
         }
@@ -732,6 +735,7 @@ namespace GALRETRA.UI.Controls
                 Forward.ExecutionPriceType1 = TRXExecutionPriceType.AskPrice1;
                 Remark = "当前价差(远期卖一价 - 近期买一价)";
             }
+            OnMarketChanged(null);
         }
 
         private void Set(FutureConditionItem ci, StrategyInstructionLeg leg)

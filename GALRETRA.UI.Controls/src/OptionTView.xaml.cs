@@ -153,9 +153,9 @@ namespace GALRETRA.UI.Controls
         }
 
         /// <summary>
-        /// Rebuilds rows for SelectedStock and SelectedDate. The symbols of the old rows are
-        /// unsubscribed before the new rows are subscribed, so switching never leaves stale feeds
-        /// open.
+        /// Rebuilds rows for SelectedStock and SelectedDate. The symbols and quote handlers of the
+        /// old rows are unsubscribed before the new rows are subscribed, so switching never leaves
+        /// stale feeds open.
         /// </summary>
         private void OnSelectedDateChanged()
         {
@@ -171,6 +171,9 @@ namespace GALRETRA.UI.Controls
                 // Must run before DataSource is replaced, because after that the old symbols can
                 // no longer be reached.
                 HttpChannel.UnSubStock(sources);
+                // Each set leg of a row added one DataCoach entry for the row's handler.
+                DataSource.Where(x => x.CallOption != null).ForEach(x => DataCoach.Instance.UnSubMarketData(x.OnMarketData));
+                DataSource.Where(x => x.PutOption != null).ForEach(x => DataCoach.Instance.UnSubMarketData(x.OnMarketData));
             }
 
             if (string.IsNullOrWhiteSpace(SelectedStock)) return;
@@ -334,7 +337,7 @@ namespace GALRETRA.UI.Controls
             set { Set(() => PutRiseRate, ref putRiseRate, value); }
         }
 
-        private void OnMarketData(MarketData marketData)
+        internal void OnMarketData(MarketData marketData)
         {
             if (marketData == null) return;
 

@@ -504,14 +504,13 @@ namespace GALRETRA.UI.Controls
 				{
 					if (Filter(orderInfo))
 					{
-						// dicOrderInfo records every order that passed the type and Filter checks,
-						// even when the status filter then drops it. A later report for the same
-						// OrderID is therefore never inserted again, so status changes do not move
-						// an already listed order into or out of the list until Refresh clears the
+						// dicOrderInfo records only orders that also pass the status filter, so an
+						// order dropped by it is added once a later report moves it into the filter.
+						// An already listed order stays in the list until Refresh clears the
 						// dictionary.
-						if (dicOrderInfo.TryAdd(orderInfo.OrderID, orderInfo))
+						if (CheckOrderFilter(orderInfo.TRXOrderReport))
 						{
-							if (CheckOrderFilter(orderInfo.TRXOrderReport))
+							if (dicOrderInfo.TryAdd(orderInfo.OrderID, orderInfo))
 							{
 								newOrders.Add(orderInfo);
 							}

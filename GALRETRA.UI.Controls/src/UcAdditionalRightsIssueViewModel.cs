@@ -141,11 +141,11 @@ namespace GALRETRA.UI.Controls
 
         private void DoCancelAllOrder(DispatcherObservableCollection<OrderInfo> selectable)
         {
-            // Cancellable here means not partially filled, cancelled, expired or new; any other
+            // Cancellable here means not filled, cancelled, expired or rejected; any other
             // status is sent a cancel request. The query is not materialised, so it is
             // re-evaluated by IsEmpty, the loop and the final Count.
-            var source = selectable.Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.PARTIALLY_FILLED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED
-            && i.TRXOrderReport.OrderStatus != TRXOrderStatus.EXPIRED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.NEW);
+            var source = selectable.Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED
+            && i.TRXOrderReport.OrderStatus != TRXOrderStatus.EXPIRED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED);
             // An empty list, or one holding only excluded statuses, shows a toast and sends
             // nothing.
             if (source.IsEmpty())
@@ -176,8 +176,8 @@ namespace GALRETRA.UI.Controls
         {
             // This uses the same status filter as cancel-all, limited to rows the user has ticked.
             // ToList fixes the set before the dialog runs, so the count matches the loop.
-            var source = selectable.Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.PARTIALLY_FILLED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED
-            && i.TRXOrderReport.OrderStatus != TRXOrderStatus.EXPIRED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.NEW && i.IsSelected == true).ToList();
+            var source = selectable.Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED
+            && i.TRXOrderReport.OrderStatus != TRXOrderStatus.EXPIRED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED && i.IsSelected == true).ToList();
             if (source.IsEmpty())
             {
                 // Selections are cleared even when nothing was cancellable, so stale ticks do not

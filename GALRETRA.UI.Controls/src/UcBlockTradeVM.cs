@@ -207,16 +207,16 @@ namespace GALRETRA.UI.Controls
 		}
 
 		/// <summary>
-		/// The base checks run first, and a failure there stops further checks. OTCExecution needs
-		/// a seat number and a contract number. Every other type needs a contact name and a phone
-		/// number.
+		/// The base checks run first, and a failure there stops further checks. The three OTC
+		/// types need a seat number and a contract number. Every other type needs a contact name
+		/// and a phone number.
 		/// </summary>
 		public override bool CheckOrder(bool isAlgo, bool isShowToast = true)
 		{
 			bool isValid = base.CheckOrder(isAlgo, isShowToast);
 			if (isValid)
 			{
-				if (this.SelectedBlockTradeType == TRXBlockTradeType.ExecutionOrders)
+				if (this.SelectedBlockTradeType == TRXBlockTradeType.ExecutionOrders || this.SelectedBlockTradeType == TRXBlockTradeType.IntentOrders || this.SelectedBlockTradeType == TRXBlockTradeType.PricingOrders)
 				{
 					if (CounterSeatNO.IsEmpty())
 					{

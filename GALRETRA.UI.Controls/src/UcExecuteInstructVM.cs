@@ -273,7 +273,7 @@ namespace GALRETRA.UI.Controls
                 case OrderFilter.Cancel:
                     return orderInfo.OrderStatus == TRXOrderStatus.CANCELED;
                 case OrderFilter.OnTheWay:
-                    return orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED;
+                    return orderInfo.OrderStatus == TRXOrderStatus.NEW || orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED;
                 case OrderFilter.Completed:
                     return orderInfo.OrderStatus == TRXOrderStatus.FILLED ||
                         orderInfo.OrderStatus == TRXOrderStatus.CANCELED ||
@@ -285,9 +285,9 @@ namespace GALRETRA.UI.Controls
 
         private void DoCancelAllCollateralOrder(Selectable<CollateralOrderInfo> selectable)
         {
-            // Orders partly or fully complete or already reject-cancelled are skipped. A null
-            // argument leaves the list null, which the empty check is expected to catch.
-            var canCancelOrders = selectable?.Children.Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.PARTIALLY_FILLED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED).ToList();
+            // Orders fully filled, rejected or already cancelled are skipped. A null argument
+            // leaves the list null, which the empty check is expected to catch.
+            var canCancelOrders = selectable?.Children.Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED).ToList();
             if (canCancelOrders.IsEmpty())
             {
                 Toast.Show("无可撤销订单");
@@ -313,7 +313,7 @@ namespace GALRETRA.UI.Controls
         {
             // Same rules as cancelling all, limited to rows whose checkbox is set; an undetermined
             // check counts as unselected.
-            var canCancelOrders = selectable?.Children.Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.PARTIALLY_FILLED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED && (i.IsSelected ?? false)).ToList();
+            var canCancelOrders = selectable?.Children.Where(i => i.TRXOrderReport.OrderStatus != TRXOrderStatus.FILLED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.REJECTED && i.TRXOrderReport.OrderStatus != TRXOrderStatus.CANCELED && (i.IsSelected ?? false)).ToList();
             if (canCancelOrders.IsEmpty())
             {
                 Toast.Show("无可撤销订单");
@@ -343,8 +343,8 @@ namespace GALRETRA.UI.Controls
             }
             // Shows orders whose normal or credit trade unit matches the selected fund, passing
             // the filter, newest first.
-            TraClientCollateralOrderComCollection.Children = CollateralOrderInfos.Where(i => (i.TRXOrderReport.NormalTradeUnit == SelectedTraSecFund.TRXBalance.TradeUnit ||
-                i.TRXOrderReport.CreditTradeUnit == SelectedTraSecFund.TRXBalance.TradeUnit) && CheckOrderFilter(i.TRXOrderReport)).OrderByDescending(i => i.TRXOrderReport.OrderTime).ToDispatcherObservableCollection();
+            TraClientCollateralOrderComCollection.Children = CollateralOrderInfos.Where(i => (i.TRXOrderReport.NormalTradeUnit == SelectedTraSecFund?.TRXBalance.TradeUnit ||
+                i.TRXOrderReport.CreditTradeUnit == SelectedTraSecFund?.TRXBalance.TradeUnit) && CheckOrderFilter(i.TRXOrderReport)).OrderByDescending(i => i.TRXOrderReport.OrderTime).ToDispatcherObservableCollection();
         }
 
         private void OnTRXCollateralOrderReportList(List<TRXCollateralOrderReportList> obj)
@@ -359,9 +359,9 @@ namespace GALRETRA.UI.Controls
                     CollateralOrderInfo.UpdateOrder(CollateralOrderInfos, i);
                 }
             }
-            // Unlike the single-report path, this rebuild applies neither the fund match nor the
-            // status filter.
-            TraClientCollateralOrderComCollection.Children = CollateralOrderInfos.OrderByDescending(i => i.TRXOrderReport.OrderTime).ToDispatcherObservableCollection();
+            // The visible list is rebuilt as on the single-report path, with the fund match and
+            // the status filter.
+            OnTRXCollateralOrderReport();
         }
 
         private void DoBatchOrder()

@@ -235,7 +235,7 @@ namespace GALRETRA.UI.Controls
             {
                 // Entries with trade unit 0 match any trade unit. Both supported position types
                 // read the same available-to-borrow quantity, which is 0 when no entry matches.
-                TRXBorrowingSecurity data = DataCoach.Instance.GetDataList<TRXBorrowingSecurity>().FirstOrDefault(i => (i.TradeUnit == SelectedTraSecFund.TRXBalance.TradeUnit || i.TradeUnit == 0) && i.Symbol == stock.Symbol && i.Market == stock.Destination && i.PositionType == CreditPositionType);
+                TRXBorrowingSecurity data = DataCoach.Instance.GetDataList<TRXBorrowingSecurity>().FirstOrDefault(i => (i.TradeUnit == SelectedTraSecFund?.TRXBalance.TradeUnit || i.TradeUnit == 0) && i.Symbol == stock.Symbol && i.Market == stock.Destination && i.PositionType == CreditPositionType);
                 if (CreditPositionType == TRXCreditPositionType.NormalPosition)
                 {
                     AvailableToLoadQty = data?.AvailableToBorrowQty ?? 0;

@@ -189,10 +189,9 @@ namespace GALRETRA.UI.Controls
                                 TRXBorrowingSecurity = item,
                             });
                     }
-                    // An entry is dropped only when all four hold: its key is absent from this
-                    // batch, it passes the symbol filter, its trade unit is the current account or
-                    // zero, and its status is not Valid. Entries failing any one of these stay in
-                    // the list even if the feed no longer sends them.
+                    // An entry is kept only when all four hold: its key is in this batch, it
+                    // passes the symbol filter, its trade unit is the current account or zero, and
+                    // its status is Normal. Entries failing any one of these are dropped.
                     var noExit = TRXBorrowingSecurityList.Where(i =>
                                                           {
                                                               // The key is trade unit, symbol, market and position
@@ -201,7 +200,7 @@ namespace GALRETRA.UI.Controls
                                                               return !(obj.Select(j => $"{j.TradeUnit}{j.Symbol}{j.Market}{j.PositionType}").Contains($"{i.TRXBorrowingSecurity.TradeUnit}{i.TRXBorrowingSecurity.Symbol}{i.TRXBorrowingSecurity.Market}{i.TRXBorrowingSecurity.PositionType}")
                                                                   && (FilterBorrowingSecurity.IsEmpty() || i.TRXBorrowingSecurity.Symbol.Contains(FilterBorrowingSecurity))
                                                                   && (i.TRXBorrowingSecurity.TradeUnit == AccountID || i.TRXBorrowingSecurity.TradeUnit == default(int))
-                                                                  && (i.TRXBorrowingSecurity.SecurityStatus != com.galretra.api.TRXSecurityStatus.Normal));
+                                                                  && (i.TRXBorrowingSecurity.SecurityStatus == com.galretra.api.TRXSecurityStatus.Normal));
                                                           }).ToList();
                     TRXBorrowingSecurityList.RemoveRange(noExit);
                     // Loanable quantities depend on the merged list, so they are recomputed only
@@ -223,7 +222,7 @@ namespace GALRETRA.UI.Controls
                     CollateralOrderInfo.UpdateOrder(CollateralOrderInfos, obj);
             // An order belongs to the selected fund if either its normal or its credit trade unit
             // matches. Newest orders come first.
-            TraClientCollateralOrderComCollection.Children = CollateralOrderInfos.Where(i => (i.TRXOrderReport.NormalTradeUnit == SelectedTraSecFund.TRXBalance.TradeUnit || i.TRXOrderReport.CreditTradeUnit == SelectedTraSecFund.TRXBalance.TradeUnit) && CheckOrderFilter(i.TRXOrderReport)).OrderByDescending(i => i.TRXOrderReport.OrderTime).ToDispatcherObservableCollection();
+            TraClientCollateralOrderComCollection.Children = CollateralOrderInfos.Where(i => (i.TRXOrderReport.NormalTradeUnit == SelectedTraSecFund?.TRXBalance.TradeUnit || i.TRXOrderReport.CreditTradeUnit == SelectedTraSecFund?.TRXBalance.TradeUnit) && CheckOrderFilter(i.TRXOrderReport)).OrderByDescending(i => i.TRXOrderReport.OrderTime).ToDispatcherObservableCollection();
         }
         private void OnTRXCollateralOrderReportList(List<com.galretra.api.TRXCollateralOrderReportList> obj)
         {
@@ -237,7 +236,8 @@ namespace GALRETRA.UI.Controls
                     new List<com.galretra.api.impl.TRXCollateralOrderReport>(p.Orders).Where(i => i != null && MarketTypeArray.Contains(i.Market) && TraSecFundCollection.Contains(j => j.TRXBalance.TradeUnit == i.CreditTradeUnit || j.TRXBalance.TradeUnit == i.NormalTradeUnit)).ToList()
                     .ForEach(i => CollateralOrderInfo.UpdateOrder(CollateralOrderInfos, i));
                 });
-            TraClientCollateralOrderComCollection.Children = CollateralOrderInfos.OrderByDescending(i => i.TRXOrderReport.OrderTime).ToDispatcherObservableCollection();
+            // The visible list gets the same fund match and status filter as a single report.
+            OnTRXCollateralOrderReport();
         }
         private void OnTRXCollateralSecurity(List<EX_CollateralSecurity> obj)
         {

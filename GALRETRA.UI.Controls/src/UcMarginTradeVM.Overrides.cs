@@ -97,12 +97,11 @@ namespace GALRETRA.UI.Controls
             switch (CollateralOrderFilterIndex)
             {
                 case OrderFilter.OnTheWay:
-                    // "OnTheWay" counts only Accepted orders as still active.
-                    return orderInfo.OrderStatus == TRXOrderStatus.NEW;
+                    // "OnTheWay" counts accepted and partially filled orders as still active.
+                    return orderInfo.OrderStatus == TRXOrderStatus.NEW || orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED;
 
                 case OrderFilter.Completed:
-                    // Partially filled orders count as completed here.
-                    return orderInfo.OrderStatus == TRXOrderStatus.FILLED || orderInfo.OrderStatus == TRXOrderStatus.PARTIALLY_FILLED;
+                    return orderInfo.OrderStatus == TRXOrderStatus.FILLED;
 
                 case OrderFilter.Cancel:
                     return orderInfo.OrderStatus == TRXOrderStatus.EXPIRED ||

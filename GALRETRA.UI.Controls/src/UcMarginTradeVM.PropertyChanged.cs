@@ -172,7 +172,7 @@ namespace GALRETRA.UI.Controls
         // In that lookup, a missing borrowing entry gives 0. The buy quantity is always reset.
         if (expressionSecurity != null)
         {
-          this.AvailableToLoadQty = DataCoach.Instance.GetDataList<TRXBorrowingSecurity>().FirstOrDefault(i => (i.TradeUnit == SelectedTraSecFund.TRXBalance.TradeUnit && i.Symbol == Symbol && i.Market == Market && i.PositionType == CreditPositionType))?.AvailableToBorrowQty ?? 0;
+          this.AvailableToLoadQty = DataCoach.Instance.GetDataList<TRXBorrowingSecurity>().FirstOrDefault(i => (i.TradeUnit == SelectedTraSecFund?.TRXBalance.TradeUnit && i.Symbol == Symbol && i.Market == Market && i.PositionType == CreditPositionType))?.AvailableToBorrowQty ?? 0;
         }
         this.AvailableToLoadQtyBuy = 0;
       }

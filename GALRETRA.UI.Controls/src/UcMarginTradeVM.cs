@@ -213,7 +213,7 @@ namespace GALRETRA.UI.Controls
 
                     // The cash that can be advanced depends on the credit position type. Any value
                     // other than Normal, including null, uses the special borrowing cash.
-                    var SelledMaxCash = this.CreditPositionType == TRXCreditPositionType.NormalPosition ? SelectedTraSecFund.TRXBalance.NormalBorrowingCash : SelectedTraSecFund.TRXBalance.SpecialBorrowingCash; //可垫资金
+                    var SelledMaxCash = this.CreditPositionType == TRXCreditPositionType.NormalPosition ? SelectedTraSecFund?.TRXBalance.NormalBorrowingCash ?? 0 : SelectedTraSecFund?.TRXBalance.SpecialBorrowingCash ?? 0; //可垫资金
 
                     // The buy cap is limited by both the borrowing cash and the available
                     // margin-buy amount. A missing credit asset row makes the cap 0. For example,

@@ -60,6 +60,7 @@ namespace GALRETRA.UI.Controls
                 {
                     FutVisible = (sender as CsrAccount)?.AccountType == AccountType.Future ? Visibility.Visible : Visibility.Collapsed;
                     OptVisible = (sender as CsrAccount)?.AccountType == AccountType.Option ? Visibility.Visible : Visibility.Collapsed;
+                    SetAppInfoVisibility();
                 }
 
                 if (e.PropertyName == nameof(CsrAccount.SysTradeProcess))

@@ -209,10 +209,10 @@ namespace GALRETRA.UI.Controls.T0
 			// quantity and amount are counted.
 			this.orderInfos[arg1.OrderID] = arg1;
 
-			// BorrowsToSell is counted with buys and CoverShort with sells; any other side falls
+			// BuyRepay is counted with buys and ShortSell with sells; any other side falls
 			// into neither total.
-			var buyOrders = this.orderInfos.Where(x => x.Value.TRXOrderReport.Side == TRXSide.BUY || x.Value.TRXOrderReport.Side == TRXSide.ShortSell).ToList();
-			var sellOrders = this.orderInfos.Where(x => x.Value.TRXOrderReport.Side == TRXSide.SELL || x.Value.TRXOrderReport.Side == TRXSide.BuyRepay).ToList();
+			var buyOrders = this.orderInfos.Where(x => x.Value.TRXOrderReport.Side == TRXSide.BUY || x.Value.TRXOrderReport.Side == TRXSide.BuyRepay).ToList();
+			var sellOrders = this.orderInfos.Where(x => x.Value.TRXOrderReport.Side == TRXSide.SELL || x.Value.TRXOrderReport.Side == TRXSide.ShortSell).ToList();
 
 			this.TotalBuyQty = (long)buyOrders.Sum(x => x.Value.TRXOrderReport.CumQty);
 			this.TotalBuyAmount = buyOrders.Sum(x => x.Value.TRXOrderReport.TotalTradingAmount);
