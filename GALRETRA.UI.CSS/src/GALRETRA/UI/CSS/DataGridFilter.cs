@@ -688,13 +688,21 @@ namespace GALRETRA.UI.CSS
                 // Reached when there is no check chrome or no column. Whatever of the chromes and
                 // the toggle is there is collapsed, and the border is removed.
                 if (searchChrome != null)
+                {
                     searchChrome.Visibility = Visibility.Collapsed;
+                }
                 if (rangeChrome != null)
+                {
                     rangeChrome.Visibility = Visibility.Collapsed;
+                }
                 if (checkChrome != null)
+                {
                     checkChrome.Visibility = Visibility.Collapsed;
+                }
                 if (ToggleButton != null)
+                {
                     ToggleButton.Visibility = Visibility.Collapsed;
+                }
                 BorderThickness = new Thickness(0);
             }
         }

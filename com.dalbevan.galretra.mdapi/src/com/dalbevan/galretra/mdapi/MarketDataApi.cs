@@ -47,7 +47,9 @@ namespace com.dalbevan.galretra.mdapi
         /// </summary>
         private readonly ConcurrentDictionary<string, SymbolRef> subscribed =
             new ConcurrentDictionary<string, SymbolRef>();
-        // Request id of the last resubscription after a reconnect; its confirmation adds no count.
+        /// <summary>
+        /// Request id of the last resubscription after a reconnect; its confirmation adds no count.
+        /// </summary>
         private long reSubRequestId = -1;
         public MarketDataApi()
         {
