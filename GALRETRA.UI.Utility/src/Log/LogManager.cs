@@ -85,13 +85,13 @@ namespace GALRETRA.UI.Utility.Log
         /// <returns></returns>
         public static ILogger GetLogger(string loggerName, LogType logType = LogType.All)
         {
-            // Loggers is a plain Dictionary, so this check-then-add is not atomic when two threads
-            // ask for a new name at once.
+            // When two threads ask for a new name at once, the first logger added is the one both
+            // get.
             if (!Loggers.ContainsKey(loggerName))
             {
                 // A logger that already exists keeps the LogType it was first created with; a
                 // later logType argument is ignored.
-                Loggers.Add(loggerName, new Logger(loggerName, logType));
+                Loggers.TryAdd(loggerName, new Logger(loggerName, logType));
             }
             return Loggers[loggerName];
         }
@@ -104,7 +104,7 @@ namespace GALRETRA.UI.Utility.Log
         {
             if (!Loggers.ContainsKey(loggerName))
             {
-                Loggers.Add(loggerName, new Logger(loggerName, logType) { LogPath = logPath });
+                Loggers.TryAdd(loggerName, new Logger(loggerName, logType) { LogPath = logPath });
             }
             return Loggers[loggerName];
         }
@@ -282,7 +282,7 @@ namespace GALRETRA.UI.Utility.Log
         /// <summary>
         /// 日志信息
         /// </summary>
-        private static readonly Dictionary<string, ILogger> Loggers = new Dictionary<string, ILogger>();
+        private static readonly ConcurrentDictionary<string, ILogger> Loggers = new ConcurrentDictionary<string, ILogger>();
 
         /// <summary>
         /// 日志记录

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using GALRETRA.UI.Utility;
 using GALRETRA.UI.Utility.Log;
 using Xunit;
@@ -59,6 +61,19 @@ namespace GALRETRA.Tests.Utility
                 LogManager.SetRetainTimeLong(0);
                 if (Directory.Exists(old)) Directory.Delete(old, true);
             }
+        }
+
+        [Fact]
+        public void GetLogger_FromThreadsAtOnce_GivesEachNameOneLogger()
+        {
+            var prefix = Guid.NewGuid().ToString("N");
+            var start = new Barrier(4);
+            var tasks = Enumerable.Range(0, 4).Select(n => Task.Run(() =>
+            {
+                start.SignalAndWait();
+                return Enumerable.Range(0, 2000).Select(i => LogManager.GetLogger(prefix + i)).ToArray();
+            })).ToArray();
+            Assert.All(tasks, i => Assert.Equal(tasks[0].Result, i.Result));
         }
 
         [Fact]

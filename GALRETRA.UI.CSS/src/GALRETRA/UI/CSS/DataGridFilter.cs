@@ -448,10 +448,22 @@ namespace GALRETRA.UI.CSS
             if (dataGridFilter != null)
             {
                 // DataGridColumn can be set before the template is applied, so the owner may still
-                // be unset here.
+                // be unset here. Outside a grid as yet, the column is wired once the filter is
+                // loaded, when the template has found the owner.
                 if (dataGridFilter.DataGridOwner == null)
                 {
                     dataGridFilter.DataGridOwner = dataGridFilter.FindParent<DataGrid>();
+                }
+                if (dataGridFilter.DataGridOwner == null)
+                {
+                    RoutedEventHandler onLoaded = null;
+                    onLoaded = (sender, e1) =>
+                    {
+                        dataGridFilter.Loaded -= onLoaded;
+                        dataGridFilter.SetDataGridColuumn();
+                    };
+                    dataGridFilter.Loaded += onLoaded;
+                    return;
                 }
                 dataGridFilter.SetDataGridColuumn();
             }

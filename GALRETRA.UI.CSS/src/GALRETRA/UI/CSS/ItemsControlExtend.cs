@@ -252,8 +252,15 @@ namespace GALRETRA.UI.CSS
                 return;
             }
 
-            // Works only when the item is itself a Visual; a data item throws here.
-            var offset = VisualTreeHelper.GetOffset((Visual)this.itemsControl.Items[index]);
+            // The item's container is measured, so bound data items scroll as well as items that
+            // are their own containers; an item whose container is not generated is skipped.
+            var container = this.itemsControl.ItemContainerGenerator.ContainerFromIndex(index) as Visual;
+            if (container == null)
+            {
+                return;
+            }
+
+            var offset = VisualTreeHelper.GetOffset(container);
             // Animates from the current offset to the item's Y position over 500 ms, using
             // VerticalOffsetEx.
             DoubleAnimation animation = new DoubleAnimation(this.scrollViewer.VerticalOffset, offset.Y, new Duration(TimeSpan.FromMilliseconds(500)));

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
@@ -29,10 +30,11 @@ namespace GALRETRA.UI.CSS
         public static readonly DependencyProperty LockerVisibilityProperty = DependencyProperty.RegisterAttached("LockerVisibility", typeof (Visibility), typeof (LockerManager), new PropertyMetadata(Visibility.Collapsed, OnLockerVisibilityPropertyChanged));
         public static bool IsAutoSave { get; private set; }
         /// <summary>
-        /// A control's key is computed once and kept; later DataContext or binding changes do not
-        /// change it.
+        /// A control's key is computed once and kept while the control lives; later DataContext or
+        /// binding changes do not change it. The table holds the controls weakly, so closed views
+        /// are still collected.
         /// </summary>
-        private static readonly ConcurrentDictionary<DependencyObject, string> ControlKeyMap = new ConcurrentDictionary<DependencyObject, string>();
+        private static readonly ConditionalWeakTable<DependencyObject, string> ControlKeyMap = new ConditionalWeakTable<DependencyObject, string>();
         private static readonly object syncObject = new object();
         private static DelayNotification<bool> DelaySave;
 
@@ -140,7 +142,7 @@ namespace GALRETRA.UI.CSS
         private static string GetKey(DependencyObject d)
         {
             string result;
-            if (!ControlKeyMap.ContainsKey(d))
+            if (!ControlKeyMap.TryGetValue(d, out result))
             {
                 string path = null;
                 string typeName = null;
@@ -193,7 +195,7 @@ namespace GALRETRA.UI.CSS
 
                 result = typeName + "." + path;
                 // If another thread added a key first, its value is the one returned.
-                ControlKeyMap.TryAdd(d, result);
+                ControlKeyMap.GetValue(d, key => result);
             }
             ControlKeyMap.TryGetValue(d, out result);
             return result;

@@ -75,8 +75,9 @@ namespace com.dalbevan.galretra.api.Socket
         }
 
         /// <summary>
-        /// The threads are aborted and joined before their sockets are closed. Calling this before
-        /// Initialize throws, because the sockets are still null.
+        /// The threads are aborted and joined before their sockets are closed, and the send queue
+        /// is completed so its consumer ends. Calling this before Initialize throws, because the
+        /// sockets are still null.
         /// </summary>
         public new void Dispose()
         {
@@ -101,6 +102,7 @@ namespace com.dalbevan.galretra.api.Socket
             frontSocket.Close();
 
             _compositeDisposable.Dispose();
+            _writeTaskQueue.CompleteAdding();
             base.Dispose();
         }
 
