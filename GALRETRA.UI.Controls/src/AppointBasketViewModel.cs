@@ -38,10 +38,12 @@ namespace GALRETRA.UI.Controls
         private void Instance_OnClear()
         {
             // OnClear may be raised off the UI thread, so clearing is marshalled to the
-            // dispatcher; details are left as they are here.
+            // dispatcher; a new empty list notifies the view, and clearing the selection empties
+            // the details.
             DispatcherHelper.UIDispatcher.BeginInvoke(new Action(() =>
             {
-                ItemsSource.Clear();
+                ItemsSource = new List<AppointBasketEx>();
+                SelectedItem = null;
             }));
         }
 
@@ -75,10 +77,10 @@ namespace GALRETRA.UI.Controls
                 }
                 else
                 {
-                    // Clearing in place does not notify the view, because the list reference is
-                    // unchanged.
-                    ItemsSource.Clear();
-                    ItemsDetails.Clear();
+                    // New empty lists are assigned so the view is notified; clearing in place
+                    // would leave the list reference unchanged.
+                    ItemsSource = new List<AppointBasketEx>();
+                    ItemsDetails = new List<AppointBasketDetailEx>();
                     SelectedItem = null;
                 }
             }));
@@ -134,9 +136,9 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         private void SetBasketDetails()
         {
-            // Clearing first means an empty cache or null selection leaves no rows from a previous
-            // basket.
-            ItemsDetails.Clear();
+            // A new empty list first means an empty cache or null selection leaves no rows from a
+            // previous basket, and the view is notified.
+            ItemsDetails = new List<AppointBasketDetailEx>();
             var source = AppointCenter.Instance.Get<AppointBasketDetailEx>();
             if (source.IsNullOrEmpty())
             {

@@ -47,10 +47,10 @@ namespace GALRETRA.UI.Controls
           WindowBase windowBase,
           RskRuleEditorType rskRuleEditorType)
         {
-            // SeeDetail counts as a modify-type view for display, but only Modify sets IsAddRule.
+            // SeeDetail counts as a modify-type view for display, but only Add sets IsAddRule.
             // Combo boxes are enabled only in that case.
             this.IsModifyType = rskRuleEditorType == RskRuleEditorType.Modify || rskRuleEditorType == RskRuleEditorType.Browse;
-            this.IsAddRule = rskRuleEditorType == RskRuleEditorType.Modify;
+            this.IsAddRule = rskRuleEditorType == RskRuleEditorType.Add;
             this.IsComboBoxEnabled = this.IsAddRule;
             // RskRule is assigned first, because every Init step below reads it. InitProperty must
             // run before InitModelToView, because the latter marks items in the lists the former

@@ -365,7 +365,7 @@ namespace GALRETRA.UI.Controls
             if (MessageBoxEx.Show($"是否删除[{rskRule.RuleName}]?", MessageBoxButton.YesNo, MessageBoxImage.Asterisk) == MessageBoxResult.Yes)
             {
                 //如果是代码集合则需要删除SymbolSet下属关联表及代码
-                if (rskRule.SymbolSets.Any(i => i.ValueType == RuleSetValueType.Symbols) && rskRule.Stocks.Count > 0)
+                if (rskRule.SymbolSets.Any(i => i.ValueType == RuleSetValueType.Symbols) && (rskRule.Stocks.Count > 0 || rskRule.StocksOther.Count > 0 || rskRule.Futures.Count > 0 || rskRule.FuturesOther.Count > 0 || rskRule.Options.Count > 0 || rskRule.OptionsOther.Count > 0))
                 {
                     var rskSymbolSets = DataCoach.Instance.GetDataList<RskSymbolSet>().Where(i => i.RuleID == rskRule.RuleID).ToList();
                     HttpChannel.DeleteRskSymbolSet(rskSymbolSets, rskRule.RuleID);
@@ -764,8 +764,8 @@ namespace GALRETRA.UI.Controls
                 // products. The product picker is rebuilt here now that the list has data.
                 CsrProductBindList = CsrProductList.Where(i => i.CustomerID == CsrCustomerProduct.CustomerID).OrderBy(i => i.ProductID).ToDispatcherObservableCollection();
             }
-            // The symbol sets are taken once, here. OnRskRule resolves symbols from this snapshot,
-            // not from later RskSymbolSet updates.
+            // The symbol sets are taken here and again by OnRskSymbolSet on each RskSymbolSet
+            // update; OnRskRule resolves symbols from the latest of them.
             PreRskSymbolSets = DataCoach.Instance.GetData<RskSymbolSet>().ToList();
             // The subscriptions come last, so every list the callbacks read is already populated.
             DataCoach.Instance.SubEvent<RskRule>(OnRskRule);
@@ -784,8 +784,14 @@ namespace GALRETRA.UI.Controls
                 //创建RskRule对象的品种集合
                 foreach (var rskrule in obj)
                 {
-                    // The symbol lists are appended to and never cleared. They stay correct only
-                    // if each push delivers new RskRule instances.
+                    // The symbol lists are made new and filled from the current symbol sets, so a
+                    // rule that is resolved again holds each symbol once.
+                    rskrule.Stocks = new List<EX_Stock>();
+                    rskrule.StocksOther = new List<EX_Stock>();
+                    rskrule.Futures = new List<EX_FutureCommon>();
+                    rskrule.FuturesOther = new List<EX_FutureCommon>();
+                    rskrule.Options = new List<EX_Option>();
+                    rskrule.OptionsOther = new List<EX_Option>();
                     foreach (var item in rskrule.SymbolSets)
                     {
                         if (item.ValueType == RuleSetValueType.Symbols)
@@ -917,8 +923,10 @@ namespace GALRETRA.UI.Controls
         /// </summary>
         private void OnRskSymbolSet(List<RskSymbolSet> obj)
         {
-            // The symbol-set list is replaced as a whole on the UI thread. PreRskSymbolSets is not
-            // updated here.
+            // The symbol-set list is replaced as a whole on the UI thread. The cached rules are
+            // resolved again against the new sets, which may arrive after the rules.
+            PreRskSymbolSets = obj;
+            OnRskRule(DataCoach.Instance.GetDataList<RskRule>());
             DispatcherHelper.CheckBeginInvokeOnUI(() =>
             {
                 RskSymbolSetList.Clear();

@@ -448,6 +448,12 @@ namespace GALRETRA.UI.Controls
             // The held position is on the opposite side of the closing near leg, so a near-leg
             // sell means a long position.
             SelectedPositionSide = NearBy.Side == TRXSide.SELL ? TRXSide.BUY : TRXSide.SELL;
+            // A side that differs from the one chosen while the contract loaded resets both legs'
+            // price types to that side's defaults, so the loaded ones are set again.
+            NearBy.ExecutionPriceType = com.galretra.api.impl.Utils.Convert(legNear.ExecutionPriceType);
+            NearBy.ExecutionPriceType1 = com.galretra.api.impl.Utils.Convert(legNear.SupplementPriceType);
+            Forward.ExecutionPriceType = com.galretra.api.impl.Utils.Convert(legFoward.ExecutionPriceType);
+            Forward.ExecutionPriceType1 = com.galretra.api.impl.Utils.Convert(legFoward.SupplementPriceType);
             // A near leg whose sequence is greater than or equal to the far leg's maps to choice
             // 1, far first. Equal sequences therefore load as far first.
             SelectedSeq = (legNear.ExecutionSeq >= legFoward.ExecutionSeq ? 1 : 0);

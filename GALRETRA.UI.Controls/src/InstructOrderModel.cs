@@ -114,8 +114,7 @@ namespace GALRETRA.UI.Controls {
 			get => frezzAmount;
 			set
 			{
-				// Credit security repay reports adjust FrezzQty incrementally, so a stray negative
-				// is clamped to zero here rather than shown.
+				// A stray negative is clamped to zero here rather than shown.
 				if (value < 0)
 					value = 0;
 				Set(() => FrezzAmount, ref frezzAmount, value);
@@ -443,18 +442,6 @@ namespace GALRETRA.UI.Controls {
 		{
 			UnInit = false;
 
-			// Freeze changes by delta here: an untraded report adds its quantity and a wrong one
-			// removes it. A duplicate untraded report for the same order adds it twice.
-			switch (order.Status)
-			{
-				case TRXSecurityRepayStatus.NEW:
-					FrezzQty += order.OrderQty;
-					break;
-				case TRXSecurityRepayStatus.REJECTED:
-					FrezzQty -= order.OrderQty;
-					break;
-			}
-
 			if (CreditSecurityRepayMap.ContainsKey(order.OrderID))
 				CreditSecurityRepayMap[order.OrderID].TRXCreditSecurityRepayReport = order;
 			else
@@ -465,10 +452,14 @@ namespace GALRETRA.UI.Controls {
 				CreditSecurityRepayMap.TryAdd(order.OrderID, report);
 			}
 
-			// Traded quantity counts the full OrderQty of every stored report, including untraded
-			// ones, and is refreshed only when a traded report arrives.
+			// Frozen quantity is rebuilt from the latest report of each order: only untraded ones
+			// hold their quantity, so a resent report counts once and a traded one releases it.
+			FrezzQty = CreditSecurityRepayMap.Values.Where(i => i.TRXCreditSecurityRepayReport.Status == TRXSecurityRepayStatus.NEW).Sum(i => i.TRXCreditSecurityRepayReport.OrderQty);
+
+			// Traded quantity counts the OrderQty of every stored traded report, and is refreshed
+			// only when a traded report arrives.
 			if (order.Status == TRXSecurityRepayStatus.FILLED)
-				TradeQty = CreditSecurityRepayMap.Values.Sum(i => i.TRXCreditSecurityRepayReport.OrderQty);
+				TradeQty = CreditSecurityRepayMap.Values.Where(i => i.TRXCreditSecurityRepayReport.Status == TRXSecurityRepayStatus.FILLED).Sum(i => i.TRXCreditSecurityRepayReport.OrderQty);
 		}
 
 		internal void Add(OrderInfo orderInfo)

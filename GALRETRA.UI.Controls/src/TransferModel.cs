@@ -24,24 +24,33 @@ namespace GALRETRA.UI.Controls
         {
             this.predicate = predicate;
             this.SelectedAll = new RelayCommand(DoSelectedAll);
-            // The handler is static, so every TransferModel of the same T hears every item;
-            // Contains limits the response to items from this model's Source.
-            SelectorItem<T>.OnSelectedChanged += (sender, e) =>
+            // The event is static, so every TransferModel of the same T hears every item;
+            // Contains limits the response to items from this model's Source. The handler holds
+            // the model weakly and removes itself once the model is collected, so the event does
+            // not keep dropped models alive.
+            var weakModel = new WeakReference<TransferModel<T>>(this);
+            Action<SelectorItem<T>, bool> onSelectedChanged = null;
+            onSelectedChanged = (sender, e) =>
             {
-                if (Source.Contains(sender))
+                if (!weakModel.TryGetTarget(out var model))
+                {
+                    SelectorItem<T>.OnSelectedChanged -= onSelectedChanged;
+                }
+                else if (model.Source.Contains(sender))
                 {
                     // Counts only the filtered items: some checked gives null, otherwise all share
                     // the first item's state, or null when the view is empty.
-                    if (this.ItemsSource.Any(i => i.IsSelected) && this.ItemsSource.Count(i => i.IsSelected) < this.ItemsSource.Count())
+                    if (model.ItemsSource.Any(i => i.IsSelected) && model.ItemsSource.Count(i => i.IsSelected) < model.ItemsSource.Count())
                     {
-                        this.IsSelectedAll = null;
+                        model.IsSelectedAll = null;
                     }
                     else
                     {
-                        this.IsSelectedAll = this.ItemsSource.FirstOrDefault()?.IsSelected;
+                        model.IsSelectedAll = model.ItemsSource.FirstOrDefault()?.IsSelected;
                     }
                 }
             };
+            SelectorItem<T>.OnSelectedChanged += onSelectedChanged;
             this.ChangeCheckAllCommand = new RelayCommand(DoChangeCheckAllCommand);
             this.ChangeCheckCommand = new RelayCommand<SelectorItem<T>>(DoChangeCheckCommand);
         }

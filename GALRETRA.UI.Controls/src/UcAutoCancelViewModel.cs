@@ -395,16 +395,19 @@ namespace GALRETRA.UI.Controls
             {
                 Task.Run(() =>
                 {
+                    var last = DateTime.Now.TimeOfDay;
                     while (isRunnding)
                     {
+                        var now = DateTime.Now.TimeOfDay;
                         // Enumerates a snapshot taken on the UI thread, where rules are added or
                         // removed.
                         foreach (var item in DispatcherHelper.UIDispatcher.Invoke(() => CancelConditions.Where(i => i.Enabled).ToArray()))
                         {
                             // A rule fires at most once within its matching second: it is recorded
                             // in cancels after evaluating and skipped while the clock still shows
-                            // that second.
-                            if (!cancels.Contains(item) && EqualsNow(item.TimeSpan))
+                            // that second. A time passed since the previous pass also fires, so a
+                            // long evaluation does not make a later rule's second go unseen.
+                            if (!cancels.Contains(item) && (EqualsNow(item.TimeSpan) || (item.TimeSpan > last && item.TimeSpan <= now)))
                             {
                                 try
                                 {
@@ -421,14 +424,16 @@ namespace GALRETRA.UI.Controls
                             }
                         }
 
-                        // Clears a fired rule once its second has passed, so it can fire again at
+                        // Clears a fired rule once its second has passed and lies before this
+                        // pass's now, so the next pass cannot fire it again, but it can fire at
                         // the same time the next day.
                         foreach (var item in cancels.Where(i =>
-                                !EqualsNow(i.TimeSpan) && DateTime.Now.TimeOfDay > i.TimeSpan)
+                                !EqualsNow(i.TimeSpan) && DateTime.Now.TimeOfDay > i.TimeSpan && i.TimeSpan <= now)
                             .ToArray())
                             cancels.Remove(item);
-                        // 500 ms is under one second, so each matching whole second is seen at
-                        // least once.
+                        // 500 ms is under one second, so each matching whole second is normally
+                        // seen; one missed meanwhile lies between last and the next pass's now.
+                        last = now;
                         Thread.Sleep(500);
                     }
                 });

@@ -209,9 +209,9 @@ namespace GALRETRA.UI.Controls
             }
             CreditPositionType = OrderTraMarginDebit.Content.TRXUISecurityLiability.PositionType;
             long qty = OrderTraMarginDebit.Content.TRXUISecurityLiability.ContractDayQty;
-            // The match is on the market-data symbol of the debt's stock, so this needs
-            // Content.Stock to be set even when Stock was looked up from the symbol instead.
-            var qt = TraSecPositionCollection.FirstOrDefault(i => i.Stock?.MdSymbol == OrderTraMarginDebit.Content.Stock.MdSymbol)?.TRXPosition.AvailableQty;
+            // The match is on the market-data symbol of the stock set above, whether the row
+            // carried it or it was looked up by symbol; with no stock there is no match.
+            var qt = TraSecPositionCollection.FirstOrDefault(i => Stock != null && i.Stock?.MdSymbol == Stock.MdSymbol)?.TRXPosition.AvailableQty;
             // The repay quantity is capped by the held available quantity; with a contract
             // quantity of 500 and 300 available, it is 300. With no matching position, it is 0.
             StockRepayCount = Math.Min(qty, qt ?? 0);

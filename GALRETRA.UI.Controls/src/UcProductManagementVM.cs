@@ -369,8 +369,8 @@ namespace GALRETRA.UI.Controls
             else
             {
                 // A non-administrator login sees only its own customer. If that customer is not in the
-                // list the collection holds a single null.
-                this.CsrCustomerCollection = new DispatcherObservableCollection<CsrCustomer>() { obj.FirstOrDefault(i => i.CustomerID == LoginInfo.CsrCustomer.CustomerID) };
+                // list the collection is empty.
+                this.CsrCustomerCollection = obj.Where(i => i.CustomerID == LoginInfo.CsrCustomer.CustomerID).Take(1).ToDispatcherObservableCollection();
             }
 
             this.SelectedCsrCustomer = this.CsrCustomerCollection.FirstOrDefault(i => i.CustomerID == id) ?? CsrCustomerCollection.FirstOrDefault();

@@ -148,7 +148,7 @@ namespace GALRETRA.UI.Controls
         #endregion
         /// <summary>
         /// Handles a pushed symbol set. Notices whose symbol is not a known stock are ignored.
-        /// Fetch adds the currently chosen Stock, and Delete removes the currently SelectedStock,
+        /// Add adds the currently chosen Stock, and Delete removes the currently SelectedStock,
         /// rather than the stock named in the notice.
         /// </summary>
         public void OnSymBolSetStock(RskSymbolSet obj, DataOp? oper)
@@ -165,7 +165,7 @@ namespace GALRETRA.UI.Controls
             switch (obj.SetType)
             {
                 case RuleSetType.Normal:
-                    if (oper == DataOp.QUYF)
+                    if (oper == DataOp.ADD)
                     {
                         RskRule.Stocks.Add(Stock);
                     }
@@ -175,9 +175,9 @@ namespace GALRETRA.UI.Controls
                     }
                     break;
                 case RuleSetType.White:
-                    if (oper == DataOp.QUYF)
+                    if (oper == DataOp.ADD)
                     {
-                        RskRule.Stocks.Add(Stock);
+                        RskRule.StocksOther.Add(Stock);
                     }
                     else if (oper == DataOp.DEL)
                     {

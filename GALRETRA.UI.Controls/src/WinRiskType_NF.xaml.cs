@@ -25,8 +25,8 @@ namespace GALRETRA.UI.Controls
     }
 
     /// <summary>
-    /// Futures-margin monitor rule. Quota and direction are validated, but only the hedge flag is
-    /// persisted in SpecialProperty as JSON.
+    /// Futures-margin monitor rule. Quota, direction and hedge flag are validated and persisted in
+    /// SpecialProperty as JSON.
     /// </summary>
     class WinNFRiskTypeVM : BaseFutureRiskTypeVM
     {
@@ -91,7 +91,7 @@ namespace GALRETRA.UI.Controls
 
         /// <summary>
         /// An empty SpecialProperty (new rule) resets direction to All and quota to Currency.
-        /// Otherwise only HedgeFlag is read back from it.
+        /// Otherwise Quota, Side and HedgeFlag are read back from it.
         /// </summary>
         public override void InitModelToView()
         {
@@ -105,6 +105,14 @@ namespace GALRETRA.UI.Controls
             }
 
             var dic = this.RskRule.SpecialProperty.ToObject<Dictionary<string, string>>();
+            if (dic.TryGetValue("Quota", out var quotaStr))
+            {
+                SelectedRiskQuota = (RiskQuota)Enum.Parse(typeof(RiskQuota), quotaStr, true);
+            }
+            if (dic.TryGetValue("Side", out var sideStr))
+            {
+                SelectedRiskOrderSide = RiskHelper.GetRiskDirectionTypeByString(sideStr);
+            }
             if (dic.TryGetValue("HedgeFlag", out var hedgeFlagStr))
             {
                 // Case-insensitive parse of the stored name; an unknown name makes Enum.Parse
@@ -114,14 +122,16 @@ namespace GALRETRA.UI.Controls
         }
 
         /// <summary>
-        /// Overwrites SpecialProperty with just the HedgeFlag entry, so any other keys that were
-        /// stored there are dropped on save.
+        /// Overwrites SpecialProperty with just the Quota, Side and HedgeFlag entries, so any other
+        /// keys that were stored there are dropped on save.
         /// </summary>
         public override void ViewToModel()
         {
             base.ViewToModel();
 
             var dic = new Dictionary<string, object>();
+            dic.Add("Quota", SelectedRiskQuota.GetValueOrDefault());
+            dic.Add("Side", SelectedRiskOrderSide.GetValueOrDefault());
             dic.Add("HedgeFlag", RiskHedgeFlag);
 
             this.RskRule.SpecialProperty = dic.ToJson();

@@ -30,18 +30,15 @@ namespace GALRETRA.UI.Controls
         }
 
         /// <summary>
-        /// Every hotkey from the shared manager lands here, so any key other than
-        /// CreditTradeRepayCash switches the panel to the sell side.
+        /// Every hotkey from the shared manager lands here; only CreditTradeRepayCash belongs to
+        /// this panel, and the others are left to the views that handle them.
         /// </summary>
         private void Instance_KeyDownEvent(object sender, HotKeySetting hotKeySetting)
         {
             if (hotKeySetting == HotKeySetting.CreditTradeRepayCash)
             {
                 (DataContext as UcMarginTradeVM).SelectedMarginTradeType = Side.BUY;
-                return;
             }
-
-            (DataContext as UcMarginTradeVM).SelectedMarginTradeType = Side.SELL;
         }
 
         protected override void OnPreviewKeyDown(KeyEventArgs e)

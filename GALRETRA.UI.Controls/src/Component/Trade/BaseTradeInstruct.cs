@@ -362,6 +362,9 @@ namespace GALRETRA.UI.Controls.Component.Trade
 
                 RaisePropertyChanged(() => HeelDescription);
 
+                // A new mode clears an unlocked price, so CreatePrice derives it again.
+                if (!IsLock) EntrustPrice = 0.00;
+
                 CreatePrice();
             }
         }
@@ -503,6 +506,9 @@ namespace GALRETRA.UI.Controls.Component.Trade
             set
             {
                 Set(() => HeelPlate, ref heelPlate, value);
+
+                // A new level clears an unlocked price, so CreatePrice derives it again.
+                if (!IsLock) EntrustPrice = 0.00;
 
                 CreatePrice();
 
@@ -814,7 +820,8 @@ namespace GALRETRA.UI.Controls.Component.Trade
                     else
                     {
                         // Inside the limits, a derived price is written only while EntrustPrice is
-                        // still 0, so an existing price is not replaced by a new quote.
+                        // 0, so a quote keeps the instruction's or a typed price; a new mode or
+                        // level clears it first.
                         if (EntrustPrice == 0.00)
                         {
                             EntrustPrice = price;

@@ -109,7 +109,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 HttpChannel.CreditCashRepay(new TRXCreditCashRepayRequest
                 {
                     Amount = EntrustAmount,
-                    ContractID = SelectedRepayType == RepayType.Sort ? ContractID : null,
+                    ContractID = SelectedRepayType == RepayType.Contract ? ContractID : null,
                     CreditPositionType = this.PositionType,
                     TradeUnit = TradeUnit,
                 }
@@ -125,7 +125,7 @@ namespace GALRETRA.UI.Controls.Component.Trade
                 HttpChannel.CreditSecurityRepay(new TRXCreditSecurityRepayRequest()
                 {
                     StockAccount = StockAccount,
-                    ContractID = SelectedRepayType == RepayType.Sort ? ContractID : null,
+                    ContractID = SelectedRepayType == RepayType.Contract ? ContractID : null,
                     CreditPositionType = this.PositionType,
                     Market = Stock == null ? this.Market.GetValueOrDefault() : Stock.Destination.GetValueOrDefault(),
                     Quantity = EntrustQty,
