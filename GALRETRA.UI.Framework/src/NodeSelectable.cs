@@ -1,6 +1,7 @@
 using Chloe.Annotations;
 using GALRETRA.UI.CSS;
 using GALRETRA.UI.Utility;
+using System;
 using System.Linq;
 using System.Windows.Controls;
 
@@ -24,7 +25,22 @@ namespace GALRETRA.UI.Framework
             ChangeCheckCommand1 = new RelayCommand<T>(DoChangeCheckCommand1, RelayCommandType.Undefined);
             ChangeCheckCommand2 = new RelayCommand<bool>(DoChangeCheckCommand2, RelayCommandType.Undefined);
 
-            OnIsSelectedChanged += OnChildIsSelectedChanged;
+            // The event is static, so the handler holds the node weakly and removes itself once
+            // the node is collected; the event does not keep dropped nodes alive.
+            var weakNode = new WeakReference<NodeSelectable<T>>(this);
+            IsSelectedChangedHandler onChildIsSelectedChanged = null;
+            onChildIsSelectedChanged = (sender, e) =>
+            {
+                if (weakNode.TryGetTarget(out var node))
+                {
+                    node.OnChildIsSelectedChanged(sender, e);
+                }
+                else
+                {
+                    OnIsSelectedChanged -= onChildIsSelectedChanged;
+                }
+            };
+            OnIsSelectedChanged += onChildIsSelectedChanged;
         }
 
         #region Events
