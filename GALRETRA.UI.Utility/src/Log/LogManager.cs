@@ -187,17 +187,17 @@ namespace GALRETRA.UI.Utility.Log
                     FileInfo fileInfo = new FileInfo(logPath);
                     if (fileInfo.Length > FileSize * 1024)
                     {
-                        // The pattern also matches other logs whose names contain logName; their
-                        // suffix text does not parse and maps to 0.
-                        var getFile = Directory.GetFiles(path, "*" + logName + "*.log");
+                        // Moved files are named name.log.N, so a file is this logger's only when
+                        // "name.log" is followed by nothing or by "." and a number; other logs'
+                        // files that the pattern matches map to -1 and are left.
+                        var getFile = Directory.GetFiles(path, logName + ".log*");
                         var list = getFile.Select(i =>
                         {
-                            // The number left after removing the name is the rotation index; the
-                            // current file maps to 0, so "app3.log" gives 3.
-                            var length = new FileInfo(i).Name.Replace(".log", "").Replace(logName, "");
-                            int.TryParse(length, out int result);
-                            return result;
-                        }).OrderByDescending(i => i);
+                            // The number after "name.log." is the rotation index; the current file
+                            // maps to 0, so "app.log.3" gives 3.
+                            var length = new FileInfo(i).Name.Substring(logName.Length + ".log".Length);
+                            return length == "" ? 0 : int.TryParse(length.TrimStart('.'), out int result) && result > 0 && length == "." + result ? result : -1;
+                        }).Where(i => i >= 0).OrderByDescending(i => i);
 
                         if (list.Count() > 0)
                         {
@@ -210,8 +210,8 @@ namespace GALRETRA.UI.Utility.Log
                             }
                             foreach (var item in list)
                             {
-                                File.Move(Path.Combine(path, logName + (item == 0 ? "" : item.ToString()) + ".log"),
-                                   Path.Combine(path, string.Format("{0}{1}.log", logName, item + 1)));
+                                File.Move(Path.Combine(path, logName + ".log" + (item == 0 ? "" : "." + item)),
+                                   Path.Combine(path, string.Format("{0}.log.{1}", logName, item + 1)));
                             }
                         }
                     }

@@ -77,6 +77,33 @@ namespace GALRETRA.Tests.Utility
         }
 
         [Fact]
+        public void LogRolling_LeavesTheFileOfALoggerWhoseNameStartsWithThisName()
+        {
+            var name = Guid.NewGuid().ToString("N");
+            var dir = Path.Combine(Path.GetTempPath(), name);
+            var text = new string('x', 1100);
+            LogManager.SetFileSize(1);
+            try
+            {
+                var trade = LogManager.GetLogger(name, dir);
+                var trade2 = LogManager.GetLogger(name + "2", dir);
+                Func<string[]> files = () => Directory.Exists(dir) ? Directory.GetFiles(dir, "*", SearchOption.AllDirectories).Select(Path.GetFileName).ToArray() : new string[0];
+                trade.Info(text);
+                trade2.Info(text);
+                Assert.True(SpinWait.SpinUntil(() => files().Length == 2, 5000));
+                // The second entry past the size moves this logger's file aside and leaves the other logger's.
+                var expected = new[] { name + ".log", name + ".log.1", name + "2.log" }.OrderBy(i => i);
+                trade.Info(text);
+                SpinWait.SpinUntil(() => files().OrderBy(i => i).SequenceEqual(expected), 5000);
+                Assert.Equal(expected, files().OrderBy(i => i));
+            }
+            finally
+            {
+                LogManager.SetFileSize(0);
+            }
+        }
+
+        [Fact]
         public void InsertOrUpdateAndAddOrUpdate_OnValueTypes_AddOrReplaceTheMatch()
         {
             var list = new List<int> { 0, 2 };
