@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Globalization;
 using System.Linq;
 using System.Linq.Expressions;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Controls;
@@ -45,16 +46,17 @@ namespace GALRETRA.UI.CSS
     {
         /// <summary>
         /// Registry of filters per grid, shared by every instance. All filters listed for a grid
-        /// are combined with AND when a row is tested, and ClearAll walks this list.
+        /// are combined with AND when a row is tested, and ClearAll walks this list. The grids are
+        /// held weakly, so a closed grid and its filters are still collected.
         /// </summary>
-        private static readonly Dictionary<DataGrid, List<DataGridFilter>> DataGridFilterMap =
-            new Dictionary<DataGrid, List<DataGridFilter>>();
+        private static readonly ConditionalWeakTable<DataGrid, List<DataGridFilter>> DataGridFilterMap =
+            new ConditionalWeakTable<DataGrid, List<DataGridFilter>>();
 
         /// <summary>
         /// True while a filter pass is running for this instance. SetFilters does nothing while it
         /// is set, so the filter is not rebuilt in the middle of a pass.
         /// </summary>
-        private static readonly Dictionary<DataGridFilter, bool> isFilting = new Dictionary<DataGridFilter, bool>();
+        private bool isFilting;
 
         /// <summary>
         /// Shared by all instances and created by the first constructor that runs. It carries the
@@ -144,59 +146,96 @@ namespace GALRETRA.UI.CSS
 
         public DataGridFilter()
         {
-            isFilting.Add(this, false);
             // Collection changes are not handled at once. They go to SetFilters through a delayed
             // notification with an interval of 300.
             CollectionDelayChanged = new DelayNotification<NotifyCollectionChangedEventArgs>(SetFilters, false, 300, true)
             {
                 IsForceRefrush = false
             };
-            DataGridStatistics.ClearFilterEvent +=
-                DataGridStatistics_ClearFilterEvent;
-
             // These handlers hang off static events, so every instance gets every column's and
-            // grid's events. Each handler only reacts to its own column or owner.
-            FilterTypeChanged +=
+            // grid's events. Each handler only reacts to its own column or owner. They hold the
+            // filter weakly and remove themselves once it is collected, so the static events do
+            // not keep the filters of closed grids alive.
+            var weakFilter = new WeakReference<DataGridFilter>(this);
+            ClearFilterHandle onClearFilter = null;
+            onClearFilter = targetDataGrid =>
+            {
+                if (weakFilter.TryGetTarget(out var dataGridFilter))
+                {
+                    dataGridFilter.DataGridStatistics_ClearFilterEvent(targetDataGrid);
+                }
+                else
+                {
+                    DataGridStatistics.ClearFilterEvent -= onClearFilter;
+                }
+            };
+            DataGridStatistics.ClearFilterEvent += onClearFilter;
+
+            Action<DataGridColumn, FilterType> onFilterTypeChanged = null;
+            onFilterTypeChanged =
                 (column, filterType) =>
                 {
-                    if (column == DataGridColumn)
+                    if (!weakFilter.TryGetTarget(out var dataGridFilter))
+                    {
+                        FilterTypeChanged -= onFilterTypeChanged;
+                    }
+                    else if (column == dataGridFilter.DataGridColumn)
                     {
                         // The toggle shows only when the column has a filter type and the grid has
                         // CanFilter set.
-                        ToggleButton.Visibility = filterType != FilterType.None && GetCanFilter(DataGridOwner)
+                        dataGridFilter.ToggleButton.Visibility = filterType != FilterType.None && GetCanFilter(dataGridFilter.DataGridOwner)
                             ? Visibility.Visible
                             : Visibility.Collapsed;
                     }
                 };
+            FilterTypeChanged += onFilterTypeChanged;
 
-            OnFilterVisibilityChanged += dataGridOwner =>
+            FilterVisibilityChangedHandler onFilterVisibilityChanged = null;
+            onFilterVisibilityChanged = dataGridOwner =>
             {
-                if (DataGridOwner == dataGridOwner)
+                if (!weakFilter.TryGetTarget(out var dataGridFilter))
                 {
-                    if (DataGridColumn != null)
+                    OnFilterVisibilityChanged -= onFilterVisibilityChanged;
+                }
+                else if (dataGridFilter.DataGridOwner == dataGridOwner)
+                {
+                    if (dataGridFilter.DataGridColumn != null)
                     {
-                        ContentVisibility = GetFilterType(DataGridColumn) == FilterType.None
+                        dataGridFilter.ContentVisibility = GetFilterType(dataGridFilter.DataGridColumn) == FilterType.None
                             ? Visibility.Collapsed
                             : Visibility.Visible;
                     }
                 }
             };
-            CanFilterChanged += (dataGrid, canFilter) =>
+            OnFilterVisibilityChanged += onFilterVisibilityChanged;
+            Action<DataGrid, bool> onCanFilterChanged = null;
+            onCanFilterChanged = (dataGrid, canFilter) =>
             {
-                if (DataGridOwner == dataGrid)
+                if (!weakFilter.TryGetTarget(out var dataGridFilter))
                 {
-                    DataGrid_CollectionChanged(null, null);
+                    CanFilterChanged -= onCanFilterChanged;
+                }
+                else if (dataGridFilter.DataGridOwner == dataGrid)
+                {
+                    dataGridFilter.DataGrid_CollectionChanged(null, null);
                 }
             };
+            CanFilterChanged += onCanFilterChanged;
 
             // When the paging model resets its filter, the match count restarts.
-            DataGridPageModel.FilterReseting += (dataGrid) =>
+            Action<DataGrid> onFilterReseting = null;
+            onFilterReseting = (dataGrid) =>
             {
-                if (DataGridOwner == dataGrid)
+                if (!weakFilter.TryGetTarget(out var dataGridFilter))
                 {
-                    Index = -1;
+                    DataGridPageModel.FilterReseting -= onFilterReseting;
+                }
+                else if (dataGridFilter.DataGridOwner == dataGrid)
+                {
+                    dataGridFilter.Index = -1;
                 }
             };
+            DataGridPageModel.FilterReseting += onFilterReseting;
 
             if (filterCountNotify == null)
             {
@@ -282,9 +321,9 @@ namespace GALRETRA.UI.CSS
 
         public static IList<DataGridFilter> GetFilters(DataGrid dataGrid)
         {
-            if (DataGridFilterMap.ContainsKey(dataGrid))
+            if (DataGridFilterMap.TryGetValue(dataGrid, out var filters))
             {
-                return DataGridFilterMap[dataGrid];
+                return filters;
             }
             return null;
         }
@@ -331,9 +370,9 @@ namespace GALRETRA.UI.CSS
         public bool Filt(object obj, bool canSetIndex = true)
         {
             _index++;
-            isFilting[this] = true;
+            isFilting = true;
 
-            foreach (var filter in DataGridFilterMap[DataGridOwner].Where(i => i.IsFilte))
+            foreach (var filter in GetFilters(DataGridOwner).Where(i => i.IsFilte))
             {
                 var result = filter.Filter.Filt(filter.GetColoumnValue(obj));
                 if (result == false)
@@ -341,7 +380,7 @@ namespace GALRETRA.UI.CSS
                     // A rejected last row ends the pass too.
                     if (Count <= _index + 1)
                     {
-                        isFilting[this] = false;
+                        isFilting = false;
                     }
                     return false;
                 }
@@ -351,7 +390,7 @@ namespace GALRETRA.UI.CSS
             // tenth row leaves _index at 9, and 10 <= 10 clears the flag.
             if (Count <= _index + 1)
             {
-                isFilting[this] = false;
+                isFilting = false;
             }
 
             if (canSetIndex)
@@ -396,14 +435,14 @@ namespace GALRETRA.UI.CSS
             SetChromeVisibility();
             if (dataGrid != null)
             {
-                if (DataGridFilterMap.ContainsKey(dataGrid))
+                if (DataGridFilterMap.TryGetValue(dataGrid, out var filters))
                 {
                     // The Contains check stops duplicates when the template is applied again. New
                     // filters go to the front, so the list is in reverse order of template
                     // application.
-                    if (!DataGridFilterMap[dataGrid].Contains(this))
+                    if (!filters.Contains(this))
                     {
-                        DataGridFilterMap[dataGrid].Insert(0, this);
+                        filters.Insert(0, this);
                     }
                 }
                 else
@@ -510,7 +549,7 @@ namespace GALRETRA.UI.CSS
         /// </summary>
         private void ClearAll()
         {
-            var filters = DataGridFilterMap[DataGridOwner];
+            var filters = GetFilters(DataGridOwner);
             foreach (DataGridFilter dataGridFilter in filters)
             {
                 dataGridFilter.Filter?.Clear();
@@ -530,7 +569,7 @@ namespace GALRETRA.UI.CSS
             if (Filter != null)
             {
                 var scriptsString = string.Join("  且  ",
-                    DataGridFilterMap[DataGridOwner].Select(i =>
+                    GetFilters(DataGridOwner).Select(i =>
                     {
                         if (i.Filter?.IsFilte ?? false)
                         {
@@ -743,7 +782,7 @@ namespace GALRETRA.UI.CSS
         {
             try
             {
-                if (!DataGridOwner.ItemsSource.IsEmpty() && isFilting[this] == false && GetCanFilter(DataGridOwner))
+                if (!DataGridOwner.ItemsSource.IsEmpty() && isFilting == false && GetCanFilter(DataGridOwner))
                 {
                     // Count is not refreshed on a Reset.
                     if (e == null || e.Action != NotifyCollectionChangedAction.Reset)

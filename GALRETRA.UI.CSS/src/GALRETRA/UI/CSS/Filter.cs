@@ -68,15 +68,24 @@ namespace GALRETRA.UI.CSS
                 DelayNotification.Value = !DelayNotification.Value;
             };
             // The event is shared by all CheckFilter instances, so changes to entries that belong
-            // to other filters are ignored.
-            CheckFilter.IsCheckedChanged += (sender, isChecked) =>
+            // to other filters are ignored. The event is static, so the handler holds the filter
+            // weakly and removes itself once the filter is collected; the event does not keep the
+            // filters of closed grids, or their columns, alive.
+            var weakFilter = new WeakReference<Filter<T>>(this);
+            Action<CheckFilter, bool> onIsCheckedChanged = null;
+            onIsCheckedChanged = (sender, isChecked) =>
             {
-                if (CheckFilters.Contains(sender))
+                if (!weakFilter.TryGetTarget(out var filter))
                 {
-                    SetIsFilte();
-                    DelayNotification.Value = !DelayNotification.Value;
+                    CheckFilter.IsCheckedChanged -= onIsCheckedChanged;
+                }
+                else if (filter.CheckFilters.Contains(sender))
+                {
+                    filter.SetIsFilte();
+                    filter.DelayNotification.Value = !filter.DelayNotification.Value;
                 }
             };
+            CheckFilter.IsCheckedChanged += onIsCheckedChanged;
             SearchTypeList = this.Enums<SearchType>().ToList();
         }
 
