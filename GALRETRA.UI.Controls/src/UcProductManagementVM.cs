@@ -232,7 +232,7 @@ namespace GALRETRA.UI.Controls
 
         private void InitCommand()
         {
-            AddProductCommand = new RelayCommand(() => OnAddProduct(new CsrProduct()));
+            AddProductCommand = new RelayCommand(() => OnAddProduct(new CsrProduct()), () => this.SelectedCsrCustomer != null);
             DelProductCommand = new RelayCommand(() => OnDelProduct(SelectedCsrProduct), () => this.SelectedCsrProduct != null);
             // Edits work on a JSON deep clone, so changes made in the dialog do not touch the
             // shown item until the server pushes the updated list.

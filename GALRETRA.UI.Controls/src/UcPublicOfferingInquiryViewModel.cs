@@ -143,7 +143,7 @@ namespace GALRETRA.UI.Controls
                 this.Set<IPO>(() => this.PerIPO, ref this.perIPO, value, false);
                 if (value == null)
                     return;
-                this.symbol = value.IPOSecurity.IpoSymbol;
+                this.Symbol = value.IPOSecurity.IpoSymbol;
                 this.Market = new System.Nullable<com.galretra.api.TRXMarket>(com.galretra.api.impl.Utils.Convert(value.IPOSecurity.Destintion));
                 // The defaults are the lowest price and the highest quantity of the offering.
                 this.Price = value.IPOSecurity.LowPrice;

@@ -420,7 +420,10 @@ namespace GALRETRA.UI.Framework
                                     this.Debug(type.Name + "更新速度：" + data.Watch.ElapsedMilliseconds);
                                 }
                             });
+                            sendDataTask.Wait();
                         });
+                        // The next batch of this queue starts only after this one is stored and delivered.
+                        manageDataTask.Wait();
                     });
                 }
                 else
